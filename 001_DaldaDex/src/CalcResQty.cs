@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace DaldaDex
 {
-    public class CalcResQty
+    public partial class CalcResQty
     {
 
       

@@ -12,8 +12,6 @@ namespace DaldaDex
     public partial class MultiTasks
     {
         #region Class Support
-        // ================================================================================================================================
-        private static List<MultiTask> mLst = null;
 
         private static string EscSqlText(string xValue)
         {

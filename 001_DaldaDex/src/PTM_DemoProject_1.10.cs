@@ -9,7 +9,7 @@ namespace DaldaDex
     /// for machinery, 105 for transport, 106 for services and 107 for financial items. Callers can
     /// merge the lists by code without clashes, because no two categories share a prefix.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Returns the material catalogue as a flat list that encodes a two-level tree. A six-digit

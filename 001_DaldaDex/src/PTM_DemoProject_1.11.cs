@@ -36,7 +36,7 @@ namespace DaldaDex
     /// Static holder for the fixed sample composition table of the demo project. It keeps no state,
     /// so every call builds a fresh list.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Returns one entry for each parent-and-child pairing in the sample data. Each call

@@ -6,7 +6,7 @@ namespace DaldaDex
     /// Static source of fixed master lists. Each read method builds a new list on every call, so a
     /// caller that adds to or removes from its copy never changes what the next caller gets.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Returns the machinery list as group rows, each followed by its members. A group row has

@@ -15,7 +15,7 @@ namespace DaldaDex
     /// Static, hard-coded setup data for the demonstration project. Every reader builds a new list
     /// on each call, so callers can change what they get back without affecting later calls.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Returns the grouping subsets for plant, machinery, suppliers, subcontractors and related

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace DaldaDex
 {
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Seeds the project properties and working calendar on the given connection. The bare

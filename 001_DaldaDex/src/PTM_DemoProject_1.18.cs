@@ -7,7 +7,7 @@ namespace DaldaDex
     /// Holds no state. Every method below builds a new list on each call, so a caller may sort,
     /// filter or add to the returned list without changing what the next call returns.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         //PTM_DemoProject_1.cs
 

@@ -8,7 +8,7 @@ namespace DaldaDex
     /// Holds fixed demo quantity data; nothing here reads a database or file, so every call
     /// produces the same entries.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         #region Extended Project Manager
         /// <summary>

@@ -7,7 +7,7 @@ namespace DaldaDex
     /// fixed list of CQBClasses.DashBoardDef entries. The class has no state, so every call builds
     /// a new list and callers may change what they get back without touching later calls.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         public static List<CQBClasses.DashBoardDef> ReadDashBoardDefs()
         {

@@ -7,7 +7,7 @@ namespace DaldaDex
     /// Static holder with no fields: nothing is cached between calls, so every call builds its data
     /// set from scratch and callers never share a list instance.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Reads the list of Item Quantities for embankment works and returns them in a List of ItemQuantity.

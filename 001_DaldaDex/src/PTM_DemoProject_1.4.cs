@@ -145,7 +145,7 @@ namespace DaldaDex
     /// Fixed sample quantities and item hierarchy for the demo project. Every reader builds a new
     /// list on each call, so callers may change the returned list without affecting later calls.
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Returns the per-segment quantities for item "111102101" against "101107101". Both codes

@@ -11,7 +11,7 @@ namespace DaldaDex
     /// Static seed data for the demo. Each reader builds a fresh list on every call, so callers may
     /// change what they get back without affecting later calls.
     /// </summary>
-    static public class PTM_DemoProject_1
+    static public partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Codes form a prefix tree: a 3-digit group ("201"), a 6-digit type under it ("201101"),

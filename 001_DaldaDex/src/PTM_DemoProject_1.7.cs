@@ -8,7 +8,7 @@ namespace DaldaDex
     /// is built with the same argument shape: three numeric-string codes, a quantity, then the
     /// literals "0" and "-".
     /// </summary>
-    public static class PTM_DemoProject_1
+    public static partial class PTM_DemoProject_1
     {
         /// <summary>
         /// Four rows: two first-argument codes (101209103 and 101210103), each paired with the

@@ -9,7 +9,7 @@ using static CQBClasses.Stat_Prog;
 
 namespace DaldaDex
 {
-    public class PopData
+    public partial class PopData
     {
         /// <summary>
         /// Fills xWS with chainage ranges for the current work-front selection: a header row, then

@@ -11,7 +11,7 @@ using DevExpress.Utils;
 
 namespace DaldaDex
 {
-    public class PopData
+    public partial class PopData
     {
         public static void PopShifts(SqlConnection DBConn, SpreadsheetControl SPSCDataViewer, Worksheet xWS)
         {

@@ -11,7 +11,7 @@ using Microsoft.Data.SqlClient;
 
 namespace DaldaDex
 {
-    public class PopData
+    public partial class PopData
     {
         /// <summary>
         /// Fills the task sheet: the lookups are loaded first, then the header row, then one row

@@ -14,7 +14,7 @@ namespace DaldaDex
     /// Static helpers that fill the navigation tree and load the chosen planning table into a
     /// spreadsheet worksheet.
     /// </summary>
-    public class PopData
+    public partial class PopData
     {
         /// <summary>
         /// Builds the navigation tree: one node per table, plus the Task node, which gets one child

@@ -13,7 +13,7 @@ using DevExpress.XtraSpreadsheet;
 
 namespace DaldaDex
 {
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         public static void PopRTFormDef36(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {

@@ -22,7 +22,7 @@ namespace DaldaDex
     /// This fills a worksheet with configuration tables read from the database, one table row per
     /// sheet row under a header row.
     /// </summary>
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// <summary>
         /// This lists every row of PTM_RTFormDef912 with its linked item, resource and processor

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace DaldaDex
 {
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// <summary>
         /// Loads schedule groups from dbo.PTM_PrjRepScheduleG into mWS: a header row, then one row

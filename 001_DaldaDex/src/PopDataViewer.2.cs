@@ -13,7 +13,7 @@ namespace DaldaDex
     /// Writes a flat, indented-by-order view of PTM_PrjItem in which each item follows its parent.
     /// The level is taken only from the length of xID: 3, 6, 9 or 12 characters.
     /// </summary>
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// Populates the given worksheet with 4 data layers of project items
         /// from the klient's local database.

@@ -19,7 +19,7 @@ namespace DaldaDex
     /// write a header row followed by one row per record. The TreeView argument is not used by any
     /// of them.
     /// </summary>
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// <summary>
         /// Fills the worksheet from dbo.PTM_MyBookProcessor. Rows appear in the order the reader

@@ -40,7 +40,7 @@ using static VDraw.CQDXF_V2.PrepEleMod;
 
 namespace DaldaDex
 {
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// <summary>
         /// Reads every row of dbo.PTM_MyBookAssignments and writes it to mWS: a header row at row

@@ -11,7 +11,7 @@ using DevExpress.XtraSpreadsheet;
 namespace DaldaDex
 {
 
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         public static void PopBreakCH(SqlConnection DBConn , TreeView TV , SpreadsheetControl SpSh , Worksheet mWS)
         {

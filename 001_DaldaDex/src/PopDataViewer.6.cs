@@ -10,7 +10,7 @@ namespace DaldaDex
     /// sheet, writes a header in row 0 and one data row per record from row 1 down. A lookup that
     /// finds no match shows a red "-" in its name cells.
     /// </summary>
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// <summary>
         /// Writes the processors as a three-level tree. An ID of 3 characters is a top-level node,

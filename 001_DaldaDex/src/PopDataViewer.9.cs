@@ -9,7 +9,7 @@ using DevExpress.XtraSpreadsheet;
 
 namespace DaldaDex
 {
-    public class PopDataViewer
+    public partial class PopDataViewer
     {
         /// <summary>
         /// 依階段 Populate Tasks

@@ -12,7 +12,7 @@ using DevExpress.XtraTreeList;
 
 namespace DaldaDex
 {
-    public class PopDelData
+    public partial class PopDelData
     {
 
         /// <summary>

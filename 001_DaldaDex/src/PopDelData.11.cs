@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DaldaDex
 {
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Fills the worksheet with deleted task-plan rows whose DelTimeStamp matches the node

@@ -10,7 +10,7 @@ namespace DaldaDex
     /// rewrites the given worksheet in place, with a header row followed by one row per archived
     /// record.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         public static void PopMonthlyPercentPlanning(Microsoft.Data.SqlClient.SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {

@@ -13,7 +13,7 @@ namespace DaldaDex
     /// matches the node selected in the tree. Row 0 always holds the headers and data starts at row
     /// 1.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         #region suspentions
 

@@ -12,7 +12,7 @@ using Row = DevExpress.Spreadsheet.Row;
 
 namespace DaldaDex
 {
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Fills mWS with the deleted route form definitions that share the timestamp of the

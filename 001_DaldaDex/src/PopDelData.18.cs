@@ -12,7 +12,7 @@ namespace DaldaDex
     /// record under a fixed header row. Each method clears the sheet first, so only one table's
     /// batch is ever shown.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Every exception is swallowed by the empty catch, so failures leave whatever was written

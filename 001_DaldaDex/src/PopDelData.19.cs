@@ -12,7 +12,7 @@ namespace DaldaDex
     /// same steps: clear the sheet, write headers, freeze them, then write one row per archived
     /// record with who deleted it, from which machine and server, and when.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Header order must match the cell indexes written for each record; adding or moving a

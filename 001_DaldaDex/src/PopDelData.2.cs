@@ -11,7 +11,7 @@ namespace DaldaDex
     /// Static helpers that fill a worksheet with the deleted rows of one table for the deletion
     /// time chosen in the tree, one row per record below a header row.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Every column is written as text, so numeric values such as rates and quantities show as

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace DaldaDex
 {
-    public class PopDelData
+    public partial class PopDelData
     {
         public static void PopMoIPC(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {

@@ -11,7 +11,7 @@ namespace DaldaDex
     /// Fills a worksheet with the archived resource-transfer rows that belong to one deletion
     /// batch.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// The batch is taken from the node selected in TV, and the rows are written to mWS. The

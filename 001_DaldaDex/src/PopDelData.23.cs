@@ -30,7 +30,7 @@ namespace DaldaDex
     //--------------------------------------------------------------
     #region  << PTM Custom Table Form : PopDelData >>
     //--------------------------------------------------------------
-    public class PopDelData
+    public partial class PopDelData
     {
         //---------------------------------------------
         #region << ResStock >>

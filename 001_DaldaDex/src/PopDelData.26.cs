@@ -7,7 +7,7 @@ namespace DaldaDex
     /// picked by the timestamp at the start of the selected tree node's text. Every method clears
     /// the sheet, writes a header row, then writes one sheet row per database row.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         
         //************************** PTM ***************************

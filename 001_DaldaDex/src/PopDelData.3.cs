@@ -11,7 +11,7 @@ namespace DaldaDex
     /// the deletion time chosen in the tree. Row 0 holds the column names and each record takes one
     /// row below it.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Fills the sheet from dbo.xDel_PTM_PrjUnit. Any failure is swallowed, so the sheet keeps

@@ -11,7 +11,7 @@ namespace DaldaDex
     /// of it. Every table shares the trailing MCName, ServerName, DelTimeStamp and DelUserID
     /// columns, so rows deleted together in different tables can be matched by timestamp.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         // ************************************************************************************
         // 1 col

@@ -22,7 +22,7 @@ namespace DaldaDex
     /// Each method fills one worksheet with the archive rows deleted at the time shown in the
     /// selected tree node. The header row comes first, then one sheet row per database row.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Fills the sheet from dbo.xDel_PTM_ManDocType. The header cells and the column writes

@@ -10,7 +10,7 @@ namespace DaldaDex
     /// the same order: begin the update, clear the sheet, write the header, freeze it, query, then
     /// write one row per record.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Fills the sheet with remarks deleted at the time picked in the tree. The first 23

@@ -9,7 +9,7 @@ namespace DaldaDex
     /// <summary>
     /// Fills a worksheet from an archive table of deleted records, one method per table.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         public static void PopMyBookSS(SqlConnection DBConn,TreeView TV , 
             SpreadsheetControl SpSh, Worksheet mWS)

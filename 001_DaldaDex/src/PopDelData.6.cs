@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
  /// method per deleted-data table. The header row's column order must match the order in which
  /// fields are written below.
  /// </summary>
- public class PopDelData {
+ public partial class PopDelData {
    /// <summary>
    /// The connection must already be open, since ExecuteReader is called on it directly.
    /// </summary>

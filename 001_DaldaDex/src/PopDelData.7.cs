@@ -13,7 +13,7 @@ namespace DaldaDex
     /// time from the selected tree node, clears the sheet, writes a header row and then one row per
     /// deleted record.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Lists deleted transporter assignments, adding the resource name beside each resource ID.

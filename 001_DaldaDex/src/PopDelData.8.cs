@@ -10,7 +10,7 @@ namespace DaldaDex
     /// picked in the tree. Row 0 holds the headers and data starts at row 1. Any exception ends
     /// filling quietly and leaves the rows written so far.
     /// </summary>
-    public class PopDelData
+    public partial class PopDelData
     {
         /// <summary>
         /// Monthly resource quantities. Item, MRes, PRes and CRes names all come from the Resources

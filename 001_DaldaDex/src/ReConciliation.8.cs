@@ -11,9 +11,8 @@ using System.Xml.Linq;
 
 namespace DaldaDex
 {
-    public class ReConciliation
+    public partial class ReConciliation
     {
-        private static ReConData mReConData;
         private static void xPop_RT_456_NonLin(IWorkbook xWB, Phase xPh, ref int xSheetNo)
         {
             try

@@ -16,7 +16,6 @@ namespace DaldaDex
     {
         #region Variables
 
-        static ReConData mReConData;
 
         #endregion
 

@@ -10,15 +10,6 @@ namespace DaldaDex
     public partial class RepGens
     {
         /// <summary>
-        /// Shared static lists are read by every generator below. They must be filled before a
-        /// report runs, presumably by PreProcRep. Each WF9 entry must be at least 3 characters
-        /// long, because its first 3 characters select the parent work front.
-        /// </summary>
-        public static List<string> mLstPhase;
-        public static List<string> mLstWF9;
-        public static List<string> mLstItem;
-        public static List<string> mLstRes;
-        /// <summary>
         /// Time-based report for structures, grouped by resource and then by component. It writes
         /// one block per distinct component instead of merging components into one row. Any
         /// exception aborts the run and returns false, and rows already written stay on the sheet.

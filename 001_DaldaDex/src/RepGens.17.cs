@@ -20,11 +20,6 @@ namespace DaldaDex
 
         private static List<Task> mLst = new List<Task>();
         private static List<Task> mLstRepSS = new List<Task>();
-        private static Color ColorAln = Color.DarkRed;
-        private static Color ColorInc = Color.DarkBlue;
-        private static Color ColorItem = Color.DarkGreen;
-        private static Color ColorSTType = Color.DarkMagenta;
-        private static Color ColorProcessor = Color.DarkMagenta;
         private static List<ItemCompVer> mLstItemCompVer = new List<ItemCompVer>();
         public static List<string> mLstPhase = new List<string>();
         public static List<string> mLstWF9 = new List<string>();

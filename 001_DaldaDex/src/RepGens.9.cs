@@ -23,10 +23,6 @@ namespace DaldaDex
         static Color ColorSTType = Color.FromArgb(79, 129, 189);
         static Color ColorProcessor = Color.FromArgb(11, 175, 130);
 
-        public static List<string> mLstPhase = new List<string>();
-        public static List<string> mLstItem = new List<string>();
-        public static List<string> mLstRes = new List<string>();
-        public static string mBasePlan;
 
         #region PreProc
         static bool PreProcRepRes(ReportDef xDef)

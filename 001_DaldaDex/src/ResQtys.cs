@@ -8,7 +8,7 @@ using CQBClasses;
 
 namespace DaldaDex
 {
-    public class ResQtys
+    public partial class ResQtys
     {
         static string mFileName = "ResQty.cqd";
         static List<CQBClasses.ResQty> mLst = new List<CQBClasses.ResQty>();

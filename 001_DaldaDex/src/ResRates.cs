@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace DaldaDex
 {
-    public class ResRates
+    public partial class ResRates
     {
         private static List<ResRate> mLst = new List<DrareRel.ResRate>();
 

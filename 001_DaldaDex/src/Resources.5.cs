@@ -8,13 +8,6 @@ namespace DaldaDex
     public partial class Resources
     {
         /// <summary>
-        /// Shared in-memory catalogue behind every method here. Entry IDs are hierarchical: 3
-        /// characters for a group, 6 for a sub-group, 9 for a resource and 12 for an alternative
-        /// unit, and each ID starts with its parent's ID.
-        /// </summary>
-        static List<CQBClasses.Resource> mLst;
-
-        /// <summary>
         /// Adds a top-level item from the form. It checks for duplicates, fills defaults, saves
         /// through xAdd3I, then rebuilds the tree and selects the new node.
         /// </summary>

@@ -11,12 +11,6 @@ namespace DaldaDex
     public partial class Resources
     {
         /// <summary>
-        /// In-memory catalogue shared by all methods. IDs are hierarchical: 3 characters for a
-        /// group, 6 for a branch under it, 9 for an item and 12 for an activity, each starting with
-        /// its parent's ID.
-        /// </summary>
-        static List<Resource> mLst;
-        /// <summary>
         /// Moves the selected 9-character entry one step within its 6-character parent. TreeView
         /// updates are suspended throughout, and the finally block always resumes them, even on an
         /// early return or an error.

@@ -9,7 +9,6 @@ namespace DaldaDex
 {
     public partial class TBStrs
     {
-        public static List<String> mLstProcNames;
         /// <summary>
         /// Creates xGetDocMaxID12, which returns the highest three-digit sequence already used
         /// under a nine-character document prefix in PTM_ManDocs. Errors are reported in the tree

@@ -13,7 +13,6 @@ namespace DaldaDex
 {
     public partial class TBStrs
     {
-        public static List<string> mLstProcNames;
         /// <summary>
         /// Logs one child node under xNodeLog: an OK line on success, or an error line followed by
         /// the exception message. The other creators log the same way.

@@ -13,7 +13,6 @@ namespace DaldaDex
 {
     public partial class TBStrs
     {
-        public static List<string> mLstProcNames;
 
         /// <summary>
         /// Creates GetHistoryForUserRT, which returns a user's 20 most recent PTM_ResTransfer1

@@ -7,7 +7,7 @@ namespace DaldaDex
     /// <summary>
     /// Holds the static column layout for each project table, keyed by table name.
     /// </summary>
-    public class TBStrs
+    public partial class TBStrs
     {
         /// <summary>
         /// Returns the column layout for one project table, matched by exact, case-sensitive name.

@@ -10,10 +10,6 @@ namespace DaldaDex
 {
     public partial class TBStrs
     {
-        private static List<TBSchema> mLst_Schema_MB;
-        private static List<TBSchema> mLst_Schema_Master;
-        private static List<TBSchema> mLst_Schema_Prj;
-        private static List<TBSchema> mLst_Schema_MoApp;
 
         public static bool CreateDB_MB(SqlConnection dbSerMasterConn, string xDir)
         {

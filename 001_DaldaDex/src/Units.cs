@@ -16,7 +16,7 @@ namespace DaldaDex
     /// <summary>
     /// All Unit operations & tree view related operations
     /// </summary>
-    public class Units
+    public partial class Units
     {
         #region Data
 

@@ -10,10 +10,8 @@ using Microsoft.Data.SqlClient;
 
 namespace DaldaDex 
 {
-    public class WorkCompletes
+    public partial class WorkCompletes
     {
-        private static List<WorkComplete> mLst;
-        private static List<WorkComplete> mLstMerged;
         private static string xSqlStr(string xValue)
         {
             return xValue == null ? null : xValue.Replace("'", "''");

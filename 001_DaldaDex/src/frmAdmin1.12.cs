@@ -12,6 +12,5 @@ namespace DaldaDex
         /// changes persist after the form closes.
         /// </summary>
         private static List<CQBClasses.TBSchema> mLstSQLDB = new List<CQBClasses.TBSchema>();
-        private static string mDBID6 = "999999";
     }
 }

@@ -801,7 +801,6 @@ namespace DaldaDex
         #region Prj Roles 
 
         #region Code ...
-        private static string mDBID6;
         #endregion
 
         #region TVUserRolePrj_AfterSelect

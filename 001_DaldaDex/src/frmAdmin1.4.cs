@@ -17,7 +17,6 @@ namespace DaldaDex
 {
     public partial class frmAdmin1 : Form 
     {
-        private static string mDBID6;
 
         /// <summary>
         /// Saves the tables of the chosen backup type. Codes 999 (master) and 401 (contact book)

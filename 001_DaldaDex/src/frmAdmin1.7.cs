@@ -21,13 +21,6 @@ namespace DaldaDex
 {
     public partial class frmAdmin1 : Form
     {
-        /// <summary>
-        /// Holds the Name of the project node last picked in either data-viewer tree. The
-        /// deleted-data viewer and the plain data viewer both overwrite it, so it reflects
-        /// whichever tree was used last.
-        /// </summary>
-        static string mDBID6;
-
         private void btnDelDataView_Click(object sender, EventArgs e)
         {
             try

@@ -44,12 +44,6 @@ namespace DaldaDex
         /// </summary>
         private bool mTabsAdded = false;
         private bool mIsPrjUserDirty = false;
-        /// <summary>
-        /// Static, so the selected project ID is shared by every frmAdmin1 instance.
-        /// TC_SelectedIndexChanged expects six characters, and the first three name the parent tree
-        /// node. For example, "123456" selects node "123" and then its child "123456".
-        /// </summary>
-        static string mDBID6;
         private string mTBName = "";
         private List<string> mLstHideColumns = new List<string>();
         private DateTime mDate = System.DateTime.Now;

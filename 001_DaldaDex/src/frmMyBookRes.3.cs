@@ -15,19 +15,12 @@ using DevExpress.XtraSpreadsheet;
 
 public partial class frmMyBookRes : Form
 {
-	private Worksheet mWS;
 
-	private TreeView TVDataViewer;
 
-	private SpreadsheetControl SPSCDataViewer;
 
-	private string mResId3;
 
-	private string mResId6;
 
-	private string mResId9;
 
-	private string mComp;
 
 	/// <summary>
 	/// Fills the shared worksheet with the deleted subset rows whose DelTimeStamp equals the

@@ -25,11 +25,6 @@ namespace DaldaDex
     public partial class frmPTMRFI_NonLin : Form
     {
         /// <summary>
-        ///  Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         ///  Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -42,27 +37,8 @@ namespace DaldaDex
             base.Dispose(disposing);
         }
 
-        private OpenFileDialog mOpenFile;
-        private SpreadsheetControl SpShDPR;
-        private TreeView TVReConnItem;
-        private SpreadsheetControl SpShReConn;
-        private SpreadsheetControl SPSCWC;
-        private SpreadsheetControl SpShApp31;
-        private TextBox txtApp3No;
-        private TextBox txtApp3D;
-        private TextBox txtApp3B;
-        private TextBox txtApp3L;
-        private TextBox txtApp3Qty;
-        private ComboBox cmbApp3NewPhase;
-        private TextBox txtApp3Remark;
-        private SpreadsheetControl SpShApp32;
-        private SpreadsheetControl SPSCRep;
-        private ComboBox cmbAln;
 
-        private DateTime mDate1;
-        private DateTime mDate2;
 
-        List<PhaseDetail> mLstPhDtl;
 
         #region Approval3
         private void btnAppApproval3_Click(object sender, EventArgs e)

@@ -13,7 +13,6 @@ namespace DaldaDex
     public partial class frmPTMRFI_Linear : System.Windows.Forms.Form
     {
 
-        private int mCalCaller;
 
         private System.Windows.Forms.OpenFileDialog mOpenFile;
 
@@ -41,13 +40,9 @@ namespace DaldaDex
         private System.Windows.Forms.TextBox txtApp3ChTo;
         private System.Windows.Forms.TextBox txtApp3ChFrom;
 
-        private System.DateTime mDate1;
-        private System.DateTime mDate2;
         
 
-        List<PhaseDetail> mLstPhDtl;
 
-        List<CQBClasses.Task> mLst;
 
 
         private void btnDPRDelSel_Click(object sender, System.EventArgs e)

@@ -16,27 +16,14 @@ namespace DaldaDex
 {
     public partial class frmPTMRFI_Linear : Form
     {
-        private OpenFileDialog mOpenFile;
 
         private TreeView TVReConItems;
         private TreeView TVWCMonth;
         private TreeView TVReConMonths;
         private DevExpress.XtraSpreadsheet.SpreadsheetControl SPSCReCon;
         private TreeView TVWCItem;
-        private DevExpress.XtraSpreadsheet.SpreadsheetControl SpShApp31;
-        private DevExpress.XtraSpreadsheet.SpreadsheetControl SpShApp32;
-        private ComboBox cmbApp3NewPhase;
         private TextBox txtApp3Date2;
-        private TextBox txtApp3No;
-        private TextBox txtApp3D;
-        private TextBox txtApp3B;
-        private TextBox txtApp3L;
-        private TextBox txtApp3Qty;
-        private TextBox txtApp3ChTo;
-        private TextBox txtApp3ChFrom;
         private DevExpress.XtraSpreadsheet.SpreadsheetControl SPSCWC;
-        private DateTime mDate2;
-        private String mMonth;
 
         private void xPopDPRColsApp32(Worksheet xWS)
         {

@@ -1,4 +1,5 @@
 using System;
+using DrareRel;
 using System.Xml.Serialization;
 
 namespace CQBClasses

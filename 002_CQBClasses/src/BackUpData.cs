@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CQBClasses;
+using DrareRel;
 namespace CQBClasses
 {
     /// <summary>

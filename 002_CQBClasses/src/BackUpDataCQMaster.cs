@@ -1,4 +1,5 @@
 using System;
+using DrareRel;
 using System.Collections.Generic;
 
 namespace CQBClasses

@@ -1,6 +1,6 @@
 using System;
+using DrareRel;
 using System.Collections.Generic;
-using MCDELite;
 using System.IO;
 using System.Data.SqlClient;
 

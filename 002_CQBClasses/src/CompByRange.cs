@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// Assigns composition xCompName to item xItem between the chainage strings xCHFrom and xCHTo.

@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// Pairs an xPID with an xCID; both are empty, not null, unless a value is supplied.

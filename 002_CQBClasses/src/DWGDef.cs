@@ -1,4 +1,3 @@
-using NordatorKrossXAPI;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// Quantity of one item over a range. xxRD1 and xxRD2 are numeric bounds; xKMtr1 and xKMtr2 are the

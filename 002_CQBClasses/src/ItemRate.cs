@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// Rate for an item and composition, optionally narrowed by phase, RPID and date. "-" marks an

@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// Width and depth at each end of a range for one item. The B parameters fill the xW fields.

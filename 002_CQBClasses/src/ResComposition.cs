@@ -1,4 +1,5 @@
 using System;
+using DrareRel;
 using System.Collections.Generic;
 
 namespace CQBClasses
@@ -9,7 +10,7 @@ namespace CQBClasses
     /// children. The string defaults below are what a record built without them carries.
     /// </summary>
     [Serializable]
-    public class ResComposition
+    public partial class ResComposition
     {
         public string xxID;
         public string xPCompName;
@@ -48,6 +49,7 @@ namespace CQBClasses
             xMFWastage = xT.xMFWastage;
             xV1 = xT.xV1;
             xRemark = xT.xRemark;
+            xLstResQty = xT.xLstResQty;
         }
         /// <summary>
         /// Copies xT but re-points the link to a new parent and child. This lets an existing

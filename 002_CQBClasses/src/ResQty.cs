@@ -7,7 +7,7 @@ namespace CQBClasses
     /// Quantity of one resource for an item of a task, optionally tied to an RD range and a date.
     /// </summary>
     [Serializable]
-    public class ResQty
+    public partial class ResQty
     {
 
 

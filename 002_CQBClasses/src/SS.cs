@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 [Serializable()]
 public class SS

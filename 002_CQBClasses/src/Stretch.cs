@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// A named, ordered range for an item. The constructor takes xId and xSeqNo last.

@@ -1,3 +1,4 @@
+using System;
 namespace CQBClasses;
 /// <summary>
 /// Associates a stretch ID with a priority ID, both held as strings.

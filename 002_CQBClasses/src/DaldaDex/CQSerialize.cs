@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Security.AccessControl;
 using System.Text;
-using System.Text.Encodings;
 using System.Xml.Serialization;
 
 namespace DaldaDex

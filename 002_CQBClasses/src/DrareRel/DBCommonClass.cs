@@ -1,4 +1,5 @@
 using System;
+using CQBClasses;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
