@@ -1,12 +1,10 @@
 using CQBClasses;
-using CQSQLite;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static CQCommonPlugin.CQUtils;
 using static DaldaDex.WorkFronts;
 using static DaldaDex.KMs;
 using System.IO;

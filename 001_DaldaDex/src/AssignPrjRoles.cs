@@ -1,13 +1,7 @@
-using RalvaTia;
-using CQksEMailDLL;
 using CQBClasses;
-using CQDataAccess;
-using CQXpoClasses;
-using CQLicenseCore6;
 using System.Linq;
 using System.Text;
 using System.Data;
-using CQksDisconnectedDataDLL8;
 using Microsoft.Data.SqlClient;
 
 namespace DaldaDex

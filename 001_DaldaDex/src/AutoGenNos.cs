@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils.Extensions;
 using Microsoft.Data.SqlClient;
 
 using CQBClasses;

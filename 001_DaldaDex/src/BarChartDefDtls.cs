@@ -32,7 +32,7 @@ namespace DaldaDex
         {
             try
             {
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDefDtl", false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDefDtl", false);
 
                 foreach (BarChartDefDtl xa in mLst)
                 {
@@ -41,7 +41,7 @@ namespace DaldaDex
 
                     string xInsStr = "INSERT INTO dbo.PTM_PrjBarChartDefDtl (xName,xPhaseID,xCHInt,xSegLen) VALUES (" + xValCD + ")";
 
-                    SOLTAVIK.ExeNonQuery(DBConn, xInsStr, false);
+                    CQSQL.ExeNonQuery(DBConn, xInsStr, false);
                 }
             }
             catch { }
@@ -122,7 +122,7 @@ namespace DaldaDex
             try
             {
                 // Cache is pruned only after the database delete succeeds.
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDefDtl WHERE xPhaseID = '" + xSqlStr(PhID6) + "' ", false)) return;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDefDtl WHERE xPhaseID = '" + xSqlStr(PhID6) + "' ", false)) return;
 
                 mLst.RemoveAll(p => p.xPhaseID == PhID6);
             }

@@ -40,7 +40,7 @@ namespace DaldaDex
             {
                 // Clears the entire table first, so the table ends up mirroring the in-memory
                 // list; if an insert fails later, earlier rows stay and the rest are lost.
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1", false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1", false);
 
                 foreach (BarChartDef xa in mLst)
                 {
@@ -55,7 +55,7 @@ namespace DaldaDex
 
                     string xInsStr = "INSERT INTO dbo.PTM_PrjBarChartDef1 (xName,xWFID9,xItemID,xSide,xSeqNo) VALUES (" + xValCD + ")";
 
-                    SOLTAVIK.ExeNonQuery(DBConn, xInsStr, false);
+                    CQSQL.ExeNonQuery(DBConn, xInsStr, false);
                 }
             }
             catch { }
@@ -145,7 +145,7 @@ namespace DaldaDex
                 if (mLst.Count == 0) return;
 
                 // The cache is pruned only when the database delete reports success.
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1 WHERE xWFID9 = '" + xSqlStr(xWFID9) + "' ",false)) return;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1 WHERE xWFID9 = '" + xSqlStr(xWFID9) + "' ",false)) return;
 
                 mLst.RemoveAll(p => p.xWFID9 == xWFID9);
             }
@@ -157,7 +157,7 @@ namespace DaldaDex
             try
             {
                 // Unlike the WFID delete, this runs even when the cache is empty.
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1 WHERE xItemID = '" + xSqlStr(xItemID) + "' ", false)) return;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1 WHERE xItemID = '" + xSqlStr(xItemID) + "' ", false)) return;
 
                 mLst.RemoveAll(p => p.xItemID == xItemID);
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using CQDAL;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
@@ -75,7 +74,7 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma of the first VALUES tuple.
                         string mySQL = "INSERT INTO dbo.PTM_PrjBaseCH1 (WFID3,xRD,xKM,xMTR,xKMtr,xUserId,xTimeStamp) VALUES" + mySB.ToString().Substring(1);
-                        CQDAL.CQSQL.ExeNonQuery(DBConn, mySQL, false);
+                        CQSQL.ExeNonQuery(DBConn, mySQL, false);
                     }
 
                 } while (mO < xLst.Count);
@@ -93,7 +92,7 @@ namespace DaldaDex
             {
                 // Existing rows for the alignment are deleted before the in-memory ones are
                 // inserted, so the table mirrors the list for that alignment.
-                CQDAL.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "'", false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "'", false);
                
 
                 ActualDBUpLoad(DBConn, mLst.FindAll(p => p.WFID3 == WFID3));
@@ -109,7 +108,7 @@ namespace DaldaDex
         {
             try
             {
-                CQDAL.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND xKM = " + xKM.ToString(), false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND xKM = " + xKM.ToString(), false);
                
 
                 ActualDBUpLoad(DBConn, mLst.FindAll(p => p.WFID3 == WFID3 && p.xKM == xKM));
@@ -125,7 +124,7 @@ namespace DaldaDex
         {
             try
             {
-                CQDAL.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1", false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1", false);
                
                 ActualDBUpLoad(DBConn, mLst);
                     
@@ -141,7 +140,7 @@ namespace DaldaDex
             try
             {
                 // Only when the delete succeeds is the single point inserted again.
-                if (CQDAL.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND xKM  = " + xKM.ToString() + " AND xMTR =" + xMTR.ToString() , false) == false)
+                if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND xKM  = " + xKM.ToString() + " AND xMTR =" + xMTR.ToString() , false) == false)
                 {
                     return;
                 }
@@ -738,7 +737,7 @@ namespace DaldaDex
             try
             {
                 
-                if (!CQDAL.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND  xKM  = " + xKM.ToString() + " AND xMTR = " + xMtr.ToString() + " ", false))
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND  xKM  = " + xKM.ToString() + " AND xMTR = " + xMtr.ToString() + " ", false))
                 {
                     return;
                 }
@@ -755,7 +754,7 @@ namespace DaldaDex
             try
             {
                 
-                if (!CQDAL.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND xKM  = " + xKM.ToString() + " AND  xMTR >= " + xMtrFrom.ToString() + " AND xMTR <= " + xMtrTo.ToString() + " ", false))
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBaseCH1 WHERE WFID3 = '" + SqlStr(WFID3) + "' AND xKM  = " + xKM.ToString() + " AND  xMTR >= " + xMtrFrom.ToString() + " AND xMTR <= " + xMtrTo.ToString() + " ", false))
                 {
                     return;
                 }

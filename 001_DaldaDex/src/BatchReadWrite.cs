@@ -8,9 +8,7 @@ using System.Linq;
 using System.Text;
 using CQBClasses;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 
-using CQ_PTM;
 using System.Drawing;
 
 namespace DaldaDex

@@ -1,8 +1,6 @@
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraSpreadsheet.Model;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraEditors;

@@ -22,7 +22,7 @@ namespace DaldaDex
         /// does a parameter equation. Later steps can read values that earlier steps wrote. Any
         /// other command type is skipped. An exception stops the remaining steps without reporting.
         /// </summary>
-        public static void ExecStPreProc(string xWFID3, List<CQBClasses.STPreProcDef> xPreProcDefs, string xStId)
+        public static void ExecStPreProc(string xWFID3, List<DrareRel.STPreProcDef> xPreProcDefs, string xStId)
         {
             try
             {
@@ -54,7 +54,7 @@ namespace DaldaDex
                 double xMasterValue = 0;
                 // The table is sorted by master value, so the search below can stop at the first
                 // entry at or above the input.
-                List<CQBClasses.STLookUpDef> lst = STLookUpDefs.GetLstForCildId(xParamId).OrderBy(p => p.xMasterValue).ToList();
+                List<DrareRel.STLookUpDef> lst = STLookUpDefs.GetLstForCildId(xParamId).OrderBy(p => p.xMasterValue).ToList();
 
                 if (lst.Count == 0)
                 {
@@ -122,7 +122,7 @@ namespace DaldaDex
                 double xSubIQuant = 0;
                 double xSubIQT = 0;
 
-                List<CQBClasses.STItemDef> lst12 = STParamEqDefs.GetList12(xParamId9);
+                List<DrareRel.STItemDef> lst12 = STParamEqDefs.GetList12(xParamId9);
 
                 if (lst12.Count == 0)
                 {
@@ -157,7 +157,7 @@ namespace DaldaDex
             bool FirstI = true;
             try
             {
-                List<CQBClasses.STItemDef> lst15 = STParamEqDefs.GetList15(xId12);
+                List<DrareRel.STItemDef> lst15 = STParamEqDefs.GetList15(xId12);
 
                 // xSeqNo is text, so it is converted to an integer to sort numerically ("10" after
                 // "9"). A value that is not an integer throws and makes this method return false.
@@ -236,7 +236,7 @@ namespace DaldaDex
                 // Must be reset here because mQuant is static and keeps the previous call's total.
                 mQuant = 0;
 
-                List<CQBClasses.STItemDef> lst15;
+                List<DrareRel.STItemDef> lst15;
                 lst15 = STItemDefs.GetList15(xWFID3, xItemId);
 
                 if (lst15.Count == 0)
@@ -250,7 +250,7 @@ namespace DaldaDex
                 {
                     string xItemId18 = lst15[i].xId;
 
-                    List<CQBClasses.STItemDef> lst18 = STItemDefs.GetList18(xWFID3, xItemId18);
+                    List<DrareRel.STItemDef> lst18 = STItemDefs.GetList18(xWFID3, xItemId18);
 
                     // Sub-items with no factor definitions add no quantity and no detail columns.
                     // GetQDetailTitle skips the same ones, so columns stay aligned.
@@ -281,7 +281,7 @@ namespace DaldaDex
         /// Multiplies one sub-item's factors and adds the product to mQuant. xQDetails returns
         /// "meter,rounded quantity," where the meter is the reciprocal of the last Number factor.
         /// </summary>
-        private static bool GetItemQuant15(string xWFID3, List<CQBClasses.STItemDef> xLst15, string CompId6, string xStId, bool QD, out string xQDetails)
+        private static bool GetItemQuant15(string xWFID3, List<DrareRel.STItemDef> xLst15, string CompId6, string xStId, bool QD, out string xQDetails)
         {
             xQDetails = "";
 
@@ -375,7 +375,7 @@ namespace DaldaDex
             {
                 xTStr.Append("Structure");
 
-                List<CQBClasses.STItemDef> lst15;
+                List<DrareRel.STItemDef> lst15;
 
                 if (xItemId.Length == 9)
                 {
@@ -393,7 +393,7 @@ namespace DaldaDex
                 {
                     string xItemId18 = lst15[i].xId;
 
-                    List<CQBClasses.STItemDef> lst18 = STItemDefs.GetList18(xWFID3, xItemId18);
+                    List<DrareRel.STItemDef> lst18 = STItemDefs.GetList18(xWFID3, xItemId18);
 
                     lst18 = lst18.OrderBy(p => Convert.ToInt32(p.xSeqNo)).ToList();
 
@@ -420,14 +420,14 @@ namespace DaldaDex
                 // Quantities already stored for this group are deleted before the upload.
                 CQBClasses.StQuants.xDelForWFID6(DBConn, xWFID9);
 
-                List<CQBClasses.STWF> lstWF = CQBClasses.STWFs.xGetListByWFID9(xWFID9);
+                List<DrareRel.STWF> lstWF = CQBClasses.STWFs.xGetListByWFID9(xWFID9);
 
                 if (lstWF.Count == 0)
                 {
                     return;
                 }
 
-                List<CQBClasses.STPreProcDef> lstPProcDef = CQBClasses.STPreProcDefs.GetBDListForWFID3(xWFID9);
+                List<DrareRel.STPreProcDef> lstPProcDef = DaldaDex.STPreProcDefs.GetBDListForWFID3(xWFID9);
 
                 CQBClasses.StQuants.UpLoadForWFID3(DBConn, xWFID9);
             }
@@ -864,7 +864,7 @@ namespace DaldaDex
                     }
                     else
                     {
-                        string xParamId = CQBClasses.STParams.GetIDByName(xWFID3, ParamName);
+                        string xParamId = DaldaDex.STParams.GetIDByName(xWFID3, ParamName);
 
                         if (STDatas.xGetValueForIQ(xStId, xParamId, out xRet))
                         {

@@ -27,7 +27,7 @@ namespace DaldaDex
         /// Dates before the project start get xID of zero or below, so most readers filter on xID
         /// &gt; 0 to keep only the project period.
         /// </summary>
-        private static List<CQBClasses.CalenderDay> mLst = new List<CQBClasses.CalenderDay>();
+        private static List<DrareRel.CalenderDay> mLst = new List<DrareRel.CalenderDay>();
 
         /// <summary>
         /// Returns false instead of throwing, so callers can only tell success from failure by the
@@ -178,10 +178,10 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.CalenderDay> xRetLst = new List<CQBClasses.CalenderDay>();
+                List<DrareRel.CalenderDay> xRetLst = new List<DrareRel.CalenderDay>();
                 while (oReader.Read())
                 {
-                    CQBClasses.CalenderDay xT = new CQBClasses.CalenderDay();
+                    DrareRel.CalenderDay xT = new DrareRel.CalenderDay();
                     xT.xID = Convert.ToInt32(oReader["xID"].ToString());
                     xT.xWDNo = Convert.ToInt32(oReader["xWDNo"].ToString());
                     xT.xDate = oReader["xDate"].ToString().Trim();
@@ -192,7 +192,7 @@ namespace DaldaDex
                 }
                 return xRetLst;
             }
-            catch { return new List<CQBClasses.CalenderDay>(); }
+            catch { return new List<DrareRel.CalenderDay>(); }
         }
         /// <summary>
         /// Rebuilds mLst from the table. The list is cleared before the query runs, so a failure
@@ -209,7 +209,7 @@ namespace DaldaDex
                 {
                     while (oReader.Read())
                     {
-                        CQBClasses.CalenderDay xT = new CQBClasses.CalenderDay();
+                        DrareRel.CalenderDay xT = new DrareRel.CalenderDay();
                         xT.xID = Convert.ToInt32(oReader["xID"].ToString());
                         xT.xWDNo = Convert.ToInt32(oReader["xWDNo"].ToString());
                         xT.xDate = oReader["xDate"].ToString().Trim();
@@ -242,7 +242,7 @@ namespace DaldaDex
         /// Swaps in a whole new list. The table is written only when a connection is given; a null
         /// connection updates memory only.
         /// </summary>
-        public static void AddRange(SqlConnection DBConn, System.Collections.Generic.List<CQBClasses.CalenderDay> xLst)
+        public static void AddRange(SqlConnection DBConn, System.Collections.Generic.List<DrareRel.CalenderDay> xLst)
         {
             try
             {
@@ -434,7 +434,7 @@ namespace DaldaDex
                 {
                     // User ranges take their dates as stored and are not clipped to the project
                     // period.
-                    List<CQBClasses.DateRange> lst = DateRanges.xGetList();
+                    List<DrareRel.DateRange> lst = DateRanges.xGetList();
                     for (int i = 0; i < lst.Count; i++)
                     {
                         int xFromWDNo = 0;
@@ -483,7 +483,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xDate == xDate);
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xDate == xDate);
                 if (x1 == null)
                     return -9999;
                 return x1.xID;
@@ -494,7 +494,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xID == xID);
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xID == xID);
                 if (x1 == null)
                     return "-9999";
                 return x1.xDate;
@@ -508,7 +508,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xID == xID);
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xID == xID);
                 if (x1 == null)
                     return "-9999";
                 return "(" + x1.xWeek.ToString() + ") " + x1.xDisplayDate;
@@ -1012,7 +1012,7 @@ namespace DaldaDex
             {
                 // Months that have a day numbered 0 or above, within the gCur DateFrom..DateTo
                 // month range; rest days (-999999) alone do not qualify a month.
-                return mLst.FindAll(p => p.xWDNo > -1).Select(p => p.xDate.Substring(0, 6)).Distinct().ToList().FindAll(p => Convert.ToDouble(p.Substring(0, 6)) >= Convert.ToDouble(CQBClasses.gCur.DateFrom.Substring(0, 6))).FindAll(p => Convert.ToDouble(p.Substring(0, 6)) <= Convert.ToDouble(CQBClasses.gCur.DateTo.Substring(0, 6))).OrderBy(p => p).ToList();
+                return mLst.FindAll(p => p.xWDNo > -1).Select(p => p.xDate.Substring(0, 6)).Distinct().ToList().FindAll(p => Convert.ToDouble(p.Substring(0, 6)) >= Convert.ToDouble(DaldaDex.gCur.DateFrom.Substring(0, 6))).FindAll(p => Convert.ToDouble(p.Substring(0, 6)) <= Convert.ToDouble(DaldaDex.gCur.DateTo.Substring(0, 6))).OrderBy(p => p).ToList();
 
             }
             catch { return new List<string>(); }
@@ -1206,7 +1206,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xDate == yyyyMMddDate);
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xDate == yyyyMMddDate);
                 if (x1 == null)
                     return false;
                 if (x1.xWDNo == -999999 | x1.xWDNo > 0)
@@ -1338,7 +1338,7 @@ namespace DaldaDex
             xWDNo = 1;
             try
             {
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xDate == xDate);
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xDate == xDate);
                 if (x1 == null)
                     return false;
                 if (x1.xWDNo > -999)
@@ -1384,7 +1384,7 @@ namespace DaldaDex
                     return false;
                 if (xNo < -500)
                     return false;
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xWDNo == Convert.ToInt32(xNo));
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xWDNo == Convert.ToInt32(xNo));
 
                 if (x1 == null)
                     return false;
@@ -1499,7 +1499,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.CalenderDay x1 = mLst.Find(p => p.xWDNo == xWDNo);
+                DrareRel.CalenderDay x1 = mLst.Find(p => p.xWDNo == xWDNo);
                 if (x1 == null)
                     return -9999;
                 return x1.xID;
@@ -1518,7 +1518,7 @@ namespace DaldaDex
             xWDNo = 0;
             try
             {
-                System.Collections.Generic.List<CQBClasses.CalenderDay> xLst = mLst.OrderBy(p => Convert.ToDouble(p.xID)).ToList();
+                System.Collections.Generic.List<DrareRel.CalenderDay> xLst = mLst.OrderBy(p => Convert.ToDouble(p.xID)).ToList();
                 int xInt = xLst.FindIndex(p => p.xDate == xDate);
                 if (xLst[xInt].xWDNo != (-999999))
                 {

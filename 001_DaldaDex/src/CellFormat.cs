@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
-using static DaldaDex.clsSpSh;
 
 namespace DaldaDex
 {

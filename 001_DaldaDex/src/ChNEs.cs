@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 
 using DevExpress.Spreadsheet;
-using CQDALogix;
-using CQDataLogix;
 using System.IO;
 using System.Diagnostics;
 

@@ -1,5 +1,4 @@
 using CQBClasses;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraTreeList;
 using Microsoft.Data.SqlClient;
 using System;

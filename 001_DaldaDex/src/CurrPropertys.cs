@@ -6,7 +6,6 @@ using System.IO;
 using CQBClasses;
 using System.Diagnostics;
 using System.Windows.Forms;
-using CQDALogix;
 
 namespace DaldaDex
 {

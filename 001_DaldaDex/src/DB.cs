@@ -141,7 +141,7 @@ namespace DaldaDex
                     TBStrs.CreateDB_Prj(DBMasterConn, xPrjName, xNodeLog);
                 }
 
-                CQBClasses.MBProject MyModject = new CQBClasses.MBProject();
+                DrareRel.MBProject MyModject = new DrareRel.MBProject();
                 // The schema check runs only when the project is registered. A database that
                 // exists with no project record is left as it is.
                 if (Projects.xGetByName(xPrjName, out MyModject) == true)
@@ -165,7 +165,7 @@ namespace DaldaDex
         /// Brings an existing project database up to the current schema, procedures, roles and
         /// users. Any exception returns false with no log entry, and the connection is left open.
         /// </summary>
-        public static bool CheckDBSchema(CQBClasses.MBProject xPrj, TreeNode xNodeLog)
+        public static bool CheckDBSchema(DrareRel.MBProject xPrj, TreeNode xNodeLog)
         {
             try
             {

@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQLibrary;
-using CQSQLLibrary;
 using Microsoft.Data.SqlClient;
 
 namespace DaldaDex

@@ -64,10 +64,20 @@ namespace DaldaDex
             return xValue ?? "";
         }
 
-        /// <summary>Dates are stored as yyyyMMdd numbers in the float column xDateFrom.</summary>
-        private static double xDateNum(string xDate)
+        /// <summary>Dates are stored as yyyyMMdd numbers in the float column xDateFrom. An
+        /// unreadable value gives NaN, which the callers turn into a condition that matches
+        /// nothing, so a query gives an empty list rather than throwing at its caller.</summary>
+        private static double xNum(string xText)
         {
-            return Convert.ToDouble(xDate.Trim());
+            double xRes;
+            if (xText != null && double.TryParse(xText.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out xRes)) return xRes;
+            return double.NaN;
+        }
+
+        private TaskSqlFilter xNone()
+        {
+            mConds.Add("1 = 0");
+            return this;
         }
 
         public TaskSqlFilter Eq(string xCol, object xValue)
@@ -78,6 +88,7 @@ namespace DaldaDex
 
         public TaskSqlFilter In(string xCol, IEnumerable<object> xValues)
         {
+            if (xValues == null) return xNone();
             List<string> xNames = xValues.Select(v => xParam(v)).ToList();
             // An empty list selects nothing, as the in-memory Contains would.
             mConds.Add(xNames.Count == 0 ? "1 = 0" : xCol + " IN (" + string.Join(", ", xNames) + ")");
@@ -85,7 +96,7 @@ namespace DaldaDex
         }
 
         public TaskSqlFilter ID(string xID) { return Eq("xID", xKey(xID)); }
-        public TaskSqlFilter IDs(List<string> xLstID) { return In("xID", xLstID.Select(xKey)); }
+        public TaskSqlFilter IDs(List<string> xLstID) { return xLstID == null ? xNone() : In("xID", xLstID.Select(xKey)); }
         public TaskSqlFilter RefDPRID(string xRefDPRID) { return Eq("xRefDPRId", xKey(xRefDPRID)); }
         public TaskSqlFilter User(string xUserID) { return Eq("xUserId", xUserID); }
 
@@ -100,6 +111,7 @@ namespace DaldaDex
 
         public TaskSqlFilter Items(List<string> xLstItemID)
         {
+            if (xLstItemID == null) return xNone();
             List<string> xNames = xLstItemID.Select(v => xParam(v)).ToList();
             string xIn = " IN (" + string.Join(", ", xNames) + ")";
             mConds.Add(xNames.Count == 0 ? "1 = 0" : "(xItemID" + xIn + " OR LEFT(xItemID, 9)" + xIn + ")");
@@ -116,13 +128,18 @@ namespace DaldaDex
             return this;
         }
 
-        public TaskSqlFilter Day(string xDate) { return Eq("xDateFrom", xDateNum(xDate)); }
+        public TaskSqlFilter Day(string xDate)
+        {
+            double xDay = xNum(xDate);
+            return double.IsNaN(xDay) ? xNone() : Eq("xDateFrom", xDay);
+        }
 
         /// <summary>The month is the first 6 characters (yyyyMM) of xMonth; its days lie strictly
         /// between yyyyMM00 and (yyyyMM + 1)00.</summary>
         public TaskSqlFilter Month(string xMonth)
         {
-            double xMo = Convert.ToDouble(xMonth.Trim().Substring(0, 6));
+            double xMo = xMonth != null && xMonth.Trim().Length >= 6 ? xNum(xMonth.Trim().Substring(0, 6)) : double.NaN;
+            if (double.IsNaN(xMo)) return xNone();
             mConds.Add("xDateFrom > " + xParam(xMo * 100.0) + " AND xDateFrom < " + xParam((xMo + 1.0) * 100.0));
             return this;
         }
@@ -130,7 +147,10 @@ namespace DaldaDex
         /// <summary>Both days included.</summary>
         public TaskSqlFilter Dates(string xDateFrom, string xDateTo)
         {
-            mConds.Add("xDateFrom >= " + xParam(xDateNum(xDateFrom)) + " AND xDateFrom <= " + xParam(xDateNum(xDateTo)));
+            double xFrom = xNum(xDateFrom);
+            double xTo = xNum(xDateTo);
+            if (double.IsNaN(xFrom) || double.IsNaN(xTo)) return xNone();
+            mConds.Add("xDateFrom >= " + xParam(xFrom) + " AND xDateFrom <= " + xParam(xTo));
             return this;
         }
 
@@ -148,6 +168,8 @@ namespace DaldaDex
 
         public TaskSqlFilter STID3(string xSTID3)
         {
+            // As in MTDel/MTDL, only the first 3 characters count; a shorter code matches nothing.
+            if (xSTID3 == null || xSTID3.Length < 3) return xNone();
             mConds.Add("LEFT(xSTId, 3) = " + xParam(xSTID3.Substring(0, 3)));
             return this;
         }

@@ -8,14 +8,12 @@ using Microsoft.Data.SqlClient;
 using DevExpress.Utils;
 using System.Windows.Forms;
 using CQBClasses;
-using CQDB;
 using DaldaDex;
 
 
 using DevExpress.Export;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using CQUtilities;
 
 namespace DaldaDex
 {

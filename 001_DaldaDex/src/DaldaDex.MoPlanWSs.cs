@@ -1,9 +1,4 @@
-using AxMiviTroX6;
 using CQBClasses;
-using CQCoreX;
-using CQDataBase;
-using CQDataCore;
-using CQDataCore.Data;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using Microsoft.VisualBasic;

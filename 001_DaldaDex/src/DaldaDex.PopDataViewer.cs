@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
 
-using CQGConstantDef;
 using CQBClasses;
 
 namespace DaldaDex 

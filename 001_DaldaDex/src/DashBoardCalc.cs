@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using CQLN;
 using System.Linq;
 using CQBClasses;
 

@@ -214,7 +214,7 @@ namespace DaldaDex
                 List<CQBClasses.FloorWF> xLst = mLst.FindAll(p => p.xFloorId9 == xFloorId9).OrderBy(p => p.xSeqNo).ToList();
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                     if (DaldaDex.WorkFronts.xGetByID(xLst[i].xWFID9, out xWF))
                     {
                         // A work front that no longer resolves leaves its cell unwritten, while
@@ -236,7 +236,7 @@ namespace DaldaDex
                 List<FloorWF> xLst = mLst.FindAll(p => p.xFloorId9 == xFloor.xId9).OrderBy(p => p.xSeqNo).ToList();
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                     if (DaldaDex.WorkFronts.xGetByID(xLst[i].xWFID9, out xWF))
                     {
                         // Node key is the floor id followed by the work front id, so the same work

@@ -408,7 +408,7 @@ namespace DaldaDex
                 this.Cursor = Cursors.Default;
             }
         }
-        private bool User_Add_Role_LogIn(SqlConnection dbSerMasterConn, SqlConnection dbMBConn, CQBClasses.MBUser xT , TreeNode xNodeLog)
+        private bool User_Add_Role_LogIn(SqlConnection dbSerMasterConn, SqlConnection dbMBConn, DrareRel.MBUser xT , TreeNode xNodeLog)
         {
             try
             {
@@ -615,7 +615,7 @@ namespace DaldaDex
                         // mail per click, because only the child nodes are visited.
                         if (xC.Checked || xN.Checked)
                         {
-                            CQBClasses.MBUser xU = new CQBClasses.MBUser();
+                            DrareRel.MBUser xU = new DrareRel.MBUser();
                             if (DaldaDex.Users.xGetByID(xC.Name, out xU))
                             {
                                 DaldaDex.Users.xSendMail(xU, xFN);
@@ -670,7 +670,7 @@ namespace DaldaDex
                 for (int i = 0; i < xLst.Count; i++)
                 {
                     string xID = xLst[i];
-                    CQBClasses.MBUser xT = new CQBClasses.MBUser();
+                    DrareRel.MBUser xT = new DrareRel.MBUser();
                     // The first key that xGetByID cannot resolve ends the whole loop, so users
                     // after it get no mail.
                     if (!Users.xGetByID(xID, out xT)) return;

@@ -150,7 +150,7 @@ namespace DaldaDex
                SqlConnection xConnMB = new SqlConnection(GVar.ConnString.MB);
                xConnMB.Open();
 
-               CQBClasses.MBUser xMBUser = new MBUser();
+               DrareRel.MBUser xMBUser = new MBUser();
                MyBookUsers.DL_MB(xConnMB);
 
                if (!MyBookUsers.xGetByName(GVar.ConnString.mUserName, out xMBUser))
@@ -308,7 +308,7 @@ namespace DaldaDex
                    return;
                }
 
-                CQBClasses.MBUser xMBUser = new MBUser();
+                DrareRel.MBUser xMBUser = new MBUser();
                 MyBookUsers.DL_MB(xConnMB);
 
                 if (!MyBookUsers.xGetByName(GVar.ConnString.mUserName, out xMBUser))

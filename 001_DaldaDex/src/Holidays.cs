@@ -14,7 +14,7 @@ namespace DaldaDex
       /// Holiday dates are held as yyyyMMdd strings, the same form written to and read from the
       /// xDate column.
       /// </summary>
-      private static List<CQBClasses.Holiday> mLst = [];
+      private static List<DrareRel.Holiday> mLst = [];
 
       #endregion // Variable Declaration
 
@@ -34,7 +34,7 @@ namespace DaldaDex
             CQSQL.ExeNonQuery(DBConn, @"DELETE FROM dbo.PTM_PrjHoliday WHERE xDate = '" + xSqlText(xDate) + "' ", false);
             // If no holiday with this date is in mLst, H is null and the failure is swallowed by
             // the empty catch after the delete has already run.
-            CQBClasses.Holiday H = mLst.Find(p => p.xDate == xDate);
+            DrareRel.Holiday H = mLst.Find(p => p.xDate == xDate);
             ActualDBUpLoad(DBConn, [H]);
          }
          catch
@@ -56,7 +56,7 @@ namespace DaldaDex
          }
       }
 
-      public static void ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.Holiday> xLst)
+      public static void ActualDBUpLoad(SqlConnection DBConn, List<DrareRel.Holiday> xLst)
       {
          try
          {
@@ -105,14 +105,14 @@ namespace DaldaDex
          }
       }
 
-      public static List<CQBClasses.Holiday> ActualDBDownLoad(SqlDataReader oReader)
+      public static List<DrareRel.Holiday> ActualDBDownLoad(SqlDataReader oReader)
       {
          try
          {
-            List<CQBClasses.Holiday> xLst = [];
+            List<DrareRel.Holiday> xLst = [];
             while (oReader.Read())
             {
-               CQBClasses.Holiday H = new()
+               DrareRel.Holiday H = new()
                {
                   xDate = oReader["xDate"].ToString().Trim(),
                   xShrtDesc = oReader["xShrtDesc"].ToString().Trim(),
@@ -144,7 +144,7 @@ namespace DaldaDex
             using SqlDataReader oReader = cmd.ExecuteReader();
             while (oReader.Read())
             {
-               CQBClasses.Holiday H = new()
+               DrareRel.Holiday H = new()
                {
                   xDate = oReader["xDate"].ToString().Trim(),
                   xShrtDesc = oReader["xShrtDesc"].ToString().Trim(),
@@ -159,7 +159,7 @@ namespace DaldaDex
          }
       }
 
-      public static void AddRange(SqlConnection DBConn, List<CQBClasses.Holiday> xLst)
+      public static void AddRange(SqlConnection DBConn, List<DrareRel.Holiday> xLst)
       {
          try
          {
@@ -181,7 +181,7 @@ namespace DaldaDex
       {
          try
          {
-            CQBClasses.Holiday H = new()
+            DrareRel.Holiday H = new()
             {
                xDate = xDate,
                xShrtDesc = xShortDesc,
@@ -352,7 +352,7 @@ namespace DaldaDex
          }
       }
 
-      public static List<CQBClasses.Holiday> GetList()
+      public static List<DrareRel.Holiday> GetList()
       {
          // Returns the live list, not a copy; callers that change it change mLst directly.
          return mLst;
@@ -376,7 +376,7 @@ namespace DaldaDex
 
             // Sorting on the numeric value of yyyyMMdd gives date order, e.g. 20240101 comes
             // before 20241225.
-            List<CQBClasses.Holiday> tLst = mLst.OrderBy(p => Convert.ToDouble(p.xDate)).ToList();
+            List<DrareRel.Holiday> tLst = mLst.OrderBy(p => Convert.ToDouble(p.xDate)).ToList();
             for (int i = 0; i < tLst.Count; i++)
             {
                int r = DGV.Rows.Add();

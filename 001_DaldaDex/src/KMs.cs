@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
-using CQCommon;
 using System.Text;
 
 namespace DaldaDex

@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
-using CQLibrary;
 using Microsoft.Data.SqlClient;
 using CQBClasses;
-using CQBClasses.CoreClasses;
 
 namespace DaldaDex
 {

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.Extensions;
-using DevExpress.Xpo.DB;
 using System.Drawing;
 
 namespace DaldaDex;

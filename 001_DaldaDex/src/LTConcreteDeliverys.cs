@@ -1,5 +1,4 @@
 using CQBClasses;
-using DevExpress.Printing;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using Microsoft.Data.SqlClient;

@@ -2,7 +2,6 @@ namespace DaldaDex;
 
 using CQBClasses;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraScheduler.Native;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

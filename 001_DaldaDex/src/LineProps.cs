@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQCtrlFunc;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -12,9 +11,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using MiviTro.Geometry;
 using MiviTro.Professional.vdObjects;
-using MiviTro.Render;
 
 namespace DaldaDex
 {

@@ -9,7 +9,6 @@ using System.Text;
 
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
-using CQCustomLib;
 using CQBClasses;
 
 namespace DaldaDex

@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CQDataCore;
 using CQBClasses;
-using CQMiviTro;
-using MiviTro.Professional.vdFigures;
-using MiviTro.Professional.vdObjects;
-using MiviTro.Professional.vdCollections;
-using MiviTro.Professional.ConstantUtil;
-using MiviTro.Quantity;
-using MiviTro.Generics;
 
 namespace DaldaDex
 {

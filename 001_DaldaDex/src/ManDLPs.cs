@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CQBClasses;
-using DevExpress.XtraSpreadsheet.Commands;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using Microsoft.Data.SqlClient;
-using DevExpress.XtraPrinting;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ListView;
 using Microsoft.Win32;
 

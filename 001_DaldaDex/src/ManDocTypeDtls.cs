@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQSqlLib;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;

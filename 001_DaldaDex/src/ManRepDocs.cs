@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 using System.Linq;
 using CQBClasses;
-using CQBDLLs;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace DaldaDex

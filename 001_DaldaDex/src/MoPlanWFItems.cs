@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using CQBClasses;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
 using System.Drawing;
 using System.Text;
-using DevExpress.Printing.Core.Native;
 using System.Diagnostics;
 
 namespace DaldaDex

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CQBClasses;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Export;
 using Microsoft.Data.SqlClient;
 
 namespace DaldaDex

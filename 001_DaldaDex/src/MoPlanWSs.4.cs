@@ -371,7 +371,7 @@ namespace DaldaDex
                 if (!Phases.xGetByID(xPlanID, out xPlan))
                     return false;
 
-                CQBClasses.MoPlanWFItem xWFItem = new MoPlanWFItem();
+                DrareRel.MoPlanWFItem xWFItem = new MoPlanWFItem();
                 if (!MoPlanWFItems.xGet(xPlanID, xWFID9, xItemID, xCompName, out xWFItem))
                     return false;
 

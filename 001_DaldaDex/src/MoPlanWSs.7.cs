@@ -206,12 +206,12 @@ namespace DaldaDex
 
                 int n = 0;
                 //Getting current plan
-                CQBClasses.MoPlanWS xPlanWS = mLst.Find(p => p.xPlanID == xPlanID);
+                DrareRel.MoPlanWS xPlanWS = mLst.Find(p => p.xPlanID == xPlanID);
                 // With no matching plan the sheet keeps only its header row.
                 if (xPlanWS == null) { return; }
 
 
-                List<CQBClasses.MoWFItemRow> xLstMoWFItemRows = xPlanWS.xLstWFItemRows;
+                List<DrareRel.MoWFItemRow> xLstMoWFItemRows = xPlanWS.xLstWFItemRows;
 
                 // Item IDs are hierarchical by length: 3-character groups, 6-character subgroups
                 // whose first three characters are the group, and 9-character items whose first
@@ -249,7 +249,7 @@ namespace DaldaDex
 
                             CQBClasses.Resource xItem = xLstMajItem9[ml];
 
-                            CQBClasses.MoWFItemRow xMoRow = xLstMoWFItemRows.Find(p => p.xItemID == xItem.xID);
+                            DrareRel.MoWFItemRow xMoRow = xLstMoWFItemRows.Find(p => p.xItemID == xItem.xID);
 
                             if (xShowMinor)
                             {
@@ -258,7 +258,7 @@ namespace DaldaDex
                                 List<CQBClasses.Resource> xLstMinorItems = Resources.xGetListAll().FindAll(p => xLstMinors.Contains(p.xID)).ToList();
                                 for (int mi = 0; mi < xLstMinorItems.Count; mi++)
                                 {
-                                    CQBClasses.MoWFItemRow xMoRowM = xLstMoWFItemRows.Find(p => p.xItemID == xLstMinorItems[mi].xID);
+                                    DrareRel.MoWFItemRow xMoRowM = xLstMoWFItemRows.Find(p => p.xItemID == xLstMinorItems[mi].xID);
                                 }
 
                             }
@@ -311,13 +311,13 @@ namespace DaldaDex
 
                 int n = 0;
                 //Getting current plan
-                CQBClasses.MoPlanWS xPlanWS = mLst.Find(p => p.xPlanID == xPlanID);
+                DrareRel.MoPlanWS xPlanWS = mLst.Find(p => p.xPlanID == xPlanID);
                 if (xPlanWS == null) { return; }
 
 
                 // Each 6-level work front gets its own pass over the whole item hierarchy, so one
                 // subgroup can appear once per work front.
-                List<CQBClasses.WorkFront> xLstWF = WorkFronts.xGetList6();
+                List<DrareRel.WorkFront> xLstWF = WorkFronts.xGetList6();
                 for (int m = 0; m < xLstWF.Count; m++)
                 {
                     List<CQBClasses.Resource> xLstMajItem3 = (from p in xLstMajorItems
@@ -415,7 +415,7 @@ namespace DaldaDex
             }
             catch { return false; }
         }
-        public static void xPopWBWDReviewByWF1(Worksheet xWS, string xPhID, string xDate, int n, CQBClasses.MoWFItemRow xMoRow, CQBClasses.Resource xItem, string xCompName, StyleCollection xStyles, string xPlanID, string xFlagPorQ, bool xShowMinor = false)
+        public static void xPopWBWDReviewByWF1(Worksheet xWS, string xPhID, string xDate, int n, DrareRel.MoWFItemRow xMoRow, CQBClasses.Resource xItem, string xCompName, StyleCollection xStyles, string xPlanID, string xFlagPorQ, bool xShowMinor = false)
         {
             try
             {
@@ -498,7 +498,7 @@ namespace DaldaDex
         }
 
         public static void xPopWBWDReview1(Worksheet xWS, string xPhPID, string xPhAID, string xDate,
-            ref int n, CQBClasses.MoWFItemRow xMoRow, CQBClasses.Resource xItem, StyleCollection xStyles, string xPlanID, string xFlagPorQ, bool xIsMinor, bool xShowFTD)
+            ref int n, DrareRel.MoWFItemRow xMoRow, CQBClasses.Resource xItem, StyleCollection xStyles, string xPlanID, string xFlagPorQ, bool xIsMinor, bool xShowFTD)
         {
             try
             {

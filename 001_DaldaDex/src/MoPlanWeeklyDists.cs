@@ -128,7 +128,7 @@ namespace DaldaDex
 
 
 		public static bool UpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn,
-																List<CQBClasses.MoPlanWeeklyDist> xLst)
+																List<DrareRel.MoPlanWeeklyDist> xLst)
 		{
 			try
 			{
@@ -185,7 +185,7 @@ namespace DaldaDex
 				return false;
 			}
 		}
-		public static void AddRange(List<CQBClasses.MoPlanWeeklyDist> xLst, bool xClear)
+		public static void AddRange(List<DrareRel.MoPlanWeeklyDist> xLst, bool xClear)
 		{
 			try
 			{
@@ -197,7 +197,7 @@ namespace DaldaDex
 			}
 		}
 
-		public static void AddRange(Microsoft.Data.SqlClient.SqlConnection DBConn, List<CQBClasses.MoPlanWeeklyDist> xLst
+		public static void AddRange(Microsoft.Data.SqlClient.SqlConnection DBConn, List<DrareRel.MoPlanWeeklyDist> xLst
 																				, bool xClear)
 		{
 			try
@@ -461,7 +461,7 @@ namespace DaldaDex
 			try
 			{
 				Worksheet xNew = WB.Worksheets.ActiveWorksheet;
-				List<CQBClasses.MoPlanWeeklyDist> xMLst = new List<CQBClasses.MoPlanWeeklyDist>();
+				List<DrareRel.MoPlanWeeklyDist> xMLst = new List<DrareRel.MoPlanWeeklyDist>();
 				int eRow = xNew.GetUsedRange().BottomRowIndex;
 				string unitId = "";
 				// Reads weeks from columns 9 to 13 and the unit name from column 3, matching the
@@ -486,7 +486,7 @@ namespace DaldaDex
 					// Rows whose five weeks sum to zero or less are not kept, so clearing a row
 					// removes it on save.
 					if ((xWk1 + xWk2 + xWk3 + xWk4 + xWk5) <= 0) continue;
-					xMLst.Add(new CQBClasses.MoPlanWeeklyDist(xMonthExec,xPlanID,WFID9,ItemId912, unitId,xWk1,xWk2,xWk3,xWk4,xWk5));
+					xMLst.Add(new DrareRel.MoPlanWeeklyDist(xMonthExec,xPlanID,WFID9,ItemId912, unitId,xWk1,xWk2,xWk3,xWk4,xWk5));
 				}
 				// The cache for this plan and month is replaced before the table is, so the two
 				// match even if the upload fails.

@@ -1,8 +1,5 @@
 using CQBClasses;
-using CQCLib;
-using CQSQLLib;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using System.Data;

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
-using SqlX;
 using System.Runtime.CompilerServices;
 
 

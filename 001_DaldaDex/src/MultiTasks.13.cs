@@ -4,11 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CQBClasses;
 using SpreadsheetCtl = DevExpress.XtraSpreadsheet.SpreadsheetControl;
-using CellRange = DevExpress.XtraSpreadsheet.Model.CellRange;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils.About;
 using TreeList = DevExpress.XtraTreeList.TreeList;
-using xCL = CQBClasses.clsL;
 namespace DaldaDex
 {
     public partial class MultiTasks

@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQControl;
-using DevExpress.Office.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

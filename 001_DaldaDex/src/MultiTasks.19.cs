@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using static DaldaDex.DL_A_Tasks;
-using static DaldaDex.DL_Tasks;
-using static DaldaDex.UL_Tasks;
 
 namespace DaldaDex
 {

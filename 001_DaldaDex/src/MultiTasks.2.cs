@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using DaldaDex.CQB;
-using DaldaDex.CQL;
 
 namespace DaldaDex {
     public partial class MultiTasks {
@@ -21,7 +19,7 @@ namespace DaldaDex {
                 // A null connection is the offline case. The method skips the database entirely
                 // and serves only what earlier calls stored.
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.AI_SWF_Date_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_SWF_Date_CHAll(
                         DBConn,
                         xPhaseID, xWFID, xDate, "");
                     // The store is updated before it is read back. Reversing the two steps would
@@ -48,7 +46,7 @@ namespace DaldaDex {
             List<string> xLstWFID36) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.AI_MWF_Date_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_MWF_Date_CHAll(
                         DBConn,
                         xPhaseID, xLstWFID36, xDate, "");
                     MTUL_Day_AllI_MWF(
@@ -70,7 +68,7 @@ namespace DaldaDex {
             string xDate) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.AI_AWF_Day_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_AWF_Day_CHAll(
                         DBConn,
                         xPhaseID, xDate, "");
                     MTUL_Day_AllI_AllWF(
@@ -97,7 +95,7 @@ namespace DaldaDex {
             string xMonth) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.AI_AWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_AWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xMonth, "");
                     MTUL_Month_Phase(
@@ -121,7 +119,7 @@ namespace DaldaDex {
             try {
                 if (DBConn != null) {
                     // This fetch goes through the class's own DBDL helper instead of
-                    // CQL.DL_A_Tasks. The store steps are otherwise the same as in the sibling
+                    // DL_A_Tasks. The store steps are otherwise the same as in the sibling
                     // loaders.
                     var nLstTasks = DBDL_DPR_Month_LinOrNonLin(
                         DBConn,
@@ -148,7 +146,7 @@ namespace DaldaDex {
             string xWFID9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.SI_SWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.SI_SWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xItemId9, xWFID9, xMonth, "");
                     MTUL_Month_SI_SWF(
@@ -172,7 +170,7 @@ namespace DaldaDex {
             List<string> xLstWFID36) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.SI_MWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.SI_MWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xItemId9, xLstWFID36, xMonth, "");
                     MTUL_Month_SI_MWF(
@@ -195,7 +193,7 @@ namespace DaldaDex {
             string xItemId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.SI_AWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.SI_AWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xItemId9, xMonth, "");
                     MTUL_Month_SI_AllWF(
@@ -219,7 +217,7 @@ namespace DaldaDex {
             string xWFID) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.MI_SWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.MI_SWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xLstItemID9, xWFID, xMonth, "");
                     MTUL_Month_MI_SWF(
@@ -244,7 +242,7 @@ namespace DaldaDex {
             List<string> xLstWFID36) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.MI_MWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.MI_MWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xLstItemID9, xLstWFID36, xMonth, "");
                     MTUL_Month_MI_MWF(
@@ -267,7 +265,7 @@ namespace DaldaDex {
             List<string> xLstItemID9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.MI_AWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.MI_AWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xLstItemID9, xMonth, "");
                     MTUL_Month_MI_AllWF(
@@ -290,7 +288,7 @@ namespace DaldaDex {
             string xWFID) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.AI_SWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_SWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xWFID, xMonth,"");
                     MTUL_Month_AllI_SWF(
@@ -312,7 +310,7 @@ namespace DaldaDex {
             List<string> xLstWFID36) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.AI_MWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_MWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xLstWFID36, xMonth, "");
                     MTUL_Month_AllI_MWF(
@@ -332,7 +330,7 @@ namespace DaldaDex {
                 if (DBConn != null) {
                     // This is the same query as in DL_DPR_Month_Phase. The results go to the
                     // all-items, all-workflows store entry instead.
-                    var nLstTasks = CQL.DL_A_Tasks.AI_AWF_Month_CHAll(
+                    var nLstTasks = DL_A_Tasks.AI_AWF_Month_CHAll(
                         DBConn,
                         xPhaseID, xMonth, "");
                     MTUL_Month_AllI_AllWF(
@@ -687,7 +685,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_SI_SWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_SI_SWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xItemId9,
@@ -716,7 +714,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_SI_MWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_SI_MWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xItemID9,
@@ -741,7 +739,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_SI_AWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_SI_AWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xItemId9,
@@ -766,7 +764,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_MI_SWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_MI_SWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xLstItemID9,
@@ -792,7 +790,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_MI_MWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_MI_MWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xLstItemID9,
@@ -817,7 +815,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_MI_AWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_MI_AWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xLstItemID9,
@@ -842,7 +840,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_AI_SWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_AI_SWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xWFID69,
@@ -867,7 +865,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_AI_MWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_AI_MWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xLstWFID6,
@@ -891,7 +889,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_AI_AWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_AI_AWF_DateAll_STId(
                         DBConn,
                         xPhaseID,
                         xSTId9, "");
@@ -918,7 +916,7 @@ namespace DaldaDex {
                     // This is the same query as in DL_DPR_STID9_AllI_AllWF. The rows are stored
                     // under the phase entry instead, so the two loaders fill different store slots
                     // from identical data.
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_AI_AWF_DateAll_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_AI_AWF_DateAll_STId(
             DBConn,
                         xPhaseID,
                         xSTId9, "");
@@ -948,7 +946,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_SI_SWF_Date_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_SI_SWF_Date_STId(
                         DBConn,
                         xPhaseID,
                         xItemId9,
@@ -978,7 +976,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_SI_MWF_Date_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_SI_MWF_Date_STId(
                         DBConn,
                         xPhaseID,
                         xItemID9,
@@ -1006,7 +1004,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_SI_AWF_Date_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_SI_AWF_Date_STId(
                         DBConn,
                         xPhaseID,
                         xItemId9,
@@ -1033,7 +1031,7 @@ namespace DaldaDex {
             string xSTId9) {
             try {
                 if (DBConn != null) {
-                    var nLstTasks = CQL.DL_A_Tasks.NonLin_MI_SWF_Date_STId(
+                    var nLstTasks = DL_A_Tasks.NonLin_MI_SWF_Date_STId(
                         DBConn,
                         xPhaseID,
                         xLstItemID9,

@@ -1,9 +1,4 @@
 using CQBClasses;
-using CQGClasses;
-using CQGClasses.GroupL;
-using CQGClasses.Item;
-using CQGClasses.ItemSub.Grouper;
-using CQGClasses.Stock;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Threading.Tasks;

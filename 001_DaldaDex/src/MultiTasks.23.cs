@@ -1,7 +1,6 @@
 using System.Net.Mail;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraGantt;
-using DevExpress.XtraGantt.Data;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using CQBClasses;
@@ -9,11 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraTab;
-using CQLibrary;
-using static DaldaDex.Screen;
-using static DaldaDex.DBQueries;
-using static DaldaDex.ReportingClasses.UserGraph;
 
 
 namespace DaldaDex

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 using DaldaDex;
 using DrareRel;
-using DORRAVEX_DLL;
 
 namespace DaldaDex
 {

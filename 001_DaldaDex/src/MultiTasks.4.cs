@@ -6,13 +6,6 @@ using System.Net.Mail;
 using System.Windows.Forms;
 
 
-using MiviTro.Geometry;
-using MiviTro.Professional.vdCollections;
-using MiviTro.Professional.ActionUtilities;
-using MiviTro.Professional.ModelSpaceUtilities;
-using MiviTro.Professional.vdObjects;
-using MiviTro.Professional.vdFigures;
-using CQCustomDisplaySetup;
 
 
 

@@ -1,4 +1,3 @@
-using CQDataAccess;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQDataAccess;
-using DevExpress.XtraScheduler.Native;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,7 +1,5 @@
 using CQBClasses;
-using CQOFC;
 using DevExpress.XtraEditors;
-using DevExpress.XtraExport.Xls;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

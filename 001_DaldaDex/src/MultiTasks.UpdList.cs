@@ -1,5 +1,4 @@
 using System.ComponentModel.Design;
-using DevExpress.Utils.CommonDialogs.Internal;
 
 namespace DaldaDex
 {

@@ -2,7 +2,6 @@ using Microsoft.Data.SqlClient;
 
 using System.Collections.Generic;
 
-using CQCommon;
 
 namespace DaldaDex
 {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.XtraScheduler;
-using DV = DevExpress.XtraScheduler;
 using Microsoft.Data.SqlClient;
 
 using DevExpress.XtraGantt;
 using DGantt = DevExpress.XtraGantt;
-using CQTMethods;
 using DaldaDex;
 using CQBClasses;
 

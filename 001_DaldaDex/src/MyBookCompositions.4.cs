@@ -1,5 +1,4 @@
 using CQBClasses;
-using DevExpress.XtraSpreadsheet.Commands;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +9,6 @@ using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
-using DevExpress.XtraGantt.Lib;
 
 
 namespace DaldaDex

@@ -1,6 +1,4 @@
 using CQBClasses;
-using DevExpress.Data.Helpers;
-using DevExpress.Xpo.Logger;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -12,7 +12,7 @@ namespace DaldaDex
         /// list into the backup object. It returns true even for an unknown table name after
         /// showing the message; false comes only from an exception.
         /// </summary>
-        public static bool xBackUpMBData(SqlConnection DBMBConn,CQBClasses.BackUpDataMB xBUMBData,string xTBName)
+        public static bool xBackUpMBData(SqlConnection DBMBConn,DrareRel.BackUpDataMB xBUMBData,string xTBName)
         {
             try
             {
@@ -89,7 +89,7 @@ namespace DaldaDex
         /// Writes one table's backed-up list back through its cache class. Any exception is
         /// swallowed, so callers cannot tell whether the restore succeeded.
         /// </summary>
-        public static void xRestoreMBData(SqlConnection DBMBConn, CQBClasses.BackUpDataMB xBUMBData,string xTBName)
+        public static void xRestoreMBData(SqlConnection DBMBConn, DrareRel.BackUpDataMB xBUMBData,string xTBName)
         {
             try
             {

@@ -4,12 +4,9 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using CQLN;
-using CQSQLN;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;
-using CMSDevX;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -32,7 +29,7 @@ namespace DaldaDex
         /// xAddDefaultMyBookIDC all clear it before refilling it. UpLoad writes it back to the
         /// table in full.
         /// </summary>
-        static List<CQBClasses.MBIDC> mLst = new List<CQBClasses.MBIDC>();
+        static List<DrareRel.MBIDC> mLst = new List<DrareRel.MBIDC>();
         
 
         /// <summary>
@@ -178,15 +175,15 @@ namespace DaldaDex
         /// mLst is not changed. Any error, such as a non-numeric xIDCTypeValue or xSeqNo, throws
         /// away all rows read so far and returns an empty list.
         /// </summary>
-        public static List<CQBClasses.MBIDC> ActualDBDownLoad(SqlDataReader oReader)
+        public static List<DrareRel.MBIDC> ActualDBDownLoad(SqlDataReader oReader)
         {
             try
             {
-                var zlist = new List<CQBClasses.MBIDC>();
+                var zlist = new List<DrareRel.MBIDC>();
                 string z;
                 while (oReader.Read())
                 {
-                    CQBClasses.MBIDC obj = new CQBClasses.MBIDC();
+                    DrareRel.MBIDC obj = new DrareRel.MBIDC();
                     obj.xID = oReader["xID"].ToString().Trim();
                     obj.xCode = oReader["xCode"].ToString().Trim();
                     obj.xDesc = oReader["xDesc"].ToString().Trim();
@@ -250,7 +247,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.MBIDC>();
+                return new List<DrareRel.MBIDC>();
             }
         }
         
@@ -273,7 +270,7 @@ namespace DaldaDex
                     while (oReader.Read())
                     {
                         string z;
-                        CQBClasses.MBIDC obj = new CQBClasses.MBIDC();
+                        DrareRel.MBIDC obj = new DrareRel.MBIDC();
                         obj.xID = oReader["xID"].ToString().Trim();
                         obj.xCode = oReader["xCode"].ToString().Trim();
                         obj.xDesc = oReader["xDesc"].ToString().Trim();
@@ -348,7 +345,7 @@ namespace DaldaDex
         /// plus 1, so "905108102105" gives "905108102106". Returns "" if an ID does not parse as a
         /// number.
         /// </summary>
-        private static string xGetNewID12(string xID9, List<CQBClasses.MBIDC> xLst)
+        private static string xGetNewID12(string xID9, List<DrareRel.MBIDC> xLst)
         {
             try
             {
@@ -356,7 +353,7 @@ namespace DaldaDex
 
                 // Matching on the 9-digit prefix together with length 12 keeps out rows of other
                 // items and rows of other levels.
-                List<CQBClasses.MBIDC> xLstTimp = xLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9).OrderByDescending(p => Convert.ToInt64(p.xID)).ToList();
+                List<DrareRel.MBIDC> xLstTimp = xLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9).OrderByDescending(p => Convert.ToInt64(p.xID)).ToList();
 
                 if (xLstTimp.Count() == 0)
                 {
@@ -388,7 +385,7 @@ namespace DaldaDex
                 {
                     return "-9999";
                 }
-                CQBClasses.MBIDC obj = new CQBClasses.MBIDC();
+                DrareRel.MBIDC obj = new DrareRel.MBIDC();
                 // Find returns the first match in list order, so with a duplicate name the earlier
                 // entry wins. An entry whose xName is null makes ToLower throw, and the call then
                 // lands in the catch.
@@ -419,7 +416,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                CQBClasses.MBIDC obj=new CQBClasses.MBIDC();
+                DrareRel.MBIDC obj=new DrareRel.MBIDC();
                 obj = mLst.Find(p => p.xName.ToLower() == xName.ToLower().Trim());
 
                 if (obj == null)
@@ -448,7 +445,7 @@ namespace DaldaDex
                     return 1;
                 }
 
-                List<CQBClasses.MBIDC> Query= mLst.OrderByDescending(p => p.xSeqNo).ToList();
+                List<DrareRel.MBIDC> Query= mLst.OrderByDescending(p => p.xSeqNo).ToList();
                 if (Query.Count == 0)
                 {
                     return 1;
@@ -468,7 +465,7 @@ namespace DaldaDex
         /// Both list getters return a shallow copy of the list. Callers can add or remove entries
         /// without touching mLst, but the MBIDC objects inside are shared.
         /// </summary>
-        public static List<CQBClasses.MBIDC> xGetList()
+        public static List<DrareRel.MBIDC> xGetList()
         {
             try
             {
@@ -476,10 +473,10 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.MBIDC>();
+                return new List<DrareRel.MBIDC>();
             }
         }
-        public static List<CQBClasses.MBIDC> GetList()
+        public static List<DrareRel.MBIDC> GetList()
         {            
             try
             {
@@ -487,14 +484,14 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.MBIDC>();
+                return new List<DrareRel.MBIDC>();
             }
         }
 
         /// <summary>
         /// Returns cost items only (9-digit IDs). Unlike the getters above, this has no try/catch.
         /// </summary>
-        public static List<CQBClasses.MBIDC> GetList9()
+        public static List<DrareRel.MBIDC> GetList9()
         {
             return mLst.FindAll(p => p.xID.Length == 9).ToList();
         }
@@ -503,9 +500,9 @@ namespace DaldaDex
         /// On a miss, xIDC ends up null, not the new object assigned at the start, because Find
         /// overwrites it.
         /// </summary>
-        public static bool xGetByID(string xID, out CQBClasses.MBIDC xIDC)
+        public static bool xGetByID(string xID, out DrareRel.MBIDC xIDC)
         {
-            xIDC = new CQBClasses.MBIDC();
+            xIDC = new DrareRel.MBIDC();
             try
             {
                 xIDC = mLst.Find(p => p.xID == xID);
@@ -520,9 +517,9 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static bool xGetByCode(string xCode, out CQBClasses.MBIDC xIDC)
+        public static bool xGetByCode(string xCode, out DrareRel.MBIDC xIDC)
         {
-            xIDC = new CQBClasses.MBIDC();
+            xIDC = new DrareRel.MBIDC();
             try
             {
                 xIDC = mLst.Find(p => p.xCode == xCode);
@@ -541,9 +538,9 @@ namespace DaldaDex
         /// Only IDs shorter than 12 digits are searched, so detail rows never match. The name
         /// comparison is exact and case-sensitive.
         /// </summary>
-        public static bool xGetByName(string xName, out CQBClasses.MBIDC xIDC)
+        public static bool xGetByName(string xName, out DrareRel.MBIDC xIDC)
         {
-            xIDC = new CQBClasses.MBIDC();
+            xIDC = new DrareRel.MBIDC();
             try
             {
                 xIDC = mLst.Find(p => p.xID.Length < 12 && p.xName == xName);
@@ -576,7 +573,7 @@ namespace DaldaDex
                 string sLine = "";
                  objReader.ReadLine();
                 string[] zTemp;
-                List<CQBClasses.MBIDC> zLst = new List<CQBClasses.MBIDC>();
+                List<DrareRel.MBIDC> zLst = new List<DrareRel.MBIDC>();
                 
                 do
                 {
@@ -661,7 +658,7 @@ namespace DaldaDex
                                 MyBookUnits.xGetIDFromName(xUnitID, out xUnitIDID);  
                             }
 
-                            CQBClasses.MBIDC? obj;
+                            DrareRel.MBIDC? obj;
                             // Duplicates are checked only against rows accepted earlier from the
                             // same file. ID is matched exactly, while code and name ignore case.
                             // The first duplicate stops the whole import, so nothing is saved.
@@ -695,7 +692,7 @@ namespace DaldaDex
                                 MessageBox.Show(y.ToString() + " : Duplicate Name : " + xName);
                                 return false;
                             }
-                            CQBClasses.MBIDC zIDC = new CQBClasses.MBIDC(xId, xCode, xDesc, xName, xUnitIDID, xIDCType, xIDCTypeValue, xSeqNo, xV1, xV2, xV3);
+                            DrareRel.MBIDC zIDC = new DrareRel.MBIDC(xId, xCode, xDesc, xName, xUnitIDID, xIDCType, xIDCTypeValue, xSeqNo, xV1, xV2, xV3);
                             zLst.Add(zIDC);
                         }
                     }
@@ -736,7 +733,7 @@ namespace DaldaDex
                 zdata = @"xID,Code,Name,Desc,xUnit,xIDCType,xIDCTypeValue,V1,V2,V3";
                 Fdata.AppendLine(zdata);
 
-                List<CQBClasses.MBIDC> xLst3 = mLst.FindAll(p => p.xID.Length == 3).ToList();
+                List<DrareRel.MBIDC> xLst3 = mLst.FindAll(p => p.xID.Length == 3).ToList();
                 for (int i = 0; i < xLst3.Count; i++)
                 {
                     zdata = xLst3[i].xID + "," + xLst3[i].xCode + "," + xLst3[i].xName + "," + xLst3[i].xDesc + "," +
@@ -749,7 +746,7 @@ namespace DaldaDex
                     Fdata.AppendLine(zdata);
                     // A child is found by its level length and its parent-ID prefix. An entry
                     // whose parent is missing is never written.
-                    List<CQBClasses.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID).ToList();
+                    List<DrareRel.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID).ToList();
                     for (int j = 0; j < xLst6.Count; j++)
                     {
                         zdata = xLst6[j].xID + "," + xLst6[j].xCode + "," + xLst6[j].xName + "," + xLst6[j].xDesc + "," +
@@ -760,7 +757,7 @@ namespace DaldaDex
                         xLst6[j].xV2 + "," +
                         xLst6[j].xV3;
                         Fdata.AppendLine(zdata);
-                        List<CQBClasses.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
+                        List<DrareRel.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
                         for (int k = 0; k < xLst9.Count; k++)
                         {
                             zdata = xLst9[k].xID + "," + xLst9[k].xCode + "," + xLst9[k].xName + "," + xLst9[k].xDesc + "," +
@@ -802,7 +799,7 @@ namespace DaldaDex
                 {
                     System.IO.File.Delete(xFileName);
                 }
-                CQBClasses.MBIDC xIDC9;
+                DrareRel.MBIDC xIDC9;
                 xIDC9 = mLst.Find(p => p.xID == xIDCID9);
                 if (xIDC9 == null)
                 {
@@ -850,7 +847,7 @@ namespace DaldaDex
                 xLst12 = xLst12.OrderBy(p => p.xSeqNo).ToList();
                 for (int i = 0; i <= xLst12.Count() - 1; i++)
                 {
-                    CQBClasses.MBIDC obj = xLst12[i];
+                    DrareRel.MBIDC obj = xLst12[i];
                     zdata = obj.xCode + "," + obj.xName + "," + obj.xDesc + "," + obj.xRate.ToString();
 
                     if (xIDC9.xV11 != null && xIDC9.xV11 != "-" && xIDC9.xV11.Trim() != "")
@@ -908,7 +905,7 @@ namespace DaldaDex
             int y = 1;
             try
             {
-                CQBClasses.MBIDC xIDC9;
+                DrareRel.MBIDC xIDC9;
                 xIDC9 = mLst.Find(p => p.xID == xIDCID9);
                 if (xIDC9 == null)
                 {
@@ -952,7 +949,7 @@ namespace DaldaDex
                 // New detail rows are numbered on from the highest xSeqNo anywhere in the
                 // catalogue.
                 zSeqNo = xGetNewSeqNo();
-                List<CQBClasses.MBIDC> xLst = new List<CQBClasses.MBIDC>();
+                List<DrareRel.MBIDC> xLst = new List<DrareRel.MBIDC>();
                 do
                 {
                     y++;
@@ -967,7 +964,7 @@ namespace DaldaDex
                     // Shorter lines are skipped without a message.
                     if (zTemp.Count() >= x)
                     {
-                        CQBClasses.MBIDC xIDC = new CQBClasses.MBIDC();
+                        DrareRel.MBIDC xIDC = new DrareRel.MBIDC();
                         string xCode = zTemp[0];
                         string xName = zTemp[1];
                         string xDesc = zTemp[2];
@@ -1065,17 +1062,17 @@ namespace DaldaDex
             try
             {
                 TV.Nodes.Clear();
-                List<CQBClasses.MBIDC> xLst3 = mLst.FindAll(p => p.xID.Length == 3).ToList();
+                List<DrareRel.MBIDC> xLst3 = mLst.FindAll(p => p.xID.Length == 3).ToList();
                 for (int i = 0; i < xLst3.Count(); i++)
                 {
                     TreeNode Thd = TV.Nodes.Add(xLst3[i].xID,xLst3[i].xName);
-                    List<CQBClasses.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID).ToList();
+                    List<DrareRel.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID).ToList();
                     for (int j = 0; j < xLst6.Count(); j++)
                     {
                         TreeNode Tch = Thd.Nodes.Add(xLst6[j].xID,xLst6[j].xName);
                         if (xPop9)
                         {
-                            List<CQBClasses.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
+                            List<DrareRel.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
                             if (Monthly)
                             {
                                 xLst9.RemoveAll(p => p.xIDCType != "Monthly");
@@ -1152,10 +1149,10 @@ namespace DaldaDex
                 // Row 0 is the header, so data starts at row 1.
                 int yRow = 0;
 
-                List<CQBClasses.MBIDC> xLst3 = mLst.FindAll(p => p.xID.Length == 3).ToList();
+                List<DrareRel.MBIDC> xLst3 = mLst.FindAll(p => p.xID.Length == 3).ToList();
                 for (int i = 0; i < xLst3.Count(); i++)
                 {
-                    List<CQBClasses.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID).ToList();
+                    List<DrareRel.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID).ToList();
                     for (int j = 0; j < xLst6.Count(); j++)
                     {
                         yRow++;
@@ -1172,7 +1169,7 @@ namespace DaldaDex
                         R[9].Value = xLst6[j].xV3;
                         R.Fill.BackgroundColor = Color.LightGray;
 
-                        List<CQBClasses.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
+                        List<DrareRel.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
                         for (int k = 0; k < xLst9.Count(); k++)
                         {
                             yRow++;
@@ -1241,7 +1238,7 @@ namespace DaldaDex
                 WS.Columns[7].Width = 300;
                 WS.Columns[8].Width = 300;
 
-                List<CQBClasses.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3).ToList();
+                List<DrareRel.MBIDC> xLst6 = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3).ToList();
                 int yRow = 0;
                 for (int j = 0; j < xLst6.Count(); j++)
                 {
@@ -1259,7 +1256,7 @@ namespace DaldaDex
                     R[9].Value = xLst6[j].xV3;
                     R.Fill.BackgroundColor = Color.LightGray;
 
-                    List<CQBClasses.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
+                    List<DrareRel.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xLst6[j].xID).ToList();
                     for (int k = 0; k < xLst9.Count(); k++)
                     {
                         yRow++;
@@ -1329,7 +1326,7 @@ namespace DaldaDex
                 WS.Columns[7].Width = 300;
                 WS.Columns[8].Width = 300;
 
-                List<CQBClasses.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6).ToList();
+                List<DrareRel.MBIDC> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6).ToList();
                 int yRow = 0;
                 for (int k = 0; k < xLst9.Count(); k++)
                 {
@@ -1368,7 +1365,7 @@ namespace DaldaDex
         {
             try
             {                                                          
-                CQBClasses.MBIDC xIDC9=mLst.Find(p => p.xID == xID9);
+                DrareRel.MBIDC xIDC9=mLst.Find(p => p.xID == xID9);
                 if (xIDC9==null) 
                 {
                     return;
@@ -1500,7 +1497,7 @@ namespace DaldaDex
                 WS.Columns[0].Width = 300;
                 WS.Columns[1].Width = 500;
 
-                CQBClasses.MBIDC xIDC9 = mLst.Find(p => p.xID == xID9);
+                DrareRel.MBIDC xIDC9 = mLst.Find(p => p.xID == xID9);
                 if (xIDC9 == null)
                 {
                     return;
@@ -1619,7 +1616,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.MBIDC xIDC12=mLst.Find(p => p.xID == xIDCID9);
+                DrareRel.MBIDC xIDC12=mLst.Find(p => p.xID == xIDCID9);
                 if (xIDC12==null)
                 {
                     return;
@@ -1645,7 +1642,7 @@ namespace DaldaDex
         /// Replaces mLst with the given entries. mLst holds the same object references as the
         /// caller's list.
         /// </summary>
-        public static void AddRange(List<CQBClasses.MBIDC> xLst)
+        public static void AddRange(List<DrareRel.MBIDC> xLst)
         {
             try
             {
@@ -1668,7 +1665,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.MBIDC xIDC12 = mLst.Find(p => p.xID == xIDCID9);
+                DrareRel.MBIDC xIDC12 = mLst.Find(p => p.xID == xIDCID9);
                 if (xIDC12 == null)
                 {
                     return;
@@ -1738,135 +1735,135 @@ namespace DaldaDex
         /// database is not written; the caller has to upload. If construction fails partway, mLst
         /// stays empty and the caller gets the partial list.
         /// </summary>
-        public static List<CQBClasses.MBIDC> xAddDefaultMyBookIDC()
+        public static List<DrareRel.MBIDC> xAddDefaultMyBookIDC()
         {
             mLst.Clear();
-            List<CQBClasses.MBIDC> xLst = new List<CQBClasses.MBIDC>();
+            List<DrareRel.MBIDC> xLst = new List<DrareRel.MBIDC>();
 
             try
             {
                 // Argument order is ID, code, desc, name, unit ID, type, type value, sequence
                 // number, V1, V2, V3. The sequence numbers in this list are fixed by hand.
-                xLst.Add(new CQBClasses.MBIDC("905108102", "957", "Energy Charge I.E. Electricity Consumed From Out Source Etc.","Energy Charge I.E. Electricity Consumed From Out Source Etc.","100109","Monthly", 0.00,76,"7206000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905109101", "959", "Recruitment Expenses","Recruitment Expenses","100109","Lumpsum", 0.00,77,"7217000140","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905110101", "961", "Security Related Expenses (Excluding Crusher)","Security Related Expenses (Excluding Crusher)","100109","Monthly", 0.00,78,"7203008100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111101", "963", "Construction Of Temp. Offices - Store - Kitchen - Mess Guest Houses Etc","Construction Of Temp. Offices - Store - Kitchen - Mess Guest Houses Etc","100109","Lumpsum", 0.00,79,"7204000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111102", "964", "Workshops - Fencing ","Workshops - Fencing ","100109","Lumpsum", 0.00,80,"7204000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111103", "965", "Furniture Items In Office - Guest House Etc","Furniture Items In Office - Guest House Etc","100109","Lumpsum", 0.00,81,"7211000190","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111104", "966", "Home Appliances","Home Appliances","100109","Lumpsum", 0.00,82,"7203000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111105", "967", "Fittings - Fixtures","Fittings - Fixtures","100109","Lumpsum", 0.00,83,"7203000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111106", "968", "Maintenance Of Furniture - Fixtures","Maintenance Of Furniture - Fixtures","100109","Monthly", 0.00,84,"7203000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111107", "969", "Land Purchase","Land Purchase","100109","Lumpsum", 0.00,85,"7214000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111108", "970", "Cost Of Land Rent - Actual Rents Paid House Rent Etc","Cost Of Land Rent - Actual Rents Paid House Rent Etc","100109","Monthly", 0.00,86,"7214000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111109", "971", "House Rent - Office Rent ","House Rent - Office Rent ","100109","Monthly", 0.00,87,"7214000110","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111110", "972", "Dismantling & Refurbish","Dismantling & Refurbish","100109","Lumpsum", 0.00,88,"0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905113101", "974", "Other Local conveyance charges paid","Other Local conveyance charges paid","100109","Monthly", 0.00,89,"7219000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905113102", "975", "Telephone - Mobile Connections","Telephone - Mobile Connections","100109","Monthly", 0.00,90,"7213000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905113103", "976", "Installations - Instruments - Accessories","Installations - Instruments - Accessories","100109","Lumpsum", 0.00,91,"7213000140","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905113104", "977", "Telephone - Mobile Bills - Fax Machine","Telephone - Mobile Bills - Fax Machine","100109","Monthly", 0.00,92,"7213000140","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905114101", "979", "Staff Salaries","Staff Salaries","100109","Monthly", 0.00,93,"7207000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905114102", "980", "Operators Or Drivers","Operators Or Drivers","100109","Monthly", 0.00,94,"7207000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905114103", "981", "Benefits To Staff ","Benefits To Staff ","100109","Monthly", 0.00,95,"7207000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905114104", "982", "Incentive","Incentive","100109","Monthly", 0.00,96,"7102013180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905115101", "984", "Training Expense","Training Expense","100109","Lumpsum", 0.00,97,"7217000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905116101", "986", "Hire Charges - Fuel - Maintenance of LMV - Two Wheeler Vehicles","Hire Charges - Fuel - Maintenance of LMV - Two Wheeler Vehicles","100109","Monthly", 0.00,98,"7102012180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905117101", "988", "Provision of Bore Wells - Tanks","Provision of Bore Wells - Tanks","100109","Lumpsum", 0.00,99,"7204000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905117102", "989", "Pipeline - Access. - Fittings","Pipeline - Access. - Fittings","100109","Lumpsum", 0.00,100,"7001004100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906101101", "992", "Computers- Printers- Plotters Etc.","Computers- Printers- Plotters Etc.","100109","Lumpsum", 0.00,101,"7203007100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906102101", "994", "Network Installation - Maintenance","Network Installation - Maintenance","100109","Lumpsum", 0.00,102,"7203007100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906103101", "996", "Software Hardware Etc.","Software Hardware Etc.","100109","Monthly", 0.00,103,"7203007100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907101101", "999", "Material Unloading At Site","Material Unloading At Site","100109","Monthly", 0.00,104,"7102008180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907101102", "1000", "General Plant And Machinery","General Plant And Machinery","100109","Monthly", 0.00,105,"7102008180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907101103", "1001", "Misc Expense","Misc Expense","100109","Monthly", 0.00,106,"7102008180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907102101", "1003", "Plant Foundation - Erection Etc","Plant Foundation - Erection Etc","100109","Lumpsum", 0.00,107,"7204000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907102102", "1004", "Wet Mix Macadam Plant","Wet Mix Macadam Plant","100109","Lumpsum", 0.00,108,"7204000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907102103", "1005", "Hot Mix Plant","Hot Mix Plant","100109","Lumpsum", 0.00,109,"7204000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907103101", "1007", "Tools - Tackles","Tools - Tackles","100109","Monthly", 0.00,110,"7203006190","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907103102", "1008", "Work Shop Expense","Work Shop Expense","100109","Monthly", 0.00,111,"7203006190","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908101101", "1011", "Scrap Sale Income","Scrap Sale Income","100109","Monthly", 0.00,112,"6300000010","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908102101", "1013", "Cost Of All Staging Materials Like Special Shuttering - Wooden","Cost Of All Staging Materials Like Special Shuttering - Wooden","100109","Monthly", 0.00,113,"9420000000","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908102102", "1014", "10% charge of total purchase cost","10% charge of total purchase cost","100109","Monthly", 0.00,114,"9470000000","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908104101", "1017", "Heavy Machinery Transportation Charges At Site","Heavy Machinery Transportation Charges At Site","100109","Monthly", 0.00,115,"7102008100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908104102", "1018", "Transportation Expenses (From Old Project To New Project)","Transportation Expenses (From Old Project To New Project)","100109","Monthly", 0.00,116,"7102008100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("909101101", "1021", "Materials - Works Testing  Charges","Materials - Works Testing  Charges","100109","Monthly", 0.00,117,"7104000120","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("909101102", "1022", "Laboratory Related Expenses","Laboratory Related Expenses","100109","Lumpsum", 0.00,118,"7102004180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905108102", "957", "Energy Charge I.E. Electricity Consumed From Out Source Etc.","Energy Charge I.E. Electricity Consumed From Out Source Etc.","100109","Monthly", 0.00,76,"7206000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905109101", "959", "Recruitment Expenses","Recruitment Expenses","100109","Lumpsum", 0.00,77,"7217000140","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905110101", "961", "Security Related Expenses (Excluding Crusher)","Security Related Expenses (Excluding Crusher)","100109","Monthly", 0.00,78,"7203008100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111101", "963", "Construction Of Temp. Offices - Store - Kitchen - Mess Guest Houses Etc","Construction Of Temp. Offices - Store - Kitchen - Mess Guest Houses Etc","100109","Lumpsum", 0.00,79,"7204000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111102", "964", "Workshops - Fencing ","Workshops - Fencing ","100109","Lumpsum", 0.00,80,"7204000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111103", "965", "Furniture Items In Office - Guest House Etc","Furniture Items In Office - Guest House Etc","100109","Lumpsum", 0.00,81,"7211000190","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111104", "966", "Home Appliances","Home Appliances","100109","Lumpsum", 0.00,82,"7203000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111105", "967", "Fittings - Fixtures","Fittings - Fixtures","100109","Lumpsum", 0.00,83,"7203000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111106", "968", "Maintenance Of Furniture - Fixtures","Maintenance Of Furniture - Fixtures","100109","Monthly", 0.00,84,"7203000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111107", "969", "Land Purchase","Land Purchase","100109","Lumpsum", 0.00,85,"7214000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111108", "970", "Cost Of Land Rent - Actual Rents Paid House Rent Etc","Cost Of Land Rent - Actual Rents Paid House Rent Etc","100109","Monthly", 0.00,86,"7214000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111109", "971", "House Rent - Office Rent ","House Rent - Office Rent ","100109","Monthly", 0.00,87,"7214000110","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111110", "972", "Dismantling & Refurbish","Dismantling & Refurbish","100109","Lumpsum", 0.00,88,"0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905113101", "974", "Other Local conveyance charges paid","Other Local conveyance charges paid","100109","Monthly", 0.00,89,"7219000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905113102", "975", "Telephone - Mobile Connections","Telephone - Mobile Connections","100109","Monthly", 0.00,90,"7213000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905113103", "976", "Installations - Instruments - Accessories","Installations - Instruments - Accessories","100109","Lumpsum", 0.00,91,"7213000140","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905113104", "977", "Telephone - Mobile Bills - Fax Machine","Telephone - Mobile Bills - Fax Machine","100109","Monthly", 0.00,92,"7213000140","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905114101", "979", "Staff Salaries","Staff Salaries","100109","Monthly", 0.00,93,"7207000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905114102", "980", "Operators Or Drivers","Operators Or Drivers","100109","Monthly", 0.00,94,"7207000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905114103", "981", "Benefits To Staff ","Benefits To Staff ","100109","Monthly", 0.00,95,"7207000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905114104", "982", "Incentive","Incentive","100109","Monthly", 0.00,96,"7102013180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905115101", "984", "Training Expense","Training Expense","100109","Lumpsum", 0.00,97,"7217000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905116101", "986", "Hire Charges - Fuel - Maintenance of LMV - Two Wheeler Vehicles","Hire Charges - Fuel - Maintenance of LMV - Two Wheeler Vehicles","100109","Monthly", 0.00,98,"7102012180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905117101", "988", "Provision of Bore Wells - Tanks","Provision of Bore Wells - Tanks","100109","Lumpsum", 0.00,99,"7204000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905117102", "989", "Pipeline - Access. - Fittings","Pipeline - Access. - Fittings","100109","Lumpsum", 0.00,100,"7001004100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906101101", "992", "Computers- Printers- Plotters Etc.","Computers- Printers- Plotters Etc.","100109","Lumpsum", 0.00,101,"7203007100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906102101", "994", "Network Installation - Maintenance","Network Installation - Maintenance","100109","Lumpsum", 0.00,102,"7203007100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906103101", "996", "Software Hardware Etc.","Software Hardware Etc.","100109","Monthly", 0.00,103,"7203007100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907101101", "999", "Material Unloading At Site","Material Unloading At Site","100109","Monthly", 0.00,104,"7102008180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907101102", "1000", "General Plant And Machinery","General Plant And Machinery","100109","Monthly", 0.00,105,"7102008180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907101103", "1001", "Misc Expense","Misc Expense","100109","Monthly", 0.00,106,"7102008180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907102101", "1003", "Plant Foundation - Erection Etc","Plant Foundation - Erection Etc","100109","Lumpsum", 0.00,107,"7204000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907102102", "1004", "Wet Mix Macadam Plant","Wet Mix Macadam Plant","100109","Lumpsum", 0.00,108,"7204000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907102103", "1005", "Hot Mix Plant","Hot Mix Plant","100109","Lumpsum", 0.00,109,"7204000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907103101", "1007", "Tools - Tackles","Tools - Tackles","100109","Monthly", 0.00,110,"7203006190","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907103102", "1008", "Work Shop Expense","Work Shop Expense","100109","Monthly", 0.00,111,"7203006190","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908101101", "1011", "Scrap Sale Income","Scrap Sale Income","100109","Monthly", 0.00,112,"6300000010","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908102101", "1013", "Cost Of All Staging Materials Like Special Shuttering - Wooden","Cost Of All Staging Materials Like Special Shuttering - Wooden","100109","Monthly", 0.00,113,"9420000000","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908102102", "1014", "10% charge of total purchase cost","10% charge of total purchase cost","100109","Monthly", 0.00,114,"9470000000","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908104101", "1017", "Heavy Machinery Transportation Charges At Site","Heavy Machinery Transportation Charges At Site","100109","Monthly", 0.00,115,"7102008100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908104102", "1018", "Transportation Expenses (From Old Project To New Project)","Transportation Expenses (From Old Project To New Project)","100109","Monthly", 0.00,116,"7102008100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("909101101", "1021", "Materials - Works Testing  Charges","Materials - Works Testing  Charges","100109","Monthly", 0.00,117,"7104000120","0","0"));
+                xLst.Add(new DrareRel.MBIDC("909101102", "1022", "Laboratory Related Expenses","Laboratory Related Expenses","100109","Lumpsum", 0.00,118,"7102004180","0","0"));
                 // Groups and subgroups have an empty type and "-0" in V1. Only items carry
                 // Monthly, Lumpsum or Percent.
-                xLst.Add(new CQBClasses.MBIDC("901", "901", "IDC-All", "IDC-All", "100109", "", 0.00,1,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("902", "910", "IDC-DSN", "IDC-DSN", "100109", "", 0.00,2,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("903", "915", "IDC-EHS", "IDC-EHS", "100109", "", 0.00,3,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904", "920", "IDC-Fl", "IDC-Fl", "100109", "", 0.00,4,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905", "930", "IDC-HR", "IDC-HR", "100109", "", 0.00,5,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906", "990", "IDC-IT", "IDC-IT", "100109", "", 0.00,6,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907", "997", "IDC-P-M", "IDC-P-M", "100109", "", 0.00,7,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908", "1009", "IDC-PROC", "IDC-PROC", "100109", "", 0.00,8,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("909", "1019", "IDC-QLT", "IDC-QLT", "100109", "", 0.00,9,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101", "902", "IDC-All-PROF-CHRG", "IDC-All-PROF-CHRG", "100109", "", 0.00,10,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("902101", "911", "DESIGN", "DESIGN", "100109", "", 0.00,11,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("903101", "916", "EHS", "EHS", "100109", "", 0.00,12,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101", "921", "IDC-FI-TAX", "IDC-FI-TAX", "100109", "", 0.00,13,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905101", "931", "HR-CONT-INSUR", "HR-CONT-INSUR", "100109", "", 0.00,14,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905102", "935", "HR-LABOUR", "HR-LABOUR", "100109", "", 0.00,15,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905103", "939", "HR-MEETING", "HR-MEETING", "100109", "", 0.00,16,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905104", "942", "HR-MESS-KIRNA", "HR-MESS-KIRNA", "100109", "", 0.00,17,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905105", "944", "HR-MESS-LPG-F", "HR-MESS-LPG-F", "100109", "", 0.00,18,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905106", "946", "HR-MESS-UTEN", "HR-MESS-UTEN", "100109", "", 0.00,19,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905107", "949", "HR-OFFICE-EXP", "HR-OFFICE-EXP", "100109", "", 0.00,20,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905108", "955", "HR-POWER-EXP", "HR-POWER-EXP", "100109", "", 0.00,21,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905109", "958", "HR-RECRUT-EXP", "HR-RECRUT-EXP", "100109", "", 0.00,22,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905110", "960", "HR-SECURITY", "HR-SECURITY", "100109", "", 0.00,23,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905111", "962", "HR-SITE-EST", "HR-SITE-EST", "100109", "", 0.00,24,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905113", "973", "HR-STAFF-EXP", "HR-STAFF-EXP", "100109", "", 0.00,25,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905114", "978", "HR-STAFF-SALB", "HR-STAFF-SALB", "100109", "", 0.00,26,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905115", "983", "HR-TRAINING", "HR-TRAINING", "100109", "", 0.00,27,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905116", "985", "HR-UTLTY-VHCL", "HR-UTLTY-VHCL", "100109", "", 0.00,28,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905117", "987", "HR-WDIS", "HR-WDIS", "100109", "", 0.00,29,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906101", "991", "Hardware", "Hardware", "100109", "", 0.00,30,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906102", "993", "Network", "Network", "100109", "", 0.00,31,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("906103", "995", "Software", "Software", "100109", "", 0.00,32,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907101", "998", "CART", "CART", "100109", "", 0.00,33,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907102", "1002", "PLNT-FDN", "PLNT-FDN", "100109", "", 0.00,34,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("907103", "1006", "WORKSHOP", "WORKSHOP", "100109", "", 0.00,35,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908101", "1010", "SCRP-SAL", "SCRP-SAL", "100109", "", 0.00,36,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908102", "1012", "SGST", "SGST", "100109", "", 0.00,37,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("908104", "1016", "SITE-EST", "SITE-EST", "100109", "", 0.00,38,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("909101", "1020", "QUALITY", "QUALITY", "100109", "", 0.00,39,"-0","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101101", "903", "Labour License - BOCW", "Labour License - BOCW", "100109", "Monthly", 0.00,40,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101102", "904", "Legal Advisory Fees - Documents Vetting General", "Legal Advisory Fees - Documents Vetting General", "100109", "Lumpsum", 0.00,41,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101103", "905", "Legal Advocate Fees - Expert Opinion ", "Legal Advocate Fees - Expert Opinion ", "100109", "Lumpsum", 0.00,42,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101104", "906", "Sales Tax Purpose - Advocate Fees", "Sales Tax Purpose - Advocate Fees", "100109", "Lumpsum", 0.00,43,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101105", "907", "Legal - Documentation Charges - Consultant Charges", "Legal - Documentation Charges - Consultant Charges", "100109", "Lumpsum", 0.00,44,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101106", "908", "Professional-Technical-Other Fees", "Professional-Technical-Other Fees", "100109", "Lumpsum", 0.00,45,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("901101107", "909", "Stamp - Notary Expenses", "Stamp - Notary Expenses", "100109", "Lumpsum", 0.00,46,"7203005180","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("902101101", "912", "Survey Instrument Expenses", "Survey Instrument Expenses", "100109", "Lumpsum", 0.00,47,"7103000150","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("903101101", "917", "Pollution NOC Etc", "Pollution NOC Etc", "100109", "Lumpsum", 0.00,48,"7217000150","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("903101102", "918", "Safety Related Materials - PPC S", "Safety Related Materials - PPC S", "100109", "Monthly", 0.00,49,"7217000150","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101101", "922", "Labour Cess", "Labour Cess", "100109", "Percent", 0.00,50,"7103000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101102", "923", "Income Tax", "Income Tax", "100109", "Percent", 0.00,51,"9460000000","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101103", "924", "GST", "GST", "100109", "Percent", 0.00,52,"7103000190","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101104", "925", "Interest On Mobilization Advance", "Interest On Mobilization Advance", "100109", "Percent", 0.00,53,"7305000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101105", "926", "Bank Charges - Financial Documents", "Bank Charges - Financial Documents", "100109", "Monthly", 0.00,54,"7301000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101106", "927", "DD-NEFT-RTGS-Other Such Charges", "DD-NEFT-RTGS-Other Such Charges", "100109", "Monthly", 0.00,55,"7301000120","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101107", "928", "Bank Guarantee Charges", "Bank Guarantee Charges", "100109", "Monthly", 0.00,56,"7301000110","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("904101108", "929", "Ho Expenses", "Ho Expenses", "100109", "Percent", 0.00,57,"9440000000","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905101101", "932", "Insurance Cost For Buildings - Temporary Structure", "Insurance Cost For Buildings - Temporary Structure", "100109", "Lumpsum", 0.00,58,"7218000110","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905101102", "933", "Insurance Cost For Car Policy - Claims Expenses", "Insurance Cost For Car Policy - Claims Expenses", "100109", "Lumpsum", 0.00,59,"7218000110","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905101103", "934", "Insurance Cost For Workmen Compensation", "Insurance Cost For Workmen Compensation", "100109", "Lumpsum", 0.00,60,"7207000250","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905102101", "936", "Card Holder Helper", "Card Holder Helper", "100109", "Monthly", 0.00,61,"7103000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905102102", "937", "Local Misc. Site Labour", "Local Misc. Site Labour", "100109", "Monthly", 0.00,62,"7103000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905102103", "938", "Benefits To Labour", "Benefits To Labour", "100109", "Monthly", 0.00,63,"7103000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905103101", "940", "Hotel Boarding - Loadging Expense", "Hotel Boarding - Loadging Expense", "100109", "Monthly", 0.00,64,"7219000110","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905103102", "941", "Travelling Expense", "Travelling Expense", "100109", "Monthly", 0.00,65,"7219000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905104101", "943", "Kirana Vegetable Milk Out Side Lunch Etc", "Kirana Vegetable Milk Out Side Lunch Etc", "100109", "Monthly", 0.00,66,"7203009100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905105101", "945", "LPG  Firewood Etc.", "LPG Firewood  Etc.", "100109", "Monthly", 0.00,67,"7203009100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905106101", "947", "Utensil-Mixer Etc.", "Utensil-Mixer Etc.", "100109", "Monthly", 0.00,68,"7203009100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905106102", "948", "Chapati Maker Machine", "Chapati Maker Machine", "100109", "Lumpsum", 0.00,69,"7203009100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905107101", "950", "Office And Other Stationery", "Office And Other Stationery", "100109", "Monthly", 0.00,70,"7213000130","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905107102", "951", "Printing - Papers-Postage-Courier Charges Etc", "Printing - Papers-Postage-Courier Charges Etc", "100109", "Monthly", 0.00,71,"7213000120","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905107103", "952", "Expenses On Staff Welfare - Pooja - Celebration", "Expenses On Staff Welfare - Pooja - Celebration", "100109", "Monthly", 0.00,72,"7211000220","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905107104", "953", "Staff Entertainment - Function At Site", "Staff Entertainment - Function At Site", "100109", "Monthly", 0.00,73,"7213000110","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905107105", "954", "Medical - Hospitalization At Site", "Medical - Hospitalization At Site", "100109", "Monthly", 0.00,74,"7217000100","0","0"));
-                xLst.Add(new CQBClasses.MBIDC("905108101", "956", "Electrical Installations At Site - Camp - Temporary Structures", "Electrical Installations At Site - Camp - Temporary Structures", "100109", "Lumpsum", 0.00,75,"7102007100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901", "901", "IDC-All", "IDC-All", "100109", "", 0.00,1,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("902", "910", "IDC-DSN", "IDC-DSN", "100109", "", 0.00,2,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("903", "915", "IDC-EHS", "IDC-EHS", "100109", "", 0.00,3,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904", "920", "IDC-Fl", "IDC-Fl", "100109", "", 0.00,4,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905", "930", "IDC-HR", "IDC-HR", "100109", "", 0.00,5,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906", "990", "IDC-IT", "IDC-IT", "100109", "", 0.00,6,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907", "997", "IDC-P-M", "IDC-P-M", "100109", "", 0.00,7,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908", "1009", "IDC-PROC", "IDC-PROC", "100109", "", 0.00,8,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("909", "1019", "IDC-QLT", "IDC-QLT", "100109", "", 0.00,9,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101", "902", "IDC-All-PROF-CHRG", "IDC-All-PROF-CHRG", "100109", "", 0.00,10,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("902101", "911", "DESIGN", "DESIGN", "100109", "", 0.00,11,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("903101", "916", "EHS", "EHS", "100109", "", 0.00,12,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101", "921", "IDC-FI-TAX", "IDC-FI-TAX", "100109", "", 0.00,13,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905101", "931", "HR-CONT-INSUR", "HR-CONT-INSUR", "100109", "", 0.00,14,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905102", "935", "HR-LABOUR", "HR-LABOUR", "100109", "", 0.00,15,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905103", "939", "HR-MEETING", "HR-MEETING", "100109", "", 0.00,16,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905104", "942", "HR-MESS-KIRNA", "HR-MESS-KIRNA", "100109", "", 0.00,17,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905105", "944", "HR-MESS-LPG-F", "HR-MESS-LPG-F", "100109", "", 0.00,18,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905106", "946", "HR-MESS-UTEN", "HR-MESS-UTEN", "100109", "", 0.00,19,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905107", "949", "HR-OFFICE-EXP", "HR-OFFICE-EXP", "100109", "", 0.00,20,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905108", "955", "HR-POWER-EXP", "HR-POWER-EXP", "100109", "", 0.00,21,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905109", "958", "HR-RECRUT-EXP", "HR-RECRUT-EXP", "100109", "", 0.00,22,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905110", "960", "HR-SECURITY", "HR-SECURITY", "100109", "", 0.00,23,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905111", "962", "HR-SITE-EST", "HR-SITE-EST", "100109", "", 0.00,24,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905113", "973", "HR-STAFF-EXP", "HR-STAFF-EXP", "100109", "", 0.00,25,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905114", "978", "HR-STAFF-SALB", "HR-STAFF-SALB", "100109", "", 0.00,26,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905115", "983", "HR-TRAINING", "HR-TRAINING", "100109", "", 0.00,27,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905116", "985", "HR-UTLTY-VHCL", "HR-UTLTY-VHCL", "100109", "", 0.00,28,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905117", "987", "HR-WDIS", "HR-WDIS", "100109", "", 0.00,29,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906101", "991", "Hardware", "Hardware", "100109", "", 0.00,30,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906102", "993", "Network", "Network", "100109", "", 0.00,31,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("906103", "995", "Software", "Software", "100109", "", 0.00,32,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907101", "998", "CART", "CART", "100109", "", 0.00,33,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907102", "1002", "PLNT-FDN", "PLNT-FDN", "100109", "", 0.00,34,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("907103", "1006", "WORKSHOP", "WORKSHOP", "100109", "", 0.00,35,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908101", "1010", "SCRP-SAL", "SCRP-SAL", "100109", "", 0.00,36,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908102", "1012", "SGST", "SGST", "100109", "", 0.00,37,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("908104", "1016", "SITE-EST", "SITE-EST", "100109", "", 0.00,38,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("909101", "1020", "QUALITY", "QUALITY", "100109", "", 0.00,39,"-0","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101101", "903", "Labour License - BOCW", "Labour License - BOCW", "100109", "Monthly", 0.00,40,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101102", "904", "Legal Advisory Fees - Documents Vetting General", "Legal Advisory Fees - Documents Vetting General", "100109", "Lumpsum", 0.00,41,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101103", "905", "Legal Advocate Fees - Expert Opinion ", "Legal Advocate Fees - Expert Opinion ", "100109", "Lumpsum", 0.00,42,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101104", "906", "Sales Tax Purpose - Advocate Fees", "Sales Tax Purpose - Advocate Fees", "100109", "Lumpsum", 0.00,43,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101105", "907", "Legal - Documentation Charges - Consultant Charges", "Legal - Documentation Charges - Consultant Charges", "100109", "Lumpsum", 0.00,44,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101106", "908", "Professional-Technical-Other Fees", "Professional-Technical-Other Fees", "100109", "Lumpsum", 0.00,45,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("901101107", "909", "Stamp - Notary Expenses", "Stamp - Notary Expenses", "100109", "Lumpsum", 0.00,46,"7203005180","0","0"));
+                xLst.Add(new DrareRel.MBIDC("902101101", "912", "Survey Instrument Expenses", "Survey Instrument Expenses", "100109", "Lumpsum", 0.00,47,"7103000150","0","0"));
+                xLst.Add(new DrareRel.MBIDC("903101101", "917", "Pollution NOC Etc", "Pollution NOC Etc", "100109", "Lumpsum", 0.00,48,"7217000150","0","0"));
+                xLst.Add(new DrareRel.MBIDC("903101102", "918", "Safety Related Materials - PPC S", "Safety Related Materials - PPC S", "100109", "Monthly", 0.00,49,"7217000150","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101101", "922", "Labour Cess", "Labour Cess", "100109", "Percent", 0.00,50,"7103000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101102", "923", "Income Tax", "Income Tax", "100109", "Percent", 0.00,51,"9460000000","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101103", "924", "GST", "GST", "100109", "Percent", 0.00,52,"7103000190","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101104", "925", "Interest On Mobilization Advance", "Interest On Mobilization Advance", "100109", "Percent", 0.00,53,"7305000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101105", "926", "Bank Charges - Financial Documents", "Bank Charges - Financial Documents", "100109", "Monthly", 0.00,54,"7301000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101106", "927", "DD-NEFT-RTGS-Other Such Charges", "DD-NEFT-RTGS-Other Such Charges", "100109", "Monthly", 0.00,55,"7301000120","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101107", "928", "Bank Guarantee Charges", "Bank Guarantee Charges", "100109", "Monthly", 0.00,56,"7301000110","0","0"));
+                xLst.Add(new DrareRel.MBIDC("904101108", "929", "Ho Expenses", "Ho Expenses", "100109", "Percent", 0.00,57,"9440000000","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905101101", "932", "Insurance Cost For Buildings - Temporary Structure", "Insurance Cost For Buildings - Temporary Structure", "100109", "Lumpsum", 0.00,58,"7218000110","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905101102", "933", "Insurance Cost For Car Policy - Claims Expenses", "Insurance Cost For Car Policy - Claims Expenses", "100109", "Lumpsum", 0.00,59,"7218000110","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905101103", "934", "Insurance Cost For Workmen Compensation", "Insurance Cost For Workmen Compensation", "100109", "Lumpsum", 0.00,60,"7207000250","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905102101", "936", "Card Holder Helper", "Card Holder Helper", "100109", "Monthly", 0.00,61,"7103000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905102102", "937", "Local Misc. Site Labour", "Local Misc. Site Labour", "100109", "Monthly", 0.00,62,"7103000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905102103", "938", "Benefits To Labour", "Benefits To Labour", "100109", "Monthly", 0.00,63,"7103000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905103101", "940", "Hotel Boarding - Loadging Expense", "Hotel Boarding - Loadging Expense", "100109", "Monthly", 0.00,64,"7219000110","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905103102", "941", "Travelling Expense", "Travelling Expense", "100109", "Monthly", 0.00,65,"7219000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905104101", "943", "Kirana Vegetable Milk Out Side Lunch Etc", "Kirana Vegetable Milk Out Side Lunch Etc", "100109", "Monthly", 0.00,66,"7203009100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905105101", "945", "LPG  Firewood Etc.", "LPG Firewood  Etc.", "100109", "Monthly", 0.00,67,"7203009100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905106101", "947", "Utensil-Mixer Etc.", "Utensil-Mixer Etc.", "100109", "Monthly", 0.00,68,"7203009100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905106102", "948", "Chapati Maker Machine", "Chapati Maker Machine", "100109", "Lumpsum", 0.00,69,"7203009100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905107101", "950", "Office And Other Stationery", "Office And Other Stationery", "100109", "Monthly", 0.00,70,"7213000130","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905107102", "951", "Printing - Papers-Postage-Courier Charges Etc", "Printing - Papers-Postage-Courier Charges Etc", "100109", "Monthly", 0.00,71,"7213000120","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905107103", "952", "Expenses On Staff Welfare - Pooja - Celebration", "Expenses On Staff Welfare - Pooja - Celebration", "100109", "Monthly", 0.00,72,"7211000220","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905107104", "953", "Staff Entertainment - Function At Site", "Staff Entertainment - Function At Site", "100109", "Monthly", 0.00,73,"7213000110","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905107105", "954", "Medical - Hospitalization At Site", "Medical - Hospitalization At Site", "100109", "Monthly", 0.00,74,"7217000100","0","0"));
+                xLst.Add(new DrareRel.MBIDC("905108101", "956", "Electrical Installations At Site - Camp - Temporary Structures", "Electrical Installations At Site - Camp - Temporary Structures", "100109", "Lumpsum", 0.00,75,"7102007100","0","0"));
                 mLst.AddRange(xLst);
             }
             catch
@@ -1887,7 +1884,7 @@ namespace DaldaDex
             {
                 // A null xV11 makes Trim throw, and the catch then skips all remaining
                 // highlighting and selection.
-                List<CQBClasses.MBIDC> zLst = mLst.FindAll(p => p.xID.Length == 9 && (p.xV11 != "-" && p.xV11.Trim() != ""));
+                List<DrareRel.MBIDC> zLst = mLst.FindAll(p => p.xID.Length == 9 && (p.xV11 != "-" && p.xV11.Trim() != ""));
                 for (int i = 0; i <= zLst.Count() - 1; i++)
                 {
                     string zIDC = zLst[i].xID;

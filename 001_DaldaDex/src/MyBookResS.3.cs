@@ -1,7 +1,4 @@
 using DevExpress.Spreadsheet;
-using DevExpress.Xpo;
-using DevExpress.XtraScheduler;
-using MB_Planning_DLL;
 using Microsoft.Data.SqlClient;
 using System.Security.AccessControl;
 using Workbook = DevExpress.Spreadsheet.Workbook;

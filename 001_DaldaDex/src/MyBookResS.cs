@@ -6,7 +6,6 @@ using System.Windows;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using CQBClasses;
 
 namespace DaldaDex

@@ -5,19 +5,12 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using System.IO;
-using CQK;
 using System.Text.RegularExpressions;
-using DevExpress.XtraBars.ToolbarForm;
-using DevExpress.Data.Helpers;
 using System.Security.AccessControl;
 using DaldaDex;
-using CQK.MyBookSS;
-using System.Text.Json.Nodes;
 
 using CQBClasses;
 
-using CQCODES;
-using CQSQLs;
 
 namespace DaldaDex
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using System.Text;
-using CQLN;
-using CQSQLN;
 using CQBClasses;
 using System.Windows.Forms;
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
 using CQBClasses;
-using DevExpress.XtraPrinting.Filtering;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 
 namespace DaldaDex
@@ -42,7 +40,7 @@ namespace DaldaDex
                 // on the early return or an exception.
                 WB.BeginUpdate();
 
-                if (!CQBClasses.DashBoardDefs.GetByID(xID36, out mDef36))
+                if (!DaldaDex.DashBoardDefs.GetByID(xID36, out mDef36))
                 {
                     return;
                 }
@@ -50,7 +48,7 @@ namespace DaldaDex
                 // Any ID length other than 3 or 6 leaves the workbook untouched.
                 if (mDef36.xID.Length == 3)
                 {
-                    List<DashBoardDef> LstT6 = CQBClasses.DashBoardDefs.GetList6(mDef36.xID);
+                    List<DashBoardDef> LstT6 = DaldaDex.DashBoardDefs.GetList6(mDef36.xID);
 
                     for (int i = 0; i < LstT6.Count; i++)
                     {
@@ -105,7 +103,7 @@ namespace DaldaDex
             {
                 List<DashBoardReport> Lst = new List<DashBoardReport>();
 
-                if (!CQBClasses.DashBoardDefs.GetByID(xID6, out mDef36))
+                if (!DaldaDex.DashBoardDefs.GetByID(xID6, out mDef36))
                 {
                     return;
                 }
@@ -115,7 +113,7 @@ namespace DaldaDex
                     return;
                 }
 
-                List<CQBClasses.DashBoardDef> LstT12 = CQBClasses.DashBoardDefs.GetList12(xID6);
+                List<CQBClasses.DashBoardDef> LstT12 = DaldaDex.DashBoardDefs.GetList12(xID6);
 
                 for (int i = 0; i < LstT12.Count; i++)
                 {
@@ -126,7 +124,7 @@ namespace DaldaDex
                     // Same rule as GenerateSheet. A cell with no functions, or any cell when
                     // DateTo is empty, stores its name as text when Formula is "-", and otherwise
                     // stores an empty text.
-                    if (CQBClasses.DashBoardDefs.GetList15(mDefT12.xID).Count == 0 || DateTo == "")
+                    if (DaldaDex.DashBoardDefs.GetList15(mDefT12.xID).Count == 0 || DateTo == "")
                     {
                         if (mDefT12.Formula == "-")
                         {

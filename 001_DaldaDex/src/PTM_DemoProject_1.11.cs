@@ -1,34 +1,14 @@
 using System;
 using System.Collections.Generic;
 using DrareRel;
-using DevExpress.XtraSpreadsheet.Model;
-using DevExpress.XtraRichEdit.Layout;
-using DevExpress.XtraRichEdit.API.Native;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using DevExpress.Spreadsheet;
-using PTMBCL;
-using DevExpress.XtraRichEdit.Diagnostics;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraGantt;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraTreeList.Nodes.Operations;
-using DevExpress.XtraLayout.Helpers;
-using DevExpress.XtraReports.UI;
-using PTMClient;
-using DevExpress.XtraGrid;
 using System.Security.Cryptography.X509Certificates;
-using MiviTro.Generics;
-using MiviTro.Professional.vdCollections;
-using MiviTro.Professional.vdFigures;
-using MiviTro.Professional.vdObjects;
-using MiviTro.Professional.Controls;
-using MiviTro.Professional.vdLibraryEditor;
-using MiviTro.Render;
 
 namespace DaldaDex
 {

@@ -4,9 +4,6 @@ using DevExpress.XtraGantt;
 using DevExpress.XtraTreeList;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MiviTro.Geometry;
-using MiviTro.Render;
-using MiviTro.serialize;
 
 namespace DaldaDex
 {

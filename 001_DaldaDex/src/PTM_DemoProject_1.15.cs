@@ -1,8 +1,4 @@
 using CQBClasses;
-using CQDE;
-using CQDECore;
-using CQDEOps;
-using CQDERuntime;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using System.Net.Mail;

@@ -15,13 +15,13 @@ namespace DaldaDex
             {
                 // PrjLen of 20000 matches the span of the sample task (start 0, end 20000,
                 // CRLength 20000). Keep these in step if the project length changes.
-                ProjectPropertys.AddRange(new List<CQBClasses.ProjectProperty> 
+                ProjectPropertys.AddRange(new List<DrareRel.ProjectProperty> 
                 {
-                new CQBClasses.ProjectProperty("PrjName","Demo Project"),
-                new CQBClasses.ProjectProperty("PrjDesc","Demo Project By PelbeLia PTM"),
-                new CQBClasses.ProjectProperty("PrjLen","20000"),
-                new CQBClasses.ProjectProperty("PrjCost","1000000000"),
-                new CQBClasses.ProjectProperty("MinInt","10")
+                new DrareRel.ProjectProperty("PrjName","Demo Project"),
+                new DrareRel.ProjectProperty("PrjDesc","Demo Project By PelbeLia PTM"),
+                new DrareRel.ProjectProperty("PrjLen","20000"),
+                new DrareRel.ProjectProperty("PrjCost","1000000000"),
+                new DrareRel.ProjectProperty("MinInt","10")
                 }, DBConn);
                 
 //Calendar calculation
@@ -62,19 +62,19 @@ namespace DaldaDex
                 // below. For example, CurItemID 111104101 has a group-101 line entry, and CurWFID
                 // 102201101 is not in that list. Changing one to an ID found nowhere else leaves
                 // the selection pointing at no seeded row.
-                CurrPropertys.AddRange(new List<CQBClasses.CurrProperty>
+                CurrPropertys.AddRange(new List<DrareRel.CurrProperty>
                 {
-                    new CQBClasses.CurrProperty("CurPhPID","101101"),
-                    new CQBClasses.CurrProperty("CurPhaseSSID","101101"),
-                    new CQBClasses.CurrProperty("CurPhAID","102101"),
-                    new CQBClasses.CurrProperty("CurItemID","111104101"),
-                    new CQBClasses.CurrProperty("CurItemSSID","102109"),
-                    new CQBClasses.CurrProperty("CurWFID","102201101"),
-                    new CQBClasses.CurrProperty("CurWFSSID","100001"),
-                    new CQBClasses.CurrProperty("CurResID","101101"),
-                    new CQBClasses.CurrProperty("CurResSSID","103101"),
-                    new CQBClasses.CurrProperty("CurPhID","102101"),
-                    new CQBClasses.CurrProperty("CurReport","Work Done - Road")
+                    new DrareRel.CurrProperty("CurPhPID","101101"),
+                    new DrareRel.CurrProperty("CurPhaseSSID","101101"),
+                    new DrareRel.CurrProperty("CurPhAID","102101"),
+                    new DrareRel.CurrProperty("CurItemID","111104101"),
+                    new DrareRel.CurrProperty("CurItemSSID","102109"),
+                    new DrareRel.CurrProperty("CurWFID","102201101"),
+                    new DrareRel.CurrProperty("CurWFSSID","100001"),
+                    new DrareRel.CurrProperty("CurResID","101101"),
+                    new DrareRel.CurrProperty("CurResSSID","103101"),
+                    new DrareRel.CurrProperty("CurPhID","102101"),
+                    new DrareRel.CurrProperty("CurReport","Work Done - Road")
                 }, true);
 
                 // This must follow AddRange so the serialized snapshot holds the values just set.
@@ -232,23 +232,23 @@ namespace DaldaDex
         /// 20221231, 20230331, 20230731 and 20231231. Dates use the yyyyMMdd text form and should
         /// stay inside the calendar span. The last argument runs 1 to 4 in the order shown.
         /// </summary>
-        public static List<CQBClasses.DateRange> ReadDateRange()
+        public static List<DrareRel.DateRange> ReadDateRange()
         {
             try
             {
-                return new List<CQBClasses.DateRange>
+                return new List<DrareRel.DateRange>
                                 {
-        new CQBClasses.DateRange("101","All","20220815","20231231",1),
-        new CQBClasses.DateRange("102","Dec-End","20220815","20221231",2),
-        new CQBClasses.DateRange("103","March-End","20220815","20230331",3),
-        new CQBClasses.DateRange("104","July-End","20220815","20230731",4)
+        new DrareRel.DateRange("101","All","20220815","20231231",1),
+        new DrareRel.DateRange("102","Dec-End","20220815","20221231",2),
+        new DrareRel.DateRange("103","March-End","20220815","20230331",3),
+        new DrareRel.DateRange("104","July-End","20220815","20230731",4)
 
                                     };
             }
             catch
             {
                 // A failure yields an empty list, so no date ranges are seeded.
-                return new List<CQBClasses.DateRange>();
+                return new List<DrareRel.DateRange>();
             }
         }
         /// <summary>

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Utils.Filtering;
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;
 using DaldaDex;
 using DevExpress.Spreadsheet;
-using DevExpress.Office.Utils;
-using DevExpress.XtraEditors.ImageGallery;
-using DevExpress.XtraPrinting;
 
 
 namespace DaldaDex

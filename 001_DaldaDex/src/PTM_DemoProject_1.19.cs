@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CQBClasses;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using CQDB;
 
 namespace DaldaDex
 {

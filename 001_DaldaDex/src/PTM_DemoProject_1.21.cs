@@ -17,7 +17,7 @@ namespace DaldaDex
         /// item 101107101 has sequence and level 0, below the other items of that order, so
         /// anything that sorts by RpOpSeq puts it first.
         /// </summary>
-        public static List<CQBClasses.MoPlanWFItem> Read_MoPlanWFItem()
+        public static List<DrareRel.MoPlanWFItem> Read_MoPlanWFItem()
         {
             // Callers always get a list, never null. On any exception during construction the
             // catch hands back an empty list, so a consumer cannot tell a failure from "no planned
@@ -26,113 +26,113 @@ namespace DaldaDex
             {
                 // The list is built fresh on every call, so a caller may add, remove or edit rows
                 // without affecting later calls.
-                return new List<CQBClasses.MoPlanWFItem>()
+                return new List<DrareRel.MoPlanWFItem>()
                 {
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 3631.25, RpPsnArcMMc: 8089, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 278276.502, RpPsnArcMMc: 4, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 28435.843, RpPsnArcMMc: 71, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 471, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 105000, RpPsnArcMMc: 512, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101209101", RpPsnArcWC: "201101101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 549.82,RpPsnArcMMc: 68, RpOpSeq: 6, RpItmLvl: 6),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101209101", RpPsnArcWC: "201101103", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 83.815,RpPsnArcMMc: 173, RpOpSeq: 6, RpItmLvl: 6),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "101209101", RpPsnArcWC: "201101104", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 668.69,RpPsnArcMMc: 1378, RpOpSeq: 6, RpItmLvl: 6),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "102201101", RpPsnArcWC: "201101101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 76,RpPsnArcMMc: 68, RpOpSeq: 16, RpItmLvl: 16),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101102", RpItm: "102201101", RpPsnArcWC: "201101103", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 19.6,RpPsnArcMMc: 173, RpOpSeq: 16, RpItmLvl: 16),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 12, RpItmLvl: 12),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 12, RpItmLvl: 12),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 12, RpItmLvl: 12),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 12, RpItmLvl: 12),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 12, RpItmLvl: 12),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 278276.502, RpPsnArcMMc: 4, RpOpSeq: 14, RpItmLvl: 14),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPsnArcMAt: 28435.843, RpPsnArcMMc: 71, RpOpSeq: 14, RpItmLvl: 14),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 471, RpOpSeq: 14, RpItmLvl: 14),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPsnArcMAt: 105000, RpPsnArcMMc: 512, RpOpSeq: 14, RpItmLvl: 14),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 515.95035, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 3594.21142923250, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 3235.51251961615, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 8294.39385894125, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 9383.49483340625, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 515.95035, RpOpSeq: 2, RpItmLvl: 2),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 3594.21142923250, RpOpSeq: 2, RpItmLvl: 2),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 3235.51251961615, RpOpSeq: 2, RpItmLvl: 2),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 8294.39385894125, RpOpSeq: 2, RpItmLvl: 2),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 9383.49483340625, RpOpSeq: 2, RpItmLvl: 2),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 278276.502, RpPsnArcMMc: 3.8125, RpOpSeq: 0, RpItmLvl: 0),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPsnArcMAt: 28435.843, RpPsnArcMMc: 78.31426, RpOpSeq: 0, RpItmLvl: 0),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 492.2751, RpOpSeq: 0, RpItmLvl: 0),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPsnArcMAt: 105000, RpPsnArcMMc: 515.8551, RpOpSeq: 0, RpItmLvl: 0),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 3631.25, RpPsnArcMMc: 8089, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 278276.502, RpPsnArcMMc: 4, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 28435.843, RpPsnArcMMc: 71, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPrfZrplnTy: false,RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 471, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 105000, RpPsnArcMMc: 512, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101209101", RpPsnArcWC: "201101101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 549.82,RpPsnArcMMc: 68, RpOpSeq: 6, RpItmLvl: 6),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101209101", RpPsnArcWC: "201101103", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 83.815,RpPsnArcMMc: 173, RpOpSeq: 6, RpItmLvl: 6),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "101209101", RpPsnArcWC: "201101104", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 668.69,RpPsnArcMMc: 1378, RpOpSeq: 6, RpItmLvl: 6),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "102201101", RpPsnArcWC: "201101101", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 76,RpPsnArcMMc: 68, RpOpSeq: 16, RpItmLvl: 16),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101102", RpItm: "102201101", RpPsnArcWC: "201101103", RpPsnArcGrp: "Default",RpPrfZrplnTy: true,RpPsnArcMAt: 19.6,RpPsnArcMMc: 173, RpOpSeq: 16, RpItmLvl: 16),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 12, RpItmLvl: 12),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 12, RpItmLvl: 12),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 12, RpItmLvl: 12),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 12, RpItmLvl: 12),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 12, RpItmLvl: 12),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 278276.502, RpPsnArcMMc: 4, RpOpSeq: 14, RpItmLvl: 14),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPsnArcMAt: 28435.843, RpPsnArcMMc: 71, RpOpSeq: 14, RpItmLvl: 14),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 471, RpOpSeq: 14, RpItmLvl: 14),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101104", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPsnArcMAt: 105000, RpPsnArcMMc: 512, RpOpSeq: 14, RpItmLvl: 14),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 515.95035, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 3594.21142923250, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 3235.51251961615, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 8294.39385894125, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 9383.49483340625, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 515.95035, RpOpSeq: 2, RpItmLvl: 2),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 3594.21142923250, RpOpSeq: 2, RpItmLvl: 2),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 3235.51251961615, RpOpSeq: 2, RpItmLvl: 2),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 8294.39385894125, RpOpSeq: 2, RpItmLvl: 2),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 9383.49483340625, RpOpSeq: 2, RpItmLvl: 2),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 278276.502, RpPsnArcMMc: 3.8125, RpOpSeq: 0, RpItmLvl: 0),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPsnArcMAt: 28435.843, RpPsnArcMMc: 78.31426, RpOpSeq: 0, RpItmLvl: 0),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 492.2751, RpOpSeq: 0, RpItmLvl: 0),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPsnArcMAt: 105000, RpPsnArcMMc: 515.8551, RpOpSeq: 0, RpItmLvl: 0),
 
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 843.22669, RpPsnArcMMc: 79.23376, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101102", RpPsnArcGrp: "Default",RpPsnArcMAt: 70.83816375, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101103", RpPsnArcGrp: "Default",RpPsnArcMAt: 61.29984625, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101104", RpPsnArcGrp: "Default",RpPsnArcMAt: 174.7514219, RpPsnArcMMc: 4425.29434968, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101105", RpPsnArcGrp: "Default",RpPsnArcMAt: 314.5261125, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101106", RpPsnArcGrp: "Default",RpPsnArcMAt: 224.7380225, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101107", RpPsnArcGrp: "Default",RpPsnArcMAt: 267.214515, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101108", RpPsnArcGrp: "Default",RpPsnArcMAt: 486.75, RpPsnArcMMc: 600, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101109", RpPsnArcGrp: "Default",RpPsnArcMAt: 6.835, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101110", RpPsnArcGrp: "Default",RpPsnArcMAt: 20.505, RpPsnArcMMc: 8922.695949680, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101111", RpPsnArcGrp: "Default",RpPsnArcMAt: 91.2305, RpPsnArcMMc: 2622.79365482400, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101113", RpPsnArcGrp: "Default",RpPsnArcMAt: 4.5, RpPsnArcMMc: 1500, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101114", RpPsnArcGrp: "Default",RpPsnArcMAt: 214.06, RpPsnArcMMc: 3417.65886967, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101115", RpPsnArcGrp: "Default",RpPsnArcMAt: 364, RpPsnArcMMc: 100, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101116", RpPsnArcGrp: "Default",RpPsnArcMAt: 78.49824527, RpPsnArcMMc: 56097.52, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101117", RpPsnArcGrp: "Default",RpPsnArcMAt: 166.77203033, RpPsnArcMMc: 522.1598, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101119", RpPsnArcGrp: "Default",RpPsnArcMAt: 125.195, RpPsnArcMMc: 525.00125, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101120", RpPsnArcGrp: "Default",RpPsnArcMAt: 23.16, RpPsnArcMMc: 525.00125, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101121", RpPsnArcGrp: "Default",RpPsnArcMAt: 10.865, RpPsnArcMMc: 3417.65886967, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101122", RpPsnArcGrp: "Default",RpPsnArcMAt: 2, RpPsnArcMMc: 250, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 843.22669, RpPsnArcMMc: 79.23376, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101102", RpPsnArcGrp: "Default",RpPsnArcMAt: 70.83816375, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101103", RpPsnArcGrp: "Default",RpPsnArcMAt: 61.29984625, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101104", RpPsnArcGrp: "Default",RpPsnArcMAt: 174.7514219, RpPsnArcMMc: 4425.29434968, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101105", RpPsnArcGrp: "Default",RpPsnArcMAt: 314.5261125, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101106", RpPsnArcGrp: "Default",RpPsnArcMAt: 224.7380225, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101107", RpPsnArcGrp: "Default",RpPsnArcMAt: 267.214515, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101108", RpPsnArcGrp: "Default",RpPsnArcMAt: 486.75, RpPsnArcMMc: 600, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101109", RpPsnArcGrp: "Default",RpPsnArcMAt: 6.835, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101110", RpPsnArcGrp: "Default",RpPsnArcMAt: 20.505, RpPsnArcMMc: 8922.695949680, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101111", RpPsnArcGrp: "Default",RpPsnArcMAt: 91.2305, RpPsnArcMMc: 2622.79365482400, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101113", RpPsnArcGrp: "Default",RpPsnArcMAt: 4.5, RpPsnArcMMc: 1500, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101114", RpPsnArcGrp: "Default",RpPsnArcMAt: 214.06, RpPsnArcMMc: 3417.65886967, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101115", RpPsnArcGrp: "Default",RpPsnArcMAt: 364, RpPsnArcMMc: 100, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101116", RpPsnArcGrp: "Default",RpPsnArcMAt: 78.49824527, RpPsnArcMMc: 56097.52, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101117", RpPsnArcGrp: "Default",RpPsnArcMAt: 166.77203033, RpPsnArcMMc: 522.1598, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101119", RpPsnArcGrp: "Default",RpPsnArcMAt: 125.195, RpPsnArcMMc: 525.00125, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101120", RpPsnArcGrp: "Default",RpPsnArcMAt: 23.16, RpPsnArcMMc: 525.00125, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101121", RpPsnArcGrp: "Default",RpPsnArcMAt: 10.865, RpPsnArcMMc: 3417.65886967, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101209104", RpPsnArcWC: "203101122", RpPsnArcGrp: "Default",RpPsnArcMAt: 2, RpPsnArcMMc: 250, RpOpSeq: 3, RpItmLvl: 3),
 
 
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 843.22669, RpPsnArcMMc: 79.23376, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101102", RpPsnArcGrp: "Default",RpPsnArcMAt: 70.83816375, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101103", RpPsnArcGrp: "Default",RpPsnArcMAt: 61.29984625, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101104", RpPsnArcGrp: "Default",RpPsnArcMAt: 174.7514219, RpPsnArcMMc: 4425.29434968, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101105", RpPsnArcGrp: "Default",RpPsnArcMAt: 314.5261125, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101106", RpPsnArcGrp: "Default",RpPsnArcMAt: 224.7380225, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101107", RpPsnArcGrp: "Default",RpPsnArcMAt: 267.214515, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101108", RpPsnArcGrp: "Default",RpPsnArcMAt: 486.75, RpPsnArcMMc: 600, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101109", RpPsnArcGrp: "Default",RpPsnArcMAt: 6.835, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101110", RpPsnArcGrp: "Default",RpPsnArcMAt: 20.505, RpPsnArcMMc: 8922.695949680, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101111", RpPsnArcGrp: "Default",RpPsnArcMAt: 91.2305, RpPsnArcMMc: 2622.79365482400, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101113", RpPsnArcGrp: "Default",RpPsnArcMAt: 4.5, RpPsnArcMMc: 1500, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101114", RpPsnArcGrp: "Default",RpPsnArcMAt: 214.06, RpPsnArcMMc: 3417.65886967, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101115", RpPsnArcGrp: "Default",RpPsnArcMAt: 364, RpPsnArcMMc: 100, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101116", RpPsnArcGrp: "Default",RpPsnArcMAt: 78.49824527, RpPsnArcMMc: 56097.52, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101117", RpPsnArcGrp: "Default",RpPsnArcMAt: 166.77203033, RpPsnArcMMc: 522.1598, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101119", RpPsnArcGrp: "Default",RpPsnArcMAt: 125.195, RpPsnArcMMc: 525.00125, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101120", RpPsnArcGrp: "Default",RpPsnArcMAt: 23.16, RpPsnArcMMc: 525.00125, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101121", RpPsnArcGrp: "Default",RpPsnArcMAt: 10.865, RpPsnArcMMc: 3417.65886967, RpOpSeq: 4, RpItmLvl: 4),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101122", RpPsnArcGrp: "Default",RpPsnArcMAt: 2, RpPsnArcMMc: 250, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 843.22669, RpPsnArcMMc: 79.23376, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101102", RpPsnArcGrp: "Default",RpPsnArcMAt: 70.83816375, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101103", RpPsnArcGrp: "Default",RpPsnArcMAt: 61.29984625, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101104", RpPsnArcGrp: "Default",RpPsnArcMAt: 174.7514219, RpPsnArcMMc: 4425.29434968, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101105", RpPsnArcGrp: "Default",RpPsnArcMAt: 314.5261125, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101106", RpPsnArcGrp: "Default",RpPsnArcMAt: 224.7380225, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101107", RpPsnArcGrp: "Default",RpPsnArcMAt: 267.214515, RpPsnArcMMc: 4434.21506554875, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101108", RpPsnArcGrp: "Default",RpPsnArcMAt: 486.75, RpPsnArcMMc: 600, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101109", RpPsnArcGrp: "Default",RpPsnArcMAt: 6.835, RpPsnArcMMc: 3998.74145070500, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101110", RpPsnArcGrp: "Default",RpPsnArcMAt: 20.505, RpPsnArcMMc: 8922.695949680, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101111", RpPsnArcGrp: "Default",RpPsnArcMAt: 91.2305, RpPsnArcMMc: 2622.79365482400, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101113", RpPsnArcGrp: "Default",RpPsnArcMAt: 4.5, RpPsnArcMMc: 1500, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101114", RpPsnArcGrp: "Default",RpPsnArcMAt: 214.06, RpPsnArcMMc: 3417.65886967, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101115", RpPsnArcGrp: "Default",RpPsnArcMAt: 364, RpPsnArcMMc: 100, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101116", RpPsnArcGrp: "Default",RpPsnArcMAt: 78.49824527, RpPsnArcMMc: 56097.52, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101117", RpPsnArcGrp: "Default",RpPsnArcMAt: 166.77203033, RpPsnArcMMc: 522.1598, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101119", RpPsnArcGrp: "Default",RpPsnArcMAt: 125.195, RpPsnArcMMc: 525.00125, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101120", RpPsnArcGrp: "Default",RpPsnArcMAt: 23.16, RpPsnArcMMc: 525.00125, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101121", RpPsnArcGrp: "Default",RpPsnArcMAt: 10.865, RpPsnArcMMc: 3417.65886967, RpOpSeq: 4, RpItmLvl: 4),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101105", RpItm: "101210104", RpPsnArcWC: "203101122", RpPsnArcGrp: "Default",RpPsnArcMAt: 2, RpPsnArcMMc: 250, RpOpSeq: 4, RpItmLvl: 4),
 
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 1, RpItmLvl: 1),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 3, RpItmLvl: 3),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 278276.502, RpPsnArcMMc: 4, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPsnArcMAt: 28435.843, RpPsnArcMMc: 71, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 471, RpOpSeq: 5, RpItmLvl: 5),
-                        new CQBClasses.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPsnArcMAt: 105000, RpPsnArcMMc: 512, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101101101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 1, RpItmLvl: 1),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111103103", RpPsnArcGrp: "Default",RpPsnArcMAt: 14287.874, RpPsnArcMMc: 512, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111104101", RpPsnArcGrp: "Default",RpPsnArcMAt: 19200, RpPsnArcMMc: 1302, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111104102", RpPsnArcGrp: "Default",RpPsnArcMAt: 11250, RpPsnArcMMc: 1405, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111105103", RpPsnArcGrp: "Default",RpPsnArcMAt: 7200, RpPsnArcMMc: 6955, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101106101", RpPsnArcWC: "111105105", RpPsnArcGrp: "Default",RpPsnArcMAt: 3500, RpPsnArcMMc: 8089, RpOpSeq: 3, RpItmLvl: 3),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111101101", RpPsnArcGrp: "Default",RpPsnArcMAt: 278276.502, RpPsnArcMMc: 4, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111102101", RpPsnArcGrp: "Default",RpPsnArcMAt: 28435.843, RpPsnArcMMc: 71, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111103101", RpPsnArcGrp: "Default",RpPsnArcMAt: 321961.8385, RpPsnArcMMc: 471, RpOpSeq: 5, RpItmLvl: 5),
+                        new DrareRel.MoPlanWFItem(RpOrdr: "101106", RpItm: "101107101", RpPsnArcWC: "111103102", RpPsnArcGrp: "Default",RpPsnArcMAt: 105000, RpPsnArcMMc: 512, RpOpSeq: 5, RpItmLvl: 5),
 
                     };
 
@@ -142,7 +142,7 @@ namespace DaldaDex
             {
                 // The empty fallback keeps callers free of null checks. A caller that needs rows
                 // must treat an empty list as the normal failure signal.
-                return new List<CQBClasses.MoPlanWFItem>();
+                return new List<DrareRel.MoPlanWFItem>();
             }
 
         }
@@ -276,18 +276,18 @@ namespace DaldaDex
         /// the "Default" used by the other two methods, so code that joins these rows with those by
         /// group will find no match.
         /// </summary>
-        public static List<CQBClasses.MoPlanWeeklyDist> Read_MoPlanWeek()
+        public static List<DrareRel.MoPlanWeeklyDist> Read_MoPlanWeek()
         {
             // Callers always get a list, never null. A failure yields an empty list.
             try
             {
                 // The list is built fresh per call, so changes a caller makes are not seen by
                 // later calls.
-                return new List<CQBClasses.MoPlanWeeklyDist>()
+                return new List<DrareRel.MoPlanWeeklyDist>()
                 {
-                        new CQBClasses.MoPlanWeeklyDist(RsPrdMnth: "202209", RpOrdr: "101102",RpItm: "101107101",RpPsnArcWC: "111101101",RpPsnArcGrp: "-",RsPrdWkMAt01: 69569.125, RsPrdWkMAt02: 69569.125, RsPrdWkMAt03: 69569.125, RsPrdWkMAt04: 69569.125, RsPrdWkMAt05: 0),
-                        new CQBClasses.MoPlanWeeklyDist(RsPrdMnth: "202209", RpOrdr: "101102",RpItm: "101107101",RpPsnArcWC: "111102101",RpPsnArcGrp: "-",RsPrdWkMAt01: 2369.4175, RsPrdWkMAt02: 2369.4175, RsPrdWkMAt03: 2369.4175, RsPrdWkMAt04: 2369.4175, RsPrdWkMAt05: 0),
-                        new CQBClasses.MoPlanWeeklyDist(RsPrdMnth: "202209", RpOrdr: "101102",RpItm: "101107101",RpPsnArcWC: "111103101",RpPsnArcGrp: "-",RsPrdWkMAt01: 16098.0925, RsPrdWkMAt02: 16098.0925, RsPrdWkMAt03: 16098.0925, RsPrdWkMAt04: 16098.0925, RsPrdWkMAt05: 0),
+                        new DrareRel.MoPlanWeeklyDist(RsPrdMnth: "202209", RpOrdr: "101102",RpItm: "101107101",RpPsnArcWC: "111101101",RpPsnArcGrp: "-",RsPrdWkMAt01: 69569.125, RsPrdWkMAt02: 69569.125, RsPrdWkMAt03: 69569.125, RsPrdWkMAt04: 69569.125, RsPrdWkMAt05: 0),
+                        new DrareRel.MoPlanWeeklyDist(RsPrdMnth: "202209", RpOrdr: "101102",RpItm: "101107101",RpPsnArcWC: "111102101",RpPsnArcGrp: "-",RsPrdWkMAt01: 2369.4175, RsPrdWkMAt02: 2369.4175, RsPrdWkMAt03: 2369.4175, RsPrdWkMAt04: 2369.4175, RsPrdWkMAt05: 0),
+                        new DrareRel.MoPlanWeeklyDist(RsPrdMnth: "202209", RpOrdr: "101102",RpItm: "101107101",RpPsnArcWC: "111103101",RpPsnArcGrp: "-",RsPrdWkMAt01: 16098.0925, RsPrdWkMAt02: 16098.0925, RsPrdWkMAt03: 16098.0925, RsPrdWkMAt04: 16098.0925, RsPrdWkMAt05: 0),
                     };
 
 
@@ -296,7 +296,7 @@ namespace DaldaDex
             {
                 // The empty fallback matches the other methods, so callers handle every reader the
                 // same way.
-                return new List<CQBClasses.MoPlanWeeklyDist>();
+                return new List<DrareRel.MoPlanWeeklyDist>();
             }
 
         }

@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQCols;
 using System.Collections.Generic;
 namespace DaldaDex
 {

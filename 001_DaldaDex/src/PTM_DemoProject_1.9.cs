@@ -237,7 +237,7 @@ namespace DaldaDex
         /// second argument of each link has to match a resource code in that list exactly, or the
         /// link points to nothing in the demo data.
         /// </summary>
-        public static List<CQBClasses.WFItem> ReadWFItem_IDC()
+        public static List<DrareRel.WFItem> ReadWFItem_IDC()
         {
             try
             {
@@ -246,24 +246,24 @@ namespace DaldaDex
                 // 904 that have foundation or site-office codes, numbered 1 to 4. Each workflow
                 // numbers its items on its own scale. When adding an item, continue the number
                 // series of the workflow it joins.
-                List<CQBClasses.WFItem> targetList = new List<CQBClasses.WFItem>()
+                List<DrareRel.WFItem> targetList = new List<DrareRel.WFItem>()
                 {
-                    new CQBClasses.WFItem("101901901", "901101101", 0, 0, 0, 0, 17, ""),
-                    new CQBClasses.WFItem("101901901", "901101102", 0, 0, 0, 0, 18, ""),
-                    new CQBClasses.WFItem("101901901", "901101103", 0, 0, 0, 0, 19, ""),
-                    new CQBClasses.WFItem("101901901", "901101104", 0, 0, 0, 0, 20, ""),
-                    new CQBClasses.WFItem("101901901", "901101105", 0, 0, 0, 0, 21, ""),
-                    new CQBClasses.WFItem("101901901", "902102101", 0, 0, 0, 0, 22, ""),
-                    new CQBClasses.WFItem("101901901", "902102102", 0, 0, 0, 0, 23, ""),
-                    new CQBClasses.WFItem("101901901", "903101101", 0, 0, 0, 0, 24, ""),
-                    new CQBClasses.WFItem("101901901", "903101102", 0, 0, 0, 0, 25, ""),
-                    new CQBClasses.WFItem("101901901", "903101103", 0, 0, 0, 0, 26, ""),
-                    new CQBClasses.WFItem("101901901", "903101104", 0, 0, 0, 0, 27, ""),
+                    new DrareRel.WFItem("101901901", "901101101", 0, 0, 0, 0, 17, ""),
+                    new DrareRel.WFItem("101901901", "901101102", 0, 0, 0, 0, 18, ""),
+                    new DrareRel.WFItem("101901901", "901101103", 0, 0, 0, 0, 19, ""),
+                    new DrareRel.WFItem("101901901", "901101104", 0, 0, 0, 0, 20, ""),
+                    new DrareRel.WFItem("101901901", "901101105", 0, 0, 0, 0, 21, ""),
+                    new DrareRel.WFItem("101901901", "902102101", 0, 0, 0, 0, 22, ""),
+                    new DrareRel.WFItem("101901901", "902102102", 0, 0, 0, 0, 23, ""),
+                    new DrareRel.WFItem("101901901", "903101101", 0, 0, 0, 0, 24, ""),
+                    new DrareRel.WFItem("101901901", "903101102", 0, 0, 0, 0, 25, ""),
+                    new DrareRel.WFItem("101901901", "903101103", 0, 0, 0, 0, 26, ""),
+                    new DrareRel.WFItem("101901901", "903101104", 0, 0, 0, 0, 27, ""),
 
-                    new CQBClasses.WFItem("101901902", "904101101", 0, 0, 0, 0, 1, ""),
-                    new CQBClasses.WFItem("101901902", "904102101", 0, 0, 0, 0, 2, ""),
-                    new CQBClasses.WFItem("101901902", "904104101", 0, 0, 0, 0, 3, ""),
-                    new CQBClasses.WFItem("101901902", "904104102", 0, 0, 0, 0, 4, ""),
+                    new DrareRel.WFItem("101901902", "904101101", 0, 0, 0, 0, 1, ""),
+                    new DrareRel.WFItem("101901902", "904102101", 0, 0, 0, 0, 2, ""),
+                    new DrareRel.WFItem("101901902", "904104101", 0, 0, 0, 0, 3, ""),
+                    new DrareRel.WFItem("101901902", "904104102", 0, 0, 0, 0, 4, ""),
                 };
                 // The list has 15 links, 11 for the first workflow and 4 for the second.
                 return targetList;
@@ -271,7 +271,7 @@ namespace DaldaDex
             catch
             {
                 // If building the list fails, callers get an empty list, not an exception.
-                return new List<CQBClasses.WFItem>();
+                return new List<DrareRel.WFItem>();
             }
         }
         #region Read Items

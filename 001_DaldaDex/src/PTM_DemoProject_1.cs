@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 
-using CQDataLayer;
 using CQBClasses;
 using DaldaDex;
 
@@ -16,62 +15,62 @@ namespace DaldaDex
     /// Demo work-front tree. Each child code extends its parent's code by three digits, e.g. "101"
     /// then "101101" then "101101101", so the parent is found by removing the last three digits.
     /// </summary>
-    public static List<CQBClasses.WorkFront> ReadWF()
+    public static List<DrareRel.WorkFront> ReadWF()
     {
       try
       {
         // Codes "101901" and "102901" both carry the short name "IDC" under different parents, so
         // short names are not unique across alignments.
-        List<CQBClasses.WorkFront> wfs = new List<CQBClasses.WorkFront>()
+        List<DrareRel.WorkFront> wfs = new List<DrareRel.WorkFront>()
         {
-  new CQBClasses.WorkFront("101","Main CW", "Main CW", 1, true, 0),
-  new CQBClasses.WorkFront("101101","LHS", "Flexible LHS", 1, true, 0),
-  new CQBClasses.WorkFront("101101101","CW-LHS", "Flexible Pavement LHS", 2, true, 1),
-  new CQBClasses.WorkFront("101101102","SR-LHS", "SR-LHS", 5, true, 1),
+  new DrareRel.WorkFront("101","Main CW", "Main CW", 1, true, 0),
+  new DrareRel.WorkFront("101101","LHS", "Flexible LHS", 1, true, 0),
+  new DrareRel.WorkFront("101101101","CW-LHS", "Flexible Pavement LHS", 2, true, 1),
+  new DrareRel.WorkFront("101101102","SR-LHS", "SR-LHS", 5, true, 1),
 
-  new CQBClasses.WorkFront("101106","RHS", "RHS", 2, false, 0),
-  new CQBClasses.WorkFront("101106101","CW-RHS", "CW-RHS", 8, false, 1),
-  new CQBClasses.WorkFront("101106102","SR-RHS", "SR-RHS", 9, false, 1),
-
-
-  new CQBClasses.WorkFront("101107","BHS", "Ser Road LHS", 3, false, 0),
-  new CQBClasses.WorkFront("101107101","EW-BHS", "EW-BHS", 10, false, 1),
+  new DrareRel.WorkFront("101106","RHS", "RHS", 2, false, 0),
+  new DrareRel.WorkFront("101106101","CW-RHS", "CW-RHS", 8, false, 1),
+  new DrareRel.WorkFront("101106102","SR-RHS", "SR-RHS", 9, false, 1),
 
 
+  new DrareRel.WorkFront("101107","BHS", "Ser Road LHS", 3, false, 0),
+  new DrareRel.WorkFront("101107101","EW-BHS", "EW-BHS", 10, false, 1),
 
 
-	new CQBClasses.WorkFront("101209","LHS_Structures","CUL LHS",4,true, 0),
-	new CQBClasses.WorkFront("101209101","CUL-LHS","CUL NEW CONS LHS",9,true, 2),
-	new CQBClasses.WorkFront("101209102","VUP-LHS","VUP NEWCONS LHS",11,true, 2),
-	new CQBClasses.WorkFront("101209103","LVUP-LHS","LVUP NEWCONS LHS",14,true, 2),
-	new CQBClasses.WorkFront("101209104","MNB-LHS","MNB NEWCONS LHS",15,true, 2),
-
-	new CQBClasses.WorkFront("101210","RHS_Structures","CUL RHS",5,false, 0),
-	new CQBClasses.WorkFront("101210101","CUL-RHS","CUL NEWCONS RHS",10,false, 2),
-	new CQBClasses.WorkFront("101210102","VUP-RHS","VUP NEWCONS RHS",12,false, 2),
-	new CQBClasses.WorkFront("101210103","LVUP-RHS","LVUP NEWCONS RHS",13,false, 2),
-	new CQBClasses.WorkFront("101210104","MNB-RHS","MNB NEWCONS RHS",16,false, 2),
-
-  new CQBClasses.WorkFront("101901","IDC", "IDC",6,true, 0),
-  new CQBClasses.WorkFront("101901901","WF-IDC-Misc", "WF-IDC-Misc", 1, true, 9),
-  new CQBClasses.WorkFront("101901902","WF-IDC-Camp", "WF-IDC-Camp", 109, true, 9),
-
-  new CQBClasses.WorkFront("102","SR-Aln1", "SR-Aln1", 105, true, 0),
-  new CQBClasses.WorkFront("102101","Flexible", "Flexibe", 102, false, 0),
 
 
-  new CQBClasses.WorkFront("102101101","SR1", "SR1", 106, false, 1),
-  new CQBClasses.WorkFront("102201","Structures", "Structures", 104, false, 0),
-  new CQBClasses.WorkFront("102201101","SR1-BoxCUL", "SR1-BoxCUL", 108, false, 2),
+	new DrareRel.WorkFront("101209","LHS_Structures","CUL LHS",4,true, 0),
+	new DrareRel.WorkFront("101209101","CUL-LHS","CUL NEW CONS LHS",9,true, 2),
+	new DrareRel.WorkFront("101209102","VUP-LHS","VUP NEWCONS LHS",11,true, 2),
+	new DrareRel.WorkFront("101209103","LVUP-LHS","LVUP NEWCONS LHS",14,true, 2),
+	new DrareRel.WorkFront("101209104","MNB-LHS","MNB NEWCONS LHS",15,true, 2),
 
-	new CQBClasses.WorkFront("102901","IDC","InDirect Costs",104,false, 0),
+	new DrareRel.WorkFront("101210","RHS_Structures","CUL RHS",5,false, 0),
+	new DrareRel.WorkFront("101210101","CUL-RHS","CUL NEWCONS RHS",10,false, 2),
+	new DrareRel.WorkFront("101210102","VUP-RHS","VUP NEWCONS RHS",12,false, 2),
+	new DrareRel.WorkFront("101210103","LVUP-RHS","LVUP NEWCONS RHS",13,false, 2),
+	new DrareRel.WorkFront("101210104","MNB-RHS","MNB NEWCONS RHS",16,false, 2),
+
+  new DrareRel.WorkFront("101901","IDC", "IDC",6,true, 0),
+  new DrareRel.WorkFront("101901901","WF-IDC-Misc", "WF-IDC-Misc", 1, true, 9),
+  new DrareRel.WorkFront("101901902","WF-IDC-Camp", "WF-IDC-Camp", 109, true, 9),
+
+  new DrareRel.WorkFront("102","SR-Aln1", "SR-Aln1", 105, true, 0),
+  new DrareRel.WorkFront("102101","Flexible", "Flexibe", 102, false, 0),
+
+
+  new DrareRel.WorkFront("102101101","SR1", "SR1", 106, false, 1),
+  new DrareRel.WorkFront("102201","Structures", "Structures", 104, false, 0),
+  new DrareRel.WorkFront("102201101","SR1-BoxCUL", "SR1-BoxCUL", 108, false, 2),
+
+	new DrareRel.WorkFront("102901","IDC","InDirect Costs",104,false, 0),
         };
 
         return (wfs);
       }
       catch
       {
-        List<CQBClasses.WorkFront> wfs = new List<CQBClasses.WorkFront>();
+        List<DrareRel.WorkFront> wfs = new List<DrareRel.WorkFront>();
         return (wfs);
       }
     }
@@ -82,31 +81,31 @@ namespace DaldaDex
     /// Chainage ranges per leaf work front. Numeric start and end are metres from the alignment
     /// origin: "207+000" to "211+500" on an alignment starting at 200+000 gives 7000 to 11500.
     /// </summary>
-    public static List<CQBClasses.WFCH> ReadWFCH()
+    public static List<DrareRel.WFCH> ReadWFCH()
     {
       try
       {
-        List<CQBClasses.WFCH> _WFCH_s = new List<CQBClasses.WFCH>()
+        List<DrareRel.WFCH> _WFCH_s = new List<DrareRel.WFCH>()
 
         {
-  new CQBClasses.WFCH("200+000","220+000",0, 20000,"-","101101101","1"),
-  new CQBClasses.WFCH("207+000","211+500",7000,11500,"-","101101102","4"),
-  new CQBClasses.WFCH("216+000","220+000",16000, 20000,"-","101101102","5"),
+  new DrareRel.WFCH("200+000","220+000",0, 20000,"-","101101101","1"),
+  new DrareRel.WFCH("207+000","211+500",7000,11500,"-","101101102","4"),
+  new DrareRel.WFCH("216+000","220+000",16000, 20000,"-","101101102","5"),
 
-  new CQBClasses.WFCH("200+000","220+000",0, 20000,"-","101106101","2"),
-  new CQBClasses.WFCH("207+000","211+500",7000,11500,"-","101106102","6"),
-  new CQBClasses.WFCH("216+000","220+000",16000, 20000,"-","101106102","7"),
+  new DrareRel.WFCH("200+000","220+000",0, 20000,"-","101106101","2"),
+  new DrareRel.WFCH("207+000","211+500",7000,11500,"-","101106102","6"),
+  new DrareRel.WFCH("216+000","220+000",16000, 20000,"-","101106102","7"),
 
-  new CQBClasses.WFCH("200+000","220+000",0, 20000,"-","101107101","3"),
+  new DrareRel.WFCH("200+000","220+000",0, 20000,"-","101107101","3"),
 
-  new CQBClasses.WFCH("0+000","5+000",0, 5000,"-","102101101","10"),
+  new DrareRel.WFCH("0+000","5+000",0, 5000,"-","102101101","10"),
         };
 
         return (_WFCH_s);
       }
       catch
       {
-        List<CQBClasses.WFCH> _WFCH_s = new List<CQBClasses.WFCH>();
+        List<DrareRel.WFCH> _WFCH_s = new List<DrareRel.WFCH>();
         return (_WFCH_s);
       }
     }
@@ -319,38 +318,38 @@ new CQBClasses.Unit("103107","M3","M3",59)
     /// Links leaf work fronts to items. The numeric values after the item code look like a width
     /// and a thickness, such as 4.8 and 0.2 for GSB, followed by a sort order.
     /// </summary>
-    public static List<CQBClasses.WFItem> ReadWFItemLin()
+    public static List<DrareRel.WFItem> ReadWFItemLin()
     {
       try
       {
-        List<CQBClasses.WFItem> wfItems = new List<CQBClasses.WFItem>()
+        List<DrareRel.WFItem> wfItems = new List<DrareRel.WFItem>()
         {
 
-  new CQBClasses.WFItem("101101101","111103103",1,1,0.3,1,1,"-"),
-  new CQBClasses.WFItem("101101101","111104101",1,4.8,0.2,1,2,"-"),
-  new CQBClasses.WFItem("101101101","111104102",1,3.75,0.15,1,3,"-"),
-  new CQBClasses.WFItem("101101101","111105103",1,3.6,0.1,1,4,"-"),
-  new CQBClasses.WFItem("101101101","111105105",1,3.5,0.05,1,5,"-"),
+  new DrareRel.WFItem("101101101","111103103",1,1,0.3,1,1,"-"),
+  new DrareRel.WFItem("101101101","111104101",1,4.8,0.2,1,2,"-"),
+  new DrareRel.WFItem("101101101","111104102",1,3.75,0.15,1,3,"-"),
+  new DrareRel.WFItem("101101101","111105103",1,3.6,0.1,1,4,"-"),
+  new DrareRel.WFItem("101101101","111105105",1,3.5,0.05,1,5,"-"),
 
-  new CQBClasses.WFItem("101106101","111103103",1,1,0.3,1,1,"-"),
-  new CQBClasses.WFItem("101106101","111104101",1,4.8,0.2,1,2,"-"),
-  new CQBClasses.WFItem("101106101","111104102",1,3.75,0.15,1,3,"-"),
-  new CQBClasses.WFItem("101106101","111105103",1,3.6,0.1,1,4,"-"),
-  new CQBClasses.WFItem("101106101","111105105",1,3.5,0.05,1,5,"-"),
+  new DrareRel.WFItem("101106101","111103103",1,1,0.3,1,1,"-"),
+  new DrareRel.WFItem("101106101","111104101",1,4.8,0.2,1,2,"-"),
+  new DrareRel.WFItem("101106101","111104102",1,3.75,0.15,1,3,"-"),
+  new DrareRel.WFItem("101106101","111105103",1,3.6,0.1,1,4,"-"),
+  new DrareRel.WFItem("101106101","111105105",1,3.5,0.05,1,5,"-"),
 
-  new CQBClasses.WFItem("101107101","111101101",1,0,1.0,1,1,"-"),
-  new CQBClasses.WFItem("101107101","111102101",1,0,1.0,1,2,"-"),
-  new CQBClasses.WFItem("101107101","111103101",1,0,1.0,1,3,"-"),
-  new CQBClasses.WFItem("101107101","111103102",1,10.5,0.5,1,4,"-"),
+  new DrareRel.WFItem("101107101","111101101",1,0,1.0,1,1,"-"),
+  new DrareRel.WFItem("101107101","111102101",1,0,1.0,1,2,"-"),
+  new DrareRel.WFItem("101107101","111103101",1,0,1.0,1,3,"-"),
+  new DrareRel.WFItem("101107101","111103102",1,10.5,0.5,1,4,"-"),
 
-  new CQBClasses.WFItem("102101101","111101101",1,7,1.0,1,116,"-"),
-  new CQBClasses.WFItem("102101101","111103101",1,6,1.0,1,117,"-"),
-  new CQBClasses.WFItem("102101101","111103102",1,5.5,0.5,1,119,"-"),
-  new CQBClasses.WFItem("102101101","111103103",1,1.5,0.2,1,118,"-"),
-  new CQBClasses.WFItem("102101101","111104101",1,5,0.2,1,120,"-"),
-  new CQBClasses.WFItem("102101101","111104102",1,3.9,0.15,1,121,"-"),
-  new CQBClasses.WFItem("102101101","111105103",1,3.7,0.1,1,122,"-"),
-  new CQBClasses.WFItem("102101101","111105105",1,3.5,0.05,1,123,"-"),
+  new DrareRel.WFItem("102101101","111101101",1,7,1.0,1,116,"-"),
+  new DrareRel.WFItem("102101101","111103101",1,6,1.0,1,117,"-"),
+  new DrareRel.WFItem("102101101","111103102",1,5.5,0.5,1,119,"-"),
+  new DrareRel.WFItem("102101101","111103103",1,1.5,0.2,1,118,"-"),
+  new DrareRel.WFItem("102101101","111104101",1,5,0.2,1,120,"-"),
+  new DrareRel.WFItem("102101101","111104102",1,3.9,0.15,1,121,"-"),
+  new DrareRel.WFItem("102101101","111105103",1,3.7,0.1,1,122,"-"),
+  new DrareRel.WFItem("102101101","111105105",1,3.5,0.05,1,123,"-"),
 
         };
 
@@ -358,7 +357,7 @@ new CQBClasses.Unit("103107","M3","M3",59)
       }
       catch
       {
-        List<CQBClasses.WFItem> wfItems = new List<CQBClasses.WFItem>();
+        List<DrareRel.WFItem> wfItems = new List<DrareRel.WFItem>();
         return (wfItems);
       }
     }

@@ -6,9 +6,7 @@ using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
-using DevExpress.Utils.Extensions;
 
-using CQCommonCls;
 using CQBClasses;
 
 namespace DaldaDex

@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using CQBClasses;
-using static CQBClasses.Stat_Prog;
 
 
 namespace DaldaDex

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using DevExpress.Spreadsheet;
-using CQPublic;
 using Microsoft.Data;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet;
@@ -42,7 +41,7 @@ namespace DaldaDex
                 xRowHeader[5].Value = "xRemark";
 
                 //now continue from row 1
-                List<CQBClasses.Shift> theLst = Shifts.xGetList();
+                List<DrareRel.Shift> theLst = Shifts.xGetList();
                 for (int i = 0; i < theLst.Count; i++)
                 {
                     // xIDx is incremented before it is used, so the first record lands in row 1
@@ -371,7 +370,7 @@ namespace DaldaDex
 
 
                 //now continue from row 1
-                List<CQBClasses.STType> theLst = STTypes.xGetList();
+                List<DrareRel.STType> theLst = STTypes.xGetList();
                 for (int i = 0; i < theLst.Count; i++)
                 {
                     xIDx += 1;
@@ -420,7 +419,7 @@ namespace DaldaDex
 
 
                 //now continue from row 1
-                List<CQBClasses.STWF> theLst = STWFs.xGetListByAln();
+                List<DrareRel.STWF> theLst = STWFs.xGetListByAln();
                 for (int i = 0; i < theLst.Count; i++)
                 {
                     xIDx += 1;

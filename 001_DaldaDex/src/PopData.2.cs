@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQClasses;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;

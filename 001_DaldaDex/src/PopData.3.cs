@@ -5,7 +5,6 @@ using DevExpress.Spreadsheet;
 using static System.Net.Mime.MediaTypeNames;
 using System.Data;
 using System.ComponentModel.DataAnnotations;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;
 

@@ -5,7 +5,6 @@ using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
-using static CQPTMClasses.CoreGlobals;
 
 namespace DaldaDex
 {

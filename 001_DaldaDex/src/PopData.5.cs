@@ -56,7 +56,7 @@ namespace DaldaDex
                 // xRow starts at 0 and is incremented before each write, so the first record lands
                 // on row 1, just under the header. With 2 parents and 3 children each, the rows
                 // used are 1 to 8.
-                List<DrareRel.Resource> xRL = Resources.xGetList3();
+                List<CQBClasses.Resource> xRL = Resources.xGetList3();
                 for (int R = 0; R < xRL.Count; R++)
                 {
                     xRow++;
@@ -80,7 +80,7 @@ namespace DaldaDex
                     xRN[15].Value = xRL[R].xAdvNoticeDays;
                     // Queried per parent by its xID. An empty list simply adds no rows and moves
                     // on to the next parent.
-                    List<DrareRel.Resource> xRL1 = Resources.xGetList6(xRL[R].xID);
+                    List<CQBClasses.Resource> xRL1 = Resources.xGetList6(xRL[R].xID);
                     for (int R1 = 0; R1 < xRL1.Count; R1++)
                     {
                         xRow++;
@@ -103,7 +103,7 @@ namespace DaldaDex
                         xRN[15].Value = xRL1[R1].xAdvNoticeDays;
                         // Third level, keyed by the second-level record's xID. The shared xRow
                         // keeps these rows directly under their parent.
-                        List<DrareRel.Resource> xRL2 = Resources.xGetList9(xRL1[R1].xID);
+                        List<CQBClasses.Resource> xRL2 = Resources.xGetList9(xRL1[R1].xID);
                         for (int R2 = 0; R2 < xRL2.Count; R2++)
                         {
                             xRow++;
@@ -158,7 +158,7 @@ namespace DaldaDex
                 xRN[1].Value="xName";
                 xRN[2].Value="xSeqNo";
 
-                List<DrareRel.SS> xRL = SSs.xGetListAll();
+                List<CQBClasses.SS> xRL = SSs.xGetListAll();
                 for (int R = 0; R < xRL.Count; R++)
                 {
                     xRow++;
@@ -197,7 +197,7 @@ namespace DaldaDex
                 xRN[3].Value="xValue";
                 xRN[4].Value = "xColName";
 
-                List<DrareRel.PhaseDetail> xRL = PhaseDetails.xGetList();
+                List<CQBClasses.PhaseDetail> xRL = PhaseDetails.xGetList();
                 for (int R = 0; R < xRL.Count; R++)
                 {
                     xRow++;
@@ -238,7 +238,7 @@ namespace DaldaDex
                 xRN[2].Value="xDescription";
                 xRN[3].Value="xSeqNo";
 
-                List<DrareRel.Unit> xUL = Units.xGetList();
+                List<CQBClasses.Unit> xUL = Units.xGetList();
                 for (int R = 0; R < xUL.Count; R++)
                 {
                     xRow++;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;
-using CQClasses;
 using DevExpress.Spreadsheet;
 
 namespace DaldaDex

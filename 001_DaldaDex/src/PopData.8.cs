@@ -1,28 +1,12 @@
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
-using CQLib365;
 using DaldaDex;
 using DevExpress.XtraEditors;
-using DevExpress.Spreadsheet.Functions;
-using DevExpress.XtraEditors.DXErrorProvider;
-using CQRender3D;
-using DevExpress.Drawing.Internal;
-using DevExpress.CodeParser;
-using CQLRender3D;
 using DevExpress.XtraGantt;
 using System.Drawing.Text;
-using DevExpress.XtraEditors.TileControlHelpers;
-using DevExpress.XtraEditors.TileControlTypeConverters;
-using DevExpress.XtraScheduler.OfficeScrolling;
-using DevExpress.Office.Model;
-using DevExpress.Xpo.DB;
-using DevExpress.XtraPrinting.Export.Imaging;
-using DevExpress.XtraScheduler;
-using DevExpress.Drawing;
 
 namespace DaldaDex
 {
@@ -56,7 +40,7 @@ namespace DaldaDex
                 xRow0[3].Value = "xWDQuantity";
                 xRow0[4].Value = "xPercent";
 
-                var xLstWSs = CQBClasses.MoPlanWSs.xGetList();
+                var xLstWSs = DaldaDex.MoPlanWSs.xGetList();
 
                 // The three nested loops flatten sheet → item row → plan cell in list order. For
                 // example, 2 sheets with 3 item rows of 12 cells each give 72 data rows, in rows 1
@@ -106,9 +90,9 @@ namespace DaldaDex
             {
                 // All three lists are loaded before the rows are written. The name columns below
                 // depend on Resources and WorkFronts already holding the current data.
-                CQBClasses.WorkCompletes.DownLoadAll(DBConn);
-                CQBClasses.Resources.DownLoad(DBConn);
-                CQBClasses.WorkFronts.DownLoadAllAln(DBConn);
+                DaldaDex.WorkCompletes.DownLoadAll(DBConn);
+                DaldaDex.Resources.DownLoad(DBConn);
+                DaldaDex.WorkFronts.DownLoadAllAln(DBConn);
 
                 int xXCursor = 0;
 
@@ -133,7 +117,7 @@ namespace DaldaDex
                 xRow0[11].Value = "xSTId";
                 xRow0[12].Value = "xRemark";
 
-                var xLst0 = CQBClasses.WorkCompletes.xGetList();
+                var xLst0 = DaldaDex.WorkCompletes.xGetList();
 
                 for (int i = 0; i < xLst0.Count; i++)
                 {
@@ -146,9 +130,9 @@ namespace DaldaDex
                     xRow1[2].Value = xLst0[i].xWFID9;
                     // The work-front and item names are resolved from the in-memory lists loaded
                     // above. The raw IDs are written alongside them.
-                    xRow1[3].Value = CQBClasses.WorkFronts.xGetNameFromID(xLst0[i].xWFID9);
+                    xRow1[3].Value = DaldaDex.WorkFronts.xGetNameFromID(xLst0[i].xWFID9);
                     xRow1[4].Value = xLst0[i].xItemID;
-                    xRow1[5].Value = CQBClasses.Resources.xGetNameFromID(xLst0[i].xItemID);
+                    xRow1[5].Value = DaldaDex.Resources.xGetNameFromID(xLst0[i].xItemID);
                     xRow1[6].Value = xLst0[i].xRDFrom;
                     xRow1[7].Value = xLst0[i].xRDTo;
                     xRow1[8].Value = xLst0[i].xKMtrFrom;
@@ -177,7 +161,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.RepDefCustoms.DownLoad(DBConn);
+                DaldaDex.RepDefCustoms.DownLoad(DBConn);
               
                 int xXCursor = 0;
 
@@ -199,7 +183,7 @@ namespace DaldaDex
 
                 // xGetList3 supplies the top level. Each next level is fetched by the parent's xID
                 // through xGetList6 and then xGetList9.
-                var xLst = CQBClasses.RepDefCustoms.xGetList3();
+                var xLst = DaldaDex.RepDefCustoms.xGetList3();
 
                 // One shared cursor advances across all three levels, so rows stay contiguous. For
                 // example, 2 top entries with 3 children each and 1 grandchild per child fill rows
@@ -216,7 +200,7 @@ namespace DaldaDex
                     xRow1[4].Value = xLst[i].xV2;
                     xRow1[5].Value = xLst[i].xV3;
                     xRow1[6].Value = xLst[i].xSeqNo;
-                    var xLst2 = CQBClasses.RepDefCustoms.xGetList6(xLst[i].xID);
+                    var xLst2 = DaldaDex.RepDefCustoms.xGetList6(xLst[i].xID);
 
                     for (int j = 0; j < xLst2.Count; j++)
                     {
@@ -231,7 +215,7 @@ namespace DaldaDex
                         xRow2[5].Value = xLst2[j].xV3;
                         xRow2[6].Value = xLst2[j].xSeqNo;
 
-                        var xLst3 = CQBClasses.RepDefCustoms.xGetList9(xLst2[j].xID);
+                        var xLst3 = DaldaDex.RepDefCustoms.xGetList9(xLst2[j].xID);
 
                         for (int k = 0; k < xLst3.Count; k++)
                         {
@@ -269,9 +253,9 @@ namespace DaldaDex
             {
                 // Resources and Phases are loaded here because the name lookups in the loop read
                 // from them.
-                CQBClasses.AnnoSetups.DownLoad(DBConn);
-                CQBClasses.Resources.DownLoad(DBConn);
-                CQBClasses.Phases.DownLoad(DBConn);
+                DaldaDex.AnnoSetups.DownLoad(DBConn);
+                DaldaDex.Resources.DownLoad(DBConn);
+                DaldaDex.Phases.DownLoad(DBConn);
 
                 int xXCursor = 0;
 
@@ -288,7 +272,7 @@ namespace DaldaDex
                 xRow0[3].Value = "xPhaseName";
                 xRow0[4].Value = "xShow";
 
-                var xLst0 = CQBClasses.AnnoSetups.xGetList();
+                var xLst0 = DaldaDex.AnnoSetups.xGetList();
 
                 for (int i = 0; i < xLst0.Count; i++)
                 {
@@ -296,9 +280,9 @@ namespace DaldaDex
                     Row xRow1 = xWS.Rows[xXCursor];
 
                     xRow1[0].Value = xLst0[i].xItemID;
-                    xRow1[1].Value = CQBClasses.Resources.xGetNameFromID(xLst0[i].xItemID);
+                    xRow1[1].Value = DaldaDex.Resources.xGetNameFromID(xLst0[i].xItemID);
                     xRow1[2].Value = xLst0[i].xPhaseID;
-                    xRow1[3].Value = CQBClasses.Phases.xGetNameFromID(xLst0[i].xPhaseID);
+                    xRow1[3].Value = DaldaDex.Phases.xGetNameFromID(xLst0[i].xPhaseID);
                     xRow1[4].Value = xLst0[i].xShow;
                 }
             }
@@ -320,8 +304,8 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.AnnoContentSetups.DownLoad(DBConn);
-                CQBClasses.Phases.DownLoad(DBConn);
+                DaldaDex.AnnoContentSetups.DownLoad(DBConn);
+                DaldaDex.Phases.DownLoad(DBConn);
 
                 int xXCursor = 0;
 
@@ -338,7 +322,7 @@ namespace DaldaDex
                 xRow0[3].Value = "xShow";
                 xRow0[4].Value = "xSeqNo";
 
-                var xLst0 = CQBClasses.AnnoContentSetups.xGetList();
+                var xLst0 = DaldaDex.AnnoContentSetups.xGetList();
 
                 for (int i = 0; i < xLst0.Count; i++)
                 {
@@ -346,7 +330,7 @@ namespace DaldaDex
                     Row xRow1 = xWS.Rows[xXCursor];
 
                     xRow1[0].Value = xLst0[i].xPhaseID;
-                    xRow1[1].Value = CQBClasses.Phases.xGetNameFromID(xLst0[i].xPhaseID);
+                    xRow1[1].Value = DaldaDex.Phases.xGetNameFromID(xLst0[i].xPhaseID);
                     xRow1[2].Value = xLst0[i].xPropName;
                     xRow1[3].Value = xLst0[i].xShow;
                     xRow1[4].Value = xLst0[i].xSeqNo;
@@ -369,7 +353,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.DwgSetups.DownLoad(DBConn);
+                DaldaDex.DwgSetups.DownLoad(DBConn);
 
                 int xXCursor = 0;
 
@@ -383,7 +367,7 @@ namespace DaldaDex
                 xRow0[0].Value = "xName";
                 xRow0[1].Value = "xValue";
 
-                var xLst0 = CQBClasses.DwgSetups.xGetList();
+                var xLst0 = DaldaDex.DwgSetups.xGetList();
 
                 for (int i = 0; i < xLst0.Count; i++)
                 {
@@ -413,7 +397,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.LineProps.DownLoad(DBConn);
+                DaldaDex.LineProps.DownLoad(DBConn);
 
                 int xXCursor = 0;
 
@@ -432,7 +416,7 @@ namespace DaldaDex
                 xRow0[5].Value = "xColor";
                 xRow0[6].Value = "xSeqNo";
 
-                var xLst0 = CQBClasses.LineProps.xGetList();
+                var xLst0 = DaldaDex.LineProps.xGetList();
 
                 for (int i = 0; i < xLst0.Count; i++)
                 {

@@ -394,7 +394,7 @@ namespace DaldaDex
                 r[6].Value = "LayerLag";
                 r[7].Value = "KXLevelName";
 
-                List<CQBClasses.WFItem> iqs = WFItems.xGetList();
+                List<DrareRel.WFItem> iqs = WFItems.xGetList();
 
                 for (int j = 0; j < iqs.Count; j++)
                 {

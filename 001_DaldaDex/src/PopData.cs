@@ -5,8 +5,6 @@ using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 
-using CQK;
-using CQLicense;
 
 namespace DaldaDex
 {
@@ -499,7 +497,7 @@ namespace DaldaDex
                 // Structures are loaded by alignment and then filtered to the current work front
                 // in gCur.WFID3. A different work front selection gives a different sheet from the
                 // same data.
-                List<CQBClasses.Structure> OSts = Structures.GetList(gCur.WFID3);
+                List<DrareRel.Structure> OSts = Structures.GetList(gCur.WFID3);
                 {
                     for (int j = 0; j < OSts.Count; j++)
                     {

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
-using CQBMethods;
-using CQCompData;
 
 namespace DaldaDex
 {
@@ -198,7 +196,7 @@ namespace DaldaDex
                     }
 
                     oCurRow[3].Value = oData[i].xWFID9;
-                    CQBClasses.WorkFront oTWF = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront oTWF = new DrareRel.WorkFront();
                     if (WorkFronts.xGetByID(oData[i].xWFID9, out oTWF))
                     {
                         oCurRow[4].Value = oTWF.xName;
@@ -235,7 +233,7 @@ namespace DaldaDex
 
 
                     oCurRow[19].Value = oData[i].xSTId;
-                    CQBClasses.Structure oTST = new CQBClasses.Structure();
+                    DrareRel.Structure oTST = new DrareRel.Structure();
                     if (Structures.GetByID(oData[i].xSTId, out oTST ))
                     {
                         oCurRow[20].Value = oTST.xName;

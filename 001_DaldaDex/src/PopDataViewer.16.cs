@@ -11,8 +11,6 @@ using System.Drawing;
 using System.Net.Mail;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static DevExpress.Skins.SkinSvgPalette;
-using static DevExpress.Xpo.DB.DataStoreLongrunnersWatch;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
 using Keys = System.Windows.Forms.Keys;
 

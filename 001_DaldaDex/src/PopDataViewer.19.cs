@@ -8,25 +8,11 @@ using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;
-using static CYRIFEN_PTM_DLL.clsPTM_PubFunction;
-using static CYRIFEN_PTM_DLL.clsPTM_PubVar;
 
 
-using CYRIFEN_PTM_DLL_Class;
-using CYRIFEN_PTM_DLL;
 using DaldaDex;
-using DaldaDex_DLL;
 using System.Data.Common;
-using BELVOTECClasses;
-using CYRIFEN_PTM_DLL_WF;
-using DevExpress.XtraPrinting;
-using MiviTro.Generics;
-using MiviTro.Render;
 using System.Net.NetworkInformation;
-using ObdeNixUI;
-using static DaldaDex.XtraFrmDataViewer;
-using CYRIFEN_PTM_DLL_ClassEx.BOM;
-using DevExpress.XtraExport.Helpers;
 
 namespace DaldaDex
 {

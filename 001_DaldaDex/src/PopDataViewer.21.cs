@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BELVOTECModules;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
@@ -25,7 +24,7 @@ namespace DaldaDex
                 // Every record is read into memory before the sheet is touched. If reading fails,
                 // control jumps to the catch before the used range is cleared, so the sheet keeps
                 // its previous contents.
-                List<BELVOTECClasses.MRNCon> D_Data = new List<BELVOTECClasses.MRNCon>();
+                List<CQBClasses.MRNCon> D_Data = new List<CQBClasses.MRNCon>();
 
                 {
                     var withBlock = new SqlCommand("SELECT * FROM dbo.PTM_MRNCon", DBConn);
@@ -34,7 +33,7 @@ namespace DaldaDex
                     {
                         while (rdx.Read())
                         {
-                            BELVOTECClasses.MRNCon ND = new BELVOTECClasses.MRNCon();
+                            CQBClasses.MRNCon ND = new CQBClasses.MRNCon();
                             {
                                 var withBlock1 = rdx;
                                 // An indexer on a column that exists returns DBNull rather than
@@ -193,7 +192,7 @@ namespace DaldaDex
                         xRow[4].Value = D_Data[i].xPartNo;
                         xRow[5].Value = D_Data[i].xRes;
 
-                        BELVOTECClasses.Resource rsc = new BELVOTECClasses.Resource();
+                        CQBClasses.Resource rsc = new CQBClasses.Resource();
 
                         // A code with no match in the Resources cache shows "-" in red instead of
                         // a name. The raw code in column 5 stays visible next to it for checking.
@@ -211,7 +210,7 @@ namespace DaldaDex
 
                         xRow[7].Value = D_Data[i].xUnit;
 
-                        BELVOTECClasses.Unit unt = new BELVOTECClasses.Unit();
+                        CQBClasses.Unit unt = new CQBClasses.Unit();
 
                         // Unit codes are resolved through the Units cache in the same way. A miss
                         // shows a red "-" in column 8.
@@ -236,7 +235,7 @@ namespace DaldaDex
                         // Both the cash and credit purchase codes are looked up against the
                         // Processors cache. One variable serves both lookups because each call
                         // assigns it through out.
-                        BELVOTECClasses.Processor pcrr = new BELVOTECClasses.Processor();
+                        CQBClasses.Processor pcrr = new CQBClasses.Processor();
 
                         // Column 15 is filled from xCashPurchase and column 16 from
                         // xCreditPurchase. Each column is resolved independently, so one can show
@@ -272,7 +271,7 @@ namespace DaldaDex
                         xRow[23].Value = D_Data[i].xMRNNo;
                         xRow[24].Value = D_Data[i].xItem;
 
-                        BELVOTECClasses.Resource rsc1 = new BELVOTECClasses.Resource();
+                        CQBClasses.Resource rsc1 = new CQBClasses.Resource();
 
                         // xItem is resolved against Resources, the same list used for xRes. An
                         // item code therefore needs to exist as a resource ID to show a name.
@@ -317,7 +316,7 @@ namespace DaldaDex
 
                 // As in the consumption view, rows are fully buffered first, so a read failure
                 // exits before the sheet is cleared.
-                List<BELVOTECClasses.InternalTransfer> D_Data = new List<BELVOTECClasses.InternalTransfer>();
+                List<CQBClasses.InternalTransfer> D_Data = new List<CQBClasses.InternalTransfer>();
 
                 {
                     var withBlock = new SqlCommand("SELECT * FROM dbo.PTM_InternalTransfer", DBConn);
@@ -326,7 +325,7 @@ namespace DaldaDex
                     {
                         while (rdx.Read())
                         {
-                            BELVOTECClasses.InternalTransfer ND = new BELVOTECClasses.InternalTransfer();
+                            CQBClasses.InternalTransfer ND = new CQBClasses.InternalTransfer();
                             {
                                 var withBlock1 = rdx;
                                 if (withBlock1["xID"] != null)
@@ -436,7 +435,7 @@ namespace DaldaDex
 
                         // One variable serves both the From and To lookups, since out reassigns it
                         // on every call.
-                        BELVOTECClasses.Processor rr = new BELVOTECClasses.Processor();
+                        CQBClasses.Processor rr = new CQBClasses.Processor();
 
                         // From and To are both processor codes. Each one that is missing from the
                         // cache shows a red "-" in its name column.
@@ -467,7 +466,7 @@ namespace DaldaDex
                         xRow[6].Value = D_Data[i].xLocation;
                         xRow[7].Value = D_Data[i].xRes;
 
-                        BELVOTECClasses.Resource rc = new BELVOTECClasses.Resource();
+                        CQBClasses.Resource rc = new CQBClasses.Resource();
 
                         // An unmatched resource code shows "-" in red in column 8, with the raw
                         // code left in column 7.
@@ -484,7 +483,7 @@ namespace DaldaDex
 
                         xRow[9].Value = D_Data[i].xUnit;
 
-                        BELVOTECClasses.Unit ut = new BELVOTECClasses.Unit();
+                        CQBClasses.Unit ut = new CQBClasses.Unit();
 
                         // An unmatched unit code shows "-" in red in column 10, with the raw code
                         // left in column 9.

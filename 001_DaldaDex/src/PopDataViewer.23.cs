@@ -534,7 +534,7 @@ namespace DaldaDex
                     RowS = mWS.Rows[vRow];
                     RowS[0].Value = List[i].xWF;
 
-                    CQBClasses.WorkFront a = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront a = new DrareRel.WorkFront();
                     // The work front ID is resolved against the list that DownLoadAllAln filled
                     // above.
                     if (WorkFronts.xGetByID(List[i].xWF, out a))

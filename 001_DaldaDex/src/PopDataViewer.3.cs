@@ -104,14 +104,14 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.Holiday> Holidays = new List<CQBClasses.Holiday>();
+                List<DrareRel.Holiday> Holidays = new List<DrareRel.Holiday>();
                 SqlCommand q = new SqlCommand("SELECT * FROM dbo.PTM_PrjHoliday", DBConn);
                 q.CommandType = CommandType.Text;
                 using (SqlDataReader r = q.ExecuteReader())
                 {
                     while (r.Read())
                     {
-                        CQBClasses.Holiday xItem = new CQBClasses.Holiday();
+                        DrareRel.Holiday xItem = new DrareRel.Holiday();
                         if (r["xDate"] != null) { xItem.xDate = r["xDate"].ToString(); }
                         if (r["xShrtDesc"] != null) { xItem.xShrtDesc = r["xShrtDesc"].ToString(); }
                         if (r["xLngDesc"] != null) { xItem.xLngDesc = r["xLngDesc"].ToString(); }
@@ -149,14 +149,14 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.Shift> Shifts = new List<CQBClasses.Shift>();
+                List<DrareRel.Shift> Shifts = new List<DrareRel.Shift>();
                 SqlCommand q = new SqlCommand("SELECT * FROM dbo.PTM_PrjShift", DBConn);
                 q.CommandType = CommandType.Text;
                 using (SqlDataReader r = q.ExecuteReader())
                 {
                     while (r.Read())
                     {
-                        CQBClasses.Shift xItem = new CQBClasses.Shift();
+                        DrareRel.Shift xItem = new DrareRel.Shift();
                         if (r["xName"] != null) { xItem.xName = r["xName"].ToString(); }
                         if (r["xID"] != null) { xItem.xID = r["xID"].ToString(); }
                         if (r["xFromTime"] != null) { xItem.xFromTime = r["xFromTime"].ToString(); }

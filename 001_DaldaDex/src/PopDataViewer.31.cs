@@ -1,6 +1,3 @@
-using RalvaTiaData;
-using DevExpress.Data.Linq.Helpers;
-using DevExpress.Xpo.DB;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -510,14 +510,14 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBIDC> rateList_ = new List<CQBClasses.MBIDC>();
+                List<DrareRel.MBIDC> rateList_ = new List<DrareRel.MBIDC>();
                 SqlCommand SQLCommand_ = new SqlCommand("SELECT * FROM dbo.PTM_MyBookIDC", DBConn);
                 SQLCommand_.CommandType = CommandType.Text;
                 using (SqlDataReader reader = SQLCommand_.ExecuteReader())
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.MBIDC rate = new CQBClasses.MBIDC();
+                        DrareRel.MBIDC rate = new DrareRel.MBIDC();
 
                         if (reader["xID"] != null)
                         {

@@ -7,12 +7,9 @@ namespace DaldaDex
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using CQControls;
     using System.Data;
     using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraTreeList.Columns;
-    using DevExpress.XtraScheduler;
-    using CQResourceClasses;
 
     /// <summary>
     /// Static fill routines that each read one reference table, clear the target worksheet and

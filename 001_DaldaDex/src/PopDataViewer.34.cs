@@ -1,5 +1,4 @@
 using DaldaDex;
-using CQLN;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;
@@ -24,7 +23,7 @@ namespace DaldaDex
                 // xGetByID for every map entry.
                 MyBookResS.DownLoadAll(DBConn);
                 MyBookProcessors.DownLoad(DBConn);
-                List<CQBClasses.MBRPResMap> RPRMList = new List<CQBClasses.MBRPResMap>();
+                List<DrareRel.MBRPResMap> RPRMList = new List<DrareRel.MBRPResMap>();
 
                 SqlCommand sSQLCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookRPResMap", DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -34,7 +33,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBRPResMap RPRMItem = new CQBClasses.MBRPResMap();
+                        DrareRel.MBRPResMap RPRMItem = new DrareRel.MBRPResMap();
                         // A SQL NULL comes back as DBNull.Value, which is not null, so this check
                         // passes and ToString() stores an empty string rather than leaving the
                         // property unset.
@@ -102,7 +101,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBMeeting> RPRMList = new List<CQBClasses.MBMeeting>();
+                List<DrareRel.MBMeeting> RPRMList = new List<DrareRel.MBMeeting>();
 
                 SqlCommand sSQLCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookMeeting", DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -110,7 +109,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBMeeting RPRMItem = new CQBClasses.MBMeeting();
+                        DrareRel.MBMeeting RPRMItem = new DrareRel.MBMeeting();
                         if (dr["xName"] != null) { RPRMItem.xName = dr["xName"].ToString(); }
                         if (dr["xID9or12"] != null) { RPRMItem.xID9or12 = dr["xID9or12"].ToString(); }
                         if (dr["xDesc"] != null) { RPRMItem.xDesc = dr["xDesc"].ToString(); }
@@ -161,7 +160,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBMeetingParticipant> RPRMList = new List<CQBClasses.MBMeetingParticipant>();
+                List<DrareRel.MBMeetingParticipant> RPRMList = new List<DrareRel.MBMeetingParticipant>();
 
                 SqlCommand sSQLCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookMeetingParticipants", DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -169,7 +168,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBMeetingParticipant RPRMItem = new CQBClasses.MBMeetingParticipant();
+                        DrareRel.MBMeetingParticipant RPRMItem = new DrareRel.MBMeetingParticipant();
                         if (dr["xMeetID"] != null) { RPRMItem.xMeetID= dr["xMeetID"].ToString(); }
                         if (dr["xDesc"] != null) { RPRMItem.xDesc = dr["xDesc"].ToString(); }
                         if (dr["xParticipants"] != null) { RPRMItem.xParticipants= dr["xParticipants"].ToString(); }
@@ -213,7 +212,7 @@ namespace DaldaDex
             try
             {
                 string sSQL = "SELECT * FROM dbo.PTM_MyBookMeetingAttendees";
-                List<CQBClasses.MBMeetingAttendee> RPRMList = new List<CQBClasses.MBMeetingAttendee>();
+                List<DrareRel.MBMeetingAttendee> RPRMList = new List<DrareRel.MBMeetingAttendee>();
 
                 SqlCommand sSQLCmd = new SqlCommand(sSQL, DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -221,7 +220,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBMeetingAttendee RPRMItem = new CQBClasses.MBMeetingAttendee();
+                        DrareRel.MBMeetingAttendee RPRMItem = new DrareRel.MBMeetingAttendee();
                         if (dr["xMeetID"] != null) { RPRMItem.xMeetID = dr["xMeetID"].ToString(); }
                         if (dr["xDesc"] != null) { RPRMItem.xDesc = dr["xDesc"].ToString(); }
                         if (dr["xAttendees"] != null) { RPRMItem.xAttendees = dr["xAttendees"].ToString(); }
@@ -264,7 +263,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBMeetingSentMail> RPRMList = new List<CQBClasses.MBMeetingSentMail>();
+                List<DrareRel.MBMeetingSentMail> RPRMList = new List<DrareRel.MBMeetingSentMail>();
 
                 SqlCommand sSQLCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookMeetingSentMails", DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -272,7 +271,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBMeetingSentMail RPRMItem = new CQBClasses.MBMeetingSentMail();
+                        DrareRel.MBMeetingSentMail RPRMItem = new DrareRel.MBMeetingSentMail();
                         if (dr["xID18"] != null) { RPRMItem.xID18 = dr["xID18"].ToString(); }
                         if (dr["xParticipants"] != null) { RPRMItem.xParticipants = dr["xParticipants"].ToString(); }
                         if (dr["xSubject"] != null) { RPRMItem.xSubject= dr["xSubject"].ToString(); }
@@ -332,7 +331,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBMeetingAgenda> RPRMList = new List<CQBClasses.MBMeetingAgenda>();
+                List<DrareRel.MBMeetingAgenda> RPRMList = new List<DrareRel.MBMeetingAgenda>();
 
                 SqlCommand sSQLCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookMeetingAgenda", DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -340,7 +339,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBMeetingAgenda RPRMItem = new CQBClasses.MBMeetingAgenda();
+                        DrareRel.MBMeetingAgenda RPRMItem = new DrareRel.MBMeetingAgenda();
                         if (dr["xNo"] != null) { RPRMItem.xNo= dr["xNo"].ToString(); }
                         if (dr["xID15"] != null) { RPRMItem.xID15 = dr["xID15"].ToString(); }
                         if (dr["xText"] != null) { RPRMItem.xText= dr["xText"].ToString(); }
@@ -390,7 +389,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBMeetingMinute> RPRMList = new List<CQBClasses.MBMeetingMinute>();
+                List<DrareRel.MBMeetingMinute> RPRMList = new List<DrareRel.MBMeetingMinute>();
 
                 SqlCommand sSQLCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookMeetingMinutes", DBConn);
                 sSQLCmd.CommandType = CommandType.Text;
@@ -398,7 +397,7 @@ namespace DaldaDex
                 {
                     while (dr.Read())
                     {
-                        CQBClasses.MBMeetingMinute RPRMItem = new CQBClasses.MBMeetingMinute();
+                        DrareRel.MBMeetingMinute RPRMItem = new DrareRel.MBMeetingMinute();
                         if (dr["xNo"] != null) { RPRMItem.xNo = dr["xNo"].ToString(); }
                         if (dr["xID15"] != null) { RPRMItem.xID15 = dr["xID15"].ToString(); }
                         if (dr["xText"] != null) { RPRMItem.xText = dr["xText"].ToString(); }

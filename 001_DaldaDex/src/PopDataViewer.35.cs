@@ -1,15 +1,9 @@
 using CQBClasses;
-using CQColor;
-using CQCommon;
-using DevExpress.Gantt;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraDataProcessing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraSpreadsheet.Menu;
-using DevExpress.XtraSpreadsheet.Model;
 using Microsoft.Data.SqlClient;
 using Microsoft.Win32;
 using System.Data.SqlTypes;
@@ -21,22 +15,7 @@ using System.Security.Policy;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
-using VDraw.CQDXF;
-using VDraw.CQDXF_V2;
-using static CQBClasses.xClasses;
-using static CQCommon.Conversions;
-using static CQCommon.GnCommon;
-using static CQCommon.GnCommon_1;
-using static DaldaDex.ErpPurchase;
 using static DaldaDex.PopData;
-using static DaldaDex.PopData_13;
-using static DaldaDex.PrepBlock_1;
-using static DaldaDex.PrepGrader;
-using static DaldaDex.PrepSqlBlock;
-using static DaldaDex.PrepSqlCommand;
-using static DaldaDex.PrepSqlRO;
-using static DevExpress.Spreadsheet.CompressExtensions;
-using static VDraw.CQDXF_V2.PrepEleMod;
 
 namespace DaldaDex
 {

@@ -10,7 +10,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGantt;
-using DevExpress.XtraScheduler;
 using DevExpress.XtraTreeList.Nodes;
 
 
@@ -33,7 +32,7 @@ namespace DaldaDex
                 MBProjects.DownLoad(DBConn);
                 MyBookUsers.DL_MB(DBConn);
 
-                List<CQBClasses.MBPrjUser> Datas = new List<CQBClasses.MBPrjUser>();
+                List<DrareRel.MBPrjUser> Datas = new List<DrareRel.MBPrjUser>();
                 // Reads every column, but only xPrjID and xUserID are copied, so other columns in
                 // the table are ignored.
                 SqlCommand Cmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookPrjUser", DBConn)
@@ -44,7 +43,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.MBPrjUser d = new CQBClasses.MBPrjUser();
+                        DrareRel.MBPrjUser d = new DrareRel.MBPrjUser();
                         if (reader["xPrjID"] != null)
                             d.xPrjID = reader["xPrjID"].ToString();
                         if (reader["xUserID"] != null)
@@ -80,7 +79,7 @@ namespace DaldaDex
                     _row = mWS.Rows[_rowIndex];
                     _row[1].Value = Datas[i].xPrjID;
                     
-                    CQBClasses.MBProject _prj = new CQBClasses.MBProject();
+                    DrareRel.MBProject _prj = new DrareRel.MBProject();
                     // When no project matches the ID, the cell shows "-" in red so unmatched links
                     // stand out; the ID itself is still written in column 1.
                     if (MBProjects.xGetByID(Datas[i].xPrjID, out _prj))
@@ -95,7 +94,7 @@ namespace DaldaDex
 
                     _row[3].Value = Datas[i].xUserID;
 
-                    CQBClasses.MBUser _user = new CQBClasses.MBUser();
+                    DrareRel.MBUser _user = new DrareRel.MBUser();
                     // Same rule for users: a user ID without a match gets a red "-" in column 4.
                     if (MyBookUsers.xGetByID(Datas[i].xUserID, out _user))
                     {

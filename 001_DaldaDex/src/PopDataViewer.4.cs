@@ -14,7 +14,7 @@ namespace DaldaDex
         public static void PopSTType(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.STType> DataList = new System.Collections.Generic.List<CQBClasses.STType>();
+            System.Collections.Generic.List<DrareRel.STType> DataList = new System.Collections.Generic.List<DrareRel.STType>();
 
             try
             {
@@ -30,7 +30,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.STType td = new CQBClasses.STType();
+                        DrareRel.STType td = new DrareRel.STType();
                         if (reader["xID"] != null) { td.xID = reader["xID"].ToString(); }
                         if (reader["xName"] != null) { td.xName = reader["xName"].ToString(); }
                         if (reader["xDesc"] != null) { td.xDesc = reader["xDesc"].ToString(); }
@@ -88,7 +88,7 @@ namespace DaldaDex
         public static void PopStrWF(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.STWF> DataList = new System.Collections.Generic.List<CQBClasses.STWF>();
+            System.Collections.Generic.List<DrareRel.STWF> DataList = new System.Collections.Generic.List<DrareRel.STWF>();
 
             try
             {
@@ -108,7 +108,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.STWF td = new CQBClasses.STWF();
+                        DrareRel.STWF td = new DrareRel.STWF();
 
                         if (reader["xSTID9"] != null) { td.xSTID9 = reader["xSTID9"].ToString(); }
                         if (reader["xWFID9"] != null) { td.xWFID9 = reader["xWFID9"].ToString(); }
@@ -144,7 +144,7 @@ namespace DaldaDex
                     DRow[0].Value = DataList[iRow].xSTID9;
 
                     // Error Handle
-                    CQBClasses.Structure mSTC = new CQBClasses.Structure();
+                    DrareRel.Structure mSTC = new DrareRel.Structure();
                     // A link whose structure ID is not found shows "-" in red instead of a name,
                     // so orphaned links stand out in the sheet; the ID itself is still written in
                     // the column before.
@@ -159,7 +159,7 @@ namespace DaldaDex
                     }
 
                     DRow[2].Value = DataList[iRow].xWFID9;
-                    CQBClasses.WorkFront mWF = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront mWF = new DrareRel.WorkFront();
                     // The same marking applies to a work-front ID that is not found; the two
                     // checks are independent, so a row can have one or both names in red.
                     if (WorkFronts.xGetByID(DataList[iRow].xWFID9, out mWF) == true)
@@ -191,7 +191,7 @@ namespace DaldaDex
         public static void PopStructure(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.Structure> DataList = new System.Collections.Generic.List<CQBClasses.Structure>();
+            System.Collections.Generic.List<DrareRel.Structure> DataList = new System.Collections.Generic.List<DrareRel.Structure>();
 
             try
             {
@@ -205,7 +205,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.Structure td = new CQBClasses.Structure();
+                        DrareRel.Structure td = new DrareRel.Structure();
 
                         // The database column is xId while the class field is xId9; the sheet
                         // header keeps the database name.
@@ -265,7 +265,7 @@ namespace DaldaDex
         public static void PopBaseCH(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.BaseCH> DataList = new System.Collections.Generic.List<CQBClasses.BaseCH>();
+            System.Collections.Generic.List<DrareRel.BaseCH> DataList = new System.Collections.Generic.List<DrareRel.BaseCH>();
 
             try
             {
@@ -279,7 +279,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.BaseCH td = new CQBClasses.BaseCH();
+                        DrareRel.BaseCH td = new DrareRel.BaseCH();
                         // Numeric columns are converted to double through their text form; a value
                         // that does not parse stops the load before the sheet is changed.
                         if (reader["xRD"] != null) { td.xRD = Convert.ToDouble(reader["xRD"].ToString()); }
@@ -329,7 +329,7 @@ namespace DaldaDex
         public static void PopCalenderDays(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.CalenderDay> DataList = new System.Collections.Generic.List<CQBClasses.CalenderDay>();
+            System.Collections.Generic.List<DrareRel.CalenderDay> DataList = new System.Collections.Generic.List<DrareRel.CalenderDay>();
 
             try
             {
@@ -344,7 +344,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.CalenderDay td = new CQBClasses.CalenderDay();
+                        DrareRel.CalenderDay td = new DrareRel.CalenderDay();
 
                         // The ID, working-day number, day and week must parse as integers, while
                         // both date columns are kept as text exactly as the database returns them.
@@ -400,7 +400,7 @@ namespace DaldaDex
         public static void PopKMs(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.KM> DataList = new System.Collections.Generic.List<CQBClasses.KM>();
+            System.Collections.Generic.List<DrareRel.KM> DataList = new System.Collections.Generic.List<DrareRel.KM>();
 
             try
             {
@@ -414,7 +414,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.KM td = new CQBClasses.KM();
+                        DrareRel.KM td = new DrareRel.KM();
                         // All five columns are read as doubles from their text form, so a
                         // non-numeric value ends the load at that row.
                         if (reader["xKMNo"] != null) { td.xKMNo = Convert.ToDouble(reader["xKMNo"].ToString()); }
@@ -466,7 +466,7 @@ namespace DaldaDex
         public static void PopProjectProperty(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.ProjectProperty> DataList = new System.Collections.Generic.List<CQBClasses.ProjectProperty>();
+            System.Collections.Generic.List<DrareRel.ProjectProperty> DataList = new System.Collections.Generic.List<DrareRel.ProjectProperty>();
 
             try
             {
@@ -480,7 +480,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.ProjectProperty td = new CQBClasses.ProjectProperty();
+                        DrareRel.ProjectProperty td = new DrareRel.ProjectProperty();
                         if (reader["xName"] != null) { td.xName = reader["xName"].ToString(); }
                         if (reader["xValue"] != null) { td.xValue = reader["xValue"].ToString(); }
                         DataList.Add(td);
@@ -523,7 +523,7 @@ namespace DaldaDex
         public static void PopDateRanges(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
             string strSQL;
-            System.Collections.Generic.List<CQBClasses.DateRange> DataList = new System.Collections.Generic.List<CQBClasses.DateRange>();
+            System.Collections.Generic.List<DrareRel.DateRange> DataList = new System.Collections.Generic.List<DrareRel.DateRange>();
 
             try
             {
@@ -537,7 +537,7 @@ namespace DaldaDex
                 {
                     while (reader.Read())
                     {
-                        CQBClasses.DateRange td = new CQBClasses.DateRange();
+                        DrareRel.DateRange td = new DrareRel.DateRange();
 
                         if (reader["xID"] != null) { td.xID = reader["xID"].ToString(); }
                         if (reader["xName"] != null) { td.xName = reader["xName"].ToString(); }

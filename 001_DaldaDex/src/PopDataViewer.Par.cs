@@ -412,7 +412,7 @@ namespace DaldaDex
                     mRow[0].Value = xRecs[j].xName;
 
                     mRow[1].Value = xRecs[j].xWFID9;
-                    CQBClasses.WorkFront xRecbase1 = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xRecbase1 = new DrareRel.WorkFront();
                     // If the ID is not found in the work front list, column 2 shows a red dash.
                     if (WorkFronts.xGetByID(xRecs[j].xWFID9, out xRecbase1))
                     { mRow[2].Value = xRecbase1.xName; }

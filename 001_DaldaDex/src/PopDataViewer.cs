@@ -7,9 +7,7 @@ using DevExpress.XtraTreeList;
 using DrareRel;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Menus;
 using Microsoft.VisualBasic;
-using QAppSecurity;
 using DevExpress.Utils;
 
 

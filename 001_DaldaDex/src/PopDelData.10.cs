@@ -5,9 +5,7 @@ using Microsoft.Data.SqlClient;
 using System.Security.Principal;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraTreeList;
 
 namespace DaldaDex

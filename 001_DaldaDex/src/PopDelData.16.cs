@@ -1,5 +1,4 @@
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting.Native;
 using Microsoft.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;

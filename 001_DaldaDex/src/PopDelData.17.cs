@@ -1,11 +1,9 @@
 using System.Data;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
-using DORRAVEX_DLL;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGantt;
-using DevExpress.XtraScheduler;
 using DevExpress.XtraTreeList.Nodes;
 using DataTable = System.Data.DataTable;
 using Row = DevExpress.Spreadsheet.Row;

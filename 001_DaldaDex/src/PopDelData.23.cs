@@ -1,11 +1,6 @@
-using ComboBoxEdit = DevExpress.XtraEditors.ComboBoxEdit;
-using ContainerControl = DevExpress.XtraBars.ToolbarForm.ContainerControl;
 using DevExpress.XtraSpreadsheet.Menu;
-using DevExpress.XtraExport;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraTab;
-using ListBox = DevExpress.XtraEditors.ListBox;
 using DevExpress.XtraEditors;
 using System.Data;
 using Microsoft.Data.SqlClient;
@@ -13,17 +8,10 @@ using System.Net.Mail;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraSpreadsheet;
 using System.Net.NetworkInformation;
-using CQKross.Function;
 using DevExpress.Spreadsheet;
-using CQ_PTM_DLL.Function;
-using CQ_PTM_DLL.DB;
 using Row = DevExpress.Spreadsheet.Row;
 using CQ_PTM_DLL;
-using CQ_PTM_DLL.Class;
 using DevExpress.XtraEditors.Controls;
-using CQ_PTM.CQ_PTM_Form;
-using Layout = CQ_KrossX.Layout;
-using DevExpress.XtraScheduler;
 
 namespace DaldaDex 
 {

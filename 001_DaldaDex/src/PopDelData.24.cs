@@ -1,4 +1,3 @@
-using DevExpress.Xpo;
 
 namespace DaldaDex
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Functions;
 using System.Net.Mail;
 using System.Net.Mime;
 using System.Data.Common;

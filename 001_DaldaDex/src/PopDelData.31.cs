@@ -10,11 +10,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using Microsoft.Win32;
-using DevExpress.Xpo.DB;
 using DevExpress.Spreadsheet;
 
-using DevExpress.XtraGantt.ViewInfo;
-using DevExpress.Xpo;
 
 namespace DaldaDex
 {

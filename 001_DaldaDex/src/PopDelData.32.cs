@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQTSV;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;

@@ -4,7 +4,6 @@ using Microsoft.Data.SqlClient;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using static DaldaDex.Codes;
 
 namespace DaldaDex
 {

@@ -4,8 +4,6 @@ using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.Spreadsheet.Functions;
 
 namespace DaldaDex
 {

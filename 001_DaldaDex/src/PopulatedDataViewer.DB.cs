@@ -17,7 +17,7 @@ namespace DaldaDex
             {
                 // Work fronts are collected first and written afterwards, because child rows are
                 // placed under their parent and need the full list.
-                List<CQBClasses.WorkFront> xLstCL = new List<CQBClasses.WorkFront>();
+                List<DrareRel.WorkFront> xLstCL = new List<DrareRel.WorkFront>();
 
                 SqlCommand dblCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjWorkFront", DBConn);
                 dblCmd.CommandType = System.Data.CommandType.Text;
@@ -25,7 +25,7 @@ namespace DaldaDex
                 {
                     while (xDBReader.Read())
                     {
-                        CQBClasses.WorkFront xObj = new CQBClasses.WorkFront();
+                        DrareRel.WorkFront xObj = new DrareRel.WorkFront();
                         // The reader returns DBNull rather than null for an empty column, so these
                         // checks always pass. A NULL then reaches ToString() as an empty string.
                         if (xDBReader["xID"] != null) { xObj.xID = xDBReader["xID"].ToString(); }
@@ -56,7 +56,7 @@ namespace DaldaDex
 
                 // IDs of length 3 are top-level work fronts, sorted by ID. Any ID that is neither
                 // 3 nor 6 characters long is never shown. A null xID makes .Length throw.
-                List<CQBClasses.WorkFront> xLst3 = xLstCL.FindAll(p => p.xID.Length == 3).OrderBy(p => p.xID).ToList();
+                List<DrareRel.WorkFront> xLst3 = xLstCL.FindAll(p => p.xID.Length == 3).OrderBy(p => p.xID).ToList();
                 for (int i = 0; i < xLst3.Count; i++)
                 {
 
@@ -72,7 +72,7 @@ namespace DaldaDex
                     // A 6-character ID belongs to the parent whose ID equals its first 3
                     // characters. For example, "A01B02" is listed under "A01". Children keep the
                     // reader's order because they are not sorted.
-                    List<CQBClasses.WorkFront> xLst6 = xLstCL.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID);
+                    List<DrareRel.WorkFront> xLst6 = xLstCL.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[i].xID);
                     for (int j = 0; j < xLst6.Count; j++)
                     {
                         c++;
@@ -108,14 +108,14 @@ namespace DaldaDex
                 Resources.DownLoad(DBConn);
                 DaldaDex.WorkFronts.DownLoadAllAln(DBConn);
 
-                List<CQBClasses.WFItem> xLst9VO = new List<CQBClasses.WFItem>();
+                List<DrareRel.WFItem> xLst9VO = new List<DrareRel.WFItem>();
                 SqlCommand dblCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjWFItem", DBConn);
                 dblCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader xDBReader = dblCmd.ExecuteReader())
                 {
                     while (xDBReader.Read())
                     {
-                        CQBClasses.WFItem xObj = new CQBClasses.WFItem();
+                        DrareRel.WFItem xObj = new DrareRel.WFItem();
                         // The same DBNull rule applies. An empty SeqNo, L, B, D or LayerLag aborts
                         // the whole fill through the catch.
                         if (xDBReader["SeqNo"] != null) { xObj.SeqNo = Convert.ToInt32(xDBReader["SeqNo"].ToString()); }
@@ -170,7 +170,7 @@ namespace DaldaDex
                     xRow[3].Value = xLst9VO[i].WFId9;
 
 
-                    CQBClasses.WorkFront xAln = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xAln = new DrareRel.WorkFront();
                     // WFId is looked up among all downloaded work fronts, both 3- and 6-character
                     // IDs.
                     if (DaldaDex.WorkFronts.xGetByID(xLst9VO[i].WFId9, out xAln))
@@ -271,14 +271,14 @@ namespace DaldaDex
                 //**** Download 2 Map
                 DaldaDex.WorkFronts.DownLoadAllAln(DBConn);
 
-                List<CQBClasses.WFCH> xLst9VO = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst9VO = new List<DrareRel.WFCH>();
                 SqlCommand dblCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjWFCH", DBConn);
                 dblCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader xDBReader = dblCmd.ExecuteReader())
                 {
                     while (xDBReader.Read())
                     {
-                        CQBClasses.WFCH xObj = new CQBClasses.WFCH();
+                        DrareRel.WFCH xObj = new DrareRel.WFCH();
                         if (xDBReader["xId"] != null) { xObj.xId = xDBReader["xId"].ToString(); }
                         if (xDBReader["KMtrFrom"] != null) { xObj.KMtrFrom = xDBReader["KMtrFrom"].ToString(); }
                         if (xDBReader["KMtrTo"] != null) { xObj.KMtrTo = xDBReader["KMtrTo"].ToString(); }
@@ -318,7 +318,7 @@ namespace DaldaDex
                     xRow[3].Value = xLst9VO[i].RDFrom;
                     xRow[4].Value = xLst9VO[i].RDTo;
                     xRow[5].Value = xLst9VO[i].xWFId9;
-                    CQBClasses.WorkFront xAln = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xAln = new DrareRel.WorkFront();
                     // Sections whose work front is missing from the downloaded list are marked in
                     // red in the name column.
                     if (DaldaDex.WorkFronts.xGetByID(xLst9VO[i].xWFId9, out xAln))

@@ -10,7 +10,6 @@ namespace DaldaDex
     using System.Data;
     using System.Windows.Forms;
     using System.IO;
-    using DevExpress.Xpo.Helpers;
     using DevExpress.XtraSpreadsheet;
     using System.Drawing;
     using System.Diagnostics;

@@ -6,7 +6,7 @@ namespace DaldaDex
     public class PrjUsers
     {
         //==============================================================
-        private static List<CQBClasses.MBPrjUser> mLst = new List<CQBClasses.MBPrjUser>();
+        private static List<DrareRel.MBPrjUser> mLst = new List<DrareRel.MBPrjUser>();
         //==============================================================
         private static string xSqlStr(string xValue)
         {
@@ -22,7 +22,7 @@ namespace DaldaDex
             {
                 //Clear Record
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookPrjUser WHERE xPrjID = '" + xSqlStr(xPrjID) + "' ", false);
-                List<CQBClasses.MBPrjUser> lst2Save = mLst.FindAll(p => p.xPrjID == xPrjID);
+                List<DrareRel.MBPrjUser> lst2Save = mLst.FindAll(p => p.xPrjID == xPrjID);
                 ActualDBUpLoad(DBCQMasterConn, lst2Save);
             }
             catch
@@ -41,7 +41,7 @@ namespace DaldaDex
             {
             }
         }
-        public static void ActualDBUpLoad(Microsoft.Data.SqlClient.SqlConnection DBCQMasterConn, List<CQBClasses.MBPrjUser> xLst)
+        public static void ActualDBUpLoad(Microsoft.Data.SqlClient.SqlConnection DBCQMasterConn, List<DrareRel.MBPrjUser> xLst)
         {
             try
             {
@@ -79,12 +79,12 @@ namespace DaldaDex
             {
             }
         }
-        private static List<CQBClasses.MBPrjUser> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
+        private static List<DrareRel.MBPrjUser> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
         {
             try
             {
-                List<CQBClasses.MBPrjUser> xList = new();
-                CQBClasses.MBPrjUser oDox;
+                List<DrareRel.MBPrjUser> xList = new();
+                DrareRel.MBPrjUser oDox;
                 while (oReader.Read())
                 {
                     oDox = new()
@@ -99,7 +99,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.MBPrjUser>();
+                return new List<DrareRel.MBPrjUser>();
             }
         }
         public static void DownLoad(Microsoft.Data.SqlClient.SqlConnection DBCQMasterConn)
@@ -108,7 +108,7 @@ namespace DaldaDex
             {
                 // The list is reset before the load, so a failed query leaves it empty instead of
                 // stale.
-                mLst = new List<CQBClasses.MBPrjUser>();
+                mLst = new List<DrareRel.MBPrjUser>();
                 //Load Data
                 Microsoft.Data.SqlClient.SqlCommand oCmd = new("SELECT * FROM dbo.PTM_MyBookPrjUser", DBCQMasterConn) { CommandType = System.Data.CommandType.Text };
                 using (Microsoft.Data.SqlClient.SqlDataReader oReader = oCmd.ExecuteReader())
@@ -125,7 +125,7 @@ namespace DaldaDex
             {
             }
         }
-        public static void AddRange(Microsoft.Data.SqlClient.SqlConnection DBCQMasterConn, List<CQBClasses.MBPrjUser> xLst)
+        public static void AddRange(Microsoft.Data.SqlClient.SqlConnection DBCQMasterConn, List<DrareRel.MBPrjUser> xLst)
         {
             try
             {
@@ -155,7 +155,7 @@ namespace DaldaDex
                         {
                             if (!mLst.Exists(p => p.xPrjID == xPrjID && p.xUserID == xNode6.Name))
                             {
-                                mLst.Add(new CQBClasses.MBPrjUser(xPrjID, xNode6.Name, xGradeID));
+                                mLst.Add(new DrareRel.MBPrjUser(xPrjID, xNode6.Name, xGradeID));
                             }
                         }
                     }
@@ -176,7 +176,7 @@ namespace DaldaDex
                 {
                     // The constructor gets no grade here, so the grade is whatever the MBPrjUser
                     // two-argument constructor sets.
-                    mLst.Add(new CQBClasses.MBPrjUser(xPrjID, xUserID));
+                    mLst.Add(new DrareRel.MBPrjUser(xPrjID, xUserID));
                 }
                 UpLoadSinglePrj(DBCQMasterConn, xPrjID);
             }
@@ -263,7 +263,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBUser> xLstUsers = Users.xGetList6All().ToList();
+                List<DrareRel.MBUser> xLstUsers = Users.xGetList6All().ToList();
                 for (int i = 0; i < mLst.Count; i++)
                 {
                     // One RemoveAll already removes every pair with an unknown user. After it
@@ -292,11 +292,11 @@ namespace DaldaDex
                         xNode7.Checked = false;
                     }
                 }
-                List<CQBClasses.MBPrjUser> xLst = mLst.FindAll(p => p.xPrjID == xPrjID);
+                List<DrareRel.MBPrjUser> xLst = mLst.FindAll(p => p.xPrjID == xPrjID);
                 for (int i = 0; i < xLst.Count; i++)
                 {
                     string xUserID = xLst[i].xUserID;
-                    CQBClasses.MBUser oDox = new();
+                    DrareRel.MBUser oDox = new();
                     if (Users.xGetByID(xUserID, out oDox))
                     {
                         TV.Nodes.Add(xUserID, oDox.xName);
@@ -325,13 +325,13 @@ namespace DaldaDex
             {
                 TV.BeginUpdate();
                 TV.Nodes.Clear();
-                List<CQBClasses.MBPrjUser> xLst = mLst.FindAll(p => p.xPrjID == xPrjID);
+                List<DrareRel.MBPrjUser> xLst = mLst.FindAll(p => p.xPrjID == xPrjID);
                 // This value is computed but the loop below finds the group nodes itself.
                 var xLstXClass = xLst.Select(p => p.xUserID[..3]).Distinct().ToList();
                 for (int i = 0; i < xLst.Count; i++)
                 {
                     string xUserID = xLst[i].xUserID;
-                    CQBClasses.MBUser oDox = new();
+                    DrareRel.MBUser oDox = new();
                     if (Users.xGetByID(xUserID, out oDox))
                     {
                         string xXClassID = xUserID[..3];
@@ -358,18 +358,18 @@ namespace DaldaDex
             {
                 TV.BeginUpdate();
                 TV.Nodes.Clear();
-                List<CQBClasses.MBProject> xLst3 = Projects.xGetList3();
+                List<DrareRel.MBProject> xLst3 = Projects.xGetList3();
                 for (int i = 0; i < xLst3.Count; i++)
                 {
                     System.Windows.Forms.TreeNode xNode3 = TV.Nodes.Add(xLst3[i].xID, xLst3[i].xName);
-                    List<CQBClasses.MBProject> oDoxs2 = Projects.xGetList6(xLst3[i].xID);
+                    List<DrareRel.MBProject> oDoxs2 = Projects.xGetList6(xLst3[i].xID);
                     for (int j = 0; j < oDoxs2.Count; j++)
                     {
                         System.Windows.Forms.TreeNode xNode6 = xNode3.Nodes.Add(oDoxs2[j].xID, oDoxs2[j].xName);
-                        List<CQBClasses.MBPrjUser> xLst = mLst.FindAll(p => p.xPrjID == oDoxs2[j].xID);
+                        List<DrareRel.MBPrjUser> xLst = mLst.FindAll(p => p.xPrjID == oDoxs2[j].xID);
                         for (int i2 = 0; i2 < xLst.Count; i2++)
                         {
-                            CQBClasses.MBUser oDox = new();
+                            DrareRel.MBUser oDox = new();
                             if (Users.xGetByID(xLst[i2].xUserID, out oDox))
                             {
                                 xNode6.Nodes.Add(xLst[i2].xUserID, oDox.xName);
@@ -398,7 +398,7 @@ namespace DaldaDex
                 {
                     xPrjID = TVPrj.SelectedNode.Parent.Name;
                 }
-                List<CQBClasses.MBPrjUser> oX = mLst.FindAll(p => p.xPrjID == xPrjID);
+                List<DrareRel.MBPrjUser> oX = mLst.FindAll(p => p.xPrjID == xPrjID);
                 foreach (System.Windows.Forms.TreeNode xNode5 in TVUser.Nodes)
                 {
                     xNode5.Checked = false;
@@ -418,7 +418,7 @@ namespace DaldaDex
             }
         }
         //==================================================
-        public static List<CQBClasses.MBPrjUser> xGetListByPrj(string xPrjID)
+        public static List<DrareRel.MBPrjUser> xGetListByPrj(string xPrjID)
         {
             try
             {
@@ -426,10 +426,10 @@ namespace DaldaDex
             }
             catch 
             {
-                return new List<CQBClasses.MBPrjUser>();
+                return new List<DrareRel.MBPrjUser>();
             }
         }
-        public static List<CQBClasses.MBPrjUser> xGetList()
+        public static List<DrareRel.MBPrjUser> xGetList()
         {
             try
             {
@@ -439,7 +439,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.MBPrjUser>();
+                return new List<DrareRel.MBPrjUser>();
             }
         }
         public static List<string> xGetListPrjIDsByUser(string xUserName)
@@ -475,7 +475,7 @@ namespace DaldaDex
                 cmb.ValueMember = "Key";
                 cmb.Items.Clear();
                 cmb.Text = "";
-                List<CQBClasses.MBPrjUserGrade> xLst = xGetGrades();
+                List<DrareRel.MBPrjUserGrade> xLst = xGetGrades();
                 for (int i = 0; i < xLst.Count; i++)
                 {
                     cmb.Items.Add(new KeyValuePair<string, string>(xLst[i].xID, xLst[i].xName));
@@ -488,20 +488,20 @@ namespace DaldaDex
             {
             }
         }
-        public static List<CQBClasses.MBPrjUserGrade> xGetGrades()
+        public static List<DrareRel.MBPrjUserGrade> xGetGrades()
         {
             try
             {
-                return new List<CQBClasses.MBPrjUserGrade>
+                return new List<DrareRel.MBPrjUserGrade>
                     {
-                        new CQBClasses.MBPrjUserGrade("9", "Site Staff"),
-                        new CQBClasses.MBPrjUserGrade("2", "Project Management"),
-                        new CQBClasses.MBPrjUserGrade("1", "Top Management")
+                        new DrareRel.MBPrjUserGrade("9", "Site Staff"),
+                        new DrareRel.MBPrjUserGrade("2", "Project Management"),
+                        new DrareRel.MBPrjUserGrade("1", "Top Management")
                     };
             }
             catch
             {
-                return new List<CQBClasses.MBPrjUserGrade>();
+                return new List<DrareRel.MBPrjUserGrade>();
             }
         }
         public static string xGetGradeName(string xID)

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 
 using Microsoft.Data.SqlClient;
-using CQPTM_DLL;
 using DevExpress.Spreadsheet;
 using System.Windows.Forms;
 

@@ -1023,7 +1023,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MBUser> xLstMBUsers = new List<CQBClasses.MBUser>();
+                List<DrareRel.MBUser> xLstMBUsers = new List<DrareRel.MBUser>();
                 foreach (TreeNode Node3 in TVEmpMaster.Nodes)
                 {
                     foreach (TreeNode Node in Node3.Nodes)

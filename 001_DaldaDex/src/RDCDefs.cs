@@ -158,7 +158,7 @@ namespace DaldaDex
         {
             try
             {
-                SOLTAVIK.ExeNonQuery(DBConn, "UPDATE dbo.PTM_PrjDCDef2 SET xIsReqD = 1 WHERE  xIsReqD is null", false);
+                CQSQL.ExeNonQuery(DBConn, "UPDATE dbo.PTM_PrjDCDef2 SET xIsReqD = 1 WHERE  xIsReqD is null", false);
             }
             catch
             {
@@ -204,7 +204,7 @@ namespace DaldaDex
             // 1. Upload to Database
             try
             {
-                    SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjDCDef2", false);
+                    CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjDCDef2", false);
                 UpLoadDBActual(DBConn, mLst);
             }
             catch

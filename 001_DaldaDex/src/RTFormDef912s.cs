@@ -22,7 +22,7 @@ namespace DaldaDex
         /// In-memory cache of every row in dbo.PTM_RTFormDef912. DownLoad and xReadAll replace it;
         /// the add, update and delete helpers keep it in step with the table.
         /// </summary>
-        private static List<DrareRel.RTFormDef912> mLst = new List<DrareRel.RTFormDef912>();
+        private static List<CQBClasses.RTFormDef912> mLst = new List<CQBClasses.RTFormDef912>();
 
         /// <summary>
         /// Doubles single quotes so a value can sit inside a '...' SQL literal, e.g. O'Neil becomes
@@ -39,7 +39,7 @@ namespace DaldaDex
         /// Inserts the rows with multi-row INSERT statements of at most 100 rows each. Returns
         /// false if any statement throws; batches already sent stay in the table.
         /// </summary>
-        public static bool ActualDBUpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, List<DrareRel.RTFormDef912> xLst)
+        public static bool ActualDBUpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, List<CQBClasses.RTFormDef912> xLst)
         {
             try
             {
@@ -63,7 +63,7 @@ namespace DaldaDex
                         x = y * 100 + i;
                         if (x < xLst.Count)
                         {
-                            DrareRel.RTFormDef912 xT = xLst[x];
+                            CQBClasses.RTFormDef912 xT = xLst[x];
                             // Every tuple starts with a comma. The first one is dropped by
                             // Substring(1) when the statement is built.
                             sb.Append(",('" + xSqlEsc(xT.xID) + "','" + xSqlEsc(xT.xStyleName) + "','"
@@ -71,7 +71,7 @@ namespace DaldaDex
                                 + xSqlEsc(xT.xResID.xName1) + "','" + xSqlEsc(xT.xResComp.xName1) + "','"
                                 + xSqlEsc(xT.xProc1.xName1) + "','" + xSqlEsc(xT.xProc2.xName1) + "','" + xSqlEsc(xT.xProc3.xName1) + "','"
                                 + xSqlEsc(xT.xProc11.xName1) + "','" + xSqlEsc(xT.xProc12.xName1) + "','" + xSqlEsc(xT.xProc13.xName1) + "',"
-                                + xT.xRowSeqNo.ToString() + "," + xT.xStyleSeqNo.ToString() + ",'" + xSqlEsc(DrareRel.GVar.ConnString.UserID) + "','" + xdtime + "')");
+                                + xT.xRowSeqNo.ToString() + "," + xT.xStyleSeqNo.ToString() + ",'" + xSqlEsc(CQBClasses.GVar.ConnString.UserID) + "','" + xdtime + "')");
 
                             xOK = true;
                         }
@@ -83,7 +83,7 @@ namespace DaldaDex
                         String strTmp = @"INSERT INTO dbo.PTM_RTFormDef912 (xID,xStyleName,xType,xItemID,xItemComp,xResID,xResComp,xProc1,xProc2,xProc3,xProc11,xProc12,xProc13,xRowSeqNo,xStyleSeqNo,xUserId,xTimeStamp) VALUES"
                         + sb.ToString().Substring(1);
 
-                        DaldaDex.SOLTAVIK.ExeNonQuery(DBConn, strTmp);
+                        CQSQL.ExeNonQuery(DBConn, strTmp);
                     }
                 } while (x < xLst.Count);
                 return true;
@@ -99,14 +99,14 @@ namespace DaldaDex
         /// read or conversion error returns an empty list, so callers cannot tell a failure from an
         /// empty table.
         /// </summary>
-        public static List<DrareRel.RTFormDef912> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
+        public static List<CQBClasses.RTFormDef912> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
         {
             try
             {
-                List<DrareRel.RTFormDef912> xLst = new List<DrareRel.RTFormDef912>();
+                List<CQBClasses.RTFormDef912> xLst = new List<CQBClasses.RTFormDef912>();
                 while (oReader.Read())
                 {
-                    DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                    CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                     xT.xID = oReader["xID"].ToString().Trim();
                     xT.xStyleName = oReader["xStyleName"].ToString().Trim();
                     xT.xType = oReader["xType"].ToString().Trim();
@@ -114,23 +114,23 @@ namespace DaldaDex
                     // empty-list result.
                     xT.xRowSeqNo = System.Convert.ToInt32(oReader["xRowSeqNo"]);
                     xT.xStyleSeqNo = System.Convert.ToInt32(oReader["xStyleSeqNo"]);
-                    xT.xItemID = new DrareRel.RTColumn(oReader["xItemID"].ToString().Trim(), "xItemID");
-                    xT.xItemComp = new DrareRel.RTColumn(oReader["xItemComp"].ToString().Trim(), "xItemComp");
-                    xT.xResID = new DrareRel.RTColumn(oReader["xResID"].ToString().Trim(), "xResID");
-                    xT.xResComp = new DrareRel.RTColumn(oReader["xResComp"].ToString().Trim(), "xResComp");
-                    xT.xProc1 = new DrareRel.RTColumn(oReader["xProc1"].ToString().Trim(), "xProc1");
-                    xT.xProc2 = new DrareRel.RTColumn(oReader["xProc2"].ToString().Trim(), "xProc2");
-                    xT.xProc3 = new DrareRel.RTColumn(oReader["xProc3"].ToString().Trim(), "xProc3");
-                    xT.xProc11 = new DrareRel.RTColumn(oReader["xProc11"].ToString().Trim(), "xProc11");
-                    xT.xProc12 = new DrareRel.RTColumn(oReader["xProc12"].ToString().Trim(), "xProc12");
-                    xT.xProc13 = new DrareRel.RTColumn(oReader["xProc13"].ToString().Trim(), "xProc13");
+                    xT.xItemID = new CQBClasses.RTColumn(oReader["xItemID"].ToString().Trim(), "xItemID");
+                    xT.xItemComp = new CQBClasses.RTColumn(oReader["xItemComp"].ToString().Trim(), "xItemComp");
+                    xT.xResID = new CQBClasses.RTColumn(oReader["xResID"].ToString().Trim(), "xResID");
+                    xT.xResComp = new CQBClasses.RTColumn(oReader["xResComp"].ToString().Trim(), "xResComp");
+                    xT.xProc1 = new CQBClasses.RTColumn(oReader["xProc1"].ToString().Trim(), "xProc1");
+                    xT.xProc2 = new CQBClasses.RTColumn(oReader["xProc2"].ToString().Trim(), "xProc2");
+                    xT.xProc3 = new CQBClasses.RTColumn(oReader["xProc3"].ToString().Trim(), "xProc3");
+                    xT.xProc11 = new CQBClasses.RTColumn(oReader["xProc11"].ToString().Trim(), "xProc11");
+                    xT.xProc12 = new CQBClasses.RTColumn(oReader["xProc12"].ToString().Trim(), "xProc12");
+                    xT.xProc13 = new CQBClasses.RTColumn(oReader["xProc13"].ToString().Trim(), "xProc13");
                     xLst.Add(xT);
                 }
                 return xLst;
             }
             catch (Exception ex)
             {
-                return new List<DrareRel.RTFormDef912>();
+                return new List<CQBClasses.RTFormDef912>();
             }
         }
 
@@ -143,7 +143,7 @@ namespace DaldaDex
             try
             {
                 String strTmp = @"DELETE FROM dbo.PTM_RTFormDef912";
-                if (!SOLTAVIK.ExeNonQuery(DBConn, strTmp)) { return false; }
+                if (!CQSQL.ExeNonQuery(DBConn, strTmp)) { return false; }
                 return ActualDBUpLoad(DBConn, mLst);
             }
             catch (Exception ex)
@@ -156,13 +156,13 @@ namespace DaldaDex
         /// Acts as an upsert by xID: any row with that ID is deleted, then the given row is
         /// inserted.
         /// </summary>
-        public static bool UpLoadSingle(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef912 xNew)
+        public static bool UpLoadSingle(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef912 xNew)
         {
             try
             {
                 String strTmp = @"DELETE FROM dbo.PTM_RTFormDef912 WHERE xID = '" + xSqlEsc(xNew.xID) + "'";
-                if (!SOLTAVIK.ExeNonQuery(DBConn, strTmp)) { return false; }
-                return ActualDBUpLoad(DBConn, new List<DrareRel.RTFormDef912>() { xNew });
+                if (!CQSQL.ExeNonQuery(DBConn, strTmp)) { return false; }
+                return ActualDBUpLoad(DBConn, new List<CQBClasses.RTFormDef912>() { xNew });
             }
             catch (Exception ex)
             {
@@ -200,9 +200,9 @@ namespace DaldaDex
         /// Loads a single row by exact xID without touching the cache. A null ID is sent as an
         /// empty string. xT is a fresh object when the method returns false.
         /// </summary>
-        public static bool DownLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, String xID, out DrareRel.RTFormDef912 xT)
+        public static bool DownLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, String xID, out CQBClasses.RTFormDef912 xT)
         {
-            xT = new DrareRel.RTFormDef912();
+            xT = new CQBClasses.RTFormDef912();
             try
             {
                 Microsoft.Data.SqlClient.SqlCommand oCmd;
@@ -213,7 +213,7 @@ namespace DaldaDex
                 oCmd.Parameters.AddWithValue("@xID", (object)xID ?? "");
                 using (oReader = oCmd.ExecuteReader())
                 {
-                    List<DrareRel.RTFormDef912> xLst = ActualDBDownLoad(oReader);
+                    List<CQBClasses.RTFormDef912> xLst = ActualDBDownLoad(oReader);
                     if (xLst.Count == 0) { return false; }
                     xT = xLst[0];
                     return true;
@@ -231,7 +231,7 @@ namespace DaldaDex
         /// Replaces the cache contents with a copy of the given items, then rewrites the whole
         /// table. Errors are swallowed, so the caller gets no result.
         /// </summary>
-        public static void Set_mLst(Microsoft.Data.SqlClient.SqlConnection DBConn, List<DrareRel.RTFormDef912> xLst)
+        public static void Set_mLst(Microsoft.Data.SqlClient.SqlConnection DBConn, List<CQBClasses.RTFormDef912> xLst)
         {
             try
             {
@@ -258,7 +258,7 @@ namespace DaldaDex
                 + "FROM dbo.xDel_PTM_RTFormDef912 "
                 + "WHERE DelTimeStamp = '" + xSqlEsc(xDelTimeStamp) + "'";
 
-                return SOLTAVIK.ExeNonQuery(DBConn, strTmp);
+                return CQSQL.ExeNonQuery(DBConn, strTmp);
             }
             catch (Exception ex)
             {
@@ -268,7 +268,7 @@ namespace DaldaDex
         /// <summary>
         /// Returns a shallow copy of the list. The items are the same objects as in the cache.
         /// </summary>
-        public static List<DrareRel.RTFormDef912> xGetList()
+        public static List<CQBClasses.RTFormDef912> xGetList()
         {
             try
             {
@@ -276,7 +276,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                return new List<DrareRel.RTFormDef912>();
+                return new List<CQBClasses.RTFormDef912>();
             }
 
         }
@@ -294,7 +294,7 @@ namespace DaldaDex
                 long x;
                 // A descending string sort gives the numeric maximum here, because every candidate
                 // has the same length.
-                List<DrareRel.RTFormDef912> yLst = mLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9).OrderByDescending(p => p.xID).ToList();
+                List<CQBClasses.RTFormDef912> yLst = mLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9).OrderByDescending(p => p.xID).ToList();
 
                 if (yLst.Count > 0)
                 {
@@ -321,7 +321,7 @@ namespace DaldaDex
             try
             {
                 if (mLst.Count == 0) { return 1; }
-                List<DrareRel.RTFormDef912> yLst = mLst.OrderByDescending(p => p.xStyleSeqNo).ToList();
+                List<CQBClasses.RTFormDef912> yLst = mLst.OrderByDescending(p => p.xStyleSeqNo).ToList();
                 if (yLst.Count == 0) { return 1; }
                 return yLst[0].xStyleSeqNo + 1;
             }
@@ -333,7 +333,7 @@ namespace DaldaDex
         /// <summary>
         /// All 12-character detail rows that belong to one 9-character style.
         /// </summary>
-        public static List<DrareRel.RTFormDef912> xGetLst12ByID9(String xID9)
+        public static List<CQBClasses.RTFormDef912> xGetLst12ByID9(String xID9)
         {
             try
             {
@@ -341,7 +341,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                return new List<DrareRel.RTFormDef912>();
+                return new List<CQBClasses.RTFormDef912>();
             }
         }
         /// <summary>
@@ -352,7 +352,7 @@ namespace DaldaDex
         {
             try
             {
-                List<DrareRel.RTFormDef912> yLst = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6);
+                List<CQBClasses.RTFormDef912> yLst = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6);
                 if (yLst.Count == 0) { return xID6 + "101"; }
                 yLst = yLst.OrderByDescending(p => p.xID).ToList();
                 return (Convert.ToInt32(yLst.First().xID) + 1).ToString();
@@ -367,7 +367,7 @@ namespace DaldaDex
         /// <summary>
         /// Style header rows, 9 characters long, of one form, of any type.
         /// </summary>
-        public static List<DrareRel.RTFormDef912> xGetList9(String xID6)
+        public static List<CQBClasses.RTFormDef912> xGetList9(String xID6)
         {
             try
             {
@@ -375,14 +375,14 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                return new List<DrareRel.RTFormDef912>();
+                return new List<CQBClasses.RTFormDef912>();
             }
         }
 
         /// <summary>
         /// Style header rows of one form, limited to one xType ("Gen", "DPR" or "DE" in this file).
         /// </summary>
-        public static List<DrareRel.RTFormDef912> xGetList9(String xID6, string xType)
+        public static List<CQBClasses.RTFormDef912> xGetList9(String xID6, string xType)
         {
             try
             {
@@ -390,10 +390,10 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                return new List<DrareRel.RTFormDef912>();
+                return new List<CQBClasses.RTFormDef912>();
             }
         }
-        public static List<DrareRel.RTFormDef912> xGetList9All()
+        public static List<CQBClasses.RTFormDef912> xGetList9All()
         {
             try
             {
@@ -401,50 +401,50 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                return new List<DrareRel.RTFormDef912>();
+                return new List<CQBClasses.RTFormDef912>();
             }
         }
         /// <summary>
         /// Exact ID match at any level. Returns null when not found, but a blank object if the
         /// search throws.
         /// </summary>
-        public static DrareRel.RTFormDef912 xGetByID(String xID9)
+        public static CQBClasses.RTFormDef912 xGetByID(String xID9)
         {
             try
             {
-                DrareRel.RTFormDef912 xT = mLst.Find(p => (p.xID == xID9));
+                CQBClasses.RTFormDef912 xT = mLst.Find(p => (p.xID == xID9));
                 if (xT == null) { return null; }
                 return xT;
             }
             catch (Exception ex)
             {
-                return new DrareRel.RTFormDef912();
+                return new CQBClasses.RTFormDef912();
             }
         }
         /// <summary>
         /// First row of the form whose style name matches exactly, case-sensitive. Detail rows
         /// share the style name, so a 12-character row can also match.
         /// </summary>
-        public static DrareRel.RTFormDef912 xGetByName(string xName, String xID6)
+        public static CQBClasses.RTFormDef912 xGetByName(string xName, String xID6)
         {
             try
             {
-                DrareRel.RTFormDef912 xT = mLst.Find(p => p.xID.Substring(0, 6) == xID6 && p.xStyleName == xName);
+                CQBClasses.RTFormDef912 xT = mLst.Find(p => p.xID.Substring(0, 6) == xID6 && p.xStyleName == xName);
                 if (xT == null) { return null; }
                 return xT;
             }
             catch (Exception ex)
             {
-                return new DrareRel.RTFormDef912();
+                return new CQBClasses.RTFormDef912();
             }
         }
         /// <summary>
         /// First row in the whole cache with this style name, across all forms. xT is null when the
         /// method returns false after the search.
         /// </summary>
-        public static bool xGetByName(string xName, out DrareRel.RTFormDef912 xT)
+        public static bool xGetByName(string xName, out CQBClasses.RTFormDef912 xT)
         {
-            xT = new DrareRel.RTFormDef912();
+            xT = new CQBClasses.RTFormDef912();
             try
             {
                 xT = mLst.Find(p => p.xStyleName == xName);
@@ -464,7 +464,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                 xT = mLst.Find(p => (p.xID == xID));
                 if (xT == null) { return "-"; }
                 return xT.xStyleName;
@@ -484,7 +484,7 @@ namespace DaldaDex
             xID = "";
             try
             {
-                DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                 xT = mLst.Find(p => p.xStyleName == xStyleName);
                 if (xT == null) { return false; }
                 xID = xT.xID;
@@ -501,7 +501,7 @@ namespace DaldaDex
         /// Adds one detail row to a "DE" style from the current tree selections. It creates the
         /// style header if needed, then refreshes the style tree and selects the style.
         /// </summary>
-        public static bool xAddDE123(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm,
+        public static bool xAddDE123(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm,
             TextBox txtName, TreeView TVProc1, TreeView TVProc2, TreeView TVProc3, TreeView TVRes
             , TreeView TVProc11, TreeView TVProc12, TreeView TVProc13, TreeView TVStyle
             )
@@ -624,18 +624,18 @@ namespace DaldaDex
         /// It then adds a 12-character detail row for the processors and resource. It returns the
         /// new detail ID, or "999999999" on error.
         /// </summary>
-        private static string xAddDE123(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xForm, String xProc1, String xProc2, string xProc3, string xRes
+        private static string xAddDE123(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xForm, String xProc1, String xProc2, string xProc3, string xRes
             , String xProc11, string xProc12, string xProc13, String xName)
         {
             try
             {
-                DrareRel.RTFormDef912 minLst912 = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 minLst912 = new CQBClasses.RTFormDef912();
 
-                DrareRel.RTFormDef912 yT = mLst.Find(p => (p.xID.Length == 9 && p.xStyleName == xName && p.xID.Substring(0, 6) == xForm.xId6));
+                CQBClasses.RTFormDef912 yT = mLst.Find(p => (p.xID.Length == 9 && p.xStyleName == xName && p.xID.Substring(0, 6) == xForm.xId6));
 
                 if (yT == null)
                 {
-                    yT = new DrareRel.RTFormDef912();
+                    yT = new CQBClasses.RTFormDef912();
                     yT.xID = xGetNewID9(xForm.xId6);
                     yT.xType = "DE";
                     yT.xStyleName = xName;
@@ -678,7 +678,7 @@ namespace DaldaDex
         /// Like xAddDE123, but for forms whose xFlag123456 is "4", "5" or "6". It takes an item and
         /// its composition from TVItemComp instead of processor 2.
         /// </summary>
-        public static bool xAddDE456(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm,
+        public static bool xAddDE456(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm,
             TextBox txtName, TreeView TVProc1, TreeView TVItemComp, TreeView TVProc3, TreeView TVRes
             , TreeView TVProc11, TreeView TVProc12, TreeView TVProc13, TreeView TVStyle
             )
@@ -815,18 +815,18 @@ namespace DaldaDex
         /// Same find-or-create header flow as the DE123 helper. The detail also stores item ID and
         /// composition, and processor 2 is fixed to "-".
         /// </summary>
-        private static string xAddDE4561(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xForm, String xProc1, String xItemID9, string xItemComp, string xProc3
+        private static string xAddDE4561(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xForm, String xProc1, String xItemID9, string xItemComp, string xProc3
             , string xRes, String xProc11, string xProc12, string xProc13, String xName)
         {
             try
             {
-                DrareRel.RTFormDef912 minLst912 = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 minLst912 = new CQBClasses.RTFormDef912();
 
-                DrareRel.RTFormDef912 yT = mLst.Find(p => (p.xID.Length == 9 && p.xStyleName == xName && p.xID.Substring(0, 6) == xForm.xId6));
+                CQBClasses.RTFormDef912 yT = mLst.Find(p => (p.xID.Length == 9 && p.xStyleName == xName && p.xID.Substring(0, 6) == xForm.xId6));
 
                 if (yT == null)
                 {
-                    yT = new DrareRel.RTFormDef912();
+                    yT = new CQBClasses.RTFormDef912();
                     yT.xID = xGetNewID9(xForm.xId6);
                     yT.xType = "DE";
                     yT.xStyleName = xName;
@@ -866,7 +866,7 @@ namespace DaldaDex
         /// style.
         /// </summary>
         public static bool xAddUpdateGenClick123(Microsoft.Data.SqlClient.SqlConnection DBConn,
-            DrareRel.RTFormDef36 xRTForm, bool xAdd,
+            CQBClasses.RTFormDef36 xRTForm, bool xAdd,
             TreeView TVStyle, TreeView TVProc1, TreeView TVProc2, TreeView TVProc3, TreeView TVRes
             , TreeView TVProc11, TreeView TVProc12, TreeView TVProc13, TextBox txtName)
         {
@@ -1016,7 +1016,7 @@ namespace DaldaDex
         /// Processor 1 and the item tree must always have a selection.
         /// </summary>
         public static bool xAddUpdateGenClick456(Microsoft.Data.SqlClient.SqlConnection DBConn,
-            DrareRel.RTFormDef36 xRTForm, bool xAdd,
+            CQBClasses.RTFormDef36 xRTForm, bool xAdd,
            TreeView TVStyle, TreeView TVProc1, TreeView TVProc3, TreeView TVItem
            , TreeView TVProc11, TreeView TVProc12, TreeView TVProc13, TextBox txtName)
         {
@@ -1144,7 +1144,7 @@ namespace DaldaDex
         /// Add or update of a "DPR" style. It has processors 1, 3 and 11 to 13 but no item or
         /// resource.
         /// </summary>
-        public static bool xAddUpdateGenClick7(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm, bool xAdd, TreeView TVStyle, TreeView TVProc1, TreeView TVProc3
+        public static bool xAddUpdateGenClick7(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm, bool xAdd, TreeView TVStyle, TreeView TVProc1, TreeView TVProc3
             , TreeView TVProc11, TreeView TVProc12, TreeView TVProc13, TextBox txtName)
         {
             try
@@ -1254,20 +1254,20 @@ namespace DaldaDex
         /// Shared save for "Gen" styles with processors 1 to 3. It returns the style ID to select,
         /// or "-" on error.
         /// </summary>
-        public static String xAddUpdateGen123(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm
+        public static String xAddUpdateGen123(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm
             , String xID9, String xProc1, String xProc2, String xProc3, String xRes
             , String xProc11, string xProc12, string xProc13, String xName)
         {
             try
             {
-                DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                 // Add path. If a style of the same form already has this name (any case), nothing
                 // is created and its ID is returned.
                 if (xID9 == "") //This Should never take place Should be normal UpDate in Normal Cases 
                 {
                     // This test does not check the ID length, so a 12-character detail row with
                     // the name also counts as a clash.
-                    DrareRel.RTFormDef912 yT = mLst.Find(p => (p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
+                    CQBClasses.RTFormDef912 yT = mLst.Find(p => (p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
                     if (yT != null)
                     {
                         return yT.xID;
@@ -1280,7 +1280,7 @@ namespace DaldaDex
                 {
                     // Update path. A name already used by a different row of the form blocks the
                     // rename, and that row's ID is returned.
-                    DrareRel.RTFormDef912 yA = mLst.Find(p => (p.xID != xID9 && p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
+                    CQBClasses.RTFormDef912 yA = mLst.Find(p => (p.xID != xID9 && p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
                     if (yA != null)
                     {
                         return yA.xID;
@@ -1318,15 +1318,15 @@ namespace DaldaDex
         /// Same add/update rules as xAddUpdateGen123, but saves the row as type "DPR", with no
         /// processor 2 or item.
         /// </summary>
-        public static String xAddUpDateGen7(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm,
+        public static String xAddUpDateGen7(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm,
             String xID9, String xProc1, string xProc3, String xRes, String xProc11, string xProc12, string xProc13, String xName)
         {
             try
             {
-                DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                 if (xID9 == "") //This Should never take place Should be normal UpDate in Normal Cases 
                 {
-                    DrareRel.RTFormDef912 yT = mLst.Find(p => (p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
+                    CQBClasses.RTFormDef912 yT = mLst.Find(p => (p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
                     if (yT != null)
                     {
                         return yT.xID;
@@ -1337,7 +1337,7 @@ namespace DaldaDex
                 }
                 else // This is Normal Case And Above 1 Should be very rare
                 {
-                    DrareRel.RTFormDef912 yA = mLst.Find(p => (p.xID != xID9 && p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
+                    CQBClasses.RTFormDef912 yA = mLst.Find(p => (p.xID != xID9 && p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
                     if (yA != null)
                     {
                         return yA.xID;
@@ -1371,16 +1371,16 @@ namespace DaldaDex
         /// Same add/update rules as xAddUpdateGen123, with an item ID in place of processor 2. The
         /// type is "Gen".
         /// </summary>
-        public static String xAddUpDateGen456(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm,
+        public static String xAddUpDateGen456(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm,
             String xID9, String xProc1, string xProc3, String xItem, String xRes
             , String xProc11, string xProc12, string xProc13, String xName)
         {
             try
             {
-                DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                 if (xID9 == "") //This Should never take place Should be normal UpDate in Normal Cases 
                 {
-                    DrareRel.RTFormDef912 yT = mLst.Find(p => (p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
+                    CQBClasses.RTFormDef912 yT = mLst.Find(p => (p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
                     if (yT != null)
                     {
                         return yT.xID;
@@ -1391,7 +1391,7 @@ namespace DaldaDex
                 }
                 else // This is Normal Case And Above 1 Should be very rare
                 {
-                    DrareRel.RTFormDef912 yA = mLst.Find(p => (p.xID != xID9 && p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
+                    CQBClasses.RTFormDef912 yA = mLst.Find(p => (p.xID != xID9 && p.xID.Substring(0, 6) == xRTForm.xId6 && p.xStyleName.ToLower() == xName.ToLower()));
                     if (yA != null)
                     {
                         return yA.xID;
@@ -1428,7 +1428,7 @@ namespace DaldaDex
         /// Adds a "DE" detail that takes a resource and its composition, for forms shown as a flat
         /// style tree. The name always comes from the text box.
         /// </summary>
-        public static bool xAddDE171(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm,
+        public static bool xAddDE171(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm,
             TextBox txtName, TreeView TVProc1, TreeView TVRes, TreeView TVProc11, TreeView TVProc12, TreeView TVProc13, TreeView TVStyle)
         {
             try
@@ -1521,18 +1521,18 @@ namespace DaldaDex
         /// Find-or-create of the "DE" header, then a detail row with processor 1, slots 11 to 13, a
         /// resource and a composition. Processors 2 and 3 are "-".
         /// </summary>
-        private static string xAddDE171(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xForm, String xProc1, String xRes, String xCompName
+        private static string xAddDE171(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xForm, String xProc1, String xRes, String xCompName
             , String xProc11, string xProc12, string xProc13, String xName)
         {
             try
             {
-                DrareRel.RTFormDef912 minLst912 = new DrareRel.RTFormDef912();
+                CQBClasses.RTFormDef912 minLst912 = new CQBClasses.RTFormDef912();
 
-                DrareRel.RTFormDef912 yT = mLst.Find(p => (p.xID.Length == 9 && p.xStyleName == xName && p.xID.Substring(0, 6) == xForm.xId6));
+                CQBClasses.RTFormDef912 yT = mLst.Find(p => (p.xID.Length == 9 && p.xStyleName == xName && p.xID.Substring(0, 6) == xForm.xId6));
 
                 if (yT == null)
                 {
-                    yT = new DrareRel.RTFormDef912();
+                    yT = new CQBClasses.RTFormDef912();
                     yT.xID = xGetNewID9(xForm.xId6);
                     yT.xType = "DE";
                     yT.xStyleName = xName;
@@ -1576,7 +1576,7 @@ namespace DaldaDex
                 string strTmp = @"DELETE FROM dbo.PTM_RTFormDef912 
  WHERE LEFT(xID,6) = '" + xSqlEsc(xID6) + "' ";
 
-                if (!SOLTAVIK.ExeNonQuery(DBConn, strTmp)) { return; }
+                if (!CQSQL.ExeNonQuery(DBConn, strTmp)) { return; }
                 mLst.RemoveAll(p => p.xID.Substring(0, 6) == xID6);
 
             }
@@ -1604,7 +1604,7 @@ namespace DaldaDex
                 string strTmp = @"DELETE FROM dbo.PTM_RTFormDef912 
  WHERE LEFT(xID,9) = '" + xSqlEsc(xStyleID9) + "' ";
 
-                if (!SOLTAVIK.ExeNonQuery(DBConn, strTmp)) { return; }
+                if (!CQSQL.ExeNonQuery(DBConn, strTmp)) { return; }
                 mLst.RemoveAll(p => p.xID.Substring(0, 9) == xStyleID9);
             }
             catch (Exception ex)
@@ -1624,7 +1624,7 @@ namespace DaldaDex
                 string strTmp = @"DELETE FROM dbo.PTM_RTFormDef912 
  WHERE xID = '" + xSqlEsc(xID) + "'  ";
 
-                if (!SOLTAVIK.ExeNonQuery(DBConn, strTmp)) { return; }
+                if (!CQSQL.ExeNonQuery(DBConn, strTmp)) { return; }
                 mLst.RemoveAll(p => p.xID == xID);
 
             }
@@ -1675,37 +1675,37 @@ namespace DaldaDex
                 List<String> xLstProcessor9 = Processors.xGetList9().Select(p => p.xID).ToList();
                 // Each check writes the rows to the sheet before removing them from the cache. The
                 // order matters: reversed, the rows would vanish before being listed.
-                List<DrareRel.RTFormDef912> xInv = mLst.FindAll(p => p.xProc1.xName.Length == 9 && !xLstProcessor9.Contains(p.xProc1.xName));
+                List<CQBClasses.RTFormDef912> xInv = mLst.FindAll(p => p.xProc1.xName.Length == 9 && !xLstProcessor9.Contains(p.xProc1.xName));
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
                 mLst.RemoveAll(p => p.xProc1.xName.Length == 9 && !xLstProcessor9.Contains(p.xProc1.xName));
 
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
                 xInv = mLst.FindAll(p => p.xProc2.xName.Length == 9 && !xLstProcessor9.Contains(p.xProc2.xName));
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
                 mLst.RemoveAll(p => p.xProc2.xName.Length == 9 && !xLstProcessor9.Contains(p.xProc2.xName));
 
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
                 // These calls pass empty lists and add nothing to the sheet.
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
 
 
                 List<String> xLstWF9 = WorkFronts.xGet9All("0").Select(p => p.xID).ToList();
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
                 List<String> xLstItem9 = Resources.xGetList9or12().Select(p => p.xID).ToList();
 
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
                 // Items are checked when longer than 9 characters, against the list of 9- or
                 // 12-character resource IDs. The note still reads "Invalid Processor".
                 xInv = mLst.FindAll(p => p.xItemID.xName.Length > 9 && !xLstItem9.Contains(p.xItemID.xName));
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
                 mLst.RemoveAll(p => p.xItemID.xName.Length > 9 && !xLstItem9.Contains(p.xItemID.xName));
 
-                xInv = new List<DrareRel.RTFormDef912>();
+                xInv = new List<CQBClasses.RTFormDef912>();
                 List<String> xLstRes9 = Resources.xGetList9().Select(p => p.xID).ToList();
                 xInv = mLst.FindAll(p => p.xResID.xName.Length == 9 && !xLstRes9.Contains(p.xResID.xName));
                 PopInValidStyleDERT(xWS, xInv, "Invalid Processor");
@@ -1734,7 +1734,7 @@ namespace DaldaDex
                 string strTmp = @"DELETE FROM dbo.PTM_RTFormDef912 
  WHERE xID = '" + xSqlEsc(xID9) + "' ";
 
-                SOLTAVIK.ExeNonQuery(DBConn, strTmp);
+                CQSQL.ExeNonQuery(DBConn, strTmp);
                 mLst.RemoveAll(p => p.xID == xID9);
                 xPopTVNodeList9(tmpNode, xType);
 
@@ -1750,7 +1750,7 @@ namespace DaldaDex
         /// used, the first item goes to row 5. Only ID, name, processors 1 to 2, resource, item,
         /// sequence numbers and the remark are filled.
         /// </summary>
-        private static void PopInValidStyleDERT(DevExpress.Spreadsheet.Worksheet xWS, List<DrareRel.RTFormDef912> xLst, String xRemark)
+        private static void PopInValidStyleDERT(DevExpress.Spreadsheet.Worksheet xWS, List<CQBClasses.RTFormDef912> xLst, String xRemark)
         {
             try
             {
@@ -1784,12 +1784,12 @@ namespace DaldaDex
             try
             {
                 TV.Nodes.Clear();
-                List<DrareRel.RTFormDef36> xLst = RTFormDef36s.xGetList6(xID3).ToList();
+                List<CQBClasses.RTFormDef36> xLst = RTFormDef36s.xGetList6(xID3).ToList();
 
                 for (int i = 0; i < xLst.Count; i++)
                 {
                     TreeNode TVNode = TV.Nodes.Add(xLst[i].xId6, xLst[i].xName);
-                    List<DrareRel.RTFormDef912> xSlst = xGetList9(xLst[i].xId6, "DPR").ToList();
+                    List<CQBClasses.RTFormDef912> xSlst = xGetList9(xLst[i].xId6, "DPR").ToList();
                     for (int j = 0; j < xSlst.Count; j++)
                     {
                         TVNode.Nodes.Add(xSlst[j].xID, xSlst[j].xStyleName);
@@ -1812,7 +1812,7 @@ namespace DaldaDex
             {
                 string xID6 = xNode6.Name;
                 xNode6.Nodes.Clear();
-                List<DrareRel.RTFormDef912> xSlst = new List<DrareRel.RTFormDef912>();
+                List<CQBClasses.RTFormDef912> xSlst = new List<CQBClasses.RTFormDef912>();
                 if (xFlag == "Any")
                 {
                     xSlst = xGetList9(xID6).ToList();
@@ -1842,7 +1842,7 @@ namespace DaldaDex
             {
                 TVStyle.Nodes.Clear();
 
-                List<DrareRel.RTFormDef912> xSlst = xGetList9(xID6, xType).ToList();
+                List<CQBClasses.RTFormDef912> xSlst = xGetList9(xID6, xType).ToList();
                 for (int j = 0; j < xSlst.Count; j++)
                 {
                     TVStyle.Nodes.Add(xSlst[j].xID, xSlst[j].xStyleName);
@@ -1863,7 +1863,7 @@ namespace DaldaDex
             try
             {
                 xNode6.Nodes.Clear();
-                List<DrareRel.RTFormDef912> xSlst = xGetList9(xNode6.Name, xType).ToList();
+                List<CQBClasses.RTFormDef912> xSlst = xGetList9(xNode6.Name, xType).ToList();
                 for (int j = 0; j < xSlst.Count; j++)
                 {
                     xNode6.Nodes.Add(xSlst[j].xID, xSlst[j].xStyleName);
@@ -1891,7 +1891,7 @@ namespace DaldaDex
                     for (int j = 0; j < xTVNode.Nodes.Count; j++)
                     {
                         TreeNode xTVSubNode = xTVNode.Nodes[j];
-                        List<DrareRel.RTFormDef912> xSlst = xGetList9(xTVSubNode.Name, "Gen").ToList();
+                        List<CQBClasses.RTFormDef912> xSlst = xGetList9(xTVSubNode.Name, "Gen").ToList();
                         for (int k = 0; k < xSlst.Count; k++)
                         {
                             xTVSubNode.Nodes.Add(xSlst[k].xID, xSlst[k].xStyleName);
@@ -1926,7 +1926,7 @@ namespace DaldaDex
                 xCmb.ValueMember = "Key";
                 xCmb.Items.Clear();
                 xCmb.Text = "";
-                List<DrareRel.RTFormDef912> xSlst = xGetList9(xID6, xType).ToList();
+                List<CQBClasses.RTFormDef912> xSlst = xGetList9(xID6, xType).ToList();
                 for (int j = 0; j < xSlst.Count; j++)
                 {
                     xCmb.Items.Add(new KeyValuePair<string, string>(xSlst[j].xID, xSlst[j].xStyleName));
@@ -1949,7 +1949,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.RTFormDef912 xT912 = xGetByID(TVStyle.SelectedNode.Name);
+                CQBClasses.RTFormDef912 xT912 = xGetByID(TVStyle.SelectedNode.Name);
                 if (xT912 == null) { return false; }
 
                 if (xT912.xProc1.xIsAlive)
@@ -1983,7 +1983,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.RTFormDef912 xT912 = xGetByID(xID9);
+                CQBClasses.RTFormDef912 xT912 = xGetByID(xID9);
                 if (xT912 == null) { return false; }
 
                 TVProc1.SelectedNode = TVProc1.Nodes[xT912.xProc1.xName];
@@ -2014,7 +2014,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.RTFormDef912 xT912 = xGetByID(xID9);
+                CQBClasses.RTFormDef912 xT912 = xGetByID(xID9);
                 if (xT912 == null) { return false; }
                 TVProc1.SelectedNode = TVProc1.Nodes[xT912.xProc1.xName];
                 if (xT912.xProc3.xIsAlive)
@@ -2044,7 +2044,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.RTFormDef912 xT912 = xGetByID(TVStyle.SelectedNode.Name);
+                CQBClasses.RTFormDef912 xT912 = xGetByID(TVStyle.SelectedNode.Name);
                 if (xT912 == null) { return false; }
 
                 TVProc1.SelectedNode = TVProc1.Nodes[xT912.xProc1.xName];
@@ -2091,7 +2091,7 @@ namespace DaldaDex
                         + "," + mLst[j].xRowSeqNo.ToString() + "," + mLst[j].xStyleSeqNo.ToString());
                 }
 
-                String xFile = DrareRel.GVar.Path.DataFile + "510_ResourceTranferStyleDef_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+                String xFile = CQBClasses.GVar.Path.DataFile + "510_ResourceTranferStyleDef_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
                 StreamWriter xWriter = new StreamWriter(xFile);
                 xWriter.Write(SB);
                 xWriter.Close();
@@ -2113,7 +2113,7 @@ namespace DaldaDex
         /// Same as WriteAll, but only for the rows whose ID starts with the form's 6-character ID.
         /// The form name is part of the file name.
         /// </summary>
-        public static bool WriteByFormID(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm, bool xOpen)
+        public static bool WriteByFormID(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm, bool xOpen)
         {
             try
             {
@@ -2121,7 +2121,7 @@ namespace DaldaDex
                 StringBuilder SB = new StringBuilder();
 
                 SB.AppendLine("xID,xStyleName,xType,xItem,xItemComp,xRes,xResComp,xProc1,xProc2,xProc3,xProc11,xProc12,xProc13,xRowSeqNo,xStyleSeqNo");
-                List<DrareRel.RTFormDef912> xLst = mLst.FindAll(p => p.xID.Substring(0, 6) == xRTForm.xId6);
+                List<CQBClasses.RTFormDef912> xLst = mLst.FindAll(p => p.xID.Substring(0, 6) == xRTForm.xId6);
                 for (int j = 0; j < xLst.Count; j++)
                 {
                     SB.AppendLine(xLst[j].xID + "," + xLst[j].xStyleName + "," + xLst[j].xType
@@ -2132,7 +2132,7 @@ namespace DaldaDex
                         + "," + xLst[j].xRowSeqNo.ToString() + "," + xLst[j].xStyleSeqNo.ToString());
                 }
 
-                String xFile = DrareRel.GVar.Path.DataFile + "510_ResourceTranferStyleDef_" + xRTForm.xName + "_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+                String xFile = CQBClasses.GVar.Path.DataFile + "510_ResourceTranferStyleDef_" + xRTForm.xName + "_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
                 StreamWriter xWriter = new StreamWriter(xFile);
                 xWriter.Write(SB);
                 xWriter.Close();
@@ -2157,7 +2157,7 @@ namespace DaldaDex
         {
             try
             {
-                List<DrareRel.RTFormDef912> xLst = new List<DrareRel.RTFormDef912>();
+                List<CQBClasses.RTFormDef912> xLst = new List<CQBClasses.RTFormDef912>();
                 if (!File.Exists(xFileName)) { return false; }
                 StreamReader sr = new StreamReader(xFileName);
                 string header = sr.ReadLine();
@@ -2169,7 +2169,7 @@ namespace DaldaDex
                     List<String> lst = line.Split(',').ToList();
                     if (lst.Count >= 15)
                     {
-                        DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                        CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                         xT.xID = lst[0];
                         xT.xStyleName = lst[1];
                         xT.xType = lst[2];
@@ -2207,11 +2207,11 @@ namespace DaldaDex
         /// table. File rows are not filtered by form ID, so rows of other forms in the file are
         /// added too.
         /// </summary>
-        public static bool xReadByFormID(Microsoft.Data.SqlClient.SqlConnection DBConn, DrareRel.RTFormDef36 xRTForm, String xFileName)
+        public static bool xReadByFormID(Microsoft.Data.SqlClient.SqlConnection DBConn, CQBClasses.RTFormDef36 xRTForm, String xFileName)
         {
             try
             {
-                List<DrareRel.RTFormDef912> xLst = new List<DrareRel.RTFormDef912>();
+                List<CQBClasses.RTFormDef912> xLst = new List<CQBClasses.RTFormDef912>();
                 if (!File.Exists(xFileName)) { return false; }
                 StreamReader sr = new StreamReader(xFileName);
                 string header = sr.ReadLine();
@@ -2223,7 +2223,7 @@ namespace DaldaDex
                     List<String> lst = line.Split(',').ToList();
                     if (lst.Count >= 15)
                     {
-                        DrareRel.RTFormDef912 xT = new DrareRel.RTFormDef912();
+                        CQBClasses.RTFormDef912 xT = new CQBClasses.RTFormDef912();
                         xT.xID = lst[0];
                         xT.xStyleName = lst[1];
                         xT.xType = lst[2];

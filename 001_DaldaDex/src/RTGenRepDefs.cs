@@ -64,7 +64,7 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma that every row fragment starts
                         // with.
                         string xS = "INSERT INTO dbo.PTM_RTGenRepDef (xID,xName,xProcSS,xResSS,xFrms1,xFrms2,xFrms3,xSeqNo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        SOLTAVIK.ExeNonQuery(DBConn, xS, false);
+                        CQSQL.ExeNonQuery(DBConn, xS, false);
                     }
                 } while (i < xLst.Count);
                 return true;
@@ -82,7 +82,7 @@ namespace DaldaDex
             {
                 // Deletes any existing row first so the insert that follows cannot duplicate the
                 // ID. The row is taken from mLst, so the caller must add it there before calling.
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE xID = '" + xQ(xID) + "' ", false)) { return false; }
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE xID = '" + xQ(xID) + "' ", false)) { return false; }
                 RTGenRepDef xT = mLst.Find(p => p.xID == xID);
                 return ActualDBUpLoad(DBConn, new List<RTGenRepDef>() { xT });
             }
@@ -99,7 +99,7 @@ namespace DaldaDex
             {
                 // After the UPDATE, the same item is inserted again below. Both statements run
                 // against the same xID.
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "UPDATE dbo.PTM_RTGenRepDef SET xName ='" + xQ(xT.xName) + "'," +
+                if (!CQSQL.ExeNonQuery(DBConn, "UPDATE dbo.PTM_RTGenRepDef SET xName ='" + xQ(xT.xName) + "'," +
                                                                                       "xProcSS = '" + xQ(xT.xProcSS) + "'," +
                                                                                       "xResSS ='" + xQ(xT.xResSS) + "'," +
                                                                                       "xFrms1 ='" + xQ(xT.xFrms1) + "'," +
@@ -127,7 +127,7 @@ namespace DaldaDex
                // by prefix) are removed in the database and in memory.
                if (xID.Length==3)
                 {
-                    if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE LEFT( xID,3) = '" + xQ(xID) + "' ", false)) { return; }
+                    if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE LEFT( xID,3) = '" + xQ(xID) + "' ", false)) { return; }
                     mLst.RemoveAll(p => p.xID.Substring(0, 3) == xID);
                     
                 }
@@ -135,7 +135,7 @@ namespace DaldaDex
                 {
                     // Memory is changed only after the database delete succeeds, so the two stay
                     // consistent on failure.
-                    if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE xID = '" + xQ(xID) + "' ", false)) { return; }
+                    if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE xID = '" + xQ(xID) + "' ", false)) { return; }
                     mLst.RemoveAll(p => p.xID == xID);
                     
                 }
@@ -159,7 +159,7 @@ namespace DaldaDex
             {
                 // Replaces the whole table with the in-memory list. The result of the delete is
                 // not checked.
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef", false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef", false);
                 return ActualDBUpLoad(DBConn, mLst);
             }
             catch
@@ -175,7 +175,7 @@ namespace DaldaDex
             {
                 // Rewrites only one group: its rows in the table are deleted and reinserted from
                 // mLst by the 3-character prefix.
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE LEFT(xID,3) = '" + xQ(xID3) + "' ", false);
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTGenRepDef WHERE LEFT(xID,3) = '" + xQ(xID3) + "' ", false);
                 List<RTGenRepDef> xLst = mLst.FindAll(p => p.xID.Substring(0, 3) == xID3);
                 return ActualDBUpLoad(DBConn, xLst);
             }

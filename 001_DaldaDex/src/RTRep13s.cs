@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Data.SqlClient;
-using DevExpress.XtraPrinting;
 using DevExpress.Spreadsheet;
 
 

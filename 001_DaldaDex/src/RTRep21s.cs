@@ -1,7 +1,4 @@
-using CQB2;
 using CQBClasses;
-using DaldaDex.ProjIF;
-using DevExpress.Office.Commands;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;

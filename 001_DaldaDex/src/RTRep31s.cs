@@ -1,8 +1,5 @@
 using CQBClasses;
-using CQCalcs;
-using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Microsoft.Data.SqlClient;
@@ -23,7 +20,7 @@ namespace DaldaDex
                 //1 Add Single SS
                 if(xTemp.xProcSS.Substring(0,3) == "121") 
                 {
-                    xLstSS = CQCalcs.SSs.xGetLstSSMemberID_BySSID(xTemp.xProcSS);
+                    xLstSS = SSs.xGetLstSSMemberID_BySSID(xTemp.xProcSS);
                 }
                 else
                 {
@@ -61,11 +58,11 @@ namespace DaldaDex
                 // rows. Rows start at 2 so that row 1 stays empty under the title row.
                 for (int i = 0; i < xLstSSProcessors.Count; i++)
                 {
-                    string xSSName = CQCalcs.SSs.GetNameFromID(xLstSSProcessors[i]);
-                    var xLstSSProcessorsMembers = CQCalcs.SSs.xGetLstSSMemberID_BySSID(xLstSSProcessors[i]);
+                    string xSSName = SSs.GetNameFromID(xLstSSProcessors[i]);
+                    var xLstSSProcessorsMembers = SSs.xGetLstSSMemberID_BySSID(xLstSSProcessors[i]);
                     // Columns are limited to resources that the block's member processors actually
                     // consumed. Different blocks can therefore have different column sets.
-                    var xLstResProd = CQCalcs.Resources.xGetLstByLstID1(CQCalcs.RTCalc.xGetRT_Con_LstRes_ByProc2(DBConn, xLstSSProcessorsMembers));
+                    var xLstResProd = Resources.xGetLstByLstID1(RTCalc.xGetRT_Con_LstRes_ByProc2(DBConn, xLstSSProcessorsMembers));
 
                     xAddHeaders(xWS, xStyles, xLstResProd, xSSName, xRowNo);
 
@@ -75,7 +72,7 @@ namespace DaldaDex
                         var xProc = new CQBClasses.Processor();
                         // Members that cannot be resolved get no row, so the row index only
                         // advances for processors that are written.
-                        if (CQCalcs.Processors.xGetByID(xLstSSProcessorsMembers[j], out xProc))
+                        if (Processors.xGetByID(xLstSSProcessorsMembers[j], out xProc))
                         {
 
                             xRowNo++;
@@ -142,9 +139,9 @@ namespace DaldaDex
                 for (int i = 0; i < xLstResProd.Count; i++)
                 {
                     Col = Col + 1;
-                    double xConQty = CQCalcs.RTCalc.xGetRT_Con_Qty(DBConn, xProc.xID, xLstResProd[i].xID, xApplyDateRange, xQtyFlag);
-                    double xTraIn = CQCalcs.RTCalc.xGetRT_TraIn_Qty(DBConn, xProc.xID, xLstResProd[i].xID, xApplyDateRange, xQtyFlag);
-                    double xTraOut = CQCalcs.RTCalc.xGetRT_TraOut_Qty(DBConn, xProc.xID, xLstResProd[i].xID, xApplyDateRange, xQtyFlag);
+                    double xConQty = RTCalc.xGetRT_Con_Qty(DBConn, xProc.xID, xLstResProd[i].xID, xApplyDateRange, xQtyFlag);
+                    double xTraIn = RTCalc.xGetRT_TraIn_Qty(DBConn, xProc.xID, xLstResProd[i].xID, xApplyDateRange, xQtyFlag);
+                    double xTraOut = RTCalc.xGetRT_TraOut_Qty(DBConn, xProc.xID, xLstResProd[i].xID, xApplyDateRange, xQtyFlag);
 
                     // Net quantity per resource is consumption plus transfers in minus transfers
                     // out. For example, 100 consumed, 20 in and 5 out gives 115, rounded to two
@@ -176,10 +173,10 @@ namespace DaldaDex
             {
                 xWS.GetUsedRange().Clear();
                 
-                string xUnitName = CQCalcs.Units.xGetNameFromID(xRes.xUnitID);
-                var xLstTransfer = CQCalcs.RTCalc.xGetRT_Prod(DBConn, xProc.xID, xRes.xID, "All", xApplyDateRange);
+                string xUnitName = Units.xGetNameFromID(xRes.xUnitID);
+                var xLstTransfer = RTCalc.xGetRT_Prod(DBConn, xProc.xID, xRes.xID, "All", xApplyDateRange);
 
-                var xLstComp = CQCalcs.ResCompositions.xGetDistComp(xRes.xID);
+                var xLstComp = ResCompositions.xGetDistComp(xRes.xID);
 
                 // RowNo starts at -1 so that the first section's double increment puts its first
                 // header on row 1, leaving row 0 blank.
@@ -212,9 +209,9 @@ namespace DaldaDex
 
                                 // xProc2 is fetched but never used, because this section always
                                 // writes "SELF" in the "Issued To" column.
-                                var xProc2 = CQCalcs.Processors.xGetByID(xLstRMCatgComp[j].xProc2);
+                                var xProc2 = Processors.xGetByID(xLstRMCatgComp[j].xProc2);
 
-                                xRow1[0].Value = CQBasic.CalenderDays.DBToDashDate(xLstRMCatgComp[j].xDate);
+                                xRow1[0].Value = CalenderDays.DBToDashDate(xLstRMCatgComp[j].xDate);
                                 xRow1[1].Value = "SELF";
                                 xRow1[2].Value = xLstRMCatgComp[j].xQuantity;
                                 xRow1[3].Value = xLstRMCatgComp[j].xRemark1;
@@ -244,9 +241,9 @@ namespace DaldaDex
                                 RowNo++;
                                 var xRow1 = xWS.Rows[RowNo];
 
-                                var xProc2 = CQCalcs.Processors.xGetByID(xLstSubAssComp[j].xProc2);
+                                var xProc2 = Processors.xGetByID(xLstSubAssComp[j].xProc2);
 
-                                xRow1[0].Value = CQBasic.CalenderDays.DBToDashDate(xLstSubAssComp[j].xDate);
+                                xRow1[0].Value = CalenderDays.DBToDashDate(xLstSubAssComp[j].xDate);
                                 xRow1[1].Value = xProc2.xName;
                                 xRow1[2].Value = xLstSubAssComp[j].xQuantity;
                                 xRow1[3].Value = xLstSubAssComp[j].xRemark1;
@@ -276,9 +273,9 @@ namespace DaldaDex
                                 RowNo++;
                                 var xRow1 = xWS.Rows[RowNo];
 
-                                var xProc2 = CQCalcs.Processors.xGetByID(xLstAssyComp[j].xProc2);
+                                var xProc2 = Processors.xGetByID(xLstAssyComp[j].xProc2);
 
-                                xRow1[0].Value = CQBasic.CalenderDays.DBToDashDate(xLstAssyComp[j].xDate);
+                                xRow1[0].Value = CalenderDays.DBToDashDate(xLstAssyComp[j].xDate);
                                 xRow1[1].Value = xProc2.xName;
                                 xRow1[2].Value = xLstAssyComp[j].xQuantity;
                                 xRow1[3].Value = xLstAssyComp[j].xRemark1;
@@ -310,14 +307,14 @@ namespace DaldaDex
                                 RowNo++;
                                 var xRow1 = xWS.Rows[RowNo];
 
-                                xRow1[0].Value = CQBasic.CalenderDays.DBToDashDate(xLstOutComp[j].xDate);
+                                xRow1[0].Value = CalenderDays.DBToDashDate(xLstOutComp[j].xDate);
                                 // Both the item and the work front are looked up per row. A
                                 // failing lookup aborts the whole report, and the method returns
                                 // false.
-                                xRow1[1].Value = CQCalcs.Resources.xGetByID(xLstOutComp[j].xItemID).xName;
+                                xRow1[1].Value = Resources.xGetByID(xLstOutComp[j].xItemID).xName;
                                 xRow1[2].Value = xLstOutComp[j].xQuantity;
                                 xRow1[3].Value = xLstOutComp[j].xRemark1;
-                                xRow1[4].Value = CQCalcs.WorkFronts.xGetNameFromID(xLstOutComp[j].xWFID9);
+                                xRow1[4].Value = WorkFronts.xGetNameFromID(xLstOutComp[j].xWFID9);
                                 xRow1[5].Value = xLstOutComp[j].xKmStr;
                             }
                         }
@@ -345,11 +342,11 @@ namespace DaldaDex
                                 RowNo++;
                                 var xRow1 = xWS.Rows[RowNo];
 
-                                xRow1[0].Value = CQBasic.CalenderDays.DBToDashDate(xLstInComp[j].xDate);
-                                xRow1[1].Value = CQCalcs.Resources.xGetByID(xLstInComp[j].xItemID).xName;
+                                xRow1[0].Value = CalenderDays.DBToDashDate(xLstInComp[j].xDate);
+                                xRow1[1].Value = Resources.xGetByID(xLstInComp[j].xItemID).xName;
                                 xRow1[2].Value = xLstInComp[j].xQuantity;
                                 xRow1[3].Value = xLstInComp[j].xRemark1;
-                                xRow1[4].Value = CQCalcs.WorkFronts.xGetNameFromID(xLstInComp[j].xWFID9);
+                                xRow1[4].Value = WorkFronts.xGetNameFromID(xLstInComp[j].xWFID9);
                                 xRow1[5].Value = xLstInComp[j].xKmStr;
                             }
                         }
@@ -379,10 +376,10 @@ namespace DaldaDex
                             {
                                 RowNo++;
                                 var xRow1 = xWS.Rows[RowNo];
-                                var xProc2 = CQCalcs.Processors.xGetByID(xLstFGComp[j].xProc2);
+                                var xProc2 = Processors.xGetByID(xLstFGComp[j].xProc2);
 
 
-                                xRow1[0].Value = CQBasic.CalenderDays.DBToDashDate(xLstFGComp[j].xDate);
+                                xRow1[0].Value = CalenderDays.DBToDashDate(xLstFGComp[j].xDate);
                                 xRow1[1].Value = xProc2.xName;
 
                                 xRow1[2].Value = xLstFGComp[j].xQuantity;
@@ -453,12 +450,12 @@ namespace DaldaDex
                 xWS.GetUsedRange().Clear();
 
                 // Rows are only created for processors with production records for this resource.
-                var xLstProc = CQCalcs.Processors.xGetByLstID(CQCalcs.RTCalc.xGetRT_Prod_LstProc_ByResID(DBConn, new List<string>() { xRes.xID }));
+                var xLstProc = Processors.xGetByLstID(RTCalc.xGetRT_Prod_LstProc_ByResID(DBConn, new List<string>() { xRes.xID }));
                 // xxLstComp is stored on the resource that was passed in, so the caller's object
                 // is changed.
-                xRes.xxLstComp = CQCalcs.ResCompositions.xGetDistComp(xRes.xID);
+                xRes.xxLstComp = ResCompositions.xGetDistComp(xRes.xID);
 
-                var xLstMonths = CQBasic.CalenderDays.xGetMonthsInSelRange();
+                var xLstMonths = CalenderDays.xGetMonthsInSelRange();
                 xAddCols_Monthly(xWS, xStyles, xLstMonths);
 
                 int Rowno = 0;
@@ -495,9 +492,9 @@ namespace DaldaDex
                 // These three fetches pass false for the date range whatever the caller chose.
                 // Filtering to the selected range happens only through the month columns from
                 // xGetMonthsInSelRange.
-                var xLstTransferOut = CQCalcs.RTCalc.xGetRT_Prod(DBConn, xProc.xID, xRes.xID, "All", false);
-                var xLstTransferIn = CQCalcs.RTCalc.xGetRT_TraIn(DBConn, xProc.xID, xRes.xID, false);
-                var xLstTransferOut1 = CQCalcs.RTCalc.xGetRT_TraOut(DBConn, xProc.xID, xRes.xID, false);
+                var xLstTransferOut = RTCalc.xGetRT_Prod(DBConn, xProc.xID, xRes.xID, "All", false);
+                var xLstTransferIn = RTCalc.xGetRT_TraIn(DBConn, xProc.xID, xRes.xID, false);
+                var xLstTransferOut1 = RTCalc.xGetRT_TraOut(DBConn, xProc.xID, xRes.xID, false);
 
                 for (int i =0; i<xLstMonths.Count; i++)
                 {
@@ -540,7 +537,7 @@ namespace DaldaDex
                 {
                     i = i + 1;
                     string xMonth = "";
-                    if (CQBasic.CalenderDays.DBToDashMonth(xLstMonths[j], out xMonth))
+                    if (CalenderDays.DBToDashMonth(xLstMonths[j], out xMonth))
                     {
                         xRow[i].Value = xMonth;
                         // Every month column, data cells included, is coloured dark red, not only

@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQCalenderDays;
-using CQCompC;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;

@@ -5,9 +5,6 @@ using System.Data;
 using System.Linq;
 using SqlClient = Microsoft.Data.SqlClient;
 
-using MTFunMethods = ModMethods.Functions;
-using MTGrid = ModMethods.Grid;
-using MTMsgBox = ModMethods.MsgBox;
 using MTVar = CQBClasses;
 
 using DevExpress.Spreadsheet;

@@ -1,5 +1,4 @@
 using DevExpress.Spreadsheet;
-using DevExpress.XtraScheduler;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,7 @@
 using DrareRel;
-using DevExpress.XtraSpreadsheet.Commands;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
-using static DaldaDex.RTRep5;
-using static DaldaDex.Messages.General;
 
 namespace DaldaDex
 {

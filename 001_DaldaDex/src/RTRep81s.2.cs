@@ -2,7 +2,6 @@ using CQBClasses;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
-using static CQBClasses.CQGDef1;
 
 namespace DaldaDex
 {

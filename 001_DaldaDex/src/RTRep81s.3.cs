@@ -4,7 +4,6 @@ using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static CQBClasses.CQGDef1;
 
 namespace DaldaDex
 {

@@ -3,7 +3,6 @@ using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
-using static CQBClasses.CQGDef1;
 
 
 namespace DaldaDex

@@ -4,7 +4,6 @@ using DevExpress.XtraGantt;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
-using static CQBClasses.CQGDef1;
 
 namespace DaldaDex
 {

@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQLogic;
-using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;

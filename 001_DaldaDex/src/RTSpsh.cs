@@ -1,5 +1,4 @@
 using CQBClasses;
-using ModEng;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 
-using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils.Drawing;
 
@@ -12,12 +11,7 @@ using System.Collections.Generic;
 
 using System.Data;
 
-using CQBClass;
 using CQBClasses;
-using ZDataTools;
-using CQPM.DBConstructor;
-using DevExpress.Spreadsheet.Drawings;
-using CQBClasses.BBUDF;
 
 namespace DaldaDex
 {

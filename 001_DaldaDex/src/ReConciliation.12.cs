@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text.Json;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using CQBClasses;
-using DaldaDex.ItemModels;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.Spreadsheet;

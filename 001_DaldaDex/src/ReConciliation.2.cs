@@ -1,7 +1,4 @@
 using CQBClasses;
-using CQData;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraScheduler.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,5 @@
 using CQBClasses;
-using CQ_PTM;
-using DevExpress.Data.Helpers;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

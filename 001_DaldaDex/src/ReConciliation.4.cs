@@ -341,7 +341,7 @@ namespace DaldaDex
             catch { return false; }
         }
         //**************************Populate DPR *******************************
-        public static Boolean xPop_DPR_123_456(DrareRel.Phase xPhLin, DrareRel.Phase xPhNonLin, String xMonth,
+        public static Boolean xPop_DPR_123_456(CQBClasses.Phase xPhLin, CQBClasses.Phase xPhNonLin, String xMonth,
             IWorkbook xWBDPR, IWorkbook xWBRT456, IWorkbook xWBRT123)
         {
             try
@@ -364,7 +364,7 @@ namespace DaldaDex
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); return false; }
         }
-        public static Boolean xPopDPR(IWorkbook xWB, DrareRel.Phase xPhase, String xMonth) //DPR
+        public static Boolean xPopDPR(IWorkbook xWB, CQBClasses.Phase xPhase, String xMonth) //DPR
         {
             // Updates are batched, and the finally block always calls EndUpdate, including on
             // failure.

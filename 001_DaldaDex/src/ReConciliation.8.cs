@@ -1,5 +1,4 @@
 using CQBClasses;
-using DevExpress.Office.Layout;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using System;

@@ -88,7 +88,7 @@ namespace DaldaDex
                 string xDate = xLst[0]; if (!DaldaDex.CalenderDays.xDateExists(xDate)) { return false; }
                 xT.xDateFrom = xDate;
                 xT.xDateTo = xDate;
-                CQBClasses.WorkFront xWF = new CQBClasses.WorkFront(); 
+                DrareRel.WorkFront xWF = new DrareRel.WorkFront(); 
 
                 if (!DaldaDex.WorkFronts.xGetByName(xLst[3], out xWF)) { return false; }
                 xT.xWFID9 = xWF.xID;
@@ -352,9 +352,9 @@ namespace DaldaDex
                 // characters.
                 xStr = xLst[1]; if (!DaldaDex.STTypes.xExists(xStr)) { return false; }
                 xStr = xLst[2];
-                CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                 if (!DaldaDex.WorkFronts.xGetByName(xLst[3], out xWF)) { return false; }
-                CQBClasses.Structure xST = new CQBClasses.Structure();
+                DrareRel.Structure xST = new DrareRel.Structure();
                 if (!DaldaDex.Structures.GetByName(xWF.xID.Substring(0, 3), xStr, out xST)) { return false; }
                 xT.xSTId = xST.xId9;
                 // A structure has a single chainage, so it is used for both KM from and KM to. The
@@ -501,7 +501,7 @@ namespace DaldaDex
                 string xDate = xLst[0]; if (!DaldaDex.CalenderDays.xDateExists(xDate)) { return false; }
                 xT.xDateFrom = xDate;
                 xT.xDateTo = xDate;
-                CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront xWF = new DrareRel.WorkFront();
 
                 if (!DaldaDex.WorkFronts.xGetByName(xLst[1], out xWF)) { return false; }
                 xT.xWFID9 = xWF.xID;
@@ -737,7 +737,7 @@ namespace DaldaDex
                 xR[2].Value = "KMtr";
                 xR[3].Value = "WorkComplete";
 
-                List<CQBClasses.STType> xLstST = DaldaDex.STTypes.xGetList();
+                List<DrareRel.STType> xLstST = DaldaDex.STTypes.xGetList();
                 List<CQBClasses.WorkComplete> xLstWCs1 = LstWorkCompletes.FindAll(p => p.xMonth == xMonth && p.xItemID.Substring(0,1)=="2");
                 if (xLstWCs1.Count == 0)
                 {
@@ -750,7 +750,7 @@ namespace DaldaDex
                 // Output is ordered by structure type, then by structure within each type.
                 for (int i0 = 0; i0 < xLstST.Count; i0++)
                 {
-                    List<CQBClasses.Structure> xLstST1 = DaldaDex.Structures.GetBySTTypeID3(xLstST[i0].xID, gCur.WFID3);
+                    List<DrareRel.Structure> xLstST1 = DaldaDex.Structures.GetBySTTypeID3(xLstST[i0].xID, gCur.WFID3);
                     for (int i = 0; i < xLstST1.Count; i++)
                     {
                         xWriteToFilVer_ByMonth1(

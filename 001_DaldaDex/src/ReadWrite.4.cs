@@ -5,7 +5,6 @@ using System.Text;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.Xpo.DB;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using System.IO;

@@ -1,7 +1,5 @@
 using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Export;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -10,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using static DaldaDex.ProgressBar_NStep;
-using static DaldaDex.QueryP.Queries;
 
 namespace DaldaDex
 {

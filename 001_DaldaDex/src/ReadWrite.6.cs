@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using DevExpress.Data;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 using CQBClasses;

@@ -328,7 +328,7 @@ namespace DaldaDex
             }
         }
 
-        public static void UpLoadAll(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Collections.Generic.List<CQBClasses.KM> xLst)
+        public static void UpLoadAll(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Collections.Generic.List<DrareRel.KM> xLst)
         {
             try
             {
@@ -681,7 +681,7 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static bool UpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Collections.Generic.List<CQBClasses.WFCH> xLst)
+        public static bool UpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Collections.Generic.List<DrareRel.WFCH> xLst)
         {
             try
             {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CQBClasses;
-using CQDataExchange;
-using CQSystem;
 using Microsoft.Data.SqlClient;
 using System.Data;
 using System.Drawing;

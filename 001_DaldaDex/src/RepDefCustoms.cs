@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQE.BO.DAL;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQPTMClasses;
 using DevExpress.Spreadsheet;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
 using CQBClasses;
-using CQCommandRoom;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static DaldaDex.GlobalConfig_Adds;
 
 namespace DaldaDex
 {

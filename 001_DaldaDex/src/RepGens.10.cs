@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using GaldaNex;
 using DevExpress.Spreadsheet;
 
 namespace DaldaDex
@@ -17,18 +16,18 @@ namespace DaldaDex
         /// discards the rows already mapped and returns an empty list, so callers cannot tell "no
         /// rows" from "bad data".
         /// </summary>
-        public static List<DrareRel.Task> ActualDBDownLoadSPSI(SqlDataReader oReader)
+        public static List<CQBClasses.Task> ActualDBDownLoadSPSI(SqlDataReader oReader)
         {
             try
             {
-                List<DrareRel.Task> xLstT = new();
+                List<CQBClasses.Task> xLstT = new();
                 while (oReader.Read())
                 {
                     // Only the columns read here come from the database. Direction, sequence, rate
                     // of execution, the actual-value fields and the four xx coordinates start at
                     // 1; the flags start false and xxValidXY marks those coordinates as not yet
                     // computed. Parent and child link lists start empty and are filled in later.
-                    DrareRel.Task xT = new()
+                    CQBClasses.Task xT = new()
                     {
                         xID = oReader["xID"].ToString().Trim(),
                         xPhaseID = oReader["xPhaseID"].ToString().Trim(),
@@ -81,8 +80,8 @@ namespace DaldaDex
                         xWDFrom = Convert.ToInt32(oReader["xWDFrom"].ToString().Trim()),
                         xWDTo = Convert.ToInt32(oReader["xWDTo"].ToString().Trim()),
                         xMajor = Convert.ToBoolean(oReader["xMajor"].ToString().Trim()),
-                        xParents = new List<DrareRel.LinkTask>(),
-                        xTChildren = new List<DrareRel.LinkTask>(),
+                        xParents = new List<CQBClasses.LinkTask>(),
+                        xTChildren = new List<CQBClasses.LinkTask>(),
 
                     };
                     xLstT.Add(xT);
@@ -91,7 +90,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<DrareRel.Task>();
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -100,11 +99,11 @@ namespace DaldaDex
         /// with an empty xItemID rather than failing the query. The caller keeps ownership of the
         /// connection.
         /// </summary>
-        public static List<DrareRel.Task> DownLoadSPSI(SqlConnection DBConn, string PhaseId, string ItemId)
+        public static List<CQBClasses.Task> DownLoadSPSI(SqlConnection DBConn, string PhaseId, string ItemId)
         {
             try
             {
-                List<DrareRel.Task> xLstT = new();
+                List<CQBClasses.Task> xLstT = new();
                 string xSQLString = "";
                 // Report IDs starting with "101" read the planning table and every other prefix
                 // reads PTM_PrjTask1; both tables must expose the same columns, because the
@@ -129,7 +128,7 @@ namespace DaldaDex
                         // The field mapping here must match ActualDBDownLoadSPSI field for field.
                         // The numeric columns are parsed from their trimmed text, so a NULL column
                         // becomes "" and Convert throws, which empties the whole result.
-                        DrareRel.Task xT = new()
+                        CQBClasses.Task xT = new()
                         {
                             xID = oReader["xID"].ToString().Trim(),
                             xPhaseID = oReader["xPhaseID"].ToString().Trim(),
@@ -182,8 +181,8 @@ namespace DaldaDex
                             xWDFrom = Convert.ToInt32(oReader["xWDFrom"].ToString().Trim()),
                             xWDTo = Convert.ToInt32(oReader["xWDTo"].ToString().Trim()),
                             xMajor = Convert.ToBoolean(oReader["xMajor"].ToString().Trim()),
-                            xParents = new List<DrareRel.LinkTask>(),
-                            xTChildren = new List<DrareRel.LinkTask>(),
+                            xParents = new List<CQBClasses.LinkTask>(),
+                            xTChildren = new List<CQBClasses.LinkTask>(),
 
                         };
                         xLstT.Add(xT);
@@ -193,7 +192,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<DrareRel.Task>();
+                return new List<CQBClasses.Task>();
             }
         }
 
@@ -211,7 +210,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xRepDef = ReportDefs.xGetByID(xRepID);
+                CQBClasses.ReportDef xRepDef = ReportDefs.xGetByID(xRepID);
                 if (xRepDef == null)
                 {
                     return;
@@ -333,7 +332,7 @@ namespace DaldaDex
         /// three characters of the report ID. All reports that share a three-digit prefix therefore
         /// overwrite each other's settings. Failures are ignored.
         /// </summary>
-        public static void SaveSettings(DrareRel.ReportDef xRepDef, Label lblRptName, Label lblPhase, Label lblWF, Label lblItem, Label lblRes, Label lblDateRange)
+        public static void SaveSettings(CQBClasses.ReportDef xRepDef, Label lblRptName, Label lblPhase, Label lblWF, Label lblItem, Label lblRes, Label lblDateRange)
         {
             try
             {
@@ -612,7 +611,7 @@ namespace DaldaDex
             try
             {
                 string xID3 = xID6.Substring(0, 3);
-                DrareRel.StripChartDef xDef = StripChartDefs.xGetByID(xID6);
+                CQBClasses.StripChartDef xDef = StripChartDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -648,7 +647,7 @@ namespace DaldaDex
         /// Set members that are not found are skipped, but a single "SI" ID that is not found is
         /// added as returned.
         /// </summary>
-        static bool xPopLstPhWFItem(DrareRel.StripChartDef xDef)
+        static bool xPopLstPhWFItem(CQBClasses.StripChartDef xDef)
         {
             mLstPhase.Clear();
             mLst_WF.Clear();
@@ -668,7 +667,7 @@ namespace DaldaDex
                 List<string> xLstSSM = SSs.xGetLstSSMemberID_BySSID(xDef.xPhase.Substring(2));
                 for (int i = 0; i < xLstSSM.Count; i++)
                 {
-                    DrareRel.Phase xPh = Phases.xGetByID(xLstSSM[i]);
+                    CQBClasses.Phase xPh = Phases.xGetByID(xLstSSM[i]);
                     if (xPh != null)
                     {
                         mLst_Phase.Add(xPh);
@@ -718,7 +717,7 @@ namespace DaldaDex
                 List<string> xLstSSM = SSs.xGetLstSSMemberID_BySSID(xDef.xItem.Substring(2));
                 for (int i = 0; i < xLstSSM.Count; i++)
                 {
-                    if (Resources.xGetByID(xLstSSM[i], out DrareRel.Resource xR))
+                    if (Resources.xGetByID(xLstSSM[i], out CQBClasses.Resource xR))
                     {
                         mLst_Item.Add(xR);
                     }
@@ -731,7 +730,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -756,7 +755,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -779,7 +778,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -804,7 +803,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -827,7 +826,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -848,7 +847,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -871,7 +870,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -892,7 +891,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -913,7 +912,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;
@@ -934,7 +933,7 @@ namespace DaldaDex
         {
             try
             {
-                DrareRel.ReportDef xDef = ReportDefs.xGetByID(xID6);
+                CQBClasses.ReportDef xDef = ReportDefs.xGetByID(xID6);
                 if (xDef == null)
                 {
                     return false;

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
-using CQCrypt2;
 using DevExpress.XtraSpreadsheet;
 using System.Drawing;
 using System.Windows.Forms;

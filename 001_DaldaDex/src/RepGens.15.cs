@@ -1,9 +1,6 @@
 using CQBClasses;
-using CQPTMGantt;
-using CQPTMGantt.Old.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraGantt;
-using DevExpress.Xpo.DB.Helpers;
 using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;
 using System;

@@ -1,13 +1,10 @@
 using CQBClasses;
-using CQBData;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraTreeList;
 using Microsoft.Data.SqlClient;
 using System.Drawing;
-using static PTMAPI.DevExp;
-using static PTMAPI.GlobalVars;
 
 namespace DaldaDex
 {
@@ -178,7 +175,7 @@ namespace DaldaDex
                 // BeginUpdate and EndUpdate bracket the whole rebuild. If an exception occurs,
                 // EndUpdate is skipped.
                 xWB.BeginUpdate();
-                PTMAPI.DevExp.CheckWBStyle(xWB, "BOLD");
+                DevExp.CheckWBStyle(xWB, "BOLD");
                 Worksheet WS = xWB.Worksheets.ActiveWorksheet;
                 StyleCollection cs = xWB.Styles;
                 xResconDetails(xDef, WS, cs, DBConn);
@@ -453,7 +450,7 @@ namespace DaldaDex
             }
         }
 
-        public static bool ResConvsItem(ReportDef xDef, Worksheet WS, System.Data.SqlClient.SqlConnection DBConn)
+        public static bool ResConvsItem(ReportDef xDef, Worksheet WS, Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
 
             try

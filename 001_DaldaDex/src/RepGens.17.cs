@@ -1,7 +1,4 @@
 using CQBClasses;
-using CQBCollections;
-using CQGData;
-using CQPrint;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;

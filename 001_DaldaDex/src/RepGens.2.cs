@@ -422,7 +422,7 @@ namespace DaldaDex
                 // With xClubActivity set, item IDs of exactly 12 characters are left out of the
                 // rows.
                 if (xDef.xClubActivity) xLstItems.RemoveAll(p => p.Length == 12);
-                List<CQBClasses.WorkFront> xLstWF3 = DaldaDex.WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = DaldaDex.WorkFronts.xGetList3();
                 for (int i = 0; i < xLstWF3.Count; i++)
                 {
                     String WFID3 = xLstWF3[i].xID;
@@ -502,7 +502,7 @@ namespace DaldaDex
                 Int32 xRwNo = -1;
                 List<String> xLstItems = mLstItem.ToList();
                 if (xDef.xClubActivity) xLstItems.RemoveAll(p => p.Length == 12);
-                List<CQBClasses.WorkFront> xLstWF3 = DaldaDex.WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = DaldaDex.WorkFronts.xGetList3();
                 for (int i = 0; i < xLstWF3.Count; i++)
                 {
                     String WFID3 = xLstWF3[i].xID;
@@ -605,7 +605,7 @@ namespace DaldaDex
                 Int32 xRwNo = -1;
                 List<String> xLstItems = mLstItem.ToList();
                 if (xDef.xClubActivity) xLstItems.RemoveAll(p => p.Length == 12);
-                List<CQBClasses.WorkFront> xLstWF3 = DaldaDex.WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = DaldaDex.WorkFronts.xGetList3();
                 for (int i = 0; i < xLstWF3.Count; i++)
                 {
                     String WFID3 = xLstWF3[i].xID;

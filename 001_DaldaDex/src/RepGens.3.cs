@@ -7,8 +7,6 @@ using System.Linq;
 
 using System.Windows.Forms;
 
-using CQSyvovioDALGH;
-using CQCls;
 using CQBClasses;
 #endregion
 namespace DaldaDex

@@ -507,7 +507,7 @@ namespace DaldaDex
                         List<STType> xLstST = STTypes.xGetList();
                         for (int j = 0; j < xLstST.Count; j++)
                         {
-                            List<CQBClasses.Structure> xLstStr = Structures.GetBySTTypeID3(xLstST[j].xID, xWF.xID);
+                            List<DrareRel.Structure> xLstStr = Structures.GetBySTTypeID3(xLstST[j].xID, xWF.xID);
                             List<string> xLstWFID9 = STWFs.xGetListByLstStr(xLstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
                             // Unlike the other reports, club activity is not applied here, so
                             // twelve-character items stay in.

@@ -1,7 +1,4 @@
 using CQBClasses;
-using DaldaDex.Rpts;
-using CQTaskSQL;
-using DevExpress.Data.Helpers;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using Microsoft.Data.SqlClient;
@@ -12,7 +9,6 @@ using System.Linq;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Data;
-using CQSQLDML;
 using System.Windows.Forms;
 using System.Drawing;
 

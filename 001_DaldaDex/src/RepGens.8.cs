@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.XtraGantt;
-using DevExp = CQLib.DevExp;
 using DevExpress.Spreadsheet;
 using System.Data;
-using DevExpress.Xpo.DB.Helpers;
 using System.Windows.Forms;
-using DevExpress.Utils.Zip;
 using System.Drawing;
-using DevExpress.Utils.Filtering.Internal;
 using CQBClasses;
 using Cursors = System.Windows.Forms.Cursors;
 using static DevExpress.Spreadsheet.RangeExtensions;
@@ -248,7 +244,7 @@ namespace DaldaDex
                                 {
                                     if (WFItems.xExists(xWFMainChainage[wf], mLstItem[itm]))
                                     {
-                                        CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                                        DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                                         if (WorkFronts.xGetByID(xWFMainChainage[wf], out xWF))
                                         {
                                             rn++;

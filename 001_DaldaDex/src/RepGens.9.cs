@@ -6,11 +6,7 @@ using CQBClasses;
 using System.Windows.Forms;
 
 using System.Drawing;
-using DevExpress.XtraSpreadsheet.Utils;
-using Project = CQPDLT.Project;
 using Microsoft.Data.SqlClient;
-using DevExpress.Data.Linq.Helpers;
-using DevExpress.Data.Linq;
 
 namespace DaldaDex
 {

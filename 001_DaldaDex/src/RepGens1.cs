@@ -163,7 +163,7 @@ namespace DaldaDex
                 // The three-character work front IDs come from the prefixes of the selected
                 // nine-character fronts. Only those fronts get a block.
                 List<string> lst1 =mLstWF9.Select(p => p.Substring(0,3)).Distinct().ToList();
-                List<CQBClasses.WorkFront> phWFs = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> phWFs = WorkFronts.xGetList3();
                 #region
                 for (int p = 0; p < phWFs.Count; p++)
                 {
@@ -313,7 +313,7 @@ namespace DaldaDex
                 int xa = -1;
 
                 List<string> mLst1 = mLstWF9.Select(p=>p.Substring(0,3)).Distinct().ToList();
-                List<CQBClasses.WorkFront> phWFs = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> phWFs = WorkFronts.xGetList3();
                 #region
                 for (int p = 0; p < phWFs.Count; p++)
                 {
@@ -332,7 +332,7 @@ namespace DaldaDex
                         xApplyCHRange(ts);
 
 
-                        List<CQBClasses.STType> lstSTType = DaldaDex.STTypes.xGetList();
+                        List<DrareRel.STType> lstSTType = DaldaDex.STTypes.xGetList();
 
                         for (int j = 0; j < lstSTType.Count; j++)
                         {
@@ -508,7 +508,7 @@ namespace DaldaDex
                 
                 List<string> mLst1 = mLstWF9.Select(p=>p.Substring(0,3)).Distinct().ToList();
 
-                List<CQBClasses.WorkFront> phWFs = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> phWFs = WorkFronts.xGetList3();
                 #region
                 for (int p = 0; p < phWFs.Count; p++)
                 {
@@ -590,7 +590,7 @@ namespace DaldaDex
                 int xa = -1;
 
                 List<string> mLst1 = mLstWF9.Select(p => p.Substring(0, 3)).Distinct().ToList();
-                List<CQBClasses.WorkFront> phWFs = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> phWFs = WorkFronts.xGetList3();
                 #region
                 for (int p = 0; p < phWFs.Count; p++)
                 {

@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using System;
 using SD = System.Drawing;
 using DevExpress.Spreadsheet;
-using BasicFrame.WinForm;
 #endregion
 
 namespace DaldaDex
@@ -28,7 +27,7 @@ namespace DaldaDex
         public static string mBasePlan = "";
 
         #region PreProcRep
-        static bool PreProcRep(DrareRel.ReportDef xDef, Worksheet WS, bool xRepHeader, bool RoadAndSt = false)
+        static bool PreProcRep(CQBClasses.ReportDef xDef, Worksheet WS, bool xRepHeader, bool RoadAndSt = false)
         {            
             mLstPhase.Clear();
             mLstWF3.Clear();
@@ -202,7 +201,7 @@ namespace DaldaDex
         }
         #endregion
         #region RAWProd
-        public static void xGenReport(Worksheet WS, StyleCollection xStyles, DrareRel.ReportDef xDef, string xMonth)
+        public static void xGenReport(Worksheet WS, StyleCollection xStyles, CQBClasses.ReportDef xDef, string xMonth)
         {
             try
             {
@@ -221,12 +220,12 @@ namespace DaldaDex
                 {
                     R += 1;
                     CR = WS.Range.FromLTRB(0, R, 8, R);
-                    DrareRel.Resource xRes = new DrareRel.Resource();
+                    CQBClasses.Resource xRes = new CQBClasses.Resource();
                     Resources.xGetByID(mLstItem[i], out xRes);
                     // Tasks are fetched for the first phase in the list only, so when several
                     // phases are selected, the others never affect the quantities; an empty phase
                     // list throws and the empty catch ends the report.
-                    List<DrareRel.Task> xItemTasks = MultiTasks.DL_SI_AllWF(null, mLstPhase[0], xRes.xID);
+                    List<CQBClasses.Task> xItemTasks = MultiTasks.DL_SI_AllWF(null, mLstPhase[0], xRes.xID);
                     CR[0].Value = xRes.xName; CR[1].Value = Units.xGetNameFromID(xRes.xUnitID); CR[2].Value = xRes.xRate;
                     // For any mode other than "Q" or "L" the total column is left empty while the
                     // other columns are still filled.
@@ -257,7 +256,7 @@ namespace DaldaDex
         }
         #endregion
         #region GetQty
-        static void xGetItemTotalQtyInDateRange(List<DrareRel.Task> xLstItemTasks, string xMonth, string xLorQ, out double xPrevQty, out double xCurrentQty)
+        static void xGetItemTotalQtyInDateRange(List<CQBClasses.Task> xLstItemTasks, string xMonth, string xLorQ, out double xPrevQty, out double xCurrentQty)
         {
             xPrevQty = 0;xCurrentQty = 0;
             try
@@ -274,12 +273,12 @@ namespace DaldaDex
                 // A task counts as previous when it starts before the month's first day; e.g.
                 // month "2405" gives the bound 240500, so a task dated 240431 is previous. Values
                 // are compared as whole numbers.
-                List<DrareRel.Task> xLstPrevTasks = xLstItemTasks.FindAll(p => Convert.ToInt32(p.xDateFrom) < Convert.ToInt32(xDateMin));
+                List<CQBClasses.Task> xLstPrevTasks = xLstItemTasks.FindAll(p => Convert.ToInt32(p.xDateFrom) < Convert.ToInt32(xDateMin));
                 if (xLorQ == "Q")
                     xPrevQty = xLstPrevTasks.Select(p => p.xQuantity).Sum();
                 else if (xLorQ == "L")
                     xPrevQty = xLstPrevTasks.Select(p => p.xRDTo - p.xRDFrom).Sum();
-                List<DrareRel.Task> xLstCurrentTasks = xLstItemTasks.ToList();
+                List<CQBClasses.Task> xLstCurrentTasks = xLstItemTasks.ToList();
                 // A task is dropped from the current month only when both its start and end fall
                 // before the month, so a task that began earlier but ends inside or after it
                 // counts here and may also be counted as previous.

@@ -11,7 +11,7 @@ namespace DaldaDex
 {
     internal class RepQSDefs
     {
-        private static List<CQBClasses.RepQSDef> mLst = new List<RepQSDef>();
+        private static List<DrareRel.RepQSDef> mLst = new List<RepQSDef>();
 
         /// <summary>
         /// Doubles single quotes so that values can be embedded in SQL literals built by string

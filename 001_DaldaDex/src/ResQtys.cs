@@ -8,7 +8,7 @@ using CQBClasses;
 
 namespace DaldaDex
 {
-    public partial class ResQtys
+    public class ResQtys
     {
         static string mFileName = "ResQty.cqd";
         static List<CQBClasses.ResQty> mLst = new List<CQBClasses.ResQty>();

@@ -1,6 +1,5 @@
 using DrareRel;
 using DevExpress.Spreadsheet;
-using DevExpress.Xpo;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,7 @@ namespace DaldaDex
 {
     public partial class ResRates
     {
-        private static List<ResRate> mLst = new List<DrareRel.ResRate>();
+        private static List<ResRate> mLst = new List<CQBClasses.ResRate>();
 
         /// <summary>
         /// Writes the records in batches of 100 rows with 10 parameters each, so one command
@@ -95,7 +94,7 @@ namespace DaldaDex
         {
             try
             {
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResRate")) { return false; }
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResRate")) { return false; }
                 return UpLoadDBActual(DBConn, mLst);
             }
             catch { return false; }

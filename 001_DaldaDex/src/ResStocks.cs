@@ -1,6 +1,5 @@
 using DrareRel;
 using DaldaDex;
-using DevExpress.XtraPrinting;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -81,7 +80,7 @@ namespace DaldaDex
                     if (yNotBlank)
                     {
                         string strInsert = "INSERT INTO dbo.PTM_ResStock (xDate,xProcID,xResID,xQty,xV1,xV2,xV3,xRemark,xStyleID,xTimeStamp,xUserId) VALUES" + sb.ToString().Substring(1);
-                        SOLTAVIK.ExeNonQuery(DBConn, strInsert);
+                        CQSQL.ExeNonQuery(DBConn, strInsert);
                     }
                 } while (i < xLst.Count);
                 return true;
@@ -137,7 +136,7 @@ namespace DaldaDex
             try
             {
                 mLst = xLst;
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock")) return false;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock")) return false;
                 ActualDBUpLoad(DBConn, mLst);
                 return true;
             }
@@ -155,7 +154,7 @@ namespace DaldaDex
         {
             try
             {
-                if (!SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock")) return false;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock")) return false;
                 ActualDBUpLoad(DBConn, mLst);
                 return true;
             }
@@ -176,7 +175,7 @@ namespace DaldaDex
             {
                 mLst.RemoveAll(p => p.xStyleID == xStyleID && p.xDate == xDate);
                 mLst.AddRange(xLst);
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '"+xSqlStr(xStyleID)+"' AND xDate = '"+xSqlStr(xDate)+ "'");
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '"+xSqlStr(xStyleID)+"' AND xDate = '"+xSqlStr(xDate)+ "'");
                 ActualDBUpLoad(DBConn, xLst);
                 return true;
             }
@@ -217,7 +216,7 @@ namespace DaldaDex
                         "',xRemark = '" + xSqlStr(xNew.xRemark) +
                         "' WHERE xID = " + Convert.ToInt64(xNew.xID).ToString()
                         ;
-                return SOLTAVIK.ExeNonQuery(DBConn, strValue);
+                return CQSQL.ExeNonQuery(DBConn, strValue);
             }
             catch
             {
@@ -355,7 +354,7 @@ namespace DaldaDex
         {
             try
             {
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '" + xSqlStr(xStyleID) + "' AND xDate = '" + xSqlStr(xDate) + "' ");
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '" + xSqlStr(xStyleID) + "' AND xDate = '" + xSqlStr(xDate) + "' ");
                 mLst.RemoveAll(p => p.xStyleID == xStyleID && p.xDate == xDate );
             }
             catch
@@ -367,7 +366,7 @@ namespace DaldaDex
         {
             try
             {
-                SOLTAVIK.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xID = " + Convert.ToInt64(xID).ToString());
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xID = " + Convert.ToInt64(xID).ToString());
             }
             catch
             {

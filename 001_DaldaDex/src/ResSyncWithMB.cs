@@ -4,17 +4,9 @@ using CQBClasses;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using System.Windows;
-using MiviTro.Professional.vdCollections;
-using MiviTro.Professional.vdPrimaries;
-using MiviTro.Professional.vdObjects;
-using MiviTro.Geometry;
-using MiviTro.Professional.VectorObjects;
-using MiviTro.Render;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System.IO.Compression;
-using DevExpress.XtraPrinting;
-using DevExpress.Xpo;
 using System.Net.Mail;
 
 using Microsoft.Win32;

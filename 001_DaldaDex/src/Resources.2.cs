@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQKDataSetTableAdapters;
 using DaldaDex;
 using Microsoft.Data.SqlClient;
 using System;

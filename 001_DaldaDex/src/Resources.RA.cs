@@ -1,4 +1,5 @@
 using DrareRel;
+using CQBClasses;
 using DevExpress.Spreadsheet;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
-using MiviTro.Professional.vdPrimaries;
 
 namespace DaldaDex
 {

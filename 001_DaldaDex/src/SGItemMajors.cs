@@ -9,9 +9,6 @@ using System.Windows.Forms;
 using CQBClasses;
 using DaldaDex;
 
-using ErrorHandle;
-using WorkFlow;
-using ProgressView;
 
 
 namespace DaldaDex

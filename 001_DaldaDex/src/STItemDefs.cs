@@ -9,14 +9,14 @@ namespace DaldaDex
 
     public class STItemDefs
     {
-        private static List<CQBClasses.STItemDef> mLst = new List<CQBClasses.STItemDef>();
+        private static List<DrareRel.STItemDef> mLst = new List<DrareRel.STItemDef>();
 
         private static string SqlText(string xValue)
         {
             return xValue == null ? null : xValue.Replace("'", "''");
         }
 
-        public static bool UpLoadDBActual(Microsoft.Data.SqlClient.SqlConnection DBConn, List<CQBClasses.STItemDef> xLst)
+        public static bool UpLoadDBActual(Microsoft.Data.SqlClient.SqlConnection DBConn, List<DrareRel.STItemDef> xLst)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace DaldaDex
                         i = grp * 100 + j;
                         if (i < xLst.Count)
                         {
-                            CQBClasses.STItemDef xTemp = xLst[i];
+                            DrareRel.STItemDef xTemp = xLst[i];
                             // Every value, including the number and timestamp, is written as a
                             // quoted string literal with single quotes doubled by SqlText.
                             sb.Append(",('" + xTemp.xSeqNo.ToString() + "','" + SqlText(xTemp.xId) + "','" + SqlText(xTemp.xParId) + "','" + SqlText(xTemp.Style) + "','" + SqlText(xTemp.xWFID9) + "','" + SqlText(CQBClasses.GVar.ConnString.UserID) + "','" + xTS + "')");
@@ -96,8 +96,8 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                CQBClasses.STItemDef xLev3 = mLst[xIndex];
-                return UpLoadDBActual(DBConn, new List<CQBClasses.STItemDef>() { xLev3 });
+                DrareRel.STItemDef xLev3 = mLst[xIndex];
+                return UpLoadDBActual(DBConn, new List<DrareRel.STItemDef>() { xLev3 });
             }
             catch
             {
@@ -105,14 +105,14 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.STItemDef> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
+        public static List<DrareRel.STItemDef> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
         {
             try
             {
-                List<CQBClasses.STItemDef> xLst = new List<CQBClasses.STItemDef>();
+                List<DrareRel.STItemDef> xLst = new List<DrareRel.STItemDef>();
                 while (oReader.Read())
                 {
-                    CQBClasses.STItemDef xTemp = new CQBClasses.STItemDef();
+                    DrareRel.STItemDef xTemp = new DrareRel.STItemDef();
                     {
                         // xSeqNo is read through its string form, so a NULL column throws and the
                         // catch returns an empty list, dropping rows already read.
@@ -128,7 +128,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STItemDef>();
+                return new List<DrareRel.STItemDef>();
             }
         }
 
@@ -144,7 +144,7 @@ namespace DaldaDex
                 {
                     while (oReader.Read())
                     {
-                        CQBClasses.STItemDef xTemp = new CQBClasses.STItemDef();
+                        DrareRel.STItemDef xTemp = new DrareRel.STItemDef();
                         {
                             xTemp.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString().Trim());
                             xTemp.xId = oReader["xId"].ToString().Trim();
@@ -201,7 +201,7 @@ namespace DaldaDex
                 // Unlike GetNewId, this takes every descendant at any depth under the parent, so
                 // the new sequence number follows the highest one in the whole subtree.
                 var xLst = mLst.FindAll(p => (p.xId.Length > xParentId.Length && p.xId.Substring(0, xParentId.Length) == xParentId));
-                List<CQBClasses.STItemDef> sortedList = xLst.OrderByDescending(p => p.xSeqNo).ToList();
+                List<DrareRel.STItemDef> sortedList = xLst.OrderByDescending(p => p.xSeqNo).ToList();
                 // Throws when the parent has no descendants yet, which the catch turns into the
                 // starting value 100001.
                 return sortedList[0].xSeqNo + 1;
@@ -217,7 +217,7 @@ namespace DaldaDex
         //======================================================================
         #region "Data"
 
-        public static List<CQBClasses.STItemDef> GetListAll()
+        public static List<DrareRel.STItemDef> GetListAll()
         {
             try
             {
@@ -225,12 +225,12 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STItemDef>();
+                return new List<DrareRel.STItemDef>();
             }
 
         }
 
-        public static List<CQBClasses.STItemDef> GetListByWFID3(string xWFID9)
+        public static List<DrareRel.STItemDef> GetListByWFID3(string xWFID9)
         {
             try
             {
@@ -238,11 +238,11 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STItemDef>();
+                return new List<DrareRel.STItemDef>();
             }
         }
 
-        public static List<CQBClasses.STItemDef> GetList15(string xWFID9, string xId12)
+        public static List<DrareRel.STItemDef> GetList15(string xWFID9, string xId12)
         {
             try
             {
@@ -252,11 +252,11 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STItemDef>();
+                return new List<DrareRel.STItemDef>();
             }
         }
 
-        public static List<CQBClasses.STItemDef> GetList18(string xWFID9, string xId15)
+        public static List<DrareRel.STItemDef> GetList18(string xWFID9, string xId15)
         {
             try
             {
@@ -266,11 +266,11 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STItemDef>();
+                return new List<DrareRel.STItemDef>();
             }
         }
 
-        public static string xAddGrp(CQBClasses.STItemDef xTemp)
+        public static string xAddGrp(DrareRel.STItemDef xTemp)
         {
             try
             {
@@ -280,7 +280,7 @@ namespace DaldaDex
                 xTemp.xId = GetNewId(xTemp.xId).ToString();
                 // A copy is stored, so later changes to xTemp by the caller do not alter the list
                 // entry.
-                mLst.Add(new CQBClasses.STItemDef(xTemp));
+                mLst.Add(new DrareRel.STItemDef(xTemp));
                 return xTemp.xId;
             }
             catch
@@ -303,7 +303,7 @@ namespace DaldaDex
             }
         }
 
-        private static CQBClasses.STItemDef SaveSTItemDefNum(string xWFID9, string xId, string EqParamIdOrNum, TreeView TVStyle, TreeView tvEquation)
+        private static DrareRel.STItemDef SaveSTItemDefNum(string xWFID9, string xId, string EqParamIdOrNum, TreeView TVStyle, TreeView tvEquation)
         {
             try
             {
@@ -337,7 +337,7 @@ namespace DaldaDex
                         return null;
                     }
                 }
-                CQBClasses.STItemDef xTemp = new CQBClasses.STItemDef();
+                DrareRel.STItemDef xTemp = new DrareRel.STItemDef();
                 string xParId = string.Empty;
                 string xId1;
                 // A top-level node is the group itself; a child node adds the new entry to its
@@ -393,7 +393,7 @@ namespace DaldaDex
                 string EqParamIdOrNum = TxtSTItemDefParam.Text;
                 string xId = tvEquation.SelectedNode.Name;
                 string xWFID9 = TVWF.SelectedNode.Name;
-                CQBClasses.STItemDef xLev3 = SaveSTItemDefNum(xWFID9, xId, EqParamIdOrNum, TVStyle, tvEquation);
+                DrareRel.STItemDef xLev3 = SaveSTItemDefNum(xWFID9, xId, EqParamIdOrNum, TVStyle, tvEquation);
                 if (xLev3 == null)
                 {
                     return;
@@ -440,7 +440,7 @@ namespace DaldaDex
                     return;
                 }
                 string xWFID9 = TVWF.SelectedNode.Name;
-                CQBClasses.STItemDef xTemp = new CQBClasses.STItemDef();
+                DrareRel.STItemDef xTemp = new DrareRel.STItemDef();
                 {
                     xTemp.xWFID9 = xWFID9;
                     xTemp.xParId = txtName.Text.Trim();
@@ -512,7 +512,7 @@ namespace DaldaDex
             }
         }
 
-        public static void AddRange(List<CQBClasses.STItemDef> xLst, Microsoft.Data.SqlClient.SqlConnection DBConn)
+        public static void AddRange(List<DrareRel.STItemDef> xLst, Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
             try
             {
@@ -548,13 +548,13 @@ namespace DaldaDex
                     // the same group.
                     xId9Or12 = xId9Or12 + "000";
                 }
-                List<CQBClasses.STItemDef> xLst12 = mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xId.Length == 15 && p.xId.Substring(0, 12) == xId9Or12).OrderBy(p => Convert.ToInt32(p.xSeqNo)).ToList();
+                List<DrareRel.STItemDef> xLst12 = mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xId.Length == 15 && p.xId.Substring(0, 12) == xId9Or12).OrderBy(p => Convert.ToInt32(p.xSeqNo)).ToList();
                 for (int i = 0; i <= xLst12.Count - 1; i++)
                 {
                     // Top-level nodes are keyed by id, which lets callers select them later
                     // through Nodes[id].
                     tvEqu.Nodes.Add(xLst12[i].xId, xLst12[i].xParId);
-                    List<CQBClasses.STItemDef> xLst18 = mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xId.Length == 18 && p.xId.Substring(0, 15) == xLst12[i].xId).OrderBy(p => Convert.ToInt32(p.xSeqNo)).ToList();
+                    List<DrareRel.STItemDef> xLst18 = mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xId.Length == 18 && p.xId.Substring(0, 15) == xLst12[i].xId).OrderBy(p => Convert.ToInt32(p.xSeqNo)).ToList();
                     for (int j = 0; j <= xLst18.Count - 1; j++)
                     {
                         if (xLst18[j].Style == "Number")
@@ -585,7 +585,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.STItemDef> xLst = new List<CQBClasses.STItemDef>();
+                List<DrareRel.STItemDef> xLst = new List<DrareRel.STItemDef>();
                 // Siblings are entries of the same id length sharing all but the last three
                 // characters.
                 xLst = mLst.FindAll(p => p.xId.Length == xId.Length && p.xId.Substring(0, xId.Length - 3) == xId.Substring(0, xId.Length - 3));

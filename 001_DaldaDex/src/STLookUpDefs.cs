@@ -14,7 +14,7 @@ namespace DaldaDex
     /// </summary>
     public class STLookUpDefs
     {
-        static List<CQBClasses.STLookUpDef> mLst = new List<CQBClasses.STLookUpDef>();
+        static List<DrareRel.STLookUpDef> mLst = new List<DrareRel.STLookUpDef>();
 
         /// <summary>
         /// Doubles single quotes so a value can sit inside a '...' SQL literal. A null becomes an
@@ -30,7 +30,7 @@ namespace DaldaDex
         /// give batches 0-99, 100-199 and 200-249. Every row in one call gets the same timestamp
         /// and user id. A failed batch is not checked, so the later batches are still sent.
         /// </summary>
-        public static void ActualUpLoad(SqlConnection DBConn, List<CQBClasses.STLookUpDef> xLst)
+        public static void ActualUpLoad(SqlConnection DBConn, List<DrareRel.STLookUpDef> xLst)
         {
             try
             {
@@ -91,7 +91,7 @@ namespace DaldaDex
             try
             {
                 if (!DaldaDex.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjSTLookUpDef WHERE xChildParId = '" + SqlEsc(xChildParId) + "' ", false)) { return; };
-                List<CQBClasses.STLookUpDef> oLst = mLst.FindAll(p => p.xChildParId == xChildParId);
+                List<DrareRel.STLookUpDef> oLst = mLst.FindAll(p => p.xChildParId == xChildParId);
                 if (oLst.Count == 0) { return; }
                 ActualUpLoad(DBConn, oLst);
             }
@@ -101,14 +101,14 @@ namespace DaldaDex
         /// Reads rows from a reader the caller owns. On any error it returns an empty list and
         /// drops any rows already read.
         /// </summary>
-        public static List<CQBClasses.STLookUpDef> ActualDBDownLoad(SqlDataReader oReader)
+        public static List<DrareRel.STLookUpDef> ActualDBDownLoad(SqlDataReader oReader)
         {
             try
             {
-                List<CQBClasses.STLookUpDef> oLst = new List<CQBClasses.STLookUpDef>();
+                List<DrareRel.STLookUpDef> oLst = new List<DrareRel.STLookUpDef>();
                 while (oReader.Read())
                 {
-                    CQBClasses.STLookUpDef oTemp = new CQBClasses.STLookUpDef();
+                    DrareRel.STLookUpDef oTemp = new DrareRel.STLookUpDef();
                     oTemp.xChildParId = oReader["xChildParId"].ToString().Trim();
                     oTemp.xMasterParId = oReader["xMasterParId"].ToString().Trim();
                     oTemp.xChildValue = Convert.ToDouble(oReader["xChildValue"].ToString());
@@ -117,7 +117,7 @@ namespace DaldaDex
                 }
                 return oLst;
             }
-            catch { return new List<CQBClasses.STLookUpDef>(); }
+            catch { return new List<DrareRel.STLookUpDef>(); }
         }
         /// <summary>
         /// mLst is cleared before the query. If the read fails partway, the list keeps only the
@@ -134,7 +134,7 @@ namespace DaldaDex
                 {
                     while (nReader.Read())
                     {
-                        CQBClasses.STLookUpDef oTemp = new CQBClasses.STLookUpDef();
+                        DrareRel.STLookUpDef oTemp = new DrareRel.STLookUpDef();
                         oTemp.xChildParId = nReader["xChildParId"].ToString().Trim();
                         oTemp.xMasterParId = nReader["xMasterParId"].ToString().Trim();
                         oTemp.xChildValue = Convert.ToDouble(nReader["xChildValue"].ToString());
@@ -174,7 +174,7 @@ namespace DaldaDex
                         {
                             // The constructor's arguments are master value first, then child
                             // value. This order differs from the grid columns.
-                            mLst.Add(new CQBClasses.STLookUpDef(xChildID, xMasterID, xMasterValue, xChildValue));
+                            mLst.Add(new DrareRel.STLookUpDef(xChildID, xMasterID, xMasterValue, xChildValue));
                         }
                     }
                 }
@@ -205,7 +205,7 @@ namespace DaldaDex
         /// <summary>
         /// Replaces the whole in-memory set with xLst and then overwrites the table with it.
         /// </summary>
-        public static void AddRange(SqlConnection DBConn, List<CQBClasses.STLookUpDef> xLst)
+        public static void AddRange(SqlConnection DBConn, List<DrareRel.STLookUpDef> xLst)
         {
             try
             {
@@ -215,21 +215,21 @@ namespace DaldaDex
             }
             catch { }
         }
-        public static List<CQBClasses.STLookUpDef> GetLstForCildId(string xChildId)
+        public static List<DrareRel.STLookUpDef> GetLstForCildId(string xChildId)
         {
             try
             {
                 return mLst.FindAll(p => p.xChildParId == xChildId);
             }
-            catch { return new List<CQBClasses.STLookUpDef>(); }
+            catch { return new List<DrareRel.STLookUpDef>(); }
         }
-        public static List<CQBClasses.STLookUpDef> GetList()
+        public static List<DrareRel.STLookUpDef> GetList()
         {
             try
             {
                 return mLst.ToList();
             }
-            catch { return new List<CQBClasses.STLookUpDef>(); }
+            catch { return new List<DrareRel.STLookUpDef>(); }
         }
         public static List<string> GetDistListOfChildId(string xWFID3)
         {
@@ -256,7 +256,7 @@ namespace DaldaDex
                 DGV.Rows.Clear();
                 DGV.Columns.Clear();
 
-                List<CQBClasses.STLookUpDef> LInDGList = mLst.FindAll(p => p.xChildParId == xChildID).OrderBy(p => p.xMasterValue).ToList();
+                List<DrareRel.STLookUpDef> LInDGList = mLst.FindAll(p => p.xChildParId == xChildID).OrderBy(p => p.xMasterValue).ToList();
 
                 if (LInDGList.Count == 0)
                 {

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using CQBClasses;
-using CQSClasses;
-using CQDMSClasses;
-using CQTools;
 namespace DaldaDex
 {
     public class STParamEqDefs

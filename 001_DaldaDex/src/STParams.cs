@@ -105,7 +105,7 @@ namespace DaldaDex
                 List<STParam> xLstTemp = new List<STParam>();
                 while (oReader.Read())
                 {
-                    STParam xTemp = new CQBClasses.STParam();
+                    STParam xTemp = new DrareRel.STParam();
                     xTemp.xId = oReader["xId"].ToString().Trim();
                     xTemp.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString().Trim());
                     xTemp.xName = oReader["xName"].ToString().Trim();
@@ -130,7 +130,7 @@ namespace DaldaDex
                 {
                     while (oReader.Read())
                     {
-                        STParam xTemp = new CQBClasses.STParam();
+                        STParam xTemp = new DrareRel.STParam();
                         xTemp.xId = oReader["xId"].ToString().Trim();
                         xTemp.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString().Trim());
                         xTemp.xName = oReader["xName"].ToString().Trim();

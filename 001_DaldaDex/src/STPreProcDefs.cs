@@ -292,7 +292,7 @@ namespace DaldaDex
                 TV.Nodes.Clear();
                 if (TVWF.SelectedNode == null) { return; }
                 string xWFID9 = TVWF.SelectedNode.Name;
-                List<CQBClasses.STPreProcDef> oLst = mLst.FindAll(p => p.xWFID9 == xWFID9).OrderBy(p => Convert.ToInt64(p.xSeqNo)).ToList();
+                List<DrareRel.STPreProcDef> oLst = mLst.FindAll(p => p.xWFID9 == xWFID9).OrderBy(p => Convert.ToInt64(p.xSeqNo)).ToList();
                 for (int i = 0; i < oLst.Count; i++)
                 {
                     string xCmdType = oLst[i].xCmdType;

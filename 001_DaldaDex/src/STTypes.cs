@@ -1,6 +1,5 @@
 using CQBClasses;
 using Microsoft.Data.SqlClient;
-using StdSqlLib;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -19,7 +18,7 @@ namespace DaldaDex
     /// </summary>
     public class STTypes
     {
-        private static List<CQBClasses.STType> mLst = new List<CQBClasses.STType>();
+        private static List<DrareRel.STType> mLst = new List<DrareRel.STType>();
         protected static string mTBName = "PTM_PrjSTType";
         #region STTypes
         public static bool UpLoadAll(SqlConnection DBConn)
@@ -607,7 +606,7 @@ namespace DaldaDex
             }
         }
 
-        private static bool xValidate(CQBClasses.STType xT)
+        private static bool xValidate(DrareRel.STType xT)
         {
             try
             {
@@ -667,7 +666,7 @@ namespace DaldaDex
             }
         }
 
-        public static CQBClasses.STType xGetByID(string xID)
+        public static DrareRel.STType xGetByID(string xID)
         {
             try
             {
@@ -681,7 +680,7 @@ namespace DaldaDex
             }
         }
 
-        public static bool xGetByID(string xID, out CQBClasses.STType xT)
+        public static bool xGetByID(string xID, out DrareRel.STType xT)
         {
             xT = new STType();
             try
@@ -708,7 +707,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                CQBClasses.STType xT = mLst.Find(p => p.xName.ToLower() == xName.ToLower().Trim());
+                DrareRel.STType xT = mLst.Find(p => p.xName.ToLower() == xName.ToLower().Trim());
                 if (xT == null)
                 {
                     return false;

@@ -32,8 +32,8 @@ namespace DaldaDex
             {
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjShift WHERE xID = '" + xEsc(xID) + "' ", false)) return false;
 
-                CQBClasses.Shift p = mLst.Find(p => p.xID == xID);
-                return ActualDBUpLoad(DBConn, new List<CQBClasses.Shift> { p });
+                DrareRel.Shift p = mLst.Find(p => p.xID == xID);
+                return ActualDBUpLoad(DBConn, new List<DrareRel.Shift> { p });
             }
             catch
             {
@@ -60,7 +60,7 @@ namespace DaldaDex
         /// Inserts rows in batches of up to 100 per INSERT statement. For 250 shifts, the batches
         /// are 0–99, 100–199 and 200–249, which makes three statements.
         /// </summary>
-        public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.Shift> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<DrareRel.Shift> xLst)
         {
             try
             {
@@ -81,7 +81,7 @@ namespace DaldaDex
                         C = (C1 * 100) + I;
                         if (C < xLst.Count)
                         {
-                            CQBClasses.Shift p = xLst[C];
+                            DrareRel.Shift p = xLst[C];
                             string xStr = ",("
                                 + "'" + xEsc(p.xID) + "',"
                                 + "'" + xEsc(p.xName) + "',"
@@ -131,7 +131,7 @@ namespace DaldaDex
                 {
                     while (oReader.Read())
                     {
-                        CQBClasses.Shift p = new CQBClasses.Shift();
+                        DrareRel.Shift p = new DrareRel.Shift();
                         p.xID =oReader["xID"].ToString().Trim();
                         p.xName = oReader["xName"].ToString().Trim();
                         p.xFromTime = oReader["xFromTime"].ToString().Trim();
@@ -162,7 +162,7 @@ namespace DaldaDex
                 return "";
             }
         }
-        public static CQBClasses.Shift xGetByID(string xID)
+        public static DrareRel.Shift xGetByID(string xID)
         {
             try
             {
@@ -170,10 +170,10 @@ namespace DaldaDex
             }
             catch
             {
-                return new CQBClasses.Shift();
+                return new DrareRel.Shift();
             }
         }
-        public static List<CQBClasses.Shift> xGetList()
+        public static List<DrareRel.Shift> xGetList()
         {
             try
             {
@@ -181,7 +181,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.Shift>();
+                return new List<DrareRel.Shift>();
             }
         }
         
@@ -192,18 +192,18 @@ namespace DaldaDex
         public static string xGetIDFromName(string xName)
         {
             if (mLst.Count == 0) return "-9999";
-            CQBClasses.Shift Det = mLst.Find(p => p.xName == xName);
+            DrareRel.Shift Det = mLst.Find(p => p.xName == xName);
             if (Det == null) return "-9999";
             return Det.xID;
         }
         public static string xGetNameFromID(string xID)
         {
             if (mLst.Count == 0) return "-9999";
-            CQBClasses.Shift Det = mLst.Find(p => p.xID == xID);
+            DrareRel.Shift Det = mLst.Find(p => p.xID == xID);
             if (Det == null) return "-9999";
             return Det.xName;
         }        
-        public static CQBClasses.Shift xGetByName(string xName)
+        public static DrareRel.Shift xGetByName(string xName)
         {
             return mLst.Find(p => p.xName == xName);
         }
@@ -211,7 +211,7 @@ namespace DaldaDex
         /// A null connection only replaces the list, which lets the list be loaded without writing
         /// to the database.
         /// </summary>
-        public static void AddRange(SqlConnection DBConn,List<CQBClasses.Shift> xLst)
+        public static void AddRange(SqlConnection DBConn,List<DrareRel.Shift> xLst)
         {
             try
             {
@@ -235,7 +235,7 @@ namespace DaldaDex
             {
                 if (xName == "") return;
 
-                CQBClasses.Shift Det = new CQBClasses.Shift();
+                DrareRel.Shift Det = new DrareRel.Shift();
                 if (mLst.Find(p=>p.xName.ToLower() == xName.ToLower()) != null)
                 {
                     MessageBox.Show("Shift Name already exists", DaldaDex.CQBClasses.GVar.PTM.Prj.Caption,
@@ -246,7 +246,7 @@ namespace DaldaDex
                 string xID = xGetNewID();
                 // The shift must be in mLst before UpLoadSingle runs, because that method reads it
                 // from there.
-                mLst.Add(new CQBClasses.Shift(xID, xName, xFromTime, xToTime, xQty, xRemark));
+                mLst.Add(new DrareRel.Shift(xID, xName, xFromTime, xToTime, xQty, xRemark));
 
                 UpLoadSingle(DBConn,xID);
                 xPopTV(TV);
@@ -308,7 +308,7 @@ namespace DaldaDex
         {
             try
             {
-                CQBClasses.Shift Det = mLst.Find(p => p.xID == xID);
+                DrareRel.Shift Det = mLst.Find(p => p.xID == xID);
                 if (Det == null)
                 {
                     return;
@@ -339,7 +339,7 @@ namespace DaldaDex
                
                if (TV.SelectedNode == null) return;
                
-                CQBClasses.Shift Det = xGetByID(TV.SelectedNode.Name);
+                DrareRel.Shift Det = xGetByID(TV.SelectedNode.Name);
 
                 if (Det == null)
                 {
@@ -393,7 +393,7 @@ namespace DaldaDex
         #endregion
         #region Member Data
         static private string mFileName = "Shift.cqd";
-        static private List<CQBClasses.Shift> mLst = new List<CQBClasses.Shift>();
+        static private List<DrareRel.Shift> mLst = new List<DrareRel.Shift>();
         #endregion
     }
 }

@@ -15,13 +15,13 @@ namespace DaldaDex
     /// </summary>
     public class STDatas
     {
-        static List<CQBClasses.STData> mLst = new List<CQBClasses.STData>();
+        static List<DrareRel.STData> mLst = new List<DrareRel.STData>();
 
         /// <summary>
         /// Inserts rows in batches of 100 multi-row VALUES tuples. A batch that fails is dropped
         /// without reporting, and the rest carry on. All rows share one timestamp.
         /// </summary>
-        public static void ActualUpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, List<CQBClasses.STData> xLst)
+        public static void ActualUpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, List<DrareRel.STData> xLst)
         {
             try
             {
@@ -118,7 +118,7 @@ namespace DaldaDex
                     xSqlCmd.ExecuteNonQuery();
                 }
 
-                List<CQBClasses.STData> lstSub = mLst.FindAll(p => p.xParamID[0..3] == xWFID3);
+                List<DrareRel.STData> lstSub = mLst.FindAll(p => p.xParamID[0..3] == xWFID3);
 
                 ActualUpLoad(DBConn, lstSub);
             }
@@ -128,15 +128,15 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.STData> ActualDBDownLoad(SqlDataReader oReader)
+        public static List<DrareRel.STData> ActualDBDownLoad(SqlDataReader oReader)
         {
             try
             {
-                List<CQBClasses.STData> xLst = new List<CQBClasses.STData>();
+                List<DrareRel.STData> xLst = new List<DrareRel.STData>();
 
                 while (oReader.Read())
                 {
-                    CQBClasses.STData xW = new CQBClasses.STData();
+                    DrareRel.STData xW = new DrareRel.STData();
 
                     xW.xSTId = oReader["xSTId"].ToString().Trim();
                     xW.xParamID = oReader["xParamID"].ToString().Trim();
@@ -150,7 +150,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STData>();
+                return new List<DrareRel.STData>();
             }
         }
 
@@ -173,7 +173,7 @@ namespace DaldaDex
                 {
                     while(oReader.Read())
                     {
-                        CQBClasses.STData xW = new CQBClasses.STData();
+                        DrareRel.STData xW = new DrareRel.STData();
 
                         xW.xSTId = oReader["xSTId"].ToString().Trim();
                         xW.xParamID = oReader["xParamID"].ToString().Trim();
@@ -219,7 +219,7 @@ namespace DaldaDex
         }
 
         //AddRange means replace
-        public static void AddRange(List<CQBClasses.STData> xLst, Microsoft.Data.SqlClient.SqlConnection DBConn)
+        public static void AddRange(List<DrareRel.STData> xLst, Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
             try
             {
@@ -284,7 +284,7 @@ namespace DaldaDex
 
                 foreach (DataGridViewRow xRow in DGV.Rows)
                 {
-                    if (xRow.Cells["xId"].Value != null && CQBClasses.Structures.ExistsID(xRow.Cells["xId"].Value.ToString()))
+                    if (xRow.Cells["xId"].Value != null && DaldaDex.Structures.ExistsID(xRow.Cells["xId"].Value.ToString()))
                     {
                         xStId7 = xRow.Cells["xId"].Value.ToString();
 
@@ -292,7 +292,7 @@ namespace DaldaDex
                         // parameter id are saved.
                         for (int j = 2; j < DGV.Columns.Count; j++)
                         {
-                            if (CQBClasses.STParams.IDExists(DGV.Columns[j].Name))
+                            if (DaldaDex.STParams.IDExists(DGV.Columns[j].Name))
                             {
                                 string xParamID = DGV.Columns[j].Name;
 
@@ -360,7 +360,7 @@ namespace DaldaDex
 
                 i = DGV.Columns.Add("CH", "CH");
 
-                List<CQBClasses.STParam> xLst = CQBClasses.STParams.GetList9(xParamID9);
+                List<DrareRel.STParam> xLst = DaldaDex.STParams.GetList9(xParamID9);
 
                 for (int j = 0; j < xLst.Count; j++)
                 {
@@ -384,12 +384,12 @@ namespace DaldaDex
             {
                 xDGVAddCols(DGV, xParamID9);
 
-                List<CQBClasses.Structure> xLst;
+                List<DrareRel.Structure> xLst;
 
-                List<CQBClasses.STWF> LstWf = CQBClasses.STWFs.xGetListByWFID9(xWFID6);
+                List<DrareRel.STWF> LstWf = CQBClasses.STWFs.xGetListByWFID9(xWFID6);
                 List<string> LstSt = LstWf.Select(p => p.xSTID9).Distinct().ToList();
 
-                xLst = CQBClasses.Structures.xGetLstFromIDLst(LstSt);
+                xLst = DaldaDex.Structures.xGetLstFromIDLst(LstSt);
 
                 if (xLst.Count == 0)
                 {
@@ -398,9 +398,9 @@ namespace DaldaDex
 
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    CQBClasses.Structure xStr = new CQBClasses.Structure();
+                    DrareRel.Structure xStr = new DrareRel.Structure();
 
-                    if (CQBClasses.Structures.GetByID(xLst[i].xId9, out xStr))
+                    if (DaldaDex.Structures.GetByID(xLst[i].xId9, out xStr))
                     {
                         int xrow = DGV.Rows.Add();
 
@@ -411,7 +411,7 @@ namespace DaldaDex
                         {
                             string xParamID = DGV.Columns[j].Name;
 
-                            CQBClasses.STData xD = mLst.Find(p => p.xSTId == xStr.xId9 && p.xParamID == xParamID);
+                            DrareRel.STData xD = mLst.Find(p => p.xSTId == xStr.xId9 && p.xParamID == xParamID);
 
                             if (xD != null)
                             {
@@ -443,7 +443,7 @@ namespace DaldaDex
                     return;
                 }
 
-                List<CQBClasses.STParam> xLst = CQBClasses.STParams.GetList6(TV.SelectedNode.Name);
+                List<DrareRel.STParam> xLst = DaldaDex.STParams.GetList6(TV.SelectedNode.Name);
 
                 TV.SelectedNode.Nodes.Clear();
 
@@ -451,7 +451,7 @@ namespace DaldaDex
                 {
                     TreeNode xtnP = TV.SelectedNode.Nodes.Add(xLst[i].xId, xLst[i].xName);
 
-                    List<CQBClasses.STParam> xLstC = CQBClasses.STParams.GetList9(xLst[i].xId);
+                    List<DrareRel.STParam> xLstC = DaldaDex.STParams.GetList9(xLst[i].xId);
 
                     for (int j = 0; j < xLstC.Count; j++)
                     {
@@ -489,7 +489,7 @@ namespace DaldaDex
 
                 xTN.Nodes.Clear();
 
-                List<CQBClasses.STParam> xLst = CQBClasses.STParams.GetList12By6(xTN.Name);
+                List<DrareRel.STParam> xLst = DaldaDex.STParams.GetList12By6(xTN.Name);
 
                 for (int i = 0; i < xLst.Count; i++)
                 {
@@ -514,11 +514,11 @@ namespace DaldaDex
 
             try
             {
-                CQBClasses.STData xD = mLst.Find(p => p.xSTId == xStId && p.xParamID == xParamID);
+                DrareRel.STData xD = mLst.Find(p => p.xSTId == xStId && p.xParamID == xParamID);
 
                 if (xD == null)
                 {
-                    STParam xP = CQBClasses.STParams.GetByID(xParamID);
+                    STParam xP = DaldaDex.STParams.GetByID(xParamID);
 
                     if (xP == null)
                     {
@@ -542,20 +542,20 @@ namespace DaldaDex
 
         public static bool xGetValueFor3D(string xStId, string xWFID3, string xParamName, out double xValue)
         {
-            CQBClasses.STParam xParam;
+            DrareRel.STParam xParam;
 
             xValue = 0;
 
             try
             {
-                xParam = CQBClasses.STParams.GetByName(xWFID3, xParamName);
+                xParam = DaldaDex.STParams.GetByName(xWFID3, xParamName);
 
                 if (xParam == null)
                 {
                     return false;
                 }
 
-                CQBClasses.STData xD = mLst.Find(p => p.xSTId == xStId && p.xParamID == xParam.xId);
+                DrareRel.STData xD = mLst.Find(p => p.xSTId == xStId && p.xParamID == xParam.xId);
 
                 if (xD == null)
                 {
@@ -583,7 +583,7 @@ namespace DaldaDex
             {
                 mLst.RemoveAll(p => p.xSTId == xStId && p.xParamID == xParamID);
 
-                mLst.Add(new CQBClasses.STData(xStId, xParamID, xValue, IsCalc));
+                mLst.Add(new DrareRel.STData(xStId, xParamID, xValue, IsCalc));
             }
             catch
             {
@@ -591,7 +591,7 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.STData> xGetList()
+        public static List<DrareRel.STData> xGetList()
         {
             try
             {
@@ -599,11 +599,11 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STData>();
+                return new List<DrareRel.STData>();
             }
         }
 
-        public static List<CQBClasses.STData> xGetListForStr(string xStrId)
+        public static List<DrareRel.STData> xGetListForStr(string xStrId)
         {
             try
             {
@@ -611,7 +611,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.STData>();
+                return new List<DrareRel.STData>();
             }
         }
     }

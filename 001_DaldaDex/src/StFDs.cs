@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using CQSQLExpress;
 using CQBClasses;
 
 namespace DaldaDex

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Microsoft.Data.SqlClient;
 using CQBClasses;
-using CQPTM;
 
 namespace DaldaDex
 {

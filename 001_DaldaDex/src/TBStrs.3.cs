@@ -1,10 +1,8 @@
 using System;
 using System.Text;
-using CQ_DLL;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.SqlClient;
 using System.Text;
 using System.Xml.Serialization;
 using Microsoft.Data.SqlClient;

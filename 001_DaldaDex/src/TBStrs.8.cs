@@ -1,9 +1,7 @@
 using CQBClasses;
-using CQPos;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using DevExpress.Xpo;
 
 namespace DaldaDex
 {

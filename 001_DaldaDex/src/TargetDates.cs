@@ -6,8 +6,6 @@ using System.Data;
 
 using Microsoft.Data.SqlClient;
 
-using CQCNTLs;
-using CQSQLAssist;
 
 namespace DaldaDex
 {
@@ -49,7 +47,7 @@ namespace DaldaDex
         /// each command under the SQL Server limit of 2100 parameters. All rows in one call share
         /// the same TimeStamp.
         /// </summary>
-        public static bool UpLoadDBActual(SqlConnection DBConn, List<CQBClasses.TargetDate> xLst)
+        public static bool UpLoadDBActual(SqlConnection DBConn, List<DrareRel.TargetDate> xLst)
         {
             try
             {
@@ -119,7 +117,7 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static bool AddRange(SqlConnection DBConn, List<CQBClasses.TargetDate> xLst)
+        public static bool AddRange(SqlConnection DBConn, List<DrareRel.TargetDate> xLst)
         {   //we will add the new targets to the target dates list and update the database as well
             try
             {
@@ -133,7 +131,7 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static bool UpLoadAll(SqlConnection DBConn, List<CQBClasses.TargetDate> xLst)
+        public static bool UpLoadAll(SqlConnection DBConn, List<DrareRel.TargetDate> xLst)
         {
             try
             {
@@ -153,7 +151,7 @@ namespace DaldaDex
         /// Replaces one plan's rows, then reloads that plan into the cache so it matches the table.
         /// The insert result is not checked.
         /// </summary>
-        public static bool UpLoadByPlan(SqlConnection DBConn, string xPlanID, List<CQBClasses.TargetDate> xLst)
+        public static bool UpLoadByPlan(SqlConnection DBConn, string xPlanID, List<DrareRel.TargetDate> xLst)
         {
             try
             {
@@ -171,13 +169,13 @@ namespace DaldaDex
         /// <summary>
         /// Delete then insert by xID, so a new target replaces any row with the same xID.
         /// </summary>
-        public static bool UpLoadSingle(SqlConnection DBConn, CQBClasses.TargetDate xNew)
+        public static bool UpLoadSingle(SqlConnection DBConn, DrareRel.TargetDate xNew)
         {
             try
             {
                 if (!ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjTargetDate WHERE xID = @xID",
                     new List<SqlParameter>() { new SqlParameter("@xID", DBStr(xNew.xID)) })) return false;
-                return UpLoadDBActual(DBConn, new List<CQBClasses.TargetDate>() { xNew });
+                return UpLoadDBActual(DBConn, new List<DrareRel.TargetDate>() { xNew });
             }
             catch
             {
@@ -188,14 +186,14 @@ namespace DaldaDex
         /// On a read or conversion error the rows read so far are discarded and an empty list is
         /// returned.
         /// </summary>
-        public static List<CQBClasses.TargetDate> ActualDBDownLoad(SqlDataReader oReader)
+        public static List<DrareRel.TargetDate> ActualDBDownLoad(SqlDataReader oReader)
         {
             try
             {
-                List<CQBClasses.TargetDate> q55 = new List<CQBClasses.TargetDate>();
+                List<DrareRel.TargetDate> q55 = new List<DrareRel.TargetDate>();
                 while (oReader.Read())
                 {
-                    CQBClasses.TargetDate q4 = new CQBClasses.TargetDate();
+                    DrareRel.TargetDate q4 = new DrareRel.TargetDate();
                     q4.xID = oReader["xID"].ToString().Trim();
                     q4.xPlanID = oReader["xPlanID"].ToString().Trim();
                     q4.xWFID9 = oReader["xWFID9"].ToString().Trim();
@@ -212,7 +210,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.TargetDate>();
+                return new List<DrareRel.TargetDate>();
             }
         }
         /// <summary>
@@ -258,7 +256,7 @@ namespace DaldaDex
                 return false;
             }
         }
-        static List<CQBClasses.TargetDate> mLst = new List<CQBClasses.TargetDate>();
+        static List<DrareRel.TargetDate> mLst = new List<DrareRel.TargetDate>();
         /// <summary>
         /// Day counts per plan month are written from column sLastColumn + month index, so the
         /// first plan month falls in column 8, the End Date column.
@@ -288,7 +286,7 @@ namespace DaldaDex
                 row[7].Value = "Start Date"; 
                 row[8].Value = "End Date";
 
-                List<CQBClasses.TargetDate> q44 = mLst.FindAll(p => p.xPlanID == xPlan.xID);
+                List<DrareRel.TargetDate> q44 = mLst.FindAll(p => p.xPlanID == xPlan.xID);
                 int q55 = q77.GetUsedRange().BottomRowIndex;
                 for (int i = 0; i <= q55; i++)
                 {
@@ -297,7 +295,7 @@ namespace DaldaDex
                     string xItemID = row[1].Value.ToString();
                     string xComp = row[3].Value.ToString();
 
-                    CQBClasses.TargetDate q66 = q44.Find(p => p.xPlanID == xPlan.xID && p.xWFID9 == xWFID9
+                    DrareRel.TargetDate q66 = q44.Find(p => p.xPlanID == xPlan.xID && p.xWFID9 == xWFID9
                         && p.xItemID == xItemID && p.xComp == xComp);
                     if (q66 != null)
                     {
@@ -340,7 +338,7 @@ namespace DaldaDex
             {
                 DevExpress.Spreadsheet.Worksheet WS = xWB.Worksheets.ActiveWorksheet;
                 int i = WS.GetUsedRange().BottomRowIndex;
-                List<CQBClasses.TargetDate> q66 = new List<CQBClasses.TargetDate>();
+                List<DrareRel.TargetDate> q66 = new List<DrareRel.TargetDate>();
                 for (int j = 0; j <= i; j++)
                 {
                     DevExpress.Spreadsheet.Row row = WS.Rows[j];
@@ -362,7 +360,7 @@ namespace DaldaDex
                         && CalenderDays.xDateExists(StartDate.ToString("yyyyMMdd")) && CalenderDays.xDateExists(EndDate.ToString("yyyyMMdd")))
                     {
                         // New targets are saved with sequence number 0.
-                        q66.Add(new CQBClasses.TargetDate(xPlan.xID, xWFID9, xItemID, xComp, StartDate.ToString("yyyyMMdd"), EndDate.ToString("yyyyMMdd"), 0));
+                        q66.Add(new DrareRel.TargetDate(xPlan.xID, xWFID9, xItemID, xComp, StartDate.ToString("yyyyMMdd"), EndDate.ToString("yyyyMMdd"), 0));
                     }
                 }
                 UpLoadByPlan(DBConn, xPlan.xID, q66);
@@ -403,7 +401,7 @@ namespace DaldaDex
                 string xComp = xItemRow[3].Value.ToString();
                 if (!WorkFronts.IDExists(xWFID9)) return false;
                 if (!Resources.IDExists(xItemID)) return false;
-                CQBClasses.TargetDate q44 = mLst.Find(p => p.xPlanID == xPlanID && p.xWFID9 == xWFID9
+                DrareRel.TargetDate q44 = mLst.Find(p => p.xPlanID == xPlanID && p.xWFID9 == xWFID9
                         && p.xItemID == xItemID && p.xComp == xComp);
                 if (q44 == null) return false;
                 
@@ -471,7 +469,7 @@ namespace DaldaDex
             xDate = "-";
             try
             {   
-                CQBClasses.TargetDate q4 = mLst.Find(p => p.xPlanID == xPlanID && p.xWFID9 == xWFID9 && p.xItemID == xItemID9);                
+                DrareRel.TargetDate q4 = mLst.Find(p => p.xPlanID == xPlanID && p.xWFID9 == xWFID9 && p.xItemID == xItemID9);                
                 if (q4 == null) return false;
                 xDate = q4.xEndDate;
                 return true;

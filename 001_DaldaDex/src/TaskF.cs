@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQKFormBaseX;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;

@@ -68,7 +68,7 @@ namespace DaldaDex
                 // loop would not see the tasks in pLstInsert, which are not yet in mLst.
                 int pNewID = xGetNewID();
                 mLst.RemoveAll(p => p.xWFID9 == xWFID9);
-                CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                 // If the work front is unknown nothing is removed from the rebuild set beyond the
                 // earlier RemoveAll, and no tasks are created.
                 if (!WorkFronts.xGetByID(xWFID9, out xWF)) 
@@ -347,13 +347,13 @@ namespace DaldaDex
                 // The return value is discarded; the call is kept only for what it does inside the
                 // calendar class.
                 CalenderDays.xGetPrjEndWD();
-                List<CQBClasses.WorkFront> xLstWF3 = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
                 for (int k = 0; k < xLstWF3.Count; k++)
                 {
                     // The current alignment is moved as the loop goes, so after the call it is
                     // left at the last alignment processed.
                     gCur.WFID3 = xLstWF3[k].xID;
-                    List<CQBClasses.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
+                    List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
                     // Type 1 marks linear work fronts; type 2 is used for structure-based ones.
                     xLstWF9 = xLstWF9.FindAll(p => p.xType == 1);
                     List<string> xLstWF3_9 = xLstWF9.Select(p => p.xID).ToList();
@@ -377,8 +377,8 @@ namespace DaldaDex
             {
                 GVar.ErrorLog.Clear();
                 int xPrjEndWD = CalenderDays.xGetPrjEndWD();
-                List<CQBClasses.WorkFront> xLstWF3 = WorkFronts.xGetList3();
-                List<CQBClasses.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
+                List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
                 xLstWF9 = xLstWF9.FindAll(p => p.xType == 1);
                 List<string> xLstWF3_9 = xLstWF9.Select(p => p.xID).ToList();
                 for (int i = 0; i < xLstWF3_9.Count; i++)
@@ -398,11 +398,11 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.WorkFront> xLstWF3 = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
                 for (int k = 0; k < xLstWF3.Count; k++)
                 {
                     gCur.WFID3 = xLstWF3[k].xID;
-                    List<CQBClasses.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
+                    List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
                     xLstWF9 = xLstWF9.FindAll(p => p.xType == 2);
                     List<string> xLstWF3_9 = xLstWF9.Select(p => p.xID).ToList();
                     for (int i = 0; i < xLstWF3_9.Count; i++)
@@ -419,7 +419,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
+                List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGetList9By3(gCur.WFID3);
                 xLstWF9 = xLstWF9.FindAll(p => p.xType == 2);
                 List<string> xLstWF3_9 = xLstWF9.Select(p => p.xID).ToList();
                 for (int i = 0; i < xLstWF3_9.Count; i++)
@@ -444,9 +444,9 @@ namespace DaldaDex
                 mLst.RemoveAll(p => p.xPhaseID == xPhID && p.xWFID9 == xWFID9);
 
                 int xPrjEndWD = CalenderDays.xGetPrjEndWD();
-                List<CQBClasses.WFItem> xLstWFItem = WFItems.GetListByWFID9(xWFID9);
+                List<DrareRel.WFItem> xLstWFItem = WFItems.GetListByWFID9(xWFID9);
                 List<CQBClasses.StQuant> xLstStQty = StQuants.GetListForWFID9(xWFID9);
-                List<CQBClasses.STWF> xLstSTWF = STWFs.xGetListByWFID9(xWFID9);
+                List<DrareRel.STWF> xLstSTWF = STWFs.xGetListByWFID9(xWFID9);
                 List<CQBClasses.StFD> xLstStFD = StFDs.GetListByWFID9(xWFID9);
 
                 List<CQBClasses.Task> pLstInsert = new List<CQBClasses.Task>();
@@ -464,7 +464,7 @@ namespace DaldaDex
                     List<CQBClasses.StFD> xLstSTFD = xLstStFD.FindAll(p => p.xItemId == xItem.xID);
                     for (int k = 0; k < xLstSTWF.Count; k++)
                     {
-                        CQBClasses.Structure xStr = new CQBClasses.Structure();
+                        DrareRel.Structure xStr = new DrareRel.Structure();
                         if (!Structures.GetByID(xLstSTWF[k].xSTID9, out xStr)) continue;
                         double pRDStr = xStr.xRD0From;
                         string pKMStr = xStr.xKMtr;
@@ -1113,7 +1113,7 @@ namespace DaldaDex
                 string xItemID = xT.xItemID;
                 if (xT.xPhaseID.Substring(0, 3) != "101" || xItemID.Substring(0, 1) != "1")
                     return false;
-                List<CQBClasses.WFCH> xLstWFCH = WFCHs.xGetListByAln(gCur.WFID3).FindAll(p => p.xWFId9 == xWFId9);
+                List<DrareRel.WFCH> xLstWFCH = WFCHs.xGetListByAln(gCur.WFID3).FindAll(p => p.xWFId9 == xWFId9);
                 CQBClasses.Resource xItem = Resources.xGetByID(xItemID);
                 double pCHFrom = xT.xRDFrom;
                 double pCHTo = xT.xRDTo;
@@ -1940,7 +1940,7 @@ namespace DaldaDex
                     return false;
                 if (!WFItems.xExists(xWFID9, xItemId))
                     return false;
-                List<CQBClasses.WFCH> xLstWFCH = WFCHs.xGetListByWFId9(xWFID9);
+                List<DrareRel.WFCH> xLstWFCH = WFCHs.xGetListByWFId9(xWFID9);
                 string xLink3 = xWFID9.Substring(0, 3);
                 for (int i = 0; i < xLstWFCH.Count; i++)
                 {
@@ -3924,7 +3924,7 @@ namespace DaldaDex
             try
             {
                 xTV.Nodes.Clear();
-                List<CQBClasses.WorkFront> xLstWF = WorkFronts.xGet9All("0");
+                List<DrareRel.WorkFront> xLstWF = WorkFronts.xGet9All("0");
                 if (xLstWF.Count == 0)
                     return;
                 for (int i = 0; i < xLstWF.Count; i++)

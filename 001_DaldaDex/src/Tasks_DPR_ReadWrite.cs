@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQKrossClasses;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;

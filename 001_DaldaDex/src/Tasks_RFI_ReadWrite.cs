@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQBClasses.Tables;
-using DaldaDex.Commercial5;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;

@@ -4,9 +4,6 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using CQLib;
-using CQSQLib;
-using CQPrjlib;
 using DevExpress.Spreadsheet;
 
 using CQBClasses;

@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQSCommon;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -16,7 +16,7 @@ namespace DaldaDex
     {
         private static string mFileName = "WFCH.cqd";
 
-        private static List<CQBClasses.WFCH> mLst = new List<CQBClasses.WFCH>();
+        private static List<DrareRel.WFCH> mLst = new List<DrareRel.WFCH>();
 
         /// <param name="DBConn">Connection of Database.</param>
         public static void TransferDataToNew(SqlConnection DBConn)
@@ -56,7 +56,7 @@ namespace DaldaDex
 
                 // Assumes every xWFId9 has at least three characters. A shorter id throws, and the
                 // catch below swallows it, so nothing is uploaded.
-                List<CQBClasses.WFCH> Lst = mLst.FindAll(p => p.xWFId9.Substring(0, 3) == xWFID3);
+                List<DrareRel.WFCH> Lst = mLst.FindAll(p => p.xWFId9.Substring(0, 3) == xWFID3);
 
                 ActualDBUpLoad(DBConn, Lst);
             }
@@ -72,7 +72,7 @@ namespace DaldaDex
                 if (!ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjWFCH1 WHERE xWFId9 = @WFID9", ("@WFID9", xWFID9)))
                     return;
 
-                List<CQBClasses.WFCH> Lst = mLst.FindAll(p => p.xWFId9 == xWFID9);
+                List<DrareRel.WFCH> Lst = mLst.FindAll(p => p.xWFId9 == xWFID9);
 
                 ActualDBUpLoad(DBConn, Lst);
             }
@@ -81,7 +81,7 @@ namespace DaldaDex
             }
         }
         /// <param name="DBConn">Connection of Database.</param>
-        public static void UpLoadByLst9(SqlConnection DBConn, string xWFID9, List<CQBClasses.WFCH> xLst9)
+        public static void UpLoadByLst9(SqlConnection DBConn, string xWFID9, List<DrareRel.WFCH> xLst9)
         {
             try
             {
@@ -111,7 +111,7 @@ namespace DaldaDex
             }
         }
         /// <param name="DBConn">Connection of Database.</param>
-        public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.WFCH> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<DrareRel.WFCH> xLst)
         {
             try
             {
@@ -204,15 +204,15 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static List<CQBClasses.WFCH> ActualDBDownLoad(SqlDataReader oReader)
+        public static List<DrareRel.WFCH> ActualDBDownLoad(SqlDataReader oReader)
         {
             try
             {
-                List<CQBClasses.WFCH> Lst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> Lst = new List<DrareRel.WFCH>();
 
                 while (oReader.Read())
                 {
-                    CQBClasses.WFCH v = new CQBClasses.WFCH();
+                    DrareRel.WFCH v = new DrareRel.WFCH();
 
                     v.xId = oReader["xId"].ToString().Trim();
                     v.KMtrFrom = oReader["KMtrFrom"].ToString().Trim();
@@ -229,7 +229,7 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
@@ -317,7 +317,7 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.WFCH> xGetListByWFId9(string xWFId9)
+        public static List<DrareRel.WFCH> xGetListByWFId9(string xWFId9)
         {
             try
             {
@@ -325,11 +325,11 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
-        public static List<CQBClasses.WFCH> xGetListByLstWFId9(List<string> xLstWFId9)
+        public static List<DrareRel.WFCH> xGetListByLstWFId9(List<string> xLstWFId9)
         {
             try
             {
@@ -337,11 +337,11 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
-        public static List<CQBClasses.WFCH> xGetListAll()
+        public static List<DrareRel.WFCH> xGetListAll()
         {
             try
             {
@@ -350,11 +350,11 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
-        public static List<CQBClasses.WFCH> xGetListByAln(string WFID3)
+        public static List<DrareRel.WFCH> xGetListByAln(string WFID3)
         {
             try
             {
@@ -362,7 +362,7 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
@@ -379,7 +379,7 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.WFCH> GetLstWFID9ForRD(string WFID3, double xRDFrom, double xRDTo)
+        public static List<DrareRel.WFCH> GetLstWFID9ForRD(string WFID3, double xRDFrom, double xRDTo)
         {
             try
             {
@@ -390,16 +390,16 @@ namespace DaldaDex
                     (p.RDFrom <= xRDFrom && xRDFrom < p.RDTo) || (p.RDFrom < xRDTo && xRDTo <= p.RDTo)
                     || (xRDFrom <= p.RDFrom && p.RDTo <= xRDTo)));
 
-                List<CQBClasses.WFCH> xLst = tmp3.OrderBy(p => p.RDFrom).ToList();
+                List<DrareRel.WFCH> xLst = tmp3.OrderBy(p => p.RDFrom).ToList();
 
                 return xLst;
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
-        public static List<CQBClasses.WFCH> GetLstWFID9ForRD_NoOverLap(string WFID3, double xRDFrom, double xRDTo)
+        public static List<DrareRel.WFCH> GetLstWFID9ForRD_NoOverLap(string WFID3, double xRDFrom, double xRDTo)
         {
             try
             {
@@ -411,13 +411,13 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
-        public static bool GetByRDFromRDTo(string WFID9, double xRDFrom, double xRDTo, out List<CQBClasses.WFCH> xxLstTemp)
+        public static bool GetByRDFromRDTo(string WFID9, double xRDFrom, double xRDTo, out List<DrareRel.WFCH> xxLstTemp)
         {
-            xxLstTemp = new List<CQBClasses.WFCH>();
+            xxLstTemp = new List<DrareRel.WFCH>();
             try
             {
                 var tmp1 = mLst.FindAll(p => p.xWFId9 == WFID9).ToList();
@@ -432,7 +432,7 @@ namespace DaldaDex
                 {
                     // The results are copies, so clipping them below never changes the cached
                     // ranges.
-                    xxLstTemp.Add(new CQBClasses.WFCH(item));
+                    xxLstTemp.Add(new DrareRel.WFCH(item));
                 }
 
                 // Sorting by descending start puts the range with the largest start first, and its
@@ -462,9 +462,9 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.WFCH> xGetMergedListByWFID9(string xWFID9)
+        public static List<DrareRel.WFCH> xGetMergedListByWFID9(string xWFID9)
         {
-            List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+            List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
             try
             {
@@ -472,11 +472,11 @@ namespace DaldaDex
                 // the cache unchanged.
                 var xTemp = mLst.FindAll(p => p.xWFId9 == xWFID9).ToList();
 
-                List<CQBClasses.WFCH> xLstTemp = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLstTemp = new List<DrareRel.WFCH>();
 
                 foreach (var item in xTemp)
                 {
-                    xLstTemp.Add(new CQBClasses.WFCH(item));
+                    xLstTemp.Add(new DrareRel.WFCH(item));
                 }
 
                 xLst.AddRange(xGetMergedListByWFID9(xLstTemp));
@@ -485,15 +485,15 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
-        public static List<CQBClasses.WFCH> xGetMergedListByWFID9(List<CQBClasses.WFCH> xLst)
+        public static List<DrareRel.WFCH> xGetMergedListByWFID9(List<DrareRel.WFCH> xLst)
         {
             try
             {
-                if (xLst.Count == 0) return new List<CQBClasses.WFCH>();
+                if (xLst.Count == 0) return new List<DrareRel.WFCH>();
 
                 // Every merged record takes the work front of the first input record.
                 string xWFIDTemp = xLst[0].xWFId9;
@@ -525,7 +525,7 @@ namespace DaldaDex
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
         }
 
@@ -590,7 +590,7 @@ namespace DaldaDex
                 // leaves the header on the sheet.
                 if (WorkFronts.xGetByID(xWFID) == null) return;
 
-                List<CQBClasses.WFCH> Lst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> Lst = new List<DrareRel.WFCH>();
 
                 // A six-character id selects every nine-character work front that begins with it.
                 // Any other length must match exactly.
@@ -644,7 +644,7 @@ namespace DaldaDex
 
                 WS.DefaultColumnWidth = 400;
 
-                List<CQBClasses.WFCH> Lst = mLst.FindAll(p => p.xWFId9.Substring(0, 3) == WFID3).OrderBy(p => p.RDFrom).ToList();
+                List<DrareRel.WFCH> Lst = mLst.FindAll(p => p.xWFId9.Substring(0, 3) == WFID3).OrderBy(p => p.RDFrom).ToList();
                 // With no rows, the return inside the try still runs the finally, so EndUpdate
                 // always pairs with BeginUpdate.
                 if (Lst.Count == 0) return;
@@ -677,7 +677,7 @@ namespace DaldaDex
 
             // This sorts by the KM text rather than RDFrom, so markers of different lengths can
             // come out of order. For example, "10+000" sorts before "9+000".
-            List<CQBClasses.WFCH> Lst = mLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.KMtrFrom).ToList();
+            List<DrareRel.WFCH> Lst = mLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.KMtrFrom).ToList();
 
             if (Lst.Count == 0) return;
 
@@ -685,11 +685,11 @@ namespace DaldaDex
 
             for (int i = 0; i < xLstWFId9.Count; i++)
             {
-                CQBClasses.WorkFront WF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront WF = new DrareRel.WorkFront();
                 if (WorkFronts.xGetByID(xLstWFId9[i], out WF))
                 {
                     TreeNode Node = TV.Nodes.Add(xLstWFId9[i], WF.xName);
-                    List<CQBClasses.WFCH> Lst1 = Lst.FindAll(p => p.xWFId9 == xLstWFId9[i]);
+                    List<DrareRel.WFCH> Lst1 = Lst.FindAll(p => p.xWFId9 == xLstWFId9[i]);
                     for (int j = 0; j < Lst1.Count; j++)
                     {
                         Node.Nodes.Add(Lst1[j].xId, Lst1[j].KMtrFrom + " : " + Lst1[j].KMtrTo);
@@ -702,7 +702,7 @@ namespace DaldaDex
             TV.Nodes.Clear();
             if (WorkFronts.xGetByID(xWFID9) == null) return;
 
-            List<CQBClasses.WFCH> Lst = mLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.RDFrom).ToList();
+            List<DrareRel.WFCH> Lst = mLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.RDFrom).ToList();
 
             for (var i = 0; i < Lst.Count; i++)
             {
@@ -728,7 +728,7 @@ namespace DaldaDex
                 }
             }
 
-            List<CQBClasses.WFCH> Lst = mLst.FindAll(p => xxLstWFs9.Contains(p.xWFId9)).OrderBy(p => p.KMtrFrom).ToList();
+            List<DrareRel.WFCH> Lst = mLst.FindAll(p => xxLstWFs9.Contains(p.xWFId9)).OrderBy(p => p.KMtrFrom).ToList();
 
             if (Lst.Count == 0) return;
 
@@ -736,11 +736,11 @@ namespace DaldaDex
 
             for (int i = 0; i < xLstWFID9.Count; i++)
             {
-                CQBClasses.WorkFront WF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront WF = new DrareRel.WorkFront();
                 if (WorkFronts.xGetByID(xLstWFID9[i], out WF))
                 {
                     TreeNode Node = TV.Nodes.Add(xLstWFID9[i], WF.xName);
-                    List<CQBClasses.WFCH> Lst1 = Lst.FindAll(p => p.xWFId9 == xLstWFID9[i]).OrderBy(p => p.RDFrom).ToList();
+                    List<DrareRel.WFCH> Lst1 = Lst.FindAll(p => p.xWFId9 == xLstWFID9[i]).OrderBy(p => p.RDFrom).ToList();
                     for (int j = 0; j < Lst1.Count; j++)
                     {
                         Node.Nodes.Add(Lst1[j].xId, Lst1[j].KMtrFrom + " : " + Lst1[j].KMtrTo);
@@ -795,7 +795,7 @@ namespace DaldaDex
 
                 {
                     var withBlock = WS;
-                    List<CQBClasses.WFCH> Lst = mLst.FindAll(p => xLstWF9.Contains(p.xWFId9)).OrderBy(p => p.RDFrom).ToList();
+                    List<DrareRel.WFCH> Lst = mLst.FindAll(p => xLstWF9.Contains(p.xWFId9)).OrderBy(p => p.RDFrom).ToList();
                     for (var i = 0; i < Lst.Count; i++)
                     {
                         k++;
@@ -837,7 +837,7 @@ namespace DaldaDex
             }
         }
 
-        private static void PopInValidWFCH(Worksheet xWS, List<CQBClasses.WFCH> xLst, string xRemark)
+        private static void PopInValidWFCH(Worksheet xWS, List<DrareRel.WFCH> xLst, string xRemark)
         {
             try
             {
@@ -891,19 +891,19 @@ namespace DaldaDex
                 WS.Columns[0].Width = 600;
                 WS.DefaultColumnWidth = 400;
 
-                List<CQBClasses.WFItem> xLstWFItem = WFItems.GetListByItemID9(WFID3, xItemID);
+                List<DrareRel.WFItem> xLstWFItem = WFItems.GetListByItemID9(WFID3, xItemID);
 
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
                 int i = 0;
 
                 for (var k = 0; k < xLstWFItem.Count; k++)
                 {
                     string xTempWF = WorkFronts.xGetNameFromID(xLstWFItem[k].WFId9);
-                    List<CQBClasses.WFCH> xLst1 = xGetListByWFId9(xLstWFItem[k].WFId9);
+                    List<DrareRel.WFCH> xLst1 = xGetListByWFId9(xLstWFItem[k].WFId9);
                     for (var j = 0; j < xLst1.Count; j++)
                     {
-                        CQBClasses.WFCH tmp = new CQBClasses.WFCH(xLst1[j]);
+                        DrareRel.WFCH tmp = new DrareRel.WFCH(xLst1[j]);
                         // xWFId9 now holds the work front's display name, which column 0 shows.
                         // The same name is then passed as the id to xCalCHQtyByRD.
                         tmp.xWFId9 = xTempWF;
@@ -978,22 +978,22 @@ namespace DaldaDex
                 WS.Columns[0].Width = 600;
                 WS.DefaultColumnWidth = 400;
 
-                List<CQBClasses.WFItem> xLstWFItem = WFItems.GetListByItemID9(WFID3, xItemID);
+                List<DrareRel.WFItem> xLstWFItem = WFItems.GetListByItemID9(WFID3, xItemID);
 
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
                 int i = 0;
 
                 for (var k = 0; k < xLstWFItem.Count; k++)
                 {
 
-                    CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                     if (WorkFronts.xGetByID(xLstWFItem[k].WFId9, out xWF))
                     {
-                        List<CQBClasses.WFCH> xLst1 = xGetListByWFId9(xLstWFItem[k].WFId9);
+                        List<DrareRel.WFCH> xLst1 = xGetListByWFId9(xLstWFItem[k].WFId9);
                         for (var j = 0; j < xLst1.Count; j++)
                         {
-                            CQBClasses.WFCH tmp = new CQBClasses.WFCH(xLst1[j]);
+                            DrareRel.WFCH tmp = new DrareRel.WFCH(xLst1[j]);
                             // Unlike xPopWBItemRanges1, the copy keeps the real id. The name is
                             // looked up only when it is displayed, so the quantity calculation
                             // gets a valid id.
@@ -1043,7 +1043,7 @@ namespace DaldaDex
                 xWB.EndUpdate();
             }
         }
-        public static bool AddRange(SqlConnection DBConn, List<CQBClasses.WFCH> xLst)
+        public static bool AddRange(SqlConnection DBConn, List<DrareRel.WFCH> xLst)
         {
             try
             {
@@ -1069,7 +1069,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
                 Worksheet WS = xWB.Worksheets.ActiveWorksheet;
 
@@ -1111,11 +1111,11 @@ namespace DaldaDex
                         // zero-length range, where the two RDs are equal, is dropped.
                         if ((xTempRD1 < xTempRD2))
                         {
-                            xLst.Add(new CQBClasses.WFCH( KMFrom, KMTo, xTempRD1, xTempRD2, xTCSId, xWFID9,xTempId));
+                            xLst.Add(new DrareRel.WFCH( KMFrom, KMTo, xTempRD1, xTempRD2, xTCSId, xWFID9,xTempId));
                         }
                         else if ((xTempRD1 > xTempRD2))
                         {
-                            xLst.Add(new CQBClasses.WFCH(KMTo, KMFrom, xTempRD2, xTempRD1, xTCSId, xWFID9, xTempId));
+                            xLst.Add(new DrareRel.WFCH(KMTo, KMFrom, xTempRD2, xTempRD1, xTCSId, xWFID9, xTempId));
                         }
                     }
                 }
@@ -1180,7 +1180,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
                 using System.IO.StreamReader sr = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string str = "";
@@ -1228,7 +1228,7 @@ namespace DaldaDex
                                         return false;
                                     }
 
-                                    xLst.Add(new CQBClasses.WFCH(xTempKM1, xTempKM2, xTempRD1, xTempRD2, "-", xTempWFid9, (i++).ToString()));
+                                    xLst.Add(new DrareRel.WFCH(xTempKM1, xTempKM2, xTempRD1, xTempRD2, "-", xTempWFid9, (i++).ToString()));
                                 }
                             }
                         }
@@ -1240,7 +1240,7 @@ namespace DaldaDex
                 for (var k = 0; k < xLstWFId.Count; k++)
                 {
                     string xTempWFID = xLstWFId[k].Substring(0, 3);
-                    List<CQBClasses.WFCH> tmxLst = xLst.FindAll(p => p.xWFId9 == xLstWFId[k]).OrderBy(p => p.RDFrom).ToList();
+                    List<DrareRel.WFCH> tmxLst = xLst.FindAll(p => p.xWFId9 == xLstWFId[k]).OrderBy(p => p.RDFrom).ToList();
 
                     // The import is all or nothing. If any work front has overlapping or invalid
                     // ranges, the cache and the database stay as they were.
@@ -1268,7 +1268,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
                 using System.IO.StreamReader sr = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string str = "";
@@ -1320,7 +1320,7 @@ namespace DaldaDex
                                         xTCS = xTmps[3];
                                     }
 
-                                    xLst.Add(new CQBClasses.WFCH( xTempKM1, xTempKM2, xTempRD1, xTempRD2, xTCS, xTempWFid9, (i++).ToString()));
+                                    xLst.Add(new DrareRel.WFCH( xTempKM1, xTempKM2, xTempRD1, xTempRD2, xTCS, xTempWFid9, (i++).ToString()));
                                 }
                             }
                         }
@@ -1331,7 +1331,7 @@ namespace DaldaDex
 
                 for (var k = 0; k < xLstWFID9.Count; k++)
                 {
-                    List<CQBClasses.WFCH> tmxLst = xLst.FindAll(p => p.xWFId9 == xLstWFID9[k]).OrderBy(p => p.RDFrom).ToList();
+                    List<DrareRel.WFCH> tmxLst = xLst.FindAll(p => p.xWFId9 == xLstWFID9[k]).OrderBy(p => p.RDFrom).ToList();
 
                     if (!xCheckLst(WFID3, tmxLst)) return false;
                 }
@@ -1357,7 +1357,7 @@ namespace DaldaDex
             try
             {
 
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
 
                 using System.IO.StreamReader sr = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string str = "";
@@ -1388,7 +1388,7 @@ namespace DaldaDex
                             double xTempRD1 = 0;
                             double xTempRD2 = 0;
 
-                            CQBClasses.WorkFront wf = new CQBClasses.WorkFront();
+                            DrareRel.WorkFront wf = new DrareRel.WorkFront();
 
                             if (!WorkFronts.xGetByName(xTempWFName, out wf))
                             {
@@ -1407,13 +1407,13 @@ namespace DaldaDex
                             if (KMs.xCheckKM(xWFID3, ref xTempKM1, out xTempRD1) && KMs.xCheckKM(xWFID3, ref xTempKM2, out xTempRD2))
 
                             {
-                                xLst.Add(new CQBClasses.WFCH( xTempKM1, xTempKM2, xTempRD1, xTempRD2, wf.xID, (i++).ToString()));
+                                xLst.Add(new DrareRel.WFCH( xTempKM1, xTempKM2, xTempRD1, xTempRD2, wf.xID, (i++).ToString()));
                             }
                         }
                     }
                 }
 
-                List<CQBClasses.WFCH> xLstTemp = xLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.RDFrom).ToList();
+                List<DrareRel.WFCH> xLstTemp = xLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.RDFrom).ToList();
 
                 if (!xCheckLst(xWFID9.Substring(0, 3), xLstTemp)) return;
 
@@ -1450,12 +1450,12 @@ namespace DaldaDex
                 // export.
                 mLst = mLst.OrderBy(p => p.xId).ToList();
 
-                List<CQBClasses.WorkFront> xLstWF9 = WorkFronts.xGet9All("1");
+                List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGet9All("1");
 
                 for (var i = 0; i < xLstWF9.Count; i++)
                 {
 
-                    List<CQBClasses.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == xLstWF9[i].xID).OrderBy(p => p.RDFrom).ToList();
+                    List<DrareRel.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == xLstWF9[i].xID).OrderBy(p => p.RDFrom).ToList();
                     for (var k = 0; k < xLst.Count; k++)
                     {
                         string xKMFrom = xLst[k].KMtrFrom;
@@ -1515,11 +1515,11 @@ namespace DaldaDex
 
                 mLst = mLst.OrderBy(p => p.xId).ToList();
 
-                List<CQBClasses.WorkFront> WFs = WorkFronts.xGetList9By3(WFID3);
+                List<DrareRel.WorkFront> WFs = WorkFronts.xGetList9By3(WFID3);
 
                 for (var i = 0; i < WFs.Count; i++)
                 {
-                    List<CQBClasses.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == WFs[i].xID).OrderBy(p => p.RDFrom).ToList();
+                    List<DrareRel.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == WFs[i].xID).OrderBy(p => p.RDFrom).ToList();
                     for (int k = 0; k < xLst.Count; k++)
                     {
                         string xKMFrom = xLst[k].KMtrFrom;
@@ -1580,7 +1580,7 @@ namespace DaldaDex
 
                 string xWFName = WorkFronts.xGetNameFromID(WFID9);
 
-                List<CQBClasses.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == WFID9).OrderBy(p => p.RDFrom).ToList();
+                List<DrareRel.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == WFID9).OrderBy(p => p.RDFrom).ToList();
                 for (int k = 0; k < xLst.Count; k++)
                 {
                     string xKMFrom = xLst[k].KMtrFrom;
@@ -1626,7 +1626,7 @@ namespace DaldaDex
             {
                 // FindAll returns the same objects that are in the cache, so the merge edits the
                 // cached records in place before they are replaced.
-                List<CQBClasses.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.RDFrom).ToList();
+                List<DrareRel.WFCH> xLst = mLst.FindAll(p => p.xWFId9 == xWFID9).OrderBy(p => p.RDFrom).ToList();
 
                 for (var i = 1; i < xLst.Count; i++)
                 {
@@ -1657,7 +1657,7 @@ namespace DaldaDex
             }
         }
 
-        public static bool xCheckLst(string WFID3, List<CQBClasses.WFCH> xLst)
+        public static bool xCheckLst(string WFID3, List<DrareRel.WFCH> xLst)
         {
             try
             {
@@ -1728,7 +1728,7 @@ namespace DaldaDex
                 {
                     if (WFItems.xExists(xLst[i], xItemID))
                     {
-                        List<CQBClasses.WFCH> xLst1 = xGetListByWFId9(xLst[i]);
+                        List<DrareRel.WFCH> xLst1 = xGetListByWFId9(xLst[i]);
                         for (var k = 0; k < xLst1.Count; k++)
                         {
                             // The length is the sum of RDTo − RDFrom. Overlapping ranges would be
@@ -1752,7 +1752,7 @@ namespace DaldaDex
             {
                 double xTempLen = 0;
 
-                List<CQBClasses.WFCH> xLst1 = xGetListByWFId9(xWFID9);
+                List<DrareRel.WFCH> xLst1 = xGetListByWFId9(xWFID9);
                 for (var k = 0; k < xLst1.Count; k++)
                 {
                     xTempLen = xTempLen + xLst1[k].RDTo - xLst1[k].RDFrom;
@@ -1765,18 +1765,18 @@ namespace DaldaDex
             }
         }
 
-        public static List<CQBClasses.WorkFront> xGetWF9ForKMStr(CQBClasses.BaseCH xT)
+        public static List<DrareRel.WorkFront> xGetWF9ForKMStr(DrareRel.BaseCH xT)
         {
-            CQBClasses.BaseCH xT1;
+            DrareRel.BaseCH xT1;
             try
             {
-                xT1 = new CQBClasses.BaseCH();
+                xT1 = new DrareRel.BaseCH();
                 // The RD compared here is from a new BaseCH, not from the argument xT.
                 return WorkFronts.xGetLstByLst(mLst.FindAll(p => p.xWFId9.Length == 9 && p.xWFId9.Substring(0, 3) == xT.WFID3 && p.RDFrom <= xT1.xRD && xT1.xRD <= p.RDTo).Select(p => p.xWFId9).ToList());
             }
             catch (Exception)
             {
-                return new List<CQBClasses.WorkFront>();
+                return new List<DrareRel.WorkFront>();
             }
         }
     }

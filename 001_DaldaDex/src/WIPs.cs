@@ -14,7 +14,7 @@ namespace DaldaDex
             {
                 // Only work fronts of type 1 are taken as linear here. A front that fails is
                 // skipped, not reported, so true can come back with a partial list.
-                List<CQBClasses.WorkFront> xLst9 = WorkFronts.xGetList9By3(xWFID3).FindAll(p => p.xType == 1);
+                List<DrareRel.WorkFront> xLst9 = WorkFronts.xGetList9By3(xWFID3).FindAll(p => p.xType == 1);
                 for (int i = 0; i < xLst9.Count; i++)
                 {
                     List<CQBClasses.Task> xx = new List<CQBClasses.Task>();
@@ -38,9 +38,9 @@ namespace DaldaDex
             try
             {
                 // WorkFront stretches left after removing the completed ones
-                List<CQBClasses.WFCH> cLstWFsr_Pad = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> cLstWFsr_Pad = new List<DrareRel.WFCH>();
                 // stretches of the WorkFront
-                List<CQBClasses.WFCH> cLstWFsr = WFCHs.xGetListByWFId9(xWFID9);
+                List<DrareRel.WFCH> cLstWFsr = WFCHs.xGetListByWFId9(xWFID9);
 
                 List<CQBClasses.WorkComplete> cLstWC = WorkCompletes.xGetListByItemAndMonth( xMonth, xItem.xID, true)
                     .FindAll(p => p.xWFID9 == xWFID9);
@@ -77,48 +77,48 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static List<CQBClasses.WFCH> GetWIP_Stretches(CQBClasses.WFCH xWFCH, List< CQBClasses.WorkComplete> xLstWC,string xxWFID6)
+        public static List<DrareRel.WFCH> GetWIP_Stretches(DrareRel.WFCH xWFCH, List< CQBClasses.WorkComplete> xLstWC,string xxWFID6)
         {
             try
             {
-                List<CQBClasses.WFCH> xLst = new List<CQBClasses.WFCH>();
+                List<DrareRel.WFCH> xLst = new List<DrareRel.WFCH>();
                 // Drops completions that do not overlap this stretch; ranges that only touch at an
                 // end count as no overlap. This mutates the list passed in, which is why callers
                 // pass a copy.
                 xLstWC.RemoveAll(p=>p.xRDTo <= xWFCH.RDFrom || xWFCH.RDTo <= p.xRDFrom);
                 if (xLstWC.Count == 0)
                 {
-                    return new List<CQBClasses.WFCH>() { new CQBClasses.WFCH(xWFCH) };
+                    return new List<DrareRel.WFCH>() { new DrareRel.WFCH(xWFCH) };
                 }
                 xLstWC = xLstWC.OrderBy(p => p.xRDFrom).ToList();
                 if (xWFCH.RDFrom < xLstWC.First().xRDFrom)
                 {
                     // Open part before the first completion, cut at that completion's start in
                     // both KMtr and RD.
-                    xLst.Add(new CQBClasses.WFCH(xWFCH.KMtrFrom, xLstWC.First().xKMtrFrom, xWFCH.RDFrom, xLstWC.First().xRDFrom, xxWFID6, "0"));
+                    xLst.Add(new DrareRel.WFCH(xWFCH.KMtrFrom, xLstWC.First().xKMtrFrom, xWFCH.RDFrom, xLstWC.First().xRDFrom, xxWFID6, "0"));
                 }
                 double xWFDPRDTo = xWFCH.RDTo;
                 if (xLstWC.Last().xRDTo < xWFDPRDTo)
                 {
                     // Open part after the last completion, from that completion's end to the
                     // stretch end.
-                    xLst.Add(new CQBClasses.WFCH(xLstWC.Last().xKMtrTo, xWFCH.KMtrTo, xLstWC.Last().xRDTo, xWFCH.RDTo, xxWFID6, "0"));
+                    xLst.Add(new DrareRel.WFCH(xLstWC.Last().xKMtrTo, xWFCH.KMtrTo, xLstWC.Last().xRDTo, xWFCH.RDTo, xxWFID6, "0"));
                 }
                 // Gaps between consecutive completions. The completions are assumed not to overlap
                 // each other; if they do, a gap can come out with From greater than To.
                 for (int i = 1; i < xLstWC.Count; i++)
                 {
-                    xLst.Add(new CQBClasses.WFCH(xLstWC[i - 1].xKMtrTo, xLstWC[i].xKMtrFrom, xLstWC[i - 1].xRDTo, xLstWC[i].xRDFrom, xxWFID6, "0"));
+                    xLst.Add(new DrareRel.WFCH(xLstWC[i - 1].xKMtrTo, xLstWC[i].xKMtrFrom, xLstWC[i - 1].xRDTo, xLstWC[i].xRDFrom, xxWFID6, "0"));
                 }
                 return xLst;
             }
             catch
             {
-                return new List<CQBClasses.WFCH>();
+                return new List<DrareRel.WFCH>();
             }
 
         }
-        public static List<CQBClasses.Task> GetWIPLinQty1(CQBClasses.WFCH xWFCH, List<CQBClasses.Task> xLstTask )
+        public static List<CQBClasses.Task> GetWIPLinQty1(DrareRel.WFCH xWFCH, List<CQBClasses.Task> xLstTask )
         {
             try
             {                
@@ -176,7 +176,7 @@ namespace DaldaDex
         /// groups are filtered separately, so a task whose ends equal the stretch ends can match
         /// more than one group.
         /// </summary>
-        public static double GetWIPLinLen1(CQBClasses.WFCH xWFCH, List<CQBClasses.Task> xLstTask)
+        public static double GetWIPLinLen1(DrareRel.WFCH xWFCH, List<CQBClasses.Task> xLstTask)
         {
             try
             {
@@ -247,7 +247,7 @@ namespace DaldaDex
             xLstTask = new List<CQBClasses.Task>();
             try
             {
-                List<CQBClasses.STWF> xLstSTWF = STWFs.xGetListByWFID9(xWFID9);
+                List<DrareRel.STWF> xLstSTWF = STWFs.xGetListByWFID9(xWFID9);
                 List<string> xLstWCStr = WorkCompletes.xGetListByItemAndMonth( xMonth, xItem9.xID, false)
                     .FindAll(p => p.xWFID9 == xWFID9).Select(q => q.xSTId).ToList();
                 xLstSTWF.RemoveAll(p => xLstWCStr.Contains(p.xSTID9));

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using System.Collections.Generic;
-using CQDataX;
 using System.Linq;
 using CQBClasses;
 using DevExpress.Utils;
@@ -33,10 +32,10 @@ namespace DaldaDex
             try
             {
                 double xCnt = 0;
-                List<CQBClasses.WorkFront> xLst = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLst = WorkFronts.xGetList3();
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    List<CQBClasses.WorkFront> xLst9 = WorkFronts.xGetList9By3(xLst[i].xID);
+                    List<DrareRel.WorkFront> xLst9 = WorkFronts.xGetList9By3(xLst[i].xID);
                     for (int j = 0; j < xLst9.Count; j++)
                     {
                         xCnt += GetWCQtyNonLin(xxMonth, xxItem, xLst9[j].xID);
@@ -130,7 +129,7 @@ namespace DaldaDex
                 // parent, which keys the month list and the project start RD.
                 string xWF3 = xWFID9.Substring(0, 3);
                 List<CQBClasses.WorkComplete> xLstWF = xGetListByMonth(xWF3, xMonth, false).Where(p => p.xWFID9 == xWFID9).ToList();
-                List<CQBClasses.WFItem> xLstItem = WFItems.GetListByWFID9(xWFID9);
+                List<DrareRel.WFItem> xLstItem = WFItems.GetListByWFID9(xWFID9);
                 for (int j = 0; j < xLstItem.Count; j++)
                 {
                     string xItemID9 = xLstItem[j].ItemId;
@@ -446,7 +445,7 @@ namespace DaldaDex
                     xCell[v + 2].Value = xLstItem[v].xName;
                 }
                 List<string> xLstSTID = STWFs.xGetListByWFID9(xWFID9).Select(p => p.xSTID9).ToList();
-                List<CQBClasses.Structure> xLstStr = Structures.GetListFromIDLst(xLstSTID);
+                List<DrareRel.Structure> xLstStr = Structures.GetListFromIDLst(xLstSTID);
                 List<CQBClasses.WorkComplete> xLstWC = mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xMonth == xMonth);
                 for (int i = 0; i < xLstStr.Count; i++)
                 {

@@ -14,7 +14,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
 using CQBClasses;
-using CQDAO;
 
 namespace DaldaDex
 {

@@ -5,21 +5,13 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CQBClasses;
-using DesktopClassLibrary.Properties;
-using DevExpress.CodeParser;
-using DevExpress.Data.Filtering;
 using DevExpress.Export;
 using DevExpress.Spreadsheet;
 using DevExpress.Spreadsheet.Charts;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraRichEdit.Commands.Internal;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Services;
 using Microsoft.VisualBasic.Logging;
-using Log = CQBClasses.Log;
-using vLayer = CQBClasses.vLayer;
-using Structure = CQBClasses.Structure;
-using Kilometer = CQBClasses.Kilometer;
+using Structure = DrareRel.Structure;
 using Task = CQBClasses.Task;
 
 namespace DaldaDex
@@ -456,7 +448,7 @@ namespace DaldaDex
                 mRow[2].Value = "KMtr";
                 mRow[3].Value = "WorkComplete";
 
-                List<CQBClasses.STType> xLstSTType = STTypes.xGetList();
+                List<DrareRel.STType> xLstSTType = STTypes.xGetList();
                 // Items whose ID starts with "2" are the structure records. When there are none
                 // for the month, 0 is returned and no file is saved.
                 List<WorkComplete> xLstWCMonth = mLst.FindAll(p => p.xMonth == xMonth && p.xItemID.Substring(0, 1) == "2");

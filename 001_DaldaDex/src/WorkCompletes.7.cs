@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using CQCRBClasses;
 using CQBClasses;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;

@@ -6,7 +6,6 @@ using Microsoft.Data.SqlClient;
 using System.Data;
 using DevExpress.Spreadsheet;
 using CQBClasses;
-using CQUI;
 
 namespace DaldaDex
 {

@@ -9,7 +9,7 @@ namespace DaldaDex
        /// Static fields, so all code in the assembly reads and changes one shared copy of these
        /// lists.
        /// </summary>
-       public static List<CQBClasses.MBUser> xLstUsers = new List<CQBClasses.MBUser>(); //Data User
-       public static List<CQBClasses.MBPrjUser> xLstPrjUsers = new List<CQBClasses.MBPrjUser>(); //Data User yang lihat prj tertentu        
+       public static List<DrareRel.MBUser> xLstUsers = new List<DrareRel.MBUser>(); //Data User
+       public static List<DrareRel.MBPrjUser> xLstPrjUsers = new List<DrareRel.MBPrjUser>(); //Data User yang lihat prj tertentu        
     }
 }

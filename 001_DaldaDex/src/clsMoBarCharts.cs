@@ -17,7 +17,7 @@ namespace DaldaDex
         {
             try
             {
-                List<CQBClasses.MoWFItemRow> q4 = MoPlanWSs.xGetListRows(xMonthPlan);
+                List<DrareRel.MoWFItemRow> q4 = MoPlanWSs.xGetListRows(xMonthPlan);
 
                 // Mappings are set before DataSource so the chart binds Id, ParentId, Name,
                 // StartTime and EndTime on the DXTask list.

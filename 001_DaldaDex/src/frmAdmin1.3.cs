@@ -283,7 +283,7 @@ namespace DaldaDex
                 // against a list that includes the row just inserted.
                 Projects.DownLoad(connC);
 
-                CQBClasses.MBProject xMBProject = new MBProject();
+                DrareRel.MBProject xMBProject = new MBProject();
                 if (!Projects.xGetByName(xName, out xMBProject))
                 {
                     tneLog.Nodes.Add("Error Creating Project 2");

@@ -7,12 +7,9 @@ using System.Xml.Serialization;
 using Microsoft.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using System.Text.Json;
 using System.Net.Mail;
 
 using CQBClasses;
-using CQDataAccess;
-using CQBClasses.APP;
 namespace DaldaDex
 {
     public partial class frmAdmin1 : Form 

@@ -1,8 +1,6 @@
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
-using CQCustomReports;
 using System.Runtime.CompilerServices;
-using CQMeMConvert;
 
 
 

@@ -9,12 +9,7 @@ using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet.Menu;
 using CQBClasses;
 using System.Net.Mail;
-using MiviTro.Geometry;
-using MiviTro.Serialize;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.Skins;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraEditors.Filtering;
 
 
 namespace DaldaDex
@@ -623,7 +618,7 @@ namespace DaldaDex
                         // the message and stops the import, but users created from earlier lines
                         // stay.
                         List<string> lt = s.Trim().Split(',').ToList();
-                        CQBClasses.MBUser xM = new MBUser();
+                        DrareRel.MBUser xM = new MBUser();
                         // A blank line splits into one empty field, so lt[0].Length == 6 fails and
                         // that line is skipped.
                         if (lt[0].Length == 6 && lt[0].Substring(0,3) == xPrjCode )
@@ -821,8 +816,8 @@ namespace DaldaDex
         {
             try
             {
-                BUUserLogins.xLstUsers = new List<CQBClasses.MBUser>();
-                BUUserLogins.xLstUsers = new List<CQBClasses.MBUser>();
+                BUUserLogins.xLstUsers = new List<DrareRel.MBUser>();
+                BUUserLogins.xLstUsers = new List<DrareRel.MBUser>();
             }
             catch { }
         }

@@ -1,9 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Microsoft.VisualBasic;
 using System;
-using System.Text.Encodings.Web;
-using System.Text.Json.Serialization;
-using System.Text.Json;
 
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;

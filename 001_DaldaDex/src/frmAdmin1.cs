@@ -6,15 +6,10 @@ using CQBClasses;
 using System.Windows.Forms;
 //--------- these are for DevX --------
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraTreeList.Menu;
-using DevExpress.XtraSpreadsheet.Menus;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils;
 using Microsoft.Data.SqlClient;
-using DevExpress.Data.Linq.Helpers;
 
-using DevExpress.Office.Utils;
 
 namespace DaldaDex
 {

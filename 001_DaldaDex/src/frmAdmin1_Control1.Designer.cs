@@ -1,9 +1,7 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGantt;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System.Windows.Forms;

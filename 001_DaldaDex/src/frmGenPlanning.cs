@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using DevExpress.XtraScheduler.Xml;
 using DevExpress.Utils;
 using CQBClasses;
 using System.Globalization;
@@ -17,6 +16,8 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using CQXML;
 using Calendar = CQXML.Calendar;
+using Task = CQXML.Task;
+using Exception = System.Exception;
 
 namespace DaldaDex
 {

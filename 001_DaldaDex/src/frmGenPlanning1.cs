@@ -22,6 +22,8 @@ namespace DaldaDex
     using System.Linq;
     using System.Windows.Forms;
     using Task = CQBClasses.Task;
+    using Resource = CQBClasses.Resource;
+    using Exception = System.Exception;
 
     /// <summary>
     /// Planning form. It builds a Gantt chart for the current phase, grouped by work front, item or

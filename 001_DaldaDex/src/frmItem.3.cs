@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Collections.Generic;
 using CQBClasses;
-using CQDataStructX;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Functions;
 using DevExpress.XtraSpreadsheet.Menu;
-using DevExpress.XtraSpreadsheet.Import.Xls;
 using DevExpress.Utils.Menu;
 
 namespace DaldaDex
@@ -309,12 +306,12 @@ namespace DaldaDex
                 else if (xTableType == "201")
                 {
                     lblRates.Text = "Months";
-                    CQBClasses.CalenderDays.xPopMonthsTV(TVRates);
+                    DaldaDex.CalenderDays.xPopMonthsTV(TVRates);
                 }
                 else if (xTableType == "301")
                 {
                     lblRates.Text = "Resource Processors";
-                    CQBClasses.Processors.xPopTV(TVRates);
+                    DaldaDex.Processors.xPopTV(TVRates);
 
                 }
                 ItemRates.xPopCheckTV(TVRates, xTableType);
@@ -558,11 +555,11 @@ namespace DaldaDex
                 // passed as "2".
                 if (mType == "1")
                 {
-                    CQDataStructX.Resources.IReSetEQuant(PrjConnection, "1");
+                    Resources.IReSetEQuant(PrjConnection, "1");
                 }
                 else
                 {
-                    CQDataStructX.Resources.IReSetEQuant(PrjConnection, "2");
+                    Resources.IReSetEQuant(PrjConnection, "2");
                 }
                 // Both sheets are redrawn after the reset, so neither shows quantities from before
                 // it.
@@ -609,7 +606,7 @@ namespace DaldaDex
                 // A missing file is reported and the connection is never opened.
                 if (File.Exists(FName) == false) { MessageBox.Show("File Not Found : " + FName); return; }
                 PrjConnection.Open();
-                CQDataStructX.Resources.IReadFileItemDesQty(PrjConnection, FName);
+                Resources.IReadFileItemDesQty(PrjConnection, FName);
                 Resources.IPopWBDesQty(SpShDesQty.Document, mType);
 
             }

@@ -1,10 +1,7 @@
 using CQBClasses;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraSpreadsheet.Menu;
-using DevExpress.XtraSpreadsheet.Services;
-using DevExpress.XtraSpreadsheet.Tabs;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,8 +13,6 @@ using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using Microsoft.Data.SqlClient;
 using Microsoft.Win32;
-using DevExpress.Data.WcfLinq.Helpers;
-using DevExpress.XtraSpreadsheet.Modes;
 using System.Drawing.Imaging;
 using DaldaDex;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Data;
 using DevExpress.Spreadsheet;
-using CQLN;
 using Microsoft.Data.SqlClient;
-using DevExpress.XtraSpreadsheet.Model.History;
 
 
 namespace DaldaDex

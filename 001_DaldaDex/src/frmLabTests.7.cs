@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CQBClasses;
-using DevExpress.Data.Extensions;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System.Globalization;

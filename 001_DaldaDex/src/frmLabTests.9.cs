@@ -1,13 +1,8 @@
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using LANVEFEN_Class;
-using LANVEFEN_DLL;
-using LANVEFEN_Printing;
 using System;
 using System.Net.WebSockets;
-using System.Reflection.Metadata;
-using static LANVEFEN_DLL.ComFunction;
 using System.Net.Http;
 
 namespace DaldaDex

@@ -2,7 +2,6 @@ using DevExpress.Spreadsheet;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 
 namespace DaldaDex
 {

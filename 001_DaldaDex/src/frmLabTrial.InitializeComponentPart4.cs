@@ -1,5 +1,4 @@
 using DevExpress.XtraGantt;
-using DevExpress.XtraScheduler;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using CQBClasses;
 using DaldaDex;
-using DevExpress.Data.Helpers;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using Microsoft.Data.SqlClient;

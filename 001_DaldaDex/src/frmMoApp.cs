@@ -720,7 +720,7 @@ namespace DaldaDex
                 xCSt.Open();
                 SqlCommand scU = new SqlCommand("SELECT * FROM dbo.PTM_MoApp_UserForm WHERE xUserName IS NULL OR xUserMobNo IS NULL ", xCSt);
                 scU.CommandType = CommandType.Text;
-                List<CQBClasses.MBUser> xLstMBUser = MyBookUsers.xGetList6All();
+                List<DrareRel.MBUser> xLstMBUser = MyBookUsers.xGetList6All();
                 List<CQBClasses.MoApp_UserForm> xLstNull = new List<MoApp_UserForm>();
                 // The reader is drained into a list before any UPDATE runs, because the open
                 // reader keeps the connection busy and the updates share that same connection.
@@ -740,7 +740,7 @@ namespace DaldaDex
                 }
                 for (int i = 0; i < xLstNull.Count; i++)
                 {
-                    CQBClasses.MBUser xMBUsr = xLstMBUser.Find(p => p.xID == xLstNull[i].xUserId);
+                    DrareRel.MBUser xMBUsr = xLstMBUser.Find(p => p.xID == xLstNull[i].xUserId);
                     if (xMBUsr != null)
                     {
                         // The UPDATE matches on xUserId alone, so it rewrites name and mobile

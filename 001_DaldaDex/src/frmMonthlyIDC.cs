@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraEditors;
-using CQCommonCS;
-using CQCommonCSAE;
 
 namespace DaldaDex
 {

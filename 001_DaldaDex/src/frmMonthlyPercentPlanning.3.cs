@@ -3,10 +3,7 @@ using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraSpreadsheet;
 using CQXML;
 using CQBClasses;
-using COMMON;
 using DevExpress.XtraGantt;
-using vdRuntimeLicense;
-using MiviTro.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,6 +13,7 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
+using Exception = System.Exception;
 
 namespace DaldaDex
 {
@@ -167,27 +165,27 @@ namespace DaldaDex
         /// times the row's quantity times rate, for example 0.2 × 1000 × 50 = 10000. Any exception
         /// returns 0 for the whole month.
         /// </summary>
-        private double xGetMoAmount(CQBClasses.Phase xPlan, CQBClasses.MoPlanWS xMoWS, string xMonthExce)
+        private double xGetMoAmount(CQBClasses.Phase xPlan, DrareRel.MoPlanWS xMoWS, string xMonthExce)
         {
             double mAmt = 0;
             try
             {
-                List<CQBClasses.MoWFItemRow> xLstRows = xMoWS.xLstWFItemRows;
+                List<DrareRel.MoWFItemRow> xLstRows = xMoWS.xLstWFItemRows;
                 List<string> xLstWF = (xLstRows.Select(p => p.xWFID9)).Distinct().ToList();
                 for (int k = 0; k < xLstWF.Count; k++)
                 {
-                    List<CQBClasses.MoWFItemRow> xFoundRows = xLstRows.FindAll(p => p.xWFID9 == xLstWF[k]);
+                    List<DrareRel.MoWFItemRow> xFoundRows = xLstRows.FindAll(p => p.xWFID9 == xLstWF[k]);
                     List<string> xLstWFItem = (xFoundRows.Select(p => p.xItemID)).Distinct().ToList();
                     for (int j = 0; j < xLstWFItem.Count; j++)
                     {
                         // The rate is looked up once per item within each work front and reused
                         // for all of that item's rows.
                         double mRate = Resources.xGetRateFromID(xLstWFItem[j]);
-                        List<CQBClasses.MoWFItemRow> xFoundRows1 = xFoundRows.FindAll(p => p.xItemID == xLstWFItem[j]);
+                        List<DrareRel.MoWFItemRow> xFoundRows1 = xFoundRows.FindAll(p => p.xItemID == xLstWFItem[j]);
                         for (int i = 0; i < xFoundRows1.Count; i++)
                         {
-                            CQBClasses.MoWFItemRow xRec = xFoundRows1[i];
-                            CQBClasses.MoPlanCell xCell = xRec.xLstPlanCells.Find(p => p.xMonthExec == xMonthExce);
+                            DrareRel.MoWFItemRow xRec = xFoundRows1[i];
+                            DrareRel.MoPlanCell xCell = xRec.xLstPlanCells.Find(p => p.xMonthExec == xMonthExce);
                             if (xCell != null)
                             {
                                 // Month strings are compared as numbers, so a non-numeric month
@@ -232,7 +230,7 @@ namespace DaldaDex
                 // Every 6-character month is plotted, not only those from the plan month on.
                 List<string> mLstMonths = CalenderDays.xGetMonths().FindAll(p => p.Length == 6).OrderBy(p => p).ToList();
 
-                CQBClasses.MoPlanWS xMoWS = MoPlanWSs.xGetMoPlanWS(mPlan.xID);
+                DrareRel.MoPlanWS xMoWS = MoPlanWSs.xGetMoPlanWS(mPlan.xID);
                 for (int i = 0; i < mLstMonths.Count; i++)
                 {
                     double mAmt = xGetMoAmount(mPlan, xMoWS, mLstMonths[i]);
@@ -300,7 +298,7 @@ namespace DaldaDex
                 List<string> LstPrj = PTMFunctions.xLoadXMLProjectData();
                 List<CQXML.Task> xLstTask = new List<CQXML.Task>();
 
-                List<CQBClasses.Task> XLstTask = CQBClasses.Tasks.xGetListLinSel();
+                List<CQBClasses.Task> XLstTask = DaldaDex.Tasks.xGetListLinSel();
 
 
                 CQXML.Task xPrjTask = new CQXML.Task("0", "0", "Project", "1", "0", "0","0");
@@ -308,7 +306,7 @@ namespace DaldaDex
                 xPrjTask.Finish = PTMFunctions.ConvertDateForMSP(CQBClasses.GVar.PTM.Prj.EndDate);
                 // Duration in hours counts working days inclusively at 8 hours a day, for example
                 // end working day 99 gives (99 + 1) × 8 = 800.
-                xPrjTask.SetTaskDate(PTMFunctions.ConvertDateForMSP(CQBClasses.GVar.PTM.Prj.StartDate), PTMFunctions.ConvertDateForMSP(CQBClasses.GVar.PTM.Prj.EndDate), ((CQBClasses.CalenderDays.xGetPrjEndWD()+ 1) * 8).ToString());
+                xPrjTask.SetTaskDate(PTMFunctions.ConvertDateForMSP(CQBClasses.GVar.PTM.Prj.StartDate), PTMFunctions.ConvertDateForMSP(CQBClasses.GVar.PTM.Prj.EndDate), ((DaldaDex.CalenderDays.xGetPrjEndWD()+ 1) * 8).ToString());
                 xLstTask.Add(xPrjTask);
 
                 List<string> xlstWBSs = SSs.xGetLstSSMemberID_BySSID(gCur.ItemSSID);

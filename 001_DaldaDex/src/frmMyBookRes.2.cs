@@ -1,4 +1,3 @@
-using DORRAVEX_DLL;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using Microsoft.Data.SqlClient;

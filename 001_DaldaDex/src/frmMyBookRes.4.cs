@@ -1,14 +1,10 @@
-using DevExpress.XtraEditors.Filtering.Templates;
 using System;
 using System.Data;
 using Microsoft.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraSpreadsheet.Services;
-using DevExpress.XtraSpreadsheet.Commands;
 using CQBClasses;
-using CQWinForms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using System.Diagnostics;

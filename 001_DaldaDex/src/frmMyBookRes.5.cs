@@ -2,11 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using CQBClasses;
-using CQLN;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
-using PTM;
-using static DevExpress.XtraSpreadsheet.SpreadsheetCommandId;
 using CheckBox = System.Windows.Forms.CheckBox;
 
 namespace DaldaDex

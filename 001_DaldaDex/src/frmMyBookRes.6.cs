@@ -256,10 +256,10 @@ namespace DaldaDex
                 // configured drive.
                 string FileName = CQBClasses.GVar.Path.Drive + "MyBook\\DBBackUpProject\\" + TVPrjSettingsFileMB.SelectedNode.Name;
 
-                CQBClasses.BackUpDataMB B = new CQBClasses.BackUpDataMB();
+                DrareRel.BackUpDataMB B = new DrareRel.BackUpDataMB();
                 // The backup file is deserialized before the connection opens, so an unreadable
                 // file fails without touching the database.
-                B = (CQBClasses.BackUpDataMB)PTMFunctions.xXmlDeserialize(B, FileName);
+                B = (DrareRel.BackUpDataMB)PTMFunctions.xXmlDeserialize(B, FileName);
                 conn.Open();
 
                 // Each table is restored in the order GetTables_MB returns them. There is no

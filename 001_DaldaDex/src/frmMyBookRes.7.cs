@@ -1,5 +1,3 @@
-using CQ_PTM.MyDataSetTableAdapters;
-using DaldaDex.QueriesWithADONET;
 using DevExpress.Spreadsheet;
 using System;
 using System.Drawing;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using DaldaDex;
-using DaldaDex_DLL_CS;
-using DaldaDex_DLL_VB;
 
 
 namespace DaldaDex

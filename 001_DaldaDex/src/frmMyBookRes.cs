@@ -7,8 +7,6 @@ using System.IO;
 using System.Net.Mail;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Xml;
 using DevExpress.XtraSpreadsheet;
 using System.Drawing.Printing;
 using System.Linq;
@@ -166,7 +164,7 @@ namespace DaldaDex
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             try
             {
-                CQBClasses.BackUpDataMB BUData = new CQBClasses.BackUpDataMB();
+                DrareRel.BackUpDataMB BUData = new DrareRel.BackUpDataMB();
                 DBMB.Open();
                 // Every table named by TBStrs.GetTables_MB is copied into the one BUData object
                 // before anything touches the disk. A failure partway through is swallowed, and

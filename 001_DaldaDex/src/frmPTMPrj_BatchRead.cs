@@ -1,6 +1,5 @@
 using CQBClasses;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -5,16 +5,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSplashScreen;
 using System.IO;
-using DevExpress.XtraScheduler.Localization;
 using DevExpress.XtraSpreadsheet;
 
 using CQBClasses;
-using CQDL;
-using CQBSO;
-using CQContracts;
-using CQPaymentQmr;
 using System.Data;
 using System.Diagnostics;
 using Microsoft.Data.SqlClient;

@@ -6,11 +6,8 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
-using DevExpress.XtraSpreadsheet.Commands;
-using CQLicense;
 using CQBClasses;
 using System.Diagnostics;
-using DevExpress.Utils.Commands;
 
 namespace DaldaDex
 {

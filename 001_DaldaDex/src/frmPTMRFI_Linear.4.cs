@@ -8,7 +8,6 @@ using CQBClasses;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;
-using CQPrjMOCTBL;
 
 namespace DaldaDex
 {
@@ -20,8 +19,8 @@ namespace DaldaDex
         {
             // Backs up any earlier copy of this file before SaveDocument overwrites it under the
             // same phase-based name.
-            CQBClasses.BCFunctions.BackUpFiles(Phases.xGetNameFromID(CQBClasses.gCur.PhID1) + "-InValidWFItem.xls");
-            string fileName = CQBClasses.GVar.Path.DataFile + Phases.xGetNameFromID(CQBClasses.gCur.PhID1) + "-InValidWFItem.xls";
+            CQBClasses.BCFunctions.BackUpFiles(Phases.xGetNameFromID(DaldaDex.gCur.PhID1) + "-InValidWFItem.xls");
+            string fileName = CQBClasses.GVar.Path.DataFile + Phases.xGetNameFromID(DaldaDex.gCur.PhID1) + "-InValidWFItem.xls";
             SpShIV.Document.SaveDocument(fileName);
             // UseShellExecute is needed on .NET 8 to open the file in its associated program. Any
             // failure is swallowed without a message.
@@ -381,8 +380,8 @@ namespace DaldaDex
 
                 string xDateFrom = "";
                 string xDateTo = "";
-                double xRDFrom = CQBClasses.gCur.RDFrom;
-                double xRDTo = CQBClasses.gCur.RDTo;
+                double xRDFrom = DaldaDex.gCur.RDFrom;
+                double xRDTo = DaldaDex.gCur.RDTo;
 
                 if (mDateRange == "Day")
                 {
@@ -398,16 +397,16 @@ namespace DaldaDex
                 }
                 else if (mDateRange == "Range")
                 {
-                    xDateFrom = CQBClasses.gCur.DateFrom;
-                    xDateTo = CQBClasses.gCur.DateTo;
+                    xDateFrom = DaldaDex.gCur.DateFrom;
+                    xDateTo = DaldaDex.gCur.DateTo;
 
                 }
                 // The chainage bounds already default to gCur, so "Range" gives the same values as
                 // any other mode.
                 if (mCHRange == "Range")
                 {
-                    xRDFrom = CQBClasses.gCur.RDFrom;
-                    xRDTo = CQBClasses.gCur.RDTo;
+                    xRDFrom = DaldaDex.gCur.RDFrom;
+                    xRDTo = DaldaDex.gCur.RDTo;
 
                 }
 

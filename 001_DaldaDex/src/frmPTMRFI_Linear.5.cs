@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQCLib;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet;

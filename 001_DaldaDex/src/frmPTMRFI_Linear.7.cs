@@ -1,4 +1,3 @@
-using BCClasses;
 using CQBClasses;
 using DevExpress.XtraSpreadsheet.Menu;
 using System.Data;

@@ -1,8 +1,6 @@
 using System.Drawing.Drawing2D;
 
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraScheduler;
 using DevExpress.XtraSpreadsheet;
 
 using Microsoft.Data.SqlClient;
@@ -236,7 +234,7 @@ namespace DaldaDex
 			try
 			{
 				bool xIsValid = true;
-				CQBClasses.WorkFront xWF9 = new CQBClasses.WorkFront();
+				DrareRel.WorkFront xWF9 = new DrareRel.WorkFront();
 				if (!WorkFronts.xGetByName(xRow[2].Value.ToString(), out xWF9))
 				{
 					xRow[2].Font.Color = Color.Red;
@@ -342,7 +340,7 @@ namespace DaldaDex
 			{
 				Worksheet xWSActive = xWB.Worksheets.ActiveWorksheet;
 				// Distinct removes repeated work-front IDs, so each name appears once in the list.
-				List<CQBClasses.WorkFront> xLstWF = WorkFronts.xGetLstFromIDLst(WFItems.xGetLstWFID9ByItemID(xItemId).Select(p => p).Distinct().ToList());
+				List<DrareRel.WorkFront> xLstWF = WorkFronts.xGetLstFromIDLst(WFItems.xGetLstWFID9ByItemID(xItemId).Select(p => p).Distinct().ToList());
 				// With no candidates the cell is left alone. With exactly one candidate it is
 				// filled directly, with no pick list.
 				if (xLstWF.Count == 0) { return; }

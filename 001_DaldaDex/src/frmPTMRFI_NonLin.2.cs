@@ -8,10 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static DaldaDex.ExcelUpload;
-using static UtilityX.Utils;
 using Task = CQBClasses.Task;
-using static CQPrjMgr.frmPrjMgr;
 
 namespace DaldaDex
 {
@@ -26,12 +23,12 @@ namespace DaldaDex
                 // Unknown item names return without touching the cell. Everything below runs
                 // inside a catch-all, so any failure leaves the cell as the user typed it.
                 if(!Resources.xGetIDFromName(xItem ,out ID9)) { return; }
-                List<CQBClasses.RFIItem> RFIItemsList = CQBClasses.RFIItems.GetList12FromID9(ID9);
+                List<CQBClasses.RFIItem> RFIItemsList = DaldaDex.RFIItems.GetList12FromID9(ID9);
                 // No RFI items for this ID writes the name looked up from the ID straight into the
                 // cell, with no dropdown.
                 if(RFIItemsList.Count == 0)
                 {
-                    xWS.Rows[xRowIndex][xColIndex].Value = CQBClasses.RFIItems.xGetNameFromID(ID9);
+                    xWS.Rows[xRowIndex][xColIndex].Value = DaldaDex.RFIItems.xGetNameFromID(ID9);
                     return;
                 }
                 // A single candidate is written directly, so a one-entry combo is never created.
@@ -79,7 +76,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 string ID9 = "";
                 if (!Resources.xGetIDFromName(xActivity, out ID9)) { return; }
-                List<string> xLstItem = CQBClasses.ResCompositions.xGetListCompByItemID9Or12(ID9);
+                List<string> xLstItem = DaldaDex.ResCompositions.xGetListCompByItemID9Or12(ID9);
                 // Unlike the RFI combo, an empty composition list leaves the cell unchanged.
                 if (xLstItem.Count == 0) { return; }
                 if (xLstItem.Count == 1)
@@ -320,7 +317,7 @@ namespace DaldaDex
                 DBcon.Open();
                 // Existing files with this prefix are backed up before the RFI file is rewritten.
                 CQBClasses.BCFunctions.BackUpFiles("291_" + Phases.xGetNameFromID(gCur.PhID2));
-                CQBClasses.Tasks_RFI_ReadWrite.WriteRFINonLinFile(DBcon, gCur.PhID2, true);            
+                DaldaDex.Tasks_RFI_ReadWrite.WriteRFINonLinFile(DBcon, gCur.PhID2, true);            
             }
             catch {  }
             finally { DBcon.Close(); ; Cursor = Cursors.Default; }

@@ -9,7 +9,6 @@ using CQBClasses;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraTreeList;
-using CQPrj;
 using System.Xml.Serialization;
 
 namespace DaldaDex

@@ -1,13 +1,10 @@
-using EmailsBase;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CQBases;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
-using CQLib;
 
 namespace DaldaDex
 {

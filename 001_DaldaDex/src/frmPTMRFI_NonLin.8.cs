@@ -1,25 +1,18 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using CQ_StdLib;
 
-using DevExpress.XtraSpreadsheet.Commands;
 using System.Runtime.InteropServices.ComTypes;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Forms;
-using DevExpress.Pdf;
 
-using DevExpress.XtraSpreadsheet.SpreadsheetMenu;
 using DevExpress.XtraEditors;
 using CQ_PTM_DLL;
-using MiviTro.Serialize;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraGantt;
 
-using DevExpress.XtraScheduler.Internal.UI;
 using System.Security.Cryptography;
 
 

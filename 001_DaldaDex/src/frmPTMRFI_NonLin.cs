@@ -1,6 +1,4 @@
 using CQBClasses;
-using CQCustomControl;
-using DaldaDex.SpreadSheetHolder.SPControllers;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;

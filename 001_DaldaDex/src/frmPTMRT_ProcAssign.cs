@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CQAConnLib;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet;

@@ -1,10 +1,7 @@
-using DevExpress.Printing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGantt;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Localization;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Microsoft.Data.SqlClient;
@@ -17,8 +14,6 @@ using System.Windows.Forms;
 using CQBClasses;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Model;
-using CQPTM_Prj;
 
 namespace DaldaDex
 {

@@ -4,13 +4,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.Utils.Menu;
 using DrareRel;
-using cqGn = DrareRel.GVar;
+using cqGn = CQBClasses.GVar;
 
 
 

@@ -7,12 +7,9 @@ using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using CQBClasses;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraPrinting;
-using DevExpress.Spreadsheet.Drawings;
 using System.IO;
 using WinForms = System.Windows.Forms;
 using System.Diagnostics;
-using DevExpress.XtraSpreadsheet.Drawings;
 using CQ_PTM_DLL;
 
 namespace DaldaDex

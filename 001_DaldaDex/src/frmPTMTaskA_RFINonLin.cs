@@ -8,14 +8,10 @@ using System.IO;
 using System.Resources;
 using System.Text;
 using System.Data;
-using CQLibrary2023;
-using CQCrpLib;
 using CQBClasses;
 using System.Threading;
-using CQCrpBCFunctions;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
-using DevExpress.XtraSpreadsheet.Export.Csv;
 using DevExpress.XtraSpreadsheet;
 
 namespace DaldaDex

@@ -187,7 +187,7 @@ namespace DaldaDex
                 string mWF = TVReConnItem.SelectedNode.Name;
                 if (TVReConnItem.SelectedNode.Level == 2)
                     mWF = TVReConnItem.SelectedNode.Parent.Name;
-                CQBClasses.WorkFront poWF = new();
+                DrareRel.WorkFront poWF = new();
                 if (!WorkFronts.xGetByID(mWF, out poWF))
                     return;
                 ReConciliation.xGen_StripChart_NonLin(SpShReConn.Document, poP, poWF);
@@ -300,18 +300,18 @@ namespace DaldaDex
                 TL.Nodes.Clear();
                 TL.BeginUnboundLoad();
 
-                List<CQBClasses.Structure> lstStr = Structures.GetList(gCur.BldID3)
+                List<DrareRel.Structure> lstStr = Structures.GetList(gCur.BldID3)
                     .FindAll(p => p.xId9[0..3] == xSTType);
                 for (int x = 0; x < lstStr.Count; x++)
                 {
                     // Tree depth is structure, then work front, then item. Each child is appended
                     // under the node returned for its parent.
                     var Str = TL.AppendNode(new object[] { lstStr[x].xName }, null);
-                    List<CQBClasses.STWF> lstSTWF = STWFs.xGetListByStID9(gCur.BldID3, lstStr[x].xId9);
+                    List<DrareRel.STWF> lstSTWF = STWFs.xGetListByStID9(gCur.BldID3, lstStr[x].xId9);
                     for (int y = 0; y < lstSTWF.Count; y++)
                     {
                         var WF = TL.AppendNode(new object[] { WorkFronts.xGetNameFromID(lstSTWF[y].xWFID9) }, Str);
-                        List<CQBClasses.WFItem> lstWFItem = WFItems.GetListByWFID9(lstSTWF[y].xWFID9);
+                        List<DrareRel.WFItem> lstWFItem = WFItems.GetListByWFID9(lstSTWF[y].xWFID9);
                         for (int z = 0; z < lstWFItem.Count; z++)
                             TL.AppendNode(new object[] { Resources.xGetNameFromID(lstWFItem[z].ItemId) }, WF);
                     }
@@ -380,7 +380,7 @@ namespace DaldaDex
                 // The task's xWFID9 is compared with the first three characters of each STWF's
                 // xWFID9. A structure link therefore counts as a match on that three-character
                 // prefix, not on the full id.
-                CQBClasses.STWF STWF = STWFs.xGetListByStID9(gCur.BldID3, xSTID).Find(p => p.xWFID9[0..3] == xReadTask.xWFID9);
+                DrareRel.STWF STWF = STWFs.xGetListByStID9(gCur.BldID3, xSTID).Find(p => p.xWFID9[0..3] == xReadTask.xWFID9);
                 if (STWF == null)
                 {
                     // A column number of -1 means that column is absent from the sheet, so no cell
@@ -405,7 +405,7 @@ namespace DaldaDex
                 foreach (DevExpress.Spreadsheet.Cell cell in xRange)
                 {
                     string xName = cell.Value.ToString();
-                    CQBClasses.Structure xStr = new();
+                    DrareRel.Structure xStr = new();
                     if (!Structures.GetByName(gCur.BldID3, xName, out xStr))
                         cell.Style = xStyles["RED"];
                     else
@@ -494,8 +494,8 @@ namespace DaldaDex
                 {
                     string CH = xRangeCHWF[R, 0].Value.ToString();
                     string WF = xRangeCHWF[R, 1].Value.ToString();
-                    CQBClasses.Structure xStr = new();
-                    CQBClasses.WorkFront xWF = new();
+                    DrareRel.Structure xStr = new();
+                    DrareRel.WorkFront xWF = new();
 
                     if (!Structures.GetByName(gCur.BldID3, CH, out xStr))
                         lstXRes.Add(new CQBClasses.V1V2V3(R, false));

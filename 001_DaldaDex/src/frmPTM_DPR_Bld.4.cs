@@ -365,7 +365,7 @@ namespace DaldaDex
                 xNode.Nodes.Clear();
                 for (int i = 0; i <= xLst1.Count - 1; i++)
                 {
-                    CQBClasses.WorkFront xWorkFront = new CQBClasses.WorkFront();
+                    DrareRel.WorkFront xWorkFront = new DrareRel.WorkFront();
                     if (WorkFronts.xGetByID(xLst1[i], out xWorkFront) == true)
                     {
                         // Only work fronts that WorkFronts can resolve get a node.

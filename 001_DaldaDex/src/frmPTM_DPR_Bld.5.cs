@@ -1,20 +1,13 @@
 using CQBClasses;
-using CQCheckBClasses;
-using CQTechBClasses;
-using DevExpress.Printing;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Commands;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection.Metadata;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TaskSts = CQBClasses.TaskSts;
-using View = CQBClasses.View;
 
 namespace DaldaDex
 {

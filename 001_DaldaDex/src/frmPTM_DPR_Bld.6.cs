@@ -10,11 +10,8 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using System.Collections.Generic;
 using static CQBClasses.GVar.ConnString;
-using static CQBClasses.GVar.PTM.DPR;
 using CQBClasses;
 using static CQBClasses.GVar.PTM.Sel;
-using CQDLL;
-using static CQBClasses.GVar.PTM.PTMFilters;
 
 namespace DaldaDex
 {

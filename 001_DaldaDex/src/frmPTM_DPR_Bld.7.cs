@@ -1,6 +1,5 @@
 using CQBClasses;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraSpreadsheet;
 using System;
 using System.Collections.Generic;

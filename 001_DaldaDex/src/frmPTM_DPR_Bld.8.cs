@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;
 using DrareRel;
@@ -535,7 +534,7 @@ namespace DaldaDex
         }
         string xFileName = mOpenFile.FileName;
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-        DrareRel.Task xDpr = new DrareRel.Task();
+        CQBClasses.Task xDpr = new CQBClasses.Task();
         SpShDPR.BeginUpdate();
         PTMFunctions.OpenFile(xFileName, SpShDPR);
         Tasks_DPR_ReadWrite.xReadNonLinLineInValid(SpShDPR.Document, gCur.PhID3, mLstPhDtl, out xDpr);

@@ -1,14 +1,6 @@
-using DORRAVEX_DLL;
-using DaldaDex.Classes;
-using DaldaDex.Data;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.CommonDialogs.Internal;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGantt;
-using DevExpress.XtraPrinting.BarCode;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraSpreadsheet.Layout;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,10 +10,6 @@ using System.Net.NetworkInformation;
 using System.Resources;
 using System.Security.Policy;
 using System.Windows.Forms;
-using static DaldaDex.Data.mClassPTM;
-using static DaldaDex.Data.mDataTable;
-using static DaldaDex.globalVar;
-using static DaldaDex.mRegistryDB;
 
 namespace DaldaDex
 {

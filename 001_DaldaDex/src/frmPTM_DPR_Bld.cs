@@ -16,9 +16,6 @@ using Microsoft.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraTreeList.Menu;
-using DevExpress.XtraPrinting;
 using System.Data.Common;
 
 namespace DaldaDex
@@ -211,30 +208,30 @@ namespace DaldaDex
                 conn.Open();
                 // Buildings, floors, floor-work-front links and building data are cached before
                 // anything reads them. The dropdowns and the report sheet depend on these lists.
-                CQBClasses.Buildings.DownLoadAll(conn);
-                CQBClasses.Floors.DownLoadAll(conn);
-                CQBClasses.FloorWFs.DownLoadAll(conn);
-                CQBClasses.BldLBDs.DownLoadAll(conn);
+                DaldaDex.Buildings.DownLoadAll(conn);
+                DaldaDex.Floors.DownLoadAll(conn);
+                DaldaDex.FloorWFs.DownLoadAll(conn);
+                DaldaDex.BldLBDs.DownLoadAll(conn);
                 StripChartSettings.DownLoad(conn);
                 // Check for an empty string first, so Substring(0, 1) is never called on an empty
                 // ID. Any item whose ID does not start with "2" is replaced by the default item
                 // for "2".
                 if ((gCur.ItemID9) == "" || gCur.ItemID9.Substring(0, 1) != "2")
                 {
-                    gCur.ItemID9 = CQBClasses.Resources.xGetDefItem("2");
+                    gCur.ItemID9 = DaldaDex.Resources.xGetDefItem("2");
                 }
                 // Phase details for the current phase must be loaded before ReviseAutoGenPrefix
                 // and xLoadPhDtlV1V2Etc, because both work on this list.
-                mLstPhDtl = CQBClasses.PhaseDetails.xGetList(gCur.PhID3);
+                mLstPhDtl = DaldaDex.PhaseDetails.xGetList(gCur.PhID3);
                 xPopDefaultValForLoad();
-                CQBClasses.Resources.xGetByID(gCur.ItemID9);
+                DaldaDex.Resources.xGetByID(gCur.ItemID9);
                 
                 // The day refresh uses the compact yyyyMMdd date key. The text box below uses
                 // dd.MM.yyyy for display.
                 Tasks.Refresh_Day_Phase(null, gCur.PhID3, mDate1.ToString("yyyyMMdd"));
                 gCur.ReLoadItem();
                 this.Refresh();
-                CQBClasses.DPRFunctions.ReviseAutoGenPrefix(mLstPhDtl);
+                DaldaDex.DPRFunctions.ReviseAutoGenPrefix(mLstPhDtl);
                 xLoadPhDtlV1V2Etc();
                 
                 txtDPRDate.Text = mDate1.ToString("dd.MM.yyyy");
@@ -254,10 +251,10 @@ namespace DaldaDex
                 // refreshed.
                 xPopSpShDay(conn, SpShDPR.Document, "DPR");
                 PopTVFilter();
-                CQBClasses.Buildings.PopCmbAln(cmbBld);
+                DaldaDex.Buildings.PopCmbAln(cmbBld);
                 // KeyValuePair is a struct compared by value, so a newly built pair selects the
                 // existing combo entry with the same key and name.
-                cmbBld.SelectedItem = new KeyValuePair<string, string>(gCur.BldID3, CQBClasses.WorkFronts.xGetNameFromID(gCur.BldID3));
+                cmbBld.SelectedItem = new KeyValuePair<string, string>(gCur.BldID3, DaldaDex.WorkFronts.xGetNameFromID(gCur.BldID3));
 
                 // Stored as text in the registry and parsed as a boolean. The default is "false"
                 // when the value is absent.
@@ -307,8 +304,8 @@ namespace DaldaDex
             {
                 string mSel = sender.ToString();
                 conn.Open();
-                CQBClasses.MultiTasks.DL_Day_Phase(conn, gCur.PhID3, mDate1.ToString("yyyyMMdd"));
-                string mPhName = CQBClasses.Phases.xGetNameFromID(gCur.PhID3);
+                DaldaDex.MultiTasks.DL_Day_Phase(conn, gCur.PhID3, mDate1.ToString("yyyyMMdd"));
+                string mPhName = DaldaDex.Phases.xGetNameFromID(gCur.PhID3);
                 // The file name is built from the data folder, the prefix "291_", the phase name,
                 // the report date as yyyyMMdd, and the current time to the second. Exports made in
                 // the same second share a name.
@@ -336,8 +333,8 @@ namespace DaldaDex
                 conn.Open();
                 // Month exports key the data by yyyyMM, so any day in the month selects the whole
                 // month.
-                CQBClasses.MultiTasks.DL_Month_Phase(conn, gCur.PhID3, mDate1.ToString("yyyyMM"));
-                string mPhName = CQBClasses.Phases.xGetNameFromID(gCur.PhID3);
+                DaldaDex.MultiTasks.DL_Month_Phase(conn, gCur.PhID3, mDate1.ToString("yyyyMM"));
+                string mPhName = DaldaDex.Phases.xGetNameFromID(gCur.PhID3);
                 string FilePath = CQBClasses.GVar.Path.DataFile + "291_" + mPhName + "_By Month -" + mDate1.ToString("yyyyMM")
                     + "-" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             }
@@ -360,8 +357,8 @@ namespace DaldaDex
             {
                 string mSel = sender.ToString();
                 conn.Open();
-                CQBClasses.MultiTasks.DL_Phase(conn, gCur.PhID3);
-                string mPhName = CQBClasses.Phases.xGetNameFromID(gCur.PhID3);
+                DaldaDex.MultiTasks.DL_Phase(conn, gCur.PhID3);
+                string mPhName = DaldaDex.Phases.xGetNameFromID(gCur.PhID3);
                 string FilePath = CQBClasses.GVar.Path.DataFile + "291_" + mPhName + "_All -"
                     + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             }
@@ -571,7 +568,7 @@ namespace DaldaDex
             try
             {
                 DevExpress.Spreadsheet.Worksheet xWks = xWB.Worksheets.ActiveWorksheet;
-                List<CQBClasses.Building> xLst = CQBClasses.Buildings.xGetList();
+                List<CQBClasses.Building> xLst = DaldaDex.Buildings.xGetList();
                 // With no candidates nothing changes. With exactly one, the value is written
                 // straight into the cell and no dropdown is attached.
                 if (xLst.Count == 0)
@@ -628,7 +625,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                List<CQBClasses.Floor> xLst = CQBClasses.Floors.GetByBuildingID3(BdID);
+                List<CQBClasses.Floor> xLst = DaldaDex.Floors.GetByBuildingID3(BdID);
                 if (xLst.Count == 0)
                 {
                     return;
@@ -674,7 +671,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                List<WorkFront> xLst = CQBClasses.WorkFronts.xGetLstFromIDLst(FloorWFs.xGetListByFloorID9(xFloorID).Select(p => p.xWFID9).ToList());
+                List<WorkFront> xLst = DaldaDex.WorkFronts.xGetLstFromIDLst(FloorWFs.xGetListByFloorID9(xFloorID).Select(p => p.xWFID9).ToList());
                 if (xLst.Count == 0)
                 {
                     return;
@@ -721,7 +718,7 @@ namespace DaldaDex
                 WorkFront xWF = new WorkFront();
                 // The work front is looked up by its displayed name. An unresolved name leaves xWF
                 // null, and no dropdown is offered.
-                CQBClasses.WorkFronts.xGetByName(xWF6, out xWF);
+                DaldaDex.WorkFronts.xGetByName(xWF6, out xWF);
                 if (xWF == null)
                 {
                     return;
@@ -729,7 +726,7 @@ namespace DaldaDex
 
                 // The same item can be linked more than once to a work front, so IDs are
                 // de-duplicated before their names are resolved. Each item then appears only once.
-                List<string> xLst = CQBClasses.WFItems.GetListByWFID9(xWF.xID).Select(p => p.ItemId).Distinct().ToList();
+                List<string> xLst = DaldaDex.WFItems.GetListByWFID9(xWF.xID).Select(p => p.ItemId).Distinct().ToList();
                 if (xLst.Count == 0)
                 {
                     return;
@@ -738,7 +735,7 @@ namespace DaldaDex
                 {
                     // Items are stored by ID but the cell shows the resource name, so both the
                     // single-value path and the list path go through xGetNameFromID.
-                    xWks.Rows[xRowIndex][xColIndex].Value = CQBClasses.Resources.xGetNameFromID(xLst[0]);
+                    xWks.Rows[xRowIndex][xColIndex].Value = DaldaDex.Resources.xGetNameFromID(xLst[0]);
                     return;
                 }
                 CellRange xInpRng, xRng;
@@ -755,7 +752,7 @@ namespace DaldaDex
 
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    xRng[i].Value = CQBClasses.Resources.xGetNameFromID(xLst[i]);
+                    xRng[i].Value = DaldaDex.Resources.xGetNameFromID(xLst[i]);
                 }
                 xWks.CustomCellInplaceEditors.Add(xInpRng, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(xRng), true);
             }

@@ -7,7 +7,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using System.Drawing.Printing;
 using CQBClasses;
-using DaldaDex.ExtProperties;
 
 
 namespace DaldaDex

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DaldaDex;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Spreadsheet;
 using System.Diagnostics;
 namespace DaldaDex
@@ -147,18 +146,18 @@ namespace DaldaDex
             {
                 xRow[0].Value = xT.xID;
                 xRow[1].Value = CalenderDays.DBToDashDate(xT.xDateFrom);
-                xRow[2].Value = CQBClasses.Phases.xGetNameFromID(xT.xPhaseID);
-                xRow[3].Value = CQBClasses.WorkFronts.xGetNameFromID(xT.xWFID9);
+                xRow[2].Value = DaldaDex.Phases.xGetNameFromID(xT.xPhaseID);
+                xRow[3].Value = DaldaDex.WorkFronts.xGetNameFromID(xT.xWFID9);
                 // Same item ID split as in xPopRow, one column further right.
                 if (xT.xItemID.Length == 9)
                 {
-                    xRow[4].Value = CQBClasses.Resources.xGetNameFromID(xT.xItemID);
+                    xRow[4].Value = DaldaDex.Resources.xGetNameFromID(xT.xItemID);
                     xRow[5].Value = xRow[4].Value.ToString();
                 }
                 if (xT.xItemID.Length == 12)
                 {
-                    xRow[4].Value = CQBClasses.Resources.xGetNameFromID(xT.xItemID.Substring(0, 9));
-                    xRow[5].Value = CQBClasses.Resources.xGetNameFromID(xT.xItemID);
+                    xRow[4].Value = DaldaDex.Resources.xGetNameFromID(xT.xItemID.Substring(0, 9));
+                    xRow[5].Value = DaldaDex.Resources.xGetNameFromID(xT.xItemID);
                 }
                 xRow[6].Value = xT.xCompositionName;
                 xRow[7].Value = xT.xQuantity;
@@ -322,7 +321,7 @@ namespace DaldaDex
                 xWS.Columns[9].Width = 200;
                 xWS.Columns[10].Width = 200;
                
-                string InFPhase = CQBClasses.Phases.xGetNameFromID(gCur.PhID9);
+                string InFPhase = DaldaDex.Phases.xGetNameFromID(gCur.PhID9);
 
                 // Layout: column 0 holds the hidden ID, 1 to 11 are fixed, and each phase detail
                 // gets one column from 12 on. The ten trailing columns start at 12 + count. With 3
@@ -398,19 +397,19 @@ namespace DaldaDex
             {
                 xRow[0].Value = xT.xID;
                 xRow[1].Value = CalenderDays.DBToDashDate(xT.xDateFrom);
-                xRow[2].Value = CQBClasses.WorkFronts.xGetNameFromID(xT.xWFID9);
+                xRow[2].Value = DaldaDex.WorkFronts.xGetNameFromID(xT.xWFID9);
                 // A 9-character item ID names the item only, so Item and Activity show the same
                 // name. A 12-character ID has its item in the first 9 characters and the full ID
                 // names the activity. Any other length leaves both cells blank.
                 if (xT.xItemID.Length == 9)
                 {
-                    xRow[3].Value = CQBClasses.Resources.xGetNameFromID(xT.xItemID);
+                    xRow[3].Value = DaldaDex.Resources.xGetNameFromID(xT.xItemID);
                     xRow[4].Value = xRow[3].Value.ToString();
                 }
                 if (xT.xItemID.Length == 12)
                 {
-                    xRow[3].Value = CQBClasses.Resources.xGetNameFromID(xT.xItemID.Substring(0,9));
-                    xRow[4].Value = CQBClasses.Resources.xGetNameFromID(xT.xItemID);
+                    xRow[3].Value = DaldaDex.Resources.xGetNameFromID(xT.xItemID.Substring(0,9));
+                    xRow[4].Value = DaldaDex.Resources.xGetNameFromID(xT.xItemID);
                 }
                 xRow[5].Value = xT.xCompositionName;
                 xRow[6].Value = xT.xQuantity;
@@ -426,12 +425,12 @@ namespace DaldaDex
                 xRow[12 + mInt].Value = xT.xTimeStamp;
                 // User and approver IDs are looked up by length: 9 characters in Processors, 6 in
                 // MyBookUsers. Any other length leaves the cell blank.
-                if (xT.xUserId.Length == 9) { xRow[13 + mInt].Value = CQBClasses.Processors.xGetNameFromID(xT.xUserId); }
-                else if (xT.xUserId.Length == 6) { xRow[13 + mInt].Value = CQBClasses.MyBookUsers.xGetNameFromID(xT.xUserId); }
-                if (xT.xApproval1.Length == 9) { xRow[14 + mInt].Value = CQBClasses.Processors.xGetNameFromID(xT.xApproval1); }
-                else if (xT.xApproval1.Length == 6) { xRow[14 + mInt].Value = CQBClasses.MyBookUsers.xGetNameFromID(xT.xApproval1); }
-                if (xT.xApproval2.Length == 9) { xRow[15 + mInt].Value = CQBClasses.Processors.xGetNameFromID(xT.xApproval2); }
-                else if (xT.xApproval2.Length == 6) { xRow[15 + mInt].Value = CQBClasses.MyBookUsers.xGetNameFromID(xT.xApproval2); }
+                if (xT.xUserId.Length == 9) { xRow[13 + mInt].Value = DaldaDex.Processors.xGetNameFromID(xT.xUserId); }
+                else if (xT.xUserId.Length == 6) { xRow[13 + mInt].Value = DaldaDex.MyBookUsers.xGetNameFromID(xT.xUserId); }
+                if (xT.xApproval1.Length == 9) { xRow[14 + mInt].Value = DaldaDex.Processors.xGetNameFromID(xT.xApproval1); }
+                else if (xT.xApproval1.Length == 6) { xRow[14 + mInt].Value = DaldaDex.MyBookUsers.xGetNameFromID(xT.xApproval1); }
+                if (xT.xApproval2.Length == 9) { xRow[15 + mInt].Value = DaldaDex.Processors.xGetNameFromID(xT.xApproval2); }
+                else if (xT.xApproval2.Length == 6) { xRow[15 + mInt].Value = DaldaDex.MyBookUsers.xGetNameFromID(xT.xApproval2); }
                 xRow[16 + mInt].Value = PTMFunctions.GetApprovalNameFromId(xT.xApproval);
                 xRow[17 + mInt].Value = xT.xAppRemark1;
                 xRow[18 + mInt].Value = xT.xAppRemark2;
@@ -482,7 +481,7 @@ namespace DaldaDex
                 string ID = this.SpShApp32.ActiveWorksheet.Rows[rowcnt][0].DisplayText;
                 if (ID == "") { return; }
                 DBConn.Open();
-                CQBClasses.Tasks.DeleteByID(DBConn, ID);
+                DaldaDex.Tasks.DeleteByID(DBConn, ID);
                 // Rebuilds the sub-entry grid from the row still active in SpShApp31, so the
                 // deleted row disappears.
                 PopSpShApp32();

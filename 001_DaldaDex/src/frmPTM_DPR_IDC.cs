@@ -1,9 +1,7 @@
 using CQBClasses;
-using CQFunctions;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Mouse;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

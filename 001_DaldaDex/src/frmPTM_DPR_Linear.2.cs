@@ -5,10 +5,8 @@ using System.Linq;
 using System.Collections.Generic;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using Microsoft.Data.SqlClient;
 using CQBClasses;
-using CQResLib;
 
 using System.Windows.Forms;
 using System.Drawing;

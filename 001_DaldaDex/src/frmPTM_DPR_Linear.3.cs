@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using CQBClasses;
 using DevExpress.XtraEditors;
-using MiviTro.Geometry;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using System.Diagnostics;

@@ -1,5 +1,4 @@
 using CQBClasses;
-using CQBRepClasses;
 using DevExpress.XtraSpreadsheet;
 using System;
 using System.Collections.Generic;
@@ -46,7 +45,7 @@ namespace DaldaDex
                 string xItemID = TVReConItems.SelectedNode.Name;
 
                 List<CQBClasses.Resource> Lst = new List<CQBClasses.Resource>();
-                Lst.Add(CQBClasses.Resources.xGetByID(xItemID));
+                Lst.Add(DaldaDex.Resources.xGetByID(xItemID));
                 ReConciliation.xGen_StripChart_Lin(this.SPSCReCon.Document, gCur.PhID1, Lst);
             }
             catch
@@ -336,14 +335,14 @@ namespace DaldaDex
                     // columns 4 and 5 blank.
                     if (xTask.xItemID.Length == 9)
                     {
-                        xRow[4].Value = CQBClasses.Resources.xGetNameFromID(xTask.xItemID);
+                        xRow[4].Value = DaldaDex.Resources.xGetNameFromID(xTask.xItemID);
                         xRow[5].Value = xRow[4].Value.ToString();
                     }
 
                     if (xTask.xItemID.Length == 12)
                     {
-                        xRow[4].Value = CQBClasses.Resources.xGetNameFromID(xTask.xItemID.Substring(0, 9));
-                        xRow[5].Value = CQBClasses.Resources.xGetNameFromID(xTask.xItemID);
+                        xRow[4].Value = DaldaDex.Resources.xGetNameFromID(xTask.xItemID.Substring(0, 9));
+                        xRow[5].Value = DaldaDex.Resources.xGetNameFromID(xTask.xItemID);
                     }
 
                     xRow[6].Value = xTask.xCompositionName;

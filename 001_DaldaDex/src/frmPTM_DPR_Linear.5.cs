@@ -8,9 +8,6 @@ using Microsoft.Data.SqlClient;
 using System.IO;
 
 using CQBClasses;
-using CQCons;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraSpreadsheet.Services;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;

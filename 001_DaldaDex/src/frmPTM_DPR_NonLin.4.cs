@@ -6,14 +6,9 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using CQBClasses;
 
-using B = CQ_GC_CLs.BusinessSite.Objects;
 using Task = CQBClasses.Task;
-using DevExpress.XtraPrinting;
 using System.Data;
 using Microsoft.Data.SqlClient;
-using CQDataLink;
-using CQ_GC_CLs.DataLink.Linq;
-using CQ_GC_CLs.Controls;
 #nullable disable
 namespace DaldaDex
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using static CQDataLib.DL_Transactions;
 
 namespace DaldaDex
 {

@@ -367,7 +367,7 @@ namespace DaldaDex
 
                 xRow[0].Value = xT.xID;
                 xRow[1].Value = CalenderDays.DBToDashDate(xT.xDateFrom);
-                CQBClasses.STType ST = new CQBClasses.STType();
+                DrareRel.STType ST = new DrareRel.STType();
                 // The first three characters of xSTId are the structure type ID. IDs of three
                 // characters or fewer leave the column blank.
                 if (xT.xSTId.Length > 3 && STTypes.xGetByID(xT.xSTId.Substring(0, 3), out ST))
@@ -375,7 +375,7 @@ namespace DaldaDex
                     xRow[2].Value = ST.xName;
                 }
 
-                CQBClasses.Structure Str = new CQBClasses.Structure();
+                DrareRel.Structure Str = new DrareRel.Structure();
                 if (Structures.GetByID(xT.xSTId, out Str))
                 {
                     xRow[3].Value = Str.xName;

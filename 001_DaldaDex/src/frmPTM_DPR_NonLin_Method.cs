@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CQPTMClasses;
 using CQBClasses;
 using DevExpress.Spreadsheet;
 using System.Diagnostics;
 using System.IO;
-using Model;
-using XtraDaldaDex;
 using System.Drawing.Imaging;
 using Microsoft.Data.SqlClient;
-using PTMFunctions;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using PelbeLiatitiesDAL;
 
 namespace DaldaDex
 {
@@ -160,7 +155,7 @@ namespace DaldaDex
                 List<string> xLstUser = xLstUser9.FindAll(p => p.Length == 9);
                 Processors.xPopTVbyLst9(TV, xLstUser);
                 List<string> xLstEmpTL5 = xLstUser9.FindAll(p => p.Length == 6);
-                PTMFunctions.PTMFunctions.PopMBUsersToEmp(TV, xLstEmpTL5);
+                PTMFunctions.PopMBUsersToEmp(TV, xLstEmpTL5);
 
             }
             catch

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static CQBClasses.DashboardProcs;
-using DevExpress.XtraGantt.Diagram;
 using DevExpress.XtraGantt;
-using static DaldaDex.clsProcsCommon;
 using Microsoft.Data.SqlClient;
-using static DaldaDex.GanttView;
 using DevExpress.XtraEditors;
 
 namespace DaldaDex

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using static DaldaDex.clsProcsCommon;
-using DevExpress.XtraScheduler.Drawing;
 using CQBClasses;
-using static DaldaDex.clsSpSh;
 using System.Linq.Expressions;
 using Microsoft.Data.SqlClient;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using vdControls;
-using MiviTro.Geometry;
 using CQBClasses;
 using static CQBClasses.GVar;
 

@@ -890,7 +890,7 @@ namespace DaldaDex
                     MessageBox.Show("Select Alignment");
                     return;
                 }
-                CQBClasses.WorkFront xWF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront xWF = new DrareRel.WorkFront();
                 if (!WorkFronts.xGetByID(gCur.WFID3, out xWF))
                 {
                     return;
@@ -938,7 +938,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                CQBClasses.WorkFront WF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront WF = new DrareRel.WorkFront();
                 if (!WorkFronts.xGetByID(gCur.WFID3, out WF))
                 {
                     return;
@@ -1259,8 +1259,8 @@ namespace DaldaDex
             try
             {
                 currentConnection.Open();
-                List<CQBClasses.STType> lSTs = STTypes.xGetList();
-                List<CQBClasses.WorkFront> lAlns = WorkFronts.xGetList3();
+                List<DrareRel.STType> lSTs = STTypes.xGetList();
+                List<DrareRel.WorkFront> lAlns = WorkFronts.xGetList3();
                 for (int j = 0; j < lAlns.Count; j++)
                 {
                     // gCur.WFID3 is set to each alignment's ID before any structure is processed.
@@ -1270,7 +1270,7 @@ namespace DaldaDex
                     string WFID3 = gCur.WFID3;
                     for (int i = 0; i < lSTs.Count; i++)
                     {
-                        List<CQBClasses.Structure> lStrs = Structures.GetBySTTypeID3(lSTs[i].xID, lAlns[j].xID);
+                        List<DrareRel.Structure> lStrs = Structures.GetBySTTypeID3(lSTs[i].xID, lAlns[j].xID);
                         for (int k = 0; k < lStrs.Count; k++)
                         {
                             // A chainage is added only when CheckKMStr reports it missing. Several

@@ -1,7 +1,5 @@
 using CQBClasses;
-using CQPDLL;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraTreeList;

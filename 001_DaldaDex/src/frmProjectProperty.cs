@@ -8,7 +8,6 @@ using Microsoft.Data.SqlClient;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraSpreadsheet.Formatting;
 
 namespace DaldaDex
 {

@@ -4,7 +4,6 @@ using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static CQBClasses.GVar.TableName;
 
 namespace DaldaDex
 {

@@ -1,11 +1,7 @@
-using CQBClasses.Pub;
-using DevExpress.Data.Extensions;
-using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraSpreadsheet.Commands;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -37,7 +33,7 @@ namespace DaldaDex
                 // The first six characters of any node name are the feature ID. The form-wide
                 // mRTForm36 is replaced here, and the other handlers read it later.
                 string xFeatureID = TVDEStyleStyle456.SelectedNode.Name.Substring(0, 6);
-                mRTForm36 = CQBClasses.RTFormDef36s.xGetByID(xFeatureID);               
+                mRTForm36 = DaldaDex.RTFormDef36s.xGetByID(xFeatureID);               
                 PopTabDEStyle456();
                 if (xNode.Level == 1)
                 {

@@ -1,7 +1,4 @@
 using CQBClasses;
-using CQCommon;
-using CQCommon15;
-using CQK;
 using Microsoft.Data.SqlClient;
 
 namespace DaldaDex

@@ -1,5 +1,3 @@
-using CQ_PTM_DLL.Data;
-using CQ_PTM_DLL.Spreadsheet;
 using DevExpress.Utils;
 using System;
 using System.Drawing;

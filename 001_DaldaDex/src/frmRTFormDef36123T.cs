@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
@@ -6,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CQBClasses.Pub;
 
 namespace DaldaDex
 {
@@ -23,7 +21,7 @@ namespace DaldaDex
                     return;
                 }
                 string xFeatureID = TVGenStyleStyle123.SelectedNode.Name.Substring(0, 6);
-                mRTForm36 = CQBClasses.RTFormDef36s.xGetByID(xFeatureID);
+                mRTForm36 = DaldaDex.RTFormDef36s.xGetByID(xFeatureID);
                 PopTabDefGen123();
                 if (xNode.Level == 1)
                 {
@@ -331,7 +329,7 @@ namespace DaldaDex
                     // The first six characters are the feature ID, and mRTForm36 is replaced for
                     // every later handler on this form.
                     string xFeatureID = TVDEStyleStyle123.SelectedNode.Name.Substring(0, 6);
-                    mRTForm36 = CQBClasses.RTFormDef36s.xGetByID(xFeatureID);
+                    mRTForm36 = DaldaDex.RTFormDef36s.xGetByID(xFeatureID);
                     PopTabDefDE123();
                     if (xNode.Level == 1)
                     {

@@ -2,23 +2,17 @@ using System;
 using System.Collections.Generic;
 using CQBClasses;
 using CQ_PTM_DLL;
-using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGantt;
-using DevExpress.XtraGantt.Commands;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using System.Linq;
-using static CQ_PTM_DLL.DevExp;
-using CQBClasses.Kanban;
+using static DaldaDex.DevExp;
 
 namespace DaldaDex
 {

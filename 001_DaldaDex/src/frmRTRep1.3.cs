@@ -1,21 +1,13 @@
-using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGantt;
-using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraSpreadsheet.Commands;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CQBClasses;
-using DevExpress.Data.Async.Helpers;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CQ_PTM_DLL;
-using CQ_PTM_APP.RTRep;
 
 namespace DaldaDex
 {
@@ -43,14 +35,14 @@ namespace DaldaDex
                 string xName = mDef6.xName;
                 // The sheet is made to exist before it is looked up by name below, so the indexer
                 // lookup can rely on it being present.
-                _ = DevExp.CheckWSExists(SpShSupStore.Document, xName);
+                DevExp.CheckWSExists(SpShSupStore.Document, xName);
                 SpShSupStore.BeginUpdate();
 
                 Worksheet SpWSup = SpShSupStore.Document.Worksheets[xName];
                 StyleCollection xStyles = SpShSupStore.Document.Styles;
                 // The "BOLD" workbook style is made to exist before generation, since the report
                 // writer is handed the shared StyleCollection.
-                _ = DevExp.CheckWBStyle(SpShSupStore.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShSupStore.Document, "BOLD");
 
                 // SetQtyFlag sets mQtyFlag from the quantity-type combo; it has to run before
                 // xGenRep, which reads mQtyFlag.
@@ -152,7 +144,7 @@ namespace DaldaDex
                     xWBName = xWBName.Substring(0, 30);
                 }
 
-                _ = DevExp.CheckWSExists(SpShSupStore.Document, xWBName);
+                DevExp.CheckWSExists(SpShSupStore.Document, xWBName);
                 SpShSupStore.Document.Worksheets.ActiveWorksheet = SpShSupStore.Document.Worksheets[xWBName];
 
                 // The connection is opened only after every cell check has passed, so an invalid
@@ -208,11 +200,11 @@ namespace DaldaDex
                 string Monthly = "Monthly_" + mDef6.xName;
 
                 StyleCollection xStyles = SpShSupStore.Document.Styles;
-                _ = DevExp.CheckWBStyle(SpShSupStore.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShSupStore.Document, "BOLD");
                 Worksheet SpWS = LastSelected;
                 // Right after CheckWSExists the Contains test is expected to pass; the return is a
                 // guard in case the sheet could not be created.
-                _ = DevExp.CheckWSExists(SpShSupStore.Document, Monthly);
+                DevExp.CheckWSExists(SpShSupStore.Document, Monthly);
                 if (SpShSupStore.Document.Worksheets.Contains(Monthly) == false)
                 {
                     return;
@@ -260,12 +252,12 @@ namespace DaldaDex
                 this.Cursor = Cursors.WaitCursor;
 
                 string xName = mDef6.xName;
-                _ = DevExp.CheckWSExists(SpShProdMC.Document, xName);
+                DevExp.CheckWSExists(SpShProdMC.Document, xName);
                 SpShProdMC.BeginUpdate();
 
                 Worksheet SpWP = SpShProdMC.Document.Worksheets[xName];
                 StyleCollection xStyles = SpShProdMC.Document.Styles;
-                _ = DevExp.CheckWBStyle(SpShProdMC.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShProdMC.Document, "BOLD");
 
                 SetQtyFlag(this.cmbProdMCQtyType);
 
@@ -350,7 +342,7 @@ namespace DaldaDex
                     xWBName = xWBName.Substring(0, 30);
                 }
 
-                _ = DevExp.CheckWSExists(SpShProdMC.Document, xWBName);
+                DevExp.CheckWSExists(SpShProdMC.Document, xWBName);
                 SpShProdMC.Document.Worksheets.ActiveWorksheet = SpShProdMC.Document.Worksheets[xWBName];
 
                 xConn.Open();
@@ -402,10 +394,10 @@ namespace DaldaDex
                 string Monthly = "Monthly_" + mDef6.xName;
                 StyleCollection xStyles = SpShProdMC.Document.Styles;
 
-                _ = DevExp.CheckWBStyle(SpShProdMC.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShProdMC.Document, "BOLD");
 
                 Worksheet SpWS = LastSelected;
-                _ = DevExp.CheckWSExists(SpShProdMC.Document, Monthly);
+                DevExp.CheckWSExists(SpShProdMC.Document, Monthly);
                 if (SpShProdMC.Document.Worksheets.Contains(Monthly) == false)
                 {
                     return;
@@ -455,12 +447,12 @@ namespace DaldaDex
 
                 string xName = mDef6.xName;
 
-                _ = DevExp.CheckWSExists(SpShProdRes.Document, xName);
+                DevExp.CheckWSExists(SpShProdRes.Document, xName);
                 SpShProdRes.BeginUpdate();
 
                 Worksheet SpWBProdRes = SpShProdRes.Document.Worksheets[xName];
                 StyleCollection xStyles = SpShProdRes.Document.Styles;
-                _ = DevExp.CheckWBStyle(SpShProdRes.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShProdRes.Document, "BOLD");
 
                 SetQtyFlag(this.cmbProdResQtyType);
 
@@ -548,7 +540,7 @@ namespace DaldaDex
                     xWBName = xWBName.Substring(0, 30);
                 }
 
-                _ = DevExp.CheckWSExists(SpShProdRes.Document, xWBName);
+                DevExp.CheckWSExists(SpShProdRes.Document, xWBName);
                 SpShProdRes.Document.Worksheets.ActiveWorksheet = SpShProdRes.Document.Worksheets[xWBName];
 
                 xConn.Open();
@@ -601,10 +593,10 @@ namespace DaldaDex
                 string Monthly = "Monthly";
                 StyleCollection xStyles = SpShProdRes.Document.Styles;
 
-                _ = DevExp.CheckWBStyle(SpShProdRes.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShProdRes.Document, "BOLD");
 
                 Worksheet SpWS = LastSelected;
-                _ = DevExp.CheckWSExists(SpShProdRes.Document, Monthly);
+                DevExp.CheckWSExists(SpShProdRes.Document, Monthly);
                 if (SpShProdRes.Document.Worksheets.Contains(Monthly) == false)
                 {
                     return;
@@ -690,7 +682,7 @@ namespace DaldaDex
                     xWBName = xWBName.Substring(0, 30);
                 }
 
-                _ = DevExp.CheckWSExists(SpShConMC.Document, xWBName);
+                DevExp.CheckWSExists(SpShConMC.Document, xWBName);
 
                 SpShConMC.Document.Worksheets.ActiveWorksheet = SpShConMC.Document.Worksheets[xWBName];
 
@@ -734,12 +726,12 @@ namespace DaldaDex
 
                 string xName = mDef6.xName;
 
-                _ = DevExp.CheckWSExists(SpShConMC.Document, xName);
+                DevExp.CheckWSExists(SpShConMC.Document, xName);
                 SpShConMC.BeginUpdate();
 
                 Worksheet SpWP = SpShConMC.Document.Worksheets[xName];
                 StyleCollection xStyles = SpShConMC.Document.Styles;
-                _ = DevExp.CheckWBStyle(SpShConMC.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShConMC.Document, "BOLD");
 
                 SetQtyFlag(this.cmbConMCQtyType);
 
@@ -781,14 +773,14 @@ namespace DaldaDex
                 this.Cursor = Cursors.WaitCursor;
 
                 string xName = mDef6.xName;
-                _ = DevExp.CheckWSExists(SpShConRes.Document, xName);
+                DevExp.CheckWSExists(SpShConRes.Document, xName);
                 SpShConRes.BeginUpdate();
 
                 Worksheet SpWBConRes = SpShConRes.Document.Worksheets[xName];
 
                 StyleCollection xStyles = SpShConRes.Document.Styles;
 
-                _ = DevExp.CheckWBStyle(SpShConRes.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShConRes.Document, "BOLD");
 
                 SetQtyFlag(this.cmbConResQtyType);
 
@@ -883,7 +875,7 @@ namespace DaldaDex
                     xWBName = xWBName.Substring(0, 30);
                 }
 
-                _ = DevExp.CheckWSExists(SpShConRes.Document, xWBName);
+                DevExp.CheckWSExists(SpShConRes.Document, xWBName);
 
                 SpShConRes.Document.Worksheets.ActiveWorksheet = SpShConRes.Document.Worksheets[xWBName];
 
@@ -940,10 +932,10 @@ namespace DaldaDex
 
                 string Monthly = "Monthly";
                 StyleCollection xStyles = SpShConRes.Document.Styles;
-                _ = DevExp.CheckWBStyle(SpShConRes.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShConRes.Document, "BOLD");
 
                 Worksheet SpWS = LastSelected;
-                _ = DevExp.CheckWSExists(SpShConRes.Document, Monthly);
+                DevExp.CheckWSExists(SpShConRes.Document, Monthly);
                 if (SpShConRes.Document.Worksheets.Contains(Monthly) == false)
                 {
                     return;
@@ -985,14 +977,14 @@ namespace DaldaDex
                 this.Cursor = Cursors.WaitCursor;
 
                 string xName = mDef6.xName;
-                _ = DevExp.CheckWSExists(SpShIssueItem.Document, xName);
+                DevExp.CheckWSExists(SpShIssueItem.Document, xName);
                 SpShIssueItem.BeginUpdate();
 
                 Worksheet SpWS = SpShIssueItem.Document.Worksheets[xName];
 
                 StyleCollection xStyles = SpShIssueItem.Document.Styles;
 
-                _ = DevExp.CheckWBStyle(SpShIssueItem.Document, "BOLD");
+                DevExp.CheckWBStyle(SpShIssueItem.Document, "BOLD");
 
                 SetQtyFlag(this.cmbIssItemQtyType);
 

@@ -1,9 +1,5 @@
 using CQBClasses;
-using CQCode;
-using CQConfig;
-using DevEx;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using Microsoft.Data.SqlClient;

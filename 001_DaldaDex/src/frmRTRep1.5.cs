@@ -6,11 +6,8 @@ namespace DaldaDex
 	using System.Net.Mail;
 	using System.Windows.Forms;
 	using DrareRel;
-	using CYRERIA;
-	using DevExpress.Office.Internal;
 	using DevExpress.Spreadsheet;
 	using DevExpress.Utils;
-	using DevExpress.XtraPrinting;
 	using DevExpress.XtraSpreadsheet;
 
 	public partial class frmRTRep1 : Form

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Export;
 using DevExpress.XtraSpreadsheet;
 using CQBClasses;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
-using DevExpress.XtraPrinting;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraEditors;

@@ -1,6 +1,4 @@
 using CQBClasses;
-using DaldaDex.BLL;
-using DaldaDex.DAL;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;

@@ -7,12 +7,8 @@ using DevExpress.XtraSpreadsheet;
 using static DaldaDex.DevExp;
 using Microsoft.Data.SqlClient;
 using System.IO;
-using CQWBService;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils.Menu;
-using CQSpWorkNm;
-using static CQSheetName.CQZ;
-using DevExpress.XtraBars.Docking2010.Customization;
 using CQBClasses;
 
 namespace DaldaDex

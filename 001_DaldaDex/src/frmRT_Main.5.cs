@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
-using static DaldaDex.frmMasterFileR;
 using static System.Resources.ResXFileRef;
 using Application = System.Windows.Forms.Application;
 using Cursors = System.Windows.Forms.Cursors;

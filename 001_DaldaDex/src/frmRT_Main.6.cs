@@ -1,6 +1,5 @@
 using CQBClasses;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using Microsoft.Data.SqlClient;

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using Microsoft.Data.SqlClient;
-using CQCommonClass;
 using CQBClasses;
 using System.IO;
 using DevExpress.Spreadsheet;
+using DevExpress.XtraSpreadsheet;
 using System.Diagnostics;
 
 namespace DaldaDex

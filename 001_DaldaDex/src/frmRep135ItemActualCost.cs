@@ -3,15 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
+using DevExpress.XtraSpreadsheet;
 using System.IO;
 using System.Diagnostics;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.Utils.Menu;
 using static DaldaDex.RepGens;
 using static DaldaDex.ReportDefs;
-using static DaldaDex.CQDBs.DBS;
 using static DaldaDex.PTMFunctions;
-using static DaldaDex.frmRepGens;
 using static CQBClasses.GVar;
 
 namespace DaldaDex
@@ -31,7 +30,7 @@ namespace DaldaDex
         {
             try
             {
-                Text = PTM.Prj.Caption + ":" + Version + ":" + PTM.Prj.Name;
+                Text = PTM.Prj.Caption + ":" + CQBClasses.GVar.Version + ":" + PTM.Prj.Name;
                 xPopReportMenu();
                 xPopDateRange(lblDateRange);
                 // Keeps the current value when no "CurReport" property is stored.

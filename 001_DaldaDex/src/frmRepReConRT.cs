@@ -3,17 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using CQOfflineProject;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 
 
 using System.Net.Mail;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraEditors;
-using DevExpress.Office.Utils;
-using DevExpress.Office.Import.Xls;
 using DevExpress.Spreadsheet;
 using System.Data.Common;
 using System.Diagnostics;

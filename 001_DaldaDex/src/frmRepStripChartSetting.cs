@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.Xpo.DB;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using CQBClasses;

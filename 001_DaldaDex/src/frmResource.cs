@@ -1,16 +1,9 @@
 using System;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
-using CQBClasses.TreeViews;
 using CQBClasses;
-using CQBClasses.Pers;
-using CQBClasses.Resources;
-using CQBClasses.ResRates;
 using System.IO;
-using CQBClasses.Activities;
-using CQBClasses.Composition;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 
 namespace DaldaDex
@@ -1136,19 +1129,6 @@ namespace DaldaDex
 
 
 
-        private void SpScResCapacity_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
-        {
-            try
-            {
-
-                DevExpress.XtraSpreadsheet.Menu.SpreadsheetMenuItem BtnExit = new DevExpress.XtraSpreadsheet.Menu.SpreadsheetMenuItem("Save File", SpScResCapacity_ClickHandler);
-
-                e.Menu.Items.Add(BtnExit);
-            }
-            catch
-            {
-            }
-        }
 
 
         private void btnRWRead_Click(object sender, EventArgs e)

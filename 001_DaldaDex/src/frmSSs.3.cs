@@ -1,8 +1,4 @@
-using SolraTix;
-using DORRAVEXClasses;
 using DrareRel;
-using DrareRel.Prj;
-using DrareRel.PTM;
 using DevExpress.Spreadsheet;
 using Microsoft.Data.SqlClient;
 using System;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Diagnostics;
 using Microsoft.Data.SqlClient;
 using CQBClasses;
-using CQCustMnu;
 namespace DaldaDex
 {
 

@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DevExpress.Skins;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraSpreadsheet.Layout;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using CQBClasses;
-using CQWebClass;
 using DaldaDex;
 
 namespace DaldaDex

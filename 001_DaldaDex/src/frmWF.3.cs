@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using DevExpress.XtraEditors.DXErrorProvider;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
@@ -253,7 +252,7 @@ namespace DaldaDex
                 BaseWS.GetUsedRange().ClearFormats();
                 BaseWS.GetUsedRange().UnMerge();
 
-                List<CQBClasses.WorkFront> All_WorkFronts = WorkFronts.xGetListAll();
+                List<DrareRel.WorkFront> All_WorkFronts = WorkFronts.xGetListAll();
                 DevExpress.Spreadsheet.StyleCollection BGStyles = DevExp.LoadStyles(SpShStripChart.Document, new List<Phase>(), new List<Resource>(), All_WorkFronts);
 
                 GenStripChart.GenerateWFLin(gCur.WFID3, tmpSSheet.ActiveWorksheet, BGStyles);
@@ -286,7 +285,7 @@ namespace DaldaDex
 
                 BaseWS.DefaultColumnWidth = 70;
                 BaseWS.Columns[1].Width = 400;
-                List<CQBClasses.WorkFront> All_WorkFronts = WorkFronts.xGetListAll();
+                List<DrareRel.WorkFront> All_WorkFronts = WorkFronts.xGetListAll();
                 DevExpress.Spreadsheet.StyleCollection BGStyles = DevExp.LoadStyles(SpShStripChart.Document, new List<Phase>(), new List<Resource>(), All_WorkFronts);
                
                 // This check comes after the sheet is cleared. With no item chosen, the sheet is

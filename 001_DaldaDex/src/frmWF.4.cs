@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DORRAVEX;
 using SP = DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet;
 

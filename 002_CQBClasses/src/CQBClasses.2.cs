@@ -521,6 +521,24 @@ namespace CQBClasses
                 public static string Unit = "";
                 public static string StripchartSettings = "-";
                 public static string RDCFormCol = "";
+                // Confirmation words frmSSs asks for before it deletes every set of a type
+                // (as the literal "DeleteAllSSBreakCH" does for break chainages).
+                public const string DeleteAllSSItem = "DeleteAllSSItem";
+                public const string DeleteAllSSStructure = "DeleteAllSSStructure";
+            }
+
+            /// <summary>
+            /// Names of the subset (SS) types; SSs finds a type's 3-digit master row by this name.
+            /// </summary>
+            public static class SSType
+            {
+                public const string Item = "Item";
+                public const string Resource = "Resource";
+                public const string Structure = "Structure";
+                public const string SubSet = "SubSet";
+                public const string BreakCH = "BreakCH";
+                public const string RTForms = "RTForms";
+                public const string WFItem = "WFItem";
             }
 
             public static class Show
@@ -875,6 +893,14 @@ namespace CQBClasses
                 }
             }
 
+            /// <summary>
+            /// The project database that frmPTM_DPR_Bld's approvals and frmPTMPlan_ReviewWD's plan review
+            /// read and write (the phase/DPR tables every other screen reaches through CQPrj).
+            /// </summary>
+            public static string WelvaTor
+            {
+                get { return CQPrj; }
+            }
             public static string DBName = "CQAuth";
             public static string TimeOut = "30";
             public static bool xLogInFailed = true;

@@ -7,7 +7,7 @@ namespace CQBClasses
 	/// Resource or item record shared by planning, rates and quantities.
 	/// </summary>
 	[Serializable]
-	public class Resource
+	public partial class Resource
 	{
 		public string xID;
 		public string xCode;

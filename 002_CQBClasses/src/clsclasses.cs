@@ -239,6 +239,14 @@ namespace CQBClasses
             this.xStartingNumber = xStartingNumber;
             this.xSeqNo = xSeqNo;
         }
+
+        /// <summary>
+        /// Named form used by the demo data (PTM_DemoProject_1): key, prefix, form key (the starting
+        /// number) and serial (the order), in the order of the constructor above.
+        /// </summary>
+        public AutoGenNo(int _FormKey, int _Ser, string _AutoGenKey, string _Prefix) : this(_AutoGenKey, _Prefix, _FormKey, _Ser)
+        {
+        }
     }
 
     [Serializable()]
@@ -300,6 +308,16 @@ namespace CQBClasses
             this.xWFSSId = xWFSSId;
             this.xItemSSId = xItemSSId;
             this.xShowItemGrp = xShowItemGrp;
+        }
+
+        /// <summary>
+        /// Named form used by the demo data (PTM_DemoProject_1), in the order of the constructor above:
+        /// code, name, status (the order), data table (the type), subset (work-front set), group
+        /// (item set) and the module it is linked to (item grouping).
+        /// </summary>
+        public PhDEFormDef(int _Status, int _ModuleLinkedTo, string _Code, string _Name, string _DataTable, string _Subset, string _Group)
+            : this(_Code, _Name, _Status, _DataTable, _Subset, _Group, _ModuleLinkedTo)
+        {
         }
     }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Linq;
 using MiviTro.Professional.vdObjects;
 
@@ -530,7 +530,7 @@ namespace DaldaDex
                 }
 
                 CQBClasses.BreakCH xTmp = new CQBClasses.BreakCH();
-                CQBClasses.STType pSttype = STTypes.xGetByID(xID3);
+                DrareRel.STType pSttype = STTypes.xGetByID(xID3);
 
                 xTmp.xWFId3 = WFID3;
                 xTmp.xName = pSttype.xName;
@@ -945,7 +945,7 @@ namespace DaldaDex
                 BaseCHS.DownLoadAll(dbConn);
                 DownLoad(dbConn);
 
-                List<CQBClasses.WorkFront> xLstWF3 = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
                 for (int i = 0; i < xLstWF3.Count; i++)
                 {
                     WFID3 = xLstWF3[i].xID;
@@ -1216,7 +1216,7 @@ namespace DaldaDex
 
                 System.IO.StreamReader SR = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
 
-                CQBClasses.WorkFront pWF = new CQBClasses.WorkFront();
+                DrareRel.WorkFront pWF = new DrareRel.WorkFront();
 
                 string xID = "";
                 string xName = "";
@@ -1298,7 +1298,7 @@ namespace DaldaDex
                 // This also reorders the shared list itself, by ordinal ID.
                 mLst = mLst.OrderBy(p => p.xID).ToList();
 
-                List<CQBClasses.WorkFront> xLstWF3 = WorkFronts.xGetList3();
+                List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
                 for (int i = 0; i < xLstWF3.Count; i++)
                 {
                     string xAln = WorkFronts.xGetNameByID(xLstWF3[i].xID);

@@ -1,10 +1,10 @@
 using DevExpress.Spreadsheet;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CQB = GarbeNo.Classes.CQClasses.CQBClasses;
+using CQB = CQBClasses;
 
 namespace DaldaDex;
 public class WFItems
@@ -44,7 +44,7 @@ public class WFItems
     /// In-memory copy of every work-front/resource row. Every lookup, tree fill and file export
     /// reads from here, and the upload methods write it back to dbo.PTM_PrjWFItem1.
     /// </summary>
-    public static List<CQB.WFItem> mLst = new List<CQB.WFItem>();
+    public static List<DrareRel.WFItem> mLst = new List<DrareRel.WFItem>();
     /// <summary>
     /// Writes one work-front/resource pair back to the database. The pair must already be in mLst
     /// with its new values. The database row is deleted first so the insert does not duplicate it.
@@ -57,8 +57,8 @@ public class WFItems
             // as it was.
             if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjWFItem1 WHERE WFId9 = '" + xSqlStr(xWFId9) + "' AND ItemId = '" + xSqlStr(xItemId9Or12) + "' "))
                 return false;
-            CQB.WFItem xWFItem = mLst.Find(p => p.WFId9 == xWFId9 && p.ItemId == xItemId9Or12);
-            return ActualDBUpLoad(DBConn, new List<CQB.WFItem>() { xWFItem });
+            DrareRel.WFItem xWFItem = mLst.Find(p => p.WFId9 == xWFId9 && p.ItemId == xItemId9Or12);
+            return ActualDBUpLoad(DBConn, new List<DrareRel.WFItem>() { xWFItem });
         }
         catch
         {
@@ -92,7 +92,7 @@ public class WFItems
             // Delete the data
             if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjWFItem1 WHERE LEFT(ItemId,1) = '" + xSqlStr(xFlag) + "' "))
                 return false;
-            List<CQB.WFItem> xLstXML = mLst.FindAll(p => p.ItemId.Substring(0, 1) == xFlag);
+            List<DrareRel.WFItem> xLstXML = mLst.FindAll(p => p.ItemId.Substring(0, 1) == xFlag);
             return ActualDBUpLoad(DBConn, xLstXML);
         }
         catch (System.Exception xEx)
@@ -105,7 +105,7 @@ public class WFItems
     /// The delete here is keyed on the first character of WFId9, but the rows inserted are the ones
     /// passed in xLst, not rows read from mLst.
     /// </summary>
-    public static bool UpLoadByType(SqlConnection DBConn, string xType, List<CQB.WFItem> xLst)
+    public static bool UpLoadByType(SqlConnection DBConn, string xType, List<DrareRel.WFItem> xLst)
     {
         try
         {
@@ -131,7 +131,7 @@ public class WFItems
             // Delete the data
             if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjWFItem1 WHERE WFId9 = '" + xSqlStr(xWFID9) + "' "))
                 return false;
-            List<CQB.WFItem> xLstXML = mLst.FindAll(p => p.WFId9 == xWFID9);
+            List<DrareRel.WFItem> xLstXML = mLst.FindAll(p => p.WFId9 == xWFID9);
             return ActualDBUpLoad(DBConn, xLstXML);
         }
         catch
@@ -144,7 +144,7 @@ public class WFItems
     /// Inserts rows in batches of at most 100 per INSERT statement. All rows written in one call
     /// share the same xUserId and xTimeStamp.
     /// </summary>
-    public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQB.WFItem> xLst)
+    public static bool ActualDBUpLoad(SqlConnection DBConn, List<DrareRel.WFItem> xLst)
     {
         try
         {
@@ -195,14 +195,14 @@ public class WFItems
     /// Builds items from a reader the caller already executed. The reader is not closed here. Any
     /// conversion failure discards all rows read so far and returns an empty list.
     /// </summary>
-    public static List<CQB.WFItem> ActualDBDownLoad(SqlDataReader oReader)
+    public static List<DrareRel.WFItem> ActualDBDownLoad(SqlDataReader oReader)
     {
         try
         {
-            List<CQB.WFItem> xLst = new List<CQB.WFItem>();
+            List<DrareRel.WFItem> xLst = new List<DrareRel.WFItem>();
             while (oReader.Read())
             {
-                CQB.WFItem xWFItem = new CQB.WFItem();
+                DrareRel.WFItem xWFItem = new DrareRel.WFItem();
                 xWFItem.ItemId = oReader["ItemId"].ToString().Trim();
                 xWFItem.WFId9 = oReader["WFId9"].ToString().Trim();
                 xWFItem.SeqNo = System.Convert.ToInt32(oReader["SeqNo"].ToString());
@@ -220,7 +220,7 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
     }
     /// <summary>
@@ -238,7 +238,7 @@ public class WFItems
             {
                 while (reader.Read())
                 {
-                    CQB.WFItem xWFItem = new CQB.WFItem();
+                    DrareRel.WFItem xWFItem = new DrareRel.WFItem();
                     xWFItem.ItemId = reader["ItemId"].ToString().Trim();
                     xWFItem.WFId9 = reader["WFId9"].ToString().Trim();
                     xWFItem.SeqNo = System.Convert.ToInt32(reader["SeqNo"].ToString());
@@ -316,7 +316,7 @@ public class WFItems
         {
             xNodeWF.Nodes.Clear();
             string xWFID9 = xNodeWF.Name.Substring(9);
-            List<CQB.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID9).OrderBy(p => p.SeqNo).ToList();
+            List<DrareRel.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID9).OrderBy(p => p.SeqNo).ToList();
 
             for (int i = 0; i < xLst.Count; i++)
             {
@@ -362,7 +362,7 @@ public class WFItems
         }
     }
 
-    public static List<CQB.WFItem> GetListByWFID9(string WFId9)
+    public static List<DrareRel.WFItem> GetListByWFID9(string WFId9)
     {
         try
         {
@@ -370,11 +370,11 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
     }
 
-    public static List<CQB.WFItem> GetListByWFID6(string WFID6)
+    public static List<DrareRel.WFItem> GetListByWFID6(string WFID6)
     {
         try
         {
@@ -383,12 +383,12 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
 
 
     }
-    public static List<CQB.WFItem> GetListByWFID3(string WFID3)
+    public static List<DrareRel.WFItem> GetListByWFID3(string WFID3)
     {
         try
         {
@@ -396,13 +396,13 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
 
 
     }
 
-    public static List<CQB.WFItem> xGetList()
+    public static List<DrareRel.WFItem> xGetList()
     {
         try
         {
@@ -410,7 +410,7 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
     }
     /// <summary>
@@ -418,17 +418,17 @@ public class WFItems
     /// added to mLst: L = 1.0, B from the resource's xDepth, D from its xWidth, LayerLag 0, SeqNo 1
     /// and level name "-".
     /// </summary>
-    public static CQB.WFItem GetByWFIDItemID(string WFId9, string ItemId)
+    public static DrareRel.WFItem GetByWFIDItemID(string WFId9, string ItemId)
     {
         try
         {
-            CQB.WFItem xItem = mLst.Find(p => p.WFId9 == WFId9 && p.ItemId == ItemId);
+            DrareRel.WFItem xItem = mLst.Find(p => p.WFId9 == WFId9 && p.ItemId == ItemId);
             if (xItem == null)
             {
                 CQB.Resource xResource = Resources.xGetByID(ItemId);
                 // The constructor order used throughout this class is (WFId9, ItemId, L, B, D,
                 // LayerLag, SeqNo, level name), so xDepth fills B and xWidth fills D here.
-                xItem = new CQB.WFItem(WFId9, ItemId, 1.0D, xResource.xDepth, xResource.xWidth, 0, 1, "-");
+                xItem = new DrareRel.WFItem(WFId9, ItemId, 1.0D, xResource.xDepth, xResource.xWidth, 0, 1, "-");
 
             }
             return xItem;
@@ -436,7 +436,7 @@ public class WFItems
         }
         catch
         {
-            return new CQB.WFItem();
+            return new DrareRel.WFItem();
         }
     }
     /// <summary>
@@ -447,7 +447,7 @@ public class WFItems
     {
         try
         {
-            CQB.WFItem xItem = mLst.Find(p => p.WFId9 == WFId9 && p.ItemId == ItemId);
+            DrareRel.WFItem xItem = mLst.Find(p => p.WFId9 == WFId9 && p.ItemId == ItemId);
             if (xItem == null)
             { return 0; }
             return xItem.L * xItem.B * xItem.D;
@@ -464,7 +464,7 @@ public class WFItems
     /// </summary>
     public static int xGetSeqNo(string WFId9, string ItemID)
     {
-        List<CQB.WFItem> xLst = mLst.FindAll(p => p.WFId9 == WFId9).OrderByDescending(p => p.SeqNo).ToList();
+        List<DrareRel.WFItem> xLst = mLst.FindAll(p => p.WFId9 == WFId9).OrderByDescending(p => p.SeqNo).ToList();
         if (xLst.Count == 0) { return 1; }
         return xLst[0].SeqNo + 1;
     }
@@ -478,7 +478,7 @@ public class WFItems
         xKXLevelName = "-";
         try
         {
-            CQB.WFItem xItem = mLst.Find(p => p.WFId9.Substring(0, 3) == xWFID3 && p.ItemId == xItemID);
+            DrareRel.WFItem xItem = mLst.Find(p => p.WFId9.Substring(0, 3) == xWFID3 && p.ItemId == xItemID);
             if (xItem == null)
             { return false; }
             xKXLevelName = xItem.xKXLevelName;
@@ -489,7 +489,7 @@ public class WFItems
             return false;
         }
     }
-    public static List<CQB.WFItem> GetListByItemID9AllAln(string ItemID9)
+    public static List<DrareRel.WFItem> GetListByItemID9AllAln(string ItemID9)
     {
         try
         {
@@ -497,12 +497,12 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
 
 
     }
-    public static List<CQB.WFItem> GetListByItemID9(string WFID3, string ItemID9)
+    public static List<DrareRel.WFItem> GetListByItemID9(string WFID3, string ItemID9)
     {
         try
         {
@@ -510,12 +510,12 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
 
 
     }
-    public static List<CQB.WFItem> GetListByLstItemID9(string WFID3, List<string> xLstItemID9)
+    public static List<DrareRel.WFItem> GetListByLstItemID9(string WFID3, List<string> xLstItemID9)
     {
         try
         {
@@ -523,7 +523,7 @@ public class WFItems
         }
         catch
         {
-            return new List<CQB.WFItem>();
+            return new List<DrareRel.WFItem>();
         }
 
 
@@ -609,7 +609,7 @@ public class WFItems
         try
         {
             TV.Nodes.Clear();
-            List<CQB.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID9).OrderBy(p => p.SeqNo).ToList();
+            List<DrareRel.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID9).OrderBy(p => p.SeqNo).ToList();
             for (int i = 0; i < xLst.Count; i++)
             {
                 string xDim = "";
@@ -633,7 +633,7 @@ public class WFItems
             // Root-level nodes are group nodes and are skipped.
             if (TVWF.SelectedNode == null || TVWF.SelectedNode.Level != 1) { return; }
             string xWFID9 = TVWF.SelectedNode.Name;
-            List<CQB.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID9).OrderBy(p => p.SeqNo).ToList();
+            List<DrareRel.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID9).OrderBy(p => p.SeqNo).ToList();
             for (int i = 0; i < xLst.Count; i++)
                 TVItems.Nodes.Add(xLst[i].ItemId, Resources.xGetNameFromID(xLst[i].ItemId));
         }
@@ -649,7 +649,7 @@ public class WFItems
         WorkFronts.xPopWF6TV(TV);
         foreach (TreeNode xNode3 in TV.Nodes)
         {
-            List<CQB.WFItem> xLstWFItem = mLst.FindAll(p => p.WFId9.Substring(0, 3) == xNode3.Name).OrderBy(p => p.SeqNo).ToList();
+            List<DrareRel.WFItem> xLstWFItem = mLst.FindAll(p => p.WFId9.Substring(0, 3) == xNode3.Name).OrderBy(p => p.SeqNo).ToList();
             for (int i = 0; i < xLstWFItem.Count; i++)
             {
                 if (xNode3.Nodes[xLstWFItem[i].ItemId] == null)
@@ -667,7 +667,7 @@ public class WFItems
             {
                 foreach (TreeNode xNode6 in xNode3.Nodes)
                 {
-                    List<CQB.WFItem> xLstWFItem = mLst.FindAll(p => p.WFId9 == xNode6.Name).OrderBy(p => p.SeqNo).ToList();
+                    List<DrareRel.WFItem> xLstWFItem = mLst.FindAll(p => p.WFId9 == xNode6.Name).OrderBy(p => p.SeqNo).ToList();
                     for (int i = 0; i < xLstWFItem.Count; i++)
                     {
                         if (xNode6.Nodes[xLstWFItem[i].ItemId] == null)
@@ -695,7 +695,7 @@ public class WFItems
                 {
                     foreach (TreeNode xNode9 in xNode6.Nodes)
                     {
-                        List<CQB.WFItem> xLstWFItem = mLst.FindAll(p => p.WFId9 == xNode9.Name).OrderBy(p => p.SeqNo).ToList();
+                        List<DrareRel.WFItem> xLstWFItem = mLst.FindAll(p => p.WFId9 == xNode9.Name).OrderBy(p => p.SeqNo).ToList();
                         for (int i = 0; i < xLstWFItem.Count; i++)
                         {
                             if (!ItemMajorMinors.xCheckForMinor(xMajorMinorID, xLstWFItem[i].ItemId))
@@ -723,7 +723,7 @@ public class WFItems
     public static void xPopWFTV(TreeView TV, string xItemID)
     {
         TV.Nodes.Clear();
-        List<CQB.WFItem> xLstWFItem = mLst.FindAll(p => p.ItemId == xItemID).OrderBy(p => p.SeqNo).ToList();
+        List<DrareRel.WFItem> xLstWFItem = mLst.FindAll(p => p.ItemId == xItemID).OrderBy(p => p.SeqNo).ToList();
         for (int i = 0; i < xLstWFItem.Count; i++)
         {
             string xDim = " ( " + xLstWFItem[i].L.ToString() + " X " + xLstWFItem[i].B.ToString() + " X " + xLstWFItem[i].D.ToString() + " )";
@@ -738,7 +738,7 @@ public class WFItems
         try
         {
             TV.Nodes.Clear();
-            List<CQB.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID).OrderBy(p => p.SeqNo).ToList();
+            List<DrareRel.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID).OrderBy(p => p.SeqNo).ToList();
             for (int i = 0; i < xLst.Count; i++)
             {
                 // The text shows the resource name followed, in brackets, by the name of its
@@ -816,7 +816,7 @@ public class WFItems
             if (TVWF.SelectedNode.Level == 0) { return; }
             string WFID = TVWF.SelectedNode.Name;
             string SelItemID = TVSelItem.SelectedNode.Name;
-            CQB.WFItem xWFItem = mLst.Find(p => p.WFId9 == WFID && p.ItemId == SelItemID);
+            DrareRel.WFItem xWFItem = mLst.Find(p => p.WFId9 == WFID && p.ItemId == SelItemID);
             if (xWFItem == null) { return; }
             // If any level of that path is missing, the indexer returns null and the catch ends
             // the method with the boxes unchanged.
@@ -842,11 +842,11 @@ public class WFItems
         try
         {
             TV.Nodes.Clear();
-            List<CQB.WorkFront> xLstWF6 = WorkFronts.xGetList6();
-            List<CQB.WorkFront> xLstWF9 = WorkFronts.xGetList9ByType(xLinOrNonLin);
+            List<DrareRel.WorkFront> xLstWF6 = WorkFronts.xGetList6();
+            List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGetList9ByType(xLinOrNonLin);
             for (int i = 0; i < xLstWF6.Count; i++)
             {
-                List<CQB.WorkFront> xListWFNodes = xLstWF9.FindAll(p => p.xID.Substring(0, 6) == xLstWF6[i].xID);
+                List<DrareRel.WorkFront> xListWFNodes = xLstWF9.FindAll(p => p.xID.Substring(0, 6) == xLstWF6[i].xID);
                 if (xListWFNodes.Count > 0)
                 {
                     TreeNode xNodeWF6 = TV.Nodes.Add(xLstWF6[i].xID, xLstWF6[i].xName);
@@ -870,14 +870,14 @@ public class WFItems
         try
         {
             TV.Nodes.Clear();
-            List<CQB.WorkFront> xLstWF3 = WorkFronts.xGetList3();
+            List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
             for (int i = 0; i < xLstWF3.Count; i++)
             {
                 TreeNode xNodeWF3 = TV.Nodes.Add(xLstWF3[i].xID, xLstWF3[i].xName);
-                List<CQB.WorkFront> xLstWF6 = WorkFronts.xGetList6(xLstWF3[i].xID);
+                List<DrareRel.WorkFront> xLstWF6 = WorkFronts.xGetList6(xLstWF3[i].xID);
                 for (int j = 0; j < xLstWF6.Count; j++)
                 {
-                    List<CQB.WorkFront> xLstWF9 = WorkFronts.xGetList9By6(xLstWF6[j].xID);
+                    List<DrareRel.WorkFront> xLstWF9 = WorkFronts.xGetList9By6(xLstWF6[j].xID);
                     if (xLstWF9.Count > 0)
                     {
                         TreeNode xNodeWF6 = xNodeWF3.Nodes.Add(xLstWF6[j].xID, xLstWF6[j].xName);
@@ -901,7 +901,7 @@ public class WFItems
     /// Appends rows below the sheet's current used range, using the same columns as the header in
     /// xDelGarbage. The level-name column is always written as "-".
     /// </summary>
-    private static void PopInValidWFItem(Worksheet xWS, List<CQB.WFItem> xLst, string xRemark)
+    private static void PopInValidWFItem(Worksheet xWS, List<DrareRel.WFItem> xLst, string xRemark)
     {
         try
         {
@@ -932,7 +932,7 @@ public class WFItems
     /// Replaces mLst wholesale. With a null connection only memory changes, and nothing is written
     /// to the database.
     /// </summary>
-    public static void AddRange(SqlConnection DBConn, List<CQB.WFItem> xLst)
+    public static void AddRange(SqlConnection DBConn, List<DrareRel.WFItem> xLst)
     {
         try
         {
@@ -947,7 +947,7 @@ public class WFItems
     /// Replaces only the rows whose ItemId starts with xLinOrNonLin. The incoming list is expected
     /// to hold only rows of that type, because only those are re-uploaded.
     /// </summary>
-    public static void AddRange(SqlConnection DBConn, List<CQB.WFItem> xLst, string xLinOrNonLin)
+    public static void AddRange(SqlConnection DBConn, List<DrareRel.WFItem> xLst, string xLinOrNonLin)
     {
         try
         {
@@ -974,7 +974,7 @@ public class WFItems
             // The SeqNo is taken after the removal, so the pair's old number does not count toward
             // the maximum.
             int xSeqNo = xGetNewSeqNo(WFId9);
-            CQB.WFItem xItem = new CQB.WFItem(WFId9, ItemId9Or12, xL, xB, xD, xLayerLag, xSeqNo, xKXLevelNames);
+            DrareRel.WFItem xItem = new DrareRel.WFItem(WFId9, ItemId9Or12, xL, xB, xD, xLayerLag, xSeqNo, xKXLevelNames);
             mLst.Add(xItem);
             UpLoadSingle(DBConn, WFId9, ItemId9Or12);
 
@@ -1102,7 +1102,7 @@ public class WFItems
                 string xItemID9 = xNodeItem6.Nodes[i].Name;
                 // RemoveAll
                 mLst.RemoveAll(p => p.ItemId == xItemID9 && p.WFId9 == xWFID9);
-                mLst.Add(new CQB.WFItem(xWFID9, xItemID9, xL, xB, xD, xLayerLag, xSeqNo++, xKXLevelName));
+                mLst.Add(new DrareRel.WFItem(xWFID9, xItemID9, xL, xB, xD, xLayerLag, xSeqNo++, xKXLevelName));
             }
             // One upload of the whole work front instead of one per item.
             UpLoadByWFID9(DBConn, xWFID9);
@@ -1220,12 +1220,12 @@ public class WFItems
             WorkFronts.DownLoadAllAln(dbConn);
             DownLoad(dbConn);
             List<string> xLstItem = Resources.xGetList9or12().Select(p => p.xID).ToList();
-            List<CQB.WFItem> xLst = mLst.FindAll(p => !xLstItem.Contains(p.ItemId));
+            List<DrareRel.WFItem> xLst = mLst.FindAll(p => !xLstItem.Contains(p.ItemId));
             // Invalid rows are written to the sheet before they are removed from mLst, because the
             // removal loses them.
             PopInValidWFItem(xWS, xLst, "Invalid Items");
             mLst.RemoveAll(p => !xLstItem.Contains(p.ItemId));
-            xLst = new List<CQB.WFItem>();
+            xLst = new List<DrareRel.WFItem>();
             // Work fronts are checked only after invalid items have been removed, so a row bad in
             // both ways is reported once, as "Invalid Items".
             List<string> xLstWF6 = WorkFronts.xGet9All("1").Select(p => p.xID).ToList();
@@ -1288,7 +1288,7 @@ public class WFItems
             for (int i = 0; i < xLstWF.Count; i++)
             {
                 string xWF = WorkFronts.xGetNameFromID(xLstWF[i]);
-                List<CQB.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF[i] && p.ItemId.Substring(0, 1) == "1").OrderBy(p => p.SeqNo).ToList();
+                List<DrareRel.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF[i] && p.ItemId.Substring(0, 1) == "1").OrderBy(p => p.SeqNo).ToList();
                 for (int j = 0; j < xW9Item.Count; j++)
                 {
                     string xRes = Resources.xGetNameFromID(xW9Item[j].ItemId);
@@ -1310,7 +1310,7 @@ public class WFItems
     }
     public static bool WriteToFileNonLin(bool xOpenFile)
     {
-        List<CQB.WorkFront> xLstWF = WorkFronts.xGetList9ByType("2");
+        List<DrareRel.WorkFront> xLstWF = WorkFronts.xGetList9ByType("2");
         try
         {
             string xFileName = "";
@@ -1321,7 +1321,7 @@ public class WFItems
             for (int i = 0; i < xLstWF.Count; i++)
             {
                 string xWF = xLstWF[i].xName;
-                List<CQB.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF[i].xID && p.ItemId.Substring(0, 1) == "2").OrderBy(p => p.SeqNo).ToList();
+                List<DrareRel.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF[i].xID && p.ItemId.Substring(0, 1) == "2").OrderBy(p => p.SeqNo).ToList();
                 for (int j = 0; j < xW9Item.Count; j++)
                 {
                     string xRes = Resources.xGetNameFromID(xW9Item[j].ItemId);
@@ -1343,7 +1343,7 @@ public class WFItems
     }
     public static bool WriteToFileBuilding(bool xOpenFile)
     {
-        List<CQB.WorkFront> xLstWF = WorkFronts.xGetList9ByType("3");
+        List<DrareRel.WorkFront> xLstWF = WorkFronts.xGetList9ByType("3");
         try
         {
             string xFileName = "";
@@ -1354,7 +1354,7 @@ public class WFItems
             for (int i = 0; i < xLstWF.Count; i++)
             {
                 string xWF = xLstWF[i].xName;
-                List<CQB.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF[i].xID && p.ItemId.Substring(0, 1) == "3").OrderBy(p => p.SeqNo).ToList();
+                List<DrareRel.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF[i].xID && p.ItemId.Substring(0, 1) == "3").OrderBy(p => p.SeqNo).ToList();
                 for (int j = 0; j < xW9Item.Count; j++)
                 {
                     string xRes = Resources.xGetNameFromID(xW9Item[j].ItemId);
@@ -1383,7 +1383,7 @@ public class WFItems
     {
         try
         {
-            List<CQB.WFItem> xLst = new List<CQB.WFItem>();
+            List<DrareRel.WFItem> xLst = new List<DrareRel.WFItem>();
             string xData = "";
             var xFile1 = new StreamReader(xFileName);
             // ++xSeqNo runs before use, so imported rows are numbered 102, 103 and so on in file
@@ -1410,7 +1410,7 @@ public class WFItems
                 double.TryParse(xRow[2].Trim(), out xB);
                 double.TryParse(xRow[3].Trim(), out xD);
                 int.TryParse(xRow[4], out xLayerLag);
-                xLst.Add(new CQB.WFItem(WFID, xResource.xID, 1.0D, xB, xD, xLayerLag, ++xSeqNo, "-"));
+                xLst.Add(new DrareRel.WFItem(WFID, xResource.xID, 1.0D, xB, xD, xLayerLag, ++xSeqNo, "-"));
 
 
             } while (xData != null);
@@ -1425,7 +1425,7 @@ public class WFItems
             List<string> xLstWFIDs = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFIDs.Count; i++)
             {
-                List<CQB.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFIDs[i]);
+                List<DrareRel.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFIDs[i]);
                 // A pair that appears on several lines is kept once, and the first line's values
                 // and SeqNo win.
                 List<string> xLstDistItem = xLstTemp.Select(p => p.ItemId).Distinct().ToList();
@@ -1454,7 +1454,7 @@ public class WFItems
     {
         try
         {
-            List<CQB.WFItem> xLst = new List<CQB.WFItem>();
+            List<DrareRel.WFItem> xLst = new List<DrareRel.WFItem>();
             string xData = "";
             var xFile1 = new StreamReader(xFileName);
             int xSeqNo = 101;
@@ -1467,7 +1467,7 @@ public class WFItems
                 // line throws, and the catch shows the message.
                 if (xRow.Length < 5) { continue; }
                
-                CQB.WorkFront xWorkFront = new CQB.WorkFront();
+                DrareRel.WorkFront xWorkFront = new DrareRel.WorkFront();
                 CQB.Resource xResource = new CQB.Resource();
                 double xL = 0;
                 double xB = 0;
@@ -1486,7 +1486,7 @@ public class WFItems
                 double.TryParse(xRow[4].Trim(), out xD);
                 int.TryParse(xRow[5], out xLayerLag);
                 
-                xLst.Add(new CQB.WFItem(xWorkFront.xID, xResource.xID, xL, xB, xD, xLayerLag, ++xSeqNo, "-"));
+                xLst.Add(new DrareRel.WFItem(xWorkFront.xID, xResource.xID, xL, xB, xD, xLayerLag, ++xSeqNo, "-"));
 
 
 
@@ -1499,7 +1499,7 @@ public class WFItems
             List<string> xLstWFIDs = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFIDs.Count; i++)
             {
-                List<CQB.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFIDs[i]);
+                List<DrareRel.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFIDs[i]);
                 List<string> xLstDistItem = xLstTemp.Select(p => p.ItemId).Distinct().ToList();
                 for (int j = 0; j < xLstDistItem.Count; j++)
                 {
@@ -1525,7 +1525,7 @@ public class WFItems
     {
         try
         {
-            List<CQB.WFItem> xLst = new List<CQB.WFItem>();
+            List<DrareRel.WFItem> xLst = new List<DrareRel.WFItem>();
             string xData = "";
             var xFile1 = new StreamReader(xFileName);
             int xSeqNo = 101;
@@ -1536,7 +1536,7 @@ public class WFItems
                 string[] xRow = xData.Split(',');
                 if (xRow.Length < 5) { continue; }
                 
-                CQB.WorkFront xWorkFront = new CQB.WorkFront();
+                DrareRel.WorkFront xWorkFront = new DrareRel.WorkFront();
                 CQB.Resource xResource = new CQB.Resource();
                 double xL = 0;
                 double xB = 0;
@@ -1555,7 +1555,7 @@ public class WFItems
                 double.TryParse(xRow[4].Trim(), out xD);
                 int.TryParse(xRow[5], out xLayerLag);
                 
-                xLst.Add(new CQB.WFItem(xWorkFront.xID, xResource.xID, xL, xB, xD, xLayerLag, ++xSeqNo, "-"));
+                xLst.Add(new DrareRel.WFItem(xWorkFront.xID, xResource.xID, xL, xB, xD, xLayerLag, ++xSeqNo, "-"));
             } while (xData != null);
             xFile1.Close();
             
@@ -1564,7 +1564,7 @@ public class WFItems
             List<string> xLstWFIDs = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFIDs.Count; i++)
             {
-                List<CQB.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFIDs[i]);
+                List<DrareRel.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFIDs[i]);
                 List<string> xLstDistItem = xLstTemp.Select(p => p.ItemId).Distinct().ToList();
                 for (int j = 0; j < xLstDistItem.Count; j++)
                 {
@@ -1620,7 +1620,7 @@ public class WFItems
             if (TV.SelectedNode == null) { return; }
             string xItemID = TV.SelectedNode.Name;
 
-            List<CQB.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID).OrderBy(p => p.SeqNo).ToList();
+            List<DrareRel.WFItem> xLst = mLst.FindAll(p => p.WFId9 == xWFID).OrderBy(p => p.SeqNo).ToList();
             if (xLst.Count < 2) { return; }
             // Duplicate SeqNos would make the swap have no effect, so the whole work front is
             // first renumbered 0, 1, 2… in its current order.
@@ -1722,7 +1722,7 @@ public class WFItems
             for (int i = 0; i < xLstWF6.Count; i++)
             {
                 string xWF = WorkFronts.xGetNameFromID(xLstWF6[i]);
-                List<CQB.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF6[i] && p.ItemId.Substring(0, 1) == "9").OrderBy(p => p.SeqNo).ToList();
+                List<DrareRel.WFItem> xW9Item = mLst.FindAll(p => p.WFId9 == xLstWF6[i] && p.ItemId.Substring(0, 1) == "9").OrderBy(p => p.SeqNo).ToList();
                 for (int j = 0; j < xW9Item.Count; j++)
                 {
                     string xRes = Resources.xGetNameFromID(xW9Item[j].ItemId);
@@ -1750,7 +1750,7 @@ public class WFItems
     {
         try
         {
-            List<CQB.WFItem> xLst = new List<CQB.WFItem>();
+            List<DrareRel.WFItem> xLst = new List<DrareRel.WFItem>();
             string xData = "";
             var xFile1 = new StreamReader(xFileName);
             int xSeqNo = 101;
@@ -1767,7 +1767,7 @@ public class WFItems
                 if (!Resources.xGetByName(xRow[1].Trim(), out xResource)) { continue; }
                 if (xResource.xID.Length != 9) { continue; }
                 if (xResource.xID.Substring(0, 1) != "9") { continue; }
-                xLst.Add(new CQB.WFItem(WFID, xResource.xID, ++xSeqNo));
+                xLst.Add(new DrareRel.WFItem(WFID, xResource.xID, ++xSeqNo));
             } while (xData != null);
 
             xFile1.Close();
@@ -1783,7 +1783,7 @@ public class WFItems
             List<string> xLstWFID6s = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFID6s.Count; i++)
             {
-                List<CQB.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFID6s[i]);
+                List<DrareRel.WFItem> xLstTemp = xLst.FindAll(p => p.WFId9 == xLstWFID6s[i]);
                 List<string> xLstDistItem = xLstTemp.Select(p => p.ItemId).Distinct().ToList();
                 for (int j = 0; j < xLstDistItem.Count; j++)
                 {

@@ -2,7 +2,7 @@ using DevExpress.Spreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;

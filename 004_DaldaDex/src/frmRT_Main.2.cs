@@ -1,7 +1,5 @@
 using CQBClasses;
-using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.Filtering;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
@@ -9,7 +7,7 @@ using DevExpress.XtraTreeList;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;

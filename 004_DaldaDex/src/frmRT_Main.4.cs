@@ -4,15 +4,12 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using CQBClasses;
-using System.Data.SqlClient;
-using BOServer.FormBuilder.Enums;
+using Microsoft.Data.SqlClient;
 using System.IO;
 using DevExpress.Spreadsheet;
 using System.Globalization;
 using DevExpress.XtraSpreadsheet;
 using DaldaDex;
-using BOClient;
-using BOClient.Users;
 using System.Security.Cryptography;
 
 

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using CQBClasses;
-using PTM_DLL;
 using DevExpress.Spreadsheet;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using DevExpress.Office;
 using System.Xml.Serialization;
 
 namespace DaldaDex {

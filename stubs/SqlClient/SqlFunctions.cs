@@ -76,7 +76,7 @@ namespace Microsoft.Data.SqlClient
         [SqliteFunction(Name = "USER_NAME", Arguments = 0, FuncType = FunctionType.Scalar)]
         public class UserNameFn : SqliteFunction
         {
-            public override object Invoke(object[] a) { return CurrentUser == null || SqlFunctions.CurrentUser == "sa" ? "dbo" : CurrentUser; }
+            public override object Invoke(object[] a) { return CurrentUser == null || SqlStandIn.IsSysAdmin(CurrentUser) ? "dbo" : CurrentUser; }
         }
 
         [SqliteFunction(Name = "QUOTENAME", Arguments = -1, FuncType = FunctionType.Scalar)]
@@ -104,7 +104,7 @@ namespace Microsoft.Data.SqlClient
                 int style = a.Length > 2 && !(a[2] is DBNull) ? Convert.ToInt32(a[2]) : 0;
                 DateTime d;
                 if (style == 126 && v is string && DateTime.TryParse((string)v, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                    return d.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
+                    return d.ToString(d.Millisecond == 0 ? "yyyy-MM-ddTHH:mm:ss" : "yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
                 if (type.Contains("char") || type.Contains("text")) return Str(v);
                 if (type.Contains("int") || type == "bit") { double x; return double.TryParse(Str(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? (object)(long)Math.Truncate(x) : v; }
                 if (type.Contains("float") || type.Contains("real") || type.Contains("decimal") || type.Contains("numeric")) { double x; return double.TryParse(Str(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? (object)x : v; }
@@ -148,5 +148,33 @@ namespace Microsoft.Data.SqlClient
         }
 
         [ThreadStatic] internal static string CurrentDatabase;
+
+        /// <summary>BIT_(v): a value written to or compared with a bit column ('True'/'False' strings as 1/0).</summary>
+        [SqliteFunction(Name = "BIT_", Arguments = 1, FuncType = FunctionType.Scalar)]
+        public class BitFn : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                object v = a[0];
+                string s = Str(v);
+                if (s == null) return null;
+                if (s.Trim().Equals("true", StringComparison.OrdinalIgnoreCase)) return 1L;
+                if (s.Trim().Equals("false", StringComparison.OrdinalIgnoreCase)) return 0L;
+                double d;
+                return double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (object)(d != 0 ? 1L : 0L) : v;
+            }
+        }
+
+        /// <summary>CHARINDEX(find, text): 1-based position or 0.</summary>
+        [SqliteFunction(Name = "CHARINDEX_", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class CharIndexFn : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                string f = Str(a[0]), s = Str(a[1]);
+                if (f == null || s == null) return null;
+                return (long)(s.IndexOf(f, StringComparison.OrdinalIgnoreCase) + 1);
+            }
+        }
     }
 }

@@ -87,7 +87,9 @@ namespace Microsoft.Data.SqlClient
             c.Open();
             using (SqliteCommand cmd = c.CreateCommand())
             {
-                cmd.CommandText = "PRAGMA busy_timeout = 10000; PRAGMA user_version;";
+                cmd.CommandText = "PRAGMA busy_timeout = 10000";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "PRAGMA user_version";
                 if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
                 {
                     // The stand-in's own tables: principals (users and roles), role members and the

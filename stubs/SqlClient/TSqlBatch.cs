@@ -15,18 +15,34 @@ namespace Microsoft.Data.SqlClient
             using (SqliteCommand c = conn.Native.CreateCommand())
             {
                 c.CommandText = sql;
+                if (sql.IndexOf("OBJECT_", StringComparison.OrdinalIgnoreCase) >= 0) LoadObjects(conn.Native);
                 foreach (KeyValuePair<string, object> kv in vars)
                     if (sql.IndexOf("@" + kv.Key, StringComparison.OrdinalIgnoreCase) >= 0)
-                        c.Parameters.AddWithValue("@" + kv.Key, kv.Value ?? DBNull.Value);
-                using (SqliteDataReader r = c.ExecuteReader())
+                        c.Parameters.AddWithValue("@" + kv.Key, ToSqlite(kv.Value));
+                try
                 {
-                    do
+                    using (SqliteDataReader r = c.ExecuteReader())
                     {
-                        if (r.FieldCount > 0 && results != null) results.Add(ReadAll(r));
-                    } while (r.NextResult());
-                    return r.RecordsAffected;
+                        do
+                        {
+                            if (r.FieldCount > 0 && results != null) results.Add(ReadAll(r));
+                        } while (r.NextResult());
+                        return r.RecordsAffected;
+                    }
                 }
+                catch (SqliteException ex) { SqlStandIn.Log("SQLITE FAILED", sql, ex.Message); throw; }
             }
+        }
+
+        /// <summary>A parameter value as SQLite stores it.</summary>
+        private static object ToSqlite(object v)
+        {
+            if (v == null || v is DBNull) return DBNull.Value;
+            if (v is bool) return (bool)v ? 1L : 0L;
+            if (v is DateTime) return ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            if (v is decimal) return (double)(decimal)v;
+            if (v is char) return v.ToString();
+            return v;
         }
 
         /// <summary>Reads one result set into a table typed as SQL Server would type its columns.</summary>

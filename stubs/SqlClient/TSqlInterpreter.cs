@@ -183,7 +183,10 @@ namespace Microsoft.Data.SqlClient
         private static bool Truth(Run run, Batch b, BooleanExpression pred)
         {
             List<DataTable> res = new List<DataTable>();
-            string lite = TSqlRewriter.Rewrite("SELECT CASE WHEN " + TextOf(b, pred) + " THEN 1 ELSE 0 END", run.Vars, table => Columns(run.Conn.Native, table), out HashSet<string> views);
+            string text = TextOf(b, pred);
+            // ScriptDom's EXISTS predicate may start at its parenthesis
+            if (pred is ExistsPredicate && !text.TrimStart().StartsWith("EXISTS", StringComparison.OrdinalIgnoreCase)) text = "EXISTS " + text;
+            string lite = TSqlRewriter.Rewrite("SELECT CASE WHEN " + text + " THEN 1 ELSE 0 END", run.Vars, table => Columns(run.Conn.Native, table), out HashSet<string> views);
             if (views.Count > 0) FillViews(run, views);
             RunSqlite(run.Conn, lite, run.Vars, res);
             return res.Count > 0 && res[0].Rows.Count > 0 && Convert.ToInt32(res[0].Rows[0][0]) == 1;

@@ -600,6 +600,15 @@ namespace DrareRel
          this.xWFSeqNo = xWFSeqNo;
          this.xItemMajor = xItemMajor;
       }
+      /// <summary>
+      /// Named form used by the demo data (PTM_DemoProject_1.21): the arguments in the order of the constructor
+      /// above - plan (RpOrdr), work front (RpItm), item (RpPsnArcWC), composition (RpPsnArcGrp), major item
+      /// (RpPrfZrplnTy, true when left out, as with the eight-argument form), quantity, rate, item and work-front order.
+      /// </summary>
+      public MoPlanWFItem(string RpOrdr, string RpItm, string RpPsnArcWC, string RpPsnArcGrp, double RpPsnArcMAt, double RpPsnArcMMc, int RpOpSeq, int RpItmLvl, bool RpPrfZrplnTy = true)
+         : this(RpOrdr, RpItm, RpPsnArcWC, RpPsnArcGrp, RpPrfZrplnTy, RpPsnArcMAt, RpPsnArcMMc, RpOpSeq, RpItmLvl)
+      {
+      }
    }
    [Serializable()]
    public class MoPlanWS
@@ -776,6 +785,16 @@ namespace DrareRel
          this.xW3 = xxW3;
          this.xW4 = xxW4;
          this.xW5 = xxW5;
+      }
+      /// <summary>
+      /// Named form used by the demo data (PTM_DemoProject_1.21), in the order of the constructor above: exec month
+      /// (RsPrdMnth), plan month (RpOrdr), work front (RpItm), item (RpPsnArcWC), unit (RpPsnArcGrp) and the five
+      /// weekly quantities.
+      /// </summary>
+      public MoPlanWeeklyDist(double RsPrdWkMAt01, double RsPrdWkMAt02, double RsPrdWkMAt03, double RsPrdWkMAt04, double RsPrdWkMAt05,
+         string RsPrdMnth, string RpOrdr, string RpItm, string RpPsnArcWC, string RpPsnArcGrp)
+         : this(RsPrdMnth, RpOrdr, RpItm, RpPsnArcWC, RpPsnArcGrp, RsPrdWkMAt01, RsPrdWkMAt02, RsPrdWkMAt03, RsPrdWkMAt04, RsPrdWkMAt05)
+      {
       }
    }
    [Serializable()]

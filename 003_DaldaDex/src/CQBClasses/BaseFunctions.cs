@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace CQBClasses
 {
-    public class BaseFunctions
+    public partial class BaseFunctions
     {
         public static void TVDrawNode(object sender, DrawTreeNodeEventArgs e)
         {

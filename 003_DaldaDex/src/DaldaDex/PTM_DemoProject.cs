@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ALVIRIXSp.Utility;
 
 using CQBClasses;
-using DaldaDex.DataModel.Schedule;
-using DaldaDex.DataModel.Other;
-using DaldaDex.DataModel.Pump;
-using DaldaDex.DataModel.Related;
-using CQBClasses.Resource1;
-using CQBClasses.General;
 
 namespace DaldaDex
 {

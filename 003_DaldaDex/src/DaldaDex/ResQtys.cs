@@ -11,6 +11,21 @@ namespace DaldaDex {
         private static string mFileName = BaseVar.FolderName + "ResQty.cqd";
         private static List<ResPCQty> mLst = new List<ResPCQty>();
 
+        /// <summary>
+        /// Save failures are swallowed, so a failed write leaves no trace.
+        /// </summary>
+        internal static void xSerialize() {
+            try {
+                BaseFunctions.xXmlSerialize(mLst, mFileName);
+            } catch {
+            }
+        }
 
+        public static void xDeserialize() {
+            mLst = new List<ResPCQty>();
+            mLst = (List<ResPCQty>)BaseFunctions.xXmlDeserialize(mLst, mFileName);
+            // A missing or unreadable file leaves an empty list rather than null.
+            if (mLst == null) mLst = new List<ResPCQty>();
+        }
     }
 }

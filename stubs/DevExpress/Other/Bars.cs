@@ -112,7 +112,7 @@ namespace DevExpress.XtraBars
         public ItemList<BarDockControl> DockControls { get; } = new ItemList<BarDockControl>();
         public ItemList<BarItem> Items { get; } = new ItemList<BarItem>();
         public ItemList<RepositoryItem> RepositoryItems { get; } = new ItemList<RepositoryItem>();
-        public Control Form { get; set; }
+        public virtual Control Form { get; set; }
         public int MaxItemId { get; set; }
         public Bar StatusBar { get; set; }
         public Bar MainMenu { get; set; }

@@ -74,6 +74,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
+        public bool UseBorderColor { get; set; }
     }
 
     /// <summary>Colours and font of a part of a control.</summary>

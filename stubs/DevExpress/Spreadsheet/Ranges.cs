@@ -90,6 +90,11 @@ namespace DevExpress.Spreadsheet
         CellFormat IFormatHost.ReadFormat() { return sheet.GetFormat(r1, c1); }
         void IFormatHost.WriteFormat(Action<CellFormat> change) { sheet.ChangeFormat(this, change); }
 
+        /// <summary>Removes values, formulas and formats of the range.</summary>
+        public void Clear() { sheet.Clear(this); }
+        public void ClearContents() { sheet.ClearContents(this); }
+        public void ClearFormats() { sheet.ClearFormats(this); }
+
         public void Merge() { sheet.MergeCells(this); }
         public void UnMerge() { sheet.UnMergeCells(this); }
 

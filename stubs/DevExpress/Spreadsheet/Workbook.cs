@@ -11,12 +11,10 @@ namespace DevExpress.Spreadsheet
 {
     public enum DocumentFormat { Undefined, Xlsx, Xls, Xlsm, Xltx, Xltm, Xlt, Csv, Txt, OpenXml = Xlsx }
 
-    public interface IWorkbook : IDisposable
+    public interface IWorkbook : IDisposable, DevExpress.Utils.IBatchUpdateable
     {
         WorksheetCollection Worksheets { get; }
         StyleCollection Styles { get; }
-        void BeginUpdate();
-        void EndUpdate();
         void CreateNewDocument();
         bool LoadDocument(string fileName);
         bool LoadDocument(string fileName, DocumentFormat format);
@@ -70,6 +68,9 @@ namespace DevExpress.Spreadsheet
             if (updateLevel > 0) updateLevel--;
             if (updateLevel == 0 && changedWhileLocked) { changedWhileLocked = false; OnChanged(); }
         }
+
+        public void CancelUpdate() { if (updateLevel > 0) updateLevel--; }
+        public bool IsUpdateLocked { get { return updateLevel > 0; } }
 
         public void Calculate() { OnChanged(); }
         public void CalculateFull() { OnChanged(); }

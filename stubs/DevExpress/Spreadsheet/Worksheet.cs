@@ -151,9 +151,15 @@ namespace DevExpress.Spreadsheet
         public void Move(int position) { book.Worksheets.MoveSheet(this, position); }
 
         // ---------- used range ----------
-        public CellRange GetUsedRange()
+        private int extentVersion = -1;
+        private int usedTop, usedLeft, usedBottom, usedRight, dataLastRow, dataLastColumn;
+
+        /// <summary>Works out the used area and the data extent once per change of the workbook.</summary>
+        private void ComputeExtents()
         {
+            if (extentVersion == book.Version) return;
             int top = int.MaxValue, left = int.MaxValue, bottom = -1, right = -1;
+            int lastRow = -1, lastCol = -1;
             foreach (KeyValuePair<long, CellData> kv in cells)
             {
                 CellData d = kv.Value;
@@ -164,26 +170,29 @@ namespace DevExpress.Spreadsheet
                 if (c < left) left = c;
                 if (c > right) right = c;
             }
+            lastRow = bottom; lastCol = right;
             foreach (CellRange m in merges)
             {
                 top = Math.Min(top, m.r1); left = Math.Min(left, m.c1);
                 bottom = Math.Max(bottom, m.r2); right = Math.Max(right, m.c2);
             }
-            if (bottom < 0) return new CellRange(this, 0, 0, 0, 0);
-            return new CellRange(this, top, left, bottom, right);
+            usedTop = top; usedLeft = left; usedBottom = bottom; usedRight = right;
+            dataLastRow = lastRow; dataLastColumn = lastCol;
+            extentVersion = book.Version;
+        }
+
+        public CellRange GetUsedRange()
+        {
+            ComputeExtents();
+            if (usedBottom < 0) return new CellRange(this, 0, 0, 0, 0);
+            return new CellRange(this, usedTop, usedLeft, usedBottom, usedRight);
         }
 
         /// <summary>The last row and column holding a value or formula (-1 when none).</summary>
         internal void GetDataExtent(out int lastRow, out int lastColumn)
         {
-            lastRow = -1; lastColumn = -1;
-            foreach (KeyValuePair<long, CellData> kv in cells)
-            {
-                if (!kv.Value.HasContent && kv.Value.Format == null) continue;
-                int r = (int)(kv.Key / MaxColumns), c = (int)(kv.Key % MaxColumns);
-                if (r > lastRow) lastRow = r;
-                if (c > lastColumn) lastColumn = c;
-            }
+            ComputeExtents();
+            lastRow = dataLastRow; lastColumn = dataLastColumn;
         }
 
         // ---------- cell storage ----------

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace CQBClasses
 {
     /// <summary>
-    /// Members of the Rate-Analysis copies of ResComposition and ResQty (003_DaldaDex/src/CQBClasses/Classes.RA.cs)
+    /// Members of the Rate-Analysis copies of ResComposition, ResQty and Resource (003_DaldaDex/src/CQBClasses/Classes.RA.cs)
     /// that the Rate-Analysis code (ResCompositions, Productions, PTM_DemoProject) uses: a composition holds its
     /// child resources as a list of ResQty ordered by xSeqNo.
     /// </summary>
@@ -33,6 +33,30 @@ namespace CQBClasses
             this.xSeqNo = xxSeqNo;
             this.xResID = xxResId;
             this.xQuantity = xxQty;
+        }
+    }
+
+    public partial class Resource
+    {
+        /// <summary>
+        /// xSeqNo and V1 keep their default of 0 with this constructor.
+        /// </summary>
+        public Resource(string xID, string xCode, string xName, string xDescription, string xUnitID, double xxRate)
+        {
+            this.xID = xID;
+            this.xCode = xCode;
+            this.xName = xName;
+            this.xDescription = xDescription;
+            this.xUnitID = xUnitID;
+            this.xRate = xxRate;
+        }
+
+        /// <summary>
+        /// A resource without a rate (the demo data of PTM_DemoProject_1); a unit of "-" makes it a group.
+        /// </summary>
+        public Resource(string xID, string xCode, string xName, string xDescription, string xUnitID)
+            : this(xID, xCode, xName, xDescription, xUnitID, 0)
+        {
         }
     }
 }
