@@ -29,7 +29,7 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Remove(p => p.xID == xID);
+                mLst.RemoveAll(p => p.xID == xID);
                 return CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjAutoGenNo WHERE xID = '" + xQ(xID) + "' ", false);
             }
             catch { return false; }

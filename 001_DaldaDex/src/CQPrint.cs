@@ -57,7 +57,7 @@ namespace DaldaDex
 
         public CQBody() { }
 
-        public CQBody(int xX,int xy,string xxText, int xxFontSize)
+        public CQBody(int xX,int xy,string xxText, int xxFontSize = 10)
         {
             X = xX;
             y = xy;
@@ -76,7 +76,7 @@ namespace DaldaDex
         public int xWt;
 
         public CQLine() { }
-        public CQLine(int xX1,int xY1,int xX2,int xY2,int xxWt)
+        public CQLine(int xX1,int xY1,int xX2,int xY2,int xxWt = 1)
         {
             X1 = xX1;
             Y1 = xY1;

@@ -418,9 +418,9 @@ namespace DaldaDex
             try
             {
                 // Quantities already stored for this group are deleted before the upload.
-                CQBClasses.StQuants.xDelForWFID6(DBConn, xWFID9);
+                StQuants.xDelForWFID6(DBConn, xWFID9);
 
-                List<DrareRel.STWF> lstWF = CQBClasses.STWFs.xGetListByWFID9(xWFID9);
+                List<DrareRel.STWF> lstWF = STWFs.xGetListByWFID9(xWFID9);
 
                 if (lstWF.Count == 0)
                 {
@@ -429,7 +429,7 @@ namespace DaldaDex
 
                 List<DrareRel.STPreProcDef> lstPProcDef = DaldaDex.STPreProcDefs.GetBDListForWFID3(xWFID9);
 
-                CQBClasses.StQuants.UpLoadForWFID3(DBConn, xWFID9);
+                StQuants.UpLoadForWFID3(DBConn, xWFID9);
             }
             catch
             {

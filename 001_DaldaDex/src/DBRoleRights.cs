@@ -39,12 +39,12 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookRoleRight WHERE xRoleID = '" + SqlStr(xRoleID) + "'" + " AND  xTBName  = '" + SqlStr(xTBName) + "' ", retValue: false);
+                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookRoleRight WHERE xRoleID = '" + SqlStr(xRoleID) + "'" + " AND  xTBName  = '" + SqlStr(xTBName) + "' ", false);
                 string sqlComText = "INSERT INTO dbo.PTM_MyBookRoleRight (xRoleID,xTBName,xRead,xWrite)";
                 // Booleans are written as their ToString text, "True" or "False", inside quotes;
                 // DownLoad reads them back through Convert.ToBoolean on the text.
                 sqlComText = sqlComText + " VALUES( '" + SqlStr(xRoleID) + "','" + SqlStr(xTBName) + "','" + xRead.ToString() + "','" + xWrite.ToString() + "' )";
-                CQSQL.ExeNonQuery(DBCQMasterConn, sqlComText, retValue: false);
+                CQSQL.ExeNonQuery(DBCQMasterConn, sqlComText, false);
             }
             catch
             {
@@ -58,7 +58,7 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookRoleRight", retValue: false);
+                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookRoleRight", false);
                 int i = 0;
                 int ii = 0;
                 do
@@ -81,7 +81,7 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma that every appended row carries.
                         string sqlCmdText = "INSERT INTO dbo.PTM_MyBookRoleRight (xRoleID,xTBName,xRead,xWrite) VALUES" + sbData.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, sqlCmdText, retValue: false);
+                        CQSQL.ExeNonQuery(DBCQMasterConn, sqlCmdText, false);
                     }
                 } while (i < mLst.Count);
                 return true;
@@ -168,7 +168,7 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookRoleRight WHERE  xRoleID = '" + SqlStr(xRoleID) + "' ", retValue: false);
+                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookRoleRight WHERE  xRoleID = '" + SqlStr(xRoleID) + "' ", false);
             }
             catch
             {

@@ -535,7 +535,7 @@ namespace DaldaDex
                     Vr[1].Value = xLst[i].xName;
                     Vr[2].Value = xLst[i].xDesc;
 
-                    List<string> xLstWFID9 = WorkFronts.xGet9All("3");
+                    List<WorkFront> xLstWFID9 = WorkFronts.xGet9All("3");
                     FloorWFs.xPopRow(Vr, xLst[i].xId9);
                     
                 }
@@ -554,7 +554,7 @@ namespace DaldaDex
                 List<Floor> xLst = mLst.FindAll(p => p.xId9.Substring(0, 3) == xBuildingID3).OrderBy(p => p.SeqNo).ToList();
                 for (int i = 0; i < xLst.Count; i++)
                 { 
-                    List<string> xLstWFID9 = WorkFronts.xGet9All("3");
+                    List<WorkFront> xLstWFID9 = WorkFronts.xGet9All("3");
                     FloorWFs.xPopNode(xNode3, xLst[i]);
                 }
             }

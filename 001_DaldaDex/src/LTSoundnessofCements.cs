@@ -746,7 +746,7 @@ namespace DaldaDex
                         tP.xAddBody(new DaldaDex.CQBody(X1, Y1 + 15, "Project name", 12));
                         // X1 becomes 250, the left edge of the value column in the header block.
                         // The vertical dividers below are drawn at that x.
-                        tP.xAddBody(new DaldaDex.CQBody(X1 = X1 + 150, Y1 + 15, DaldaDex.CQBClasses.GVar.PTM.Prj.Name, 10));
+                        tP.xAddBody(new DaldaDex.CQBody(X1 = X1 + 150, Y1 + 15, CQBClasses.GVar.PTM.Prj.Name, 10));
 
                         // Y1 goes to 145 and then 160, drawing the double rule under the project
                         // name.
@@ -814,7 +814,7 @@ namespace DaldaDex
                         tP.xAddBody(new DaldaDex.CQBody(X1 = X1 + 200, Y1, "Difference", 10));
 
                         tP.xAddLine(new DaldaDex.CQLine(sX, Y1 = Y1 + 20, dX, Y1, 1));
-                        List<DaldaDex.CQBClasses.LTSoundnessofCementDetail> t5 = xGetListDetailsByID(xID);
+                        List<CQBClasses.LTSoundnessofCementDetail> t5 = xGetListDetailsByID(xID);
 
                         // Each reading takes a 20-unit row. Many readings can push Y1 past the
                         // fixed remarks line at y = 850.

@@ -104,7 +104,7 @@ namespace DaldaDex
         {
             try
             {
-                xWriteFile(TasksP.GetList(CQBClasses.GVar.PTM.Dat.gCur.PhID0), xFileName);
+                xWriteFile(TasksP.GetList(gCur.PhID0), xFileName);
             }
             catch
             { }
@@ -114,10 +114,10 @@ namespace DaldaDex
         {
             try
             {
-                var xLstAll = TasksP.GetList(CQBClasses.GVar.PTM.Dat.gCur.PhID0);
+                var xLstAll = TasksP.GetList(gCur.PhID0);
 
-                xLstAll.RemoveAll(p => p.xItemID != CQBClasses.GVar.PTM.Dat.gCur.ItemID9);
-                xLstAll.RemoveAll(p => p.xWFID9 != CQBClasses.GVar.PTM.Dat.gCur.WFID9);
+                xLstAll.RemoveAll(p => p.xItemID != gCur.ItemID9);
+                xLstAll.RemoveAll(p => p.xWFID9 != gCur.WFID9);
                 
 
                 xWriteFile(xLstAll, xFileName);
@@ -130,11 +130,11 @@ namespace DaldaDex
         {
             try
             {
-                var xLstAll = TasksP.GetList(CQBClasses.GVar.PTM.Dat.gCur.PhID0);
-                List<string> xItemSS = CQBClasses.GVar.PTM.Dat.gCur.lstSSItems();
+                var xLstAll = TasksP.GetList(gCur.PhID0);
+                List<string> xItemSS = gCur.lstSSItems();
 
                 xLstAll.RemoveAll(p =>  !xItemSS.Contains(p.xItemID));
-                xLstAll.RemoveAll(p => p.xWFID9 != CQBClasses.GVar.PTM.Dat.gCur.WFID9);
+                xLstAll.RemoveAll(p => p.xWFID9 != gCur.WFID9);
 
                 xWriteFile(xLstAll, xFileName);
             }
@@ -151,8 +151,8 @@ namespace DaldaDex
         {
             try
             {
-                var xLstAll = TasksP.GetList(CQBClasses.GVar.PTM.Dat.gCur.PhID0);
-                List<string> xItemSS = CQBClasses.GVar.PTM.Dat.gCur.lstSSItems();
+                var xLstAll = TasksP.GetList(gCur.PhID0);
+                List<string> xItemSS = gCur.lstSSItems();
 
                 xLstAll.RemoveAll(p => !xItemSS.Contains(p.xItemID));
                                 
@@ -166,9 +166,9 @@ namespace DaldaDex
         {
             try
             {
-                var xLstAll = TasksP.GetList(CQBClasses.GVar.PTM.Dat.gCur.PhID0);
+                var xLstAll = TasksP.GetList(gCur.PhID0);
 
-                xLstAll.RemoveAll(p => p.xItemID != CQBClasses.GVar.PTM.Dat.gCur.ItemID9);
+                xLstAll.RemoveAll(p => p.xItemID != gCur.ItemID9);
                                 
 
                 xWriteFile(xLstAll, xFileName);
@@ -203,23 +203,23 @@ namespace DaldaDex
                 // Any flag other than the four named here, including All, keeps every line.
                 if (xFlag == "SSItemSSWF")
                 {
-                    xLst1.RemoveAll(p => !GVar.PTM.Dat.gCur.ItemSSID.Contains(p.xItemID));
-                    xLst1.RemoveAll(p => !GVar.PTM.Dat.gCur.WFSSID9.Contains( p.xWFID9));
+                    xLst1.RemoveAll(p => !gCur.ItemSSID.Contains(p.xItemID));
+                    xLst1.RemoveAll(p => !gCur.WFSSID9.Contains( p.xWFID9));
                 }
                 else if (xFlag == "CurItemCurWF")
                 {
-                    xLst1.RemoveAll(p => p.xItemID != GVar.PTM.Dat.gCur.ItemID9);
-                    xLst1.RemoveAll(p => p.xWFID9 != GVar.PTM.Dat.gCur.WFID9);
+                    xLst1.RemoveAll(p => p.xItemID != gCur.ItemID9);
+                    xLst1.RemoveAll(p => p.xWFID9 != gCur.WFID9);
                 }
                 else if (xFlag == "CurItemSSWF")
                 {
-                    xLst1.RemoveAll(p => p.xItemID != GVar.PTM.Dat.gCur.ItemID9);
-                    xLst1.RemoveAll(p =>  !GVar.PTM.Dat.gCur.WFSSID9.Contains(p.xWFID9));
+                    xLst1.RemoveAll(p => p.xItemID != gCur.ItemID9);
+                    xLst1.RemoveAll(p =>  !gCur.WFSSID9.Contains(p.xWFID9));
                 }
                 else if (xFlag == "SSItemCurWF")
                 {
-                    xLst1.RemoveAll(p => !GVar.PTM.Dat.gCur.ItemSSID.Contains(p.xItemID));
-                    xLst1.RemoveAll(p => p.xWFID9 != GVar.PTM.Dat.gCur.WFID9);
+                    xLst1.RemoveAll(p => !gCur.ItemSSID.Contains(p.xItemID));
+                    xLst1.RemoveAll(p => p.xWFID9 != gCur.WFID9);
                 }
 
                 if (xLst1.Count == 0)
@@ -258,7 +258,7 @@ namespace DaldaDex
                 }
 
 
-                var xRetT = TasksP.GetList(CQBClasses.GVar.PTM.Dat.gCur.PhID0);
+                var xRetT = TasksP.GetList(gCur.PhID0);
 
                 return;
 

@@ -66,7 +66,7 @@ namespace DaldaDex
             try
             {
                 sqlComText = "Create LOGIN " + LoginName("cq_" + xUser.xName) + " WITH PASSWORD = '" + SqlStr(xUser.xPassword) + "'";
-                if (CQSQL.ExeNonQuery(DBServerConnMaster, sqlComText, retValue: true))
+                if (CQSQL.ExeNonQuery(DBServerConnMaster, sqlComText, true))
                 {
                     xNodeLog.Nodes.Add(xUser.xName + " [ " + xUser.xPassword + " ]");
                     // Lets the UI repaint between the steps of a long run.
@@ -130,7 +130,7 @@ namespace DaldaDex
 
 
                 string sqlComText = "ALTER LOGIN " + LoginName("cq_" + xUser.xName) + " WITH PASSWORD = '" + SqlStr(xUser.xPassword) + "'";
-                CQSQL.ExeNonQuery(DBConnSerMaster, sqlComText, retValue: false);
+                CQSQL.ExeNonQuery(DBConnSerMaster, sqlComText, false);
 
                 System.Windows.Forms.Application.DoEvents();
                 if (xSendEMail)
@@ -176,7 +176,7 @@ namespace DaldaDex
                     try
                     {
                         sqlComText = "DROP LOGIN " + LoginName(LstAllCQ[i]);
-                        if (CQSQL.ExeNonQuery(DBConnMaster, sqlComText, retValue: false))
+                        if (CQSQL.ExeNonQuery(DBConnMaster, sqlComText, false))
                         {
                             xNodeLog.Nodes.Add(LstAllCQ[i].ToString());
                             CQLog.xAddLine("Login Droped" + LstAllCQ[i].ToString());
@@ -208,7 +208,7 @@ namespace DaldaDex
             try
             {
                 string sqlComText = "DROP LOGIN " + LoginName("cq_" + xUserName);
-                CQSQL.ExeNonQuery(DBConnMaster, sqlComText, retValue: false);
+                CQSQL.ExeNonQuery(DBConnMaster, sqlComText, false);
             }
             catch (Exception)
             {

@@ -883,8 +883,8 @@ namespace DaldaDex
 
                 // The stored values are the cleaned text, while the duplicate check above compared
                 // the raw text box values.
-                oItem.xCode = txtCode.Text.xRemoveUnwantedChar();
-                oItem.xName = txtName.Text.xRemoveUnwantedChar();
+                oItem.xCode = PTMFunctions.xRemoveUnwantedChar(txtCode.Text);
+                oItem.xName = PTMFunctions.xRemoveUnwantedChar(txtName.Text);
 
                 if(ManDocTypes.UpLoadSingle(DBCQConn , oItem) == false)
                 {
@@ -938,8 +938,8 @@ namespace DaldaDex
                 oItem.xID = xID6;
                 oItem.xSeqNo = xSeqNo;
 
-                oItem.xCode = txtCode.Text.xRemoveUnwantedChar();
-                oItem.xName = txtName.Text.xRemoveUnwantedChar();
+                oItem.xCode = PTMFunctions.xRemoveUnwantedChar(txtCode.Text);
+                oItem.xName = PTMFunctions.xRemoveUnwantedChar(txtName.Text);
 
                 if (ManDocTypes.UpLoadSingle(DBCQConn, oItem) == false)
                 {
@@ -2307,8 +2307,8 @@ namespace DaldaDex
                     if (words.Length >= 3)
                     {
                         xID = words[0].Trim();
-                        xCode = words[1].Trim().xRemoveUnwantedChar();
-                        xName = words[2].Trim().xRemoveUnwantedChar();
+                        xCode = PTMFunctions.xRemoveUnwantedChar(words[1].Trim());
+                        xName = PTMFunctions.xRemoveUnwantedChar(words[2].Trim());
 
                         if (xLst.Exists(p => p.xID.ToLower() == xID.ToLower()))
                         {
@@ -2718,8 +2718,8 @@ namespace DaldaDex
                 // Codes and names get the same cleaning as entries typed in the form.
                 foreach ( ManDocType xT in xLst)
                 {
-                    xT.xName = xT.xName.xRemoveUnwantedChar();
-                    xT.xCode = xT.xCode.xRemoveUnwantedChar();
+                    xT.xName = PTMFunctions.xRemoveUnwantedChar(xT.xName);
+                    xT.xCode = PTMFunctions.xRemoveUnwantedChar(xT.xCode);
                 }
 
 

@@ -1,4 +1,5 @@
 using Microsoft.Data.SqlClient;
+using System.IO;
 using CQBClasses;
 using System.Data;
 using System.Windows.Forms;

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using System.Data;
 using System.Text;
+using System.IO;
 
 namespace DaldaDex
 {

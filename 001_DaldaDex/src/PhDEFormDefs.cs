@@ -24,7 +24,7 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Remove(p => p.xID9 == xID9);
+                mLst.RemoveAll(p => p.xID9 == xID9);
                 return CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjPhDEFormDef WHERE xID9 = '" + xSqlText(xID9) + "' ");
             }
             catch { return false; }

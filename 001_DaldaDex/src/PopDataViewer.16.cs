@@ -34,12 +34,12 @@ namespace DaldaDex
                 // The lookup caches must be filled before the row loop, because every name column
                 // below reads from them. A failed download goes to the catch, and no row is
                 // written.
-                BuildGridSS.Processors.DownLoad(DBConn);
-                BuildGridSS.Resources.DownLoad(DBConn);
-                BuildGridSS.Resources.DownLoad(DBConn);
+                Processors.DownLoad(DBConn);
+                Resources.DownLoad(DBConn);
+                Resources.DownLoad(DBConn);
                 
-                BuildGridSS.WorkFronts.DownLoadAllAln(DBConn);
-                BuildGridSS.SSs.DownLoad(DBConn);
+                WorkFronts.DownLoadAllAln(DBConn);
+                SSs.DownLoad(DBConn);
 
 
                 int CurrRow = 0;
@@ -148,7 +148,7 @@ namespace DaldaDex
                             // The "-" set just above is only a starting value. The out argument
                             // replaces it, so the fallback sets "-" again on its own and colours
                             // it red to mark an ID that could not be resolved.
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xItemID.xName, out AType))
+                            if (SSs.GetNameFromID(FormDefs[cX].xItemID.xName, out AType))
                             {
                                 R[6].Value = AType;
                             }
@@ -161,7 +161,7 @@ namespace DaldaDex
                         else
                         {
                             string Processorss = "-";
-                            if (BuildGridSS.Resources.xGetNameFromID(FormDefs[cX].xItemID.xName, out Processorss))
+                            if (Resources.xGetNameFromID(FormDefs[cX].xItemID.xName, out Processorss))
                             {
                                 R[6].Value = Processorss;
                             }
@@ -180,7 +180,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string RTyp = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xResID.xName, out RTyp))
+                            if (SSs.GetNameFromID(FormDefs[cX].xResID.xName, out RTyp))
                             {
                                 R[9].Value = RTyp;
                             }
@@ -192,7 +192,7 @@ namespace DaldaDex
                         else
                         {
                             string Rt = "-";
-                            if (BuildGridSS.Resources.xGetNameFromID(FormDefs[cX].xResID.xName, out Rt))
+                            if (Resources.xGetNameFromID(FormDefs[cX].xResID.xName, out Rt))
                             {
                                 R[9].Value = Rt;
                             }
@@ -212,7 +212,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string Ptyp = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xProc1.xName, out Ptyp))
+                            if (SSs.GetNameFromID(FormDefs[cX].xProc1.xName, out Ptyp))
                             {
                                 R[12].Value = Ptyp;
                             }
@@ -225,7 +225,7 @@ namespace DaldaDex
                         else
                         {
                             string Processs = "-";
-                            if (BuildGridSS.Processors.xGetNameFromID(FormDefs[cX].xProc1.xName, out Processs))
+                            if (Processors.xGetNameFromID(FormDefs[cX].xProc1.xName, out Processs))
                             {
                                 R[12].Value = Processs;
                             }
@@ -242,7 +242,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string P2typ = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xProc2.xName, out P2typ))
+                            if (SSs.GetNameFromID(FormDefs[cX].xProc2.xName, out P2typ))
                             {
                                 R[14].Value = P2typ;
                             }
@@ -255,7 +255,7 @@ namespace DaldaDex
                         else
                         {
                             string Procs = "-";
-                            if (BuildGridSS.Processors.xGetNameFromID(FormDefs[cX].xProc2.xName, out Procs))
+                            if (Processors.xGetNameFromID(FormDefs[cX].xProc2.xName, out Procs))
                             {
                                 R[14].Value = Procs;
                             }
@@ -272,7 +272,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string P3typ = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xProc3.xName, out P3typ))
+                            if (SSs.GetNameFromID(FormDefs[cX].xProc3.xName, out P3typ))
                             {
                                 R[16].Value = P3typ;
                             }
@@ -285,7 +285,7 @@ namespace DaldaDex
                         else
                         {
                             string Proces = "-";
-                            if (BuildGridSS.Processors.xGetNameFromID(FormDefs[cX].xProc3.xName, out Proces))
+                            if (Processors.xGetNameFromID(FormDefs[cX].xProc3.xName, out Proces))
                             {
                                 R[16].Value = Proces;
                             }
@@ -302,7 +302,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string P11typ = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xProc11.xName, out P11typ))
+                            if (SSs.GetNameFromID(FormDefs[cX].xProc11.xName, out P11typ))
                             {
                                 R[18].Value = P11typ;
                             }
@@ -314,7 +314,7 @@ namespace DaldaDex
                         else
                         {
                             string P11s = "-";
-                            if (BuildGridSS.Processors.xGetNameFromID(FormDefs[cX].xProc11.xName, out P11s))
+                            if (Processors.xGetNameFromID(FormDefs[cX].xProc11.xName, out P11s))
                             {
                                 R[18].Value = P11s;
                             }
@@ -331,7 +331,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string P12typ = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xProc12.xName, out P12typ))
+                            if (SSs.GetNameFromID(FormDefs[cX].xProc12.xName, out P12typ))
                             {
                                 R[20].Value = P12typ;
                             }
@@ -344,7 +344,7 @@ namespace DaldaDex
                         else
                         {
                             string p12s = "-";
-                            if (BuildGridSS.Processors.xGetNameFromID(FormDefs[cX].xProc12.xName, out p12s))
+                            if (Processors.xGetNameFromID(FormDefs[cX].xProc12.xName, out p12s))
                             {
                                 R[20].Value = p12s;
                             }
@@ -361,7 +361,7 @@ namespace DaldaDex
                         if (FormDefs[cX].xID.Length == 9)
                         {
                             string P13typ = "-";
-                            if (BuildGridSS.SSs.GetNameFromID(FormDefs[cX].xProc13.xName, out P13typ))
+                            if (SSs.GetNameFromID(FormDefs[cX].xProc13.xName, out P13typ))
                             {
                                 R[22].Value = P13typ;
 
@@ -375,7 +375,7 @@ namespace DaldaDex
                         else
                         {
                             string P13s = "-";
-                            if (BuildGridSS.Processors.xGetNameFromID(FormDefs[cX].xProc13.xName, out P13s))
+                            if (Processors.xGetNameFromID(FormDefs[cX].xProc13.xName, out P13s))
                             {
                                 R[22].Value = P13s;
                             }

@@ -18,8 +18,8 @@ namespace DaldaDex
                 // The Resources cache feeds both the xRes and xItem name columns, and the
                 // Processors cache feeds the cash and credit purchase name columns. Both caches
                 // are loaded before any row is read.
-                QRY_List.Resources.DownLoad(DBConn);
-                QRY_List.Processors.DownLoad(DBConn);
+                Resources.DownLoad(DBConn);
+                Processors.DownLoad(DBConn);
 
                 // Every record is read into memory before the sheet is touched. If reading fails,
                 // control jumps to the catch before the used range is cleared, so the sheet keeps
@@ -196,7 +196,7 @@ namespace DaldaDex
 
                         // A code with no match in the Resources cache shows "-" in red instead of
                         // a name. The raw code in column 5 stays visible next to it for checking.
-                        if (QRY_List.Resources.xGetByID(D_Data[i].xRes, out rsc))
+                        if (Resources.xGetByID(D_Data[i].xRes, out rsc))
                         {
                             xRow[6].Value = rsc.xName;
                         }
@@ -214,7 +214,7 @@ namespace DaldaDex
 
                         // Unit codes are resolved through the Units cache in the same way. A miss
                         // shows a red "-" in column 8.
-                        if (QRY_List.Units.xGetByID(D_Data[i].xUnit, out unt))
+                        if (Units.xGetByID(D_Data[i].xUnit, out unt))
                         {
                             xRow[8].Value = unt.xName;
                         }
@@ -240,7 +240,7 @@ namespace DaldaDex
                         // Column 15 is filled from xCashPurchase and column 16 from
                         // xCreditPurchase. Each column is resolved independently, so one can show
                         // a name while the other shows "-".
-                        if (QRY_List.Processors.xGetByID(D_Data[i].xCashPurchase, out pcrr))
+                        if (Processors.xGetByID(D_Data[i].xCashPurchase, out pcrr))
                         {
                             xRow[15].Value = pcrr.xName;
                         }
@@ -251,7 +251,7 @@ namespace DaldaDex
                             xRow[15].Font.Color = Color.Red;
                         }
 
-                        if (QRY_List.Processors.xGetByID(D_Data[i].xCreditPurchase, out pcrr))
+                        if (Processors.xGetByID(D_Data[i].xCreditPurchase, out pcrr))
                         {
                             xRow[16].Value = pcrr.xName;
                         }
@@ -275,7 +275,7 @@ namespace DaldaDex
 
                         // xItem is resolved against Resources, the same list used for xRes. An
                         // item code therefore needs to exist as a resource ID to show a name.
-                        if (QRY_List.Resources.xGetByID(D_Data[i].xItem, out rsc1))
+                        if (Resources.xGetByID(D_Data[i].xItem, out rsc1))
                         {
                             xRow[25].Value = rsc1.xName;
                         }
@@ -310,9 +310,9 @@ namespace DaldaDex
             {
                 // All three caches are loaded before reading: Processors for the from and to
                 // names, Resources for material names, and Units for unit names.
-                QRY_List.Processors.DownLoad(DBConn);
-                QRY_List.Resources.DownLoad(DBConn);
-                QRY_List.Units.DownLoad(DBConn);
+                Processors.DownLoad(DBConn);
+                Resources.DownLoad(DBConn);
+                Units.DownLoad(DBConn);
 
                 // As in the consumption view, rows are fully buffered first, so a read failure
                 // exits before the sheet is cleared.
@@ -439,7 +439,7 @@ namespace DaldaDex
 
                         // From and To are both processor codes. Each one that is missing from the
                         // cache shows a red "-" in its name column.
-                        if (QRY_List.Processors.xGetByID(D_Data[i].xRPFrom, out rr))
+                        if (Processors.xGetByID(D_Data[i].xRPFrom, out rr))
                         {
                             xRow[3].Value = rr.xName;
                         }
@@ -452,7 +452,7 @@ namespace DaldaDex
 
                         xRow[4].Value = D_Data[i].xRPTo;
 
-                        if (QRY_List.Processors.xGetByID(D_Data[i].xRPTo, out rr))
+                        if (Processors.xGetByID(D_Data[i].xRPTo, out rr))
                         {
                             xRow[5].Value = rr.xName;
                         }
@@ -470,7 +470,7 @@ namespace DaldaDex
 
                         // An unmatched resource code shows "-" in red in column 8, with the raw
                         // code left in column 7.
-                        if (QRY_List.Resources.xGetByID(D_Data[i].xRes, out rc))
+                        if (Resources.xGetByID(D_Data[i].xRes, out rc))
                         {
                             xRow[8].Value = rc.xName;
                         }
@@ -487,7 +487,7 @@ namespace DaldaDex
 
                         // An unmatched unit code shows "-" in red in column 10, with the raw code
                         // left in column 9.
-                        if (QRY_List.Units.xGetByID(D_Data[i].xUnit, out ut))
+                        if (Units.xGetByID(D_Data[i].xUnit, out ut))
                         {
                             xRow[10].Value = ut.xName;
                         }

@@ -31,7 +31,7 @@ namespace DaldaDex
                 if (!CalenderDays.DashToDBMonth(xRowRead[1].Value.ToString(), out xMonth))
                     return;
 
-                ProcPerformance mProcPer = mReConData.mLst_ProcPer.Find(p => p.xProcId == xProc.xId);
+                ProcPerformance mProcPer = mReConData.mLst_ProcPer.Find(p => p.xProcID == xProc.xID);
 
                 if (mProcPer == null)
                     return;
@@ -109,7 +109,7 @@ namespace DaldaDex
 
                 for (int j = 0; j < xLstPRes.Count; j++)
                 {
-                    List <string> xLstPResComp = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j]).Select(p => p.xResCompositionID).Distinct().ToList();
+                    List <string> xLstPResComp = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j]).Select(p => p.xResComp).Distinct().ToList();
 
                     Resource xResource = new Resource();
 
@@ -119,7 +119,7 @@ namespace DaldaDex
                     {
                         for (int k = 0; k < xLstPResComp.Count; k++)
                         {
-                            List<ResTransfer> xLst_Prod = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j] && p.xResCompositionID == xLstPResComp[k]);
+                            List<ResTransfer> xLst_Prod = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j] && p.xResComp == xLstPResComp[k]);
                             
                             for (int a = 0; a < xLst_Prod.Count; a++)
                             {
@@ -172,7 +172,7 @@ namespace DaldaDex
                 if (!CalenderDays.DashToDBMonth(xRowRead[1].Value.ToString(), out xMonth))
                     return;
 
-                ProcPerformance mProcPer = mReConData.mLst_ProcPer.Find(p => p.xProcId == xProc.xId);
+                ProcPerformance mProcPer = mReConData.mLst_ProcPer.Find(p => p.xProcID == xProc.xID);
 
                 if (mProcPer == null)
                     return;
@@ -247,7 +247,7 @@ namespace DaldaDex
 
                 for (int j = 0; j < xLstPRes.Count; j++)
                 {
-                    List<string> xLstPResComp = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j]).Select(p => p.xResCompositionID).Distinct().ToList();
+                    List<string> xLstPResComp = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j]).Select(p => p.xResComp).Distinct().ToList();
 
                     Resource xResource = new Resource();
 
@@ -256,7 +256,7 @@ namespace DaldaDex
                     {
                         for (int k = 0; k < xLstPResComp.Count; k++)
                         {
-                            List<ResTransfer> xLst_Prod = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j] && p.xResCompositionID == xLstPResComp[k]);
+                            List<ResTransfer> xLst_Prod = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j] && p.xResComp == xLstPResComp[k]);
 
                             for (int a = 0; a < xLst_Prod.Count; a++)
                             {
@@ -310,7 +310,7 @@ namespace DaldaDex
                 if (!CalenderDays.DashToDBMonth(xRowRead[1].Value.ToString(), out xMonth))
                     return;
 
-                ProcPerformance mProcPer = mReConData.mLst_ProcPer.Find(p => p.xProcId == xProc.xId);
+                ProcPerformance mProcPer = mReConData.mLst_ProcPer.Find(p => p.xProcID == xProc.xID);
 
                 if (mProcPer == null)
                     return;
@@ -396,7 +396,7 @@ namespace DaldaDex
 
                 // Consumption is restricted to the resource and composition read from the source
                 // row, and to this processor.
-                List<ResTransfer> mLst_Cons = MoProcPer.xLstConsumption.FindAll(p=>p.xResID == xResId && p.xResCompositionID== xResComp && p.xProcessorID == xProc.xId);
+                List<ResTransfer> mLst_Cons = MoProcPer.xLstConsumption.FindAll(p=>p.xResID == xResId && p.xResComp== xResComp && p.xProc2 == xProc.xID);
 
                 double mTotQty= 0;
 
@@ -465,7 +465,7 @@ namespace DaldaDex
 
                 for (int j = 0; j < xLstPRes.Count; j++)
                 {
-                    List<string> xLstPResComp = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j]).Select(p => p.xResCompositionID).Distinct().ToList();
+                    List<string> xLstPResComp = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j]).Select(p => p.xResComp).Distinct().ToList();
 
                     Resource xResource = new Resource();
 
@@ -474,7 +474,7 @@ namespace DaldaDex
                     {
                         for (int k = 0; k < xLstPResComp.Count; k++)
                         {
-                            List<ResTransfer> xLst_Prod = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j] && p.xResCompositionID == xLstPResComp[k]);
+                            List<ResTransfer> xLst_Prod = mLst_Prod.FindAll(p => p.xResID == xLstPRes[j] && p.xResComp == xLstPResComp[k]);
 
 
                             double mFactor = 0;

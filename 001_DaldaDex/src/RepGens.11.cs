@@ -395,7 +395,7 @@ namespace DaldaDex
 
                                 xRow = xRow + 1;
 
-                                System.Drawing.Color xColR = LineProps.xGetByResID(xResId9).xColor;
+                                System.Drawing.Color xColR = System.Drawing.Color.FromArgb(LineProps.xGetByResID(xResId9).xColor);
                                 int xColorI = Convert.ToInt32(xColR);
 
                                 WriteItem(WS, xRow, xRes.xName + "( " + xComp +" )" + " " + Units.xGetByID(xRes.xUnitID).xName);
@@ -520,7 +520,7 @@ namespace DaldaDex
                                     xUMF = Resources.xGetByID(xResId9).xAUMF;
                                     xResId9 = xResId9.Substring(0, 9);
                                 }
-                                System.Drawing.Color xColR = LineProps.xGetByResID(xResId9).xColor;
+                                System.Drawing.Color xColR = System.Drawing.Color.FromArgb(LineProps.xGetByResID(xResId9).xColor);
                                 int xColorI = Convert.ToInt32(xColR);
 
                                 Resource xRes = new Resource();
@@ -638,7 +638,7 @@ namespace DaldaDex
                                 // The return value is not used here.
                                 ResRates.xGetRateForAllComp(xResId9);
 
-                                System.Drawing.Color xColR = LineProps.xGetByResID(xResId9).xColor;
+                                System.Drawing.Color xColR = System.Drawing.Color.FromArgb(LineProps.xGetByResID(xResId9).xColor);
                                 int xColorI = Convert.ToInt32(xColR);
 
                                 Resource xRes = Resources.xGetByID(xLstResIDs[k]);

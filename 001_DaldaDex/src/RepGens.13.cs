@@ -210,7 +210,7 @@ namespace DaldaDex
                                 {
                                     // This matches on xResUnqID, whereas the component report
                                     // above matches on xResID.
-                                    List<ResQty> xResQtyR = xResQty.FindAll(p => p.xResUnqID == xResId9);
+                                    List<ResQty> xResQtyR = xResQty.FindAll(p => p.xResID == xResId9);
                                     if (xResQtyR.Count > 0)
                                     {
                                         ResRates.xGetRateForAllComp(xResId9);
@@ -228,7 +228,7 @@ namespace DaldaDex
                                             {
                                                 for (int j = 0; j < mLstItem.Count; j++)
                                                 {
-                                                    List<ResQty> xResQtyP = xResQtyWF.FindAll(p => p.xItem == mLstItem[j]);
+                                                    List<ResQty> xResQtyP = xResQtyWF.FindAll(p => p.xItemID == mLstItem[j]);
                                                     if (xResQtyP.Count > 0)
                                                     {
                                                         rw++;
@@ -240,11 +240,11 @@ namespace DaldaDex
                                                             // one by one. The result equals the plain total of
                                                             // all matching quantities, each multiplied by the
                                                             // factor.
-                                                            List<string> xLstDistComp = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xFrom.ToString()).Select(p => (p.xComp)).Distinct().ToList();
+                                                            List<string> xLstDistComp = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xFrom.ToString()).Select(p => (p.xCompName)).Distinct().ToList();
                                                             double xT1 = 0;
                                                             for (int n = 0; n < xLstDistComp.Count; n++)
                                                             {
-                                                                double xR = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xFrom.ToString() && p.xComp == xLstDistComp[n]).Select(p => p.xQuantity).Sum() * xAumf;
+                                                                double xR = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xFrom.ToString() && p.xCompName == xLstDistComp[n]).Select(p => p.xQuantity).Sum() * xAumf;
                                                                 xT1 += xR;
                                                             }
                                                             xT += xT1;
@@ -307,7 +307,7 @@ namespace DaldaDex
                         lstInc = lstInc.OrderBy(p => p.xSeqNo).ToList();
                         // The member list is built from the sorted increments, so its order
                         // follows xSeqNo.
-                        List<string> xLstStrMemList = Structures.GetLstIdByKMList(gCur.WFID3, lstInc.Select(p => p.xStrEqKM).ToList());
+                        List<string> xLstStrMemList = Structures.GetLstIdByKMList(gCur.WFID3, lstInc.Select(p => p.xKMtr).ToList());
                         List<ResQty> xResQty = xNonLin_CH_CalcResQty(xDef, gCur.WFID3, xLstStrMemList);
                         if (xResQty.Count != 0)
                         {
@@ -324,7 +324,7 @@ namespace DaldaDex
                                 Resource xResource = Resources.xGetByID(xResId9);
                                 if (xResource != null)
                                 {
-                                    List<ResQty> xResQtyR = xResQty.FindAll(p => p.xResUnqID == xResId9);
+                                    List<ResQty> xResQtyR = xResQty.FindAll(p => p.xResID == xResId9);
                                     if (xResQtyR.Count > 0)
                                     {
                                         ResRates.xGetRateForAllComp(xResId9);
@@ -342,7 +342,7 @@ namespace DaldaDex
                                             {
                                                 for (int j = 0; j < mLstItem.Count; j++)
                                                 {
-                                                    List<ResQty> xResQtyP = xResQtyWF.FindAll(p => p.xItem == mLstItem[j]);
+                                                    List<ResQty> xResQtyP = xResQtyWF.FindAll(p => p.xItemID == mLstItem[j]);
                                                     if (xResQtyP.Count > 0)
                                                     {
                                                         rw++;
@@ -353,11 +353,11 @@ namespace DaldaDex
                                                             // xFrom is compared directly here, with no ToString,
                                                             // because structure increments already hold it in
                                                             // xV1's form.
-                                                            List<string> xLstDistComp = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xFrom).Select(p => (p.xComp)).Distinct().ToList();
+                                                            List<string> xLstDistComp = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xKMtr).Select(p => (p.xCompName)).Distinct().ToList();
                                                             double xT1 = 0;
                                                             for (int n = 0; n < xLstDistComp.Count; n++)
                                                             {
-                                                                double xR = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xFrom && p.xComp == xLstDistComp[n]).Select(p => p.xQuantity).Sum() * xAumf;
+                                                                double xR = xResQtyP.FindAll(p => p.xV1 == lstInc[ch].xKMtr && p.xCompName == xLstDistComp[n]).Select(p => p.xQuantity).Sum() * xAumf;
                                                                 xT1 += xR;
                                                             }
                                                             WriteRepValue(WS, rw, ch, xT1, xColor);
@@ -428,7 +428,7 @@ namespace DaldaDex
                                 Resource xResource = Resources.xGetByID(xResId9);
                                 if (xResource != null)
                                 {
-                                    List<ResQty> xResQtyR = xResQty.FindAll(p => p.xResUnqID == xResId9);
+                                    List<ResQty> xResQtyR = xResQty.FindAll(p => p.xResID == xResId9);
                                     if (xResQtyR.Count > 0)
                                     {
                                         ResRates.xGetRateForAllComp(xResId9);
@@ -448,7 +448,7 @@ namespace DaldaDex
                                             {
                                                 for (int i = 0; i < mLstItem.Count; i++)
                                                 {
-                                                    List<ResQty> xResQtyP = xResQtyWF.FindAll(p => p.xItem == mLstItem[i]);
+                                                    List<ResQty> xResQtyP = xResQtyWF.FindAll(p => p.xItemID == mLstItem[i]);
                                                     if (xResQtyP.Count > 0)
                                                     {
                                                         rw++;
@@ -458,11 +458,11 @@ namespace DaldaDex
                                                         double xT = 0;
                                                         for (int ch = 0; ch < lstTimeInc.Count; ch++)
                                                         {
-                                                            List<string> xLstDistComp = xResQtyP.FindAll(p => p.xV1 == lstTimeInc[ch].xFrom.ToString()).Select(p => p.xComp).Distinct().ToList();
+                                                            List<string> xLstDistComp = xResQtyP.FindAll(p => p.xV1 == lstTimeInc[ch].xFrom.ToString()).Select(p => p.xCompName).Distinct().ToList();
                                                             double xT1 = 0;
                                                             for (int n = 0; n < xLstDistComp.Count; n++)
                                                             {
-                                                                double xR = xResQtyP.FindAll(p => p.xV1 == lstTimeInc[ch].xFrom.ToString() && p.xComp == xLstDistComp[n]).Select(p => p.xQuantity).Sum() * xAumf;
+                                                                double xR = xResQtyP.FindAll(p => p.xV1 == lstTimeInc[ch].xFrom.ToString() && p.xCompName == xLstDistComp[n]).Select(p => p.xQuantity).Sum() * xAumf;
                                                                 xT1 += xR;
                                                             }
                                                             xT += xT1;

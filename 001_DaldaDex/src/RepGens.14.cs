@@ -76,7 +76,7 @@ namespace DaldaDex
                                         // The periods are sorted by code on every pass, so the
                                         // header columns, the value columns and the column totals
                                         // all follow the same order.
-                                        xLstTimeInc = [.. xLstTimeInc.OrderBy(sut => sut.xCode)];
+                                        xLstTimeInc = [.. xLstTimeInc.OrderBy(sut => sut.xFrom)];
 
                                         // FIRST ROW OF THE TABLE
                                         var RowRes = WS.Rows[AddRow];
@@ -97,7 +97,7 @@ namespace DaldaDex
                                             {
                                                 for (int iItem = 0; iItem < mLstItem.Count; iItem++)
                                                 {
-                                                    var xLstResWithItem = xLstResAmountWF.FindAll(sut => sut.xItmID == mLstItem[iItem]);
+                                                    var xLstResWithItem = xLstResAmountWF.FindAll(sut => sut.xItemID == mLstItem[iItem]);
                                                     if (xLstResWithItem.Count > 0)
                                                     {
                                                         AddRow++;
@@ -113,9 +113,9 @@ namespace DaldaDex
                                                             // records inside the period, so the columns hold
                                                             // running figures from that point onward.
                                                             var xLstResByTime = xLstResWithItem
-                                                                                    .FindAll(sut => sut.xTime >= xLstTimeInc[iDate].xCode);
+                                                                                    .FindAll(sut => sut.xTime >= xLstTimeInc[iDate].xFrom);
 
-                                                            var distinctCompValue = xLstResByTime.Select(sut => sut.xCompID).Distinct().ToList();
+                                                            var distinctCompValue = xLstResByTime.Select(sut => sut.xCompName).Distinct().ToList();
 
                                                             double RepValue = 0;
 
@@ -127,8 +127,8 @@ namespace DaldaDex
                                                                 // and 60 of one component with a factor of 0.5 give
                                                                 // 50.
                                                                 double xFMVal = xLstResByTime
-                                                                    .FindAll(sut1 => sut1.xCompID == distinctCompValue[z])
-                                                                    .Sum(sut1 => sut1.xValue) * xCon;
+                                                                    .FindAll(sut1 => sut1.xCompName == distinctCompValue[z])
+                                                                    .Sum(sut1 => sut1.xQuantity) * xCon;
 
                                                                 RepValue += xFMVal;
                                                             }
@@ -212,7 +212,7 @@ namespace DaldaDex
                 if (!xGetCHIncList(xDef, gCur.WFID3, out xLstCH)) { return false; }
                 int addRow = 0;
                 WS.Rows[addRow][0].Value = ReportDefs.xGetNameFromID(xDef.xID[..6]);
-                xLstCH = [.. xLstCH.OrderBy(sut => sut.xCode)];
+                xLstCH = [.. xLstCH.OrderBy(sut => sut.xFrom)];
                 addRow++;
                 addRow++;
 
@@ -257,24 +257,24 @@ namespace DaldaDex
                         // Each chainage column sums every record whose RD is at or after that
                         // chainage code, so the columns hold figures from that point onward rather
                         // than per-interval amounts.
-                        var xLstResByChain = xLstCalcValFromTable.FindAll(sut => sut.xRD >= xLstCH[iCH].xCode);
+                        var xLstResByChain = xLstCalcValFromTable.FindAll(sut => sut.xRD >= xLstCH[iCH].xFrom);
 
-                        var distinctCompValue = xLstResByChain.Select(sut => sut.xCompID).Distinct().ToList();
+                        var distinctCompValue = xLstResByChain.Select(sut => sut.xResComp).Distinct().ToList();
 
                         for (int z = 0; z < distinctCompValue.Count; z++)
                         {
                             double xRate_comp = 0;
                             // A component with no rate is valued at zero, but its quantity still
                             // counts toward the quantity total.
-                            var RateObj = xRate.Find(sut1 => sut1.xCompID == distinctCompValue[z]);
+                            var RateObj = xRate.Find(sut1 => sut1.xCompName == distinctCompValue[z]);
                             if (RateObj != null)
                             {
                                 xRate_comp = RateObj.xRate;
                             }
 
                             double xAmount_Com = xLstResByChain
-                                .FindAll(sut1 => sut1.xCompID == distinctCompValue[z])
-                                .Sum(sut1 => sut1.xValue);
+                                .FindAll(sut1 => sut1.xResComp == distinctCompValue[z])
+                                .Sum(sut1 => sut1.xQuantity);
 
                             // Amount is the quantity times the component rate; for example, 12
                             // units at a rate of 250 give 3000.
@@ -314,7 +314,7 @@ namespace DaldaDex
                 if (!xGetCHIncList(xDef, gCur.WFID3, out xLstCH)) { return false; }
                 int addRow = 0;
                 WS.Rows[addRow][0].Value = ReportDefs.xGetNameFromID(xDef.xID[..6]);
-                xLstCH = [.. xLstCH.OrderBy(sut => sut.xCode)];
+                xLstCH = [.. xLstCH.OrderBy(sut => sut.xFrom)];
                 addRow++;
                 addRow++;
 
@@ -351,7 +351,7 @@ namespace DaldaDex
                         double TotalResByWF = 0, TotalRepValByWF = 0;
                         for (int iItem = 0; iItem < mLstItem.Count; iItem++)
                         {
-                            var xLstResCertWF = xLstResWF.FindAll(sut => sut.xItmID == mLstItem[iItem]);
+                            var xLstResCertWF = xLstResWF.FindAll(sut => sut.xItemID == mLstItem[iItem]);
 
                             foreach (var xObj in xLstResCertWF)
                             {
@@ -371,22 +371,22 @@ namespace DaldaDex
                                 // As in the combined layout, a column takes every record at or
                                 // beyond its chainage code, so the values do not add up across
                                 // columns to the row total.
-                                var xLstResByChain = xLstResCertWF.FindAll(sut => sut.xRD >= xLstCH[iCH].xCode);
+                                var xLstResByChain = xLstResCertWF.FindAll(sut => sut.xRD >= xLstCH[iCH].xFrom);
 
-                                var distinctCompValue = xLstResByChain.Select(sut => sut.xCompID).Distinct().ToList();
+                                var distinctCompValue = xLstResByChain.Select(sut => sut.xResComp).Distinct().ToList();
 
                                 for (int z = 0; z < distinctCompValue.Count; z++)
                                 {
                                     double xRate_comp = 0;
-                                    var RateObj = xRate.Find(sut1 => sut1.xCompID == distinctCompValue[z]);
+                                    var RateObj = xRate.Find(sut1 => sut1.xCompName == distinctCompValue[z]);
                                     if (RateObj != null)
                                     {
                                         xRate_comp = RateObj.xRate;
                                     }
 
                                     double xAmount_Com = xLstResByChain
-                                        .FindAll(sut1 => sut1.xCompID == distinctCompValue[z])
-                                        .Sum(sut1 => sut1.xValue);
+                                        .FindAll(sut1 => sut1.xResComp == distinctCompValue[z])
+                                        .Sum(sut1 => sut1.xQuantity);
 
                                     double xRepVal_Com = xAmount_Com * xRate_comp;
 
@@ -458,7 +458,7 @@ namespace DaldaDex
 
                 int addRow = 0;
                 WS.Rows[addRow][0].Value = ReportDefs.xGetNameFromID(xDef.xID[..6]);
-                xLstTimeInc = [.. xLstTimeInc.OrderBy(sut => sut.xCode)];
+                xLstTimeInc = [.. xLstTimeInc.OrderBy(sut => sut.xFrom)];
                 addRow++;
                 addRow++;
 
@@ -495,22 +495,22 @@ namespace DaldaDex
                         // Each period column takes every record whose time is at or after the
                         // period code, so the values are from that point onward rather than inside
                         // the period alone.
-                        var xLstResByTime = xLstCalcValFromTable.FindAll(sut => sut.xTime >= xLstTimeInc[iTime].xCode);
+                        var xLstResByTime = xLstCalcValFromTable.FindAll(sut => sut.xTime >= xLstTimeInc[iTime].xFrom);
 
-                        var distinctCompValue = xLstResByTime.Select(sut => sut.xCompID).Distinct().ToList();
+                        var distinctCompValue = xLstResByTime.Select(sut => sut.xResComp).Distinct().ToList();
 
                         for (int z = 0; z < distinctCompValue.Count; z++)
                         {
                             double xRate_comp = 0;
-                            var RateObj = xRate.Find(sut1 => sut1.xCompID == distinctCompValue[z]);
+                            var RateObj = xRate.Find(sut1 => sut1.xCompName == distinctCompValue[z]);
                             if (RateObj != null)
                             {
                                 xRate_comp = RateObj.xRate;
                             }
 
                             double xAmount_Com = xLstResByTime
-                                .FindAll(sut1 => sut1.xCompID == distinctCompValue[z])
-                                .Sum(sut1 => sut1.xValue);
+                                .FindAll(sut1 => sut1.xResComp == distinctCompValue[z])
+                                .Sum(sut1 => sut1.xQuantity);
 
                             double xRepVal_Com = xAmount_Com * xRate_comp;
 

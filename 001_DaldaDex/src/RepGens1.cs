@@ -20,14 +20,14 @@ namespace DaldaDex
             {
                 // Drops tasks lying wholly before the window. A task that only touches RDFrom at
                 // one end is kept.
-                xTask.RemoveAll((CQBClasses.Task p) => p.xRDFrom < CQCWM.Login.gCur.RDFrom && p.xRDTo < CQCWM.Login.gCur.RDFrom);
+                xTask.RemoveAll((CQBClasses.Task p) => p.xRDFrom < gCur.RDFrom && p.xRDTo < gCur.RDFrom);
                 // Drops tasks lying wholly beyond the window. The list must be pruned before the
                 // cut passes so that only overlapping tasks are prorated.
-                xTask.RemoveAll((CQBClasses.Task p) => p.xRDFrom > CQCWM.Login.gCur.RDTo && p.xRDTo > CQCWM.Login.gCur.RDTo);
+                xTask.RemoveAll((CQBClasses.Task p) => p.xRDFrom > gCur.RDTo && p.xRDTo > gCur.RDTo);
                 List<CQBClasses.Task> lstCut = new List<CQBClasses.Task>();
                 // Ascending tasks straddling RDFrom. The strict comparisons mean a task starting
                 // exactly at RDFrom is not cut, so its denominator below is never zero.
-                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDFrom < CQCWM.Login.gCur.RDFrom && CQCWM.Login.gCur.RDFrom < p.xRDTo);
+                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDFrom < gCur.RDFrom && gCur.RDFrom < p.xRDTo);
                 if (lstCut.Count > 0)
                 {
                     for (int i = 0; i < lstCut.Count; i++)
@@ -36,19 +36,19 @@ namespace DaldaDex
                         // Keeps the share of quantity inside the window, pro rata by chainage.
                         // Example: 100 units over RD 1000..2000 with RDFrom 1500 gives 100 * 500 /
                         // 1000 = 50.
-                        double newQty = (lstCut[i].xQuantity * (lstCut[i].xRDTo - CQCWM.Login.gCur.RDFrom)) / (lstCut[i].xRDTo - lstCut[i].xRDFrom);
+                        double newQty = (lstCut[i].xQuantity * (lstCut[i].xRDTo - gCur.RDFrom)) / (lstCut[i].xRDTo - lstCut[i].xRDFrom);
                         // The date must be interpolated before xRDFrom is overwritten, because
                         // xGetIntDate reads the task's original chainage and dates.
-                        xGetIntDate(lstCut[i], CQCWM.Login.gCur.RDFrom, out xDate);
+                        xGetIntDate(lstCut[i], gCur.RDFrom, out xDate);
 
-                        lstCut[i].xRDFrom = CQCWM.Login.gCur.RDFrom;
+                        lstCut[i].xRDFrom = gCur.RDFrom;
                         lstCut[i].xDateFrom = xDate;
                         lstCut[i].xQuantity = newQty;
                     }
                 }
                 // Descending tasks (xRDTo below xRDFrom) that straddle RDFrom. Here the kept part
                 // is the stretch from RDFrom up to xRDFrom, so it is the task's end that moves.
-                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDTo < CQCWM.Login.gCur.RDFrom && CQCWM.Login.gCur.RDFrom < p.xRDFrom);
+                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDTo < gCur.RDFrom && gCur.RDFrom < p.xRDFrom);
                 if (lstCut.Count > 0)
                 {
                     for (int j = 0; j < lstCut.Count; j++)
@@ -56,12 +56,12 @@ namespace DaldaDex
                         string xDate = "";
                         // Kept share for a descending task. Example: 100 units over RD 2000 down
                         // to 1000 with RDFrom 1500 gives 100 * (2000 - 1500) / 1000 = 50.
-                        double newQty = (lstCut[j].xQuantity * (lstCut[j].xRDFrom - CQCWM.Login.gCur.RDFrom))
+                        double newQty = (lstCut[j].xQuantity * (lstCut[j].xRDFrom - gCur.RDFrom))
                                                     / (lstCut[j].xRDFrom - lstCut[j].xRDTo);
 
-                        xGetIntDate(lstCut[j], CQCWM.Login.gCur.RDFrom, out xDate);
+                        xGetIntDate(lstCut[j], gCur.RDFrom, out xDate);
 
-                        lstCut[j].xRDTo = CQCWM.Login.gCur.RDFrom;
+                        lstCut[j].xRDTo = gCur.RDFrom;
                         lstCut[j].xDateTo = xDate;
                         lstCut[j].xQuantity = newQty;
                     }
@@ -69,7 +69,7 @@ namespace DaldaDex
                 // Ascending tasks straddling RDTo. This runs after the RDFrom pass, so a task
                 // crossing both boundaries already has its reduced quantity and span, and the
                 // ratio is taken on that trimmed span.
-                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDFrom < CQCWM.Login.gCur.RDTo && CQCWM.Login.gCur.RDTo < p.xRDTo);
+                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDFrom < gCur.RDTo && gCur.RDTo < p.xRDTo);
                 if (lstCut.Count > 0)
                 {
                     for (int k = 0; k < lstCut.Count; k++)
@@ -77,17 +77,17 @@ namespace DaldaDex
                         string xDate = "";
                         // Example: 50 units over RD 1500..2000 with RDTo 1800 gives 50 * 300 / 500
                         // = 30.
-                        double newQty = (lstCut[k].xQuantity * (CQCWM.Login.gCur.RDTo - lstCut[k].xRDFrom))
+                        double newQty = (lstCut[k].xQuantity * (gCur.RDTo - lstCut[k].xRDFrom))
                                                     / (lstCut[k].xRDTo - lstCut[k].xRDFrom);
-                        xGetIntDate(lstCut[k], CQCWM.Login.gCur.RDTo, out xDate);
+                        xGetIntDate(lstCut[k], gCur.RDTo, out xDate);
 
-                        lstCut[k].xRDTo = CQCWM.Login.gCur.RDTo;
+                        lstCut[k].xRDTo = gCur.RDTo;
                         lstCut[k].xDateTo = xDate;
                         lstCut[k].xQuantity = newQty;
                     }
                 }
                 // Descending tasks straddling RDTo. Their start moves down to RDTo.
-                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDTo < CQCWM.Login.gCur.RDTo && CQCWM.Login.gCur.RDTo < p.xRDFrom);
+                lstCut = xTask.FindAll((CQBClasses.Task p) => p.xRDTo < gCur.RDTo && gCur.RDTo < p.xRDFrom);
                 if (lstCut.Count > 0)
                 {
                     for (int m = 0; m < lstCut.Count; m++)
@@ -95,11 +95,11 @@ namespace DaldaDex
                         string xDate = "";
                         // Example: 100 units over RD 2000 down to 1000 with RDTo 1800 gives 100 *
                         // (1800 - 1000) / 1000 = 80.
-                        double newQty = (lstCut[m].xQuantity * (CQCWM.Login.gCur.RDTo - lstCut[m].xRDTo))
+                        double newQty = (lstCut[m].xQuantity * (gCur.RDTo - lstCut[m].xRDTo))
                                                     / (lstCut[m].xRDFrom - lstCut[m].xRDTo);
-                        xGetIntDate(lstCut[m], CQCWM.Login.gCur.RDTo, out xDate);
+                        xGetIntDate(lstCut[m], gCur.RDTo, out xDate);
 
-                        lstCut[m].xRDFrom = CQCWM.Login.gCur.RDTo;
+                        lstCut[m].xRDFrom = gCur.RDTo;
                         lstCut[m].xDateFrom = xDate;
                         lstCut[m].xQuantity = newQty;
                     }
@@ -172,7 +172,7 @@ namespace DaldaDex
                     {
                         // Sets the global current front, which other calls may read, so it must be
                         // assigned before the task fetch.
-                        CQCWM.Login.gCur.WFID3 = phWFs[p].xID;
+                        gCur.WFID3 = phWFs[p].xID;
 
 
                         List<string> lstWFID9 = WorkFronts.xGetList9By3(xWFID3).Select(p=>p.xID).ToList();
@@ -320,7 +320,7 @@ namespace DaldaDex
                     string xWFID3 = phWFs[p].xID;
                     if (mLst1.Contains(phWFs[p].xID))
                     {
-                        CQCWM.Login.gCur.WFID3 = phWFs[p].xID;
+                        gCur.WFID3 = phWFs[p].xID;
 
                         List<string> lstWFID9 = WorkFronts.xGetList9By3(xWFID3).Select(p => p.xID).ToList(); 
                         xa++;
@@ -344,7 +344,7 @@ namespace DaldaDex
                             // Maps the structures of this type on the current front to their work
                             // fronts, then to distinct nine-character front IDs.
                             List<string> lst1 = DaldaDex.STWFs.xGetListByLstStr(
-                                                    DaldaDex.Structures.GetBySTTypeID3(lstSTType[j].xID, CQCWM.Login.gCur.WFID3).
+                                                    DaldaDex.Structures.GetBySTTypeID3(lstSTType[j].xID, gCur.WFID3).
                                                                       Select(p => p.xId9).ToList()
                                                                 ).Select(p => p.xWFID9).Distinct().ToList();
 
@@ -519,10 +519,10 @@ namespace DaldaDex
                     string xWFID3 = phWFs[p].xID;
                     if (mLst1.Contains(phWFs[p].xID))
                     {
-                        CQCWM.Login.gCur.WFID3 = phWFs[p].xID;
+                        gCur.WFID3 = phWFs[p].xID;
                         WriteAlnName(WS, xa, phWFs[p].xName);
                         // If the increment list can't be built, only the front name is written.
-                        if (xGetCHIncList(xDef, CQCWM.Login.gCur.WFID3, out xLstInc))
+                        if (xGetCHIncList(xDef, gCur.WFID3, out xLstInc))
                         {
                             xa++;
                             WriteLstInc(WS, xLstInc, xa, "Chainage");
@@ -599,10 +599,10 @@ namespace DaldaDex
                     string xWFID3 = phWFs[p].xID;
                     if (mLst1.Contains(phWFs[p].xID))
                     {
-                        CQCWM.Login.gCur.WFID3 = phWFs[p].xID;
+                        gCur.WFID3 = phWFs[p].xID;
                         WriteAlnName(WS, xa, phWFs[p].xName);
 
-                        if (xGetCHIncList(xDef, CQCWM.Login.gCur.WFID3, out xLstInc)) 
+                        if (xGetCHIncList(xDef, gCur.WFID3, out xLstInc)) 
                         { 
                             List<string> lstWFID9 = WorkFronts.xGetList9By3(xWFID3).Select(p => p.xID).ToList();
                             for (int j = 0; j < mLstItem.Count; j++)

@@ -89,7 +89,7 @@ namespace DaldaDex
                                 + "'" + xEsc(p.xToTime) + "',"
                                 + "'" + xEsc(p.xQty) + "',"
                                 + "'" + xEsc(p.xRemark) + "','"
-                                + xEsc(DaldaDex.CQBClasses.GVar.ConnString.UserID) + "','"
+                                + xEsc(CQBClasses.GVar.ConnString.UserID) + "','"
                                  + xTimeStamp + "')";
                             Sb.Append(xStr);
                             JustIn = true;
@@ -238,7 +238,7 @@ namespace DaldaDex
                 DrareRel.Shift Det = new DrareRel.Shift();
                 if (mLst.Find(p=>p.xName.ToLower() == xName.ToLower()) != null)
                 {
-                    MessageBox.Show("Shift Name already exists", DaldaDex.CQBClasses.GVar.PTM.Prj.Caption,
+                    MessageBox.Show("Shift Name already exists", CQBClasses.GVar.PTM.Prj.Caption,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -287,7 +287,7 @@ namespace DaldaDex
             {
                 if (TV.SelectedNode == null)
                 {
-                    MessageBox.Show("Please select Shift Name", DaldaDex.CQBClasses.GVar.PTM.Prj.Caption,
+                    MessageBox.Show("Please select Shift Name", CQBClasses.GVar.PTM.Prj.Caption,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }

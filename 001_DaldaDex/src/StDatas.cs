@@ -386,7 +386,7 @@ namespace DaldaDex
 
                 List<DrareRel.Structure> xLst;
 
-                List<DrareRel.STWF> LstWf = CQBClasses.STWFs.xGetListByWFID9(xWFID6);
+                List<DrareRel.STWF> LstWf = STWFs.xGetListByWFID9(xWFID6);
                 List<string> LstSt = LstWf.Select(p => p.xSTID9).Distinct().ToList();
 
                 xLst = DaldaDex.Structures.xGetLstFromIDLst(LstSt);

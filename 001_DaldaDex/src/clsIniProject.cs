@@ -14,7 +14,7 @@ namespace DaldaDex
             // Set Global Line Properties
             LineProps.xInitialiseGlobalVariable();
             // This runs after the global setups above, which it may rely on.
-            SelLists.xCheckDefaultSelection();
+            using (var DBConn = new Microsoft.Data.SqlClient.SqlConnection(GVar.ConnString.CQPrj)) { DBConn.Open(); SelLists.xCheckDefaultSelection(DBConn); }
 
             return true;
         }

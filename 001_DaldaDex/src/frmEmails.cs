@@ -24,7 +24,8 @@ namespace DaldaDex
             InitializeComponent();
             mFileName = xFileName ?? "";
             lblFile.Text = "File (" + xFileType + ") : " + mFileName + (File.Exists(mFileName) ? "" : "   (not found: sent without it)");
-            txtSubject.Text = Path.GetFileNameWithoutExtension(mFileName) + " : " + GVar.PTM.Prj.Name;
+            txtSubject.Text = Path.GetFileNameWithoutExtension(mFileName);
+            if (!string.IsNullOrEmpty(GVar.PTM.Prj.Name)) txtSubject.Text += " : " + GVar.PTM.Prj.Name;
             xPopEmails();
         }
 

@@ -250,21 +250,21 @@ namespace DaldaDex
             this.btnReadFileRoads.Text = "Read File Roads";
             this.tabItems.Controls.Add(this.btnReadFileRoads);
             // 
-            // txtRateExec
-            // 
-            this.txtRateExec.Location = new System.Drawing.Point(384, 6);
-            this.txtRateExec.Name = "txtRateExec";
-            this.txtRateExec.Size = new System.Drawing.Size(130, 22);
-            this.tabItems.Controls.Add(this.txtRateExec);
-            // 
             // lblROE
             // 
-            this.lblROE.Location = new System.Drawing.Point(520, 6);
+            this.lblROE.Location = new System.Drawing.Point(384, 6);
             this.lblROE.Name = "lblROE";
             this.lblROE.Size = new System.Drawing.Size(120, 22);
             this.lblROE.Text = "ROE";
             this.lblROE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.lblROE);
+            // 
+            // txtRateExec
+            // 
+            this.txtRateExec.Location = new System.Drawing.Point(510, 6);
+            this.txtRateExec.Name = "txtRateExec";
+            this.txtRateExec.Size = new System.Drawing.Size(130, 22);
+            this.tabItems.Controls.Add(this.txtRateExec);
             // 
             // cmdAddItem
             // 
@@ -274,89 +274,89 @@ namespace DaldaDex
             this.cmdAddItem.Text = "Add Item";
             this.tabItems.Controls.Add(this.cmdAddItem);
             // 
-            // txtShortName
-            // 
-            this.txtShortName.Location = new System.Drawing.Point(772, 6);
-            this.txtShortName.Name = "txtShortName";
-            this.txtShortName.Size = new System.Drawing.Size(130, 22);
-            this.tabItems.Controls.Add(this.txtShortName);
-            // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(908, 6);
+            this.label8.Location = new System.Drawing.Point(772, 6);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(120, 22);
             this.label8.Text = "Short Name";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label8);
             // 
-            // txtAmount
+            // txtShortName
             // 
-            this.txtAmount.Location = new System.Drawing.Point(1034, 6);
-            this.txtAmount.Name = "txtAmount";
-            this.txtAmount.Size = new System.Drawing.Size(130, 22);
-            this.tabItems.Controls.Add(this.txtAmount);
+            this.txtShortName.Location = new System.Drawing.Point(898, 6);
+            this.txtShortName.Name = "txtShortName";
+            this.txtShortName.Size = new System.Drawing.Size(130, 22);
+            this.tabItems.Controls.Add(this.txtShortName);
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 38);
+            this.label7.Location = new System.Drawing.Point(1034, 6);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(120, 22);
             this.label7.Text = "Amount";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label7);
             // 
-            // txtQuantity
+            // txtAmount
             // 
-            this.txtQuantity.Location = new System.Drawing.Point(132, 38);
-            this.txtQuantity.Name = "txtQuantity";
-            this.txtQuantity.Size = new System.Drawing.Size(130, 22);
-            this.tabItems.Controls.Add(this.txtQuantity);
+            this.txtAmount.Location = new System.Drawing.Point(6, 38);
+            this.txtAmount.Name = "txtAmount";
+            this.txtAmount.Size = new System.Drawing.Size(130, 22);
+            this.tabItems.Controls.Add(this.txtAmount);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(268, 38);
+            this.label4.Location = new System.Drawing.Point(142, 38);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(120, 22);
             this.label4.Text = "Quantity";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label4);
             // 
-            // txtRate
+            // txtQuantity
             // 
-            this.txtRate.Location = new System.Drawing.Point(394, 38);
-            this.txtRate.Name = "txtRate";
-            this.txtRate.Size = new System.Drawing.Size(130, 22);
-            this.tabItems.Controls.Add(this.txtRate);
+            this.txtQuantity.Location = new System.Drawing.Point(268, 38);
+            this.txtQuantity.Name = "txtQuantity";
+            this.txtQuantity.Size = new System.Drawing.Size(130, 22);
+            this.tabItems.Controls.Add(this.txtQuantity);
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(530, 38);
+            this.label3.Location = new System.Drawing.Point(404, 38);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(120, 22);
             this.label3.Text = "Rate";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label3);
             // 
-            // txtDescription
+            // txtRate
             // 
-            this.txtDescription.Location = new System.Drawing.Point(656, 38);
-            this.txtDescription.Name = "txtDescription";
-            this.txtDescription.Size = new System.Drawing.Size(130, 22);
-            this.tabItems.Controls.Add(this.txtDescription);
+            this.txtRate.Location = new System.Drawing.Point(530, 38);
+            this.txtRate.Name = "txtRate";
+            this.txtRate.Size = new System.Drawing.Size(130, 22);
+            this.tabItems.Controls.Add(this.txtRate);
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(792, 38);
+            this.label1.Location = new System.Drawing.Point(666, 38);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(120, 22);
             this.label1.Text = "Description";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label1);
             // 
+            // txtDescription
+            // 
+            this.txtDescription.Location = new System.Drawing.Point(792, 38);
+            this.txtDescription.Name = "txtDescription";
+            this.txtDescription.Size = new System.Drawing.Size(130, 22);
+            this.tabItems.Controls.Add(this.txtDescription);
+            // 
             // cmdUpdate
             // 
-            this.cmdUpdate.Location = new System.Drawing.Point(918, 38);
+            this.cmdUpdate.Location = new System.Drawing.Point(928, 38);
             this.cmdUpdate.Name = "cmdUpdate";
             this.cmdUpdate.Size = new System.Drawing.Size(120, 26);
             this.cmdUpdate.Text = "Update";
@@ -364,7 +364,7 @@ namespace DaldaDex
             // 
             // cmdUnitAdd
             // 
-            this.cmdUnitAdd.Location = new System.Drawing.Point(1044, 38);
+            this.cmdUnitAdd.Location = new System.Drawing.Point(6, 70);
             this.cmdUnitAdd.Name = "cmdUnitAdd";
             this.cmdUnitAdd.Size = new System.Drawing.Size(120, 26);
             this.cmdUnitAdd.Text = "Unit Add";
@@ -372,7 +372,7 @@ namespace DaldaDex
             // 
             // cmdExit
             // 
-            this.cmdExit.Location = new System.Drawing.Point(6, 70);
+            this.cmdExit.Location = new System.Drawing.Point(132, 70);
             this.cmdExit.Name = "cmdExit";
             this.cmdExit.Size = new System.Drawing.Size(120, 26);
             this.cmdExit.Text = "Exit";
@@ -380,7 +380,7 @@ namespace DaldaDex
             // 
             // cmdMoveDown
             // 
-            this.cmdMoveDown.Location = new System.Drawing.Point(132, 70);
+            this.cmdMoveDown.Location = new System.Drawing.Point(258, 70);
             this.cmdMoveDown.Name = "cmdMoveDown";
             this.cmdMoveDown.Size = new System.Drawing.Size(120, 26);
             this.cmdMoveDown.Text = "Move Down";
@@ -388,7 +388,7 @@ namespace DaldaDex
             // 
             // cmdDelete
             // 
-            this.cmdDelete.Location = new System.Drawing.Point(258, 70);
+            this.cmdDelete.Location = new System.Drawing.Point(384, 70);
             this.cmdDelete.Name = "cmdDelete";
             this.cmdDelete.Size = new System.Drawing.Size(120, 26);
             this.cmdDelete.Text = "Delete";
@@ -396,7 +396,7 @@ namespace DaldaDex
             // 
             // cmdMoveUp
             // 
-            this.cmdMoveUp.Location = new System.Drawing.Point(384, 70);
+            this.cmdMoveUp.Location = new System.Drawing.Point(510, 70);
             this.cmdMoveUp.Name = "cmdMoveUp";
             this.cmdMoveUp.Size = new System.Drawing.Size(120, 26);
             this.cmdMoveUp.Text = "Move Up";
@@ -404,7 +404,7 @@ namespace DaldaDex
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(510, 70);
+            this.label5.Location = new System.Drawing.Point(636, 70);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(120, 22);
             this.label5.Text = "Description";
@@ -666,21 +666,21 @@ namespace DaldaDex
             this.txtLayerLag.Size = new System.Drawing.Size(130, 22);
             this.tabUnits.Controls.Add(this.txtLayerLag);
             // 
-            // txtWBSCode
-            // 
-            this.txtWBSCode.Location = new System.Drawing.Point(6, 6);
-            this.txtWBSCode.Name = "txtWBSCode";
-            this.txtWBSCode.Size = new System.Drawing.Size(130, 22);
-            this.tabActivity.Controls.Add(this.txtWBSCode);
-            // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(142, 6);
+            this.label28.Location = new System.Drawing.Point(6, 6);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(120, 22);
             this.label28.Text = "WBSCode";
             this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabActivity.Controls.Add(this.label28);
+            // 
+            // txtWBSCode
+            // 
+            this.txtWBSCode.Location = new System.Drawing.Point(132, 6);
+            this.txtWBSCode.Name = "txtWBSCode";
+            this.txtWBSCode.Size = new System.Drawing.Size(130, 22);
+            this.tabActivity.Controls.Add(this.txtWBSCode);
             // 
             // btnWBSAdd
             // 
@@ -737,21 +737,21 @@ namespace DaldaDex
             this.txtWBSDesc.Size = new System.Drawing.Size(130, 22);
             this.tabActivity.Controls.Add(this.txtWBSDesc);
             // 
-            // txtWBSName
-            // 
-            this.txtWBSName.Location = new System.Drawing.Point(6, 38);
-            this.txtWBSName.Name = "txtWBSName";
-            this.txtWBSName.Size = new System.Drawing.Size(130, 22);
-            this.tabActivity.Controls.Add(this.txtWBSName);
-            // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(142, 38);
+            this.label29.Location = new System.Drawing.Point(6, 38);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(120, 22);
             this.label29.Text = "WBSName";
             this.label29.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabActivity.Controls.Add(this.label29);
+            // 
+            // txtWBSName
+            // 
+            this.txtWBSName.Location = new System.Drawing.Point(132, 38);
+            this.txtWBSName.Name = "txtWBSName";
+            this.txtWBSName.Size = new System.Drawing.Size(130, 22);
+            this.tabActivity.Controls.Add(this.txtWBSName);
             // 
             // TVWBSItems
             // 
@@ -841,53 +841,53 @@ namespace DaldaDex
             this.txtWBSQty.Size = new System.Drawing.Size(130, 22);
             this.tabRates.Controls.Add(this.txtWBSQty);
             // 
-            // txtWBSAmt
-            // 
-            this.txtWBSAmt.Location = new System.Drawing.Point(142, 38);
-            this.txtWBSAmt.Name = "txtWBSAmt";
-            this.txtWBSAmt.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtWBSAmt);
-            // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(278, 38);
+            this.label38.Location = new System.Drawing.Point(142, 38);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(120, 22);
             this.label38.Text = "WBSAmt";
             this.label38.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabRates.Controls.Add(this.label38);
             // 
-            // txtGrpPercent
+            // txtWBSAmt
             // 
-            this.txtGrpPercent.Location = new System.Drawing.Point(404, 38);
-            this.txtGrpPercent.Name = "txtGrpPercent";
-            this.txtGrpPercent.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtGrpPercent);
+            this.txtWBSAmt.Location = new System.Drawing.Point(268, 38);
+            this.txtWBSAmt.Name = "txtWBSAmt";
+            this.txtWBSAmt.Size = new System.Drawing.Size(130, 22);
+            this.tabRates.Controls.Add(this.txtWBSAmt);
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(540, 38);
+            this.label33.Location = new System.Drawing.Point(404, 38);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(120, 22);
             this.label33.Text = "Grp Percent";
             this.label33.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabRates.Controls.Add(this.label33);
             // 
-            // txtItemPercent
+            // txtGrpPercent
             // 
-            this.txtItemPercent.Location = new System.Drawing.Point(666, 38);
-            this.txtItemPercent.Name = "txtItemPercent";
-            this.txtItemPercent.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtItemPercent);
+            this.txtGrpPercent.Location = new System.Drawing.Point(530, 38);
+            this.txtGrpPercent.Name = "txtGrpPercent";
+            this.txtGrpPercent.Size = new System.Drawing.Size(130, 22);
+            this.tabRates.Controls.Add(this.txtGrpPercent);
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(802, 38);
+            this.label36.Location = new System.Drawing.Point(666, 38);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(120, 22);
             this.label36.Text = "Item Percent";
             this.label36.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabRates.Controls.Add(this.label36);
+            // 
+            // txtItemPercent
+            // 
+            this.txtItemPercent.Location = new System.Drawing.Point(792, 38);
+            this.txtItemPercent.Name = "txtItemPercent";
+            this.txtItemPercent.Size = new System.Drawing.Size(130, 22);
+            this.tabRates.Controls.Add(this.txtItemPercent);
             // 
             // btnUnitWriteToFile
             // 
@@ -1274,37 +1274,37 @@ namespace DaldaDex
             this.txtItemCode.Size = new System.Drawing.Size(130, 22);
             this.tabMajorMinor.Controls.Add(this.txtItemCode);
             // 
-            // txtItemRefCode2
-            // 
-            this.txtItemRefCode2.Location = new System.Drawing.Point(1034, 38);
-            this.txtItemRefCode2.Name = "txtItemRefCode2";
-            this.txtItemRefCode2.Size = new System.Drawing.Size(130, 22);
-            this.tabMajorMinor.Controls.Add(this.txtItemRefCode2);
-            // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(6, 70);
+            this.label30.Location = new System.Drawing.Point(1034, 38);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(120, 22);
             this.label30.Text = "Item Ref Code 2";
             this.label30.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMajorMinor.Controls.Add(this.label30);
             // 
-            // txtItemRefCode1
+            // txtItemRefCode2
             // 
-            this.txtItemRefCode1.Location = new System.Drawing.Point(132, 70);
-            this.txtItemRefCode1.Name = "txtItemRefCode1";
-            this.txtItemRefCode1.Size = new System.Drawing.Size(130, 22);
-            this.tabMajorMinor.Controls.Add(this.txtItemRefCode1);
+            this.txtItemRefCode2.Location = new System.Drawing.Point(6, 70);
+            this.txtItemRefCode2.Name = "txtItemRefCode2";
+            this.txtItemRefCode2.Size = new System.Drawing.Size(130, 22);
+            this.tabMajorMinor.Controls.Add(this.txtItemRefCode2);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(268, 70);
+            this.label23.Location = new System.Drawing.Point(142, 70);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(120, 22);
             this.label23.Text = "Item Ref Code 1";
             this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMajorMinor.Controls.Add(this.label23);
+            // 
+            // txtItemRefCode1
+            // 
+            this.txtItemRefCode1.Location = new System.Drawing.Point(268, 70);
+            this.txtItemRefCode1.Name = "txtItemRefCode1";
+            this.txtItemRefCode1.Size = new System.Drawing.Size(130, 22);
+            this.tabMajorMinor.Controls.Add(this.txtItemRefCode1);
             // 
             // TVMajorMajorItem
             // 

@@ -2,6 +2,7 @@ using CQBClasses;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet.Menu;
+using DevExpress.XtraSpreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -301,21 +301,21 @@ namespace DaldaDex
             this.TVDPRUsersPhase.Size = new System.Drawing.Size(380, 440);
             this.tabPhases.Controls.Add(this.TVDPRUsersPhase);
             // 
-            // txt3
-            // 
-            this.txt3.Location = new System.Drawing.Point(6, 6);
-            this.txt3.Name = "txt3";
-            this.txt3.Size = new System.Drawing.Size(130, 22);
-            this.tabMapTargetPhase.Controls.Add(this.txt3);
-            // 
             // lbl3
             // 
-            this.lbl3.Location = new System.Drawing.Point(142, 6);
+            this.lbl3.Location = new System.Drawing.Point(6, 6);
             this.lbl3.Name = "lbl3";
             this.lbl3.Size = new System.Drawing.Size(120, 22);
             this.lbl3.Text = "3";
             this.lbl3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMapTargetPhase.Controls.Add(this.lbl3);
+            // 
+            // txt3
+            // 
+            this.txt3.Location = new System.Drawing.Point(132, 6);
+            this.txt3.Name = "txt3";
+            this.txt3.Size = new System.Drawing.Size(130, 22);
+            this.tabMapTargetPhase.Controls.Add(this.txt3);
             // 
             // btneExit
             // 

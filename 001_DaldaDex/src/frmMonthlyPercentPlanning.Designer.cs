@@ -159,21 +159,21 @@ namespace DaldaDex
             this.btnItemDelMonth.Text = "Item Del Month";
             this.tabResource.Controls.Add(this.btnItemDelMonth);
             // 
-            // cmbResResTypes
-            // 
-            this.cmbResResTypes.Location = new System.Drawing.Point(132, 6);
-            this.cmbResResTypes.Name = "cmbResResTypes";
-            this.cmbResResTypes.Size = new System.Drawing.Size(150, 22);
-            this.tabResource.Controls.Add(this.cmbResResTypes);
-            // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(288, 6);
+            this.label13.Location = new System.Drawing.Point(132, 6);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(120, 22);
             this.label13.Text = "Res Res Types";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabResource.Controls.Add(this.label13);
+            // 
+            // cmbResResTypes
+            // 
+            this.cmbResResTypes.Location = new System.Drawing.Point(258, 6);
+            this.cmbResResTypes.Name = "cmbResResTypes";
+            this.cmbResResTypes.Size = new System.Drawing.Size(150, 22);
+            this.tabResource.Controls.Add(this.cmbResResTypes);
             // 
             // lblResResSS
             // 
@@ -600,21 +600,21 @@ namespace DaldaDex
             this.btnWFItemnselectAll.Text = "WFItemnselect All";
             this.tabWFItem.Controls.Add(this.btnWFItemnselectAll);
             // 
-            // cmbQtyPlan
-            // 
-            this.cmbQtyPlan.Location = new System.Drawing.Point(132, 38);
-            this.cmbQtyPlan.Name = "cmbQtyPlan";
-            this.cmbQtyPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabWFItem.Controls.Add(this.cmbQtyPlan);
-            // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(288, 38);
+            this.label1.Location = new System.Drawing.Point(132, 38);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(120, 22);
             this.label1.Text = "Qty Plan";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWFItem.Controls.Add(this.label1);
+            // 
+            // cmbQtyPlan
+            // 
+            this.cmbQtyPlan.Location = new System.Drawing.Point(258, 38);
+            this.cmbQtyPlan.Name = "cmbQtyPlan";
+            this.cmbQtyPlan.Size = new System.Drawing.Size(150, 22);
+            this.tabWFItem.Controls.Add(this.cmbQtyPlan);
             // 
             // TVWFItemWF
             // 
@@ -677,21 +677,21 @@ namespace DaldaDex
             this.btnWeekDistSave.Text = "Week Dist Save";
             this.tabWeeklyDist.Controls.Add(this.btnWeekDistSave);
             // 
-            // cmbResPlan
-            // 
-            this.cmbResPlan.Location = new System.Drawing.Point(696, 6);
-            this.cmbResPlan.Name = "cmbResPlan";
-            this.cmbResPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabWeeklyDist.Controls.Add(this.cmbResPlan);
-            // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(852, 6);
+            this.label12.Location = new System.Drawing.Point(696, 6);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(120, 22);
             this.label12.Text = "Res Plan";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWeeklyDist.Controls.Add(this.label12);
+            // 
+            // cmbResPlan
+            // 
+            this.cmbResPlan.Location = new System.Drawing.Point(822, 6);
+            this.cmbResPlan.Name = "cmbResPlan";
+            this.cmbResPlan.Size = new System.Drawing.Size(150, 22);
+            this.tabWeeklyDist.Controls.Add(this.cmbResPlan);
             // 
             // btnWeeklyDistribute
             // 
@@ -716,21 +716,21 @@ namespace DaldaDex
             this.chkReviseMonthlyPlanning.Text = "Revise Monthly Planning";
             this.tabTargetDates.Controls.Add(this.chkReviseMonthlyPlanning);
             // 
-            // CmbTargetPlans
-            // 
-            this.CmbTargetPlans.Location = new System.Drawing.Point(152, 6);
-            this.CmbTargetPlans.Name = "CmbTargetPlans";
-            this.CmbTargetPlans.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.CmbTargetPlans);
-            // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(308, 6);
+            this.label11.Location = new System.Drawing.Point(152, 6);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(120, 22);
             this.label11.Text = "Cmb Target Plans";
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label11);
+            // 
+            // CmbTargetPlans
+            // 
+            this.CmbTargetPlans.Location = new System.Drawing.Point(278, 6);
+            this.CmbTargetPlans.Name = "CmbTargetPlans";
+            this.CmbTargetPlans.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.CmbTargetPlans);
             // 
             // btnTargetSave
             // 
@@ -764,41 +764,41 @@ namespace DaldaDex
             this.btnWFItemDelPlan.Text = "WFItem Del Plan";
             this.tabTargetDates.Controls.Add(this.btnWFItemDelPlan);
             // 
-            // cmbWDDPR2
-            // 
-            this.cmbWDDPR2.Location = new System.Drawing.Point(938, 6);
-            this.cmbWDDPR2.Name = "cmbWDDPR2";
-            this.cmbWDDPR2.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbWDDPR2);
-            // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(6, 38);
+            this.label15.Location = new System.Drawing.Point(938, 6);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(120, 22);
             this.label15.Text = "WDDPR 2";
             this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label15);
             // 
-            // cmbWDDPR1
+            // cmbWDDPR2
             // 
-            this.cmbWDDPR1.Location = new System.Drawing.Point(132, 38);
-            this.cmbWDDPR1.Name = "cmbWDDPR1";
-            this.cmbWDDPR1.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbWDDPR1);
+            this.cmbWDDPR2.Location = new System.Drawing.Point(6, 38);
+            this.cmbWDDPR2.Name = "cmbWDDPR2";
+            this.cmbWDDPR2.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.cmbWDDPR2);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(288, 38);
+            this.label17.Location = new System.Drawing.Point(162, 38);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(120, 22);
             this.label17.Text = "WDDPR 1";
             this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label17);
             // 
+            // cmbWDDPR1
+            // 
+            this.cmbWDDPR1.Location = new System.Drawing.Point(288, 38);
+            this.cmbWDDPR1.Name = "cmbWDDPR1";
+            this.cmbWDDPR1.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.cmbWDDPR1);
+            // 
             // chkQtyMinor
             // 
-            this.chkQtyMinor.Location = new System.Drawing.Point(414, 38);
+            this.chkQtyMinor.Location = new System.Drawing.Point(444, 38);
             this.chkQtyMinor.Name = "chkQtyMinor";
             this.chkQtyMinor.Size = new System.Drawing.Size(140, 22);
             this.chkQtyMinor.Text = "Qty Minor";
@@ -806,7 +806,7 @@ namespace DaldaDex
             // 
             // chkWDShowMinor
             // 
-            this.chkWDShowMinor.Location = new System.Drawing.Point(560, 38);
+            this.chkWDShowMinor.Location = new System.Drawing.Point(590, 38);
             this.chkWDShowMinor.Name = "chkWDShowMinor";
             this.chkWDShowMinor.Size = new System.Drawing.Size(140, 22);
             this.chkWDShowMinor.Text = "WDShow Minor";
@@ -814,43 +814,43 @@ namespace DaldaDex
             // 
             // chkWDistShowMinor
             // 
-            this.chkWDistShowMinor.Location = new System.Drawing.Point(706, 38);
+            this.chkWDistShowMinor.Location = new System.Drawing.Point(736, 38);
             this.chkWDistShowMinor.Name = "chkWDistShowMinor";
             this.chkWDistShowMinor.Size = new System.Drawing.Size(140, 22);
             this.chkWDistShowMinor.Text = "WDist Show Minor";
             this.tabTargetDates.Controls.Add(this.chkWDistShowMinor);
             // 
-            // cmbPlanVsWDDPR1
-            // 
-            this.cmbPlanVsWDDPR1.Location = new System.Drawing.Point(852, 38);
-            this.cmbPlanVsWDDPR1.Name = "cmbPlanVsWDDPR1";
-            this.cmbPlanVsWDDPR1.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDDPR1);
-            // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(1008, 38);
+            this.label19.Location = new System.Drawing.Point(882, 38);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(120, 22);
             this.label19.Text = "Plan Vs WDDPR 1";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label19);
             // 
-            // cmbPlanVsWDDPR2
+            // cmbPlanVsWDDPR1
             // 
-            this.cmbPlanVsWDDPR2.Location = new System.Drawing.Point(6, 66);
-            this.cmbPlanVsWDDPR2.Name = "cmbPlanVsWDDPR2";
-            this.cmbPlanVsWDDPR2.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDDPR2);
+            this.cmbPlanVsWDDPR1.Location = new System.Drawing.Point(1008, 38);
+            this.cmbPlanVsWDDPR1.Name = "cmbPlanVsWDDPR1";
+            this.cmbPlanVsWDDPR1.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDDPR1);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(162, 66);
+            this.label20.Location = new System.Drawing.Point(6, 66);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(120, 22);
             this.label20.Text = "Plan Vs WDDPR 2";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label20);
+            // 
+            // cmbPlanVsWDDPR2
+            // 
+            this.cmbPlanVsWDDPR2.Location = new System.Drawing.Point(132, 66);
+            this.cmbPlanVsWDDPR2.Name = "cmbPlanVsWDDPR2";
+            this.cmbPlanVsWDDPR2.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDDPR2);
             // 
             // btnShow
             // 
@@ -860,37 +860,37 @@ namespace DaldaDex
             this.btnShow.Text = "Show";
             this.tabTargetDates.Controls.Add(this.btnShow);
             // 
-            // cmbWFItemsPlan
-            // 
-            this.cmbWFItemsPlan.Location = new System.Drawing.Point(414, 66);
-            this.cmbWFItemsPlan.Name = "cmbWFItemsPlan";
-            this.cmbWFItemsPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbWFItemsPlan);
-            // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(570, 66);
+            this.label3.Location = new System.Drawing.Point(414, 66);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(120, 22);
             this.label3.Text = "WFItems Plan";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label3);
             // 
-            // cmbPlanVsWDPlan
+            // cmbWFItemsPlan
             // 
-            this.cmbPlanVsWDPlan.Location = new System.Drawing.Point(696, 66);
-            this.cmbPlanVsWDPlan.Name = "cmbPlanVsWDPlan";
-            this.cmbPlanVsWDPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDPlan);
+            this.cmbWFItemsPlan.Location = new System.Drawing.Point(540, 66);
+            this.cmbWFItemsPlan.Name = "cmbWFItemsPlan";
+            this.cmbWFItemsPlan.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.cmbWFItemsPlan);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(852, 66);
+            this.label4.Location = new System.Drawing.Point(696, 66);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(120, 22);
             this.label4.Text = "Plan Vs WDPlan";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabTargetDates.Controls.Add(this.label4);
+            // 
+            // cmbPlanVsWDPlan
+            // 
+            this.cmbPlanVsWDPlan.Location = new System.Drawing.Point(822, 66);
+            this.cmbPlanVsWDPlan.Name = "cmbPlanVsWDPlan";
+            this.cmbPlanVsWDPlan.Size = new System.Drawing.Size(150, 22);
+            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDPlan);
             // 
             // SpShTarget
             // 

@@ -214,53 +214,53 @@ namespace DaldaDex
             this.tabLineProp.SuspendLayout();
             this.SuspendLayout();
             // 
-            // cmbAnnoLineWeight
-            // 
-            this.cmbAnnoLineWeight.Location = new System.Drawing.Point(6, 6);
-            this.cmbAnnoLineWeight.Name = "cmbAnnoLineWeight";
-            this.cmbAnnoLineWeight.Size = new System.Drawing.Size(150, 22);
-            this.tabItem.Controls.Add(this.cmbAnnoLineWeight);
-            // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(162, 6);
+            this.label6.Location = new System.Drawing.Point(6, 6);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(120, 22);
             this.label6.Text = "Anno Line Weight";
             this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.label6);
             // 
-            // cmbAnnoLineType
+            // cmbAnnoLineWeight
             // 
-            this.cmbAnnoLineType.Location = new System.Drawing.Point(288, 6);
-            this.cmbAnnoLineType.Name = "cmbAnnoLineType";
-            this.cmbAnnoLineType.Size = new System.Drawing.Size(150, 22);
-            this.tabItem.Controls.Add(this.cmbAnnoLineType);
+            this.cmbAnnoLineWeight.Location = new System.Drawing.Point(132, 6);
+            this.cmbAnnoLineWeight.Name = "cmbAnnoLineWeight";
+            this.cmbAnnoLineWeight.Size = new System.Drawing.Size(150, 22);
+            this.tabItem.Controls.Add(this.cmbAnnoLineWeight);
             // 
             // lblAnnoColor
             // 
-            this.lblAnnoColor.Location = new System.Drawing.Point(444, 6);
+            this.lblAnnoColor.Location = new System.Drawing.Point(288, 6);
             this.lblAnnoColor.Name = "lblAnnoColor";
             this.lblAnnoColor.Size = new System.Drawing.Size(120, 22);
             this.lblAnnoColor.Text = "Anno Color";
             this.lblAnnoColor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.lblAnnoColor);
             // 
-            // txtAnnoTextSize
+            // cmbAnnoLineType
             // 
-            this.txtAnnoTextSize.Location = new System.Drawing.Point(570, 6);
-            this.txtAnnoTextSize.Name = "txtAnnoTextSize";
-            this.txtAnnoTextSize.Size = new System.Drawing.Size(130, 22);
-            this.tabItem.Controls.Add(this.txtAnnoTextSize);
+            this.cmbAnnoLineType.Location = new System.Drawing.Point(414, 6);
+            this.cmbAnnoLineType.Name = "cmbAnnoLineType";
+            this.cmbAnnoLineType.Size = new System.Drawing.Size(150, 22);
+            this.tabItem.Controls.Add(this.cmbAnnoLineType);
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(706, 6);
+            this.label5.Location = new System.Drawing.Point(570, 6);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(120, 22);
             this.label5.Text = "Anno Text Size";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.label5);
+            // 
+            // txtAnnoTextSize
+            // 
+            this.txtAnnoTextSize.Location = new System.Drawing.Point(696, 6);
+            this.txtAnnoTextSize.Name = "txtAnnoTextSize";
+            this.txtAnnoTextSize.Size = new System.Drawing.Size(130, 22);
+            this.tabItem.Controls.Add(this.txtAnnoTextSize);
             // 
             // label4
             // 
@@ -367,53 +367,53 @@ namespace DaldaDex
             this.lstPhases.Size = new System.Drawing.Size(1158, 440);
             this.tabTextSetup.Controls.Add(this.lstPhases);
             // 
-            // cmbResLineWt
-            // 
-            this.cmbResLineWt.Location = new System.Drawing.Point(6, 6);
-            this.cmbResLineWt.Name = "cmbResLineWt";
-            this.cmbResLineWt.Size = new System.Drawing.Size(150, 22);
-            this.tabWorkFront.Controls.Add(this.cmbResLineWt);
-            // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(162, 6);
+            this.label7.Location = new System.Drawing.Point(6, 6);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(120, 22);
             this.label7.Text = "Res Line Wt";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label7);
             // 
-            // cmbResLineType
+            // cmbResLineWt
             // 
-            this.cmbResLineType.Location = new System.Drawing.Point(288, 6);
-            this.cmbResLineType.Name = "cmbResLineType";
-            this.cmbResLineType.Size = new System.Drawing.Size(150, 22);
-            this.tabWorkFront.Controls.Add(this.cmbResLineType);
+            this.cmbResLineWt.Location = new System.Drawing.Point(132, 6);
+            this.cmbResLineWt.Name = "cmbResLineWt";
+            this.cmbResLineWt.Size = new System.Drawing.Size(150, 22);
+            this.tabWorkFront.Controls.Add(this.cmbResLineWt);
             // 
             // lblResAnno
             // 
-            this.lblResAnno.Location = new System.Drawing.Point(444, 6);
+            this.lblResAnno.Location = new System.Drawing.Point(288, 6);
             this.lblResAnno.Name = "lblResAnno";
             this.lblResAnno.Size = new System.Drawing.Size(120, 22);
             this.lblResAnno.Text = "Res Anno";
             this.lblResAnno.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.lblResAnno);
             // 
-            // txtResTxtSize
+            // cmbResLineType
             // 
-            this.txtResTxtSize.Location = new System.Drawing.Point(570, 6);
-            this.txtResTxtSize.Name = "txtResTxtSize";
-            this.txtResTxtSize.Size = new System.Drawing.Size(130, 22);
-            this.tabWorkFront.Controls.Add(this.txtResTxtSize);
+            this.cmbResLineType.Location = new System.Drawing.Point(414, 6);
+            this.cmbResLineType.Name = "cmbResLineType";
+            this.cmbResLineType.Size = new System.Drawing.Size(150, 22);
+            this.tabWorkFront.Controls.Add(this.cmbResLineType);
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(706, 6);
+            this.label9.Location = new System.Drawing.Point(570, 6);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(120, 22);
             this.label9.Text = "Res Txt Size";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label9);
+            // 
+            // txtResTxtSize
+            // 
+            this.txtResTxtSize.Location = new System.Drawing.Point(696, 6);
+            this.txtResTxtSize.Name = "txtResTxtSize";
+            this.txtResTxtSize.Size = new System.Drawing.Size(130, 22);
+            this.tabWorkFront.Controls.Add(this.txtResTxtSize);
             // 
             // label10
             // 
@@ -751,21 +751,21 @@ namespace DaldaDex
             this.txtGenCHScale.Size = new System.Drawing.Size(130, 22);
             this.tabStructure.Controls.Add(this.txtGenCHScale);
             // 
-            // txtGenToolTipTxtSz
-            // 
-            this.txtGenToolTipTxtSz.Location = new System.Drawing.Point(6, 66);
-            this.txtGenToolTipTxtSz.Name = "txtGenToolTipTxtSz";
-            this.txtGenToolTipTxtSz.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenToolTipTxtSz);
-            // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(142, 66);
+            this.label31.Location = new System.Drawing.Point(6, 66);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(120, 22);
             this.label31.Text = "Gen Tool Tip Txt Sz";
             this.label31.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.label31);
+            // 
+            // txtGenToolTipTxtSz
+            // 
+            this.txtGenToolTipTxtSz.Location = new System.Drawing.Point(132, 66);
+            this.txtGenToolTipTxtSz.Name = "txtGenToolTipTxtSz";
+            this.txtGenToolTipTxtSz.Size = new System.Drawing.Size(130, 22);
+            this.tabStructure.Controls.Add(this.txtGenToolTipTxtSz);
             // 
             // label29
             // 
@@ -933,21 +933,21 @@ namespace DaldaDex
             this.cmbSTBorderLineWeight.Size = new System.Drawing.Size(150, 22);
             this.tabStructure.Controls.Add(this.cmbSTBorderLineWeight);
             // 
-            // txtDistBetST
-            // 
-            this.txtDistBetST.Location = new System.Drawing.Point(550, 130);
-            this.txtDistBetST.Name = "txtDistBetST";
-            this.txtDistBetST.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtDistBetST);
-            // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(686, 130);
+            this.label20.Location = new System.Drawing.Point(550, 130);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(120, 22);
             this.label20.Text = "Dist Bet ST";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.label20);
+            // 
+            // txtDistBetST
+            // 
+            this.txtDistBetST.Location = new System.Drawing.Point(676, 130);
+            this.txtDistBetST.Name = "txtDistBetST";
+            this.txtDistBetST.Size = new System.Drawing.Size(130, 22);
+            this.tabStructure.Controls.Add(this.txtDistBetST);
             // 
             // lblBorderColor
             // 
@@ -1029,21 +1029,21 @@ namespace DaldaDex
             this.txtLinkColor.Size = new System.Drawing.Size(130, 22);
             this.tabMisc.Controls.Add(this.txtLinkColor);
             // 
-            // cmbLinkLineTypeLine
-            // 
-            this.cmbLinkLineTypeLine.Location = new System.Drawing.Point(268, 6);
-            this.cmbLinkLineTypeLine.Name = "cmbLinkLineTypeLine";
-            this.cmbLinkLineTypeLine.Size = new System.Drawing.Size(150, 22);
-            this.tabMisc.Controls.Add(this.cmbLinkLineTypeLine);
-            // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(424, 6);
+            this.label21.Location = new System.Drawing.Point(268, 6);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(120, 22);
             this.label21.Text = "Link Line Type Line";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label21);
+            // 
+            // cmbLinkLineTypeLine
+            // 
+            this.cmbLinkLineTypeLine.Location = new System.Drawing.Point(394, 6);
+            this.cmbLinkLineTypeLine.Name = "cmbLinkLineTypeLine";
+            this.cmbLinkLineTypeLine.Size = new System.Drawing.Size(150, 22);
+            this.tabMisc.Controls.Add(this.cmbLinkLineTypeLine);
             // 
             // btnLinkSave
             // 
@@ -1053,57 +1053,57 @@ namespace DaldaDex
             this.btnLinkSave.Text = "Link Save";
             this.tabMisc.Controls.Add(this.btnLinkSave);
             // 
-            // txtLinkRadius
-            // 
-            this.txtLinkRadius.Location = new System.Drawing.Point(676, 6);
-            this.txtLinkRadius.Name = "txtLinkRadius";
-            this.txtLinkRadius.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtLinkRadius);
-            // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(812, 6);
+            this.label35.Location = new System.Drawing.Point(676, 6);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(120, 22);
             this.label35.Text = "Link Radius";
             this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label35);
             // 
-            // txtLTScale
+            // txtLinkRadius
             // 
-            this.txtLTScale.Location = new System.Drawing.Point(938, 6);
-            this.txtLTScale.Name = "txtLTScale";
-            this.txtLTScale.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtLTScale);
+            this.txtLinkRadius.Location = new System.Drawing.Point(802, 6);
+            this.txtLinkRadius.Name = "txtLinkRadius";
+            this.txtLinkRadius.Size = new System.Drawing.Size(130, 22);
+            this.tabMisc.Controls.Add(this.txtLinkRadius);
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(6, 38);
+            this.label37.Location = new System.Drawing.Point(938, 6);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(120, 22);
             this.label37.Text = "LTScale";
             this.label37.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label37);
             // 
-            // txtDistBetItemsRS
+            // txtLTScale
             // 
-            this.txtDistBetItemsRS.Location = new System.Drawing.Point(132, 38);
-            this.txtDistBetItemsRS.Name = "txtDistBetItemsRS";
-            this.txtDistBetItemsRS.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtDistBetItemsRS);
+            this.txtLTScale.Location = new System.Drawing.Point(6, 38);
+            this.txtLTScale.Name = "txtLTScale";
+            this.txtLTScale.Size = new System.Drawing.Size(130, 22);
+            this.tabMisc.Controls.Add(this.txtLTScale);
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(268, 38);
+            this.label43.Location = new System.Drawing.Point(142, 38);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(120, 22);
             this.label43.Text = "Dist Bet Items RS";
             this.label43.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label43);
             // 
+            // txtDistBetItemsRS
+            // 
+            this.txtDistBetItemsRS.Location = new System.Drawing.Point(268, 38);
+            this.txtDistBetItemsRS.Name = "txtDistBetItemsRS";
+            this.txtDistBetItemsRS.Size = new System.Drawing.Size(130, 22);
+            this.tabMisc.Controls.Add(this.txtDistBetItemsRS);
+            // 
             // chkLinksShowLine
             // 
-            this.chkLinksShowLine.Location = new System.Drawing.Point(394, 38);
+            this.chkLinksShowLine.Location = new System.Drawing.Point(404, 38);
             this.chkLinksShowLine.Name = "chkLinksShowLine";
             this.chkLinksShowLine.Size = new System.Drawing.Size(140, 22);
             this.chkLinksShowLine.Text = "Links Show Line";
@@ -1111,31 +1111,31 @@ namespace DaldaDex
             // 
             // chkLinksShowCircle
             // 
-            this.chkLinksShowCircle.Location = new System.Drawing.Point(540, 38);
+            this.chkLinksShowCircle.Location = new System.Drawing.Point(550, 38);
             this.chkLinksShowCircle.Name = "chkLinksShowCircle";
             this.chkLinksShowCircle.Size = new System.Drawing.Size(140, 22);
             this.chkLinksShowCircle.Text = "Links Show Circle";
             this.tabMisc.Controls.Add(this.chkLinksShowCircle);
             // 
-            // cmbLinkLineTypeCircle
-            // 
-            this.cmbLinkLineTypeCircle.Location = new System.Drawing.Point(686, 38);
-            this.cmbLinkLineTypeCircle.Name = "cmbLinkLineTypeCircle";
-            this.cmbLinkLineTypeCircle.Size = new System.Drawing.Size(150, 22);
-            this.tabMisc.Controls.Add(this.cmbLinkLineTypeCircle);
-            // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(842, 38);
+            this.label16.Location = new System.Drawing.Point(696, 38);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(120, 22);
             this.label16.Text = "Link Line Type Circle";
             this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label16);
             // 
+            // cmbLinkLineTypeCircle
+            // 
+            this.cmbLinkLineTypeCircle.Location = new System.Drawing.Point(822, 38);
+            this.cmbLinkLineTypeCircle.Name = "cmbLinkLineTypeCircle";
+            this.cmbLinkLineTypeCircle.Size = new System.Drawing.Size(150, 22);
+            this.tabMisc.Controls.Add(this.cmbLinkLineTypeCircle);
+            // 
             // rbtCircle
             // 
-            this.rbtCircle.Location = new System.Drawing.Point(968, 38);
+            this.rbtCircle.Location = new System.Drawing.Point(978, 38);
             this.rbtCircle.Name = "rbtCircle";
             this.rbtCircle.Size = new System.Drawing.Size(140, 22);
             this.rbtCircle.Text = "Circle";
@@ -1149,85 +1149,85 @@ namespace DaldaDex
             this.rbtLine.Text = "Line";
             this.tabMisc.Controls.Add(this.rbtLine);
             // 
-            // txtResConRadius
-            // 
-            this.txtResConRadius.Location = new System.Drawing.Point(152, 66);
-            this.txtResConRadius.Name = "txtResConRadius";
-            this.txtResConRadius.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtResConRadius);
-            // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(288, 66);
+            this.label52.Location = new System.Drawing.Point(152, 66);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(120, 22);
             this.label52.Text = "Res Con Radius";
             this.label52.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label52);
             // 
-            // cmbResConLineTypes
+            // txtResConRadius
             // 
-            this.cmbResConLineTypes.Location = new System.Drawing.Point(414, 66);
-            this.cmbResConLineTypes.Name = "cmbResConLineTypes";
-            this.cmbResConLineTypes.Size = new System.Drawing.Size(150, 22);
-            this.tabMisc.Controls.Add(this.cmbResConLineTypes);
+            this.txtResConRadius.Location = new System.Drawing.Point(278, 66);
+            this.txtResConRadius.Name = "txtResConRadius";
+            this.txtResConRadius.Size = new System.Drawing.Size(130, 22);
+            this.tabMisc.Controls.Add(this.txtResConRadius);
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(570, 66);
+            this.label50.Location = new System.Drawing.Point(414, 66);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(120, 22);
             this.label50.Text = "Res Con Line Types";
             this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label50);
             // 
-            // txtExtColor
+            // cmbResConLineTypes
             // 
-            this.txtExtColor.Location = new System.Drawing.Point(696, 66);
-            this.txtExtColor.Name = "txtExtColor";
-            this.txtExtColor.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtExtColor);
+            this.cmbResConLineTypes.Location = new System.Drawing.Point(540, 66);
+            this.cmbResConLineTypes.Name = "cmbResConLineTypes";
+            this.cmbResConLineTypes.Size = new System.Drawing.Size(150, 22);
+            this.tabMisc.Controls.Add(this.cmbResConLineTypes);
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(832, 66);
+            this.label53.Location = new System.Drawing.Point(696, 66);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(120, 22);
             this.label53.Text = "Ext Color";
             this.label53.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label53);
             // 
-            // txtExtLinkRadius
+            // txtExtColor
             // 
-            this.txtExtLinkRadius.Location = new System.Drawing.Point(958, 66);
-            this.txtExtLinkRadius.Name = "txtExtLinkRadius";
-            this.txtExtLinkRadius.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtExtLinkRadius);
+            this.txtExtColor.Location = new System.Drawing.Point(822, 66);
+            this.txtExtColor.Name = "txtExtColor";
+            this.txtExtColor.Size = new System.Drawing.Size(130, 22);
+            this.tabMisc.Controls.Add(this.txtExtColor);
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(6, 94);
+            this.label54.Location = new System.Drawing.Point(958, 66);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(120, 22);
             this.label54.Text = "Ext Link Radius";
             this.label54.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label54);
             // 
-            // cmbExtLinkTypeLine
+            // txtExtLinkRadius
             // 
-            this.cmbExtLinkTypeLine.Location = new System.Drawing.Point(132, 94);
-            this.cmbExtLinkTypeLine.Name = "cmbExtLinkTypeLine";
-            this.cmbExtLinkTypeLine.Size = new System.Drawing.Size(150, 22);
-            this.tabMisc.Controls.Add(this.cmbExtLinkTypeLine);
+            this.txtExtLinkRadius.Location = new System.Drawing.Point(6, 94);
+            this.txtExtLinkRadius.Name = "txtExtLinkRadius";
+            this.txtExtLinkRadius.Size = new System.Drawing.Size(130, 22);
+            this.tabMisc.Controls.Add(this.txtExtLinkRadius);
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(288, 94);
+            this.label55.Location = new System.Drawing.Point(142, 94);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(120, 22);
             this.label55.Text = "Ext Link Type Line";
             this.label55.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label55);
+            // 
+            // cmbExtLinkTypeLine
+            // 
+            this.cmbExtLinkTypeLine.Location = new System.Drawing.Point(268, 94);
+            this.cmbExtLinkTypeLine.Name = "cmbExtLinkTypeLine";
+            this.cmbExtLinkTypeLine.Size = new System.Drawing.Size(150, 22);
+            this.tabMisc.Controls.Add(this.cmbExtLinkTypeLine);
             // 
             // btnHLLExit
             // 
@@ -1295,6 +1295,15 @@ namespace DaldaDex
             this.CmbHLLineWt.Size = new System.Drawing.Size(150, 22);
             this.tabBreakCH.Controls.Add(this.CmbHLLineWt);
             // 
+            // label57
+            // 
+            this.label57.Location = new System.Drawing.Point(1044, 6);
+            this.label57.Name = "label57";
+            this.label57.Size = new System.Drawing.Size(120, 22);
+            this.label57.Text = "Cmb HLLine Type";
+            this.label57.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tabBreakCH.Controls.Add(this.label57);
+            // 
             // CmbHLLineType
             // 
             this.CmbHLLineType.Location = new System.Drawing.Point(6, 38);
@@ -1302,18 +1311,9 @@ namespace DaldaDex
             this.CmbHLLineType.Size = new System.Drawing.Size(150, 22);
             this.tabBreakCH.Controls.Add(this.CmbHLLineType);
             // 
-            // label57
-            // 
-            this.label57.Location = new System.Drawing.Point(162, 38);
-            this.label57.Name = "label57";
-            this.label57.Size = new System.Drawing.Size(120, 22);
-            this.label57.Text = "Cmb HLLine Type";
-            this.label57.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabBreakCH.Controls.Add(this.label57);
-            // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(288, 38);
+            this.label59.Location = new System.Drawing.Point(162, 38);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(120, 22);
             this.label59.Text = "Cmb HLLine Type";
@@ -1322,7 +1322,7 @@ namespace DaldaDex
             // 
             // ChkBCHShowSS
             // 
-            this.ChkBCHShowSS.Location = new System.Drawing.Point(414, 38);
+            this.ChkBCHShowSS.Location = new System.Drawing.Point(288, 38);
             this.ChkBCHShowSS.Name = "ChkBCHShowSS";
             this.ChkBCHShowSS.Size = new System.Drawing.Size(140, 22);
             this.ChkBCHShowSS.Text = "Chk BCHShow SS";

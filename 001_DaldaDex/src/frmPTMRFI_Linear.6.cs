@@ -30,8 +30,8 @@ namespace DaldaDex
 					// Backs up any existing file of the same name before SaveDocument overwrites
 					// it. The path is built the same way on the next line, so the two must stay in
 					// step.
-					BCFunctions.BackUpFiles(Phases.xGetNameFromID(this.gCur.PhID1) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls");
-					string fileName = GVar.Path.DataFile + Phases.xGetNameFromID(this.gCur.PhID1) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls";
+					BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID1) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls");
+					string fileName = GVar.Path.DataFile + Phases.xGetNameFromID(gCur.PhID1) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls";
                     SpShUserData.Document.SaveDocument(fileName);
 					// UseShellExecute is needed on .NET 8 to open the file with its associated
 					// program. Without it Process.Start tries to run the .xls as an executable.
@@ -87,7 +87,7 @@ namespace DaldaDex
 				// User IDs come in two lengths: 9-character IDs fill the tree through
 				// xPopTVbyLst9, and 6-character IDs go through PopMBUsersToEmp. IDs of any other
 				// length are dropped.
-				List<string> list = CQSQL.ExeGetDistList(sqlConnection, "PTM_PrjTask1", "xPhaseID", this.gCur.PhID1, "xUserID");
+				List<string> list = CQSQL.ExeGetDistList(sqlConnection, "PTM_PrjTask1", "xPhaseID", gCur.PhID1, "xUserID");
 				List<string> lstIDs = (from p in list
 									   where p.Length == 9
 									   select p).ToList<string>();
@@ -136,21 +136,21 @@ namespace DaldaDex
                     List<Task> list2;
 					if (rbtnImagesDay.Checked)
 					{
-						list2 = DL_A_Tasks.AI_AWF_Day_CHAll(sqlConnection, this.gCur.PhID1, this.mDate1.ToString("yyyyMMdd"), "");
+						list2 = DL_A_Tasks.AI_AWF_Day_CHAll(sqlConnection, gCur.PhID1, this.mDate1.ToString("yyyyMMdd"), "");
 					}
 					else
 					{
 						bool flag2 = rbtnImagesMonth.Checked;
 						if (flag2)
 						{
-							list2 = DL_A_Tasks.AI_AWF_Month_CHAll(sqlConnection, this.gCur.PhID1, this.mDate1.ToString("yyyyMM"), "");
+							list2 = DL_A_Tasks.AI_AWF_Month_CHAll(sqlConnection, gCur.PhID1, this.mDate1.ToString("yyyyMM"), "");
 						}
 						else
 						{
 							bool flag3 = rbtnImagesAll.Checked;
 							if (flag3)
 							{
-								list2 = DL_A_Tasks.AI_AWF_DateAll_CHAll(sqlConnection, this.gCur.PhID1, "");
+								list2 = DL_A_Tasks.AI_AWF_DateAll_CHAll(sqlConnection, gCur.PhID1, "");
 							}
 							else
 							{
@@ -496,7 +496,7 @@ namespace DaldaDex
 					// The dialog leaves its chosen day in gCur.SelDate as yyyyMMdd. On a parse
 					// failure TryParseExact sets mDate1 to DateTime.MinValue, not the previous
 					// date.
-					bool flag = !DateTime.TryParseExact(this.gCur.SelDate, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out this.mDate1);
+					bool flag = !DateTime.TryParseExact(gCur.SelDate, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out this.mDate1);
 					if (flag)
 					{
 						MessageBox.Show("InValid Date");
@@ -531,7 +531,7 @@ namespace DaldaDex
 				// that need it and is closed in finally, even when it was never opened.
 				if (selectedTab == xtraTabPage)
 				{
-					this.cmbAln.SelectedItem = new KeyValuePair<string, string>(this.gCur.WFID3, WorkFronts.xGetNameFromID(this.gCur.WFID3));
+					this.cmbAln.SelectedItem = new KeyValuePair<string, string>(gCur.WFID3, WorkFronts.xGetNameFromID(gCur.WFID3));
 					this.txtDPRDate.Text = this.mDate1.ToString("dd.MM.yyyy");
 					sqlConnection.Open();
 					this.xPopSPSHDay(sqlConnection, this.SpShDPR.Document, "DPR");
@@ -584,7 +584,7 @@ namespace DaldaDex
 								if (selectedTab == xtraTabPage)
 								{
 									this.lblInValidMonth.Text = "Month : " + this.mMonth;
-									this.lblInValidDPR.Text = Phases.xGetNameFromID(this.gCur.PhID1);
+									this.lblInValidDPR.Text = Phases.xGetNameFromID(gCur.PhID1);
 								}
 								else
 								{
@@ -679,7 +679,7 @@ namespace DaldaDex
 			try
 			{
 				this.TVFilter.Nodes.Clear();
-				TreeNode treeNode = this.TVFilter.Nodes.Add("Aln", "Aln : " + WorkFronts.xGetNameByID(this.gCur.WFID3));
+				TreeNode treeNode = this.TVFilter.Nodes.Add("Aln", "Aln : " + WorkFronts.xGetNameByID(gCur.WFID3));
 				TreeNode treeNode2 = this.TVFilter.Nodes.Add("WF", "WF : All");
 				TreeNode treeNode3 = this.TVFilter.Nodes.Add("Item", "Item : All");
 				TreeNode treeNode4 = this.TVFilter.Nodes.Add("Date", "Date : All");
@@ -814,22 +814,22 @@ namespace DaldaDex
 					bool flag2 = e.Node.Parent.Name == "Aln";
 					if (flag2)
 					{
-						this.gCur.WFID3 = e.Node.Name;
-						e.Node.Parent.Text = "Aln : " + WorkFronts.xGetNameFromID(this.gCur.WFID3);
+						gCur.WFID3 = e.Node.Name;
+						e.Node.Parent.Text = "Aln : " + WorkFronts.xGetNameFromID(gCur.WFID3);
 					}
 					else
 					{
 						bool flag3 = this.TVFilter.SelectedNode.Name == "WFSingle";
 						if (flag3)
 						{
-							this.TVFilter.Nodes["WF"].Text = "WF : Single : " + WorkFronts.xGetNameFromID(this.gCur.WFID9);
+							this.TVFilter.Nodes["WF"].Text = "WF : Single : " + WorkFronts.xGetNameFromID(gCur.WFID9);
 						}
 						else
 						{
 							bool flag4 = this.TVFilter.SelectedNode.Name == "WFSS";
 							if (flag4)
 							{
-								this.TVFilter.Nodes["WF"].Text = "WF : SS : " + SSs.xGetNameFromID(this.gCur.WFSSID9);
+								this.TVFilter.Nodes["WF"].Text = "WF : SS : " + SSs.xGetNameFromID(gCur.WFSSID9);
 							}
 							else
 							{
@@ -843,14 +843,14 @@ namespace DaldaDex
 									bool flag6 = this.TVFilter.SelectedNode.Name == "ItemSingle";
 									if (flag6)
 									{
-										this.TVFilter.Nodes["Item"].Text = "Item : Single : " + Resources.xGetNameFromID(this.gCur.ItemID9);
+										this.TVFilter.Nodes["Item"].Text = "Item : Single : " + Resources.xGetNameFromID(gCur.ItemID9);
 									}
 									else
 									{
 										bool flag7 = this.TVFilter.SelectedNode.Name == "ItemSS";
 										if (flag7)
 										{
-											this.TVFilter.Nodes["Item"].Text = "Item : SS : " + SSs.xGetNameFromID(this.gCur.ItemSSID);
+											this.TVFilter.Nodes["Item"].Text = "Item : SS : " + SSs.xGetNameFromID(gCur.ItemSSID);
 										}
 										else
 										{
@@ -886,7 +886,7 @@ namespace DaldaDex
 															bool flag12 = this.TVFilter.SelectedNode.Name == "DateRange";
 															if (flag12)
 															{
-																this.TVFilter.Nodes["Date"].Text = "Date : Range : " + CalenderDays.DBToDashDate(this.gCur.DateFrom) + " : " + CalenderDays.DBToDashDate(this.gCur.DateTo);
+																this.TVFilter.Nodes["Date"].Text = "Date : Range : " + CalenderDays.DBToDashDate(gCur.DateFrom) + " : " + CalenderDays.DBToDashDate(gCur.DateTo);
 																this.mDateRange = "Range";
 															}
 															else
@@ -1012,22 +1012,22 @@ namespace DaldaDex
                     if (e.Node.Name == "WFSingle")
                     {
                         SelWFItem("WF", "Single");
-                        e.Node.Parent.Text = "WF : Single : " + WorkFronts.xGetNameFromID(this.gCur.WFID9);
+                        e.Node.Parent.Text = "WF : Single : " + WorkFronts.xGetNameFromID(gCur.WFID9);
                     }
                     else if (e.Node.Name == "WFSS")
                     {
                         SelWFItem("WF", "SS");
-                        e.Node.Parent.Text = "WF : SS : " + SSs.xGetNameFromID(this.gCur.WFSSID9);
+                        e.Node.Parent.Text = "WF : SS : " + SSs.xGetNameFromID(gCur.WFSSID9);
                     }
                     else if (e.Node.Name == "ItemSingle")
                     {
                         SelWFItem("Item", "Single");
-                        e.Node.Parent.Text = "Item : Single : " + Resources.xGetNameFromID(this.gCur.ItemID9);
+                        e.Node.Parent.Text = "Item : Single : " + Resources.xGetNameFromID(gCur.ItemID9);
                     }
                     else if (e.Node.Name == "ItemSS")
                     {
                         SelWFItem("Item", "SS");
-                        e.Node.Parent.Text = "Item : SS : " + SSs.xGetNameFromID(this.gCur.ItemSSID);
+                        e.Node.Parent.Text = "Item : SS : " + SSs.xGetNameFromID(gCur.ItemSSID);
                     }
                     else if (e.Node.Name == "NextDate")
                     {
@@ -1062,7 +1062,7 @@ namespace DaldaDex
                     else if (e.Node.Name == "DateRange")
                     {
                         SelectDate();
-                        e.Node.Parent.Text = "Date : Range : " + CalenderDays.DBToDashDate(this.gCur.DateFrom) + " : " + CalenderDays.DBToDashDate(this.gCur.DateTo);
+                        e.Node.Parent.Text = "Date : Range : " + CalenderDays.DBToDashDate(gCur.DateFrom) + " : " + CalenderDays.DBToDashDate(gCur.DateTo);
                     }
                     else if (e.Node.Parent.Name == "StripChart")
                     {

@@ -481,112 +481,112 @@ namespace DaldaDex
             this.btnApp3Delete.Text = "App 3Delete";
             this.tabApp3.Controls.Add(this.btnApp3Delete);
             // 
-            // txtApp3No
-            // 
-            this.txtApp3No.Location = new System.Drawing.Point(772, 6);
-            this.txtApp3No.Name = "txtApp3No";
-            this.txtApp3No.Size = new System.Drawing.Size(130, 22);
-            this.tabApp3.Controls.Add(this.txtApp3No);
-            // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(908, 6);
+            this.label23.Location = new System.Drawing.Point(772, 6);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(120, 22);
             this.label23.Text = "App 3No";
             this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label23);
             // 
-            // txtApp3D
+            // txtApp3No
             // 
-            this.txtApp3D.Location = new System.Drawing.Point(1034, 6);
-            this.txtApp3D.Name = "txtApp3D";
-            this.txtApp3D.Size = new System.Drawing.Size(130, 22);
-            this.tabApp3.Controls.Add(this.txtApp3D);
+            this.txtApp3No.Location = new System.Drawing.Point(898, 6);
+            this.txtApp3No.Name = "txtApp3No";
+            this.txtApp3No.Size = new System.Drawing.Size(130, 22);
+            this.tabApp3.Controls.Add(this.txtApp3No);
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(6, 38);
+            this.label21.Location = new System.Drawing.Point(1034, 6);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(120, 22);
             this.label21.Text = "App 3D";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label21);
             // 
-            // txtApp3B
+            // txtApp3D
             // 
-            this.txtApp3B.Location = new System.Drawing.Point(132, 38);
-            this.txtApp3B.Name = "txtApp3B";
-            this.txtApp3B.Size = new System.Drawing.Size(130, 22);
-            this.tabApp3.Controls.Add(this.txtApp3B);
+            this.txtApp3D.Location = new System.Drawing.Point(6, 38);
+            this.txtApp3D.Name = "txtApp3D";
+            this.txtApp3D.Size = new System.Drawing.Size(130, 22);
+            this.tabApp3.Controls.Add(this.txtApp3D);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(268, 38);
+            this.label20.Location = new System.Drawing.Point(142, 38);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(120, 22);
             this.label20.Text = "App 3B";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label20);
             // 
-            // txtApp3L
+            // txtApp3B
             // 
-            this.txtApp3L.Location = new System.Drawing.Point(394, 38);
-            this.txtApp3L.Name = "txtApp3L";
-            this.txtApp3L.Size = new System.Drawing.Size(130, 22);
-            this.tabApp3.Controls.Add(this.txtApp3L);
+            this.txtApp3B.Location = new System.Drawing.Point(268, 38);
+            this.txtApp3B.Name = "txtApp3B";
+            this.txtApp3B.Size = new System.Drawing.Size(130, 22);
+            this.tabApp3.Controls.Add(this.txtApp3B);
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(530, 38);
+            this.label19.Location = new System.Drawing.Point(404, 38);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(120, 22);
             this.label19.Text = "App 3L";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label19);
             // 
-            // txtApp3Qty
+            // txtApp3L
             // 
-            this.txtApp3Qty.Location = new System.Drawing.Point(656, 38);
-            this.txtApp3Qty.Name = "txtApp3Qty";
-            this.txtApp3Qty.Size = new System.Drawing.Size(130, 22);
-            this.tabApp3.Controls.Add(this.txtApp3Qty);
+            this.txtApp3L.Location = new System.Drawing.Point(530, 38);
+            this.txtApp3L.Name = "txtApp3L";
+            this.txtApp3L.Size = new System.Drawing.Size(130, 22);
+            this.tabApp3.Controls.Add(this.txtApp3L);
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(792, 38);
+            this.label12.Location = new System.Drawing.Point(666, 38);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(120, 22);
             this.label12.Text = "App 3Qty";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label12);
             // 
-            // cmbApp3NewPhase
+            // txtApp3Qty
             // 
-            this.cmbApp3NewPhase.Location = new System.Drawing.Point(918, 38);
-            this.cmbApp3NewPhase.Name = "cmbApp3NewPhase";
-            this.cmbApp3NewPhase.Size = new System.Drawing.Size(150, 22);
-            this.tabApp3.Controls.Add(this.cmbApp3NewPhase);
+            this.txtApp3Qty.Location = new System.Drawing.Point(792, 38);
+            this.txtApp3Qty.Name = "txtApp3Qty";
+            this.txtApp3Qty.Size = new System.Drawing.Size(130, 22);
+            this.tabApp3.Controls.Add(this.txtApp3Qty);
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(6, 66);
+            this.label10.Location = new System.Drawing.Point(928, 38);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(120, 22);
             this.label10.Text = "App 3New Phase";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label10);
             // 
+            // cmbApp3NewPhase
+            // 
+            this.cmbApp3NewPhase.Location = new System.Drawing.Point(6, 66);
+            this.cmbApp3NewPhase.Name = "cmbApp3NewPhase";
+            this.cmbApp3NewPhase.Size = new System.Drawing.Size(150, 22);
+            this.tabApp3.Controls.Add(this.cmbApp3NewPhase);
+            // 
             // txtApp3Date2
             // 
-            this.txtApp3Date2.Location = new System.Drawing.Point(132, 66);
+            this.txtApp3Date2.Location = new System.Drawing.Point(162, 66);
             this.txtApp3Date2.Name = "txtApp3Date2";
             this.txtApp3Date2.Size = new System.Drawing.Size(130, 22);
             this.tabApp3.Controls.Add(this.txtApp3Date2);
             // 
             // btnApp3Date2Next
             // 
-            this.btnApp3Date2Next.Location = new System.Drawing.Point(268, 66);
+            this.btnApp3Date2Next.Location = new System.Drawing.Point(298, 66);
             this.btnApp3Date2Next.Name = "btnApp3Date2Next";
             this.btnApp3Date2Next.Size = new System.Drawing.Size(120, 26);
             this.btnApp3Date2Next.Text = "App 3Date 2Next";
@@ -594,7 +594,7 @@ namespace DaldaDex
             // 
             // btnApp3Date2Pre
             // 
-            this.btnApp3Date2Pre.Location = new System.Drawing.Point(394, 66);
+            this.btnApp3Date2Pre.Location = new System.Drawing.Point(424, 66);
             this.btnApp3Date2Pre.Name = "btnApp3Date2Pre";
             this.btnApp3Date2Pre.Size = new System.Drawing.Size(120, 26);
             this.btnApp3Date2Pre.Text = "App 3Date 2Pre";
@@ -602,31 +602,31 @@ namespace DaldaDex
             // 
             // btnAppApproval3
             // 
-            this.btnAppApproval3.Location = new System.Drawing.Point(520, 66);
+            this.btnAppApproval3.Location = new System.Drawing.Point(550, 66);
             this.btnAppApproval3.Name = "btnAppApproval3";
             this.btnAppApproval3.Size = new System.Drawing.Size(120, 26);
             this.btnAppApproval3.Text = "App Approval 3";
             this.tabApp3.Controls.Add(this.btnAppApproval3);
             // 
-            // txtApp3Remark
-            // 
-            this.txtApp3Remark.Location = new System.Drawing.Point(646, 66);
-            this.txtApp3Remark.Name = "txtApp3Remark";
-            this.txtApp3Remark.Size = new System.Drawing.Size(130, 22);
-            this.tabApp3.Controls.Add(this.txtApp3Remark);
-            // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(782, 66);
+            this.label7.Location = new System.Drawing.Point(676, 66);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(120, 22);
             this.label7.Text = "App 3Remark";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApp3.Controls.Add(this.label7);
             // 
+            // txtApp3Remark
+            // 
+            this.txtApp3Remark.Location = new System.Drawing.Point(802, 66);
+            this.txtApp3Remark.Name = "txtApp3Remark";
+            this.txtApp3Remark.Size = new System.Drawing.Size(130, 22);
+            this.tabApp3.Controls.Add(this.txtApp3Remark);
+            // 
             // cmbAln
             // 
-            this.cmbAln.Location = new System.Drawing.Point(908, 66);
+            this.cmbAln.Location = new System.Drawing.Point(938, 66);
             this.cmbAln.Name = "cmbAln";
             this.cmbAln.Size = new System.Drawing.Size(150, 22);
             this.tabApp3.Controls.Add(this.cmbAln);

@@ -1,5 +1,6 @@
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
+using DevExpress.XtraSpreadsheet;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -260,11 +261,11 @@ namespace DaldaDex
                 currentConnection.Open();
                 if (this.TVWF.SelectedNode.Level == 1)
                 {
-                    WorkFronts.xMoveUpOrDown6(currentConnection, this.TVWF, moveUp: true);
+                    WorkFronts.xMoveUpOrDown6(currentConnection, this.TVWF, MoveUp: true);
                 }
                 else if (this.TVWF.SelectedNode.Level == 2)
                 {
-                    WorkFronts.xMoveUpOrDown9(currentConnection, this.TVWF, moveUp: true);
+                    WorkFronts.xMoveUpOrDown9(currentConnection, this.TVWF, MoveUp: true);
                 }
             }
             catch
@@ -292,11 +293,11 @@ namespace DaldaDex
                 {
                     if (this.TVWF.SelectedNode.Level == 1)
                     {
-                        WorkFronts.xMoveUpOrDown6(currentConnection, this.TVWF, moveUp: false);
+                        WorkFronts.xMoveUpOrDown6(currentConnection, this.TVWF, MoveUp: false);
                     }
                     else if (this.TVWF.SelectedNode.Level == 2)
                     {
-                        WorkFronts.xMoveUpOrDown9(currentConnection, this.TVWF, moveUp: false);
+                        WorkFronts.xMoveUpOrDown9(currentConnection, this.TVWF, MoveUp: false);
                     }
                 }
             }
@@ -1074,7 +1075,7 @@ namespace DaldaDex
                     return;
                 }
                 currentConnection.Open();
-                WorkFronts.xMoveUpOrDown3(currentConnection, this.TVAln, moveUp: true);
+                WorkFronts.xMoveUpOrDown3(currentConnection, this.TVAln, MoveUp: true);
             }
             catch
             {
@@ -1095,7 +1096,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                WorkFronts.xMoveUpOrDown3(null, this.TVAln, moveUp: false);
+                WorkFronts.xMoveUpOrDown3(null, this.TVAln, MoveUp: false);
             }
             catch
             {

@@ -39,7 +39,7 @@ namespace DaldaDex
                 StringBuilder mErrStr = new StringBuilder();
                 // One timestamp per save is passed to validation and shared by every row in the
                 // batch, in yyyyMMddHHmmss form, for example 20240305143012.
-                if (RTSpSh.GetValidData(mDate.ToString("yyyyMMdd"), mForm36, GVar.ConnString.UserID, mTimeStamp, iseMode: false, out mList, out mErrStr))
+                if (RTSpSh.GetValidData(mDate.ToString("yyyyMMdd"), mForm36, GVar.ConnString.UserID, mTimeStamp, false, out mList, out mErrStr))
                 {
 
                     // Only rows whose xID is blank are kept, so rows already stored are never
@@ -212,7 +212,7 @@ namespace DaldaDex
                 var mList = ResTransfers.DL_Day_Gen(DBConn, mStyleId, mDate.ToString("yyyyMMdd"));
                 // This grid is loaded in approval-1 mode only; the approval-2 loader differs in
                 // the last column flag and the isApproval2 flag.
-                RTSpSh.PopRows(mForm36, mList, iseMode: false, isApproval1: true, isApproval2: false);
+                RTSpSh.PopRows(mForm36, mList, false, true, false);
             }
             catch { }
             // The connection is closed here as well as by the using declaration, so an early
@@ -232,7 +232,7 @@ namespace DaldaDex
                 RTSpSh.xCreateCols_LatLong(mForm36, xWB, false, false, true, false, true, true);
                 mLstHeaderText = RTSpSh.GetHeaderList();
                 var mList = ResTransfers.DL_Day_Gen(DBConn, mStyleId, mDate.ToString("yyyyMMdd"));
-                RTSpSh.PopRows(mForm36, mList, iseMode: false, isApproval1: true, isApproval2: true);
+                RTSpSh.PopRows(mForm36, mList, false, true, true);
             }
             catch { }
             DBConn.Close();
@@ -353,7 +353,7 @@ namespace DaldaDex
                             WHERE xID = {mLstRowNums[jR]}";
                         // Errors from this statement are not shown; each row is reset on its own,
                         // so a failure on one row does not undo the others.
-                        CQSQL.ExeNonQuery(DBConn, mSql, iseShowError: false);
+                        CQSQL.ExeNonQuery(DBConn, mSql, false);
                     }
                 }
                 xPopWS(cmbApproval1GenStyle, SpShApproval1.Document);
@@ -523,7 +523,7 @@ namespace DaldaDex
                         string mSql = $@"UPDATE dbo.PTM_ResTransfer1 
                             SET xApproval2  = '-' 
                             WHERE xID = {mLstRowNums[jR]}";
-                        CQSQL.ExeNonQuery(DBConn, mSql, iseShowError: false);
+                        CQSQL.ExeNonQuery(DBConn, mSql, false);
                     }
                 }
                 xPopWSApproval2(cmbApproval2GenStyle, SpShApproval2.Document);

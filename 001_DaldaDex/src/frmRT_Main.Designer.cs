@@ -247,21 +247,21 @@ namespace DaldaDex
             this.btnDEDatePre.Text = "DEDate Pre";
             this.Controls.Add(this.btnDEDatePre);
             // 
-            // txtDEDate
-            // 
-            this.txtDEDate.Location = new System.Drawing.Point(384, 6);
-            this.txtDEDate.Name = "txtDEDate";
-            this.txtDEDate.Size = new System.Drawing.Size(130, 22);
-            this.Controls.Add(this.txtDEDate);
-            // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(520, 6);
+            this.label9.Location = new System.Drawing.Point(384, 6);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(120, 22);
             this.label9.Text = "DEDate";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Controls.Add(this.label9);
+            // 
+            // txtDEDate
+            // 
+            this.txtDEDate.Location = new System.Drawing.Point(510, 6);
+            this.txtDEDate.Name = "txtDEDate";
+            this.txtDEDate.Size = new System.Drawing.Size(130, 22);
+            this.Controls.Add(this.txtDEDate);
             // 
             // CalDE
             // 
@@ -324,21 +324,21 @@ namespace DaldaDex
             this.btnReviewPreDate.Text = "Review Pre Date";
             this.tabFilterData.Controls.Add(this.btnReviewPreDate);
             // 
-            // txtReviewDate
-            // 
-            this.txtReviewDate.Location = new System.Drawing.Point(258, 6);
-            this.txtReviewDate.Name = "txtReviewDate";
-            this.txtReviewDate.Size = new System.Drawing.Size(130, 22);
-            this.tabFilterData.Controls.Add(this.txtReviewDate);
-            // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(394, 6);
+            this.label2.Location = new System.Drawing.Point(258, 6);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(120, 22);
             this.label2.Text = "Review Date";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabFilterData.Controls.Add(this.label2);
+            // 
+            // txtReviewDate
+            // 
+            this.txtReviewDate.Location = new System.Drawing.Point(384, 6);
+            this.txtReviewDate.Name = "txtReviewDate";
+            this.txtReviewDate.Size = new System.Drawing.Size(130, 22);
+            this.tabFilterData.Controls.Add(this.txtReviewDate);
             // 
             // btnReadOpen
             // 
@@ -348,21 +348,21 @@ namespace DaldaDex
             this.btnReadOpen.Text = "Read Open";
             this.tabReadFile.Controls.Add(this.btnReadOpen);
             // 
-            // txtReadDate
-            // 
-            this.txtReadDate.Location = new System.Drawing.Point(132, 6);
-            this.txtReadDate.Name = "txtReadDate";
-            this.txtReadDate.Size = new System.Drawing.Size(130, 22);
-            this.tabReadFile.Controls.Add(this.txtReadDate);
-            // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(268, 6);
+            this.label26.Location = new System.Drawing.Point(132, 6);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(120, 22);
             this.label26.Text = "Read Date";
             this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabReadFile.Controls.Add(this.label26);
+            // 
+            // txtReadDate
+            // 
+            this.txtReadDate.Location = new System.Drawing.Point(258, 6);
+            this.txtReadDate.Name = "txtReadDate";
+            this.txtReadDate.Size = new System.Drawing.Size(130, 22);
+            this.tabReadFile.Controls.Add(this.txtReadDate);
             // 
             // btnReadDelDay
             // 
@@ -404,21 +404,21 @@ namespace DaldaDex
             this.cmbDEStyle.Size = new System.Drawing.Size(150, 22);
             this.tabReadFile.Controls.Add(this.cmbDEStyle);
             // 
-            // cmbDailyRepAllProc
-            // 
-            this.cmbDailyRepAllProc.Location = new System.Drawing.Point(6, 38);
-            this.cmbDailyRepAllProc.Name = "cmbDailyRepAllProc";
-            this.cmbDailyRepAllProc.Size = new System.Drawing.Size(150, 22);
-            this.tabReadFile.Controls.Add(this.cmbDailyRepAllProc);
-            // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(162, 38);
+            this.label4.Location = new System.Drawing.Point(6, 38);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(120, 22);
             this.label4.Text = "Daily Rep All Proc";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabReadFile.Controls.Add(this.label4);
+            // 
+            // cmbDailyRepAllProc
+            // 
+            this.cmbDailyRepAllProc.Location = new System.Drawing.Point(132, 38);
+            this.cmbDailyRepAllProc.Name = "cmbDailyRepAllProc";
+            this.cmbDailyRepAllProc.Size = new System.Drawing.Size(150, 22);
+            this.tabReadFile.Controls.Add(this.cmbDailyRepAllProc);
             // 
             // lblDEAutoCon
             // 
@@ -769,21 +769,21 @@ namespace DaldaDex
             this.chkImagesSaveToLocal.Text = "Images Save To Local";
             this.tabImages.Controls.Add(this.chkImagesSaveToLocal);
             // 
-            // cmbRepAllProcSS
-            // 
-            this.cmbRepAllProcSS.Location = new System.Drawing.Point(6, 38);
-            this.cmbRepAllProcSS.Name = "cmbRepAllProcSS";
-            this.cmbRepAllProcSS.Size = new System.Drawing.Size(150, 22);
-            this.tabImages.Controls.Add(this.cmbRepAllProcSS);
-            // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(162, 38);
+            this.label5.Location = new System.Drawing.Point(6, 38);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(120, 22);
             this.label5.Text = "Rep All Proc SS";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabImages.Controls.Add(this.label5);
+            // 
+            // cmbRepAllProcSS
+            // 
+            this.cmbRepAllProcSS.Location = new System.Drawing.Point(132, 38);
+            this.cmbRepAllProcSS.Name = "cmbRepAllProcSS";
+            this.cmbRepAllProcSS.Size = new System.Drawing.Size(150, 22);
+            this.tabImages.Controls.Add(this.cmbRepAllProcSS);
             // 
             // btnRepMonthlyMulSheets
             // 
@@ -793,21 +793,21 @@ namespace DaldaDex
             this.btnRepMonthlyMulSheets.Text = "Rep Monthly Mul Sheets";
             this.tabImages.Controls.Add(this.btnRepMonthlyMulSheets);
             // 
-            // cmbRepAllProc
-            // 
-            this.cmbRepAllProc.Location = new System.Drawing.Point(414, 38);
-            this.cmbRepAllProc.Name = "cmbRepAllProc";
-            this.cmbRepAllProc.Size = new System.Drawing.Size(150, 22);
-            this.tabImages.Controls.Add(this.cmbRepAllProc);
-            // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(570, 38);
+            this.label10.Location = new System.Drawing.Point(414, 38);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(120, 22);
             this.label10.Text = "Rep All Proc";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabImages.Controls.Add(this.label10);
+            // 
+            // cmbRepAllProc
+            // 
+            this.cmbRepAllProc.Location = new System.Drawing.Point(540, 38);
+            this.cmbRepAllProc.Name = "cmbRepAllProc";
+            this.cmbRepAllProc.Size = new System.Drawing.Size(150, 22);
+            this.tabImages.Controls.Add(this.cmbRepAllProc);
             // 
             // btnRepDailyMulSheets
             // 
@@ -1176,41 +1176,41 @@ namespace DaldaDex
             this.btnApproval1DatePre.Text = "Approval 1Date Pre";
             this.tabApproval2.Controls.Add(this.btnApproval1DatePre);
             // 
-            // cmbApproval1GenStyle
-            // 
-            this.cmbApproval1GenStyle.Location = new System.Drawing.Point(646, 6);
-            this.cmbApproval1GenStyle.Name = "cmbApproval1GenStyle";
-            this.cmbApproval1GenStyle.Size = new System.Drawing.Size(150, 22);
-            this.tabApproval2.Controls.Add(this.cmbApproval1GenStyle);
-            // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(802, 6);
+            this.label21.Location = new System.Drawing.Point(646, 6);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(120, 22);
             this.label21.Text = "Approval 1Gen Style";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApproval2.Controls.Add(this.label21);
             // 
-            // cmbApproval2GenStyle
+            // cmbApproval1GenStyle
             // 
-            this.cmbApproval2GenStyle.Location = new System.Drawing.Point(928, 6);
-            this.cmbApproval2GenStyle.Name = "cmbApproval2GenStyle";
-            this.cmbApproval2GenStyle.Size = new System.Drawing.Size(150, 22);
-            this.tabApproval2.Controls.Add(this.cmbApproval2GenStyle);
+            this.cmbApproval1GenStyle.Location = new System.Drawing.Point(772, 6);
+            this.cmbApproval1GenStyle.Name = "cmbApproval1GenStyle";
+            this.cmbApproval1GenStyle.Size = new System.Drawing.Size(150, 22);
+            this.tabApproval2.Controls.Add(this.cmbApproval1GenStyle);
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(6, 38);
+            this.label22.Location = new System.Drawing.Point(928, 6);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(120, 22);
             this.label22.Text = "Approval 2Gen Style";
             this.label22.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabApproval2.Controls.Add(this.label22);
             // 
+            // cmbApproval2GenStyle
+            // 
+            this.cmbApproval2GenStyle.Location = new System.Drawing.Point(6, 38);
+            this.cmbApproval2GenStyle.Name = "cmbApproval2GenStyle";
+            this.cmbApproval2GenStyle.Size = new System.Drawing.Size(150, 22);
+            this.tabApproval2.Controls.Add(this.cmbApproval2GenStyle);
+            // 
             // btnApproval2Cancel
             // 
-            this.btnApproval2Cancel.Location = new System.Drawing.Point(132, 38);
+            this.btnApproval2Cancel.Location = new System.Drawing.Point(162, 38);
             this.btnApproval2Cancel.Name = "btnApproval2Cancel";
             this.btnApproval2Cancel.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2Cancel.Text = "Approval 2Cancel";
@@ -1218,14 +1218,14 @@ namespace DaldaDex
             // 
             // txtApproval2Date
             // 
-            this.txtApproval2Date.Location = new System.Drawing.Point(258, 38);
+            this.txtApproval2Date.Location = new System.Drawing.Point(288, 38);
             this.txtApproval2Date.Name = "txtApproval2Date";
             this.txtApproval2Date.Size = new System.Drawing.Size(130, 22);
             this.tabApproval2.Controls.Add(this.txtApproval2Date);
             // 
             // btnApproval2Approve
             // 
-            this.btnApproval2Approve.Location = new System.Drawing.Point(394, 38);
+            this.btnApproval2Approve.Location = new System.Drawing.Point(424, 38);
             this.btnApproval2Approve.Name = "btnApproval2Approve";
             this.btnApproval2Approve.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2Approve.Text = "Approval 2Approve";
@@ -1233,7 +1233,7 @@ namespace DaldaDex
             // 
             // btnApproval2DateNext
             // 
-            this.btnApproval2DateNext.Location = new System.Drawing.Point(520, 38);
+            this.btnApproval2DateNext.Location = new System.Drawing.Point(550, 38);
             this.btnApproval2DateNext.Name = "btnApproval2DateNext";
             this.btnApproval2DateNext.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2DateNext.Text = "Approval 2Date Next";
@@ -1241,7 +1241,7 @@ namespace DaldaDex
             // 
             // btnApproval2DatePre
             // 
-            this.btnApproval2DatePre.Location = new System.Drawing.Point(646, 38);
+            this.btnApproval2DatePre.Location = new System.Drawing.Point(676, 38);
             this.btnApproval2DatePre.Name = "btnApproval2DatePre";
             this.btnApproval2DatePre.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2DatePre.Text = "Approval 2Date Pre";
@@ -1314,21 +1314,21 @@ namespace DaldaDex
             this.btnDPRRTDelete.Text = "DPRRTDelete";
             this.tabByDPR.Controls.Add(this.btnDPRRTDelete);
             // 
-            // cmbDPRStyle
-            // 
-            this.cmbDPRStyle.Location = new System.Drawing.Point(646, 6);
-            this.cmbDPRStyle.Name = "cmbDPRStyle";
-            this.cmbDPRStyle.Size = new System.Drawing.Size(150, 22);
-            this.tabByDPR.Controls.Add(this.cmbDPRStyle);
-            // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(802, 6);
+            this.label27.Location = new System.Drawing.Point(646, 6);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(120, 22);
             this.label27.Text = "DPRStyle";
             this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabByDPR.Controls.Add(this.label27);
+            // 
+            // cmbDPRStyle
+            // 
+            this.cmbDPRStyle.Location = new System.Drawing.Point(772, 6);
+            this.cmbDPRStyle.Name = "cmbDPRStyle";
+            this.cmbDPRStyle.Size = new System.Drawing.Size(150, 22);
+            this.tabByDPR.Controls.Add(this.cmbDPRStyle);
             // 
             // btnDPRRTSave
             // 
@@ -1370,21 +1370,21 @@ namespace DaldaDex
             this.btnDPRReadFile.Text = "DPRRead File";
             this.tabByDPR.Controls.Add(this.btnDPRReadFile);
             // 
-            // cmbDPRPhases
-            // 
-            this.cmbDPRPhases.Location = new System.Drawing.Point(510, 38);
-            this.cmbDPRPhases.Name = "cmbDPRPhases";
-            this.cmbDPRPhases.Size = new System.Drawing.Size(150, 22);
-            this.tabByDPR.Controls.Add(this.cmbDPRPhases);
-            // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(666, 38);
+            this.label24.Location = new System.Drawing.Point(510, 38);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(120, 22);
             this.label24.Text = "DPRPhases";
             this.label24.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabByDPR.Controls.Add(this.label24);
+            // 
+            // cmbDPRPhases
+            // 
+            this.cmbDPRPhases.Location = new System.Drawing.Point(636, 38);
+            this.cmbDPRPhases.Name = "cmbDPRPhases";
+            this.cmbDPRPhases.Size = new System.Drawing.Size(150, 22);
+            this.tabByDPR.Controls.Add(this.cmbDPRPhases);
             // 
             // btnReadShowAll
             // 

@@ -159,6 +159,7 @@ namespace DaldaDex
                  myConn.Open();
 
                  RepGens.SaveSettings(aRD, lblRptName, new Label(), lblWF, lblItem, lblRes, lblDateRange);
+                 RepGens.xGenRepResCon(aRD, SPSH.ActiveWorksheet, myConn);
              
             }
             catch

@@ -252,6 +252,7 @@ namespace DaldaDex
 
                 conn.Open();
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                RepGens.xGenRepResConCom(xRepDef, SPSH.ActiveWorksheet, conn);
             }
             catch
             {

@@ -336,6 +336,7 @@ namespace DaldaDex
                 gCur.Report = fRepDef.xID.Substring(0,3);
                 // Stores the current filters, which GetSettings reads back on the next load.
                 RepGens.SaveSettings(fRepDef, lblRptName, lblPhase, lblWF, lblItem, lblRes, lblDateRange);
+                RepGens.ResConvsItem(fRepDef, SPSH.ActiveWorksheet, PrjConn);
 
                 Cursor.Current = System.Windows.Forms.Cursors.Default;
             }

@@ -62,7 +62,7 @@ namespace DaldaDex
                 }
                 // Columns must be rebuilt before the header list is read and before the rows are
                 // filled. PopRows writes into the columns that xCreateCols has just laid out.
-                RTSpSh.xCreateCols(mForm36, SpShFilter.Document);
+                RTSpSh.xCreateCols(mForm36, SpShFilter.Document, false, false);
                 // mLstHeaderText is replaced every time the columns are rebuilt, so it always
                 // describes the sheet that was filled last.
                 mLstHeaderText = RTSpSh.GetHeaderList();
@@ -110,7 +110,7 @@ namespace DaldaDex
                     else if (xType == "113") mProcFlag = "xProc13";
                     xResTransfers = ResTransfers.DL_Month_SP(DBConn, mForm36.xId6, mProcFlag, xMember, xMonth);
                 }
-                RTSpSh.xCreateCols(mForm36, SpShFilter.Document);
+                RTSpSh.xCreateCols(mForm36, SpShFilter.Document, false, false);
                 mLstHeaderText = RTSpSh.GetHeaderList();
                 RTSpSh.PopRows(mForm36, xResTransfers);
             }
@@ -156,7 +156,7 @@ namespace DaldaDex
                     else if (xType == "113") mProcFlag = "xProc13";
                     xResTransfers = ResTransfers.DL_Range_SP(DBConn, mForm36.xId6, mProcFlag, xMember, gCur.DateFrom, gCur.DateTo);
                 }
-                RTSpSh.xCreateCols(mForm36, SpShFilter.Document);
+                RTSpSh.xCreateCols(mForm36, SpShFilter.Document, false, false);
                 mLstHeaderText = RTSpSh.GetHeaderList();
                 RTSpSh.PopRows(mForm36, xResTransfers);
             }
@@ -202,7 +202,7 @@ namespace DaldaDex
                     else if (xType == "113") mProcFlag = "xProc13";
                     xResTransfers = ResTransfers.DL_SP(DBConn, mForm36.xId6, mProcFlag, xMember);
                 }
-                RTSpSh.xCreateCols(mForm36, SpShFilter.Document);
+                RTSpSh.xCreateCols(mForm36, SpShFilter.Document, false, false);
                 mLstHeaderText = RTSpSh.GetHeaderList();
                 RTSpSh.PopRows(mForm36, xResTransfers);
             }
@@ -570,7 +570,7 @@ namespace DaldaDex
             {
                 DBConn.Open();
                 List<ResTransfer> xResTransfers = ResTransfers.DL_Day(DBConn, mForm36.xId6, xDate);
-                RTSpSh.xCreateCols(mForm36, SpShRead.Document);
+                RTSpSh.xCreateCols(mForm36, SpShRead.Document, false, false);
                 mLstHeaderText = RTSpSh.GetHeaderList();
                 RTSpSh.PopRows(mForm36, xResTransfers);
              }
@@ -601,7 +601,7 @@ namespace DaldaDex
                 Worksheet WS = WB.Worksheets.ActiveWorksheet;
                 DBConn.Open();
                 List<ResTransfer> xResTransfers = ResTransfers.DL_By_StyleID6(DBConn, mForm36.xId6);
-                RTSpSh.xCreateCols(mForm36, WB);
+                RTSpSh.xCreateCols(mForm36, WB, false, false);
                 mLstHeaderText = RTSpSh.GetHeaderList();
                 RTSpSh.PopRows(mForm36, xResTransfers);
                 // Inserting at row 0 shifts the filled rows down one, making room for the header
@@ -746,7 +746,7 @@ namespace DaldaDex
                 List<ResTransfer> xResTransfers = ResTransfers.DL_ALL(DBConn, mForm36.xId6);
                 // Columns are set up first because xWriteToFile relies on the layout that
                 // xCreateCols builds.
-                RTSpSh.xCreateCols(mForm36, SpShRead.Document);
+                RTSpSh.xCreateCols(mForm36, SpShRead.Document, false, false);
                 RTSpSh.xWriteToFile(mForm36, xResTransfers, xPath);
             }
             catch
@@ -774,7 +774,7 @@ namespace DaldaDex
                 DBConn.Open();
 
                 List<ResTransfer> xResTransfers = ResTransfers.DL_Day(DBConn, mForm36.xId6, mDate.ToString("yyyyMMdd"));
-                RTSpSh.xCreateCols(mForm36, SpShRead.Document);
+                RTSpSh.xCreateCols(mForm36, SpShRead.Document, false, false);
                 RTSpSh.xWriteToFile(mForm36, xResTransfers, xPath);
             }
             catch

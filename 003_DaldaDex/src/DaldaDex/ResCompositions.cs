@@ -13,7 +13,7 @@ namespace DaldaDex
     /// Static store of composite-resource compositions, one entry per parent ID, each holding a
     /// list of child IDs with quantities. Every change is written straight back to ResComp.XML.
     /// </summary>
-    public class ResCompositions 
+    public partial class ResCompositions 
     {
         private static List<ResComposition> mLst = new List<ResComposition>() ;
         private static string mFileName = (BaseVar.FolderName + "ResComp.XML");

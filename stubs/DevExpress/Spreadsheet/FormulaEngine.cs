@@ -316,6 +316,105 @@ namespace DevExpress.Spreadsheet
                 case "MONTH": return (double)DateTime.FromOADate(Num(a[0])).Month;
                 case "DAY": return (double)DateTime.FromOADate(Num(a[0])).Day;
                 case "PI": return Math.PI;
+                case "CEILING": { double n = Num(a[0]), m = a.Count > 1 ? Num(a[1]) : 1; return m == 0 ? 0.0 : Math.Ceiling(n / m) * m; }
+                case "FLOOR": { double n = Num(a[0]), m = a.Count > 1 ? Num(a[1]) : 1; if (m == 0) throw new FormulaException("#DIV/0!"); return Math.Floor(n / m) * m; }
+                case "MEDIAN":
+                    {
+                        List<double> n = Numbers(a); if (n.Count == 0) throw new FormulaException("#NUM!");
+                        n.Sort(); return n.Count % 2 == 1 ? n[n.Count / 2] : (n[n.Count / 2 - 1] + n[n.Count / 2]) / 2;
+                    }
+                case "NA": return new ErrorVal("#N/A");
+                case "ISNA": { object v = Scalar(a[0]); return v is ErrorVal && ((ErrorVal)v).Code == "#N/A"; }
+                case "IFNA": { object v = Scalar(a[0]); return v is ErrorVal && ((ErrorVal)v).Code == "#N/A" ? Scalar(a[1]) : v; }
+                case "SUMPRODUCT":
+                    {
+                        List<List<object>> lists = a.Select(x => x is RangeVal ? ((RangeVal)x).Values().ToList() : new List<object> { Scalar(x) }).ToList();
+                        int len = lists.Count == 0 ? 0 : lists[0].Count;
+                        if (lists.Any(l => l.Count != len)) throw new FormulaException("#VALUE!");
+                        double total = 0;
+                        for (int i = 0; i < len; i++)
+                        {
+                            double p = 1;
+                            foreach (List<object> l in lists) { ThrowIfError(l[i]); p *= l[i] is double ? (double)l[i] : 0; }
+                            total += p;
+                        }
+                        return total;
+                    }
+                case "SUMIFS":
+                case "COUNTIFS":
+                case "AVERAGEIFS":
+                    {
+                        int first = name == "COUNTIFS" ? 0 : 1;
+                        List<object> target = name == "COUNTIFS" ? null : ((RangeVal)a[0]).Values().ToList();
+                        List<bool> hit = null;
+                        for (int k = first; k + 1 < a.Count; k += 2)
+                        {
+                            RangeVal test = a[k] as RangeVal;
+                            if (test == null) throw new FormulaException("#VALUE!");
+                            List<object> tv = test.Values().ToList();
+                            if (hit == null) hit = tv.Select(v => true).ToList();
+                            for (int i = 0; i < hit.Count && i < tv.Count; i++) hit[i] = hit[i] && Matches(tv[i], a[k + 1]);
+                        }
+                        if (hit == null) throw new FormulaException("#VALUE!");
+                        if (name == "COUNTIFS") return (double)hit.Count(h => h);
+                        List<double> vals = new List<double>();
+                        for (int i = 0; i < hit.Count && i < target.Count; i++) if (hit[i] && target[i] is double) vals.Add((double)target[i]);
+                        if (name == "SUMIFS") return vals.Sum();
+                        if (vals.Count == 0) throw new FormulaException("#DIV/0!");
+                        return vals.Average();
+                    }
+                case "MATCH":
+                    {
+                        RangeVal r = a[1] as RangeVal;
+                        if (r == null) throw new FormulaException("#N/A");
+                        List<object> vals = r.Values().ToList();
+                        object key = Scalar(a[0]);
+                        int type = a.Count > 2 ? (int)Num(a[2]) : 1;
+                        int found = -1;
+                        for (int i = 0; i < vals.Count; i++)
+                        {
+                            if (vals[i] == null) continue;
+                            int c = Compare(vals[i], key);
+                            if (type == 0) { if (c == 0) { found = i; break; } }
+                            else if (type > 0) { if (c <= 0) found = i; else break; }
+                            else { if (c >= 0) found = i; else break; }
+                        }
+                        if (found < 0) throw new FormulaException("#N/A");
+                        return (double)(found + 1);
+                    }
+                case "INDEX":
+                    {
+                        RangeVal r = a[0] as RangeVal;
+                        if (r == null) throw new FormulaException("#REF!");
+                        int row = a.Count > 1 && a[1] != null ? (int)Num(a[1]) : 1, col = a.Count > 2 && a[2] != null ? (int)Num(a[2]) : 1;
+                        if (r.R1 == r.R2 && a.Count == 2) { col = row; row = 1; }
+                        if (row < 1 || col < 1 || r.R1 + row - 1 > r.R2 || r.C1 + col - 1 > r.C2) throw new FormulaException("#REF!");
+                        return FromCell(r.Sheet.GetValue(r.R1 + row - 1, r.C1 + col - 1));
+                    }
+                case "VLOOKUP":
+                case "HLOOKUP":
+                    {
+                        RangeVal r = a[1] as RangeVal;
+                        if (r == null) throw new FormulaException("#N/A");
+                        object key = Scalar(a[0]);
+                        int idx = (int)Num(a[2]);
+                        bool approx = a.Count < 4 || a[3] == null || Bool(a[3]);
+                        bool v = name == "VLOOKUP";
+                        int count = v ? r.R2 - r.R1 + 1 : r.C2 - r.C1 + 1;
+                        if (v && r.R2 - r.R1 > 100000) { int lr, lc; r.Sheet.GetDataExtent(out lr, out lc); count = Math.Max(0, lr - r.R1 + 1); }
+                        if (idx < 1 || idx > (v ? r.C2 - r.C1 + 1 : r.R2 - r.R1 + 1)) throw new FormulaException("#REF!");
+                        int found = -1;
+                        for (int i = 0; i < count; i++)
+                        {
+                            object cell = FromCell(v ? r.Sheet.GetValue(r.R1 + i, r.C1) : r.Sheet.GetValue(r.R1, r.C1 + i));
+                            if (cell == null) continue;
+                            int c = Compare(cell, key);
+                            if (c == 0) { found = i; break; }
+                            if (approx) { if (c < 0) found = i; else break; }
+                        }
+                        if (found < 0) throw new FormulaException("#N/A");
+                        return FromCell(v ? r.Sheet.GetValue(r.R1 + found, r.C1 + idx - 1) : r.Sheet.GetValue(r.R1 + idx - 1, r.C1 + found));
+                    }
                 default: throw new FormulaException("#NAME?");
             }
         }
@@ -493,7 +592,12 @@ namespace DevExpress.Spreadsheet
                             {
                                 SkipWs();
                                 if (pos < s.Length && (s[pos] == ',' || s[pos] == ')')) args.Add(null);
-                                else args.Add(Comparison());
+                                else
+                                {
+                                    // An error inside an argument is that argument's value (IFERROR, ISERROR read it).
+                                    try { args.Add(Comparison()); }
+                                    catch (FormulaException e) { args.Add(new ErrorVal(e.Code)); }
+                                }
                                 if (Take(",")) continue;
                                 if (Take(")")) break;
                                 throw new FormulaException("#VALUE!");

@@ -60,7 +60,14 @@ namespace DevExpress.Spreadsheet
 
         private static void SaveSheet(Worksheet ws, NpoiWorkbook wb, StyleWriter styles)
         {
-            ISheet s = wb.CreateSheet(ws.Name);
+            // File formats allow 31 characters and no []:*?/\ in a sheet name.
+            string name = WorkbookUtil.CreateSafeSheetName(ws.Name);
+            for (int k = 2; wb.GetSheet(name) != null; k++)
+            {
+                string suffix = " (" + k + ")";
+                name = (name.Length + suffix.Length > 31 ? name.Substring(0, 31 - suffix.Length) : name) + suffix;
+            }
+            ISheet s = wb.CreateSheet(name);
             s.DefaultColumnWidth = Math.Max(1, (int)Math.Round(ws.DefaultColumnWidth * PixelsPerDocUnit / 7.0));
             s.DefaultRowHeightInPoints = (float)(ws.DefaultRowHeight * 72.0 / 300.0);
             foreach (KeyValuePair<int, double> kv in ws.columnWidths)
@@ -187,6 +194,8 @@ namespace DevExpress.Spreadsheet
                 string key = f.Key();
                 ICellStyle st;
                 if (cache.TryGetValue(key, out st)) return st;
+                // .xls holds at most 4000 cell styles: past that, cells keep the default style.
+                if (wb.NumCellStyles >= (Biff ? 3990 : 64000)) return wb.GetCellStyleAt(0);
                 st = wb.CreateCellStyle();
                 st.SetFont(Font(f));
                 st.Alignment = (HorizontalAlignment)(int)f.Horizontal;

@@ -20,6 +20,56 @@ namespace DevExpress.Spreadsheet
         public bool HasContent { get { return !Value.IsEmpty || Formula != null; } }
     }
 
+    /// <summary>The cells of a sheet by key (row * MaxColumns + column), with the keys of each row at hand.</summary>
+    internal sealed class CellStore : IEnumerable<KeyValuePair<long, CellData>>
+    {
+        private readonly Dictionary<long, CellData> map = new Dictionary<long, CellData>();
+        private readonly Dictionary<int, HashSet<long>> byRow = new Dictionary<int, HashSet<long>>();
+
+        private static int RowOf(long key) { return (int)(key / Worksheet.MaxColumns); }
+
+        public int Count { get { return map.Count; } }
+        public IEnumerable<long> Keys { get { return map.Keys; } }
+        public IEnumerable<CellData> Values { get { return map.Values; } }
+        public bool TryGetValue(long key, out CellData d) { return map.TryGetValue(key, out d); }
+
+        public CellData this[long key]
+        {
+            get { return map[key]; }
+            set
+            {
+                map[key] = value;
+                HashSet<long> set;
+                int r = RowOf(key);
+                if (!byRow.TryGetValue(r, out set)) { set = new HashSet<long>(); byRow[r] = set; }
+                set.Add(key);
+            }
+        }
+
+        public bool Remove(long key)
+        {
+            if (!map.Remove(key)) return false;
+            HashSet<long> set;
+            int r = RowOf(key);
+            if (byRow.TryGetValue(r, out set)) { set.Remove(key); if (set.Count == 0) byRow.Remove(r); }
+            return true;
+        }
+
+        public void Clear() { map.Clear(); byRow.Clear(); }
+
+        /// <summary>The keys of the cells of one row.</summary>
+        public IEnumerable<long> KeysInRow(int row)
+        {
+            HashSet<long> set;
+            return byRow.TryGetValue(row, out set) ? (IEnumerable<long>)set.ToList() : new long[0];
+        }
+
+        public int RowCountUsed { get { return byRow.Count; } }
+
+        public IEnumerator<KeyValuePair<long, CellData>> GetEnumerator() { return map.GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
     public class Worksheet
     {
         public const int MaxRows = 1048576;
@@ -27,7 +77,7 @@ namespace DevExpress.Spreadsheet
 
         private readonly Workbook book;
         private string name;
-        internal readonly Dictionary<long, CellData> cells = new Dictionary<long, CellData>();
+        internal readonly CellStore cells = new CellStore();
         internal readonly Dictionary<int, CellFormat> rowFormats = new Dictionary<int, CellFormat>();
         internal readonly Dictionary<int, CellFormat> columnFormats = new Dictionary<int, CellFormat>();
         internal CellFormat defaultFormat = new CellFormat();
@@ -245,7 +295,20 @@ namespace DevExpress.Spreadsheet
                 }
             }
             if (d.Format == null && !d.HasContent && d.Tag == null) cells.Remove(Key(row, column));
+            bool extentsValid = extentVersion == book.Version && d.HasContent;
             book.OnChanged();
+            if (extentsValid)
+            {
+                // A value added inside or next to the known extents keeps them up to date without a rescan.
+                if (usedBottom < 0) { usedTop = usedBottom = row; usedLeft = usedRight = column; }
+                else
+                {
+                    usedTop = Math.Min(usedTop, row); usedBottom = Math.Max(usedBottom, row);
+                    usedLeft = Math.Min(usedLeft, column); usedRight = Math.Max(usedRight, column);
+                }
+                dataLastRow = Math.Max(dataLastRow, row); dataLastColumn = Math.Max(dataLastColumn, column);
+                extentVersion = book.Version;
+            }
         }
 
         internal void SetValues(CellRange range, CellValue value)
@@ -339,13 +402,15 @@ namespace DevExpress.Spreadsheet
                     if (!lines.TryGetValue(i, out f)) { f = defaultFormat.Clone(); lines[i] = f; }
                     change(f);
                 }
-                foreach (KeyValuePair<long, CellData> kv in cells)
+                IEnumerable<long> keys = wholeRows && (long)(b - a + 1) < cells.RowCountUsed ? Enumerable.Range(a, b - a + 1).SelectMany(r => cells.KeysInRow(r)) : cells.Keys.ToList();
+                foreach (long key in keys)
                 {
-                    int r = (int)(kv.Key / MaxColumns), c = (int)(kv.Key % MaxColumns);
+                    CellData cd = cells[key];
+                    int r = (int)(key / MaxColumns), c = (int)(key % MaxColumns);
                     int i = wholeRows ? r : c;
                     if (i < a || i > b) continue;
-                    if (kv.Value.Format == null) kv.Value.Format = EffectiveFormatExceptCell(r, c).Clone();
-                    if (!ReferenceEquals(kv.Value.Format, lines[i])) change(kv.Value.Format);
+                    if (cd.Format == null) cd.Format = EffectiveFormatExceptCell(r, c).Clone();
+                    if (!ReferenceEquals(cd.Format, lines[i])) change(cd.Format);
                 }
             }
             else
@@ -353,7 +418,10 @@ namespace DevExpress.Spreadsheet
                 ChangeFormatPerCell(range, (f, r, c) => change(f));
                 return;
             }
+            // Formats of whole rows or columns add no cells, so the known extents stay right.
+            bool extentsValid = extentVersion == book.Version;
             book.OnChanged();
+            if (extentsValid) extentVersion = book.Version;
         }
 
         private CellFormat EffectiveFormatExceptCell(int row, int column)
@@ -380,7 +448,19 @@ namespace DevExpress.Spreadsheet
                     if (d.Format == null) d.Format = EffectiveFormatExceptCell(r, c).Clone();
                     change(d.Format, r, c);
                 }
+            bool extentsValid = extentVersion == book.Version && rb >= range.r1 && cb >= range.c1;
             book.OnChanged();
+            if (extentsValid)
+            {
+                if (usedBottom < 0) { usedTop = range.r1; usedLeft = range.c1; usedBottom = rb; usedRight = cb; }
+                else
+                {
+                    usedTop = Math.Min(usedTop, range.r1); usedLeft = Math.Min(usedLeft, range.c1);
+                    usedBottom = Math.Max(usedBottom, rb); usedRight = Math.Max(usedRight, cb);
+                }
+                dataLastRow = Math.Max(dataLastRow, rb); dataLastColumn = Math.Max(dataLastColumn, cb);
+                extentVersion = book.Version;
+            }
         }
 
         // ---------- clearing ----------
@@ -432,6 +512,13 @@ namespace DevExpress.Spreadsheet
         private List<long> KeysIn(CellRange range)
         {
             List<long> keys = new List<long>();
+            if ((long)range.RowCount < cells.RowCountUsed)
+            {
+                for (int r = range.TopRowIndex; r <= range.BottomRowIndex; r++)
+                    foreach (long k in cells.KeysInRow(r))
+                        if (range.Contains(r, (int)(k % MaxColumns))) keys.Add(k);
+                return keys;
+            }
             foreach (long k in cells.Keys)
             {
                 int r = (int)(k / MaxColumns), c = (int)(k % MaxColumns);

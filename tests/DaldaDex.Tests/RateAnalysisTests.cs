@@ -1,0 +1,50 @@
+using System.IO;
+using System.Linq;
+using CQBClasses;
+using DaldaDex;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // The Rate-Analysis window's jobs, through the classes it calls: units, resources and compositions
+    // are kept in XML files in BaseVar.FolderName, and a production batch expands into resource quantities.
+    public class RateAnalysisTests
+    {
+        static RateAnalysisTests()
+        {
+            BaseVar.FolderName = Path.Combine(Path.GetTempPath(), "ra-" + Path.GetRandomFileName()) + "/";
+            Directory.CreateDirectory(BaseVar.FolderName);
+        }
+
+        [Fact]
+        public void UnitResourceAndCompositionSurviveARestartAndABatchExpands()
+        {
+            Units.xDeserialize();
+            Resources.xDeserialize();
+            ResCompositions.xDeserialize();
+            Productions.xDeserialize();
+
+            string xUnit = Units.xAdd6(Units.xAdd3("Weight", "Weight"), "KGS", "Kilogram");
+            string xGroup = Resources.xAdd6("BIN", "Binders", "101", "Binders", "-", 0);
+            string xCement = Resources.xAdd9("C1", "Cement", xGroup, "Cement", xUnit, 5);
+            string xSand = Resources.xAdd9("S1", "Sand", xGroup, "Sand", xUnit, 1);
+            string xMortar = Resources.xAdd9("M1", "Mortar", xGroup, "Mortar", xUnit, 0);
+            ResCompositions.xAdd(xMortar, xCement, 2);
+            ResCompositions.xAdd(xMortar, xSand, 3);
+
+            // A restart reads every list back from its file.
+            Units.xDeserialize();
+            Resources.xDeserialize();
+            ResCompositions.xDeserialize();
+            Assert.Equal("KGS", Units.xGetNameFromID(xUnit));
+            Assert.True(Resources.xGetByID(xCement, out Resource xRes) && xRes.xName == "Cement");
+            Assert.Equal(2, ResCompositions.xGetCompForRes(xMortar).SelectMany(p => p.xLstResQty).Count());
+
+            string xBatch = Productions.AddBatch("Batch 1");
+            Productions.AddRes(xBatch, xMortar, "10");
+            var xLst = CalcResQty.Calculate(xBatch).Where(p => p.xLast).ToList();
+            Assert.Equal(20, xLst.Single(p => p.xCResID == xCement).xCQuantity);
+            Assert.Equal(30, xLst.Single(p => p.xCResID == xSand).xCQuantity);
+        }
+    }
+}
