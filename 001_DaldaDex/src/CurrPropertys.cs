@@ -179,7 +179,7 @@ namespace DaldaDex
         /// Updates only the first match, so duplicates added by xSetValueForMultiple keep their old
         /// values.
         /// </summary>
-        public static void xSetPropertyValueByName(string xName, string xValue, Boolean xSer, int xxTemp)
+        public static void xSetPropertyValueByName(string xName, string xValue, Boolean xSer = false, int xxTemp = 0)
         {
             try
             {

@@ -978,7 +978,7 @@ namespace DaldaDex
             // btnMBRes
             // 
             this.btnMBRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnMBRes.Location = new System.Drawing.Point(489, 253);
+            this.btnMBRes.Location = new System.Drawing.Point(6, 82);
             this.btnMBRes.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnMBRes.Name = "btnMBRes";
             this.btnMBRes.Size = new System.Drawing.Size(177, 29);
@@ -1153,16 +1153,16 @@ namespace DaldaDex
             this.panel2.Controls.Add(this.rbtMain);
             this.panel2.Controls.Add(this.rbtSettings);
             this.panel2.Controls.Add(this.btnBack);
-            this.panel2.Controls.Add(this.btnResTrac);
-            this.panel2.Controls.Add(this.btnFieldBook);
-            this.panel2.Controls.Add(this.btnMBProcessor);
-            this.panel2.Controls.Add(this.btnDataCollection);
-            this.panel2.Controls.Add(this.btnMBIDC);
-            this.panel2.Controls.Add(this.btnMeetings);
+            this.panel1.Controls.Add(this.btnResTrac);
+            this.panel1.Controls.Add(this.btnFieldBook);
+            this.panel1.Controls.Add(this.btnMBProcessor);
+            this.panel1.Controls.Add(this.btnDataCollection);
+            this.panel1.Controls.Add(this.btnMBIDC);
+            this.panel1.Controls.Add(this.btnMeetings);
             this.panel2.Controls.Add(this.txtUserName);
             this.panel2.Controls.Add(this.chkSavePW);
-            this.panel2.Controls.Add(this.btnMBRes);
-            this.panel2.Controls.Add(this.btnDPRRFI);
+            this.panel1.Controls.Add(this.btnMBRes);
+            this.panel1.Controls.Add(this.btnDPRRFI);
             this.panel2.Controls.Add(this.txtIPAddress);
             this.panel2.Controls.Add(this.btnResetPW);
             this.panel2.Controls.Add(this.txtPW);
@@ -1234,7 +1234,7 @@ namespace DaldaDex
             // btnResTrac
             // 
             this.btnResTrac.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnResTrac.Location = new System.Drawing.Point(673, 403);
+            this.btnResTrac.Location = new System.Drawing.Point(190, 117);
             this.btnResTrac.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnResTrac.Name = "btnResTrac";
             this.btnResTrac.Size = new System.Drawing.Size(177, 29);
@@ -1246,7 +1246,7 @@ namespace DaldaDex
             // btnFieldBook
             // 
             this.btnFieldBook.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnFieldBook.Location = new System.Drawing.Point(489, 331);
+            this.btnFieldBook.Location = new System.Drawing.Point(190, 187);
             this.btnFieldBook.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnFieldBook.Name = "btnFieldBook";
             this.btnFieldBook.Size = new System.Drawing.Size(177, 29);
@@ -1258,7 +1258,7 @@ namespace DaldaDex
             // btnMBProcessor
             // 
             this.btnMBProcessor.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnMBProcessor.Location = new System.Drawing.Point(489, 403);
+            this.btnMBProcessor.Location = new System.Drawing.Point(6, 117);
             this.btnMBProcessor.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnMBProcessor.Name = "btnMBProcessor";
             this.btnMBProcessor.Size = new System.Drawing.Size(177, 29);
@@ -1270,7 +1270,7 @@ namespace DaldaDex
             // btnDataCollection
             // 
             this.btnDataCollection.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnDataCollection.Location = new System.Drawing.Point(673, 253);
+            this.btnDataCollection.Location = new System.Drawing.Point(190, 152);
             this.btnDataCollection.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnDataCollection.Name = "btnDataCollection";
             this.btnDataCollection.Size = new System.Drawing.Size(177, 29);
@@ -1282,7 +1282,7 @@ namespace DaldaDex
             // btnMBIDC
             // 
             this.btnMBIDC.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnMBIDC.Location = new System.Drawing.Point(489, 367);
+            this.btnMBIDC.Location = new System.Drawing.Point(190, 82);
             this.btnMBIDC.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnMBIDC.Name = "btnMBIDC";
             this.btnMBIDC.Size = new System.Drawing.Size(177, 29);
@@ -1294,7 +1294,7 @@ namespace DaldaDex
             // btnMeetings
             // 
             this.btnMeetings.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnMeetings.Location = new System.Drawing.Point(673, 367);
+            this.btnMeetings.Location = new System.Drawing.Point(6, 187);
             this.btnMeetings.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnMeetings.Name = "btnMeetings";
             this.btnMeetings.Size = new System.Drawing.Size(177, 29);
@@ -1306,7 +1306,7 @@ namespace DaldaDex
             // btnDPRRFI
             // 
             this.btnDPRRFI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.btnDPRRFI.Location = new System.Drawing.Point(673, 331);
+            this.btnDPRRFI.Location = new System.Drawing.Point(6, 152);
             this.btnDPRRFI.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnDPRRFI.Name = "btnDPRRFI";
             this.btnDPRRFI.Size = new System.Drawing.Size(177, 29);
@@ -1332,7 +1332,7 @@ namespace DaldaDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(445, 199);
+            this.ClientSize = new System.Drawing.Size(445, 300);
             this.Controls.Add(this.splitContainer2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

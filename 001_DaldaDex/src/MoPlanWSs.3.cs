@@ -321,7 +321,7 @@ namespace DaldaDex
         /// <summary>
         /// Writes one item block at xRowNo: a header row, an item row, then one row per resource
         /// and component. On return xRowNo points at the last row written. showFlag 1 keeps entries
-        /// with positive quantity; 2 keeps entries with no quantity but a positive xDesQty; other
+        /// with positive quantity; 2 keeps entries with no quantity but a positive CCoeff; other
         /// values keep all.
         /// </summary>
         public static void xPopResQtyByItem1(CQBClasses.Phase xPlan, Worksheet xWS, StyleCollection xStyles, MoWFItemRow xMoRow, 
@@ -341,11 +341,11 @@ namespace DaldaDex
                 List<ResQtyMo> xLstResQtyMo = ResQtyMos.GetListByItemID(xPlan.xPlanMonth, xMoRow.xWFID9, xItem.xID);
                 if (showFlag == 1)
                 {
-                    xLstResQtyMo = xLstResQtyMo.FindAll(p => p.xQty > 0);
+                    xLstResQtyMo = xLstResQtyMo.FindAll(p => p.CQty > 0);
                 }
                 else if (showFlag == 2)
                 {
-                    xLstResQtyMo = xLstResQtyMo.FindAll(p => p.xQty <= 0 && p.xDesQty > 0);
+                    xLstResQtyMo = xLstResQtyMo.FindAll(p => p.CQty <= 0 && p.CCoeff > 0);
                 }
 
                 double xRate = 0;
@@ -383,7 +383,7 @@ namespace DaldaDex
 
                     MoPlanCell xCell = xMoRow.xLstPlanCells.Find(delegate (MoPlanCell q)
                     {
-                        return q.xMonth9 == xLstMonthExec[i];
+                        return q.xMonthExec == xLstMonthExec[i];
                     });
                     if (xCell != null)
                     {
@@ -398,12 +398,12 @@ namespace DaldaDex
                 // The item row is styled blue after the bold style was set above, so blue is the
                 // style it keeps.
                 xWS.Rows[xRowNo].Style = xStyles["BOLDBLUE"];
-                List<string> xLstDistResItem = xLstResQtyMo.Select(p => p.xResID).Distinct().ToList<string>();
+                List<string> xLstDistResItem = xLstResQtyMo.Select(p => p.CResID).Distinct().ToList<string>();
 
                 for (int i = 0; i < xLstDistResItem.Count; i++)
                 {
-                    List<ResQtyMo> xLstResQty1 = xLstResQtyMo.FindAll(p => p.xResID == xLstDistResItem[i]);
-                    List<string> xLstDistComp = xLstResQty1.Select(p => p.xComp).Distinct().ToList<string>();
+                    List<ResQtyMo> xLstResQty1 = xLstResQtyMo.FindAll(p => p.CResID == xLstDistResItem[i]);
+                    List<string> xLstDistComp = xLstResQty1.Select(p => p.CComp).Distinct().ToList<string>();
 
                     Resource xResItem = new Resource();
                     if (!Resources.xGetByID(xLstDistResItem[i], out xResItem)) continue;
@@ -412,7 +412,7 @@ namespace DaldaDex
 
                     for (int j = 0; j < xLstDistComp.Count; j++)
                     {
-                        List<ResQtyMo> xLstDistComp1 = xLstResQty1.FindAll(p => p.xComp == xLstDistComp[j]);
+                        List<ResQtyMo> xLstDistComp1 = xLstResQty1.FindAll(p => p.CComp == xLstDistComp[j]);
                         // Each resource and component row shows the rate of its first entry only;
                         // in amount mode every month uses that one rate.
                         double xRate1 = xLstDistComp1[0].Rate;
@@ -424,15 +424,15 @@ namespace DaldaDex
                         xRange[1].Value = xLstDistComp[j];
                         xRange[2].Value = xUnitName;
                         xRange[3].Value = Math.Round(xRate1, 2);
-                        xRange[4].Value = Math.Round(xLstDistComp1.Select(p => p.xQty).Sum(), 2);
+                        xRange[4].Value = Math.Round(xLstDistComp1.Select(p => p.CQty).Sum(), 2);
 
                         for (int k = 0; k < xLstMonthExec.Count; k++)
                         {
-                            // Entries are matched to columns by xMonth6; entries for months
+                            // Entries are matched to columns by MonthExec; entries for months
                             // outside the future-month list add to the Qty column but to no month
                             // cell.
-                            double dQty = xLstDistComp1.FindAll(p => p.xMonth6 == xLstMonthExec[k]).
-                                                Select(p => p.xQty).Sum();
+                            double dQty = xLstDistComp1.FindAll(p => p.MonthExec == xLstMonthExec[k]).
+                                                Select(p => p.CQty).Sum();
 
                             if (xQtyOrAmt == 'A')
                             {

@@ -325,7 +325,7 @@ namespace DaldaDex
                                                               orderby p.xSeqNo
                                                               select p).ToList();
                     List<string> xLstWFI = (from p in WFItems.GetListByWFID6(xLstWF[m].xID)
-                                            select p.xItemID).ToList();
+                                            select p.ItemId).ToList();
 
                     for (int i = 0; i < xLstMajItem3.Count; i++)
                     {

@@ -390,7 +390,7 @@ namespace DaldaDex
                 }
 
                 // The in-memory plan is updated only after the database delete has run.
-                mLst.Find(p => p.xPlanID == xPlanID).xLstWFItemRows.Remove(p => p.xItemID == xItem9.xID);
+                mLst.Find(p => p.xPlanID == xPlanID).xLstWFItemRows.RemoveAll(p => p.xItemID == xItem9.xID);
 
                 return true;
             }

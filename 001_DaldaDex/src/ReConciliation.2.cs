@@ -60,26 +60,26 @@ namespace DaldaDex
         {
             try
             {
-                var xLstWF6ID = WorkFronts.xGetList9By3(gCur.WFID3).FindAll(p => p.xLen == 9).Select(p => p.PKWF6ID).ToList();
+                var xLstWF6ID = WorkFronts.xGetList9By3(gCur.WFID3).FindAll(p => p.xID.Length == 9).Select(p => p.xID).ToList();
                 for (int iNLT = 0; iNLT < mReConData.mLst_NonLin_Tasks.Count; iNLT++)
                 {
                     var xSTID = mReConData.mLst_NonLin_Tasks[iNLT].xSTID;
                     var xT = mReConData.mLst_NonLin_Tasks[iNLT];
                     var xDPRlstt=xT.xLst_DPR.ToList();
-                    var xLstSTWF6 = STWFs.xGetListByStID9(gCur.WFID3, xSTID).Select(p => p.xWF6).Distinct().ToList();
+                    var xLstSTWF6 = STWFs.xGetListByStID9(gCur.WFID3, xSTID).Select(p => p.xWFID9).Distinct().ToList();
                     for (int iDPArr = 0; iDPArr < xDPRlstt.Count; iDPArr++)
                     {
                         // Entries whose work front is not in the phase list are flagged; those not
                         // belonging to the stretch task are then removed before the item checks.
-                        var xDPlst = xDPRlstt.FindAll(p => xLstWF6ID.Contains(p.xWF6) == false);
+                        var xDPlst = xDPRlstt.FindAll(p => xLstWF6ID.Contains(p.xWFID9) == false);
                         xDPlst.ForEach(p => p.xRemark = "Invalid WF6");
                         xT.xLst_IV.AddRange(xDPlst.ToList());
-                        xDPRlstt.RemoveAll(p => xLstSTWF6.Contains(p.xWF6) == false);
+                        xDPRlstt.RemoveAll(p => xLstSTWF6.Contains(p.xWFID9) == false);
 
                         for (int iSTWF6 = 0; iSTWF6 < xLstSTWF6.Count; iSTWF6++)
                         {
-                            var xLstMatchedDPR = xDPRlstt.FindAll(p => p.xWF6 == xLstSTWF6[iSTWF6]);
-                           var xLstWFItem=WFItems.GetLstItemForWFID9(xLstSTWF6[iSTWF6]).Select(p=>p.PKItemNo).ToList();
+                            var xLstMatchedDPR = xDPRlstt.FindAll(p => p.xWFID9 == xLstSTWF6[iSTWF6]);
+                           var xLstWFItem=WFItems.GetLstItemForWFID9(xLstSTWF6[iSTWF6]).Select(p=>p.xID).ToList();
                             var xLstInValidItm = xLstMatchedDPR.FindAll(p => xLstWFItem.Contains(p.xItemID) == false);
                             xLstInValidItm.ForEach(p => p.xRemark="Invalid Item for WF");
                             xT.xLst_IV.AddRange(xLstInValidItm.ToList());

@@ -28,14 +28,14 @@ namespace DaldaDex
                     var xMonth = mReConData.mLst_MoRT[i1].xMonth;
                     // Transfers are grouped by STID9, then work front, item and component, so each
                     // ItemComp call sees one homogeneous group.
-                    var xLstSTID9 = xMoRT.xLstRT456.Select(row => row.xSTID9).Distinct().ToList(); // STID9 List
+                    var xLstSTID9 = xMoRT.xLstRT456.Select(row => row.xSTID).Distinct().ToList(); // STID9 List
                     for (int i = 0; i < xLstSTID9.Count; ++i)
                     {
-                        var xLstSTID9RT = xMoRT.xLstRT456.FindAll(row => row.xSTID9 == xLstSTID9[i]);
-                        var xLstWF6 = xLstSTID9RT.Select(row => row.xWFID6).Distinct().ToList(); // WF6 List
+                        var xLstSTID9RT = xMoRT.xLstRT456.FindAll(row => row.xSTID == xLstSTID9[i]);
+                        var xLstWF6 = xLstSTID9RT.Select(row => row.xWFID9).Distinct().ToList(); // WF6 List
                         for (int k = 0; k < xLstWF6.Count; ++k)
                         {
-                            var xLstWFRT = xLstSTID9RT.FindAll(row => row.xWFID6 == xLstWF6[k]); // Into New List
+                            var xLstWFRT = xLstSTID9RT.FindAll(row => row.xWFID9 == xLstWF6[k]); // Into New List
                             var xLstItemID9 = xLstWFRT.Select(row => row.xItemID).Distinct().ToList(); // ItemID9 List
 
                             for (int j = 0; j < xLstItemID9.Count; ++j)
@@ -43,17 +43,17 @@ namespace DaldaDex
                                 var xLstItemID9RT = xLstWFRT.FindAll(row => row.xItemID == xLstItemID9[j]); // Into New List
                                 // Only the first non-linear task for this work front and item is
                                 // used. Items without a task are skipped.
-                                var xNonLinTask = mReConData.mLst_NonLin_Tasks.Find(row => row.xWFID == xLstWF6[k] && row.xItemID == xLstItemID9[j]);
+                                var xNonLinTask = mReConData.mLst_NonLin_Tasks.Find(row => row.xWF6ID == xLstWF6[k] && row.xItemID == xLstItemID9[j]);
 
                                 if (xNonLinTask != null)
                                 {
                                     var xLstComp = xLstItemID9RT.Select(row => row.xItemComp).Distinct().ToList(); // Comp List
-                                    // Tasks are kept by comparing a "yyyy-MM" text key to the
-                                    // month. xMonth must use the same format, or no task matches.
-                                    var xLstReConTask = xNonLinTask.xLst_DPR.FindAll(row => row.xDate.xDate.ToString("yyyy-MM") == xMonth);
+                                    // Tasks are kept by comparing the first six date characters
+                                    // (yyyyMM) to the month.
+                                    var xLstReConTask = xNonLinTask.xLst_DPR.FindAll(row => row.xDateFrom.Substring(0, 6) == xMonth);
                                     for (int l = 0; l < xLstComp.Count; ++l)
                                     {
-                                        var xLstReConTaskItemComp = xLstReConTask.FindAll(row => row.xItemComp == xLstComp[l]);
+                                        var xLstReConTaskItemComp = xLstReConTask.FindAll(row => row.xCompositionName == xLstComp[l]);
                                         var xLstRTItemComp = xLstItemID9RT.FindAll(row => row.xItemComp == xLstComp[l]).ToList(); // Into New List
                                         xReConRT456ItemComp(xLstRTItemComp, xLstReConTaskItemComp);
 
@@ -91,17 +91,17 @@ namespace DaldaDex
                     // Only tasks and transfers on the first row's work front are matched. Rows in
                     // the list that carry another xWFID9 are left out of the daily split but are
                     // still counted in the component sums below.
-                    var xLstReConTaskComp = xLstReConTask.FindAll(row => row.xWFID == xWFID);
+                    var xLstReConTaskComp = xLstReConTask.FindAll(row => row.xWFID9 == xWFID);
                     var xLstRTCompWF = xLstRTComp.FindAll(row => row.xWFID9 == xWFID);
-                    // Transfers are matched to tasks by exact date equality. A task with a time
-                    // part that differs from xUseDate will not match, and its day reconciles
+                    // Transfers are matched to tasks by exact date equality. A task whose date text
+                    // differs from the transfer's xDate will not match, and its day reconciles
                     // against zero.
-                    var xLstDates = xLstRTCompWF.Select(row => row.xUseDate).Distinct().ToList();
+                    var xLstDates = xLstRTCompWF.Select(row => row.xDate).Distinct().ToList();
 
                     for (int c = 0; c < xLstDates.Count; ++c)
                     {
-                        var xLstReConTaskRTDate = xLstReConTaskComp.FindAll(row => row.xDate.xDate == xLstDates[c]);
-                        var xLstRTDate = xLstRTCompWF.FindAll(row => row.xUseDate == xLstDates[c]);
+                        var xLstReConTaskRTDate = xLstReConTaskComp.FindAll(row => row.xDateFrom == xLstDates[c]);
+                        var xLstRTDate = xLstRTCompWF.FindAll(row => row.xDate == xLstDates[c]);
                         xReConRT456ByDay(xLstResComposite[i], xLstReConTaskRTDate, xLstRTDate); // Recon456
                     }
 

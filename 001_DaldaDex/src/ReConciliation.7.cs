@@ -229,7 +229,7 @@ namespace DaldaDex
 
                 List<ResTransfer> xLst_RTIN1_Valid_1 = mReConData.mLst_RT_ReCon_Summary_456.ToList();
 
-                List<string> xLstRTItems9 = xLst_RTIN1_Valid_1.Select(p => p.xWF1ID).Distinct().ToList();
+                List<string> xLstRTItems9 = xLst_RTIN1_Valid_1.Select(p => p.xItemID).Distinct().ToList();
                 // Transfer item IDs are expected to be at least six characters; Substring throws
                 // on shorter ones.
                 List<string> xLstRTItems6 = xLstRTItems9.Select(p => p.Substring(0, 6)).Distinct().ToList();
@@ -240,20 +240,20 @@ namespace DaldaDex
 
                 for (int i3 = 0; i3 < xLstItem3.Count; i3++)
                 {
-                    List<ResTransfer> xLst_RTIN1_Valid_3 = xLst_RTIN1_Valid_1.FindAll(p => p.xWF1ID.Substring(0, 3) == xLstItem3[i3].xID);
+                    List<ResTransfer> xLst_RTIN1_Valid_3 = xLst_RTIN1_Valid_1.FindAll(p => p.xItemID.Substring(0, 3) == xLstItem3[i3].xID);
                     List<Resource> xLstItem6 = Resources.xGetList6(xLstItem3[i3].xID).FindAll(p => p.xClas == "2");
 
                     for (int i6 = 0; i6 < xLstItem6.Count; i6++)
                     {
                         List<ResTransfer> xLst_RTIN1_Valid_6 =
-                            xLst_RTIN1_Valid_3.FindAll(p => p.xWF1ID.Substring(0, 6) == xLstItem6[i6].xID);
+                            xLst_RTIN1_Valid_3.FindAll(p => p.xItemID.Substring(0, 6) == xLstItem6[i6].xID);
 
                         List<Resource> xLstItem9 = Resources.xGetList9(xLstItem6[i6].xID).FindAll(p => p.xClas == "3");
 
                         for (int i9 = 0; i9 < xLstItem9.Count; i9++)
                         {
                             List<ResTransfer> xLst_RTIN1_Valid_9 =
-                                xLst_RTIN1_Valid_6.FindAll(p => p.xWF1ID == xLstItem9[i9].xID);
+                                xLst_RTIN1_Valid_6.FindAll(p => p.xItemID == xLstItem9[i9].xID);
 
                             List<LinTasks> xLst_Lin_Tasks = mReConData.mLst_Lin_Tasks.FindAll(p => p.xItemID == xLstItem9[i9].xID);
                             List<Task> xLst_Tasks = new List<Task>();
@@ -288,26 +288,26 @@ namespace DaldaDex
                                     List<ResTransfer> xLst_RTIN1_Valid_IC =
                                         xLst_RTIN1_Valid_9.FindAll(p => p.xResComp == xLstItemComp[ic]);
 
-                                    List<string> xLstRes = xLst_RTIN1_Valid_IC.Select(p => p.xIDR).Distinct().ToList();
+                                    List<string> xLstRes = xLst_RTIN1_Valid_IC.Select(p => p.xResID).Distinct().ToList();
 
                                     for (int iR = 0; iR < xLstRes.Count; iR++)
                                     {
                                         List<ResTransfer> xLst_RTIN1_Valid_IR =
-                                            xLst_RTIN1_Valid_IC.FindAll(p => p.xIDR == xLstRes[iR]);
+                                            xLst_RTIN1_Valid_IC.FindAll(p => p.xResID == xLstRes[iR]);
 
-                                        List<string> xLstResComp = xLst_RTIN1_Valid_IR.Select(p => p.xResIDR).Distinct().ToList();
+                                        List<string> xLstResComp = xLst_RTIN1_Valid_IR.Select(p => p.xResComp).Distinct().ToList();
 
                                         for (int iRC = 0; iRC < xLstResComp.Count; iRC++)
                                         {
                                             List<ResTransfer> xLst_RTIN1_Valid_IRC =
-                                                xLst_RTIN1_Valid_IR.FindAll(p => p.xResIDR == xLstResComp[iRC]);
+                                                xLst_RTIN1_Valid_IR.FindAll(p => p.xResComp == xLstResComp[iRC]);
 
                                             // Quantities are summed over all transfers that share
                                             // the same item, component, resource and resource
                                             // component.
-                                            double xQty = xLst_RTIN1_Valid_IRC.Select(p => p.xQtyR).Sum();
-                                            double xDesQty = xLst_RTIN1_Valid_IRC.Select(p => p.xDQtyR).Sum();
-                                            double xCoeff = xLst_RTIN1_Valid_IRC.Select(p => p.xCoeffR).Sum();
+                                            double xQty = xLst_RTIN1_Valid_IRC.Select(p => p.xQuantity).Sum();
+                                            double xDesQty = xLst_RTIN1_Valid_IRC.Select(p => p.xxReConQty1).Sum();
+                                            double xCoeff = xLst_RTIN1_Valid_IRC.Select(p => p.xxReConQty2).Sum();
 
                                             xCount++;
                                             r = ws.Rows[xCount];

@@ -112,7 +112,7 @@ namespace DaldaDex
                                         var vLstRT_ResComp = vLstRT_Res.FindAll(p => p.xResComp == vLstResComps[c]);
                                         double v1 = vLstRT_ResComp.Select(p => p.xQuantity).Sum();
                                         double v2 = vLstRT_ResComp.Select(p => p.xxReConQty1).Sum();
-                                        double v3 = vLstRT_ResComp.Select(p => p.xReConQty2).Sum();
+                                        double v3 = vLstRT_ResComp.Select(p => p.xxReConQty2).Sum();
 
                                         vRow++;
                                         vRS = xWS.Rows[vRow];

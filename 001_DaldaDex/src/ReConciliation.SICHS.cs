@@ -325,10 +325,10 @@ namespace DaldaDex
                 // the same yyyyMM form as xMonth, or Convert throws and the whole load returns
                 // false.
                 LstDPR = LstDPR.FindAll((p) => { return Convert.ToInt32(p.xDateFrom.Substring(0, 6)) <= xxMonth; });
-                List<string> xLstWFID9 = LstDPR.Select((p) => { return p.xWF9; }).Distinct().ToList();
+                List<string> xLstWFID9 = LstDPR.Select((p) => { return p.xWFID9; }).Distinct().ToList();
                 for (int i = 0; i < xLstWFID9.Count; i++)
                 {
-                    List<Task> xx = LstDPR.FindAll((p) => { return p.xWF9 == xLstWFID9[i]; });
+                    List<Task> xx = LstDPR.FindAll((p) => { return p.xWFID9 == xLstWFID9[i]; });
                     List<string> xLstItem = xx.Select((p) => { return p.xItemID; }).Distinct().ToList();
                     List<string> xLstItems = WFItems.GetLstItemIDForWFID9(xLstWFID9[i]);
                     for (int jj = 0; jj < xLstItem.Count; jj++)
@@ -371,25 +371,25 @@ namespace DaldaDex
                 int xxMonth = Convert.ToInt32(xMonth);
                 List<Task> LstDPR = MultiTasks.DL_Phase(DBConn, xPhase.xID);
                 LstDPR = LstDPR.FindAll((p) => { return Convert.ToInt32(p.xDateFrom.Substring(0, 6)) <= xxMonth; });
-                List<string> xLstWFID6 = LstDPR.Select((p) => { return p.xWF9; }).Distinct().ToList();
+                List<string> xLstWFID6 = LstDPR.Select((p) => { return p.xWFID9; }).Distinct().ToList();
                 // Loaded once for every work front; each pass below strips out the rows it has
                 // claimed.
                 List<StQuant> xLStQty = StQuants.GetListByPhase();
                 List<WorkComplete> xLWC = WorkCompletes.xGetLst_Month_NonLin(xMonth);
                 for (int i = 0; i < xLstWFID6.Count; i++)
                 {
-                    List<Task> xLstDPRAll = LstDPR.FindAll((p) => { return p.xWF9 == xLstWFID6[i]; });
+                    List<Task> xLstDPRAll = LstDPR.FindAll((p) => { return p.xWFID9 == xLstWFID6[i]; });
                     // Each work-front slice is taken out of the working lists once it has been
                     // copied, so later passes scan fewer rows. This relies on the distinct
                     // work-front list already having been built from the full list.
-                    LstDPR.RemoveAll((p) => { return p.xWF9 == xLstWFID6[i]; });
-                    List<StQuant> xLstStQAll = xLStQty.FindAll((p) => { return p.xWF6 == xLstWFID6[i]; });
-                    xLStQty.RemoveAll((p) => { return p.xWF6 == xLstWFID6[i]; });
-                    List<WorkComplete> xLstWCAll = xLWC.FindAll((p) => { return p.xWFID == xLstWFID6[i]; });
-                    xLWC.RemoveAll((p) => { return p.xWFID == xLstWFID6[i]; });
+                    LstDPR.RemoveAll((p) => { return p.xWFID9 == xLstWFID6[i]; });
+                    List<StQuant> xLstStQAll = xLStQty.FindAll((p) => { return p.xWFID9 == xLstWFID6[i]; });
+                    xLStQty.RemoveAll((p) => { return p.xWFID9 == xLstWFID6[i]; });
+                    List<WorkComplete> xLstWCAll = xLWC.FindAll((p) => { return p.xWFID9 == xLstWFID6[i]; });
+                    xLWC.RemoveAll((p) => { return p.xWFID9 == xLstWFID6[i]; });
                     List<string> xLItem = xLstDPRAll.Select((p) => { return p.xItemID; }).Distinct().ToList();
                     List<string> xLstItems = WFItems.GetLstItemIDForWFID9(xLstWFID6[i]);
-                    List<string> xLstSTWF = STWFs.xGetListByWFID9(xLstWFID6[i]).Select((p) => { return p.xSTID; }).ToList();
+                    List<string> xLstSTWF = STWFs.xGetListByWFID9(xLstWFID6[i]).Select((p) => { return p.xSTID9; }).ToList();
                     if (xLstDPRAll.Count != 0)
                     {
                         for (int j = 0; j < xLItem.Count; j++)
@@ -400,31 +400,31 @@ namespace DaldaDex
                             xLstDPRAll.RemoveAll((p) => { return p.xItemID == xLItem[j]; });
                             if (xLstItems.Contains(xLItem[j]))
                             {
-                                List<StQuant> xLstStQ = xLstStQAll.FindAll((p) => { return p.xItem6 == xLItem[j]; });
-                                xLstStQAll.RemoveAll((p) => { return p.xItem6 == xLItem[j]; });
-                                List<WorkComplete> xWC = xLstWCAll.FindAll((p) => { return p.xItem9 == xLItem[j]; });
-                                xLstWCAll.RemoveAll((p) => { return p.xItem9 == xLItem[j]; });
+                                List<StQuant> xLstStQ = xLstStQAll.FindAll((p) => { return p.xItemId9Or12 == xLItem[j]; });
+                                xLstStQAll.RemoveAll((p) => { return p.xItemId9Or12 == xLItem[j]; });
+                                List<WorkComplete> xWC = xLstWCAll.FindAll((p) => { return p.xItemID == xLItem[j]; });
+                                xLstWCAll.RemoveAll((p) => { return p.xItemID == xLItem[j]; });
                                 if (lstItems.Count != 0)
                                 {
-                                    List<string> xLstST = lstItems.Select((p) => { return p.xST9; }).Distinct().ToList();
+                                    List<string> xLstST = lstItems.Select((p) => { return p.xSTId; }).Distinct().ToList();
                                     for (int k = 0; k < xLstST.Count; k++)
                                     {
                                         if (xLstSTWF.Contains(xLstST[k]))
                                         {
                                             NonLinTasks x = new NonLinTasks(xLstST[k], xLstWFID6[i], xLItem[j]);
-                                            x.xLst_DPR = lstItems.FindAll((p) => { return p.xST9 == xLstST[k]; });
+                                            x.xLst_DPR = lstItems.FindAll((p) => { return p.xSTId == xLstST[k]; });
                                             // Find returns null when no planned quantity or
                                             // completed-work record exists for the structure, so a
                                             // task may carry a null xDesSTQty or xWorkComplete.
-                                            x.xDesSTQty = xLstStQ.Find((p) => { return p.xST6 == xLstST[k]; });
-                                            x.xWorkComplete = xWC.Find((p) => { return p.xST9 == xLstST[k]; });
+                                            x.xDesSTQty = xLstStQ.Find((p) => { return p.xStId9 == xLstST[k]; });
+                                            x.xWorkComplete = xWC.Find((p) => { return p.xSTId == xLstST[k]; });
                                             mReConData.mLst_NonLin_Tasks.Add(x);
                                         }
                                         // This runs for every structure, matched or not, so rows
                                         // of a structure that was just accepted into a task are
                                         // also copied into the invalid list as "InValid Str-WF".
                                         // Any count of invalid rows includes these.
-                                        var lstItemsNotValid = lstItems.FindAll((p) => { return p.xST9 == xLstST[k]; });
+                                        var lstItemsNotValid = lstItems.FindAll((p) => { return p.xSTId == xLstST[k]; });
                                         for (int m = 0; m < lstItemsNotValid.Count; m++)
                                         {
                                             Task xTR = new Task(lstItemsNotValid[m]);

@@ -14,13 +14,13 @@ namespace DaldaDex
             try
             {
                 int xxMonth2 = Convert.ToInt32(xMonth);
-                // Keeps progress up to and including the month. xPeriod and xMonth must be numeric
+                // Keeps progress up to and including the month. The task date and xMonth must be numeric
                 // strings, otherwise Convert throws and the method returns false.
-                List<CQBClasses.Task> xLstSTWFTasks = MultiTasks.DL_SI_SWF(DBConn, xPhID, xItemID9, WFID9).FindAll(p => Convert.ToInt32(p.xPeriod) <= xxMonth2);
+                List<CQBClasses.Task> xLstSTWFTasks = MultiTasks.DL_SI_SWF(DBConn, xPhID, xItemID9, WFID9).FindAll(p => Convert.ToInt32(p.xDateFrom.Substring(0, 6)) <= xxMonth2);
 
-                List<CQBClasses.StQuant> xLstSTType = StQuants.GetListByPhase().FindAll(p => p.xResID == xItemID9);
+                List<CQBClasses.StQuant> xLstSTType = StQuants.GetListByPhase().FindAll(p => p.xItemId9Or12 == xItemID9);
 
-                List<CQBClasses.WorkComplete> xLstWC = WorkCompletes.xGetLst_Month_NonLin(xMonth).FindAll(p => (p.xResID == xItemID9));
+                List<CQBClasses.WorkComplete> xLstWC = WorkCompletes.xGetLst_Month_NonLin(xMonth).FindAll(p => (p.xItemID == xItemID9));
 
                 List<string> xLstStID = xLstSTWFTasks.Select(p => p.xCompositionName).Distinct().ToList();
 
@@ -28,7 +28,7 @@ namespace DaldaDex
                 {
                     // A step builds a task only if the current workflow lists WFID9 among its
                     // workflows for that step. Other steps are dropped without being recorded.
-                    if (STWFs.xGetListByStID9(gCur.WFID3, xLstStID[i]).Select(p => p.xID).Contains(WFID9))
+                    if (STWFs.xGetListByStID9(gCur.WFID3, xLstStID[i]).Select(p => p.xWFID9).Contains(WFID9))
                     {
                         CQBClasses.NonLinTasks xT = new CQBClasses.NonLinTasks(xLstStID[i], WFID9, xItemID9);
 
@@ -36,9 +36,9 @@ namespace DaldaDex
 
                         // Find returns null when no design quantity or completion row exists for
                         // the step, so xDesSTQty and xWorkComplete may be null.
-                        xT.xDesSTQty = xLstSTType.Find(p => p.xStepID == xLstStID[i]);
+                        xT.xDesSTQty = xLstSTType.Find(p => p.xStId9 == xLstStID[i]);
 
-                        xT.xWorkComplete = xLstWC.Find(p => p.xSTID == xLstStID[i]);
+                        xT.xWorkComplete = xLstWC.Find(p => p.xSTId == xLstStID[i]);
 
                         mReConData.mLst_NonLin_Tasks.Add(xT);
                     }
@@ -59,53 +59,53 @@ namespace DaldaDex
             try
             {
                 int xxMonth2 = Convert.ToInt32(xMonth);
-                List<CQBClasses.Task> xLstMWFTasks = MultiTasks.DL_MI_MWF(DBConn, xPhID, xLstItemID9, xLstWFID6).FindAll(p => Convert.ToInt32(p.xPeriod) <= xxMonth2);
+                List<CQBClasses.Task> xLstMWFTasks = MultiTasks.DL_MI_MWF(DBConn, xPhID, xLstItemID9, xLstWFID6).FindAll(p => Convert.ToInt32(p.xDateFrom.Substring(0, 6)) <= xxMonth2);
 
-                List<string> LstWFID6 = xLstMWFTasks.Select(p => p.xWorkFlowID).Distinct().ToList();
+                List<string> LstWFID6 = xLstMWFTasks.Select(p => p.xWFID9).Distinct().ToList();
 
                 List<CQBClasses.StQuant> xLstSTType = StQuants.GetListByPhase();
                 List<CQBClasses.WorkComplete> xLstWC = WorkCompletes.xGetLst_Month_NonLin(xMonth);
 
                 for (int i = 0; i < LstWFID6.Count; i++)
                 {
-                    List<CQBClasses.Task> xLstT = xLstMWFTasks.FindAll(p => p.xWorkFlowID == LstWFID6[i]);
+                    List<CQBClasses.Task> xLstT = xLstMWFTasks.FindAll(p => p.xWFID9 == LstWFID6[i]);
                     // Rows already grouped for this workflow are removed from the working lists,
                     // so later workflows search shorter lists. Each workflow ID appears once in
                     // LstWFID6, so no row is needed twice.
-                    xLstMWFTasks.RemoveAll(p => p.xWorkFlowID == LstWFID6[i]);
+                    xLstMWFTasks.RemoveAll(p => p.xWFID9 == LstWFID6[i]);
 
-                    List<CQBClasses.StQuant> xLstST = xLstSTType.FindAll(p => p.xwfID == LstWFID6[i]);
-                    xLstSTType.RemoveAll(p => p.xwfID == LstWFID6[i]);
+                    List<CQBClasses.StQuant> xLstST = xLstSTType.FindAll(p => p.xWFID9 == LstWFID6[i]);
+                    xLstSTType.RemoveAll(p => p.xWFID9 == LstWFID6[i]);
 
-                    List<CQBClasses.WorkComplete> xLstWC2 = xLstWC.FindAll(p => p.xWFID == LstWFID6[i]);
-                    xLstWC.RemoveAll(p => p.xWFID == LstWFID6[i]);
+                    List<CQBClasses.WorkComplete> xLstWC2 = xLstWC.FindAll(p => p.xWFID9 == LstWFID6[i]);
+                    xLstWC.RemoveAll(p => p.xWFID9 == LstWFID6[i]);
 
-                    List<string> LstItemID9 = xLstT.Select(p => p.xConstructionID).Distinct().ToList();
+                    List<string> LstItemID9 = xLstT.Select(p => p.xItemID).Distinct().ToList();
 
                     List<string> xLstItemIDForWF = WFItems.GetLstItemIDForWFID9(LstWFID6[i]);
 
-                    List<string> xLstSTID = STWFs.xGetListByWFID9(LstWFID6[i]).Select(p => p.xID).ToList();
+                    List<string> xLstSTID = STWFs.xGetListByWFID9(LstWFID6[i]).Select(p => p.xSTID9).ToList();
 
                     if (xLstT.Count > 0)
                     {
                         for (int j = 0; j < LstItemID9.Count; j++)
                         {
-                            List<CQBClasses.Task> xLstShortT = xLstT.FindAll(p => p.xConstructionID == LstItemID9[j]);
+                            List<CQBClasses.Task> xLstShortT = xLstT.FindAll(p => p.xItemID == LstItemID9[j]);
                             // The same pruning happens per item. Rows of an item that is not
                             // linked to the workflow still go to the else branch, because
                             // xLstShortT was taken before the removal.
-                            xLstT.RemoveAll(p => p.xConstructionID == LstItemID9[j]);
+                            xLstT.RemoveAll(p => p.xItemID == LstItemID9[j]);
 
                             // An item that the workflow does not list keeps no NonLinTasks. Its
                             // progress rows are copied, marked, and sent to the linear invalid
                             // list, which holds non-linear rows as well.
                             if (xLstItemIDForWF.Contains(LstItemID9[j]))
                             {
-                                List<CQBClasses.StQuant> xLstSTQ = xLstST.FindAll(p => p.xResID == LstItemID9[j]);
-                                xLstST.RemoveAll(p => p.xResID == LstItemID9[j]);
+                                List<CQBClasses.StQuant> xLstSTQ = xLstST.FindAll(p => p.xItemId9Or12 == LstItemID9[j]);
+                                xLstST.RemoveAll(p => p.xItemId9Or12 == LstItemID9[j]);
 
-                                List<CQBClasses.WorkComplete> xLstSTWC = xLstWC2.FindAll(p => p.xResID == LstItemID9[j]);
-                                xLstWC2.RemoveAll(p => p.xResID == LstItemID9[j]);
+                                List<CQBClasses.WorkComplete> xLstSTWC = xLstWC2.FindAll(p => p.xItemID == LstItemID9[j]);
+                                xLstWC2.RemoveAll(p => p.xItemID == LstItemID9[j]);
 
                                 if (xLstShortT.Count > 0)
                                 {
@@ -119,9 +119,9 @@ namespace DaldaDex
 
                                             xT.xLst_DPR = xLstShortT.FindAll(p => p.xCompositionName == xLstStID[k]);
 
-                                            xT.xDesSTQty = xLstSTQ.Find(p => p.xStepID == xLstStID[k]);
+                                            xT.xDesSTQty = xLstSTQ.Find(p => p.xStId9 == xLstStID[k]);
 
-                                            xT.xWorkComplete = xLstSTWC.Find(p => p.xSTID == xLstStID[k]);
+                                            xT.xWorkComplete = xLstSTWC.Find(p => p.xSTId == xLstStID[k]);
 
                                             // Replaces any task already loaded for the same step,
                                             // item and workflow, so this multi-workflow pass wins

@@ -135,7 +135,7 @@ namespace DaldaDex
                 // StartsWith needs no length guard because it simply returns false for shorter
                 // names.
                 string xFileName = xLst.Find(x => Path.GetFileName(x).StartsWith(xPartialFileName));
-                if (xFileName != null && xSTWFItemQtyReadFileV(DBCQConn, xFileName))
+                if (xFileName != null && StQuants.xReadQtyFromFileV(DBCQConn, xFileName))
                     xNode.Nodes.Add("STQuant");
                 else
                 {
@@ -290,7 +290,7 @@ namespace DaldaDex
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "235_");
                 // Linear work-front items come from "235_". Structure work-front items use a
                 // separate non-linear reader on "254_".
-                if (xFileName != null && xWFItemReadFile_Lin(DBCQConn, xFileName))
+                if (xFileName != null && WFItems.xReadFileLin(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("WorkFront Items Uploaded");
                 }
@@ -315,7 +315,7 @@ namespace DaldaDex
                 // The matched name is passed on whether or not a file was found. Any resulting
                 // exception is swallowed, and no tree node is added in that case.
                 string xFileName = xLst.Find(x => Path.GetFileName(x).StartsWith(xPartialFileName));
-                if (xItemQtyReadFile(DBCQConn, xFileName))
+                if (ItemQuantitys.xReadAllAln(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("Item Quantity Lin");
                 }
@@ -359,7 +359,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "251_");
-                if (xFileName != null && xSTTypeReadFile(DBCQConn, xFileName))
+                if (xFileName != null && STTypes.xReadFile(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("Types");
                 }
@@ -380,7 +380,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "252_");
-                if (xFileName != null && xSTLocationReadFile(DBCQConn, xFileName))
+                if (xFileName != null && Locations.xReadFromFile(DBCQConn, xFileName))
                 {                    
                     xNode.Nodes.Add("Locations");
                 }
@@ -401,7 +401,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "255_");
-                if (xFileName != null && xSTWFReadFile(DBCQConn, xFileName))
+                if (xFileName != null && STWFs.xReadFileAll(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("WorkFronts");
                 }
@@ -422,7 +422,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "254_");
-                if (xFileName != null && xWFItemReadFile_NonLin(DBCQConn, xFileName))
+                if (xFileName != null && WFItems.xReadFileNon(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("WF-Items");
                 }
@@ -443,7 +443,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "225_");
-                if (xFileName != null && xItemIDCReadFile(DBCQConn, xFileName))
+                if (xFileName != null && Resources.IReadFileIDC(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("IDC");
                 }
@@ -465,7 +465,7 @@ namespace DaldaDex
             {
                 // The guard length of 15 pairs with the 16-character prefix "309_WFItems_IDC_".
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 15 && Path.GetFileName(x).Substring(0, 16) == "309_WFItems_IDC_");
-                if (xFileName != null && xWFItemIDCReadFile(DBCQConn, xFileName))
+                if (xFileName != null && WFItems.xReadFileIDC(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("WF-Item");
                 }
@@ -541,7 +541,7 @@ namespace DaldaDex
                 int nPgs = 0;
                 
                 // The page count returned through nPgs is not used here.
-                if (xFileName != null && xResourceReadFile(DBCQConn, xFileName, out nPgs))
+                if (xFileName != null && Resources.RReadAll(DBCQConn, xFileName, out nPgs))
                 {
                     xNode.Nodes.Add("Resource");
                 }
@@ -563,7 +563,7 @@ namespace DaldaDex
                 // Resource compositions match on the three-character prefix "102", with no
                 // underscore.
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 3) == "102");
-                if (xFileName != null && xResCompReadFile(DBCQConn, xFileName))
+                if (xFileName != null && ResCompositions.xReadFile(DBCQConn, xFileName))
                 {
                     xNode.Nodes.Add("Resource Composition Uploaded");
                 }
@@ -588,7 +588,7 @@ namespace DaldaDex
                 // checked, and an exception skips the node.
                 if (xFileName != null)
                 {
-                    xResTransporterReadFile(DBCQConn, xFileName);
+                    ResTransporters.xReadFromFile(DBCQConn, xFileName);
                     xNode.Nodes.Add("Resource Transporter Uploaded");
                 }
                 else
@@ -610,7 +610,7 @@ namespace DaldaDex
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "211_");
                 
                     // The phase count returned through rPh is not used here.
-                    if (xFileName != null && xPhaseReadFile(DBCQConn, xFileName, out rPh))
+                    if (xFileName != null && Phases.xReadFile(DBCQConn, xFileName, out rPh))
                 {                    
                     xNode.Nodes.Add("Phases");
                 }
@@ -633,7 +633,7 @@ namespace DaldaDex
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "212_");
                 // The phase-detail count returned through nPh is not used.
-                if (xFileName != null && xPhDetailsReadFile(DBCQConn, xFileName, out nPh))
+                if (xFileName != null && PhaseDetails.xReadFile(DBCQConn, xFileName, out nPh))
                 {
                                  
                     xNode.Nodes.Add("PPhase Details");
@@ -657,7 +657,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "213_");
-                if (xFileName != null && xPhDEFormReadFile(DBCQConn, xFileName, out nPh))
+                if (xFileName != null && PhDEFormDefs.xReadFile(DBCQConn, xFileName, out nPh))
                 {                    
                     xNode.Nodes.Add("PhDEForms Details");
                 }
@@ -680,7 +680,7 @@ namespace DaldaDex
             try
             {
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 3 && Path.GetFileName(x).Substring(0, 4) == "214_");
-                if (xFileName != null && xAutoGenNoReadFile(DBCQConn, xFileName, out nPh))
+                if (xFileName != null && AutoGenNos.xReadFile(DBCQConn, xFileName, out nPh))
                 {
                     xNode.Nodes.Add("AutoGenSeries");
                 }
@@ -708,7 +708,7 @@ namespace DaldaDex
                 // The file is opened before the null check on its name. Any exception from opening
                 // ends the method silently, without a tree node.
                 PTMFunctions.OpenFile(xFileName, xSC);
-                if (xFileName != null && xProcReadFile(DBCQConn, xSC, out nPh))
+                if (xFileName != null && Processors.xReadFileAll(DBCQConn, xSC, out nPh))
                 {                    
                     xNode.Nodes.Add("Processor");
                 }
@@ -731,7 +731,7 @@ namespace DaldaDex
                 // Matches names beginning "Locations" with no numeric prefix.
                 string xFileName = xLst.Find(x => Path.GetFileName(x).StartsWith(xPartialFileName));
 
-                if (xFileName != null && xProcLocReadFile(DBCQConn, xFileName))
+                if (xFileName != null && Locations.xReadFromFile(DBCQConn, xFileName))
                 {
                     
                     xNode.Nodes.Add("Locations");
@@ -829,7 +829,7 @@ namespace DaldaDex
                 // read's outcome.
                 if (xFileName != null)
                 {
-                    xDisplaySetupReadFile(DBCQConn, xFileName);
+                    LineProps.xReadFile(DBCQConn, xFileName);
                     xNode.Nodes.Add("Display SetUp");
                 }
                 else
@@ -876,7 +876,7 @@ namespace DaldaDex
                 string xFileName = xLst.Find(x => Path.GetFileName(x).Length > 9 && Path.GetFileName(x).Substring(0,9) == "281_Phase");
                 // The type string passed to the reader tells it which subset kind the file holds.
                 // It must match the prefix just tested.
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName, "Phase"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName, "Phase"))
                 {
                     xNode.Nodes.Add("Subset Phase Uploaded");
                 }
@@ -886,7 +886,7 @@ namespace DaldaDex
                     xNode.Expand();
                 }
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 8 && Path.GetFileName(x).Substring(0,8) == "281_Item");
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"Item"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"Item"))
                 {
                     xNode.Nodes.Add("Subset Item Uploaded");
                 }
@@ -899,7 +899,7 @@ namespace DaldaDex
                 // must be at least thirteen characters long.
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 12 && Path.GetFileName(x).Substring(0, 12) == "281_Resource");
 
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"Resource"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"Resource"))
                 {
                     xNode.Nodes.Add("Subset Resource Uploaded");
                 }
@@ -909,7 +909,7 @@ namespace DaldaDex
                     xNode.Expand();
                 }
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 13 && Path.GetFileName(x).Substring(0, 13) == "281_Processor");
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"Processor"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"Processor"))
                 {
                     xNode.Nodes.Add("Subset Processor Uploaded");
                 }
@@ -921,7 +921,7 @@ namespace DaldaDex
                 // The shortest prefix, "281_WF", is looked up separately from "281_WFItem". Each
                 // Find returns the first name in the list that starts with its prefix.
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 6 && Path.GetFileName(x).Substring(0, 6) == "281_WF");
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"WF"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"WF"))
                 {
                     xNode.Nodes.Add("Subset WFLin Uploaded");
                 }
@@ -931,7 +931,7 @@ namespace DaldaDex
                     xNode.Expand();
                 }
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 10 && Path.GetFileName(x).Substring(0, 10) == "281_WFItem");
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"WFItem"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"WFItem"))
                 {
                     xNode.Nodes.Add("Subset WFItem Uploaded");
                 }
@@ -941,7 +941,7 @@ namespace DaldaDex
                     xNode.Expand();
                 }
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 13 && Path.GetFileName(x).Substring(0, 13) == "281_Structure");
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"Structure"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"Structure"))
                 {
                     xNode.Nodes.Add("Subset Structure Uploaded");
                 }
@@ -951,7 +951,7 @@ namespace DaldaDex
                     xNode.Expand();
                 }
                 xFileName = xLst.Find(x => Path.GetFileName(x).Length > 10 && Path.GetFileName(x).Substring(0, 10) == "281_SubSet");
-                if (xFileName != null && xSSReadFileByType(DBCQConn, xFileName,"SubSet"))
+                if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"SubSet"))
                 {
                     xNode.Nodes.Add("Subset of SubSet Uploaded");
                 }

@@ -163,7 +163,7 @@ namespace DaldaDex
                 FirstPath = xLst.Find(p => Path.GetFileName(p).Length > 6 && Path.GetFileName(p).Substring(0, 4) == "501_");
                 if (FirstPath != null)
                 {
-                    xRTForDef36ReadFile(DBCQConn, FirstPath);
+                    RTFormDef36s.xReadFile(DBCQConn, FirstPath);
                     xNode.Nodes.Add("RTDef36");
                 }
                 else
@@ -181,7 +181,7 @@ namespace DaldaDex
                 FirstPath = xLst.Find(p => Path.GetFileName(p).Length > 6 && Path.GetFileName(p).Substring(0, 4) == "510_");
                 if (FirstPath != null)
                 {
-                    xRTFormDef912ReadFile(DBCQConn, FirstPath);
+                    RTFormDef912s.xReadAll(DBCQConn, FirstPath);
                     xNode.Nodes.Add("RTDef912");
                 }
                 else
@@ -258,7 +258,7 @@ namespace DaldaDex
                 string FirstPath = xLst.Find(p => Path.GetFileName(p).Substring(0, 4) == "503_");
                 if (FirstPath != null)
                 {
-                    xStockFormDefReadFile(DBCQConn, FirstPath);
+                    ResStockFormDefs.xRead(DBCQConn, FirstPath);
                     xNode.Nodes.Add("Resource Stock Definitions Uploaded");
                 }
                 else
@@ -301,7 +301,7 @@ namespace DaldaDex
                 FirstPath = xLst.Find(p => Path.GetFileName(p).Length > 3 && Path.GetFileName(p).Substring(0, 4) == "601_");
                 if (FirstPath != null)
                 {
-                    if (xDCDefReadFile(DBCQConn, FirstPath))
+                    if (RDCDefs.xReadFile(DBCQConn, FirstPath))
                     {
                         xNode.Nodes.Add("DC Def Uploaded");
                     }
@@ -773,7 +773,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xWFItemWriteFile_Lin(false))
+                if (WFItems.WriteToFileLin(false))
                 {
                     xNode.Nodes.Add("Workfront Items");
                 }
@@ -791,7 +791,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xItemQtyWriteFile())
+                if (ItemQuantitys.xWriteAllAln())
                 {
                     xNode.Nodes.Add("Item Quantity Lin");
                 }
@@ -826,7 +826,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xStTypeWriteFile(false))
+                if (STTypes.WritetoFile(false))
                 {
                     xNode.Nodes.Add("Types");
                 }
@@ -844,7 +844,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xSTLocaionWriteFile())
+                if (Locations.WritetoFile())
                 {
                     xNode.Nodes.Add("Locations.");
                 }
@@ -862,7 +862,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xSTWFWriteFile(false))
+                if (STWFs.WritetoFileAll1(false))
                 {
                     xNode.Nodes.Add("WorkFronts");
                 }
@@ -880,7 +880,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xWFItemWriteFile_NonLin(false))
+                if (WFItems.WriteToFileNonLin(false))
                 {
                     xNode.Nodes.Add("WF-Items.");
                 }
@@ -898,7 +898,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xSTWFQtyWriteileV(false))
+                if (StQuants.xWriteQtyToFileV(false))
                 {
                     xNode.Nodes.Add("Quantity");
                 }
@@ -916,7 +916,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xResourceWriteFile(false))
+                if (Resources.RWriteAll(false))
                 {
                     xNode.Nodes.Add("Resource");
                 }
@@ -933,7 +933,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xResComWriteFile(false))
+                if (ResCompositions.xWriteAll(false))
                 {
                     xxNode.Nodes.Add("Resource Composition");
                 }
@@ -950,7 +950,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xResTransporterWriteFile(false))
+                if (ResTransporters.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("Transporter");
                 }
@@ -967,7 +967,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xItemIDCWriteFile(false))
+                if (Resources.IWriteFileIDC(false))
                 {
                     xNode.Nodes.Add("IDC");
                 }
@@ -1021,7 +1021,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xWFItemIDCWriteFile(false))
+                if (WFItems.WriteToFileIDC(false))
                 {
                     xNode.Nodes.Add("WF-Item");
                 }
@@ -1039,7 +1039,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xPhaseWriteFile(false))
+                if (Phases.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("Phases");
                 }
@@ -1057,7 +1057,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xPhDetailsWriteFile(false))
+                if (PhaseDetails.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("Phases Details");
                 }
@@ -1075,7 +1075,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xPhDEFormWriteFile(false))
+                if (PhDEFormDefs.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("PhFormDefs Details");
                 }
@@ -1093,7 +1093,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xAutoGenNoWriteToFile(false))
+                if (AutoGenNos.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("AutoGenSeries");
                 }
@@ -1112,7 +1112,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xProcWriteFile(false))
+                if (Processors.xWriteToFileAll(false))
                 {
                     xNode.Nodes.Add("Processors");
                 }
@@ -1129,7 +1129,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xProcLocWriteFile(false))
+                if (Locations.WritetoFile(false))
                 {
                     xNode.Nodes.Add("Stock Yards");
                 }

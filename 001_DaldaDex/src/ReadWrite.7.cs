@@ -21,7 +21,7 @@ namespace DaldaDex
 
                 // A false result adds a red error entry. An exception adds nothing, because the
                 // empty catch hides it.
-                if (ReadWrite.xDisplaySetupWriteFile(false))
+                if (LineProps.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("Display SetUp");
                 }
@@ -76,7 +76,7 @@ namespace DaldaDex
                 // does not stop the ones after it.
                 TreeNode xN = xTV.Nodes.Add("Subset");
 
-                if (ReadWrite.xSSWriteFileByType("Phase", false))
+                if (SSs.WritetoFileByType("Phase", false))
                 {
                     xN.Nodes.Add("Subset Phase");
                 }
@@ -86,7 +86,7 @@ namespace DaldaDex
                     // without opening it.
                     xN.Nodes.Add("Error Writing Subset Phase").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
-                if (ReadWrite.xSSWriteFileByType("Item", false))
+                if (SSs.WritetoFileByType("Item", false))
                 {
                     xN.Nodes.Add("Subset Item");
                 }
@@ -94,7 +94,7 @@ namespace DaldaDex
                 {
                     xN.Nodes.Add("Error Writing Subset Item").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
-                if (ReadWrite.xSSWriteFileByType("Resource", false))
+                if (SSs.WritetoFileByType("Resource", false))
                 {
                     xN.Nodes.Add("Subset Resource");
                 }
@@ -102,7 +102,7 @@ namespace DaldaDex
                 {
                     xN.Nodes.Add("Error Writing Subset Resource").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
-                if (ReadWrite.xSSWriteFileByType("Processor", false))
+                if (SSs.WritetoFileByType("Processor", false))
                 {
                     xN.Nodes.Add("Subset Processor");
                 }
@@ -110,7 +110,7 @@ namespace DaldaDex
                 {
                     xN.Nodes.Add("Error Writing Subset Processor").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
-                if (ReadWrite.xSSWriteFileByType("WF", false))
+                if (SSs.WritetoFileByType("WF", false))
                 {
                     xN.Nodes.Add("Subset WF Linear");
                 }
@@ -118,7 +118,7 @@ namespace DaldaDex
                 {
                     xN.Nodes.Add("Error Writing  WF Linear").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
-                if (ReadWrite.xSSWriteFileByType("WFItem", false))
+                if (SSs.WritetoFileByType("WFItem", false))
                 {
                     xN.Nodes.Add("Subset WF Item");
                 }
@@ -126,7 +126,7 @@ namespace DaldaDex
                 {
                     xN.Nodes.Add("Error Writing  WF Item").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
-                if (ReadWrite.xSSWriteFileByType("Structure", false))
+                if (SSs.WritetoFileByType("Structure", false))
                 {
                     xN.Nodes.Add("Subset Structure");
                 }
@@ -135,7 +135,7 @@ namespace DaldaDex
                     xN.Nodes.Add("Error Writing  Structure").ForeColor = System.Drawing.Color.Red; xN.Expand();
                 }
 
-                if (ReadWrite.xSSWriteFileByType("SubSet", false))
+                if (SSs.WritetoFileByType("SubSet", false))
                 {
                     xN.Nodes.Add("Subset of SubSet");
                 }
@@ -250,7 +250,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xRTForDef36WriteFile(false))
+                if (RTFormDef36s.xWrite(false))
                 {
                     xNode.Nodes.Add("RT Form Definition");
                 }
@@ -265,7 +265,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xRTFormDef912WriteFile(DBCQConn, false))
+                if (RTFormDef912s.WriteAll(DBCQConn, false))
                 {
                     xNode.Nodes.Add("RT Style Definition");
                 }
@@ -353,7 +353,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xResStocFormDefkWriteFile(false))
+                if (ResStockFormDefs.xWrite(false))
                 {
                     xNode.Nodes.Add("Resource Stock Definitions");
                 }
@@ -383,7 +383,7 @@ namespace DaldaDex
         {
             try
             {
-                if (xDCDefWriteFile(false))
+                if (RDCDefs.xWriteToFile(false))
                 {
                     xNode.Nodes.Add("Definition");
                 }

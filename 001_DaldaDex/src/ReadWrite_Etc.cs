@@ -684,16 +684,16 @@ namespace DaldaDex
 
                 List<String> xFutureMonths = CalenderDays.xGetFutureMonths(xMonthPlan);
 
-                List<String> xProcs = xLst2.Select(p => p.xProcID).Distinct().ToList();
+                List<String> xProcs = xLst2.Select(p => p.xProcessorID).Distinct().ToList();
                 for (int i = 0; i < xProcs.Count; i++)
                 {
                     Processor xPr = new Processor();
                     if (Processors.xGetByID(xProcs[i], out xPr))
                     {
-                        List<ResProcMap> xLstR2 = xLst2.FindAll(p => p.xProcID == xProcs[i]);
+                        List<ResProcMap> xLstR2 = xLst2.FindAll(p => p.xProcessorID == xProcs[i]);
                         for (int j = 0; j < xFutureMonths.Count; j++)
                         {
-                            List<ResProcMap> xLstRX = xLstR2.FindAll(p => p.xExecMonth == xFutureMonths[j]);
+                            List<ResProcMap> xLstRX = xLstR2.FindAll(p => p.xMonthExec == xFutureMonths[j]);
                             List<String> xLstRes = xLstRX.Select(p => p.xResID).Distinct().ToList();
                             for (int k = 0; k < xLstRes.Count; k++)
                             {
@@ -701,10 +701,10 @@ namespace DaldaDex
                                 if (Resources.xGetByID(xLstRes[k], out xRes))
                                 {
                                     List<ResProcMap> xLstR3 = xLstRX.FindAll(p => p.xResID == xLstRes[k]);
-                                    List<String> xLstComp = xLstR3.Select(p => p.xCompName).Distinct().ToList();
+                                    List<String> xLstComp = xLstR3.Select(p => p.xComp).Distinct().ToList();
                                     for (int l = 0; l < xLstComp.Count; l++)
                                     {
-                                        List<ResProcMap> xLstR4 = xLstR3.FindAll(p => p.xCompName == xLstComp[l]);
+                                        List<ResProcMap> xLstR4 = xLstR3.FindAll(p => p.xComp == xLstComp[l]);
                                         for (int m = 0; m < xLstR4.Count; m++)
                                         {
                                             objStrBuilder.AppendLine(xPr.xName + "," + xFutureMonths[j] + "," + xRes.xName + "," + xLstComp[l] + "," + xLstR4[m].xQty.ToString());

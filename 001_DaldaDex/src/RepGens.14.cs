@@ -113,7 +113,7 @@ namespace DaldaDex
                                                             // records inside the period, so the columns hold
                                                             // running figures from that point onward.
                                                             var xLstResByTime = xLstResWithItem
-                                                                                    .FindAll(sut => sut.xTime >= xLstTimeInc[iDate].xFrom);
+                                                                                    .FindAll(sut => Convert.ToDouble(sut.xV1) >= xLstTimeInc[iDate].xFrom);
 
                                                             var distinctCompValue = xLstResByTime.Select(sut => sut.xCompName).Distinct().ToList();
 
@@ -495,7 +495,7 @@ namespace DaldaDex
                         // Each period column takes every record whose time is at or after the
                         // period code, so the values are from that point onward rather than inside
                         // the period alone.
-                        var xLstResByTime = xLstCalcValFromTable.FindAll(sut => sut.xTime >= xLstTimeInc[iTime].xFrom);
+                        var xLstResByTime = xLstCalcValFromTable.FindAll(sut => Convert.ToDouble(sut.xDate) >= xLstTimeInc[iTime].xFrom);
 
                         var distinctCompValue = xLstResByTime.Select(sut => sut.xResComp).Distinct().ToList();
 

@@ -65,21 +65,21 @@ namespace DaldaDex
                     int xStartRow = r;
                     for (int j = 0; j < mLstWF9.Count; j++)
                     {
-                        List<ResTransfer> xLstWFResTrans = xLstRTT1.FindAll(p => p.xWF9 == mLstWF9[j]);
+                        List<ResTransfer> xLstWFResTrans = xLstRTT1.FindAll(p => p.xWFID9 == mLstWF9[j]);
                         double xTotQty = 0;
                         double xTotAmt = 0;
                         for (int k = 0; k < mLstItem.Count; k++)
                         {
-                            List<ResTransfer> xLstItemResTrans = xLstWFResTrans.FindAll(p => p.xItemNo == mLstItem[k]);
+                            List<ResTransfer> xLstItemResTrans = xLstWFResTrans.FindAll(p => p.xItemID == mLstItem[k]);
                             r++;
                             WS.Rows[r][0].Value = WorkFronts.xGetNameFromID(mLstWF9[j]) + " : " + Resources.xGetNameFromID(mLstItem[k]);
                             for (int l = 0; l < xLstTimeInc.Count; l++)
                             {
-                                // Transfers are grouped by matching their xInc with the
-                                // increment's xInc. Transfers whose xInc is not in xLstTimeInc
+                                // Transfers are grouped by their date falling in the
+                                // increment's range. Transfers dated outside every increment
                                 // never appear in any column.
-                                List<ResTransfer> xLstDRT = xLstItemResTrans.FindAll(p => p.xInc == xLstTimeInc[l].xInc);
-                                List<string> xLstDistComp = xLstDRT.Select(p => p.xCompName).Distinct().ToList();
+                                List<ResTransfer> xLstDRT = xLstItemResTrans.FindAll(p => Convert.ToDouble(p.xDate) >= xLstTimeInc[l].xFrom && Convert.ToDouble(p.xDate) < xLstTimeInc[l].xTo);
+                                List<string> xLstDistComp = xLstDRT.Select(p => p.xResComp).Distinct().ToList();
                                 double xQty = 0;
                                 double xAmt = 0;
                                 for (int m = 0; m < xLstDistComp.Count; m++)
@@ -96,7 +96,7 @@ namespace DaldaDex
                                     // company's rate, then added up. For example, A with 3 units
                                     // at rate 2 and B with 4 units at rate 0 give a quantity of 7
                                     // and an amount of 6.
-                                    double xDQty = xLstDRT.FindAll(p => p.xCompName == xLstDistComp[m]).Select(p => p.xQuantity).Sum();
+                                    double xDQty = xLstDRT.FindAll(p => p.xResComp == xLstDistComp[m]).Select(p => p.xQuantity).Sum();
                                     double xDAmt = xDQty * xRate;
 
                                     xQty = xQty + xDQty;

@@ -251,7 +251,7 @@ namespace DaldaDex
                                     // Rates are read for the first phase only, so mLstPhase must
                                     // not be empty, otherwise the indexer throws. A composition
                                     // with no rate entry is valued at 0.
-                                    var lstRate = CQSyvovioDALGH.ItemRates.xCalcRateByComp(mLstPhase[0], lstItems[iItem]);
+                                    var lstRate = ItemRates.xCalcRateByComp(mLstPhase[0], lstItems[iItem]);
 
                                     for (int iCom = 0; iCom < lstCompName.Count; iCom++)
                                     {
@@ -392,7 +392,7 @@ namespace DaldaDex
 
                                         // Rates are fetched again for every composition. The first
                                         // phase supplies them, and a missing entry gives 0.
-                                        var v = CQSyvovioDALGH.ItemRates.xCalcRateByComp(mLstPhase[0], lstItems[iItem]).Find(p => p.CompName == xCompName);
+                                        var v = ItemRates.xCalcRateByComp(mLstPhase[0], lstItems[iItem]).Find(p => p.CompName == xCompName);
 
                                         if (v != null)
                                         {

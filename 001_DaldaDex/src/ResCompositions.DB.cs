@@ -240,6 +240,40 @@ namespace DaldaDex
         }
 
         /// <summary>
+        /// Whether the resource has a composition of that name.
+        /// </summary>
+        public static bool xNameExist(string xCompName, string xPResID)
+        {
+            return xCompExists(xPResID, xCompName);
+        }
+
+        /// <summary>
+        /// The rows of one composition of a parent, in xSeqNo order.
+        /// </summary>
+        public static List<ResComposition> xGetCompForRes(string xPResID, string xPCompName)
+        {
+            try
+            {
+                return mLst.FindAll(p => p.xPResID == xPResID && p.xPCompName == xPCompName).OrderBy(p => p.xSeqNo).ToList();
+            }
+            catch
+            {
+                return new List<ResComposition>();
+            }
+        }
+
+        /// <summary>
+        /// Replaces the store with the given rows and, with a connection, the table's rows too.
+        /// </summary>
+        public static void AddRange(SqlConnection DBConn, List<ResComposition> xLst)
+        {
+            mLst.Clear();
+            mLst.AddRange(xLst);
+            if (DBConn == null) return;
+            xDBUpLoadAll(DBConn);
+        }
+
+        /// <summary>
         /// Composition names of a parent, in the order they first appear by xSeqNo.
         /// </summary>
         public static List<string> xGetDistComp(string xPResID)

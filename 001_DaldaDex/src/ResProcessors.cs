@@ -957,7 +957,7 @@ xSBuilder.ToString().Substring(1);
             {
                 string[] xStr2 = { "BOLD", "BLUE" };
                 xWB.BeginUpdate();
-                DevExp.CheckWBStyle(xWB, xStr2);
+                DevExp.CheckWBStyle(xWB, xStr2.ToList());
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 xWS.GetUsedRange().Clear();
 

@@ -19,7 +19,7 @@ namespace DaldaDex
     /// for example "101103" + "102005"). Every row in a subset carries the subset's name, and
     /// xSeqNo orders rows among their siblings.
     /// </summary>
-    public class SSs
+    public partial class SSs
     {
         public static bool mDataDL = false;
         /// <summary>

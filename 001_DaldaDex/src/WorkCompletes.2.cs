@@ -202,8 +202,8 @@ namespace DaldaDex
                 List<WorkComplete> xLst = new List<WorkComplete>();
 
                 // The caller's list is trimmed in place, so callers must pass a copy.
-                xLstWFCH.RemoveAll(p => p.xRDTo <= xWC.xRDFrom);
-                xLstWFCH.RemoveAll(p => p.xRDFrom >= xWC.xRDTo);
+                xLstWFCH.RemoveAll(p => p.RDTo <= xWC.xRDFrom);
+                xLstWFCH.RemoveAll(p => p.RDFrom >= xWC.xRDTo);
 
                 if (xLstWFCH.Count == 0)
                 {
@@ -212,22 +212,22 @@ namespace DaldaDex
 
                 // A neutral section anywhere in the range makes the whole completion count
                 // unchanged.
-                if (xLstWFCH.Find(p => p.xCHID == CHITMConstants.mNeutralResponse) != null)
+                if (xLstWFCH.Find(p => p.xId == CHITMConstants.mNeutralResponse) != null)
                 {
                     return new List<WorkComplete>() { xWC };
                 }
                 //IF ANY OTHER THEN GENERIC, SO ADD ALL
                 foreach (var xCH in xLstWFCH
-                    .FindAll(p => p.xCHID != CHITMConstants.mGenericResponse))
+                    .FindAll(p => p.xId != CHITMConstants.mGenericResponse))
                 {
                     xLst.Add(new WorkComplete(xCH, xWC.xItemID, xWC.xMonth));
                 }
                 
                 // After this only generic sections remain. They are used to clip the start and the
                 // end.
-                xLstWFCH.RemoveAll(p => p.xCHID != CHITMConstants.mGenericResponse);
+                xLstWFCH.RemoveAll(p => p.xId != CHITMConstants.mGenericResponse);
                 //From IN RANGE
-                WFCH xC = xLstWFCH.Find(p => p.xRDFrom <= xWC.xRDFrom && xWC.xRDFrom < p.xRDTo);
+                WFCH xC = xLstWFCH.Find(p => p.RDFrom <= xWC.xRDFrom && xWC.xRDFrom < p.RDTo);
                 if (xC != null)
                 {
                     WorkComplete xW = new WorkComplete(xC, xWC.xItemID, xWC.xMonth);
@@ -236,7 +236,7 @@ namespace DaldaDex
                     xLst.Add(xW);
                 }
                 //TO IN RANGE
-                WFCH xC1 = xLstWFCH.Find(p => p.xRDFrom < xWC.xRDTo && xWC.xRDTo <= p.xRDTo);
+                WFCH xC1 = xLstWFCH.Find(p => p.RDFrom < xWC.xRDTo && xWC.xRDTo <= p.RDTo);
                 if (xC1 != null)
                 {
                     WorkComplete xW = new WorkComplete(xC1, xWC.xItemID, xWC.xMonth);

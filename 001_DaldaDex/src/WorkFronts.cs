@@ -14,7 +14,7 @@ namespace DaldaDex
     /// front (9-digit ID = parent's 6 digits + 3) in one static list. The level of an entry is read
     /// only from the length of its ID, and its parent from the ID prefix.
     /// </summary>
-    public class WorkFronts
+    public partial class WorkFronts
     {
         /// <summary>
         /// This list is the in-memory copy of PTM_PrjWorkFront1. Most changes edit the list first

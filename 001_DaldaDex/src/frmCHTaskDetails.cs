@@ -165,7 +165,7 @@ namespace DaldaDex
                 // When the dialog reports Cancel, nothing is stored. The grid is not refreshed
                 // here; it updates on Show.
                 if (GVar.Misc.Cancel) return;
-                CurrPropertys.xSetPropertyValueByName("CurPhaseSSID", gCur.PhaseSSID, flush: true);
+                CurrPropertys.xSetPropertyValueByName("CurPhaseSSID", gCur.PhaseSSID, xSer: true);
                 lblPhaseSS.Text = gCur.PhaseSSID;                
             }
             catch { }
@@ -178,7 +178,7 @@ namespace DaldaDex
                 xfrm.ShowDialog();
                 xfrm.Dispose();
                 if (GVar.Misc.Cancel) return;
-                CurrPropertys.xSetPropertyValueByName("CurItemSSID", gCur.ItemSSID, flush: true);
+                CurrPropertys.xSetPropertyValueByName("CurItemSSID", gCur.ItemSSID, xSer: true);
                 lblItemSS.Text = gCur.ItemSSID;
             }
             catch { }
@@ -192,7 +192,7 @@ namespace DaldaDex
                 xfrm.Dispose();
                 if (GVar.Misc.Cancel) return;
                 // This setting is stored with flush false, unlike the phase and item settings.
-                CurrPropertys.xSetPropertyValueByName("CurWFSSID", gCur.WFSSID9, flush: false);
+                CurrPropertys.xSetPropertyValueByName("CurWFSSID", gCur.WFSSID9, xSer: false);
                 lblWFSS.Text = gCur.WFSSID9;
             }
             catch { }

@@ -126,8 +126,13 @@ namespace DaldaDex
         {
             ToolStripMenuItem xItem = new ToolStripMenuItem(xText);
             xParent.DropDownItems.Add(xItem);
+            mGroups.Add(xItem);
             return xItem;
         }
+
+        // The sub-menus made by xAddGroup; those left without items (e.g. an RT form group with no
+        // forms yet) are shown disabled.
+        private readonly List<ToolStripMenuItem> mGroups = new List<ToolStripMenuItem>();
 
         private void xShow(Func<Form> xNew)
         {
@@ -153,6 +158,7 @@ namespace DaldaDex
 
         private void xPopMenus()
         {
+            mGroups.Clear();
             // ---------------- Planning ----------------
             mnuPlanning.DropDownItems.Clear();
             xAdd(mnuPlanning, "Project Property", () => new frmProjectProperty());
@@ -225,6 +231,7 @@ namespace DaldaDex
                 "By Pyconometer Method", "Free Swell Index of Soil", "Grain Size Analysis", "Atterberg Limits",
                 "Modified Proctor's Compaction Test", "Sand Gradation", "Concrete Delivery & Pour Card", "Soundness of Cement" })
                 xAdd(xLab, xTest, () => new frmLabTests(xTest));
+            xAdd(mnuDC, "Form Definitions (Lab Test / Data Collection)", () => new frmLabTestDef());
             xAdd(mnuDC, "Data Entry (Lab Test / Data Collection Forms)", () => new frmLabTestDataEntry());
             xAdd(mnuDC, "Quality Control", () => new frmQc());
 
@@ -274,6 +281,9 @@ namespace DaldaDex
             ToolStripMenuItem xActual = new ToolStripMenuItem("Update Actual Dates Of Ref Plan From DPR ...");
             xActual.Click += mnuUpdateActualDates_Click;
             mnuGenerate.DropDownItems.Add(xActual);
+
+            foreach (ToolStripMenuItem xGrp in mGroups)
+                xGrp.Enabled = xGrp.DropDownItems.Count > 0;
         }
 
         private Form xNewCHTaskDetails()

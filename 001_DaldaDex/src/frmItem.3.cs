@@ -301,7 +301,7 @@ namespace DaldaDex
                 if (xTableType == "101")
                 {
                     lblRates.Text = "Phases";
-                    Phases.xPopTV(TVRates);
+                    Phases.xPopTV(TVRates, "");
                 }
                 else if (xTableType == "201")
                 {

@@ -418,6 +418,13 @@ namespace DaldaDex
             this.TVBOQItem.Size = new System.Drawing.Size(1158, 440);
             this.tabItems.Controls.Add(this.TVBOQItem);
             // 
+            // SPSHItemList
+            // 
+            this.SPSHItemList.Location = new System.Drawing.Point(6, 16);
+            this.SPSHItemList.Name = "SPSHItemList";
+            this.SPSHItemList.Size = new System.Drawing.Size(1158, 440);
+            this.tabItemList.Controls.Add(this.SPSHItemList);
+            // 
             // label20
             // 
             this.label20.Location = new System.Drawing.Point(6, 6);
@@ -1060,23 +1067,16 @@ namespace DaldaDex
             this.TVActivityUnit.Size = new System.Drawing.Size(380, 440);
             this.tabRates.Controls.Add(this.TVActivityUnit);
             // 
-            // SPSHItemList
-            // 
-            this.SPSHItemList.Location = new System.Drawing.Point(392, 580);
-            this.SPSHItemList.Name = "SPSHItemList";
-            this.SPSHItemList.Size = new System.Drawing.Size(380, 440);
-            this.tabRates.Controls.Add(this.SPSHItemList);
-            // 
             // TVRateOptions
             // 
-            this.TVRateOptions.Location = new System.Drawing.Point(778, 580);
+            this.TVRateOptions.Location = new System.Drawing.Point(392, 580);
             this.TVRateOptions.Name = "TVRateOptions";
             this.TVRateOptions.Size = new System.Drawing.Size(380, 440);
             this.tabRates.Controls.Add(this.TVRateOptions);
             // 
             // SPSCRates
             // 
-            this.SPSCRates.Location = new System.Drawing.Point(6, 1026);
+            this.SPSCRates.Location = new System.Drawing.Point(778, 580);
             this.SPSCRates.Name = "SPSCRates";
             this.SPSCRates.Size = new System.Drawing.Size(380, 440);
             this.tabRates.Controls.Add(this.SPSCRates);

@@ -92,8 +92,8 @@ namespace DaldaDex
                     btnDynaNonLinAll.Visible = true;
                     btnDynaIDCAll.Visible = true;
                     ChkDynaIncludeMinor.Visible = true;
-                    Resources.IPopTV(TVDyna, mLinOrNonLin);
-                    Resources.IPopTV(TVSelSingle, mLinOrNonLin);
+                    Resources.IPopTV(TVDyna, mLinOrNonLin, false);
+                    Resources.IPopTV(TVSelSingle, mLinOrNonLin, false);
                     xRemoveMinors();
                     SSs.xPopTV_SS_Members(TVSS, "Item", mLinOrNonLin);
                     mSel = gCur.ItemID9;

@@ -606,6 +606,92 @@ namespace DaldaDex
             this.TVRTFormUsers.Size = new System.Drawing.Size(380, 440);
             this.tabRT.Controls.Add(this.TVRTFormUsers);
             // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(6, 6);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(120, 22);
+            this.label10.Text = "Target";
+            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tabRDC.Controls.Add(this.label10);
+            // 
+            // btnRDCDelByUser
+            // 
+            this.btnRDCDelByUser.Location = new System.Drawing.Point(132, 6);
+            this.btnRDCDelByUser.Name = "btnRDCDelByUser";
+            this.btnRDCDelByUser.Size = new System.Drawing.Size(120, 26);
+            this.btnRDCDelByUser.Text = "RDCDel By User";
+            this.tabRDC.Controls.Add(this.btnRDCDelByUser);
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(258, 6);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(120, 22);
+            this.label9.Text = "Target";
+            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tabRDC.Controls.Add(this.label9);
+            // 
+            // btnRDCUnselectAll
+            // 
+            this.btnRDCUnselectAll.Location = new System.Drawing.Point(384, 6);
+            this.btnRDCUnselectAll.Name = "btnRDCUnselectAll";
+            this.btnRDCUnselectAll.Size = new System.Drawing.Size(120, 26);
+            this.btnRDCUnselectAll.Text = "RDCUnselect All";
+            this.tabRDC.Controls.Add(this.btnRDCUnselectAll);
+            // 
+            // btnRDCSave
+            // 
+            this.btnRDCSave.Location = new System.Drawing.Point(510, 6);
+            this.btnRDCSave.Name = "btnRDCSave";
+            this.btnRDCSave.Size = new System.Drawing.Size(120, 26);
+            this.btnRDCSave.Text = "RDCSave";
+            this.tabRDC.Controls.Add(this.btnRDCSave);
+            // 
+            // btnRDCDelByForm
+            // 
+            this.btnRDCDelByForm.Location = new System.Drawing.Point(636, 6);
+            this.btnRDCDelByForm.Name = "btnRDCDelByForm";
+            this.btnRDCDelByForm.Size = new System.Drawing.Size(120, 26);
+            this.btnRDCDelByForm.Text = "RDCDel By Form";
+            this.tabRDC.Controls.Add(this.btnRDCDelByForm);
+            // 
+            // btnRDCDelete
+            // 
+            this.btnRDCDelete.Location = new System.Drawing.Point(762, 6);
+            this.btnRDCDelete.Name = "btnRDCDelete";
+            this.btnRDCDelete.Size = new System.Drawing.Size(120, 26);
+            this.btnRDCDelete.Text = "RDCDelete";
+            this.tabRDC.Controls.Add(this.btnRDCDelete);
+            // 
+            // TVRDCForms
+            // 
+            this.TVRDCForms.Location = new System.Drawing.Point(6, 42);
+            this.TVRDCForms.Name = "TVRDCForms";
+            this.TVRDCForms.Size = new System.Drawing.Size(380, 440);
+            this.tabRDC.Controls.Add(this.TVRDCForms);
+            // 
+            // TVRDCFormUsers
+            // 
+            this.TVRDCFormUsers.Location = new System.Drawing.Point(392, 42);
+            this.TVRDCFormUsers.Name = "TVRDCFormUsers";
+            this.TVRDCFormUsers.Size = new System.Drawing.Size(380, 440);
+            this.tabRDC.Controls.Add(this.TVRDCFormUsers);
+            // 
+            // TVRDCUsers
+            // 
+            this.TVRDCUsers.Location = new System.Drawing.Point(778, 42);
+            this.TVRDCUsers.Name = "TVRDCUsers";
+            this.TVRDCUsers.Size = new System.Drawing.Size(380, 440);
+            this.tabRDC.Controls.Add(this.TVRDCUsers);
+            // 
+            // TVRDCUserForms
+            // 
+            this.TVRDCUserForms.Location = new System.Drawing.Point(6, 488);
+            this.TVRDCUserForms.Name = "TVRDCUserForms";
+            this.TVRDCUserForms.Size = new System.Drawing.Size(380, 440);
+            this.tabRDC.Controls.Add(this.TVRDCUserForms);
+            // 
             // btnSSFrmAssignDelByUser
             // 
             this.btnSSFrmAssignDelByUser.Location = new System.Drawing.Point(6, 6);
@@ -732,67 +818,9 @@ namespace DaldaDex
             this.btnDocSave.Text = "Doc Save";
             this.tabDocs.Controls.Add(this.btnDocSave);
             // 
-            // label9
-            // 
-            this.label9.Location = new System.Drawing.Point(636, 6);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(120, 22);
-            this.label9.Text = "Target";
-            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabDocs.Controls.Add(this.label9);
-            // 
-            // label10
-            // 
-            this.label10.Location = new System.Drawing.Point(762, 6);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(120, 22);
-            this.label10.Text = "Target";
-            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabDocs.Controls.Add(this.label10);
-            // 
-            // btnRDCDelByUser
-            // 
-            this.btnRDCDelByUser.Location = new System.Drawing.Point(888, 6);
-            this.btnRDCDelByUser.Name = "btnRDCDelByUser";
-            this.btnRDCDelByUser.Size = new System.Drawing.Size(120, 26);
-            this.btnRDCDelByUser.Text = "RDCDel By User";
-            this.tabDocs.Controls.Add(this.btnRDCDelByUser);
-            // 
-            // btnRDCUnselectAll
-            // 
-            this.btnRDCUnselectAll.Location = new System.Drawing.Point(1014, 6);
-            this.btnRDCUnselectAll.Name = "btnRDCUnselectAll";
-            this.btnRDCUnselectAll.Size = new System.Drawing.Size(120, 26);
-            this.btnRDCUnselectAll.Text = "RDCUnselect All";
-            this.tabDocs.Controls.Add(this.btnRDCUnselectAll);
-            // 
-            // btnRDCSave
-            // 
-            this.btnRDCSave.Location = new System.Drawing.Point(6, 38);
-            this.btnRDCSave.Name = "btnRDCSave";
-            this.btnRDCSave.Size = new System.Drawing.Size(120, 26);
-            this.btnRDCSave.Text = "RDCSave";
-            this.tabDocs.Controls.Add(this.btnRDCSave);
-            // 
-            // btnRDCDelByForm
-            // 
-            this.btnRDCDelByForm.Location = new System.Drawing.Point(132, 38);
-            this.btnRDCDelByForm.Name = "btnRDCDelByForm";
-            this.btnRDCDelByForm.Size = new System.Drawing.Size(120, 26);
-            this.btnRDCDelByForm.Text = "RDCDel By Form";
-            this.tabDocs.Controls.Add(this.btnRDCDelByForm);
-            // 
-            // btnRDCDelete
-            // 
-            this.btnRDCDelete.Location = new System.Drawing.Point(258, 38);
-            this.btnRDCDelete.Name = "btnRDCDelete";
-            this.btnRDCDelete.Size = new System.Drawing.Size(120, 26);
-            this.btnRDCDelete.Text = "RDCDelete";
-            this.tabDocs.Controls.Add(this.btnRDCDelete);
-            // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(384, 38);
+            this.label6.Location = new System.Drawing.Point(636, 6);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(120, 22);
             this.label6.Text = "Target";
@@ -801,7 +829,7 @@ namespace DaldaDex
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(510, 38);
+            this.label7.Location = new System.Drawing.Point(762, 6);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(120, 22);
             this.label7.Text = "Target";
@@ -810,59 +838,31 @@ namespace DaldaDex
             // 
             // TVDocsFolders
             // 
-            this.TVDocsFolders.Location = new System.Drawing.Point(6, 74);
+            this.TVDocsFolders.Location = new System.Drawing.Point(6, 42);
             this.TVDocsFolders.Name = "TVDocsFolders";
             this.TVDocsFolders.Size = new System.Drawing.Size(380, 440);
             this.tabDocs.Controls.Add(this.TVDocsFolders);
             // 
             // TVDocFormUser
             // 
-            this.TVDocFormUser.Location = new System.Drawing.Point(392, 74);
+            this.TVDocFormUser.Location = new System.Drawing.Point(392, 42);
             this.TVDocFormUser.Name = "TVDocFormUser";
             this.TVDocFormUser.Size = new System.Drawing.Size(380, 440);
             this.tabDocs.Controls.Add(this.TVDocFormUser);
             // 
             // TVDocUsers
             // 
-            this.TVDocUsers.Location = new System.Drawing.Point(778, 74);
+            this.TVDocUsers.Location = new System.Drawing.Point(778, 42);
             this.TVDocUsers.Name = "TVDocUsers";
             this.TVDocUsers.Size = new System.Drawing.Size(380, 440);
             this.tabDocs.Controls.Add(this.TVDocUsers);
             // 
             // TVDocUserFormSS
             // 
-            this.TVDocUserFormSS.Location = new System.Drawing.Point(6, 520);
+            this.TVDocUserFormSS.Location = new System.Drawing.Point(6, 488);
             this.TVDocUserFormSS.Name = "TVDocUserFormSS";
             this.TVDocUserFormSS.Size = new System.Drawing.Size(380, 440);
             this.tabDocs.Controls.Add(this.TVDocUserFormSS);
-            // 
-            // TVRDCForms
-            // 
-            this.TVRDCForms.Location = new System.Drawing.Point(392, 520);
-            this.TVRDCForms.Name = "TVRDCForms";
-            this.TVRDCForms.Size = new System.Drawing.Size(380, 440);
-            this.tabDocs.Controls.Add(this.TVRDCForms);
-            // 
-            // TVRDCFormUsers
-            // 
-            this.TVRDCFormUsers.Location = new System.Drawing.Point(778, 520);
-            this.TVRDCFormUsers.Name = "TVRDCFormUsers";
-            this.TVRDCFormUsers.Size = new System.Drawing.Size(380, 440);
-            this.tabDocs.Controls.Add(this.TVRDCFormUsers);
-            // 
-            // TVRDCUsers
-            // 
-            this.TVRDCUsers.Location = new System.Drawing.Point(6, 966);
-            this.TVRDCUsers.Name = "TVRDCUsers";
-            this.TVRDCUsers.Size = new System.Drawing.Size(380, 440);
-            this.tabDocs.Controls.Add(this.TVRDCUsers);
-            // 
-            // TVRDCUserForms
-            // 
-            this.TVRDCUserForms.Location = new System.Drawing.Point(392, 966);
-            this.TVRDCUserForms.Name = "TVRDCUserForms";
-            this.TVRDCUserForms.Size = new System.Drawing.Size(380, 440);
-            this.tabDocs.Controls.Add(this.TVRDCUserForms);
             // 
             // btnLabTestDelByUser
             // 

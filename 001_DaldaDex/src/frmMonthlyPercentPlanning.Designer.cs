@@ -8,7 +8,6 @@ namespace DaldaDex
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.TCGen = new System.Windows.Forms.TabControl();
             this.mOpenFile = new System.Windows.Forms.OpenFileDialog();
             this.tabResource = new System.Windows.Forms.TabPage();
             this.btnItemDelMonth = new System.Windows.Forms.Button();
@@ -519,13 +518,6 @@ namespace DaldaDex
             this.lblMsg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabQuantiy.Controls.Add(this.lblMsg);
             // 
-            // TC
-            // 
-            this.TC.Location = new System.Drawing.Point(6, 42);
-            this.TC.Name = "TC";
-            this.TC.Size = new System.Drawing.Size(1158, 440);
-            this.tabQuantiy.Controls.Add(this.TC);
-            // 
             // label23
             // 
             this.label23.Location = new System.Drawing.Point(6, 6);
@@ -899,18 +891,21 @@ namespace DaldaDex
             this.SpShTarget.Size = new System.Drawing.Size(1158, 440);
             this.tabTargetDates.Controls.Add(this.SpShTarget);
             // 
-            // TCGen
+            // TC
             // 
-            this.TCGen.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TCGen.Controls.Add(this.tabResource);
-            this.TCGen.Controls.Add(this.tabPlanvsWD);
-            this.TCGen.Controls.Add(this.tabBarChart);
-            this.TCGen.Controls.Add(this.tabSCurve);
-            this.TCGen.Controls.Add(this.tabWorkDist);
-            this.TCGen.Controls.Add(this.tabWorkDone);
-            this.TCGen.Controls.Add(this.tabQuantiy);
-            this.TCGen.Name = "TCGen";
-            this.TCGen.SelectedIndex = 0;
+            this.TC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TC.Controls.Add(this.tabResource);
+            this.TC.Controls.Add(this.tabPlanvsWD);
+            this.TC.Controls.Add(this.tabBarChart);
+            this.TC.Controls.Add(this.tabSCurve);
+            this.TC.Controls.Add(this.tabWorkDist);
+            this.TC.Controls.Add(this.tabWorkDone);
+            this.TC.Controls.Add(this.tabQuantiy);
+            this.TC.Controls.Add(this.tabWFItem);
+            this.TC.Controls.Add(this.tabWeeklyDist);
+            this.TC.Controls.Add(this.tabTargetDates);
+            this.TC.Name = "TC";
+            this.TC.SelectedIndex = 0;
             // 
             // tabResource
             // 
@@ -960,14 +955,6 @@ namespace DaldaDex
             this.tabQuantiy.Name = "tabQuantiy";
             this.tabQuantiy.Text = "Quantiy";
             this.tabQuantiy.UseVisualStyleBackColor = true;
-            // 
-            // TC
-            // 
-            this.TC.Controls.Add(this.tabWFItem);
-            this.TC.Controls.Add(this.tabWeeklyDist);
-            this.TC.Controls.Add(this.tabTargetDates);
-            this.TC.Name = "TC";
-            this.TC.SelectedIndex = 0;
             // 
             // tabWFItem
             // 
@@ -1119,7 +1106,7 @@ namespace DaldaDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 761);
-            this.Controls.Add(this.TCGen);
+            this.Controls.Add(this.TC);
             this.Name = "frmMonthlyPercentPlanning";
             this.Text = "Monthly Percent Planning";
             this.Load += new System.EventHandler(this.frmPlanningPercent_Load);
@@ -1138,7 +1125,6 @@ namespace DaldaDex
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.TabControl TCGen;
         private System.Windows.Forms.ToolStripMenuItem mnuSCurveDraw;
         private System.Windows.Forms.TreeView TVPlanvsActMonths;
         private System.Windows.Forms.TreeView TVQtyPlan;

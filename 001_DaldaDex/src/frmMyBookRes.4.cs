@@ -309,7 +309,7 @@ namespace DaldaDex
                 MyBookResS.DBDeleteAllByID3(xConn, mResId3);
                 // Reloads the group's cached rows after the delete, so xPopTVAll shows the
                 // database state.
-                MyBookResS.DownLoadGrp(xConn, mResId3);
+                MyBookResS.DownLoadGrp(xConn, mResId3, false);
                 xConn.Close();
                 MyBookResS.xPopTVAll(TvResGrp, mVerID);
                 TvResGrp.SelectedNode = TvResGrp.Nodes[mResId3];
@@ -337,7 +337,7 @@ namespace DaldaDex
                 // Deletes every resource whose ID starts with the 6-character sub-group ID. The
                 // group is then downloaded again, and the emptied sub-group is reselected by key.
                 MyBookResS.DBDeleteAll9ByID6(xConn, mResId6);
-                MyBookResS.DownLoadGrp(xConn, mResId3);
+                MyBookResS.DownLoadGrp(xConn, mResId3, false);
                 xConn.Close();
                 MyBookResS.xPopTVAll(TvResGrp, mVerID);
                 TvResGrp.Nodes[mResId3].Expand();
@@ -364,7 +364,7 @@ namespace DaldaDex
                 SqlConnection xConn = new SqlConnection(GVar.ConnString.MB);
                 xConn.Open();
                 MyBookResS.DBDeleteByID(xConn, mResId9);
-                MyBookResS.DownLoadGrp(xConn, mResId3);
+                MyBookResS.DownLoadGrp(xConn, mResId3, false);
                 xConn.Close();
                 MyBookResS.xPopTVAll(TvResGrp, mVerID);
                 // The sub-group sheet is rebuilt so the deleted resource's row disappears without

@@ -360,13 +360,6 @@ namespace DaldaDex
             this.btnDwgLoadDefault.Text = "Dwg Load Default";
             this.tabTextSetup.Controls.Add(this.btnDwgLoadDefault);
             // 
-            // lstPhases
-            // 
-            this.lstPhases.Location = new System.Drawing.Point(6, 42);
-            this.lstPhases.Name = "lstPhases";
-            this.lstPhases.Size = new System.Drawing.Size(1158, 440);
-            this.tabTextSetup.Controls.Add(this.lstPhases);
-            // 
             // label7
             // 
             this.label7.Location = new System.Drawing.Point(6, 6);
@@ -374,14 +367,14 @@ namespace DaldaDex
             this.label7.Size = new System.Drawing.Size(120, 22);
             this.label7.Text = "Res Line Wt";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label7);
+            this.tabResource.Controls.Add(this.label7);
             // 
             // cmbResLineWt
             // 
             this.cmbResLineWt.Location = new System.Drawing.Point(132, 6);
             this.cmbResLineWt.Name = "cmbResLineWt";
             this.cmbResLineWt.Size = new System.Drawing.Size(150, 22);
-            this.tabWorkFront.Controls.Add(this.cmbResLineWt);
+            this.tabResource.Controls.Add(this.cmbResLineWt);
             // 
             // lblResAnno
             // 
@@ -390,14 +383,14 @@ namespace DaldaDex
             this.lblResAnno.Size = new System.Drawing.Size(120, 22);
             this.lblResAnno.Text = "Res Anno";
             this.lblResAnno.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.lblResAnno);
+            this.tabResource.Controls.Add(this.lblResAnno);
             // 
             // cmbResLineType
             // 
             this.cmbResLineType.Location = new System.Drawing.Point(414, 6);
             this.cmbResLineType.Name = "cmbResLineType";
             this.cmbResLineType.Size = new System.Drawing.Size(150, 22);
-            this.tabWorkFront.Controls.Add(this.cmbResLineType);
+            this.tabResource.Controls.Add(this.cmbResLineType);
             // 
             // label9
             // 
@@ -406,14 +399,14 @@ namespace DaldaDex
             this.label9.Size = new System.Drawing.Size(120, 22);
             this.label9.Text = "Res Txt Size";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label9);
+            this.tabResource.Controls.Add(this.label9);
             // 
             // txtResTxtSize
             // 
             this.txtResTxtSize.Location = new System.Drawing.Point(696, 6);
             this.txtResTxtSize.Name = "txtResTxtSize";
             this.txtResTxtSize.Size = new System.Drawing.Size(130, 22);
-            this.tabWorkFront.Controls.Add(this.txtResTxtSize);
+            this.tabResource.Controls.Add(this.txtResTxtSize);
             // 
             // label10
             // 
@@ -422,7 +415,7 @@ namespace DaldaDex
             this.label10.Size = new System.Drawing.Size(120, 22);
             this.label10.Text = "Res Txt Size";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label10);
+            this.tabResource.Controls.Add(this.label10);
             // 
             // btnResSave
             // 
@@ -430,7 +423,7 @@ namespace DaldaDex
             this.btnResSave.Name = "btnResSave";
             this.btnResSave.Size = new System.Drawing.Size(120, 26);
             this.btnResSave.Text = "Res Save";
-            this.tabWorkFront.Controls.Add(this.btnResSave);
+            this.tabResource.Controls.Add(this.btnResSave);
             // 
             // btnResExit
             // 
@@ -438,93 +431,178 @@ namespace DaldaDex
             this.btnResExit.Name = "btnResExit";
             this.btnResExit.Size = new System.Drawing.Size(120, 26);
             this.btnResExit.Text = "Res Exit";
-            this.tabWorkFront.Controls.Add(this.btnResExit);
+            this.tabResource.Controls.Add(this.btnResExit);
+            // 
+            // btnResDefaults
+            // 
+            this.btnResDefaults.Location = new System.Drawing.Point(132, 38);
+            this.btnResDefaults.Name = "btnResDefaults";
+            this.btnResDefaults.Size = new System.Drawing.Size(120, 26);
+            this.btnResDefaults.Text = "Res Defaults";
+            this.tabResource.Controls.Add(this.btnResDefaults);
+            // 
+            // btnResDelAll
+            // 
+            this.btnResDelAll.Location = new System.Drawing.Point(258, 38);
+            this.btnResDelAll.Name = "btnResDelAll";
+            this.btnResDelAll.Size = new System.Drawing.Size(120, 26);
+            this.btnResDelAll.Text = "Res Del All";
+            this.tabResource.Controls.Add(this.btnResDelAll);
+            // 
+            // label52
+            // 
+            this.label52.Location = new System.Drawing.Point(384, 38);
+            this.label52.Name = "label52";
+            this.label52.Size = new System.Drawing.Size(120, 22);
+            this.label52.Text = "Res Con Radius";
+            this.label52.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tabResource.Controls.Add(this.label52);
+            // 
+            // txtResConRadius
+            // 
+            this.txtResConRadius.Location = new System.Drawing.Point(510, 38);
+            this.txtResConRadius.Name = "txtResConRadius";
+            this.txtResConRadius.Size = new System.Drawing.Size(130, 22);
+            this.tabResource.Controls.Add(this.txtResConRadius);
+            // 
+            // label50
+            // 
+            this.label50.Location = new System.Drawing.Point(646, 38);
+            this.label50.Name = "label50";
+            this.label50.Size = new System.Drawing.Size(120, 22);
+            this.label50.Text = "Res Con Line Types";
+            this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tabResource.Controls.Add(this.label50);
+            // 
+            // cmbResConLineTypes
+            // 
+            this.cmbResConLineTypes.Location = new System.Drawing.Point(772, 38);
+            this.cmbResConLineTypes.Name = "cmbResConLineTypes";
+            this.cmbResConLineTypes.Size = new System.Drawing.Size(150, 22);
+            this.tabResource.Controls.Add(this.cmbResConLineTypes);
+            // 
+            // TVResAnnotation
+            // 
+            this.TVResAnnotation.Location = new System.Drawing.Point(6, 74);
+            this.TVResAnnotation.Name = "TVResAnnotation";
+            this.TVResAnnotation.Size = new System.Drawing.Size(1158, 440);
+            this.tabResource.Controls.Add(this.TVResAnnotation);
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(132, 38);
+            this.label11.Location = new System.Drawing.Point(6, 6);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(120, 22);
             this.label11.Text = "Res Txt Size";
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label11);
+            this.tabPhase.Controls.Add(this.label11);
             // 
             // cmbPhaseLineWt
             // 
-            this.cmbPhaseLineWt.Location = new System.Drawing.Point(258, 38);
+            this.cmbPhaseLineWt.Location = new System.Drawing.Point(132, 6);
             this.cmbPhaseLineWt.Name = "cmbPhaseLineWt";
             this.cmbPhaseLineWt.Size = new System.Drawing.Size(150, 22);
-            this.tabWorkFront.Controls.Add(this.cmbPhaseLineWt);
+            this.tabPhase.Controls.Add(this.cmbPhaseLineWt);
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(414, 38);
+            this.label8.Location = new System.Drawing.Point(288, 6);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(120, 22);
             this.label8.Text = "Phase Line Wt";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label8);
+            this.tabPhase.Controls.Add(this.label8);
             // 
             // cmbPhaseLineType
             // 
-            this.cmbPhaseLineType.Location = new System.Drawing.Point(540, 38);
+            this.cmbPhaseLineType.Location = new System.Drawing.Point(414, 6);
             this.cmbPhaseLineType.Name = "cmbPhaseLineType";
             this.cmbPhaseLineType.Size = new System.Drawing.Size(150, 22);
-            this.tabWorkFront.Controls.Add(this.cmbPhaseLineType);
+            this.tabPhase.Controls.Add(this.cmbPhaseLineType);
             // 
             // lblPhaseAno
             // 
-            this.lblPhaseAno.Location = new System.Drawing.Point(696, 38);
+            this.lblPhaseAno.Location = new System.Drawing.Point(570, 6);
             this.lblPhaseAno.Name = "lblPhaseAno";
             this.lblPhaseAno.Size = new System.Drawing.Size(120, 22);
             this.lblPhaseAno.Text = "Phase Ano";
             this.lblPhaseAno.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.lblPhaseAno);
+            this.tabPhase.Controls.Add(this.lblPhaseAno);
             // 
             // txtPhaseTxtSize
             // 
-            this.txtPhaseTxtSize.Location = new System.Drawing.Point(822, 38);
+            this.txtPhaseTxtSize.Location = new System.Drawing.Point(696, 6);
             this.txtPhaseTxtSize.Name = "txtPhaseTxtSize";
             this.txtPhaseTxtSize.Size = new System.Drawing.Size(130, 22);
-            this.tabWorkFront.Controls.Add(this.txtPhaseTxtSize);
-            // 
-            // label13
-            // 
-            this.label13.Location = new System.Drawing.Point(958, 38);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(120, 22);
-            this.label13.Text = "Phase Txt Size";
-            this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label13);
+            this.tabPhase.Controls.Add(this.txtPhaseTxtSize);
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(6, 70);
+            this.label14.Location = new System.Drawing.Point(832, 6);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(120, 22);
             this.label14.Text = "Phase Txt Size";
             this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWorkFront.Controls.Add(this.label14);
+            this.tabPhase.Controls.Add(this.label14);
             // 
             // btnPhaseSave
             // 
-            this.btnPhaseSave.Location = new System.Drawing.Point(132, 70);
+            this.btnPhaseSave.Location = new System.Drawing.Point(958, 6);
             this.btnPhaseSave.Name = "btnPhaseSave";
             this.btnPhaseSave.Size = new System.Drawing.Size(120, 26);
             this.btnPhaseSave.Text = "Phase Save";
-            this.tabWorkFront.Controls.Add(this.btnPhaseSave);
+            this.tabPhase.Controls.Add(this.btnPhaseSave);
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(6, 38);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(120, 22);
+            this.label13.Text = "Phase Txt Size";
+            this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tabPhase.Controls.Add(this.label13);
             // 
             // btnPhaseExit
             // 
-            this.btnPhaseExit.Location = new System.Drawing.Point(258, 70);
+            this.btnPhaseExit.Location = new System.Drawing.Point(132, 38);
             this.btnPhaseExit.Name = "btnPhaseExit";
             this.btnPhaseExit.Size = new System.Drawing.Size(120, 26);
             this.btnPhaseExit.Text = "Phase Exit";
-            this.tabWorkFront.Controls.Add(this.btnPhaseExit);
+            this.tabPhase.Controls.Add(this.btnPhaseExit);
+            // 
+            // btnPhaseDefaults
+            // 
+            this.btnPhaseDefaults.Location = new System.Drawing.Point(258, 38);
+            this.btnPhaseDefaults.Name = "btnPhaseDefaults";
+            this.btnPhaseDefaults.Size = new System.Drawing.Size(120, 26);
+            this.btnPhaseDefaults.Text = "Phase Defaults";
+            this.tabPhase.Controls.Add(this.btnPhaseDefaults);
+            // 
+            // btnPhaseDelAll
+            // 
+            this.btnPhaseDelAll.Location = new System.Drawing.Point(384, 38);
+            this.btnPhaseDelAll.Name = "btnPhaseDelAll";
+            this.btnPhaseDelAll.Size = new System.Drawing.Size(120, 26);
+            this.btnPhaseDelAll.Text = "Phase Del All";
+            this.tabPhase.Controls.Add(this.btnPhaseDelAll);
+            // 
+            // lstPhases
+            // 
+            this.lstPhases.Location = new System.Drawing.Point(6, 74);
+            this.lstPhases.Name = "lstPhases";
+            this.lstPhases.Size = new System.Drawing.Size(576, 440);
+            this.tabPhase.Controls.Add(this.lstPhases);
+            // 
+            // TVPhaseAnno
+            // 
+            this.TVPhaseAnno.Location = new System.Drawing.Point(588, 74);
+            this.TVPhaseAnno.Name = "TVPhaseAnno";
+            this.TVPhaseAnno.Size = new System.Drawing.Size(576, 440);
+            this.tabPhase.Controls.Add(this.TVPhaseAnno);
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(384, 70);
+            this.label15.Location = new System.Drawing.Point(6, 6);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(120, 22);
             this.label15.Text = "Phase Txt Size";
@@ -533,14 +611,14 @@ namespace DaldaDex
             // 
             // cmbWFLineWt
             // 
-            this.cmbWFLineWt.Location = new System.Drawing.Point(510, 70);
+            this.cmbWFLineWt.Location = new System.Drawing.Point(132, 6);
             this.cmbWFLineWt.Name = "cmbWFLineWt";
             this.cmbWFLineWt.Size = new System.Drawing.Size(150, 22);
             this.tabWorkFront.Controls.Add(this.cmbWFLineWt);
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(666, 70);
+            this.label12.Location = new System.Drawing.Point(288, 6);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(120, 22);
             this.label12.Text = "WFLine Wt";
@@ -549,14 +627,14 @@ namespace DaldaDex
             // 
             // cmbWFLineType
             // 
-            this.cmbWFLineType.Location = new System.Drawing.Point(792, 70);
+            this.cmbWFLineType.Location = new System.Drawing.Point(414, 6);
             this.cmbWFLineType.Name = "cmbWFLineType";
             this.cmbWFLineType.Size = new System.Drawing.Size(150, 22);
             this.tabWorkFront.Controls.Add(this.cmbWFLineType);
             // 
             // lblWFAnno
             // 
-            this.lblWFAnno.Location = new System.Drawing.Point(948, 70);
+            this.lblWFAnno.Location = new System.Drawing.Point(570, 6);
             this.lblWFAnno.Name = "lblWFAnno";
             this.lblWFAnno.Size = new System.Drawing.Size(120, 22);
             this.lblWFAnno.Text = "WFAnno";
@@ -565,14 +643,14 @@ namespace DaldaDex
             // 
             // txtWFTxtSize
             // 
-            this.txtWFTxtSize.Location = new System.Drawing.Point(6, 102);
+            this.txtWFTxtSize.Location = new System.Drawing.Point(696, 6);
             this.txtWFTxtSize.Name = "txtWFTxtSize";
             this.txtWFTxtSize.Size = new System.Drawing.Size(130, 22);
             this.tabWorkFront.Controls.Add(this.txtWFTxtSize);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(142, 102);
+            this.label17.Location = new System.Drawing.Point(832, 6);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(120, 22);
             this.label17.Text = "WFTxt Size";
@@ -581,7 +659,7 @@ namespace DaldaDex
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(268, 102);
+            this.label18.Location = new System.Drawing.Point(958, 6);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(120, 22);
             this.label18.Text = "WFTxt Size";
@@ -590,7 +668,7 @@ namespace DaldaDex
             // 
             // btnWFSave
             // 
-            this.btnWFSave.Location = new System.Drawing.Point(394, 102);
+            this.btnWFSave.Location = new System.Drawing.Point(6, 34);
             this.btnWFSave.Name = "btnWFSave";
             this.btnWFSave.Size = new System.Drawing.Size(120, 26);
             this.btnWFSave.Text = "WFSave";
@@ -598,7 +676,7 @@ namespace DaldaDex
             // 
             // btnWFExit
             // 
-            this.btnWFExit.Location = new System.Drawing.Point(520, 102);
+            this.btnWFExit.Location = new System.Drawing.Point(132, 34);
             this.btnWFExit.Name = "btnWFExit";
             this.btnWFExit.Size = new System.Drawing.Size(120, 26);
             this.btnWFExit.Text = "WFExit";
@@ -606,32 +684,18 @@ namespace DaldaDex
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(646, 102);
+            this.label19.Location = new System.Drawing.Point(258, 34);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(120, 22);
             this.label19.Text = "WFTxt Size";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label19);
             // 
-            // TVResAnnotation
-            // 
-            this.TVResAnnotation.Location = new System.Drawing.Point(6, 138);
-            this.TVResAnnotation.Name = "TVResAnnotation";
-            this.TVResAnnotation.Size = new System.Drawing.Size(380, 440);
-            this.tabWorkFront.Controls.Add(this.TVResAnnotation);
-            // 
-            // TVPhaseAnno
-            // 
-            this.TVPhaseAnno.Location = new System.Drawing.Point(392, 138);
-            this.TVPhaseAnno.Name = "TVPhaseAnno";
-            this.TVPhaseAnno.Size = new System.Drawing.Size(380, 440);
-            this.tabWorkFront.Controls.Add(this.TVPhaseAnno);
-            // 
             // TVWFAnno
             // 
-            this.TVWFAnno.Location = new System.Drawing.Point(778, 138);
+            this.TVWFAnno.Location = new System.Drawing.Point(6, 70);
             this.TVWFAnno.Name = "TVWFAnno";
-            this.TVWFAnno.Size = new System.Drawing.Size(380, 440);
+            this.TVWFAnno.Size = new System.Drawing.Size(1158, 440);
             this.tabWorkFront.Controls.Add(this.TVWFAnno);
             // 
             // btnStDataSave
@@ -820,25 +884,9 @@ namespace DaldaDex
             this.btnItemDefaults.Text = "Item Defaults";
             this.tabStructure.Controls.Add(this.btnItemDefaults);
             // 
-            // btnResDefaults
-            // 
-            this.btnResDefaults.Location = new System.Drawing.Point(1024, 66);
-            this.btnResDefaults.Name = "btnResDefaults";
-            this.btnResDefaults.Size = new System.Drawing.Size(120, 26);
-            this.btnResDefaults.Text = "Res Defaults";
-            this.tabStructure.Controls.Add(this.btnResDefaults);
-            // 
-            // btnPhaseDefaults
-            // 
-            this.btnPhaseDefaults.Location = new System.Drawing.Point(6, 98);
-            this.btnPhaseDefaults.Name = "btnPhaseDefaults";
-            this.btnPhaseDefaults.Size = new System.Drawing.Size(120, 26);
-            this.btnPhaseDefaults.Text = "Phase Defaults";
-            this.tabStructure.Controls.Add(this.btnPhaseDefaults);
-            // 
             // btnWFDefaults
             // 
-            this.btnWFDefaults.Location = new System.Drawing.Point(132, 98);
+            this.btnWFDefaults.Location = new System.Drawing.Point(1024, 66);
             this.btnWFDefaults.Name = "btnWFDefaults";
             this.btnWFDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnWFDefaults.Text = "WFDefaults";
@@ -846,7 +894,7 @@ namespace DaldaDex
             // 
             // btnSTDefaults
             // 
-            this.btnSTDefaults.Location = new System.Drawing.Point(258, 98);
+            this.btnSTDefaults.Location = new System.Drawing.Point(6, 98);
             this.btnSTDefaults.Name = "btnSTDefaults";
             this.btnSTDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnSTDefaults.Text = "STDefaults";
@@ -854,7 +902,7 @@ namespace DaldaDex
             // 
             // btnItemDelAll
             // 
-            this.btnItemDelAll.Location = new System.Drawing.Point(384, 98);
+            this.btnItemDelAll.Location = new System.Drawing.Point(132, 98);
             this.btnItemDelAll.Name = "btnItemDelAll";
             this.btnItemDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnItemDelAll.Text = "Item Del All";
@@ -862,31 +910,15 @@ namespace DaldaDex
             // 
             // btnSTDelAll
             // 
-            this.btnSTDelAll.Location = new System.Drawing.Point(510, 98);
+            this.btnSTDelAll.Location = new System.Drawing.Point(258, 98);
             this.btnSTDelAll.Name = "btnSTDelAll";
             this.btnSTDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnSTDelAll.Text = "STDel All";
             this.tabStructure.Controls.Add(this.btnSTDelAll);
             // 
-            // btnResDelAll
-            // 
-            this.btnResDelAll.Location = new System.Drawing.Point(636, 98);
-            this.btnResDelAll.Name = "btnResDelAll";
-            this.btnResDelAll.Size = new System.Drawing.Size(120, 26);
-            this.btnResDelAll.Text = "Res Del All";
-            this.tabStructure.Controls.Add(this.btnResDelAll);
-            // 
-            // btnPhaseDelAll
-            // 
-            this.btnPhaseDelAll.Location = new System.Drawing.Point(762, 98);
-            this.btnPhaseDelAll.Name = "btnPhaseDelAll";
-            this.btnPhaseDelAll.Size = new System.Drawing.Size(120, 26);
-            this.btnPhaseDelAll.Text = "Phase Del All";
-            this.tabStructure.Controls.Add(this.btnPhaseDelAll);
-            // 
             // btnWFDelAll
             // 
-            this.btnWFDelAll.Location = new System.Drawing.Point(888, 98);
+            this.btnWFDelAll.Location = new System.Drawing.Point(384, 98);
             this.btnWFDelAll.Name = "btnWFDelAll";
             this.btnWFDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnWFDelAll.Text = "WFDel All";
@@ -894,7 +926,7 @@ namespace DaldaDex
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(1014, 98);
+            this.label48.Location = new System.Drawing.Point(510, 98);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(120, 22);
             this.label48.Text = "Gen Tool Tip Txt Sz";
@@ -903,7 +935,7 @@ namespace DaldaDex
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(6, 130);
+            this.label47.Location = new System.Drawing.Point(636, 98);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(120, 22);
             this.label47.Text = "Gen Tool Tip Txt Sz";
@@ -912,14 +944,14 @@ namespace DaldaDex
             // 
             // txtDistBetItemsST
             // 
-            this.txtDistBetItemsST.Location = new System.Drawing.Point(132, 130);
+            this.txtDistBetItemsST.Location = new System.Drawing.Point(762, 98);
             this.txtDistBetItemsST.Name = "txtDistBetItemsST";
             this.txtDistBetItemsST.Size = new System.Drawing.Size(130, 22);
             this.tabStructure.Controls.Add(this.txtDistBetItemsST);
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(268, 130);
+            this.label1.Location = new System.Drawing.Point(898, 98);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(120, 22);
             this.label1.Text = "Dist Bet Items ST";
@@ -928,14 +960,14 @@ namespace DaldaDex
             // 
             // cmbSTBorderLineWeight
             // 
-            this.cmbSTBorderLineWeight.Location = new System.Drawing.Point(394, 130);
+            this.cmbSTBorderLineWeight.Location = new System.Drawing.Point(6, 130);
             this.cmbSTBorderLineWeight.Name = "cmbSTBorderLineWeight";
             this.cmbSTBorderLineWeight.Size = new System.Drawing.Size(150, 22);
             this.tabStructure.Controls.Add(this.cmbSTBorderLineWeight);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(550, 130);
+            this.label20.Location = new System.Drawing.Point(162, 130);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(120, 22);
             this.label20.Text = "Dist Bet ST";
@@ -944,14 +976,14 @@ namespace DaldaDex
             // 
             // txtDistBetST
             // 
-            this.txtDistBetST.Location = new System.Drawing.Point(676, 130);
+            this.txtDistBetST.Location = new System.Drawing.Point(288, 130);
             this.txtDistBetST.Name = "txtDistBetST";
             this.txtDistBetST.Size = new System.Drawing.Size(130, 22);
             this.tabStructure.Controls.Add(this.txtDistBetST);
             // 
             // lblBorderColor
             // 
-            this.lblBorderColor.Location = new System.Drawing.Point(812, 130);
+            this.lblBorderColor.Location = new System.Drawing.Point(424, 130);
             this.lblBorderColor.Name = "lblBorderColor";
             this.lblBorderColor.Size = new System.Drawing.Size(120, 22);
             this.lblBorderColor.Text = "Border Color";
@@ -960,7 +992,7 @@ namespace DaldaDex
             // 
             // ChkMajor
             // 
-            this.ChkMajor.Location = new System.Drawing.Point(938, 130);
+            this.ChkMajor.Location = new System.Drawing.Point(550, 130);
             this.ChkMajor.Name = "ChkMajor";
             this.ChkMajor.Size = new System.Drawing.Size(140, 22);
             this.ChkMajor.Text = "Chk Major";
@@ -968,7 +1000,7 @@ namespace DaldaDex
             // 
             // ChkMinor
             // 
-            this.ChkMinor.Location = new System.Drawing.Point(6, 158);
+            this.ChkMinor.Location = new System.Drawing.Point(696, 130);
             this.ChkMinor.Name = "ChkMinor";
             this.ChkMinor.Size = new System.Drawing.Size(140, 22);
             this.ChkMinor.Text = "Chk Minor";
@@ -976,7 +1008,7 @@ namespace DaldaDex
             // 
             // ChkKM
             // 
-            this.ChkKM.Location = new System.Drawing.Point(152, 158);
+            this.ChkKM.Location = new System.Drawing.Point(842, 130);
             this.ChkKM.Name = "ChkKM";
             this.ChkKM.Size = new System.Drawing.Size(140, 22);
             this.ChkKM.Text = "Chk KM";
@@ -984,7 +1016,7 @@ namespace DaldaDex
             // 
             // ChkMonth
             // 
-            this.ChkMonth.Location = new System.Drawing.Point(298, 158);
+            this.ChkMonth.Location = new System.Drawing.Point(988, 130);
             this.ChkMonth.Name = "ChkMonth";
             this.ChkMonth.Size = new System.Drawing.Size(140, 22);
             this.ChkMonth.Text = "Chk Month";
@@ -992,7 +1024,7 @@ namespace DaldaDex
             // 
             // ChkDay
             // 
-            this.ChkDay.Location = new System.Drawing.Point(444, 158);
+            this.ChkDay.Location = new System.Drawing.Point(6, 158);
             this.ChkDay.Name = "ChkDay";
             this.ChkDay.Size = new System.Drawing.Size(140, 22);
             this.ChkDay.Text = "Chk Day";
@@ -1000,7 +1032,7 @@ namespace DaldaDex
             // 
             // ChkWeek
             // 
-            this.ChkWeek.Location = new System.Drawing.Point(590, 158);
+            this.ChkWeek.Location = new System.Drawing.Point(152, 158);
             this.ChkWeek.Name = "ChkWeek";
             this.ChkWeek.Size = new System.Drawing.Size(140, 22);
             this.ChkWeek.Text = "Chk Week";
@@ -1149,41 +1181,9 @@ namespace DaldaDex
             this.rbtLine.Text = "Line";
             this.tabMisc.Controls.Add(this.rbtLine);
             // 
-            // label52
-            // 
-            this.label52.Location = new System.Drawing.Point(152, 66);
-            this.label52.Name = "label52";
-            this.label52.Size = new System.Drawing.Size(120, 22);
-            this.label52.Text = "Res Con Radius";
-            this.label52.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMisc.Controls.Add(this.label52);
-            // 
-            // txtResConRadius
-            // 
-            this.txtResConRadius.Location = new System.Drawing.Point(278, 66);
-            this.txtResConRadius.Name = "txtResConRadius";
-            this.txtResConRadius.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtResConRadius);
-            // 
-            // label50
-            // 
-            this.label50.Location = new System.Drawing.Point(414, 66);
-            this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(120, 22);
-            this.label50.Text = "Res Con Line Types";
-            this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMisc.Controls.Add(this.label50);
-            // 
-            // cmbResConLineTypes
-            // 
-            this.cmbResConLineTypes.Location = new System.Drawing.Point(540, 66);
-            this.cmbResConLineTypes.Name = "cmbResConLineTypes";
-            this.cmbResConLineTypes.Size = new System.Drawing.Size(150, 22);
-            this.tabMisc.Controls.Add(this.cmbResConLineTypes);
-            // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(696, 66);
+            this.label53.Location = new System.Drawing.Point(152, 66);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(120, 22);
             this.label53.Text = "Ext Color";
@@ -1192,14 +1192,14 @@ namespace DaldaDex
             // 
             // txtExtColor
             // 
-            this.txtExtColor.Location = new System.Drawing.Point(822, 66);
+            this.txtExtColor.Location = new System.Drawing.Point(278, 66);
             this.txtExtColor.Name = "txtExtColor";
             this.txtExtColor.Size = new System.Drawing.Size(130, 22);
             this.tabMisc.Controls.Add(this.txtExtColor);
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(958, 66);
+            this.label54.Location = new System.Drawing.Point(414, 66);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(120, 22);
             this.label54.Text = "Ext Link Radius";
@@ -1208,14 +1208,14 @@ namespace DaldaDex
             // 
             // txtExtLinkRadius
             // 
-            this.txtExtLinkRadius.Location = new System.Drawing.Point(6, 94);
+            this.txtExtLinkRadius.Location = new System.Drawing.Point(540, 66);
             this.txtExtLinkRadius.Name = "txtExtLinkRadius";
             this.txtExtLinkRadius.Size = new System.Drawing.Size(130, 22);
             this.tabMisc.Controls.Add(this.txtExtLinkRadius);
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(142, 94);
+            this.label55.Location = new System.Drawing.Point(676, 66);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(120, 22);
             this.label55.Text = "Ext Link Type Line";
@@ -1224,7 +1224,7 @@ namespace DaldaDex
             // 
             // cmbExtLinkTypeLine
             // 
-            this.cmbExtLinkTypeLine.Location = new System.Drawing.Point(268, 94);
+            this.cmbExtLinkTypeLine.Location = new System.Drawing.Point(802, 66);
             this.cmbExtLinkTypeLine.Name = "cmbExtLinkTypeLine";
             this.cmbExtLinkTypeLine.Size = new System.Drawing.Size(150, 22);
             this.tabMisc.Controls.Add(this.cmbExtLinkTypeLine);

@@ -195,7 +195,7 @@ namespace DaldaDex
                 // Only valid tasks are uploaded. Invalid ones are collected but not shown here,
                 // and the grid is then reloaded from the database.
                 MultiTasks.UL_Day_Phase(DBcon, gCur.PhID2, mDate1.ToString("yyyyMMdd"), xLstTaskToAdd, false);
-                xPopSpShDay(DBcon, SpShDPR.Document, xSheetName:"DPR");
+                xPopSpShDay(DBcon, SpShDPR.Document, "DPR");
                }
             catch { }
             finally { DBcon.Close(); Cursor = Cursors.Default; }
@@ -301,7 +301,7 @@ namespace DaldaDex
                 // After the update, the day's phase totals are downloaded again before the grid is
                 // refreshed.
                 MultiTasks.DL_Day_Phase(DBcon, gCur.PhID2, mDate1.ToString("yyyyMMdd"));
-                xPopSpShDay(DBcon, SpShDPR.Document, xSheetName:"DPR");
+                xPopSpShDay(DBcon, SpShDPR.Document, "DPR");
             }
             catch { }
             finally { DBcon.Close(); Cursor = Cursors.Default; }
@@ -351,8 +351,8 @@ namespace DaldaDex
                 // Importing deletes existing DPR data for the phase, as the prompt warns. Rows
                 // that were not accepted come back in xLst and are shown on the grid.
                 Tasks_RFI_ReadWrite.xReadRFINonLinFile(DBcon, gCur.PhID2, fileName, true, out xLst);
-                xPopSpShDay(DBcon, SpShDPR.Document, xSheetName:"DPR");
-                xPopSPSHInValid(SpShDPR.Document, xLst, xSheetName: "DPR");
+                xPopSpShDay(DBcon, SpShDPR.Document, "DPR");
+                xPopSPSHInValid(SpShDPR.Document, xLst, "DPR");
 
             }
             catch { }
@@ -375,7 +375,7 @@ namespace DaldaDex
                 { return; }
                 DBcon.Open();
                 MultiTasks.Del_Single(DBcon,gCur.PhID2, xID);
-                xPopSpShDay(DBcon, SpShDPR.Document, xSheetName:"DPR");
+                xPopSpShDay(DBcon, SpShDPR.Document, "DPR");
             }
             catch { }
             finally { DBcon.Close(); Cursor = Cursors.Default; }
@@ -421,7 +421,7 @@ namespace DaldaDex
 
                 DBcon.Open();
                 MultiTasks.Del_LstID(DBcon,gCur.PhID2,xLstIDToDel);
-                xPopSpShDay(DBcon, SpShDPR.Document, xSheetName:"DPR");
+                xPopSpShDay(DBcon, SpShDPR.Document, "DPR");
             }
             catch { }
             finally { DBcon.Close(); Cursor = Cursors.Default; }
@@ -471,7 +471,7 @@ namespace DaldaDex
                 DBcon.Open();
                 // Reloading on a date change uses the "DataEntry" sheet name, while the buttons
                 // reload into "DPR".
-                xPopSpShDay(DBcon, SpShDPR.Document, xSheetName:"DataEntry");
+                xPopSpShDay(DBcon, SpShDPR.Document, "DataEntry");
 
             }
             catch { }

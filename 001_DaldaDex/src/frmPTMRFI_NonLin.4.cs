@@ -666,8 +666,8 @@ namespace DaldaDex
 				string xDateTo = "";
 
 
-				string xCHid9From = gCur.RDFrom;
-				string xCHid9To = gCur.RDTo;
+				double xCHid9From = gCur.RDFrom;
+				double xCHid9To = gCur.RDTo;
 
 				if (mDateRange == "Day") xDateFrom = mDate1.ToString("yyyyMMdd");
 				if (mDateRange == "Month") xDateFrom = mDate1.ToString("yyyyMM");

@@ -57,7 +57,7 @@ namespace DaldaDex
         this.mLstPhDtl = PhaseDetails.xGetList(gCur.PhID2);
         this.xPopDefaultValForLoad();
         Resources.xGetByID(gCur.ItemID9);
-        Tasks.Refresh_Day_Phase((List<Task>) null, gCur.PhID2, this.mDate1.ToString("yyyyMMdd"));
+        Tasks.Refresh_Day_Phase(con, gCur.PhID2, this.mDate1.ToString("yyyyMMdd"));
         gCur.ReLoadItem();
         this.Refresh();
         DPRFunctions.ReviseAutoGenPrefix(this.mLstPhDtl);
@@ -70,7 +70,7 @@ namespace DaldaDex
         // every later step of the load.
         int index = (int) Convert.ToInt16(Application.UserAppDataRegistry.GetValue("TCNonLin", (object) "0").ToString());
         this.TC.SelectedIndex = index;
-        Tasks.Refresh_Phase((List<Task>) null, gCur.PhID2);
+        Tasks.Refresh_Phase(con, gCur.PhID2);
         // The day sheet is filled while the shared connection is still open. It must stay before
         // the finally block, which closes the connection.
         this.xPopSpShDay(con, this.SpShDPR.Document, "DPR");

@@ -352,7 +352,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
             // Each entry is read as a two-digit count followed by the form ID. "03" plus an ID
             // means that form gets three column groups. LstFormID9 keeps the prefix for the header
             // and row writers, and LstFormID drops it for the query.
-            List<string> LstFormID9    = xRepDef.xVal.Split(",").Select(p => p).ToList();
+            List<string> LstFormID9    = xRepDef.xVal.Split(',').Select(p => p).ToList();
             List<string> LstFormID     = LstFormID9.Select(p => p.Substring(2)).ToList();
 
             // The date is passed as yyyyMMdd.

@@ -166,7 +166,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 			// cmbFieldName is empty.
 			PopFields();
 			btnGenerate_Click(sender, e);
-			CurrPropertys.xSetPropertyValueByName("CurReport", sender.ToString(), xSave: false, 0);
+			CurrPropertys.xSetPropertyValueByName("CurReport", sender.ToString(), xSer: false, 0);
 		}
 		catch
 		{
@@ -363,7 +363,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 			{
 				xPaginate = true;
 			}
-			xRepDef = ReportDefs.xAddRptNameTemp(xRepDef.xID.Substring(0, 3), xName, ((Control)lblPhase).Text, ((Control)lblWF).Text, ((Control)lblItem).Text, "-", "-", xChkForItem: false, "-", xPaginate, xDetail: false, xSel: false, xType, "", "");
+			xRepDef = ReportDefs.xAddRptNameTemp(xRepDef.xID.Substring(0, 3), xName, ((Control)lblPhase).Text, ((Control)lblWF).Text, ((Control)lblItem).Text, "-", "-", false, "-", xPaginate, false, false, xType, "", "");
 			return true;
 		}
 		catch

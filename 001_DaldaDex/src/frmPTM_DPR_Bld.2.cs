@@ -4,6 +4,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using Microsoft.Data.SqlClient;
+using System.IO;
 using Task = CQBClasses.Task;
 
 namespace DaldaDex;
@@ -58,7 +59,7 @@ public partial class frmPTM_DPR_Bld : Form
             Worksheet xShLst = xWB.Worksheets[name: "SSLst"];
             // SSLst is shared by every dropdown, so it is cleared first. Stale names from a longer
             // earlier list would otherwise remain in the source range.
-            _ = xShLst.GetUsedRange().Clear();
+            xShLst.GetUsedRange().Clear();
 
             CellRange cell = xSheet.Rows[xRowIndex][xColIndex];
             // The source range runs from row 0 to Count+2, so a 4-name list covers 7 rows. The
@@ -74,7 +75,7 @@ public partial class frmPTM_DPR_Bld : Form
                 cell,
                 DevExpress.Spreadsheet.CustomCellInplaceEditorType.ListEditor,
                 ValueObject.FromRange(range),
-                ignoreEmptyValue: true
+                true
             );
         }
         catch { }
@@ -119,7 +120,7 @@ public partial class frmPTM_DPR_Bld : Form
             }
 
             Worksheet xShLst = xWB.Worksheets[name: "SSLst"];
-            _ = xShLst.GetUsedRange().Clear();
+            xShLst.GetUsedRange().Clear();
 
             CellRange cell = xSheet.Rows[xRowIndex][xColIndex];
             CellRange range = xShLst.Range.FromLTRB(0, 0, 0, xLstResComp.Count + 2);
@@ -133,7 +134,7 @@ public partial class frmPTM_DPR_Bld : Form
                 cell,
                 DevExpress.Spreadsheet.CustomCellInplaceEditorType.ListEditor,
                 ValueObject.FromRange(range),
-                ignoreEmptyValue: true
+                true
             );
         }
         catch { }
@@ -190,7 +191,7 @@ public partial class frmPTM_DPR_Bld : Form
             }
 
             Worksheet xShLst = xWB.Worksheets[name: "SSLst"];
-            _ = xShLst.GetUsedRange().Clear();
+            xShLst.GetUsedRange().Clear();
 
             CellRange cell = xSheet.Rows[xRowIndex][xColIndex];
             CellRange range = xShLst.Range.FromLTRB(0, 0, 0, lstProc.Count + 2);
@@ -204,7 +205,7 @@ public partial class frmPTM_DPR_Bld : Form
                 cell,
                 DevExpress.Spreadsheet.CustomCellInplaceEditorType.ListEditor,
                 ValueObject.FromRange(range),
-                ignoreEmptyValue: true
+                true
             );
         }
         catch { }
@@ -402,8 +403,8 @@ public partial class frmPTM_DPR_Bld : Form
             if (
                 !DPRFunctions.xGetRowPhDtls(
                     DBConn: DBConn,
-                    LstPhDtl: mLstPhDtl,
-                    xColStart: 13,
+                    mLstPhDtl: mLstPhDtl,
+                    FixColCount: 13,
                     xRow: xRow,
                     xT: xT
                 )
@@ -483,7 +484,7 @@ public partial class frmPTM_DPR_Bld : Form
             // Existing files with this prefix are backed up before the phase file is written
             // again.
             BCFunctions.BackUpFiles("291_" + Phases.xGetNameFromID(gCur.PhID3));
-            Tasks_DPR_ReadWrite.WriteDPRNonLinFile(DBConn, gCur.PhID3, xWriteWC: true);
+            Tasks_DPR_ReadWrite.WriteDPRNonLinFile(DBConn, gCur.PhID3, xOpen: true);
         }
         catch { }
         finally
@@ -533,7 +534,7 @@ public partial class frmPTM_DPR_Bld : Form
                 DBConn,
                 gCur.PhID3,
                 xFile1,
-                xReadWC: true,
+                xShowMsg: true,
                 out LstTsk
             );
 
@@ -790,7 +791,7 @@ public partial class frmPTM_DPR_Bld : Form
             // Earlier files for the same month and work front are backed up before the new
             // timestamped file is written.
             BCFunctions.BackUpFiles(xPrefix);
-            WorkCompletes.xWriteWCToFileGridFormat(xFile, Gfrmth1, GfrWF9, xAllTasks: false, xOpenFile: true);
+            WorkCompletes.xWriteWCToFileGridFormat(xFile, Gfrmth1, GfrWF9, xShowAll: false, xOpen: true);
         }
         catch { }
         finally
@@ -906,7 +907,7 @@ public partial class frmPTM_DPR_Bld : Form
             string GfrWF9 = TVWCWF.SelectedNode.Name;
 
             WorkCompletes.xPopWS_NonLin(SPSCWC.Document, GfrWF9, mMth, false);
-            WorkCompletes.xHighliteTV(TVWCMonth, sWC:"2");
+            WorkCompletes.xHighliteTV(TVWCMonth, xFlagLinOrNonLin:"2");
         }
         catch { }
         finally

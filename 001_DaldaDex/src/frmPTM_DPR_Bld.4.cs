@@ -579,8 +579,8 @@ namespace DaldaDex
             try
             {
                 string xDateTo1 = "";
-                string xCHFrom1 = gCur.RDFrom;
-                string xCHTo1 = gCur.RDTo;
+                double xCHFrom1 = gCur.RDFrom;
+                double xCHTo1 = gCur.RDTo;
                 string xDateFilter = "";
                 // mDateRange is expected to be "Day", "Month" or "Range". Any other value leaves
                 // both date filters empty.

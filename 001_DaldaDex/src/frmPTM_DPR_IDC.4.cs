@@ -72,7 +72,7 @@ namespace DaldaDex
                 xWB.BeginUpdate();
 
                 List<CQBClasses.Task> LstTasks = new List<CQBClasses.Task>();
-                LstTasks = CQBClasses.DL_A_Tasks.ByLstRefID(DBConn, xRefDPRID);
+                LstTasks = DL_A_Tasks.ByLstRefID(DBConn, xRefDPRID);
 
                 int rowCnt = 0;
                 DevExpress.Spreadsheet.Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
@@ -251,7 +251,7 @@ namespace DaldaDex
 
                 // Loads every entry of the current phase (gCur.PhID9) for mDate1, passed as
                 // yyyyMMdd, e.g. 5 March 2024 becomes "20240305".
-                L = CQBClasses.DL_A_Tasks.AI_AWF_Day_CHAll(DBConn, gCur.PhID9, mDate1.ToString("yyyyMMdd"), "");
+                L = DL_A_Tasks.AI_AWF_Day_CHAll(DBConn, gCur.PhID9, mDate1.ToString("yyyyMMdd"), "");
                 xPopSPSH(xWB, L, xFlag);
             }
             catch 
@@ -585,7 +585,7 @@ namespace DaldaDex
 
                 // Unlike the App3 load, this uses AI_AllAln_Day_CHAll and fills the DPR grid. The
                 // "DPR" flag hides the Date column.
-                L = CQBClasses.DL_A_Tasks.AI_AllAln_Day_CHAll(DBConn, gCur.PhID9, mDate1.ToString("yyyyMMdd"), "");
+                L = DL_A_Tasks.AI_AllAln_Day_CHAll(DBConn, gCur.PhID9, mDate1.ToString("yyyyMMdd"), "");
 
                 xPopSPSH(this.SpShDPR.Document, L.ToList(), "DPR");
             }

@@ -119,6 +119,13 @@ namespace DaldaDex
             this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Controls.Add(this.lblStatus);
             // 
+            // TVFilter
+            // 
+            this.TVFilter.Location = new System.Drawing.Point(6, 16);
+            this.TVFilter.Name = "TVFilter";
+            this.TVFilter.Size = new System.Drawing.Size(1158, 440);
+            this.tabFilterReport.Controls.Add(this.TVFilter);
+            // 
             // btnDPRDelete
             // 
             this.btnDPRDelete.Location = new System.Drawing.Point(6, 6);
@@ -413,23 +420,16 @@ namespace DaldaDex
             this.SpShApp12.Size = new System.Drawing.Size(380, 440);
             this.tabApp12.Controls.Add(this.SpShApp12);
             // 
-            // TVFilter
-            // 
-            this.TVFilter.Location = new System.Drawing.Point(638, 74);
-            this.TVFilter.Name = "TVFilter";
-            this.TVFilter.Size = new System.Drawing.Size(380, 440);
-            this.tabApp12.Controls.Add(this.TVFilter);
-            // 
             // xCalRep
             // 
-            this.xCalRep.Location = new System.Drawing.Point(6, 520);
+            this.xCalRep.Location = new System.Drawing.Point(638, 74);
             this.xCalRep.Name = "xCalRep";
             this.xCalRep.Size = new System.Drawing.Size(240, 180);
             this.tabApp12.Controls.Add(this.xCalRep);
             // 
             // SPSCRep
             // 
-            this.SPSCRep.Location = new System.Drawing.Point(252, 520);
+            this.SPSCRep.Location = new System.Drawing.Point(6, 520);
             this.SPSCRep.Name = "SPSCRep";
             this.SPSCRep.Size = new System.Drawing.Size(380, 440);
             this.tabApp12.Controls.Add(this.SPSCRep);

@@ -559,8 +559,8 @@ namespace DaldaDex
             try
             {
                 string xDateFrom = ""; string xDateTo = "";
-                DateTime xRDFrom = gCur.RDFrom;
-                DateTime xRDTo = gCur.RDTo;
+                double xRDFrom = gCur.RDFrom;
+                double xRDTo = gCur.RDTo;
                 if (mDateRange == "Day") { xDateFrom = mDate1.ToString("yyyyMMdd"); }
                 else if (mDateRange == "Month") { xDateFrom = mDate1.ToString("yyyyMM"); }
                 else if (mDateRange == "Range") { xDateFrom = gCur.DateFrom; xDateTo = gCur.DateTo; }

@@ -588,7 +588,7 @@ namespace DaldaDex
                 // The column name cannot be a parameter, so it comes from GetFilterBy, while each
                 // checked value gets its own parameter. For values "A,B" under Proc1 the SQL ends
                 // "xProc1 IN (@xValue0,@xValue1)".
-                string[] xValues = GetFilterValue().Split(',', StringSplitOptions.RemoveEmptyEntries);
+                string[] xValues = GetFilterValue().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 List<string> xParamNames = new List<string>();
                 for (int i = 0; i < xValues.Length; i++)
                     xParamNames.Add("@xValue" + i);

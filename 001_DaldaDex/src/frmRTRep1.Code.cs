@@ -69,7 +69,7 @@ namespace DaldaDex
                 }
 
                 // XID
-                int xID = xR.xID;
+                string xID = xR.xID;
 
                 string mWSName = "TransferOut_" + xP.xName + "_" + xR.xName;
                 // Sheet names are capped at 30 characters. "TransferOut_" takes 12 of them, so the

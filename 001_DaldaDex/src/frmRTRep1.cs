@@ -2,6 +2,7 @@ namespace DaldaDex;
 
 
 using DevExpress.Spreadsheet;
+using Microsoft.Data.SqlClient;
 
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
@@ -261,7 +262,7 @@ public partial class frmRTRep1 : Form
             // Definitions are downloaded before the tabs are chosen. Any exception here skips tab
             // selection, quantity type loading and maximizing, because the empty catch covers the
             // whole block.
-            _ = RTRepDef1s.DownLoad(cnTmp);
+            RTRepDef1s.DownLoad(cnTmp);
             // mID3 picks both the tab group and the first visible tab. The first digit matches the
             // group ("2" Supply, "5" Production, "6" Consumption, "7" Issue, "8" Transfer, "1"
             // Transport, "4" Stock, "3" Misc.). The last digits pick the tab within it. Any other

@@ -8,7 +8,6 @@ namespace DaldaDex
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.TCGen = new System.Windows.Forms.TabControl();
             this.btnDESave = new System.Windows.Forms.Button();
             this.CalDE = new System.Windows.Forms.MonthCalendar();
             this.btnDEDateNext = new System.Windows.Forms.Button();
@@ -300,13 +299,6 @@ namespace DaldaDex
             this.btnDEMail.Size = new System.Drawing.Size(120, 26);
             this.btnDEMail.Text = "DEMail";
             this.tabDaily.Controls.Add(this.btnDEMail);
-            // 
-            // TC
-            // 
-            this.TC.Location = new System.Drawing.Point(6, 42);
-            this.TC.Name = "TC";
-            this.TC.Size = new System.Drawing.Size(1158, 440);
-            this.tabDaily.Controls.Add(this.TC);
             // 
             // btnReviewNextDate
             // 
@@ -1143,14 +1135,14 @@ namespace DaldaDex
             this.btnApproval1Cancel.Name = "btnApproval1Cancel";
             this.btnApproval1Cancel.Size = new System.Drawing.Size(120, 26);
             this.btnApproval1Cancel.Text = "Approval 1Cancel";
-            this.tabApproval2.Controls.Add(this.btnApproval1Cancel);
+            this.tabApproval1.Controls.Add(this.btnApproval1Cancel);
             // 
             // txtApproval1Date
             // 
             this.txtApproval1Date.Location = new System.Drawing.Point(132, 6);
             this.txtApproval1Date.Name = "txtApproval1Date";
             this.txtApproval1Date.Size = new System.Drawing.Size(130, 22);
-            this.tabApproval2.Controls.Add(this.txtApproval1Date);
+            this.tabApproval1.Controls.Add(this.txtApproval1Date);
             // 
             // btnApproval1Approve
             // 
@@ -1158,7 +1150,7 @@ namespace DaldaDex
             this.btnApproval1Approve.Name = "btnApproval1Approve";
             this.btnApproval1Approve.Size = new System.Drawing.Size(120, 26);
             this.btnApproval1Approve.Text = "Approval 1Approve";
-            this.tabApproval2.Controls.Add(this.btnApproval1Approve);
+            this.tabApproval1.Controls.Add(this.btnApproval1Approve);
             // 
             // btnApproval1DateNext
             // 
@@ -1166,7 +1158,7 @@ namespace DaldaDex
             this.btnApproval1DateNext.Name = "btnApproval1DateNext";
             this.btnApproval1DateNext.Size = new System.Drawing.Size(120, 26);
             this.btnApproval1DateNext.Text = "Approval 1Date Next";
-            this.tabApproval2.Controls.Add(this.btnApproval1DateNext);
+            this.tabApproval1.Controls.Add(this.btnApproval1DateNext);
             // 
             // btnApproval1DatePre
             // 
@@ -1174,7 +1166,7 @@ namespace DaldaDex
             this.btnApproval1DatePre.Name = "btnApproval1DatePre";
             this.btnApproval1DatePre.Size = new System.Drawing.Size(120, 26);
             this.btnApproval1DatePre.Text = "Approval 1Date Pre";
-            this.tabApproval2.Controls.Add(this.btnApproval1DatePre);
+            this.tabApproval1.Controls.Add(this.btnApproval1DatePre);
             // 
             // label21
             // 
@@ -1183,18 +1175,32 @@ namespace DaldaDex
             this.label21.Size = new System.Drawing.Size(120, 22);
             this.label21.Text = "Approval 1Gen Style";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabApproval2.Controls.Add(this.label21);
+            this.tabApproval1.Controls.Add(this.label21);
             // 
             // cmbApproval1GenStyle
             // 
             this.cmbApproval1GenStyle.Location = new System.Drawing.Point(772, 6);
             this.cmbApproval1GenStyle.Name = "cmbApproval1GenStyle";
             this.cmbApproval1GenStyle.Size = new System.Drawing.Size(150, 22);
-            this.tabApproval2.Controls.Add(this.cmbApproval1GenStyle);
+            this.tabApproval1.Controls.Add(this.cmbApproval1GenStyle);
+            // 
+            // xCalApproval1Date
+            // 
+            this.xCalApproval1Date.Location = new System.Drawing.Point(6, 42);
+            this.xCalApproval1Date.Name = "xCalApproval1Date";
+            this.xCalApproval1Date.Size = new System.Drawing.Size(240, 180);
+            this.tabApproval1.Controls.Add(this.xCalApproval1Date);
+            // 
+            // SpShApproval1
+            // 
+            this.SpShApproval1.Location = new System.Drawing.Point(252, 42);
+            this.SpShApproval1.Name = "SpShApproval1";
+            this.SpShApproval1.Size = new System.Drawing.Size(576, 440);
+            this.tabApproval1.Controls.Add(this.SpShApproval1);
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(928, 6);
+            this.label22.Location = new System.Drawing.Point(6, 6);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(120, 22);
             this.label22.Text = "Approval 2Gen Style";
@@ -1203,14 +1209,14 @@ namespace DaldaDex
             // 
             // cmbApproval2GenStyle
             // 
-            this.cmbApproval2GenStyle.Location = new System.Drawing.Point(6, 38);
+            this.cmbApproval2GenStyle.Location = new System.Drawing.Point(132, 6);
             this.cmbApproval2GenStyle.Name = "cmbApproval2GenStyle";
             this.cmbApproval2GenStyle.Size = new System.Drawing.Size(150, 22);
             this.tabApproval2.Controls.Add(this.cmbApproval2GenStyle);
             // 
             // btnApproval2Cancel
             // 
-            this.btnApproval2Cancel.Location = new System.Drawing.Point(162, 38);
+            this.btnApproval2Cancel.Location = new System.Drawing.Point(288, 6);
             this.btnApproval2Cancel.Name = "btnApproval2Cancel";
             this.btnApproval2Cancel.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2Cancel.Text = "Approval 2Cancel";
@@ -1218,14 +1224,14 @@ namespace DaldaDex
             // 
             // txtApproval2Date
             // 
-            this.txtApproval2Date.Location = new System.Drawing.Point(288, 38);
+            this.txtApproval2Date.Location = new System.Drawing.Point(414, 6);
             this.txtApproval2Date.Name = "txtApproval2Date";
             this.txtApproval2Date.Size = new System.Drawing.Size(130, 22);
             this.tabApproval2.Controls.Add(this.txtApproval2Date);
             // 
             // btnApproval2Approve
             // 
-            this.btnApproval2Approve.Location = new System.Drawing.Point(424, 38);
+            this.btnApproval2Approve.Location = new System.Drawing.Point(550, 6);
             this.btnApproval2Approve.Name = "btnApproval2Approve";
             this.btnApproval2Approve.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2Approve.Text = "Approval 2Approve";
@@ -1233,7 +1239,7 @@ namespace DaldaDex
             // 
             // btnApproval2DateNext
             // 
-            this.btnApproval2DateNext.Location = new System.Drawing.Point(550, 38);
+            this.btnApproval2DateNext.Location = new System.Drawing.Point(676, 6);
             this.btnApproval2DateNext.Name = "btnApproval2DateNext";
             this.btnApproval2DateNext.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2DateNext.Text = "Approval 2Date Next";
@@ -1241,38 +1247,24 @@ namespace DaldaDex
             // 
             // btnApproval2DatePre
             // 
-            this.btnApproval2DatePre.Location = new System.Drawing.Point(676, 38);
+            this.btnApproval2DatePre.Location = new System.Drawing.Point(802, 6);
             this.btnApproval2DatePre.Name = "btnApproval2DatePre";
             this.btnApproval2DatePre.Size = new System.Drawing.Size(120, 26);
             this.btnApproval2DatePre.Text = "Approval 2Date Pre";
             this.tabApproval2.Controls.Add(this.btnApproval2DatePre);
             // 
-            // xCalApproval1Date
-            // 
-            this.xCalApproval1Date.Location = new System.Drawing.Point(6, 74);
-            this.xCalApproval1Date.Name = "xCalApproval1Date";
-            this.xCalApproval1Date.Size = new System.Drawing.Size(240, 180);
-            this.tabApproval2.Controls.Add(this.xCalApproval1Date);
-            // 
-            // SpShApproval1
-            // 
-            this.SpShApproval1.Location = new System.Drawing.Point(252, 74);
-            this.SpShApproval1.Name = "SpShApproval1";
-            this.SpShApproval1.Size = new System.Drawing.Size(380, 440);
-            this.tabApproval2.Controls.Add(this.SpShApproval1);
-            // 
             // xCalApproval2
             // 
-            this.xCalApproval2.Location = new System.Drawing.Point(638, 74);
+            this.xCalApproval2.Location = new System.Drawing.Point(6, 42);
             this.xCalApproval2.Name = "xCalApproval2";
             this.xCalApproval2.Size = new System.Drawing.Size(240, 180);
             this.tabApproval2.Controls.Add(this.xCalApproval2);
             // 
             // SpShApproval2
             // 
-            this.SpShApproval2.Location = new System.Drawing.Point(6, 520);
+            this.SpShApproval2.Location = new System.Drawing.Point(252, 42);
             this.SpShApproval2.Name = "SpShApproval2";
-            this.SpShApproval2.Size = new System.Drawing.Size(380, 440);
+            this.SpShApproval2.Size = new System.Drawing.Size(576, 440);
             this.tabApproval2.Controls.Add(this.SpShApproval2);
             // 
             // txtDPRDate
@@ -1462,22 +1454,10 @@ namespace DaldaDex
             this.SpShTemp.Size = new System.Drawing.Size(380, 440);
             this.tabByDPR.Controls.Add(this.SpShTemp);
             // 
-            // TCGen
-            // 
-            this.TCGen.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TCGen.Controls.Add(this.tabDaily);
-            this.TCGen.Name = "TCGen";
-            this.TCGen.SelectedIndex = 0;
-            // 
-            // tabDaily
-            // 
-            this.tabDaily.AutoScroll = true;
-            this.tabDaily.Name = "tabDaily";
-            this.tabDaily.Text = "Daily";
-            this.tabDaily.UseVisualStyleBackColor = true;
-            // 
             // TC
             // 
+            this.TC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TC.Controls.Add(this.tabDaily);
             this.TC.Controls.Add(this.tabFilterData);
             this.TC.Controls.Add(this.tabReadFile);
             this.TC.Controls.Add(this.tabGeneral);
@@ -1491,6 +1471,13 @@ namespace DaldaDex
             this.TC.Controls.Add(this.tabByDPR);
             this.TC.Name = "TC";
             this.TC.SelectedIndex = 0;
+            // 
+            // tabDaily
+            // 
+            this.tabDaily.AutoScroll = true;
+            this.tabDaily.Name = "tabDaily";
+            this.tabDaily.Text = "Daily";
+            this.tabDaily.UseVisualStyleBackColor = true;
             // 
             // tabFilterData
             // 
@@ -1719,7 +1706,7 @@ namespace DaldaDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 761);
-            this.Controls.Add(this.TCGen);
+            this.Controls.Add(this.TC);
             this.Name = "frmRT_Main";
             this.Text = "RT Main";
             this.Load += new System.EventHandler(this.frmRT_Main_Load);
@@ -1739,7 +1726,6 @@ namespace DaldaDex
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.TabControl TCGen;
         private DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh;
         private System.Windows.Forms.Button btnDailyRepAllPrev;
         private System.Windows.Forms.Button btnDailyRepAllNext;

@@ -272,7 +272,7 @@ namespace DaldaDex
             string xRptName = xRepDef.xName;
             // The definition is rebuilt from the label texts and option buttons as they are now.
             // Amount gives "A"; anything else gives "Q", including when neither button is checked.
-            xRepDef = ReportDefs.xAddRptNameTemp(xRepDef.xID.Substring(0, 3), xRptName, lblPhase.Text, lblWF.Text, lblItem.Text, lblRes.Text, "-", rbtCh.Checked, cmbInc.Text, rbtStructure.Checked, true, false, rbtA.Checked ? "A" : "Q");
+            xRepDef = ReportDefs.xAddRptNameTemp(xRepDef.xID.Substring(0, 3), xRptName, lblPhase.Text, lblWF.Text, lblItem.Text, lblRes.Text, "-", rbtCh.Checked, cmbInc.Text, rbtStructure.Checked, true, false, rbtA.Checked ? "A" : "Q", "-", "-");
             return true;
         }
         #endregion

@@ -169,7 +169,7 @@ namespace DaldaDex
                 // The backup runs before the write, so if BackUpFiles throws, the file is never
                 // written.
                 BCFunctions.BackUpFiles("281_WFItem-SS-");
-                SSs.WritetoFileByType("WFItem", bCommaYes: true);
+                SSs.WritetoFileByType("WFItem", true);
             }
             catch
             {

@@ -14,9 +14,8 @@ namespace DaldaDex
             // 
             // SpSh
             // 
-            this.SpSh.Location = new System.Drawing.Point(6, 16);
+            this.SpSh.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SpSh.Name = "SpSh";
-            this.SpSh.Size = new System.Drawing.Size(1158, 440);
             this.Controls.Add(this.SpSh);
             // 
             // events

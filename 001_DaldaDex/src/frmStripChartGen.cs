@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.Spreadsheet;

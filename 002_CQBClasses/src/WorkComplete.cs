@@ -8,7 +8,7 @@ namespace CQBClasses
     /// ResComposition.WorkComplete even though the fields match.
     /// </summary>
     [Serializable]
-    public class WorkComplete
+    public partial class WorkComplete
     {
 
         public string xID;

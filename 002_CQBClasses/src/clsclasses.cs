@@ -352,7 +352,7 @@ namespace CQBClasses
     /// pairs on their own, so they are not checked against each other.
     /// </summary>
     [Serializable()]
-    public class Task
+    public partial class Task
     {
         public string xID;
         public string xPhaseID;

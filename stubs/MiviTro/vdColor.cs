@@ -111,3 +111,42 @@ namespace MiviTro.Professional.vdObjects
         }
     }
 }
+
+namespace MiviTro.Professional.vdObjects
+{
+    public partial class vdColor
+    {
+        /// <summary>
+        /// Sets the colour from text: a palette index ("1"), red, green and blue ("255,0,0"),
+        /// a hex value ("#FF0000") or a colour name ("Red"). False, and no change, when the text is none of these.
+        /// </summary>
+        public bool FromString(string value)
+        {
+            if (string.IsNullOrWhiteSpace(value)) return false;
+            string xText = value.Trim();
+            string[] xParts = xText.Split(',');
+            if (xParts.Length == 1 && short.TryParse(xText, out short xIndex) && xIndex >= 0 && xIndex < 256)
+            {
+                ColorIndex = xIndex;
+                return true;
+            }
+            if (xParts.Length == 3 || xParts.Length == 4)
+            {
+                int[] xValues = new int[xParts.Length];
+                for (int i = 0; i < xParts.Length; i++)
+                    if (!int.TryParse(xParts[i].Trim(), out xValues[i]) || xValues[i] < 0 || xValues[i] > 255) return false;
+                SystemColor = xParts.Length == 3 ? Color.FromArgb(xValues[0], xValues[1], xValues[2]) : Color.FromArgb(xValues[0], xValues[1], xValues[2], xValues[3]);
+                return true;
+            }
+            if (xText.StartsWith("#") && xText.Length == 7 && int.TryParse(xText.Substring(1), System.Globalization.NumberStyles.HexNumber, null, out int xRgb))
+            {
+                SystemColor = Color.FromArgb((xRgb >> 16) & 255, (xRgb >> 8) & 255, xRgb & 255);
+                return true;
+            }
+            Color xNamed = Color.FromName(xText);
+            if (!xNamed.IsKnownColor) return false;
+            SystemColor = xNamed;
+            return true;
+        }
+    }
+}

@@ -245,7 +245,7 @@ namespace DrareRel
    }
 
    [Serializable()]
-   public class WFCH
+   public partial class WFCH
    {
       public string xId;
       public string KMtrFrom;

@@ -196,3 +196,18 @@ namespace DevExpress.XtraBars.Commands
         public void EndInit() { }
     }
 }
+
+namespace DevExpress.XtraBars.Helpers
+{
+    /// <summary>
+    /// The skin gallery of a ribbon. Under Mono every form has the one WinForms look, so the gallery
+    /// item gets that single look as its caption and there is nothing to switch.
+    /// </summary>
+    public static class SkinHelper
+    {
+        public static void InitSkinGallery(BarItem galleryItem, bool useDefaultCustomization)
+        {
+            galleryItem.Caption = "Skin: " + System.Windows.Forms.Application.VisualStyleState;
+        }
+    }
+}

@@ -529,6 +529,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Expanded { get { return expanded; } set { expanded = value; owner.Changed(); } }
         internal bool ExpandedSilently { set { expanded = value; } }
         public void Expand() { Expanded = true; }
+        public void Expand(bool animate) { Expanded = true; }
         public void Collapse() { Expanded = false; }
         public void ExpandAll() { expanded = true; foreach (TreeListNode n in children) n.ExpandAll(); owner.Changed(); }
 

@@ -223,6 +223,15 @@ namespace DevExpress.Spreadsheet
         internal Row(Worksheet sheet, int index) : base(sheet, index, 0, index, Worksheet.MaxColumns - 1) { }
 
         public int Index { get { return r1; } }
+        /// <summary>The cells of this row under the column heading "A" or the headings "A:D".</summary>
+        public CellRange this[string columnHeadings]
+        {
+            get
+            {
+                string[] p = columnHeadings.Split(':');
+                return new CellRange(sheet, r1, Worksheet.ColumnIndex(p[0]), r1, Worksheet.ColumnIndex(p[p.Length - 1]));
+            }
+        }
         public double Height { get { return sheet.GetRowHeight(r1); } set { sheet.SetRowHeight(r1, value); } }
         public bool Visible { get { return !sheet.hiddenRows.Contains(r1); } set { if (value) sheet.hiddenRows.Remove(r1); else sheet.hiddenRows.Add(r1); sheet.Touch(); } }
         public void Delete() { sheet.DeleteRows(r1, 1); }

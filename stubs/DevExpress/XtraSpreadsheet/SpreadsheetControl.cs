@@ -64,10 +64,14 @@ namespace DevExpress.XtraSpreadsheet
         public bool LoadDocument(string fileName) { return document.LoadDocument(fileName); }
         public bool LoadDocument(string fileName, DocumentFormat format) { return document.LoadDocument(fileName, format); }
         public bool LoadDocument(Stream stream, DocumentFormat format) { return document.LoadDocument(stream, format); }
+        /// <summary>Saves back to the file the document was last loaded from or saved to.</summary>
+        public void SaveDocument() { SaveDocument(document.Path); }
         public void SaveDocument(string fileName) { CloseCellEditor(CellEditorEnterValueMode.Default); document.SaveDocument(fileName); }
         public void SaveDocument(string fileName, DocumentFormat format) { CloseCellEditor(CellEditorEnterValueMode.Default); document.SaveDocument(fileName, format); }
         public void SaveDocument(Stream stream, DocumentFormat format) { CloseCellEditor(CellEditorEnterValueMode.Default); document.SaveDocument(stream, format); }
         public void CreateNewDocument() { document.CreateNewDocument(); }
+
+        public SpreadsheetStatusBarManager CreateStatusBarManager() { return CreateStatusBarManager(SpreadsheetStatusBarItems.Default); }
 
         public SpreadsheetStatusBarManager CreateStatusBarManager(SpreadsheetStatusBarItems items)
         {

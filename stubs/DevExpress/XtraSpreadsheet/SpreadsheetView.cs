@@ -233,6 +233,8 @@ namespace DevExpress.XtraSpreadsheet
             return Rectangle.FromLTRB(x1, y1, x2, y2);
         }
 
+        public Cell GetCellFromPoint(PointF point) { return GetCellFromPoint(Point.Round(point)); }
+
         /// <summary>The cell under a point of the control, or null.</summary>
         public Cell GetCellFromPoint(Point point)
         {
