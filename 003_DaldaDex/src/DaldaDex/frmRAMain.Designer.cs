@@ -109,8 +109,8 @@ namespace DaldaDex
             this.txtBatchName = NewTxt("Batch", 8, 266, tabProd);
             NewBtn("Add Batch", 8, 296, btnProdAddBatch_Click, tabProd);
             this.TVProdRes = NewTV("TVProdRes", 216, 8, 220, 250, tabProd);
-            this.txtProdQty = NewTxt("Quantity", 216, 266, tabProd);
-            NewBtn("Add Resource", 216, 296, btnProdAddRes_Click, tabProd);
+            this.txtProdQty = NewTxt("Quantity", 290, 266, tabProd);
+            NewBtn("Add Resource", 290, 296, btnProdAddRes_Click, tabProd);
             NewBtn("Update Qty", 444, 8, btnProdUpdateQty_Click, tabProd);
             NewBtn("Move Up", 444, 40, btnProdUp_Click, tabProd);
             NewBtn("Move Down", 444, 72, btnProdDown_Click, tabProd);
