@@ -156,6 +156,7 @@ namespace DaldaDex
                if (!MyBookUsers.xGetByName(GVar.ConnString.mUserName, out xMBUser))
                {
                    Close();
+                   return;
                }
 
                GVar.ConnString.UserID = xMBUser.xID;
@@ -314,6 +315,7 @@ namespace DaldaDex
                 if (!MyBookUsers.xGetByName(GVar.ConnString.mUserName, out xMBUser))
                 {
                     Close();
+                    return;
                 }
 
                 GVar.ConnString.UserID = xMBUser.xID;

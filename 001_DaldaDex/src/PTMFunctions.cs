@@ -235,7 +235,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// The database principal ID of a user (or role) by name, from sys.database_principals.
+        /// The database principal ID of a user by the program's user name, from
+        /// sys.database_principals; the admin console names database users "cq_" plus the user name.
         /// </summary>
         public static bool xGetPID(SqlConnection DBConn, string xName, out string xPID)
         {
@@ -243,7 +244,7 @@ namespace DaldaDex
             try
             {
                 SqlCommand xCmd = new SqlCommand("SELECT [principal_id] FROM sys.database_principals WHERE [name] = @Name", DBConn);
-                xCmd.Parameters.AddWithValue("@Name", xName ?? "");
+                xCmd.Parameters.AddWithValue("@Name", "cq_" + xName);
                 object xObj = xCmd.ExecuteScalar();
                 if (xObj == null || xObj == DBNull.Value) return false;
                 xPID = xObj.ToString();

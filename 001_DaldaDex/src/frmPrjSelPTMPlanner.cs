@@ -10,7 +10,7 @@ namespace DaldaDex
     /// <summary>
     /// The planner's project (and phase) picker, shown by FrmLogIn before frmCQMainPTM, the
     /// document manager and the lab-test definitions. It works as frmPrjSelPTMSiteStaff does:
-    /// the projects come from the master database, the project's database must grant the user
+    /// the projects come from MyBook, the project's database must grant the user
     /// PLANNER (or SITESTAFF), and then the project's lists are loaded. OK leaves the project in
     /// GVar.ConnString.DBName / GVar.PTM.Prj.* and the phase in gCur.PhSelID, and clears
     /// GVar.ConnString.xLogInFailed; leaving any other way sets it.
@@ -63,12 +63,13 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Fills the project tree from the master database (verticals with their projects).
+        /// Fills the project tree (verticals with their projects) from MyBook, where the admin
+        /// console copies the master database's projects and users may read them.
         /// </summary>
         private void LoadDBNames(TreeView TV)
         {
             TV.Nodes.Clear();
-            SqlConnection cnn = new SqlConnection(ConnString.CQMaster);
+            SqlConnection cnn = new SqlConnection(ConnString.MB);
             Cursor = Cursors.WaitCursor;
             try
             {

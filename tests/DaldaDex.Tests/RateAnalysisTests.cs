@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using CQBClasses;
 using DaldaDex;
@@ -10,12 +9,6 @@ namespace DaldaDex.Tests
     // are kept in XML files in BaseVar.FolderName, and a production batch expands into resource quantities.
     public class RateAnalysisTests
     {
-        static RateAnalysisTests()
-        {
-            BaseVar.FolderName = Path.Combine(Path.GetTempPath(), "ra-" + Path.GetRandomFileName()) + "/";
-            Directory.CreateDirectory(BaseVar.FolderName);
-        }
-
         [Fact]
         public void UnitResourceAndCompositionSurviveARestartAndABatchExpands()
         {
@@ -24,11 +17,11 @@ namespace DaldaDex.Tests
             ResCompositions.xDeserialize();
             Productions.xDeserialize();
 
-            string xUnit = Units.xAdd6(Units.xAdd3("Weight", "Weight"), "KGS", "Kilogram");
-            string xGroup = Resources.xAdd6("BIN", "Binders", "101", "Binders", "-", 0);
-            string xCement = Resources.xAdd9("C1", "Cement", xGroup, "Cement", xUnit, 5);
-            string xSand = Resources.xAdd9("S1", "Sand", xGroup, "Sand", xUnit, 1);
-            string xMortar = Resources.xAdd9("M1", "Mortar", xGroup, "Mortar", xUnit, 0);
+            string xUnit = Units.xAdd6(Units.xAdd3("RA Weight", "RA Weight"), "RA KGS", "Kilogram");
+            string xGroup = Resources.xAdd6("BIN", "RA Binders", "101", "Binders", "-", 0);
+            string xCement = Resources.xAdd9("C1", "RA Cement", xGroup, "Cement", xUnit, 5);
+            string xSand = Resources.xAdd9("S1", "RA Sand", xGroup, "Sand", xUnit, 1);
+            string xMortar = Resources.xAdd9("M1", "RA Mortar", xGroup, "Mortar", xUnit, 0);
             ResCompositions.xAdd(xMortar, xCement, 2);
             ResCompositions.xAdd(xMortar, xSand, 3);
 
@@ -36,8 +29,8 @@ namespace DaldaDex.Tests
             Units.xDeserialize();
             Resources.xDeserialize();
             ResCompositions.xDeserialize();
-            Assert.Equal("KGS", Units.xGetNameFromID(xUnit));
-            Assert.True(Resources.xGetByID(xCement, out Resource xRes) && xRes.xName == "Cement");
+            Assert.Equal("RA KGS", Units.xGetNameFromID(xUnit));
+            Assert.True(Resources.xGetByID(xCement, out Resource xRes) && xRes.xName == "RA Cement");
             Assert.Equal(2, ResCompositions.xGetCompForRes(xMortar).SelectMany(p => p.xLstResQty).Count());
 
             string xBatch = Productions.AddBatch("Batch 1");
