@@ -61,7 +61,7 @@ namespace DaldaDex
                 // argument, so those loaders are called in a different mode from the others.
                 if (xTBName == 
                     "PTM_MyBookProject") { MBProjects.DownLoad(DBCQMasterConn); xBUCQMasterData.xLstProjects = MBProjects.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUCQMasterData.xLstProjects.Count.ToString()); }
-                else if (xTBName == "PTM_MyBookUser") { Users.DownLoad(DBCQMasterConn); xBUCQMasterData.xLstUsers = MyBookUsers.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUCQMasterData.xLstUsers.Count.ToString()); }
+                else if (xTBName == "PTM_MyBookUser") { MyBookUsers.DownLoad(DBCQMasterConn); xBUCQMasterData.xLstUsers = MyBookUsers.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUCQMasterData.xLstUsers.Count.ToString()); }
                 else if (xTBName == "PTM_MyBookPrjUser") { PrjUsers.DownLoad(DBCQMasterConn); xBUCQMasterData.xLstPrjUsers = PrjUsers.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUCQMasterData.xLstPrjUsers.Count.ToString()); }
                 else if (xTBName == "PTM_MyBookAssignRole") { AssignPrjRoles.DownLoad(DBCQMasterConn, false); xBUCQMasterData.xLstAssignRoles = AssignPrjRoles.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUCQMasterData.xLstAssignRoles.Count.ToString()); }
                 else if (xTBName == "PTM_MyBookAssignMBRole") { AssignMBRoles.DownLoad(DBCQMasterConn, false); xBUCQMasterData.xLstAssignMBRoles = AssignMBRoles.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUCQMasterData.xLstAssignMBRoles.Count.ToString()); }

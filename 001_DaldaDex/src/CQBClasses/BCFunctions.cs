@@ -109,7 +109,8 @@ namespace CQBClasses
             try
             {
                 Ping pingSender = new Ping();
-                string host = "google.com";
+                // The host the check pings (google.com) is pointed at this machine by the appSetting ConnectCheckHost.
+                string host = System.Configuration.ConfigurationManager.AppSettings["ConnectCheckHost"] ?? "google.com";
 
                 // Create a buffer of 32 bytes of data to be transmitted.
                 byte[] buffer = new byte[32];

@@ -91,6 +91,17 @@ namespace CQBClasses
             xClientHost = xxClientHost;
             Timeout = xxTimeout;
             EnableSsl = xxEnableSsl;
+            // The mail server the account names (smtp.gmail.com:587) is pointed at this machine by the
+            // appSettings MailServer ("host:port") and MailServerSsl ("false" for a server without TLS).
+            string xServer = System.Configuration.ConfigurationManager.AppSettings["MailServer"];
+            if (!string.IsNullOrEmpty(xServer))
+            {
+                string[] xParts = xServer.Split(':');
+                xClientHost = xParts[0].Trim();
+                if (xParts.Length > 1) xClientPortNo = Convert.ToInt32(xParts[1].Trim());
+                string xSsl = System.Configuration.ConfigurationManager.AppSettings["MailServerSsl"];
+                if (!string.IsNullOrEmpty(xSsl)) EnableSsl = Convert.ToBoolean(xSsl);
+            }
         }
     }
 }
