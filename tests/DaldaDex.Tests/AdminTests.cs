@@ -35,7 +35,7 @@ namespace DaldaDex.Tests
 
         // Admin Login (CheckAndDL_CQMasterDB), Check MyBook (DB.CheckMyBook), Projects > Add
         // (TBStrs.CreateDB_Prj, DB.CheckDBSchema): returns the new project.
-        static MBProject CreateDatabases()
+        internal static MBProject CreateDatabases()
         {
             LogInAsAdmin();
             using (SqlConnection xSer = new SqlConnection(GVar.ConnString.ServerMaster))
