@@ -225,16 +225,16 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Picks the lowest ID starting with "101" in ordinal string order. The group row "101"
-        /// itself also matches, and it sorts before any 6-character plan ID such as "101101". If
-        /// nothing matches, First() throws and the method returns false.
+        /// Picks the lowest plan ID under the group "101" (the plans) in ordinal string order,
+        /// e.g. "101101"; the group row itself is no plan. If nothing matches, First() throws and
+        /// the method returns false.
         /// </summary>
         public static bool  GetDefaultPlan(out string xID)
         {
             xID = "";
             try
             {
-                xID = mLst.FindAll(p => p.xID.Substring(0, 3) == "101").OrderBy(p => p.xID).Select(p => p.xID).First();
+                xID = mLst.FindAll(p => p.xID.Substring(0, 3) == "101" && p.xID.Length > 3).OrderBy(p => p.xID).Select(p => p.xID).First();
                 if (xID == null || xID == "")
                 {
                     return false;

@@ -28,7 +28,7 @@ namespace DaldaDex
         private void frmEnterprise_Monitor_Load(object sender, EventArgs e)
         {
             Text = "Monitor ( " + GVar.ConnString.mUserName + " : " + GVar.ConnString.UserRole + " )";
-            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQMaster);
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.MB);
             try
             {
                 DBConn.Open();

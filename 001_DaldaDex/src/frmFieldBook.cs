@@ -23,7 +23,7 @@ namespace DaldaDex
         private void frmFieldBook_Load(object sender, EventArgs e)
         {
             Text = "Field Book ( " + GVar.ConnString.mUserName + " )";
-            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQMaster);
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.MB);
             try
             {
                 DBConn.Open();

@@ -242,7 +242,7 @@ namespace DaldaDex
         private void LoadDBNames(TreeView TV)
         {
             TV.Nodes.Clear();
-            SqlConnection cnn = new SqlConnection(ConnString.CQMaster);
+            SqlConnection cnn = new SqlConnection(ConnString.MB);
             Cursor = Cursors.WaitCursor;
             try
             {

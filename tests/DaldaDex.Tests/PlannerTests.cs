@@ -98,5 +98,42 @@ namespace DaldaDex.Tests
                 Assert.True(CheckPlannerLogIns.RegisterLogIn(cnn, out xCurUser));
             }
         }
+    
+
+        // frmItem: a group, a sub-group and an item added with the screen's calls are listed again
+        // when the screen is opened anew on the project's data read back from the database.
+        [Fact]
+        public void ItemAddedInItemScreenIsListedAgain()
+        {
+            NewProjectWithPlanner("PLAND", "pw3");
+            using (SqlConnection cnn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                cnn.Open();
+                PTMFunctions.xDownLoadPTMDPRData(cnn);
+                Func<string, TextBox> T = x => new TextBox { Text = x };
+                TreeView TVGroup = new TreeView();
+                Resources.IPopTV6(TVGroup, "1");
+                Resources.xAdd3Click(cnn, TVGroup, T("GRP901"), T(""), T(""), T("Earthwork"), T("Earthwork"), T("0"), "1");
+                TVGroup.SelectedNode = TVGroup.Nodes[0];
+                Resources.IAdd6Click(cnn, TVGroup, T("SGR901"), T(""), T(""), T("Embankment"), T("Embankment"), T("0"), "1");
+
+                TreeView TVItem = new TreeView();
+                Resources.IPopTV(TVItem, "1", true);
+                TVItem.SelectedNode = TVItem.Nodes[0].Nodes[0];
+                TreeView TVUnit = new TreeView();
+                Units.xPopTV(TVUnit);
+                TVUnit.SelectedNode = TVUnit.Nodes[0];
+                Units.xAddClick6(cnn, TVUnit, T("Cum"), T("Cubic Metre"));
+                Resources.IAdd9Click(cnn, TVItem, T("ITM901"), T(""), T(""), T("Subgrade"), T("Subgrade Preparation"), TVUnit, T("120"), T("55"), T("50"), 'Q',
+                    new RadioButton(), T("0"), T("0"), T("0"), T("0"), T("100"), new CheckBox(), "1", T("1"));
+
+                Resources.DownLoad(cnn);
+                TreeView TVAgain = new TreeView();
+                Resources.IPopTV(TVAgain, "1", true);
+                TreeNode xItem = TVAgain.Nodes[0].Nodes[0].Nodes[0];
+                Assert.Contains("Subgrade", xItem.Text);
+                Assert.Equal(120, Resources.xGetByID(xItem.Name).xQuantityT, 6);
+            }
+        }
     }
 }

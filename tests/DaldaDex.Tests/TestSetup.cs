@@ -21,6 +21,7 @@ namespace DaldaDex.Tests
             string xRoot = Path.Combine(Path.GetTempPath(), "daldadex-tests-" + Path.GetRandomFileName());
             BaseVar.FolderName = Path.Combine(xRoot, "RateAnalysis") + "/";
             Directory.CreateDirectory(BaseVar.FolderName);
+            Environment.SetEnvironmentVariable("DALDADEX_DATA", Path.Combine(xRoot, "SqlData"));
         }
     }
 }

@@ -41,10 +41,13 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors
 {
     /// <summary>A panel of a SplitContainerControl.</summary>
-    public class SplitGroupPanel : Panel
+    public class SplitGroupPanel : Panel, ISupportInitialize
     {
         internal SplitGroupPanel() { Dock = DockStyle.Fill; }
         public bool ShowCaption { get; set; }
+        // Designers bracket each panel's set-up with BeginInit/EndInit; nothing is deferred.
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>Two panels with a movable splitter; Horizontal places them side by side.</summary>
