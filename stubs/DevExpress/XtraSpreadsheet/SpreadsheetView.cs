@@ -385,7 +385,7 @@ namespace DevExpress.XtraSpreadsheet
         {
             if (string.IsNullOrEmpty(text)) return;
             Font font = FontOf(f);
-            Color color = f.FontColor.IsEmpty ? Color.Black : f.FontColor;
+            Color color = f.FontColor.IsEmpty || f.FontColor.A == 0 ? Color.Black : f.FontColor;
             using (StringFormat sf = new StringFormat(StringFormatFlags.NoClip))
             using (SolidBrush b = new SolidBrush(color))
             {

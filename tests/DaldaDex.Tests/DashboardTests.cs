@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // frmPTM_Rep_DashBoard: a workbook and a sheet are added on the WB-Sheet tab, a BOQ function is
+    // put on a cell on the Functions tab, and Generate fills the sheet from the project's items.
+    public class DashboardTests
+    {
+        [Fact]
+        public void GeneratedSheetShowsProjectFigureInDefinedCell()
+        {
+            if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
+            {
+                string xData = Path.Combine(Path.GetTempPath(), "db-data-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Directory.CreateDirectory(xData);
+                Environment.SetEnvironmentVariable("DALDADEX_DATA", xData);
+            }
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            GVar.ConnString.DBName = "DB" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // frmPrjSelPTMPlanner: the drive picked holds the project's files.
+            GVar.Path.Drive = Path.Combine(Environment.GetEnvironmentVariable("DALDADEX_DATA"), GVar.ConnString.DBName) + Path.DirectorySeparatorChar;
+            using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+            {
+                xMaster.Open();
+                new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
+            }
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+                Resources.IAddRange(xConn, new List<Resource> { new Resource("201101101", "I1", "Excavation", "Excavation", 1250.5, "m3", 10, 12505, 10, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, true);
+
+                // WB-Sheet tab: Add Work Book, then Add Sheet under it.
+                DashBoardDefs.AddRange(null, new List<DashBoardDef>(), true);
+                TreeView TV = new TreeView();
+                DashBoardDefs.Add3(xConn, "Progress", TV);
+                DashBoardDefs.Add6(xConn, "Items", TV);
+                string xID6 = TV.SelectedNode.Name;
+
+                // Functions tab: a BOQ function on cell B2 (text boxes in the form's order, 1 = Item, 7 = M.F.).
+                DevExpress.Spreadsheet.Workbook xFuncWB = new DevExpress.Spreadsheet.Workbook();
+                List<TextBox> xBoxes = new List<TextBox>();
+                for (int i = 0; i < 8; i++) xBoxes.Add(new TextBox { Text = "-" });
+                xBoxes[1].Text = "Excavation";
+                xBoxes[7].Text = "1";
+                Assert.True(DashBoardDefs.Add15(xConn, xID6, xFuncWB.Worksheets[0].Cells["B2"], "Excavation BOQ", "BOQ", xBoxes, "-", true));
+
+                // Generate tab: the sheet chosen in the tree, as btnGenerate_Click calls it.
+                DevExpress.Spreadsheet.Workbook xWB = new DevExpress.Spreadsheet.Workbook();
+                PTM_DashBoard_Gen.Generate(xConn, xID6, xWB, DateTime.Now.AddDays(-7).ToString("yyyyMMdd"), DateTime.Now.ToString("yyyyMMdd"), true);
+
+                Assert.Equal(1250.5, xWB.Worksheets["Items"].Cells["B2"].Value.NumericValue, 6);
+            }
+        }
+    }
+}
