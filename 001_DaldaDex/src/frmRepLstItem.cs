@@ -1,54 +1,19 @@
-using System;
-using System.Windows.Forms;
-using CQBClasses;
-
 namespace DaldaDex
 {
     /// <summary>
-    /// Picks an item or an item subset for a report. The pick comes back through GVar.PTM.Sel.Item ("-9999" when
-    /// nothing was picked) and GVar.Misc.Cancel, as RepLstPicker describes.
+    /// Picks an item or an item subset for a report, through the picker form frmRepLstPicker.
     /// </summary>
-    public partial class frmRepLstItem : Form
+    public class frmRepLstItem : frmRepLstPicker
     {
         public frmRepLstItem()
+            : base("Item", 9, Resources.xGetNameFromID, "Item or a SubSet")
         {
-            InitializeComponent();
-            xPop("");
+            xPop("", T => Resources.IPopTV(T, "0", false), "Item", false);
         }
-
         public frmRepLstItem(string xCurrent)
+            : base("Item", 9, Resources.xGetNameFromID, "Item or a SubSet")
         {
-            InitializeComponent();
-            xPop(xCurrent);
-        }
-
-
-        private void xPop(string xCurrent)
-        {
-            RepLstPicker.xBegin(lblCurrent, xCurrent);
-            RepLstPicker.xPopTV(TV, T => Resources.IPopTV(T, "0", false), "Item", false);
-            RepLstPicker.xSelectCurrent(TV, xCurrent);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            RepLstPicker.xAccept(this, TV.SelectedNode, 9, Resources.xGetNameFromID, "Item or a SubSet");
-        }
-
-        private void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
-        {
-            if (e.Node.Nodes.Count > 0 && e.Node.Level == 0) return;
-            string xPick;
-            if (RepLstPicker.xGetPick(e.Node, 9, Resources.xGetNameFromID, out xPick))
-            {
-                RepLstPicker.xAccept(this, e.Node, 9, Resources.xGetNameFromID, "Item or a SubSet");
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
+            xPop(xCurrent, T => Resources.IPopTV(T, "0", false), "Item", false);
         }
     }
 }

@@ -1,54 +1,19 @@
-using System;
-using System.Windows.Forms;
-using CQBClasses;
-
 namespace DaldaDex
 {
     /// <summary>
-    /// Picks a processor, a processor subset or a subset of processor subsets. The pick comes back through GVar.PTM.Sel.Item ("-9999" when
-    /// nothing was picked) and GVar.Misc.Cancel, as RepLstPicker describes.
+    /// Picks a processor, a processor subset or a subset of processor subsets, through the picker form frmRepLstPicker.
     /// </summary>
-    public partial class frmRepLstProcessor : Form
+    public class frmRepLstProcessor : frmRepLstPicker
     {
         public frmRepLstProcessor()
+            : base("Processor", 9, Processors.xGetNameFromID, "Processor or a SubSet")
         {
-            InitializeComponent();
-            xPop("");
+            xPop("", T => Processors.xPopTV(T), "Processor", true);
         }
-
         public frmRepLstProcessor(string xCurrent)
+            : base("Processor", 9, Processors.xGetNameFromID, "Processor or a SubSet")
         {
-            InitializeComponent();
-            xPop(xCurrent);
-        }
-
-
-        private void xPop(string xCurrent)
-        {
-            RepLstPicker.xBegin(lblCurrent, xCurrent);
-            RepLstPicker.xPopTV(TV, T => Processors.xPopTV(T), "Processor", true);
-            RepLstPicker.xSelectCurrent(TV, xCurrent);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            RepLstPicker.xAccept(this, TV.SelectedNode, 9, Processors.xGetNameFromID, "Processor or a SubSet");
-        }
-
-        private void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
-        {
-            if (e.Node.Nodes.Count > 0 && e.Node.Level == 0) return;
-            string xPick;
-            if (RepLstPicker.xGetPick(e.Node, 9, Processors.xGetNameFromID, out xPick))
-            {
-                RepLstPicker.xAccept(this, e.Node, 9, Processors.xGetNameFromID, "Processor or a SubSet");
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
+            xPop(xCurrent, T => Processors.xPopTV(T), "Processor", true);
         }
     }
 }

@@ -1,48 +1,14 @@
-using System;
-using System.Windows.Forms;
-using CQBClasses;
-
 namespace DaldaDex
 {
     /// <summary>
-    /// Picks a structure or a structure subset (strip charts). The pick comes back through GVar.PTM.Sel.Item ("-9999" when
-    /// nothing was picked) and GVar.Misc.Cancel, as RepLstPicker describes.
+    /// Picks a structure or a structure subset (strip charts), through the picker form frmRepLstPicker.
     /// </summary>
-    public partial class frmRepLstSTR : Form
+    public class frmRepLstSTR : frmRepLstPicker
     {
         public frmRepLstSTR(string xCurrent)
+            : base("Structure", 9, Structures.GetNameByID, "Structure or a SubSet")
         {
-            InitializeComponent();
-            xPop(xCurrent);
-        }
-
-
-        private void xPop(string xCurrent)
-        {
-            RepLstPicker.xBegin(lblCurrent, xCurrent);
-            RepLstPicker.xPopTV(TV, T => Structures.xPopTVSTTypeAndLoc(T), "Structure", false);
-            RepLstPicker.xSelectCurrent(TV, xCurrent);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            RepLstPicker.xAccept(this, TV.SelectedNode, 9, Structures.GetNameByID, "Structure or a SubSet");
-        }
-
-        private void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
-        {
-            if (e.Node.Nodes.Count > 0 && e.Node.Level == 0) return;
-            string xPick;
-            if (RepLstPicker.xGetPick(e.Node, 9, Structures.GetNameByID, out xPick))
-            {
-                RepLstPicker.xAccept(this, e.Node, 9, Structures.GetNameByID, "Structure or a SubSet");
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
+            xPop(xCurrent, T => Structures.xPopTVSTTypeAndLoc(T), "Structure", false);
         }
     }
 }

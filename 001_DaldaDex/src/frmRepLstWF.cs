@@ -1,48 +1,14 @@
-using System;
-using System.Windows.Forms;
-using CQBClasses;
-
 namespace DaldaDex
 {
     /// <summary>
-    /// Picks a work front or a work-front subset for a report. The pick comes back through GVar.PTM.Sel.Item ("-9999" when
-    /// nothing was picked) and GVar.Misc.Cancel, as RepLstPicker describes.
+    /// Picks a work front or a work-front subset for a report, through the picker form frmRepLstPicker.
     /// </summary>
-    public partial class frmRepLstWF : Form
+    public class frmRepLstWF : frmRepLstPicker
     {
         public frmRepLstWF(string xCurrent)
+            : base("Work Front", 9, WorkFronts.xGetNameFromID, "Work Front or a SubSet")
         {
-            InitializeComponent();
-            xPop(xCurrent);
-        }
-
-
-        private void xPop(string xCurrent)
-        {
-            RepLstPicker.xBegin(lblCurrent, xCurrent);
-            RepLstPicker.xPopTV(TV, T => WorkFronts.xPopTV369(T, 0), "WF", false);
-            RepLstPicker.xSelectCurrent(TV, xCurrent);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            RepLstPicker.xAccept(this, TV.SelectedNode, 9, WorkFronts.xGetNameFromID, "Work Front or a SubSet");
-        }
-
-        private void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
-        {
-            if (e.Node.Nodes.Count > 0 && e.Node.Level == 0) return;
-            string xPick;
-            if (RepLstPicker.xGetPick(e.Node, 9, WorkFronts.xGetNameFromID, out xPick))
-            {
-                RepLstPicker.xAccept(this, e.Node, 9, WorkFronts.xGetNameFromID, "Work Front or a SubSet");
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
+            xPop(xCurrent, T => WorkFronts.xPopTV369(T, 0), "WF", false);
         }
     }
 }

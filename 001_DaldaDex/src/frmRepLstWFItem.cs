@@ -1,48 +1,14 @@
-using System;
-using System.Windows.Forms;
-using CQBClasses;
-
 namespace DaldaDex
 {
     /// <summary>
-    /// Picks a work-front/item subset (strip charts); only subsets are picks. The pick comes back through GVar.PTM.Sel.Item ("-9999" when
-    /// nothing was picked) and GVar.Misc.Cancel, as RepLstPicker describes.
+    /// Picks a work-front/item subset (strip charts); only subsets are picks, through the picker form frmRepLstPicker.
     /// </summary>
-    public partial class frmRepLstWFItem : Form
+    public class frmRepLstWFItem : frmRepLstPicker
     {
         public frmRepLstWFItem(string xCurrent)
+            : base("Work Front - Item", 0, null, "SubSet")
         {
-            InitializeComponent();
-            xPop(xCurrent);
-        }
-
-
-        private void xPop(string xCurrent)
-        {
-            RepLstPicker.xBegin(lblCurrent, xCurrent);
-            RepLstPicker.xPopTV(TV, null, "WFItem", false);
-            RepLstPicker.xSelectCurrent(TV, xCurrent);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            RepLstPicker.xAccept(this, TV.SelectedNode, 0, null, "SubSet");
-        }
-
-        private void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
-        {
-            if (e.Node.Nodes.Count > 0 && e.Node.Level == 0) return;
-            string xPick;
-            if (RepLstPicker.xGetPick(e.Node, 0, null, out xPick))
-            {
-                RepLstPicker.xAccept(this, e.Node, 0, null, "SubSet");
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
+            xPop(xCurrent, null, "WFItem", false);
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace DaldaDex
 {
-    partial class frmRepLstProcessor
+    partial class frmRepLstPicker
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -64,7 +64,7 @@ namespace DaldaDex
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // frmRepLstProcessor
+            // frmRepLstPicker
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
@@ -74,17 +74,17 @@ namespace DaldaDex
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.MinimizeBox = false;
-            this.Name = "frmRepLstProcessor";
+            this.Name = "frmRepLstPicker";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Processor";
+            this.Text = "Phase";
             this.ResumeLayout(false);
         }
 
         #endregion
 
-        private System.Windows.Forms.Label lblCurrent;
-        private System.Windows.Forms.TreeView TV;
+        protected System.Windows.Forms.Label lblCurrent;
+        protected System.Windows.Forms.TreeView TV;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }
