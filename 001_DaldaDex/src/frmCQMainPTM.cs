@@ -171,6 +171,9 @@ namespace DaldaDex
             xAdd(mnuPlanning, "Items", () => new frmItem());
             xAdd(mnuPlanning, "Resources", () => new frmResource());
             xAdd(mnuPlanning, "Resource Rates", () => new frmResRates());
+            xAdd(mnuPlanning, "Phases", () => new frmPhases());
+            xAdd(mnuPlanning, "Phase Details (DPR Fields)", () => new frmPhaseDetails());
+            xAdd(mnuPlanning, "Processors", () => new frmProcessors());
             xAdd(mnuPlanning, "Subsets", () => new frmSSs());
             xAdd(mnuPlanning, "SAP Connect", () => new frmSAPConnect());
             xAdd(mnuPlanning, "InDirect Costs", () => new frmIDC());
