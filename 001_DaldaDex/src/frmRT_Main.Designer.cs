@@ -30,7 +30,6 @@ namespace DaldaDex
             this.tabReadFile = new System.Windows.Forms.TabPage();
             this.splitContainer6 = new System.Windows.Forms.SplitContainer();
             this.SpShRead = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
-            this.SpSh = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
             this.btnReadOpen = new System.Windows.Forms.Button();
             this.txtReadDate = new System.Windows.Forms.TextBox();
             this.label26 = new System.Windows.Forms.Label();
@@ -46,15 +45,12 @@ namespace DaldaDex
             this.btnReadShowDay = new System.Windows.Forms.Button();
             this.CalReview = new System.Windows.Forms.MonthCalendar();
             this.cmbDEStyle = new System.Windows.Forms.ComboBox();
-            this.cmbDailyRepAllProc = new System.Windows.Forms.ComboBox();
-            this.label4 = new System.Windows.Forms.Label();
             this.lblDEAutoCon = new System.Windows.Forms.Label();
             this.btnReadSaveAll = new System.Windows.Forms.Button();
             this.btnReadPre = new System.Windows.Forms.Button();
             this.btnReadNext = new System.Windows.Forms.Button();
             this.btnReviewAvailableDates = new System.Windows.Forms.Button();
             this.SpShDE = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
-            this.SpShDailyRepAll = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
             this.tabGeneral = new System.Windows.Forms.TabPage();
             this.splitContainer10 = new System.Windows.Forms.SplitContainer();
             this.lblGenAutoCon = new System.Windows.Forms.Label();
@@ -117,7 +113,6 @@ namespace DaldaDex
             this.splitContainer8 = new System.Windows.Forms.SplitContainer();
             this.label12 = new System.Windows.Forms.Label();
             this.btnRepMonthlySingleProc = new System.Windows.Forms.Button();
-            this.btnRepMonthlySingleSheet = new System.Windows.Forms.Button();
             this.label13 = new System.Windows.Forms.Label();
             this.btnRepMonthlyMulSheet = new System.Windows.Forms.Button();
             this.splitContainer9 = new System.Windows.Forms.SplitContainer();
@@ -202,10 +197,6 @@ namespace DaldaDex
             this.label24 = new System.Windows.Forms.Label();
             this.btnReadShowAll = new System.Windows.Forms.Button();
             this.SpShTemp = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
-            this.btnDailyRepAllPrev = new System.Windows.Forms.Button();
-            this.btnDailyRepAllNext = new System.Windows.Forms.Button();
-            this.btnDailyRepAllSingleSheet = new System.Windows.Forms.Button();
-            this.btnDailyRepAllSepSheets = new System.Windows.Forms.Button();
             this.btnDailyRepAllShowByProc = new System.Windows.Forms.Button();
             this.tabDaily.SuspendLayout();
             this.TC.SuspendLayout();
@@ -228,7 +219,7 @@ namespace DaldaDex
             this.btnDESave.Name = "btnDESave";
             this.btnDESave.Size = new System.Drawing.Size(120, 26);
             this.btnDESave.Text = "DESave";
-            this.Controls.Add(this.btnDESave);
+            this.tabDaily.Controls.Add(this.btnDESave);
             // 
             // btnDEDateNext
             // 
@@ -236,7 +227,7 @@ namespace DaldaDex
             this.btnDEDateNext.Name = "btnDEDateNext";
             this.btnDEDateNext.Size = new System.Drawing.Size(120, 26);
             this.btnDEDateNext.Text = "DEDate Next";
-            this.Controls.Add(this.btnDEDateNext);
+            this.tabDaily.Controls.Add(this.btnDEDateNext);
             // 
             // btnDEDatePre
             // 
@@ -244,7 +235,7 @@ namespace DaldaDex
             this.btnDEDatePre.Name = "btnDEDatePre";
             this.btnDEDatePre.Size = new System.Drawing.Size(120, 26);
             this.btnDEDatePre.Text = "DEDate Pre";
-            this.Controls.Add(this.btnDEDatePre);
+            this.tabDaily.Controls.Add(this.btnDEDatePre);
             // 
             // label9
             // 
@@ -253,40 +244,40 @@ namespace DaldaDex
             this.label9.Size = new System.Drawing.Size(120, 22);
             this.label9.Text = "DEDate";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.Controls.Add(this.label9);
+            this.tabDaily.Controls.Add(this.label9);
             // 
             // txtDEDate
             // 
             this.txtDEDate.Location = new System.Drawing.Point(510, 6);
             this.txtDEDate.Name = "txtDEDate";
             this.txtDEDate.Size = new System.Drawing.Size(130, 22);
-            this.Controls.Add(this.txtDEDate);
+            this.tabDaily.Controls.Add(this.txtDEDate);
             // 
             // CalDE
             // 
-            this.CalDE.Location = new System.Drawing.Point(6, 42);
+            this.CalDE.Location = new System.Drawing.Point(6, 74);
             this.CalDE.Name = "CalDE";
             this.CalDE.Size = new System.Drawing.Size(240, 180);
-            this.Controls.Add(this.CalDE);
+            this.tabDaily.Controls.Add(this.CalDE);
             // 
             // btnFilterShowAll
             // 
-            this.btnFilterShowAll.Location = new System.Drawing.Point(6, 6);
+            this.btnFilterShowAll.Location = new System.Drawing.Point(646, 6);
             this.btnFilterShowAll.Name = "btnFilterShowAll";
             this.btnFilterShowAll.Size = new System.Drawing.Size(120, 26);
             this.btnFilterShowAll.Text = "Filter Show All";
-            this.tabDaily.Controls.Add(this.btnFilterShowAll);
+            this.tabFilterData.Controls.Add(this.btnFilterShowAll);
             // 
             // cmbUserDataDateMonthAll
             // 
-            this.cmbUserDataDateMonthAll.Location = new System.Drawing.Point(132, 6);
+            this.cmbUserDataDateMonthAll.Location = new System.Drawing.Point(540, 38);
             this.cmbUserDataDateMonthAll.Name = "cmbUserDataDateMonthAll";
             this.cmbUserDataDateMonthAll.Size = new System.Drawing.Size(150, 22);
             this.tabDaily.Controls.Add(this.cmbUserDataDateMonthAll);
             // 
             // btnDEReport
             // 
-            this.btnDEReport.Location = new System.Drawing.Point(288, 6);
+            this.btnDEReport.Location = new System.Drawing.Point(288, 38);
             this.btnDEReport.Name = "btnDEReport";
             this.btnDEReport.Size = new System.Drawing.Size(120, 26);
             this.btnDEReport.Text = "DEReport";
@@ -294,7 +285,7 @@ namespace DaldaDex
             // 
             // btnDEMail
             // 
-            this.btnDEMail.Location = new System.Drawing.Point(414, 6);
+            this.btnDEMail.Location = new System.Drawing.Point(414, 38);
             this.btnDEMail.Name = "btnDEMail";
             this.btnDEMail.Size = new System.Drawing.Size(120, 26);
             this.btnDEMail.Text = "DEMail";
@@ -391,35 +382,19 @@ namespace DaldaDex
             // 
             // cmbDEStyle
             // 
-            this.cmbDEStyle.Location = new System.Drawing.Point(898, 6);
+            this.cmbDEStyle.Location = new System.Drawing.Point(6, 38);
             this.cmbDEStyle.Name = "cmbDEStyle";
             this.cmbDEStyle.Size = new System.Drawing.Size(150, 22);
-            this.tabReadFile.Controls.Add(this.cmbDEStyle);
-            // 
-            // label4
-            // 
-            this.label4.Location = new System.Drawing.Point(6, 38);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(120, 22);
-            this.label4.Text = "Daily Rep All Proc";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabReadFile.Controls.Add(this.label4);
-            // 
-            // cmbDailyRepAllProc
-            // 
-            this.cmbDailyRepAllProc.Location = new System.Drawing.Point(132, 38);
-            this.cmbDailyRepAllProc.Name = "cmbDailyRepAllProc";
-            this.cmbDailyRepAllProc.Size = new System.Drawing.Size(150, 22);
-            this.tabReadFile.Controls.Add(this.cmbDailyRepAllProc);
+            this.tabDaily.Controls.Add(this.cmbDEStyle);
             // 
             // lblDEAutoCon
             // 
-            this.lblDEAutoCon.Location = new System.Drawing.Point(288, 38);
+            this.lblDEAutoCon.Location = new System.Drawing.Point(162, 38);
             this.lblDEAutoCon.Name = "lblDEAutoCon";
             this.lblDEAutoCon.Size = new System.Drawing.Size(120, 22);
             this.lblDEAutoCon.Text = "DEAuto Con";
             this.lblDEAutoCon.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabReadFile.Controls.Add(this.lblDEAutoCon);
+            this.tabDaily.Controls.Add(this.lblDEAutoCon);
             // 
             // btnReadSaveAll
             // 
@@ -447,74 +422,60 @@ namespace DaldaDex
             // 
             // btnReviewAvailableDates
             // 
-            this.btnReviewAvailableDates.Location = new System.Drawing.Point(792, 38);
+            this.btnReviewAvailableDates.Location = new System.Drawing.Point(520, 6);
             this.btnReviewAvailableDates.Name = "btnReviewAvailableDates";
             this.btnReviewAvailableDates.Size = new System.Drawing.Size(120, 26);
             this.btnReviewAvailableDates.Text = "Review Available Dates";
-            this.tabReadFile.Controls.Add(this.btnReviewAvailableDates);
+            this.tabFilterData.Controls.Add(this.btnReviewAvailableDates);
             // 
             // SpShRead
             // 
-            this.SpShRead.Location = new System.Drawing.Point(6, 74);
+            this.SpShRead.Location = new System.Drawing.Point(252, 74);
             this.SpShRead.Name = "SpShRead";
-            this.SpShRead.Size = new System.Drawing.Size(380, 440);
+            this.SpShRead.Size = new System.Drawing.Size(576, 440);
             this.tabReadFile.Controls.Add(this.SpShRead);
-            // 
-            // SpSh
-            // 
-            this.SpSh.Location = new System.Drawing.Point(392, 74);
-            this.SpSh.Name = "SpSh";
-            this.SpSh.Size = new System.Drawing.Size(380, 440);
-            this.tabReadFile.Controls.Add(this.SpSh);
             // 
             // SpShFilter
             // 
-            this.SpShFilter.Location = new System.Drawing.Point(778, 74);
+            this.SpShFilter.Location = new System.Drawing.Point(824, 74);
             this.SpShFilter.Name = "SpShFilter";
-            this.SpShFilter.Size = new System.Drawing.Size(380, 440);
-            this.tabReadFile.Controls.Add(this.SpShFilter);
+            this.SpShFilter.Size = new System.Drawing.Size(576, 440);
+            this.tabFilterData.Controls.Add(this.SpShFilter);
             // 
             // TVReviewFilter
             // 
-            this.TVReviewFilter.Location = new System.Drawing.Point(6, 520);
+            this.TVReviewFilter.Location = new System.Drawing.Point(252, 74);
             this.TVReviewFilter.Name = "TVReviewFilter";
-            this.TVReviewFilter.Size = new System.Drawing.Size(380, 440);
-            this.tabReadFile.Controls.Add(this.TVReviewFilter);
+            this.TVReviewFilter.Size = new System.Drawing.Size(280, 440);
+            this.tabFilterData.Controls.Add(this.TVReviewFilter);
             // 
             // TVReviewMembers
             // 
-            this.TVReviewMembers.Location = new System.Drawing.Point(392, 520);
+            this.TVReviewMembers.Location = new System.Drawing.Point(538, 74);
             this.TVReviewMembers.Name = "TVReviewMembers";
-            this.TVReviewMembers.Size = new System.Drawing.Size(380, 440);
-            this.tabReadFile.Controls.Add(this.TVReviewMembers);
+            this.TVReviewMembers.Size = new System.Drawing.Size(280, 440);
+            this.tabFilterData.Controls.Add(this.TVReviewMembers);
             // 
             // CalRead
             // 
-            this.CalRead.Location = new System.Drawing.Point(778, 520);
+            this.CalRead.Location = new System.Drawing.Point(6, 74);
             this.CalRead.Name = "CalRead";
             this.CalRead.Size = new System.Drawing.Size(240, 180);
             this.tabReadFile.Controls.Add(this.CalRead);
             // 
             // CalReview
             // 
-            this.CalReview.Location = new System.Drawing.Point(6, 966);
+            this.CalReview.Location = new System.Drawing.Point(6, 74);
             this.CalReview.Name = "CalReview";
             this.CalReview.Size = new System.Drawing.Size(240, 180);
-            this.tabReadFile.Controls.Add(this.CalReview);
+            this.tabFilterData.Controls.Add(this.CalReview);
             // 
             // SpShDE
             // 
-            this.SpShDE.Location = new System.Drawing.Point(252, 966);
+            this.SpShDE.Location = new System.Drawing.Point(252, 74);
             this.SpShDE.Name = "SpShDE";
-            this.SpShDE.Size = new System.Drawing.Size(380, 440);
-            this.tabReadFile.Controls.Add(this.SpShDE);
-            // 
-            // SpShDailyRepAll
-            // 
-            this.SpShDailyRepAll.Location = new System.Drawing.Point(638, 966);
-            this.SpShDailyRepAll.Name = "SpShDailyRepAll";
-            this.SpShDailyRepAll.Size = new System.Drawing.Size(380, 440);
-            this.tabReadFile.Controls.Add(this.SpShDailyRepAll);
+            this.SpShDE.Size = new System.Drawing.Size(576, 440);
+            this.tabDaily.Controls.Add(this.SpShDE);
             // 
             // lblGenAutoCon
             // 
@@ -591,27 +552,27 @@ namespace DaldaDex
             // 
             // btnReadWriteToFileAll
             // 
-            this.btnReadWriteToFileAll.Location = new System.Drawing.Point(132, 38);
+            this.btnReadWriteToFileAll.Location = new System.Drawing.Point(898, 6);
             this.btnReadWriteToFileAll.Name = "btnReadWriteToFileAll";
             this.btnReadWriteToFileAll.Size = new System.Drawing.Size(120, 26);
             this.btnReadWriteToFileAll.Text = "Read Write To File All";
-            this.tabGeneral.Controls.Add(this.btnReadWriteToFileAll);
+            this.tabReadFile.Controls.Add(this.btnReadWriteToFileAll);
             // 
             // btnReadDeleteAll
             // 
-            this.btnReadDeleteAll.Location = new System.Drawing.Point(258, 38);
+            this.btnReadDeleteAll.Location = new System.Drawing.Point(6, 38);
             this.btnReadDeleteAll.Name = "btnReadDeleteAll";
             this.btnReadDeleteAll.Size = new System.Drawing.Size(120, 26);
             this.btnReadDeleteAll.Text = "Read Delete All";
-            this.tabGeneral.Controls.Add(this.btnReadDeleteAll);
+            this.tabReadFile.Controls.Add(this.btnReadDeleteAll);
             // 
             // btnReadWriteDate
             // 
-            this.btnReadWriteDate.Location = new System.Drawing.Point(384, 38);
+            this.btnReadWriteDate.Location = new System.Drawing.Point(132, 38);
             this.btnReadWriteDate.Name = "btnReadWriteDate";
             this.btnReadWriteDate.Size = new System.Drawing.Size(120, 26);
             this.btnReadWriteDate.Text = "Read Write Date";
-            this.tabGeneral.Controls.Add(this.btnReadWriteDate);
+            this.tabReadFile.Controls.Add(this.btnReadWriteDate);
             // 
             // CalGen
             // 
@@ -685,14 +646,14 @@ namespace DaldaDex
             // 
             // xCalReportAll
             // 
-            this.xCalReportAll.Location = new System.Drawing.Point(6, 42);
+            this.xCalReportAll.Location = new System.Drawing.Point(6, 106);
             this.xCalReportAll.Name = "xCalReportAll";
             this.xCalReportAll.Size = new System.Drawing.Size(240, 180);
             this.tabReportAll.Controls.Add(this.xCalReportAll);
             // 
             // SpShRepAll
             // 
-            this.SpShRepAll.Location = new System.Drawing.Point(252, 42);
+            this.SpShRepAll.Location = new System.Drawing.Point(252, 106);
             this.SpShRepAll.Name = "SpShRepAll";
             this.SpShRepAll.Size = new System.Drawing.Size(576, 440);
             this.tabReportAll.Controls.Add(this.SpShRepAll);
@@ -768,46 +729,46 @@ namespace DaldaDex
             this.label5.Size = new System.Drawing.Size(120, 22);
             this.label5.Text = "Rep All Proc SS";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabImages.Controls.Add(this.label5);
+            this.tabReportAll.Controls.Add(this.label5);
             // 
             // cmbRepAllProcSS
             // 
             this.cmbRepAllProcSS.Location = new System.Drawing.Point(132, 38);
             this.cmbRepAllProcSS.Name = "cmbRepAllProcSS";
             this.cmbRepAllProcSS.Size = new System.Drawing.Size(150, 22);
-            this.tabImages.Controls.Add(this.cmbRepAllProcSS);
+            this.tabReportAll.Controls.Add(this.cmbRepAllProcSS);
             // 
             // btnRepMonthlyMulSheets
             // 
-            this.btnRepMonthlyMulSheets.Location = new System.Drawing.Point(288, 38);
+            this.btnRepMonthlyMulSheets.Location = new System.Drawing.Point(510, 70);
             this.btnRepMonthlyMulSheets.Name = "btnRepMonthlyMulSheets";
             this.btnRepMonthlyMulSheets.Size = new System.Drawing.Size(120, 26);
             this.btnRepMonthlyMulSheets.Text = "Rep Monthly Mul Sheets";
-            this.tabImages.Controls.Add(this.btnRepMonthlyMulSheets);
+            this.tabReportAll.Controls.Add(this.btnRepMonthlyMulSheets);
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(414, 38);
+            this.label10.Location = new System.Drawing.Point(288, 38);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(120, 22);
             this.label10.Text = "Rep All Proc";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabImages.Controls.Add(this.label10);
+            this.tabReportAll.Controls.Add(this.label10);
             // 
             // cmbRepAllProc
             // 
-            this.cmbRepAllProc.Location = new System.Drawing.Point(540, 38);
+            this.cmbRepAllProc.Location = new System.Drawing.Point(414, 38);
             this.cmbRepAllProc.Name = "cmbRepAllProc";
             this.cmbRepAllProc.Size = new System.Drawing.Size(150, 22);
-            this.tabImages.Controls.Add(this.cmbRepAllProc);
+            this.tabReportAll.Controls.Add(this.cmbRepAllProc);
             // 
             // btnRepDailyMulSheets
             // 
-            this.btnRepDailyMulSheets.Location = new System.Drawing.Point(696, 38);
+            this.btnRepDailyMulSheets.Location = new System.Drawing.Point(6, 70);
             this.btnRepDailyMulSheets.Name = "btnRepDailyMulSheets";
             this.btnRepDailyMulSheets.Size = new System.Drawing.Size(120, 26);
             this.btnRepDailyMulSheets.Text = "Rep Daily Mul Sheets";
-            this.tabImages.Controls.Add(this.btnRepDailyMulSheets);
+            this.tabReportAll.Controls.Add(this.btnRepDailyMulSheets);
             // 
             // btnImagesOpen
             // 
@@ -828,19 +789,11 @@ namespace DaldaDex
             // 
             // btnRepMonthlySingleProc
             // 
-            this.btnRepMonthlySingleProc.Location = new System.Drawing.Point(6, 70);
+            this.btnRepMonthlySingleProc.Location = new System.Drawing.Point(258, 70);
             this.btnRepMonthlySingleProc.Name = "btnRepMonthlySingleProc";
             this.btnRepMonthlySingleProc.Size = new System.Drawing.Size(120, 26);
             this.btnRepMonthlySingleProc.Text = "Rep Monthly Single Proc";
-            this.tabImages.Controls.Add(this.btnRepMonthlySingleProc);
-            // 
-            // btnRepMonthlySingleSheet
-            // 
-            this.btnRepMonthlySingleSheet.Location = new System.Drawing.Point(132, 70);
-            this.btnRepMonthlySingleSheet.Name = "btnRepMonthlySingleSheet";
-            this.btnRepMonthlySingleSheet.Size = new System.Drawing.Size(120, 26);
-            this.btnRepMonthlySingleSheet.Text = "Rep Monthly Single Sheet";
-            this.tabImages.Controls.Add(this.btnRepMonthlySingleSheet);
+            this.tabReportAll.Controls.Add(this.btnRepMonthlySingleProc);
             // 
             // label13
             // 
@@ -857,16 +810,16 @@ namespace DaldaDex
             this.btnRepMonthlyMulSheet.Name = "btnRepMonthlyMulSheet";
             this.btnRepMonthlyMulSheet.Size = new System.Drawing.Size(120, 26);
             this.btnRepMonthlyMulSheet.Text = "Rep Monthly Mul Sheet";
-            this.tabImages.Controls.Add(this.btnRepMonthlyMulSheet);
+            this.tabReportAll.Controls.Add(this.btnRepMonthlyMulSheet);
             // 
             // lblReviewSel
             // 
-            this.lblReviewSel.Location = new System.Drawing.Point(510, 70);
+            this.lblReviewSel.Location = new System.Drawing.Point(716, 38);
             this.lblReviewSel.Name = "lblReviewSel";
             this.lblReviewSel.Size = new System.Drawing.Size(120, 22);
             this.lblReviewSel.Text = "Review Sel";
             this.lblReviewSel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabImages.Controls.Add(this.lblReviewSel);
+            this.tabFilterData.Controls.Add(this.lblReviewSel);
             // 
             // label14
             // 
@@ -879,36 +832,36 @@ namespace DaldaDex
             // 
             // rbtReviewAll
             // 
-            this.rbtReviewAll.Location = new System.Drawing.Point(762, 70);
+            this.rbtReviewAll.Location = new System.Drawing.Point(6, 38);
             this.rbtReviewAll.Name = "rbtReviewAll";
             this.rbtReviewAll.Size = new System.Drawing.Size(140, 22);
             this.rbtReviewAll.Text = "Review All";
-            this.tabImages.Controls.Add(this.rbtReviewAll);
+            this.tabFilterData.Controls.Add(this.rbtReviewAll);
             // 
             // rbtReviewDate
             // 
-            this.rbtReviewDate.Location = new System.Drawing.Point(908, 70);
+            this.rbtReviewDate.Location = new System.Drawing.Point(152, 38);
             this.rbtReviewDate.Name = "rbtReviewDate";
             this.rbtReviewDate.Size = new System.Drawing.Size(140, 22);
             this.rbtReviewDate.Text = "Review Date";
-            this.tabImages.Controls.Add(this.rbtReviewDate);
+            this.tabFilterData.Controls.Add(this.rbtReviewDate);
             // 
             // rbtReviewMonth
             // 
-            this.rbtReviewMonth.Location = new System.Drawing.Point(6, 102);
+            this.rbtReviewMonth.Location = new System.Drawing.Point(298, 38);
             this.rbtReviewMonth.Name = "rbtReviewMonth";
             this.rbtReviewMonth.Size = new System.Drawing.Size(140, 22);
             this.rbtReviewMonth.Text = "Review Month";
-            this.tabImages.Controls.Add(this.rbtReviewMonth);
+            this.tabFilterData.Controls.Add(this.rbtReviewMonth);
             // 
             // lblReviewDateRange
             // 
-            this.lblReviewDateRange.Location = new System.Drawing.Point(152, 102);
+            this.lblReviewDateRange.Location = new System.Drawing.Point(590, 38);
             this.lblReviewDateRange.Name = "lblReviewDateRange";
             this.lblReviewDateRange.Size = new System.Drawing.Size(120, 22);
             this.lblReviewDateRange.Text = "Review Date Range";
             this.lblReviewDateRange.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabImages.Controls.Add(this.lblReviewDateRange);
+            this.tabFilterData.Controls.Add(this.lblReviewDateRange);
             // 
             // label15
             // 
@@ -921,11 +874,11 @@ namespace DaldaDex
             // 
             // rbtReviewRange
             // 
-            this.rbtReviewRange.Location = new System.Drawing.Point(404, 102);
+            this.rbtReviewRange.Location = new System.Drawing.Point(444, 38);
             this.rbtReviewRange.Name = "rbtReviewRange";
             this.rbtReviewRange.Size = new System.Drawing.Size(140, 22);
             this.rbtReviewRange.Text = "Review Range";
-            this.tabImages.Controls.Add(this.rbtReviewRange);
+            this.tabFilterData.Controls.Add(this.rbtReviewRange);
             // 
             // xCalImages
             // 
@@ -1109,11 +1062,11 @@ namespace DaldaDex
             // 
             // btnGenUpdate
             // 
-            this.btnGenUpdate.Location = new System.Drawing.Point(898, 6);
+            this.btnGenUpdate.Location = new System.Drawing.Point(132, 38);
             this.btnGenUpdate.Name = "btnGenUpdate";
             this.btnGenUpdate.Size = new System.Drawing.Size(120, 26);
             this.btnGenUpdate.Text = "Gen Update";
-            this.tabMiscEntry.Controls.Add(this.btnGenUpdate);
+            this.tabGeneral.Controls.Add(this.btnGenUpdate);
             // 
             // CalME
             // 
@@ -1332,19 +1285,19 @@ namespace DaldaDex
             // 
             // btnGenWriteAll
             // 
-            this.btnGenWriteAll.Location = new System.Drawing.Point(6, 38);
+            this.btnGenWriteAll.Location = new System.Drawing.Point(258, 38);
             this.btnGenWriteAll.Name = "btnGenWriteAll";
             this.btnGenWriteAll.Size = new System.Drawing.Size(120, 26);
             this.btnGenWriteAll.Text = "Gen Write All";
-            this.tabByDPR.Controls.Add(this.btnGenWriteAll);
+            this.tabGeneral.Controls.Add(this.btnGenWriteAll);
             // 
             // btnGenReadAll
             // 
-            this.btnGenReadAll.Location = new System.Drawing.Point(132, 38);
+            this.btnGenReadAll.Location = new System.Drawing.Point(384, 38);
             this.btnGenReadAll.Name = "btnGenReadAll";
             this.btnGenReadAll.Size = new System.Drawing.Size(120, 26);
             this.btnGenReadAll.Text = "Gen Read All";
-            this.tabByDPR.Controls.Add(this.btnGenReadAll);
+            this.tabGeneral.Controls.Add(this.btnGenReadAll);
             // 
             // btnDPRRTSaveAllByDPRID
             // 
@@ -1380,51 +1333,19 @@ namespace DaldaDex
             // 
             // btnReadShowAll
             // 
-            this.btnReadShowAll.Location = new System.Drawing.Point(792, 38);
+            this.btnReadShowAll.Location = new System.Drawing.Point(258, 38);
             this.btnReadShowAll.Name = "btnReadShowAll";
             this.btnReadShowAll.Size = new System.Drawing.Size(120, 26);
             this.btnReadShowAll.Text = "Read Show All";
-            this.tabByDPR.Controls.Add(this.btnReadShowAll);
-            // 
-            // btnDailyRepAllPrev
-            // 
-            this.btnDailyRepAllPrev.Location = new System.Drawing.Point(918, 38);
-            this.btnDailyRepAllPrev.Name = "btnDailyRepAllPrev";
-            this.btnDailyRepAllPrev.Size = new System.Drawing.Size(120, 26);
-            this.btnDailyRepAllPrev.Text = "Daily Rep All Prev";
-            this.tabByDPR.Controls.Add(this.btnDailyRepAllPrev);
-            // 
-            // btnDailyRepAllNext
-            // 
-            this.btnDailyRepAllNext.Location = new System.Drawing.Point(1044, 38);
-            this.btnDailyRepAllNext.Name = "btnDailyRepAllNext";
-            this.btnDailyRepAllNext.Size = new System.Drawing.Size(120, 26);
-            this.btnDailyRepAllNext.Text = "Daily Rep All Next";
-            this.tabByDPR.Controls.Add(this.btnDailyRepAllNext);
-            // 
-            // btnDailyRepAllSingleSheet
-            // 
-            this.btnDailyRepAllSingleSheet.Location = new System.Drawing.Point(6, 70);
-            this.btnDailyRepAllSingleSheet.Name = "btnDailyRepAllSingleSheet";
-            this.btnDailyRepAllSingleSheet.Size = new System.Drawing.Size(120, 26);
-            this.btnDailyRepAllSingleSheet.Text = "Daily Rep All Single Sheet";
-            this.tabByDPR.Controls.Add(this.btnDailyRepAllSingleSheet);
-            // 
-            // btnDailyRepAllSepSheets
-            // 
-            this.btnDailyRepAllSepSheets.Location = new System.Drawing.Point(132, 70);
-            this.btnDailyRepAllSepSheets.Name = "btnDailyRepAllSepSheets";
-            this.btnDailyRepAllSepSheets.Size = new System.Drawing.Size(120, 26);
-            this.btnDailyRepAllSepSheets.Text = "Daily Rep All Sep Sheets";
-            this.tabByDPR.Controls.Add(this.btnDailyRepAllSepSheets);
+            this.tabReadFile.Controls.Add(this.btnReadShowAll);
             // 
             // btnDailyRepAllShowByProc
             // 
-            this.btnDailyRepAllShowByProc.Location = new System.Drawing.Point(258, 70);
+            this.btnDailyRepAllShowByProc.Location = new System.Drawing.Point(132, 70);
             this.btnDailyRepAllShowByProc.Name = "btnDailyRepAllShowByProc";
             this.btnDailyRepAllShowByProc.Size = new System.Drawing.Size(120, 26);
             this.btnDailyRepAllShowByProc.Text = "Daily Rep All Show By Proc";
-            this.tabByDPR.Controls.Add(this.btnDailyRepAllShowByProc);
+            this.tabReportAll.Controls.Add(this.btnDailyRepAllShowByProc);
             // 
             // xDPRCalender
             // 
@@ -1449,10 +1370,11 @@ namespace DaldaDex
             // 
             // SpShTemp
             // 
-            this.SpShTemp.Location = new System.Drawing.Point(6, 552);
+            this.SpShTemp.Location = new System.Drawing.Point(834, 74);
             this.SpShTemp.Name = "SpShTemp";
-            this.SpShTemp.Size = new System.Drawing.Size(380, 440);
-            this.tabByDPR.Controls.Add(this.SpShTemp);
+            this.SpShTemp.Size = new System.Drawing.Size(330, 440);
+            this.SpShTemp.Visible = false;
+            this.tabGeneral.Controls.Add(this.SpShTemp);
             // 
             // TC
             // 
@@ -1568,20 +1490,23 @@ namespace DaldaDex
             this.TVImagesSelection.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.TV_DrawNode);
             this.TVMD.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
             this.TVMD.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.TV_DrawNode);
-            this.SpSh.CustomDrawColumnHeader += new DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventHandler(this.SpSh_CustomDrawColumnHeader);
+            this.SpShGen.CustomDrawColumnHeader += new DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventHandler(this.SpSh_CustomDrawColumnHeader);
+            this.SpShDE.CustomDrawColumnHeader += new DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventHandler(this.SpSh_CustomDrawColumnHeader);
+            this.SpShRead.CustomDrawColumnHeader += new DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventHandler(this.SpSh_CustomDrawColumnHeader);
+            this.SpShFilter.CustomDrawColumnHeader += new DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventHandler(this.SpSh_CustomDrawColumnHeader);
             this.TVSelectForms.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TVSelectForms_AfterSelect);
-            this.btnDailyRepAllPrev.Click += new System.EventHandler(this.btnDailyRepAllPrev_Click);
-            this.btnDailyRepAllNext.Click += new System.EventHandler(this.btnDailyRepAllNext_Click);
+            this.btnRepAllPrev.Click += new System.EventHandler(this.btnDailyRepAllPrev_Click);
+            this.btnRepAllNext.Click += new System.EventHandler(this.btnDailyRepAllNext_Click);
             this.txtRepAllDate.DoubleClick += new System.EventHandler(this.txtDailyRepAllDate_DoubleClick);
             this.xCalReportAll.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.xCalDailyReportAll_DateSelected);
-            this.btnDailyRepAllSingleSheet.Click += new System.EventHandler(this.btnDailyRepAllSingleSheet_Click);
-            this.SpShDailyRepAll.PopupMenuShowing += new DevExpress.XtraSpreadsheet.PopupMenuShowingEventHandler(this.SpShDailyRepAll_PopupMenuShowing);
-            this.cmbRepAllProc.SelectedIndexChanged += new System.EventHandler(this.cmbDailyRepAllProcSS_SelectedIndexChanged);
-            this.cmbDailyRepAllProc.SelectedIndexChanged += new System.EventHandler(this.cmbDailyRepAllProc_SelectedIndexChanged);
+            this.btnRepDailySingleSheet.Click += new System.EventHandler(this.btnDailyRepAllSingleSheet_Click);
+            this.btnRepDailyMulSheets.Click += new System.EventHandler(this.btnDailyRepAllSepSheets_Click);
+            this.SpShRepAll.PopupMenuShowing += new DevExpress.XtraSpreadsheet.PopupMenuShowingEventHandler(this.SpShDailyRepAll_PopupMenuShowing);
+            this.cmbRepAllProcSS.SelectedIndexChanged += new System.EventHandler(this.cmbDailyRepAllProcSS_SelectedIndexChanged);
+            this.cmbRepAllProc.SelectedIndexChanged += new System.EventHandler(this.cmbDailyRepAllProc_SelectedIndexChanged);
+            this.btnRepMonthlySingleProc.Click += new System.EventHandler(this.btnRepMonthlySingleSheet_Click);
             this.cmbUserDataDateMonthAll.SelectedIndexChanged += new System.EventHandler(this.cmbUserDataDateMonthAll_SelectedIndexChanged);
-            this.btnRepMonthlySingleSheet.Click += new System.EventHandler(this.btnRepMonthlySingleSheet_Click);
             this.btnDailyRepAllShowByProc.Click += new System.EventHandler(this.btnDailyRepAllShowByProc_Click);
-            this.btnDailyRepAllSepSheets.Click += new System.EventHandler(this.btnDailyRepAllSepSheets_Click);
             this.btnRepMonthlyMulSheet.Click += new System.EventHandler(this.btnRepMonthlyMulSheet_Click);
             this.btnMDSave9.Click += new System.EventHandler(this.btnMDSave9_Click);
             this.btnMDShow9.Click += new System.EventHandler(this.btnMDShow9_Click);
@@ -1726,16 +1651,8 @@ namespace DaldaDex
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh;
-        private System.Windows.Forms.Button btnDailyRepAllPrev;
-        private System.Windows.Forms.Button btnDailyRepAllNext;
-        private System.Windows.Forms.Button btnDailyRepAllSingleSheet;
-        private DevExpress.XtraSpreadsheet.SpreadsheetControl SpShDailyRepAll;
-        private System.Windows.Forms.ComboBox cmbDailyRepAllProc;
         private System.Windows.Forms.ComboBox cmbUserDataDateMonthAll;
-        private System.Windows.Forms.Button btnRepMonthlySingleSheet;
         private System.Windows.Forms.Button btnDailyRepAllShowByProc;
-        private System.Windows.Forms.Button btnDailyRepAllSepSheets;
         private System.Windows.Forms.Button btnFilterShowAll;
     }
 }
