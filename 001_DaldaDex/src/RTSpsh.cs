@@ -986,9 +986,9 @@ namespace DaldaDex
                         xT.xDate = xDate;
 
                         string xResComp = mColResComp[i].Value.ToString();
-                        // The row is kept only when its composition name exists for the row's
-                        // resource. Otherwise nothing from the row is read.
-                        if (ResCompositions.xNameExist(xResComp, xT.xResID))
+                        // The row is kept only when its composition is "Direct" or exists for
+                        // the row's resource. Otherwise nothing from the row is read.
+                        if (xResComp == "Direct" || ResCompositions.xNameExist(xResComp, xT.xResID))
                         {
                             xT.xResComp = xResComp;
 
@@ -1294,6 +1294,9 @@ namespace DaldaDex
                     }
 
                     mColRes[xCounter].Value = Resources.xGetNameFromID(xLstDERows[i].xResID.xName);
+                    // The row carries its form row's resource composition; a resource used
+                    // without one of its compositions is "Direct".
+                    mColResComp[xCounter].Value = ResCompositions.xNameExist(xLstDERows[i].xResComp.xName, xLstDERows[i].xResID.xName) ? xLstDERows[i].xResComp.xName : "Direct";
 
                     if (xRTForm.xItemID.xIsAlive)
                     {

@@ -496,12 +496,12 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the rows of data-entry style xID9 on one day with xLst.
+        /// Replaces the rows of data-entry style xID9 (those of its style rows) on one day with xLst.
         /// </summary>
         public static bool UL_Date_DEStyleID9(SqlConnection DBConn, string xID9, string xDate, List<ResTransfer> xLst)
         {
-            List<SqlParameter> xPars = new List<SqlParameter> { new SqlParameter("@xStyleID", xID9 ?? "") };
-            if (!xExe(DBConn, "DELETE FROM dbo.PTM_ResTransfer1 WHERE xStyleID = @xStyleID AND " + xDay(xDate, xPars), xPars)) return false;
+            List<SqlParameter> xPars = new List<SqlParameter>();
+            if (!xExe(DBConn, "DELETE FROM dbo.PTM_ResTransfer1 WHERE " + xStartsWith("xStyleID", new List<string> { xID9 }, "s", xPars) + " AND " + xDay(xDate, xPars), xPars)) return false;
             return xInsert(DBConn, xLst);
         }
 
@@ -842,11 +842,13 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Rows of data-entry style xID9 on one day.
+        /// Rows of data-entry style xID9 on one day: each carries the id of its style row (xID9
+        /// and three more digits), as GetData_DE gives it.
         /// </summary>
         public static List<ResTransfer> DL_Day_DE(SqlConnection DBConn, string xID9, string xDate)
         {
-            return xDLStyleDay(DBConn, xID9, xDate);
+            List<SqlParameter> xPars = new List<SqlParameter>();
+            return xDL(DBConn, xStartsWith("xStyleID", new List<string> { xID9 }, "s", xPars) + " AND " + xDay(xDate, xPars), xPars);
         }
 
         /// <summary>
