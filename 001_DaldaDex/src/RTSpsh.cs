@@ -2107,6 +2107,9 @@ namespace DaldaDex
                     // error.
                     if (mColID[i].Value == null) { xT.xID = ""; }
                     else { xT.xID = mColID[i].Value.ToString().Trim(); }
+                    // The header row that xWriteToFile and xWriteHeaderRow put above the rows of
+                    // a file or read sheet (its ID cell holds the ID column's name) is no record.
+                    if (xT.xID == xRTForm.xID.xName) { continue; }
 
                     // With AllDates each row carries its own date, and an invalid date ends checks
                     // for that row. Otherwise every row takes xDate and the date cell is not read.
