@@ -84,7 +84,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
             // Definitions are loaded before the report list is filled from them.
             RepDPRRTDefs.xDeserialize();
             RepDPRRTDefs.PopTVNames(TVRep);
-            RTFormDef36s.xPopTV6(TVDef, "187");
+            RTFormDef36s.xPopTV6(TVDef, "107");
 
             // This uses the same format that txtGenDate_MouseDoubleClick parses.
             txtGenDate.Text = mDate.ToString("dd.MM.yyyy");
