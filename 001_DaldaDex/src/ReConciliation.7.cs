@@ -160,7 +160,7 @@ namespace DaldaDex
                 // first sheet lands at index 0 and the rest follow in call order.
                 int r = -1;
 
-                xPop_RT_456_InValid(xWB, mReConData.mLst_RT_IV_Lin, "IV_RT_" + xPhLin, ref r);
+                xPop_RT_456_InValid(xWB, mReConData.mLst_RT_IV_Lin, "IV_RT_" + xPhLin.xName, ref r);
                 xPop_RT_456_InValid(xWB, mReConData.mLst_RT_IV_NonLin, "IV_RT_" + xPhNonLin.xName, ref r);
                 xPop_RT_456_Lin(xWB, xPhLin, ref r);
                 xPop_RT_456_NonLin(xWB, xPhNonLin, ref r);

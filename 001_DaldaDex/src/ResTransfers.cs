@@ -167,6 +167,8 @@ namespace DaldaDex
             T.xFlag = xText(oReader, "xFlag");
             T.xOldID = xText(oReader, "xOldID");
             T.xStyleID = xText(oReader, "xStyleID");
+            // The style's form type, as RTFormDef36.xFlag123456: the third character of the style id.
+            T.xxStyleType = T.xStyleID.Length > 2 ? T.xStyleID.Substring(2, 1) : "-";
             T.xTimeStamp = xText(oReader, "xTimeStamp");
             T.xUserId = xText(oReader, "xUserId");
             T.V1 = xText(oReader, "V1");
