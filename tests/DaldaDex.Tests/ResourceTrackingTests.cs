@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using DevExpress.Spreadsheet;
+using DevExpress.XtraSpreadsheet;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // An RT form (frmRT_Main) and the RT screens it leads to, on a project database built by the
+    // program's TBStrs, with processors, a resource and a form defined as the RT definitions screen does.
+    public class ResourceTrackingTests
+    {
+        const string V = "101101001", S = "101102001", R = "201201001";
+        static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
+
+        // One project database for the class (building its tables takes seconds); each test starts
+        // with no RT rows and the program's lists read from it.
+        static string mDBName;
+        static SqlConnection NewProjectDB()
+        {
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            bool xNew = mDBName == null;
+            if (xNew)
+            {
+                mDBName = "RT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+                {
+                    xMaster.Open();
+                    new SqlCommand("CREATE DATABASE " + mDBName, xMaster).ExecuteNonQuery();
+                }
+            }
+            GVar.ConnString.DBName = mDBName;
+            SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            xConn.Open();
+            if (xNew)
+            {
+                TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+                SSs.AddRange(xConn, new List<SS> { new SS("104101", "Vendors", 1), new SS("104101" + V, "-", 1),
+                    new SS("104102", "Stores", 2), new SS("104102" + S, "-", 1) });
+                Processors.AddRange(xConn, new List<Processor> { new Processor(V, "Cement Vendor"), new Processor(S, "Main Store") });
+                Resources.IAddRange(xConn, new List<Resource> { new Resource(R, "CEM", "OPC Cement", "-", "-") }, true);
+            }
+            new SqlCommand("DELETE FROM dbo.PTM_ResTransfer1", xConn).ExecuteNonQuery();
+            SSs.DownLoad(xConn);
+            Processors.DownLoad(xConn);
+            Resources.DownLoad(xConn);
+            RTFormDef36s.DownLoad(xConn);
+            RTFormDef912s.DownLoad(xConn);
+            return xConn;
+        }
+
+        // frmRTFormDef36's Add: a form in a group, with a supplier and a receiver column where the group has one.
+        static RTFormDef36 NewForm(SqlConnection xConn, string xGroup, string xName)
+        {
+            TreeView xTV = new TreeView();
+            RTFormDef36s.xPopTV(xTV);
+            xTV.SelectedNode = xTV.Nodes[xGroup];
+            Assert.True(RTFormDef36s.xAdd(xConn, xTV, new TextBox { Text = xName }, new TextBox { Text = "Supplier" }, new TextBox { Text = "Receiver" },
+                new TextBox { Text = "-" }, new TextBox { Text = "Qty" }, new CheckBox(), new TextBox { Text = "-" }, new CheckBox(), new DataGridView()));
+            return RTFormDef36s.xGetList6(xGroup).Find(p => p.xName == xName);
+        }
+
+        static T Field<T>(object xObj, string xName)
+        {
+            return (T)xObj.GetType().GetField(xName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(xObj);
+        }
+        static object Call(object xObj, string xName, params object[] xArgs)
+        {
+            return xObj.GetType().GetMethod(xName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).Invoke(xObj is Type ? null : xObj, xArgs);
+        }
+        static void Click(Control xCtl) { Call(xCtl, "OnClick", EventArgs.Empty); }
+
+        // frmRT_Main: each job's controls stand on the page its code fills, and Report All > Rep Daily
+        // Single Sheet builds the day's report of the chosen processor group on that page's sheet.
+        [Fact]
+        public void RTFormPagesHoldTheirControlsAndDailySingleSheetBuildsTheDaysReport()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                RTFormDef36 xForm = NewForm(xConn, "142", "CementSupply");
+                Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
+                    new ResTransfer { xStyleID = xForm.xId6 + "101", xDate = Today, xProc1 = V, xProc2 = S, xResID = R, xResComp = "Direct", xQuantity = 40 } }));
+                using (frmRT_Main xFrm = new frmRT_Main(xForm))
+                {
+                    var xPages = new Dictionary<string, string[]>
+                    {
+                        { "tabGeneral", new[] { "btnGenSave", "btnGenUpdate", "btnGenDelete", "btnGenWriteAll", "btnGenReadAll", "SpShGen" } },
+                        { "tabDaily", new[] { "btnDESave", "btnDEDatePre", "btnDEDateNext", "txtDEDate", "cmbDEStyle", "SpShDE" } },
+                        { "tabFilterData", new[] { "btnFilterShowAll", "TVReviewFilter", "TVReviewMembers", "SpShFilter", "rbtReviewMonth", "CalReview" } },
+                        { "tabReadFile", new[] { "btnReadOpen", "btnReadWriteToFileAll", "btnReadDeleteAll", "SpShRead" } },
+                        { "tabReportAll", new[] { "cmbRepAllProcSS", "cmbRepAllProc", "btnRepDailySingleSheet", "btnRepAllPrev", "btnRepMonthlySingleProc", "SpShRepAll" } },
+                    };
+                    foreach (var xPage in xPages)
+                        foreach (string xCtl in xPage.Value)
+                            Assert.True(Field<Control>(xFrm, xPage.Key) == Field<Control>(xFrm, xCtl).Parent, xCtl + " on " + xPage.Key);
+
+                    ComboBox xSS = Field<ComboBox>(xFrm, "cmbRepAllProcSS");
+                    SSs.xPopCombo(xSS, "Processor", false);
+                    xSS.SelectedItem = xSS.Items.Cast<KeyValuePair<string, string>>().First(p => p.Key == "104102");
+                    Click(Field<Button>(xFrm, "btnRepDailySingleSheet"));
+                    Worksheet xAll = Field<SpreadsheetControl>(xFrm, "SpShRepAll").Document.Worksheets["All"];
+                    string xText = string.Join("|", Enumerable.Range(0, 6).SelectMany(r => Enumerable.Range(0, 8).Select(c => xAll.Rows[r][c].DisplayText)));
+                    Assert.Contains("CementSupply", xText);
+                    Assert.Contains("Main Store", xText);
+                    Assert.Contains("OPC Cement", xText);
+                }
+            }
+        }
+
+        // frmRT_Main Daily: the style's row shows its supplier, resource and composition; a quantity
+        // typed in and Save stores it for the day, and saving again replaces it.
+        [Fact]
+        public void DailySaveStoresTheStyleRowsQuantityForTheDay()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                RTFormDef36 xForm = NewForm(xConn, "142", "CementDaily");
+                typeof(RTFormDef912s).GetMethod("xAddDE123", BindingFlags.Static | BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { xConn, xForm, V, S, "-", R, "-", "-", "-", "DayStyle" });
+                using (frmRT_Main xFrm = new frmRT_Main(xForm))
+                {
+                    Call(xFrm, "TabSelectedDaily", xConn);
+                    ComboBox xStyle = Field<ComboBox>(xFrm, "cmbDEStyle");
+                    xStyle.SelectedIndex = xStyle.FindStringExact("DayStyle");
+                    Row xRow = Field<SpreadsheetControl>(xFrm, "SpShDE").Document.Worksheets.ActiveWorksheet.Rows[0];
+                    Assert.Equal(new[] { "Cement Vendor", "OPC Cement", "Direct" }, new[] { xRow[2].DisplayText, xRow[3].DisplayText, xRow[4].DisplayText });
+
+                    foreach (double xQty in new[] { 25d, 30d })
+                    {
+                        xRow = Field<SpreadsheetControl>(xFrm, "SpShDE").Document.Worksheets.ActiveWorksheet.Rows[0];
+                        xRow[5].Value = xQty;
+                        Click(Field<Button>(xFrm, "btnDESave"));
+                    }
+                    ResTransfer xSaved = Assert.Single(ResTransfers.DL_ALL(xConn));
+                    Assert.Equal(30, xSaved.xQuantity, 6);
+                    Assert.Equal(S, xSaved.xProc2);
+                    Assert.Equal("30", Field<SpreadsheetControl>(xFrm, "SpShDE").Document.Worksheets.ActiveWorksheet.Rows[0][5].DisplayText);
+                }
+            }
+        }
+
+        // An RT file as the program writes it (header row, then the rows) read back as General > Read All
+        // reads it: PTMFunctions.OpenFile, the form's columns, RTSpSh.GetValidData of every date.
+        [Fact]
+        public void RTFileWithItsHeaderRowIsReadBackWithoutError()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                RTFormDef36 xForm = NewForm(xConn, "142", "CementFile");
+                CalenderDays.CalCalenderDays(xConn, Today, Today);
+                Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
+                    new ResTransfer { xStyleID = xForm.xId6 + "101", xDate = Today, xProc1 = V, xProc2 = S, xResID = R, xResComp = "Direct", xQuantity = 40 },
+                    new ResTransfer { xStyleID = xForm.xId6 + "101", xDate = Today, xProc1 = V, xProc2 = S, xResID = R, xResComp = "Direct", xQuantity = 12 } }));
+                string xFile = Path.Combine(Path.GetTempPath(), "RT_" + Guid.NewGuid().ToString("N") + ".csv");
+                typeof(frmRT_Main).Assembly.GetType("DaldaDex.ReadWrite").GetMethod("WriteResTracking123", BindingFlags.Static | BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { xConn, xFile, xForm, new SpreadsheetControl().Document });
+
+                SpreadsheetControl xSpSh = new SpreadsheetControl();
+                PTMFunctions.OpenFile(xFile, xSpSh);
+                RTSpSh.xCreateCols(xForm, xSpSh.Document, false, true, false);
+                Assert.True(RTSpSh.GetValidData(Today, xForm, "u1", "t1", true, out List<ResTransfer> xRead, out StringBuilder xErr), xErr.ToString());
+                Assert.Equal(new[] { 40d, 12 }, xRead.Select(p => p.xQuantity));
+                Assert.All(xRead, p => Assert.Equal(Today, p.xDate));
+            }
+        }
+
+        // Resource Tracking > DPR - Resource Transfer Report lists the DPR RT forms (Supply_Site_DPR_Road).
+        [Fact]
+        public void DPRResourceTransferReportListsTheSiteDPRForms()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                NewForm(xConn, "107", "SiteCement");
+                NewForm(xConn, "142", "CementStore");
+                using (frmPTMRT_Rep_DPR_RT xFrm = new frmPTMRT_Rep_DPR_RT())
+                {
+                    Call(xFrm, "frmPTMRT_ByDPR_Load", xFrm, EventArgs.Empty);
+                    Assert.Equal(new[] { "SiteCement" }, Field<TreeView>(xFrm, "TVDef").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+            }
+        }
+
+        // Resource Tracking > Reconcile RT > PROCESS: the month's supply and issue rows reach the plant
+        // and machinery sheets (supply by the supplier, consumption by the receiving store).
+        [Fact]
+        public void ReconcileRTShowsTheMonthsSupplyAndConsumption()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
+                    new ResTransfer { xStyleID = "142101101", xDate = "20230110", xProc1 = V, xProc2 = S, xResID = R, xResComp = "Direct", xQuantity = 100 } }));
+                Phase xLin = new Phase("102101", "Road", 1, "1"), xNonLin = new Phase("102102", "STR", 2, "2");
+                IWorkbook xRT123 = new SpreadsheetControl().Document;
+                Assert.True(ReConciliation.xProcessDPRRT456(xConn, xLin, xNonLin, "202301"));
+                Assert.True(ReConciliation.xReConRT123("202301"));
+                Assert.True(ReConciliation.xPop_DPR_123_456(xLin, xNonLin, "202301", new SpreadsheetControl().Document, new SpreadsheetControl().Document, xRT123));
+
+                Row xSupply = xRT123.Worksheets["RT_Supply"].Rows[2];
+                Assert.Equal(new[] { "Cement Vendor", "OPC Cement", "100" }, new[] { xSupply[0].DisplayText, xSupply[2].DisplayText, xSupply[3].DisplayText });
+                Worksheet xCon = xRT123.Worksheets["RT_Consumption"];
+                Assert.Contains(Enumerable.Range(0, 8).Select(r => xCon.Rows[r]), r => r[0].DisplayText == "Main Store" && r[4].DisplayText == "100");
+            }
+        }
+    }
+}
