@@ -986,9 +986,9 @@ namespace DaldaDex
                         xT.xDate = xDate;
 
                         string xResComp = mColResComp[i].Value.ToString();
-                        // The row is kept only when its composition name exists for the row's
-                        // resource. Otherwise nothing from the row is read.
-                        if (ResCompositions.xNameExist(xResComp, xT.xResID))
+                        // The row is kept only when its composition is "Direct" or exists for
+                        // the row's resource. Otherwise nothing from the row is read.
+                        if (xResComp == "Direct" || ResCompositions.xNameExist(xResComp, xT.xResID))
                         {
                             xT.xResComp = xResComp;
 
@@ -1294,6 +1294,9 @@ namespace DaldaDex
                     }
 
                     mColRes[xCounter].Value = Resources.xGetNameFromID(xLstDERows[i].xResID.xName);
+                    // The row carries its form row's resource composition; a resource used
+                    // without one of its compositions is "Direct".
+                    mColResComp[xCounter].Value = ResCompositions.xNameExist(xLstDERows[i].xResComp.xName, xLstDERows[i].xResID.xName) ? xLstDERows[i].xResComp.xName : "Direct";
 
                     if (xRTForm.xItemID.xIsAlive)
                     {
@@ -2104,6 +2107,9 @@ namespace DaldaDex
                     // error.
                     if (mColID[i].Value == null) { xT.xID = ""; }
                     else { xT.xID = mColID[i].Value.ToString().Trim(); }
+                    // The header row that xWriteToFile and xWriteHeaderRow put above the rows of
+                    // a file or read sheet (its ID cell holds the ID column's name) is no record.
+                    if (xT.xID == xRTForm.xID.xName) { continue; }
 
                     // With AllDates each row carries its own date, and an invalid date ends checks
                     // for that row. Otherwise every row takes xDate and the date cell is not read.

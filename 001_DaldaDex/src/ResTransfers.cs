@@ -167,6 +167,8 @@ namespace DaldaDex
             T.xFlag = xText(oReader, "xFlag");
             T.xOldID = xText(oReader, "xOldID");
             T.xStyleID = xText(oReader, "xStyleID");
+            // The style's form type, as RTFormDef36.xFlag123456: the third character of the style id.
+            T.xxStyleType = T.xStyleID.Length > 2 ? T.xStyleID.Substring(2, 1) : "-";
             T.xTimeStamp = xText(oReader, "xTimeStamp");
             T.xUserId = xText(oReader, "xUserId");
             T.V1 = xText(oReader, "V1");
@@ -496,12 +498,12 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the rows of data-entry style xID9 on one day with xLst.
+        /// Replaces the rows of data-entry style xID9 (those of its style rows) on one day with xLst.
         /// </summary>
         public static bool UL_Date_DEStyleID9(SqlConnection DBConn, string xID9, string xDate, List<ResTransfer> xLst)
         {
-            List<SqlParameter> xPars = new List<SqlParameter> { new SqlParameter("@xStyleID", xID9 ?? "") };
-            if (!xExe(DBConn, "DELETE FROM dbo.PTM_ResTransfer1 WHERE xStyleID = @xStyleID AND " + xDay(xDate, xPars), xPars)) return false;
+            List<SqlParameter> xPars = new List<SqlParameter>();
+            if (!xExe(DBConn, "DELETE FROM dbo.PTM_ResTransfer1 WHERE " + xStartsWith("xStyleID", new List<string> { xID9 }, "s", xPars) + " AND " + xDay(xDate, xPars), xPars)) return false;
             return xInsert(DBConn, xLst);
         }
 
@@ -842,11 +844,13 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Rows of data-entry style xID9 on one day.
+        /// Rows of data-entry style xID9 on one day: each carries the id of its style row (xID9
+        /// and three more digits), as GetData_DE gives it.
         /// </summary>
         public static List<ResTransfer> DL_Day_DE(SqlConnection DBConn, string xID9, string xDate)
         {
-            return xDLStyleDay(DBConn, xID9, xDate);
+            List<SqlParameter> xPars = new List<SqlParameter>();
+            return xDL(DBConn, xStartsWith("xStyleID", new List<string> { xID9 }, "s", xPars) + " AND " + xDay(xDate, xPars), xPars);
         }
 
         /// <summary>
