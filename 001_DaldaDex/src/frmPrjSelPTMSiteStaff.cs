@@ -23,7 +23,7 @@ namespace DaldaDex
             {
                 Application.UserAppDataRegistry.SetValue("CPC9965", "CPC9965");
 
-                PopDrives(CmbDrives);
+                PTMFunctions.xPopDrives(CmbDrives);
                 if (CmbDrives.Items.Count == 0)
                     Close();
 
@@ -184,7 +184,7 @@ namespace DaldaDex
                 string xDB = "";
                 // With no node or a root node selected, no project has been picked, so the
                 // database last stored in the registry is used. A child node's Name is the
-                // database name.
+                // project ID; its database is named after the project.
                 if (TVPrjName.SelectedNode == null || TVPrjName.SelectedNode.Level == 0)
                 {
                     xDB = Application.UserAppDataRegistry.GetValue("DB", "").ToString();
@@ -195,7 +195,7 @@ namespace DaldaDex
                     }
                 }
                 else
-                    xDB= TVPrjName.SelectedNode.Name;
+                    xDB= MBProjects.xGetNameFromID(TVPrjName.SelectedNode.Name);
 
                 Cursor = Cursors.WaitCursor;
                 xSelectForServer(false);
