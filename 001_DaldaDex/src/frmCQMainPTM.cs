@@ -190,8 +190,8 @@ namespace DaldaDex
             // ---------------- DPR / RFI ----------------
             mnuDPR.DropDownItems.Clear();
             xAdd(mnuDPR, "DPR / RFI (Project - Phase)", () => new frmPrjSelPTMSiteStaff());
-            xAdd(mnuDPR, "DPR Linear", () => new frmPTMRFI_Linear());
-            xAdd(mnuDPR, "DPR NonLinear", () => new frmPTMRFI_NonLin());
+            xAdd(mnuDPR, "DPR Linear", () => xPickDPRPhase("1", "Linear") ? new frmPTMRFI_Linear() : null);
+            xAdd(mnuDPR, "DPR NonLinear", () => xPickDPRPhase("2", "NonLinear") ? new frmPTMRFI_NonLin() : null);
             xAdd(mnuDPR, "Compliance", () => new frmPTMCompliance());
             xAdd(mnuDPR, "Reconcile DPR", () => new frmRepReConDPR());
 
@@ -296,6 +296,24 @@ namespace DaldaDex
             if (GVar.Misc.Cancel || !double.TryParse(GVar.PTM.Sel.Item, NumberStyles.Float, CultureInfo.InvariantCulture, out xRD))
                 return null;
             return new frmCHTaskDetails(xRD);
+        }
+
+        /// <summary>
+        /// The DPR forms work on the current phase: a DPR phase (group 102) of the form's type,
+        /// picked by the user, becomes it, as frmPrjSelPTMSiteStaff sets it before it opens them.
+        /// </summary>
+        private bool xPickDPRPhase(string xType, string xTypeName)
+        {
+            string xPhID = xPickPhase("DPR Phase : " + xTypeName);
+            Phase xPh;
+            if (xPhID == "") return false;
+            if (!xPhID.StartsWith("102") || !Phases.xGetByID(xPhID, out xPh) || xPh.xType != xType)
+            {
+                MessageBox.Show("Select A DPR Phase : " + xTypeName);
+                return false;
+            }
+            gCur.PhSelID = xPhID;
+            return true;
         }
 
         #endregion
