@@ -292,6 +292,9 @@ namespace DaldaDex
             {
                 if (cmbPhDPR.SelectedItem == null) { return; }
                 if (Phases.xGetByID(((KeyValuePair<string, string>)(cmbPhDPR.SelectedItem)).Key, out mPhDPR) == false) { return; }
+                // The compliance phase of a DPR phase is the one of its type (Linear, NonLinear, IDC).
+                mPhCompliance = Phases.xGetList6("108").Find(p => p.xType == mPhDPR.xType) ?? new Phase();
+                this.Text = mPhCompliance.xName;
                 SpShComp.ActiveWorksheet.GetUsedRange().Clear();
                 // Reuses the date handler so the new phase is loaded for the current date.
                 txtDPRDate_TextChanged(sender, e);
