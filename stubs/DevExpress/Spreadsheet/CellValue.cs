@@ -120,11 +120,12 @@ namespace DevExpress.Spreadsheet
         public bool Equals(CellValue other)
         {
             if (ReferenceEquals(other, null)) return false;
-            if (type != other.type) return false;
+            // An empty cell equals the empty text: the callers test a blank cell with Value == "".
+            if (type != other.type) return (IsEmpty || other.IsEmpty) && ToString() == "" && other.ToString() == "";
             return Equals(value, other.value);
         }
         public override bool Equals(object obj) { return Equals(obj as CellValue); }
-        public override int GetHashCode() { return value == null ? 0 : value.GetHashCode(); }
+        public override int GetHashCode() { return string.IsNullOrEmpty(value as string) ? 0 : value.GetHashCode(); }
 
         public static bool operator ==(CellValue a, CellValue b)
         {
