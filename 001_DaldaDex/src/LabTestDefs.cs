@@ -174,7 +174,7 @@ namespace DaldaDex
             return mLst.FindAll(p => p.xID.Length == 3).OrderBy(p => p.xSeqNo).ToList();
         }
 
-        private static List<LabTestDef> GetList6(string xID3)
+        public static List<LabTestDef> GetList6(string xID3)
         {
             return mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3).OrderBy(p => p.xSeqNo).ToList();
         }
@@ -370,6 +370,8 @@ namespace DaldaDex
                 mLst.Clear();
                 mLst.AddRange(xLst);
                 UpLoadAll(DBConn);
+                // Each form gets its table (and new columns) at once, so data entry can use it.
+                LabTests.CheckTbCols(DBConn, new TreeNode());
                 return true;
             }
             catch

@@ -49,6 +49,7 @@ namespace DaldaDex
             try
             {
                 DBConn.Open();
+                LabTestDefs.DownLoad(DBConn);
                 // -----------------------------------------
                 LabTestDefs.xPopCmb3(cmbDEFormGroup);
                 LabTestDef xDef3 = LabTestDefs.GetByID(mDCDef6.xID.Substring(0, 3));
@@ -683,11 +684,11 @@ namespace DaldaDex
                     xCurRow = xWS.Rows[h];
                     xCurRow[0].Value = xLstData[h].xID;
                     List<string> xSubVals = xLstData[h].xValue.Split(';').ToList();
-                    for (int i = 1; i < xSubVals.Count; i++)
+                    for (int i = 0; i < xSubVals.Count; i++)
                     {
-                        xCurRow[i].Value = xSubVals[i];
+                        xCurRow[i + 1].Value = xSubVals[i];
                     }
-                    xCurRow[xSubVals.Count].Value = xLstData[h].xTimestamp;
+                    xCurRow[xSubVals.Count + 1].Value = xLstData[h].xTimestamp;
                 }
                 xWS.DefaultColumnWidth = 500;
                 xWS.Columns[0].Visible = false;
@@ -1129,7 +1130,14 @@ namespace DaldaDex
             {
                 DBConn.Open();
                 List<LabTestData> xList = new List<LabTestData>();
-                // ----------------------
+                // Every form of the chosen group, for the day, the month or all days.
+                foreach (LabTestDef xDef6 in LabTestDefs.GetList6(mDCDef3.xID))
+                {
+                    List<string> xCols = LabTestDefs.GetList9(xDef6.xID).Select(p => p.xName).ToList();
+                    xList.AddRange(rbtRepDay.Checked ? LabTestDatas.DownLoadBy6_Day(DBConn, xCols, xDef6.xName, mDate.ToString("yyyyMMdd"))
+                        : rbtRepMonth.Checked ? LabTestDatas.DownLoadBy6_Month(DBConn, xCols, xDef6.xName, mDate.ToString("yyyyMM"))
+                        : LabTestDatas.DownLoadBy6(DBConn, xCols, xDef6.xName));
+                }
                 PopDataRep(xList);
             }
             catch

@@ -33,6 +33,7 @@ namespace DaldaDex
                 Resources.DownLoad(DBConn);
             });
             LabTestDefs.xPopTVForms(TVLabTest);
+            RDCDataTypes.LoadDCDataTypes();
             RDCDataTypes.xPopCmbDataType(cmbTypes);
             RDCDefs.xPopTV(TVRDC);
             xPopPhDE();
