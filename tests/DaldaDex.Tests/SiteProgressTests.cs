@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using DevExpress.Spreadsheet;
+using DevExpress.XtraSpreadsheet;
+using DrareRel;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // Site progress: the site-staff DPR / RFI picker, the main window's DPR Linear item, Compliance,
+    // the lab-test registers and the user-defined lab-test forms (definitions, data entry, report),
+    // each through its screen as the user works it.
+    public class SiteProgressTests
+    {
+        static T Ctl<T>(Form xF, string xName) where T : Control
+        {
+            return (T)xF.Controls.Find(xName, true)[0];
+        }
+
+        static void Click(Form xF, string xButton)
+        {
+            Ctl<Button>(xF, xButton).PerformClick();
+        }
+
+        // Runs xAct while the user answers the dialogs it opens: a message box is noted and closed,
+        // any other form shown goes to xOnForm. Returns the messages shown.
+        static List<string> Play(Action xAct, Action<Form> xOnForm = null)
+        {
+            List<string> xMsgs = new List<string>();
+            HashSet<Form> xSeen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Timer xTimer = new Timer { Interval = 50 };
+            xTimer.Tick += (s, e) =>
+            {
+                foreach (Form xF in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !xSeen.Contains(f)).ToList())
+                {
+                    xSeen.Add(xF);
+                    if (xF.GetType().Name == "MessageBoxForm")
+                    {
+                        xMsgs.Add(string.Join(" ", xF.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(xF))));
+                        xF.Close();
+                    }
+                    else if (xOnForm != null) xOnForm(xF);
+                }
+            };
+            xTimer.Start();
+            try { xAct(); }
+            finally { xTimer.Stop(); xTimer.Dispose(); }
+            return xMsgs;
+        }
+
+        // One project database, built by the program's TBStrs, serves the tests of this class.
+        static string mDBName;
+
+        static SqlConnection ProjectDB()
+        {
+            if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
+            {
+                string xData = Path.Combine(Path.GetTempPath(), "sp-data-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Directory.CreateDirectory(xData);
+                Environment.SetEnvironmentVariable("DALDADEX_DATA", xData);
+            }
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            if (mDBName == null)
+            {
+                GVar.ConnString.DBName = "SP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+                {
+                    xMaster.Open();
+                    new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
+                }
+                using (SqlConnection xNew = new SqlConnection(GVar.ConnString.CQPrj))
+                {
+                    xNew.Open();
+                    TBStrs.CheckAndCreateTables_Prj(xNew, new TreeNode());
+                }
+                mDBName = GVar.ConnString.DBName;
+            }
+            GVar.ConnString.DBName = mDBName;
+            SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            xConn.Open();
+            Phases.AddRange(xConn, new List<Phase> { new Phase("102", "D P R", 102, "0"), new Phase("102101", "DPR-Road", 101, "1"),
+                new Phase("102102", "DPR-STR", 103, "2"), new Phase("108", "Compliances", 108, "0"),
+                new Phase("108101", "Compliance-Lin", 101, "1"), new Phase("108102", "Compliance-Non-Lin", 102, "2") });
+            return xConn;
+        }
+
+        // DPR / RFI (Project - Phase): the drives come from the CQProjectsDrives setting, and the
+        // project picked in the tree (keyed by its ID) is opened by its name, so its phases are listed.
+        [Fact]
+        public void SiteStaffPickerOpensTheProjectByNameAndListsItsPhases()
+        {
+            ProjectDB().Close();
+            MBProject xPrj = new MBProject { xID = "101101", xName = mDBName, xDesc = "-", xCode = "-" };
+            // The admin console copies the projects to MyBook, where the picker reads them.
+            using (SqlConnection xSer = new SqlConnection(GVar.ConnString.ServerMaster))
+            {
+                xSer.Open();
+                if (!TBStrs.CheckDBExists(xSer, GVar.mDBName_MyBook)) new SqlCommand("CREATE DATABASE " + GVar.mDBName_MyBook, xSer).ExecuteNonQuery();
+            }
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                TBStrs.CreateTable(xMB, "", "PTM_MyBookProject", new TreeNode());
+                MBProjects.AddRange(null, new List<MBProject> { new MBProject { xID = "101", xName = "Roads", xDesc = "-", xCode = "-" }, xPrj });
+                MBProjects.UL_MB(xMB);
+            }
+            GVar.ConnString.DBName = "master";
+            using (frmPrjSelPTMSiteStaff xF = new frmPrjSelPTMSiteStaff())
+            {
+                Assert.Empty(Play(() =>
+                {
+                    xF.Show();
+                    TreeView TV = Ctl<TreeView>(xF, "TVPrjName");
+                    TV.SelectedNode = TV.Nodes["101"].Nodes[xPrj.xID];
+                    Ctl<TabControl>(xF, "TC").SelectedIndex = 1;
+                }));
+                Assert.Equal(new[] { "/tmp/CQ_Projects/" }, Ctl<ComboBox>(xF, "CmbDrives").Items.Cast<string>());
+                Assert.Equal(xPrj.xName, GVar.ConnString.DBName);
+                Assert.Contains("DPR-Road", Ctl<TreeView>(xF, "TVPhase").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text));
+            }
+        }
+
+        // DPR / RFI > DPR Linear: the DPR phase picked first becomes the phase the form works on.
+        [Fact]
+        public void DPRLinearMenuItemOpensOnThePickedDPRPhase()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            using (frmCQMainPTM xMain = new frmCQMainPTM("DPR"))
+            {
+                typeof(frmCQMainPTM).GetMethod("xPopMenus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(xMain, null);
+                ToolStripMenuItem xMnuDPR = (ToolStripMenuItem)typeof(frmCQMainPTM).GetField("mnuDPR", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(xMain);
+                string xTitle = "";
+                Assert.Empty(Play(() => xMnuDPR.DropDownItems.Cast<ToolStripItem>().First(p => p.Text == "DPR Linear").PerformClick(), xF =>
+                {
+                    if (xF is frmRepLstPhase)
+                    {
+                        TreeView TV = Ctl<TreeView>(xF, "TV");
+                        TV.SelectedNode = TV.Nodes.Find("102101", true)[0];
+                        Click(xF, "btnOK");
+                    }
+                    else if (xF is frmPTMRFI_Linear) { xTitle = xF.Text; xF.Close(); }
+                }));
+                Assert.Equal("DPR-Road", xTitle);
+                Assert.Equal("102101", gCur.PhID1);
+            }
+        }
+
+        // Compliance: the compliance phase of the chosen DPR phase's type titles the screen, and a
+        // DPR entry clicked shows that phase's compliance columns.
+        [Fact]
+        public void ComplianceShowsTheCompliancePhaseOfTheChosenDPRPhase()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                PhaseDetails.mLst.Add(new PhaseDetail("108101", 1, "Slump Checked", "Text", "-", "V1"));
+                string xToday = DateTime.Now.ToString("yyyyMMdd");
+                Task xTask = new Task("102101", "u1") { xDateFrom = xToday, xDateTo = xToday, xWFID9 = "101101101", xItemID = "111103103",
+                    xRDFrom = 0, xRDTo = 100, xKMtrFrom = "0+000", xKMtrTo = "0+100", xQuantity = 10, xSTId = "-" };
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, "102101", xToday, new List<Task> { xTask }, false));
+                gCur.PhSelID = "102101";
+                using (frmPTMCompliance xF = new frmPTMCompliance())
+                {
+                    xF.Show();
+                    Assert.Equal("Compliance-Lin", xF.Text);
+                    SpreadsheetControl xDPR = Ctl<SpreadsheetControl>(xF, "SpShDPR");
+                    xDPR.ActiveWorksheet.SelectedCell = xDPR.ActiveWorksheet.Rows[1][5];
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(xDPR, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+                    Assert.Equal("Slump Checked", Ctl<SpreadsheetControl>(xF, "SpShComp").ActiveWorksheet.Rows[0][4].DisplayText);
+
+                    ComboBox xCmb = Ctl<ComboBox>(xF, "cmbPhDPR");
+                    xCmb.SelectedItem = new KeyValuePair<string, string>("102102", "DPR-STR");
+                    Assert.Equal("Compliance-Non-Lin", xF.Text);
+                }
+            }
+        }
+
+        // Lab Tests > Cement Cube: a row missing fields is not saved and raises no error; a full
+        // row is saved in the project's cube register and shown with its new ID.
+        [Fact]
+        public void CementCubeRowIsSavedOnlyWhenComplete()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            using (frmLabTests xF = new frmLabTests("Cement Cube"))
+            {
+                xF.Show();
+                Worksheet xWS = Ctl<SpreadsheetControl>(xF, "SPSHCubeTest").Document.Worksheets[0];
+                xWS.Rows[1][1].Value = "B-101";
+                Assert.Empty(Play(() => Click(xF, "btnCubtestSave")));
+                Assert.Equal(0, xWS.GetUsedRange().BottomRowIndex);
+
+                object[] xCells = { "B-101", new DateTime(2025, 3, 4), "Pier P3", "OPC", "53", "150", "04.03.2025", "Lab1", "7", "22500" };
+                for (int i = 0; i < xCells.Length; i++) xWS.Rows[1][i + 1].Value = CellValue.FromObject(xCells[i]);
+                Assert.Empty(Play(() => Click(xF, "btnCubtestSave")));
+                Assert.Equal(18, xWS.Rows[1][0].DisplayText.Length);
+                Assert.Equal("20250304", xWS.Rows[1][2].DisplayText);
+                Assert.Equal("B-101", LTCubes.xGetList().Single().xBatchNo);
+            }
+        }
+
+        // Lab Test Forms > Read File: group "Soil" with the forms Moisture (Sample, Water) and
+        // Density (Bulk), as LabTestDefs.xWriteToFile writes them.
+        static LabTestDef ReadLabTestForms(SqlConnection xConn)
+        {
+            string xFile = Path.Combine(Path.GetTempPath(), GVar.ConnString.DBName + "-LabTestDef.csv");
+            File.WriteAllLines(xFile, new[] { "xID,xSeqNo,xColNo,xType,xColSize,xName,xSS,xShowSCAll,xIsReqD",
+                "101,1,0,101,20,Soil,-,0,0", "101101,1,0,101,20,Moisture,-,0,0", "101101101,1,1,101,20,Sample,-,0,0",
+                "101101102,2,2,102,20,Water,-,0,0", "101102,2,0,101,20,Density,-,0,0", "101102101,1,1,102,20,Bulk,-,0,0" });
+            Assert.True(LabTestDefs.xReadFile(xConn, xFile));
+            return LabTestDefs.GetByID("101101");
+        }
+
+        // Form Definitions: the column types are offered, and a form read from a file takes data
+        // entry at once: a row saved on Data Entry is stored in the form's table and shown again.
+        [Fact]
+        public void LabTestFormReadOnDefinitionsTakesDataEntryAtOnce()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                using (frmLabTestDef xDef = new frmLabTestDef())
+                {
+                    xDef.Show();
+                    Assert.Contains(new KeyValuePair<string, string>("102", "Number"), Ctl<ComboBox>(xDef, "cmbTypes").Items.Cast<KeyValuePair<string, string>>());
+                }
+                using (frmLabTestDataEntry xF = new frmLabTestDataEntry(ReadLabTestForms(xConn)))
+                {
+                    xF.Show();
+                    Worksheet xWS = Ctl<SpreadsheetControl>(xF, "SpSh").ActiveWorksheet;
+                    xWS.Rows[0][2].Value = "S1";
+                    xWS.Rows[0][3].Value = "12.5";
+                    Assert.Empty(Play(() => Click(xF, "btnSave")));
+                    Assert.NotEqual("", xWS.Rows[0][0].DisplayText);
+                    Assert.Contains("S1;12.5", LabTestDatas.DownLoadBy6_Day(xConn, new List<string> { "Sample", "Water" }, "Moisture", DateTime.Now.ToString("yyyyMMdd")).Select(p => p.xValue));
+                }
+            }
+        }
+
+        // Data Entry > Report, All days: Show (Single) lists the chosen form's rows with every
+        // value, Show (Multiple) the rows of every form of its group, on the definitions the
+        // screen reads from the project.
+        [Fact]
+        public void LabTestReportShowsSingleFormAndAllFormsOfTheGroup()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                LabTestDef xDef6 = ReadLabTestForms(xConn);
+                string xBy = "'u1','20250304101010','-','-'";
+                LabTestDatas.UpLoadDBActual(xConn, "Moisture", xBy, new List<string> { "Sample", "Water" }, new List<string> { "20250304;S1;12.5" });
+                LabTestDatas.UpLoadDBActual(xConn, "Density", xBy, new List<string> { "Bulk" }, new List<string> { "20250304;2.1" });
+                // Opened in a later session: no definitions in memory until the screen reads them.
+                LabTestDefs.AddRange(null, new List<LabTestDef>(), true);
+                using (frmLabTestDataEntry xF = new frmLabTestDataEntry(xDef6))
+                {
+                    xF.Show();
+                    Ctl<TabControl>(xF, "TC").SelectedTab = (TabPage)Ctl<Control>(xF, "tabReport");
+                    Worksheet xWS = Ctl<SpreadsheetControl>(xF, "SpshRep").ActiveWorksheet;
+                    Ctl<RadioButton>(xF, "rbtRepAll").Checked = true;
+                    Click(xF, "btnRepShowSingle");
+                    Assert.Equal(new[] { "S1", "12.5" }, new[] { xWS.Rows[0][1].DisplayText, xWS.Rows[0][2].DisplayText });
+                    Click(xF, "btnRepShowMultiple");
+                    Assert.Equal(new[] { "S1", "2.1" }, new[] { xWS.Rows[0][1].DisplayText, xWS.Rows[1][1].DisplayText });
+                }
+            }
+        }
+    }
+}
