@@ -27,7 +27,6 @@ namespace DaldaDex
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.cmdUpdate = new System.Windows.Forms.Button();
-            this.cmdUnitAdd = new System.Windows.Forms.Button();
             this.cmdExit = new System.Windows.Forms.Button();
             this.cmdMoveDown = new System.Windows.Forms.Button();
             this.cmdDelete = new System.Windows.Forms.Button();
@@ -228,15 +227,15 @@ namespace DaldaDex
             // 
             // btnShowUnMapped
             // 
-            this.btnShowUnMapped.Location = new System.Drawing.Point(6, 6);
+            this.btnShowUnMapped.Location = new System.Drawing.Point(930, 40);
             this.btnShowUnMapped.Name = "btnShowUnMapped";
             this.btnShowUnMapped.Size = new System.Drawing.Size(120, 26);
             this.btnShowUnMapped.Text = "Show Un Mapped";
-            this.tabItems.Controls.Add(this.btnShowUnMapped);
+            this.tabMajorMinor.Controls.Add(this.btnShowUnMapped);
             // 
             // btnWriteToFileRoad
             // 
-            this.btnWriteToFileRoad.Location = new System.Drawing.Point(132, 6);
+            this.btnWriteToFileRoad.Location = new System.Drawing.Point(798, 156);
             this.btnWriteToFileRoad.Name = "btnWriteToFileRoad";
             this.btnWriteToFileRoad.Size = new System.Drawing.Size(120, 26);
             this.btnWriteToFileRoad.Text = "Write To File Road";
@@ -244,7 +243,7 @@ namespace DaldaDex
             // 
             // btnReadFileRoads
             // 
-            this.btnReadFileRoads.Location = new System.Drawing.Point(258, 6);
+            this.btnReadFileRoads.Location = new System.Drawing.Point(666, 156);
             this.btnReadFileRoads.Name = "btnReadFileRoads";
             this.btnReadFileRoads.Size = new System.Drawing.Size(120, 26);
             this.btnReadFileRoads.Text = "Read File Roads";
@@ -252,23 +251,23 @@ namespace DaldaDex
             // 
             // lblROE
             // 
-            this.lblROE.Location = new System.Drawing.Point(384, 6);
+            this.lblROE.Location = new System.Drawing.Point(6, 66);
             this.lblROE.Name = "lblROE";
-            this.lblROE.Size = new System.Drawing.Size(120, 22);
+            this.lblROE.Size = new System.Drawing.Size(110, 22);
             this.lblROE.Text = "ROE";
             this.lblROE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.lblROE);
             // 
             // txtRateExec
             // 
-            this.txtRateExec.Location = new System.Drawing.Point(510, 6);
+            this.txtRateExec.Location = new System.Drawing.Point(122, 66);
             this.txtRateExec.Name = "txtRateExec";
-            this.txtRateExec.Size = new System.Drawing.Size(130, 22);
+            this.txtRateExec.Size = new System.Drawing.Size(120, 22);
             this.tabItems.Controls.Add(this.txtRateExec);
             // 
             // cmdAddItem
             // 
-            this.cmdAddItem.Location = new System.Drawing.Point(646, 6);
+            this.cmdAddItem.Location = new System.Drawing.Point(6, 156);
             this.cmdAddItem.Name = "cmdAddItem";
             this.cmdAddItem.Size = new System.Drawing.Size(120, 26);
             this.cmdAddItem.Text = "Add Item";
@@ -276,103 +275,95 @@ namespace DaldaDex
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(772, 6);
+            this.label8.Location = new System.Drawing.Point(6, 36);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(120, 22);
+            this.label8.Size = new System.Drawing.Size(110, 22);
             this.label8.Text = "Short Name";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label8);
             // 
             // txtShortName
             // 
-            this.txtShortName.Location = new System.Drawing.Point(898, 6);
+            this.txtShortName.Location = new System.Drawing.Point(122, 36);
             this.txtShortName.Name = "txtShortName";
-            this.txtShortName.Size = new System.Drawing.Size(130, 22);
+            this.txtShortName.Size = new System.Drawing.Size(120, 22);
             this.tabItems.Controls.Add(this.txtShortName);
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(1034, 6);
+            this.label7.Location = new System.Drawing.Point(254, 66);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(120, 22);
+            this.label7.Size = new System.Drawing.Size(110, 22);
             this.label7.Text = "Amount";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label7);
             // 
             // txtAmount
             // 
-            this.txtAmount.Location = new System.Drawing.Point(6, 38);
+            this.txtAmount.Location = new System.Drawing.Point(370, 66);
             this.txtAmount.Name = "txtAmount";
-            this.txtAmount.Size = new System.Drawing.Size(130, 22);
+            this.txtAmount.Size = new System.Drawing.Size(120, 22);
             this.tabItems.Controls.Add(this.txtAmount);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(142, 38);
+            this.label4.Location = new System.Drawing.Point(502, 36);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(120, 22);
+            this.label4.Size = new System.Drawing.Size(110, 22);
             this.label4.Text = "Quantity";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label4);
             // 
             // txtQuantity
             // 
-            this.txtQuantity.Location = new System.Drawing.Point(268, 38);
+            this.txtQuantity.Location = new System.Drawing.Point(618, 36);
             this.txtQuantity.Name = "txtQuantity";
-            this.txtQuantity.Size = new System.Drawing.Size(130, 22);
+            this.txtQuantity.Size = new System.Drawing.Size(120, 22);
             this.tabItems.Controls.Add(this.txtQuantity);
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(404, 38);
+            this.label3.Location = new System.Drawing.Point(750, 36);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(120, 22);
+            this.label3.Size = new System.Drawing.Size(110, 22);
             this.label3.Text = "Rate";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label3);
             // 
             // txtRate
             // 
-            this.txtRate.Location = new System.Drawing.Point(530, 38);
+            this.txtRate.Location = new System.Drawing.Point(866, 36);
             this.txtRate.Name = "txtRate";
-            this.txtRate.Size = new System.Drawing.Size(130, 22);
+            this.txtRate.Size = new System.Drawing.Size(120, 22);
             this.tabItems.Controls.Add(this.txtRate);
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(666, 38);
+            this.label1.Location = new System.Drawing.Point(254, 36);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(120, 22);
+            this.label1.Size = new System.Drawing.Size(110, 22);
             this.label1.Text = "Description";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItems.Controls.Add(this.label1);
             // 
             // txtDescription
             // 
-            this.txtDescription.Location = new System.Drawing.Point(792, 38);
+            this.txtDescription.Location = new System.Drawing.Point(370, 36);
             this.txtDescription.Name = "txtDescription";
-            this.txtDescription.Size = new System.Drawing.Size(130, 22);
+            this.txtDescription.Size = new System.Drawing.Size(120, 22);
             this.tabItems.Controls.Add(this.txtDescription);
             // 
             // cmdUpdate
             // 
-            this.cmdUpdate.Location = new System.Drawing.Point(928, 38);
+            this.cmdUpdate.Location = new System.Drawing.Point(138, 156);
             this.cmdUpdate.Name = "cmdUpdate";
             this.cmdUpdate.Size = new System.Drawing.Size(120, 26);
             this.cmdUpdate.Text = "Update";
             this.tabItems.Controls.Add(this.cmdUpdate);
             // 
-            // cmdUnitAdd
-            // 
-            this.cmdUnitAdd.Location = new System.Drawing.Point(6, 70);
-            this.cmdUnitAdd.Name = "cmdUnitAdd";
-            this.cmdUnitAdd.Size = new System.Drawing.Size(120, 26);
-            this.cmdUnitAdd.Text = "Unit Add";
-            this.tabItems.Controls.Add(this.cmdUnitAdd);
-            // 
             // cmdExit
             // 
-            this.cmdExit.Location = new System.Drawing.Point(132, 70);
+            this.cmdExit.Location = new System.Drawing.Point(930, 156);
             this.cmdExit.Name = "cmdExit";
             this.cmdExit.Size = new System.Drawing.Size(120, 26);
             this.cmdExit.Text = "Exit";
@@ -380,7 +371,7 @@ namespace DaldaDex
             // 
             // cmdMoveDown
             // 
-            this.cmdMoveDown.Location = new System.Drawing.Point(258, 70);
+            this.cmdMoveDown.Location = new System.Drawing.Point(534, 156);
             this.cmdMoveDown.Name = "cmdMoveDown";
             this.cmdMoveDown.Size = new System.Drawing.Size(120, 26);
             this.cmdMoveDown.Text = "Move Down";
@@ -388,7 +379,7 @@ namespace DaldaDex
             // 
             // cmdDelete
             // 
-            this.cmdDelete.Location = new System.Drawing.Point(384, 70);
+            this.cmdDelete.Location = new System.Drawing.Point(270, 156);
             this.cmdDelete.Name = "cmdDelete";
             this.cmdDelete.Size = new System.Drawing.Size(120, 26);
             this.cmdDelete.Text = "Delete";
@@ -396,7 +387,7 @@ namespace DaldaDex
             // 
             // cmdMoveUp
             // 
-            this.cmdMoveUp.Location = new System.Drawing.Point(510, 70);
+            this.cmdMoveUp.Location = new System.Drawing.Point(402, 156);
             this.cmdMoveUp.Name = "cmdMoveUp";
             this.cmdMoveUp.Size = new System.Drawing.Size(120, 26);
             this.cmdMoveUp.Text = "Move Up";
@@ -404,80 +395,80 @@ namespace DaldaDex
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(636, 70);
+            this.label5.Location = new System.Drawing.Point(6, 190);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(120, 22);
-            this.label5.Text = "Description";
-            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label5.Size = new System.Drawing.Size(774, 20);
+            this.label5.Text = "Items";
+            this.label5.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabItems.Controls.Add(this.label5);
             // 
             // TVBOQItem
             // 
-            this.TVBOQItem.Location = new System.Drawing.Point(6, 106);
+            this.TVBOQItem.Location = new System.Drawing.Point(6, 212);
             this.TVBOQItem.Name = "TVBOQItem";
-            this.TVBOQItem.Size = new System.Drawing.Size(1158, 440);
+            this.TVBOQItem.Size = new System.Drawing.Size(774, 488);
             this.tabItems.Controls.Add(this.TVBOQItem);
             // 
             // SPSHItemList
             // 
-            this.SPSHItemList.Location = new System.Drawing.Point(6, 16);
+            this.SPSHItemList.Location = new System.Drawing.Point(6, 6);
             this.SPSHItemList.Name = "SPSHItemList";
-            this.SPSHItemList.Size = new System.Drawing.Size(1158, 440);
+            this.SPSHItemList.Size = new System.Drawing.Size(1160, 694);
             this.tabItemList.Controls.Add(this.SPSHItemList);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(6, 6);
+            this.label20.Location = new System.Drawing.Point(6, 36);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(120, 22);
-            this.label20.Text = "Description";
+            this.label20.Size = new System.Drawing.Size(110, 22);
+            this.label20.Text = "Short Name";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItemGroup.Controls.Add(this.label20);
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(132, 6);
+            this.label21.Location = new System.Drawing.Point(254, 36);
             this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(120, 22);
+            this.label21.Size = new System.Drawing.Size(110, 22);
             this.label21.Text = "Description";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItemGroup.Controls.Add(this.label21);
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(258, 6);
+            this.label22.Location = new System.Drawing.Point(6, 100);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(120, 22);
-            this.label22.Text = "Description";
-            this.label22.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label22.Size = new System.Drawing.Size(1160, 20);
+            this.label22.Text = "Item Groups";
+            this.label22.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabItemGroup.Controls.Add(this.label22);
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(384, 6);
+            this.label19.Location = new System.Drawing.Point(178, 6);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(120, 22);
-            this.label19.Text = "Description";
+            this.label19.Size = new System.Drawing.Size(110, 22);
+            this.label19.Text = "Group Code";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItemGroup.Controls.Add(this.label19);
             // 
             // txtGroupShortName
             // 
-            this.txtGroupShortName.Location = new System.Drawing.Point(510, 6);
+            this.txtGroupShortName.Location = new System.Drawing.Point(122, 36);
             this.txtGroupShortName.Name = "txtGroupShortName";
-            this.txtGroupShortName.Size = new System.Drawing.Size(130, 22);
+            this.txtGroupShortName.Size = new System.Drawing.Size(120, 22);
             this.tabItemGroup.Controls.Add(this.txtGroupShortName);
             // 
             // txtGroupDescription
             // 
-            this.txtGroupDescription.Location = new System.Drawing.Point(646, 6);
+            this.txtGroupDescription.Location = new System.Drawing.Point(370, 36);
             this.txtGroupDescription.Name = "txtGroupDescription";
-            this.txtGroupDescription.Size = new System.Drawing.Size(130, 22);
+            this.txtGroupDescription.Size = new System.Drawing.Size(120, 22);
             this.tabItemGroup.Controls.Add(this.txtGroupDescription);
             // 
             // btnAddGroup
             // 
-            this.btnAddGroup.Location = new System.Drawing.Point(782, 6);
+            this.btnAddGroup.Location = new System.Drawing.Point(6, 66);
             this.btnAddGroup.Name = "btnAddGroup";
             this.btnAddGroup.Size = new System.Drawing.Size(120, 26);
             this.btnAddGroup.Text = "Add Group";
@@ -485,15 +476,15 @@ namespace DaldaDex
             // 
             // btnApply
             // 
-            this.btnApply.Location = new System.Drawing.Point(908, 6);
+            this.btnApply.Location = new System.Drawing.Point(6, 72);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(120, 26);
             this.btnApply.Text = "Apply";
-            this.tabItemGroup.Controls.Add(this.btnApply);
+            this.tabMajorMinor.Controls.Add(this.btnApply);
             // 
             // btnUpdateGroup
             // 
-            this.btnUpdateGroup.Location = new System.Drawing.Point(1034, 6);
+            this.btnUpdateGroup.Location = new System.Drawing.Point(270, 66);
             this.btnUpdateGroup.Name = "btnUpdateGroup";
             this.btnUpdateGroup.Size = new System.Drawing.Size(120, 26);
             this.btnUpdateGroup.Text = "Update Group";
@@ -501,7 +492,7 @@ namespace DaldaDex
             // 
             // btnDeleteGroup
             // 
-            this.btnDeleteGroup.Location = new System.Drawing.Point(6, 38);
+            this.btnDeleteGroup.Location = new System.Drawing.Point(402, 66);
             this.btnDeleteGroup.Name = "btnDeleteGroup";
             this.btnDeleteGroup.Size = new System.Drawing.Size(120, 26);
             this.btnDeleteGroup.Text = "Delete Group";
@@ -509,44 +500,44 @@ namespace DaldaDex
             // 
             // txtGroupCode
             // 
-            this.txtGroupCode.Location = new System.Drawing.Point(132, 38);
+            this.txtGroupCode.Location = new System.Drawing.Point(294, 6);
             this.txtGroupCode.Name = "txtGroupCode";
-            this.txtGroupCode.Size = new System.Drawing.Size(130, 22);
+            this.txtGroupCode.Size = new System.Drawing.Size(120, 22);
             this.tabItemGroup.Controls.Add(this.txtGroupCode);
             // 
             // rbtByLength
             // 
-            this.rbtByLength.Location = new System.Drawing.Point(268, 38);
+            this.rbtByLength.Location = new System.Drawing.Point(624, 96);
             this.rbtByLength.Name = "rbtByLength";
-            this.rbtByLength.Size = new System.Drawing.Size(140, 22);
+            this.rbtByLength.Size = new System.Drawing.Size(110, 22);
             this.rbtByLength.Text = "By Length";
-            this.tabItemGroup.Controls.Add(this.rbtByLength);
+            this.tabItems.Controls.Add(this.rbtByLength);
             // 
             // rbtByQuantity
             // 
-            this.rbtByQuantity.Location = new System.Drawing.Point(414, 38);
+            this.rbtByQuantity.Location = new System.Drawing.Point(502, 96);
             this.rbtByQuantity.Name = "rbtByQuantity";
-            this.rbtByQuantity.Size = new System.Drawing.Size(140, 22);
+            this.rbtByQuantity.Size = new System.Drawing.Size(110, 22);
             this.rbtByQuantity.Text = "By Quantity";
-            this.tabItemGroup.Controls.Add(this.rbtByQuantity);
+            this.tabItems.Controls.Add(this.rbtByQuantity);
             // 
             // TVItemGroup
             // 
-            this.TVItemGroup.Location = new System.Drawing.Point(6, 74);
+            this.TVItemGroup.Location = new System.Drawing.Point(6, 122);
             this.TVItemGroup.Name = "TVItemGroup";
-            this.TVItemGroup.Size = new System.Drawing.Size(1158, 440);
+            this.TVItemGroup.Size = new System.Drawing.Size(1160, 578);
             this.tabItemGroup.Controls.Add(this.TVItemGroup);
             // 
             // txtUnitName
             // 
-            this.txtUnitName.Location = new System.Drawing.Point(6, 6);
+            this.txtUnitName.Location = new System.Drawing.Point(122, 6);
             this.txtUnitName.Name = "txtUnitName";
-            this.txtUnitName.Size = new System.Drawing.Size(130, 22);
+            this.txtUnitName.Size = new System.Drawing.Size(120, 22);
             this.tabUnits.Controls.Add(this.txtUnitName);
             // 
             // btnUnitAddGr
             // 
-            this.btnUnitAddGr.Location = new System.Drawing.Point(142, 6);
+            this.btnUnitAddGr.Location = new System.Drawing.Point(6, 36);
             this.btnUnitAddGr.Name = "btnUnitAddGr";
             this.btnUnitAddGr.Size = new System.Drawing.Size(120, 26);
             this.btnUnitAddGr.Text = "Unit Add Gr";
@@ -554,7 +545,7 @@ namespace DaldaDex
             // 
             // btnUnitUpdate
             // 
-            this.btnUnitUpdate.Location = new System.Drawing.Point(268, 6);
+            this.btnUnitUpdate.Location = new System.Drawing.Point(270, 36);
             this.btnUnitUpdate.Name = "btnUnitUpdate";
             this.btnUnitUpdate.Size = new System.Drawing.Size(120, 26);
             this.btnUnitUpdate.Text = "Unit Update";
@@ -562,7 +553,7 @@ namespace DaldaDex
             // 
             // btnUnitExit
             // 
-            this.btnUnitExit.Location = new System.Drawing.Point(394, 6);
+            this.btnUnitExit.Location = new System.Drawing.Point(930, 36);
             this.btnUnitExit.Name = "btnUnitExit";
             this.btnUnitExit.Size = new System.Drawing.Size(120, 26);
             this.btnUnitExit.Text = "Unit Exit";
@@ -570,7 +561,7 @@ namespace DaldaDex
             // 
             // btnUnitDelete
             // 
-            this.btnUnitDelete.Location = new System.Drawing.Point(520, 6);
+            this.btnUnitDelete.Location = new System.Drawing.Point(402, 36);
             this.btnUnitDelete.Name = "btnUnitDelete";
             this.btnUnitDelete.Size = new System.Drawing.Size(120, 26);
             this.btnUnitDelete.Text = "Unit Delete";
@@ -578,120 +569,120 @@ namespace DaldaDex
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(646, 6);
+            this.label24.Location = new System.Drawing.Point(6, 6);
             this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(120, 22);
+            this.label24.Size = new System.Drawing.Size(110, 22);
             this.label24.Text = "Unit Name";
             this.label24.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabUnits.Controls.Add(this.label24);
             // 
             // txtUnitDesc
             // 
-            this.txtUnitDesc.Location = new System.Drawing.Point(772, 6);
+            this.txtUnitDesc.Location = new System.Drawing.Point(370, 6);
             this.txtUnitDesc.Name = "txtUnitDesc";
-            this.txtUnitDesc.Size = new System.Drawing.Size(130, 22);
+            this.txtUnitDesc.Size = new System.Drawing.Size(120, 22);
             this.tabUnits.Controls.Add(this.txtUnitDesc);
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(908, 6);
+            this.label26.Location = new System.Drawing.Point(254, 6);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(120, 22);
+            this.label26.Size = new System.Drawing.Size(110, 22);
             this.label26.Text = "Unit Desc";
             this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabUnits.Controls.Add(this.label26);
             // 
             // txtItemWidth
             // 
-            this.txtItemWidth.Location = new System.Drawing.Point(1034, 6);
+            this.txtItemWidth.Location = new System.Drawing.Point(122, 126);
             this.txtItemWidth.Name = "txtItemWidth";
-            this.txtItemWidth.Size = new System.Drawing.Size(130, 22);
-            this.tabUnits.Controls.Add(this.txtItemWidth);
+            this.txtItemWidth.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemWidth);
             // 
             // lblLength
             // 
-            this.lblLength.Location = new System.Drawing.Point(6, 38);
+            this.lblLength.Location = new System.Drawing.Point(6, 126);
             this.lblLength.Name = "lblLength";
-            this.lblLength.Size = new System.Drawing.Size(120, 22);
+            this.lblLength.Size = new System.Drawing.Size(110, 22);
             this.lblLength.Text = "Length";
             this.lblLength.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabUnits.Controls.Add(this.lblLength);
+            this.tabItems.Controls.Add(this.lblLength);
             // 
             // txtItemDepth
             // 
-            this.txtItemDepth.Location = new System.Drawing.Point(132, 38);
+            this.txtItemDepth.Location = new System.Drawing.Point(370, 126);
             this.txtItemDepth.Name = "txtItemDepth";
-            this.txtItemDepth.Size = new System.Drawing.Size(130, 22);
-            this.tabUnits.Controls.Add(this.txtItemDepth);
+            this.txtItemDepth.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemDepth);
             // 
             // lblWidth
             // 
-            this.lblWidth.Location = new System.Drawing.Point(268, 38);
+            this.lblWidth.Location = new System.Drawing.Point(254, 126);
             this.lblWidth.Name = "lblWidth";
-            this.lblWidth.Size = new System.Drawing.Size(120, 22);
+            this.lblWidth.Size = new System.Drawing.Size(110, 22);
             this.lblWidth.Text = "Width";
             this.lblWidth.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabUnits.Controls.Add(this.lblWidth);
+            this.tabItems.Controls.Add(this.lblWidth);
             // 
             // txtFixedDuration
             // 
-            this.txtFixedDuration.Location = new System.Drawing.Point(394, 38);
+            this.txtFixedDuration.Location = new System.Drawing.Point(866, 66);
             this.txtFixedDuration.Name = "txtFixedDuration";
-            this.txtFixedDuration.Size = new System.Drawing.Size(130, 22);
-            this.tabUnits.Controls.Add(this.txtFixedDuration);
+            this.txtFixedDuration.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtFixedDuration);
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(530, 38);
+            this.label9.Location = new System.Drawing.Point(750, 66);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(120, 22);
+            this.label9.Size = new System.Drawing.Size(110, 22);
             this.label9.Text = "Fixed Duration";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabUnits.Controls.Add(this.label9);
+            this.tabItems.Controls.Add(this.label9);
             // 
             // btnGrExit
             // 
-            this.btnGrExit.Location = new System.Drawing.Point(656, 38);
+            this.btnGrExit.Location = new System.Drawing.Point(798, 66);
             this.btnGrExit.Name = "btnGrExit";
             this.btnGrExit.Size = new System.Drawing.Size(120, 26);
             this.btnGrExit.Text = "Gr Exit";
-            this.tabUnits.Controls.Add(this.btnGrExit);
+            this.tabItemGroup.Controls.Add(this.btnGrExit);
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(782, 38);
+            this.label27.Location = new System.Drawing.Point(6, 96);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(120, 22);
-            this.label27.Text = "Fixed Duration";
+            this.label27.Size = new System.Drawing.Size(110, 22);
+            this.label27.Text = "Layer Lag";
             this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabUnits.Controls.Add(this.label27);
+            this.tabItems.Controls.Add(this.label27);
             // 
             // txtLayerLag
             // 
-            this.txtLayerLag.Location = new System.Drawing.Point(908, 38);
+            this.txtLayerLag.Location = new System.Drawing.Point(122, 96);
             this.txtLayerLag.Name = "txtLayerLag";
-            this.txtLayerLag.Size = new System.Drawing.Size(130, 22);
-            this.tabUnits.Controls.Add(this.txtLayerLag);
+            this.txtLayerLag.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtLayerLag);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(6, 6);
+            this.label28.Location = new System.Drawing.Point(178, 6);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(120, 22);
-            this.label28.Text = "WBSCode";
+            this.label28.Size = new System.Drawing.Size(110, 22);
+            this.label28.Text = "WBS Code";
             this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabActivity.Controls.Add(this.label28);
             // 
             // txtWBSCode
             // 
-            this.txtWBSCode.Location = new System.Drawing.Point(132, 6);
+            this.txtWBSCode.Location = new System.Drawing.Point(294, 6);
             this.txtWBSCode.Name = "txtWBSCode";
-            this.txtWBSCode.Size = new System.Drawing.Size(130, 22);
+            this.txtWBSCode.Size = new System.Drawing.Size(120, 22);
             this.tabActivity.Controls.Add(this.txtWBSCode);
             // 
             // btnWBSAdd
             // 
-            this.btnWBSAdd.Location = new System.Drawing.Point(268, 6);
+            this.btnWBSAdd.Location = new System.Drawing.Point(6, 66);
             this.btnWBSAdd.Name = "btnWBSAdd";
             this.btnWBSAdd.Size = new System.Drawing.Size(120, 26);
             this.btnWBSAdd.Text = "WBSAdd";
@@ -699,7 +690,7 @@ namespace DaldaDex
             // 
             // btnWBSUpdate
             // 
-            this.btnWBSUpdate.Location = new System.Drawing.Point(394, 6);
+            this.btnWBSUpdate.Location = new System.Drawing.Point(138, 66);
             this.btnWBSUpdate.Name = "btnWBSUpdate";
             this.btnWBSUpdate.Size = new System.Drawing.Size(120, 26);
             this.btnWBSUpdate.Text = "WBSUpdate";
@@ -707,7 +698,7 @@ namespace DaldaDex
             // 
             // btnWBSExit
             // 
-            this.btnWBSExit.Location = new System.Drawing.Point(520, 6);
+            this.btnWBSExit.Location = new System.Drawing.Point(666, 66);
             this.btnWBSExit.Name = "btnWBSExit";
             this.btnWBSExit.Size = new System.Drawing.Size(120, 26);
             this.btnWBSExit.Text = "WBSExit";
@@ -715,7 +706,7 @@ namespace DaldaDex
             // 
             // btnWBSDown
             // 
-            this.btnWBSDown.Location = new System.Drawing.Point(646, 6);
+            this.btnWBSDown.Location = new System.Drawing.Point(534, 66);
             this.btnWBSDown.Name = "btnWBSDown";
             this.btnWBSDown.Size = new System.Drawing.Size(120, 26);
             this.btnWBSDown.Text = "WBSDown";
@@ -723,7 +714,7 @@ namespace DaldaDex
             // 
             // btnWBSDelete
             // 
-            this.btnWBSDelete.Location = new System.Drawing.Point(772, 6);
+            this.btnWBSDelete.Location = new System.Drawing.Point(270, 66);
             this.btnWBSDelete.Name = "btnWBSDelete";
             this.btnWBSDelete.Size = new System.Drawing.Size(120, 26);
             this.btnWBSDelete.Text = "WBSDelete";
@@ -731,7 +722,7 @@ namespace DaldaDex
             // 
             // btnWBSUp
             // 
-            this.btnWBSUp.Location = new System.Drawing.Point(898, 6);
+            this.btnWBSUp.Location = new System.Drawing.Point(402, 66);
             this.btnWBSUp.Name = "btnWBSUp";
             this.btnWBSUp.Size = new System.Drawing.Size(120, 26);
             this.btnWBSUp.Text = "WBSUp";
@@ -739,37 +730,37 @@ namespace DaldaDex
             // 
             // txtWBSDesc
             // 
-            this.txtWBSDesc.Location = new System.Drawing.Point(1024, 6);
+            this.txtWBSDesc.Location = new System.Drawing.Point(790, 6);
             this.txtWBSDesc.Name = "txtWBSDesc";
-            this.txtWBSDesc.Size = new System.Drawing.Size(130, 22);
+            this.txtWBSDesc.Size = new System.Drawing.Size(120, 22);
             this.tabActivity.Controls.Add(this.txtWBSDesc);
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(6, 38);
+            this.label29.Location = new System.Drawing.Point(426, 6);
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(120, 22);
-            this.label29.Text = "WBSName";
+            this.label29.Size = new System.Drawing.Size(110, 22);
+            this.label29.Text = "WBS Name";
             this.label29.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabActivity.Controls.Add(this.label29);
             // 
             // txtWBSName
             // 
-            this.txtWBSName.Location = new System.Drawing.Point(132, 38);
+            this.txtWBSName.Location = new System.Drawing.Point(542, 6);
             this.txtWBSName.Name = "txtWBSName";
-            this.txtWBSName.Size = new System.Drawing.Size(130, 22);
+            this.txtWBSName.Size = new System.Drawing.Size(120, 22);
             this.tabActivity.Controls.Add(this.txtWBSName);
             // 
             // TVWBSItems
             // 
-            this.TVWBSItems.Location = new System.Drawing.Point(6, 70);
+            this.TVWBSItems.Location = new System.Drawing.Point(6, 122);
             this.TVWBSItems.Name = "TVWBSItems";
-            this.TVWBSItems.Size = new System.Drawing.Size(1158, 440);
+            this.TVWBSItems.Size = new System.Drawing.Size(774, 578);
             this.tabActivity.Controls.Add(this.TVWBSItems);
             // 
             // btnRatesSave
             // 
-            this.btnRatesSave.Location = new System.Drawing.Point(6, 6);
+            this.btnRatesSave.Location = new System.Drawing.Point(178, 6);
             this.btnRatesSave.Name = "btnRatesSave";
             this.btnRatesSave.Size = new System.Drawing.Size(120, 26);
             this.btnRatesSave.Text = "Rates Save";
@@ -777,7 +768,7 @@ namespace DaldaDex
             // 
             // btnRateDefault
             // 
-            this.btnRateDefault.Location = new System.Drawing.Point(132, 6);
+            this.btnRateDefault.Location = new System.Drawing.Point(310, 6);
             this.btnRateDefault.Name = "btnRateDefault";
             this.btnRateDefault.Size = new System.Drawing.Size(120, 26);
             this.btnRateDefault.Text = "Rate Default";
@@ -785,7 +776,7 @@ namespace DaldaDex
             // 
             // btnCalculateRes
             // 
-            this.btnCalculateRes.Location = new System.Drawing.Point(258, 6);
+            this.btnCalculateRes.Location = new System.Drawing.Point(442, 6);
             this.btnCalculateRes.Name = "btnCalculateRes";
             this.btnCalculateRes.Size = new System.Drawing.Size(120, 26);
             this.btnCalculateRes.Text = "Calculate Res";
@@ -793,7 +784,7 @@ namespace DaldaDex
             // 
             // btnRatesRead
             // 
-            this.btnRatesRead.Location = new System.Drawing.Point(384, 6);
+            this.btnRatesRead.Location = new System.Drawing.Point(574, 6);
             this.btnRatesRead.Name = "btnRatesRead";
             this.btnRatesRead.Size = new System.Drawing.Size(120, 26);
             this.btnRatesRead.Text = "Rates Read";
@@ -801,7 +792,7 @@ namespace DaldaDex
             // 
             // btnRateWrite
             // 
-            this.btnRateWrite.Location = new System.Drawing.Point(510, 6);
+            this.btnRateWrite.Location = new System.Drawing.Point(706, 6);
             this.btnRateWrite.Name = "btnRateWrite";
             this.btnRateWrite.Size = new System.Drawing.Size(120, 26);
             this.btnRateWrite.Text = "Rate Write";
@@ -809,281 +800,281 @@ namespace DaldaDex
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(636, 6);
+            this.label39.Location = new System.Drawing.Point(674, 6);
             this.label39.Name = "label39";
-            this.label39.Size = new System.Drawing.Size(120, 22);
-            this.label39.Text = "WBSName";
+            this.label39.Size = new System.Drawing.Size(110, 22);
+            this.label39.Text = "Description";
             this.label39.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label39);
+            this.tabActivity.Controls.Add(this.label39);
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(762, 6);
+            this.label35.Location = new System.Drawing.Point(6, 36);
             this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(120, 22);
-            this.label35.Text = "WBSName";
+            this.label35.Size = new System.Drawing.Size(110, 22);
+            this.label35.Text = "Quantity";
             this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label35);
+            this.tabActivity.Controls.Add(this.label35);
             // 
             // txtWBSRate
             // 
-            this.txtWBSRate.Location = new System.Drawing.Point(888, 6);
+            this.txtWBSRate.Location = new System.Drawing.Point(370, 36);
             this.txtWBSRate.Name = "txtWBSRate";
-            this.txtWBSRate.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtWBSRate);
+            this.txtWBSRate.Size = new System.Drawing.Size(120, 22);
+            this.tabActivity.Controls.Add(this.txtWBSRate);
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(1024, 6);
+            this.label37.Location = new System.Drawing.Point(254, 36);
             this.label37.Name = "label37";
-            this.label37.Size = new System.Drawing.Size(120, 22);
-            this.label37.Text = "WBSRate";
+            this.label37.Size = new System.Drawing.Size(110, 22);
+            this.label37.Text = "Rate";
             this.label37.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label37);
+            this.tabActivity.Controls.Add(this.label37);
             // 
             // txtWBSQty
             // 
-            this.txtWBSQty.Location = new System.Drawing.Point(6, 38);
+            this.txtWBSQty.Location = new System.Drawing.Point(122, 36);
             this.txtWBSQty.Name = "txtWBSQty";
-            this.txtWBSQty.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtWBSQty);
+            this.txtWBSQty.Size = new System.Drawing.Size(120, 22);
+            this.tabActivity.Controls.Add(this.txtWBSQty);
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(142, 38);
+            this.label38.Location = new System.Drawing.Point(502, 36);
             this.label38.Name = "label38";
-            this.label38.Size = new System.Drawing.Size(120, 22);
-            this.label38.Text = "WBSAmt";
+            this.label38.Size = new System.Drawing.Size(110, 22);
+            this.label38.Text = "Amount";
             this.label38.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label38);
+            this.tabActivity.Controls.Add(this.label38);
             // 
             // txtWBSAmt
             // 
-            this.txtWBSAmt.Location = new System.Drawing.Point(268, 38);
+            this.txtWBSAmt.Location = new System.Drawing.Point(618, 36);
             this.txtWBSAmt.Name = "txtWBSAmt";
-            this.txtWBSAmt.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtWBSAmt);
+            this.txtWBSAmt.Size = new System.Drawing.Size(120, 22);
+            this.tabActivity.Controls.Add(this.txtWBSAmt);
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(404, 38);
+            this.label33.Location = new System.Drawing.Point(502, 36);
             this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(120, 22);
-            this.label33.Text = "Grp Percent";
+            this.label33.Size = new System.Drawing.Size(110, 22);
+            this.label33.Text = "Percent";
             this.label33.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label33);
+            this.tabItemGroup.Controls.Add(this.label33);
             // 
             // txtGrpPercent
             // 
-            this.txtGrpPercent.Location = new System.Drawing.Point(530, 38);
+            this.txtGrpPercent.Location = new System.Drawing.Point(618, 36);
             this.txtGrpPercent.Name = "txtGrpPercent";
-            this.txtGrpPercent.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtGrpPercent);
+            this.txtGrpPercent.Size = new System.Drawing.Size(120, 22);
+            this.tabItemGroup.Controls.Add(this.txtGrpPercent);
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(666, 38);
+            this.label36.Location = new System.Drawing.Point(502, 66);
             this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(120, 22);
+            this.label36.Size = new System.Drawing.Size(110, 22);
             this.label36.Text = "Item Percent";
             this.label36.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label36);
+            this.tabItems.Controls.Add(this.label36);
             // 
             // txtItemPercent
             // 
-            this.txtItemPercent.Location = new System.Drawing.Point(792, 38);
+            this.txtItemPercent.Location = new System.Drawing.Point(618, 66);
             this.txtItemPercent.Name = "txtItemPercent";
-            this.txtItemPercent.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtItemPercent);
+            this.txtItemPercent.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemPercent);
             // 
             // btnUnitWriteToFile
             // 
-            this.btnUnitWriteToFile.Location = new System.Drawing.Point(928, 38);
+            this.btnUnitWriteToFile.Location = new System.Drawing.Point(798, 36);
             this.btnUnitWriteToFile.Name = "btnUnitWriteToFile";
             this.btnUnitWriteToFile.Size = new System.Drawing.Size(120, 26);
             this.btnUnitWriteToFile.Text = "Unit Write To File";
-            this.tabRates.Controls.Add(this.btnUnitWriteToFile);
+            this.tabUnits.Controls.Add(this.btnUnitWriteToFile);
             // 
             // btnUnitReadFromFile
             // 
-            this.btnUnitReadFromFile.Location = new System.Drawing.Point(6, 70);
+            this.btnUnitReadFromFile.Location = new System.Drawing.Point(666, 36);
             this.btnUnitReadFromFile.Name = "btnUnitReadFromFile";
             this.btnUnitReadFromFile.Size = new System.Drawing.Size(120, 26);
             this.btnUnitReadFromFile.Text = "Unit Read From File";
-            this.tabRates.Controls.Add(this.btnUnitReadFromFile);
+            this.tabUnits.Controls.Add(this.btnUnitReadFromFile);
             // 
             // btnItemAddSubGrp
             // 
-            this.btnItemAddSubGrp.Location = new System.Drawing.Point(132, 70);
+            this.btnItemAddSubGrp.Location = new System.Drawing.Point(138, 66);
             this.btnItemAddSubGrp.Name = "btnItemAddSubGrp";
             this.btnItemAddSubGrp.Size = new System.Drawing.Size(120, 26);
             this.btnItemAddSubGrp.Text = "Item Add Sub Grp";
-            this.tabRates.Controls.Add(this.btnItemAddSubGrp);
+            this.tabItemGroup.Controls.Add(this.btnItemAddSubGrp);
             // 
             // btnItemGroupMoveDown
             // 
-            this.btnItemGroupMoveDown.Location = new System.Drawing.Point(258, 70);
+            this.btnItemGroupMoveDown.Location = new System.Drawing.Point(666, 66);
             this.btnItemGroupMoveDown.Name = "btnItemGroupMoveDown";
             this.btnItemGroupMoveDown.Size = new System.Drawing.Size(120, 26);
             this.btnItemGroupMoveDown.Text = "Item Group Move Down";
-            this.tabRates.Controls.Add(this.btnItemGroupMoveDown);
+            this.tabItemGroup.Controls.Add(this.btnItemGroupMoveDown);
             // 
             // btnItemGroupMoveUp
             // 
-            this.btnItemGroupMoveUp.Location = new System.Drawing.Point(384, 70);
+            this.btnItemGroupMoveUp.Location = new System.Drawing.Point(534, 66);
             this.btnItemGroupMoveUp.Name = "btnItemGroupMoveUp";
             this.btnItemGroupMoveUp.Size = new System.Drawing.Size(120, 26);
             this.btnItemGroupMoveUp.Text = "Item Group Move Up";
-            this.tabRates.Controls.Add(this.btnItemGroupMoveUp);
+            this.tabItemGroup.Controls.Add(this.btnItemGroupMoveUp);
             // 
             // btnUnitAdd
             // 
-            this.btnUnitAdd.Location = new System.Drawing.Point(510, 70);
+            this.btnUnitAdd.Location = new System.Drawing.Point(138, 36);
             this.btnUnitAdd.Name = "btnUnitAdd";
             this.btnUnitAdd.Size = new System.Drawing.Size(120, 26);
             this.btnUnitAdd.Text = "Unit Add";
-            this.tabRates.Controls.Add(this.btnUnitAdd);
+            this.tabUnits.Controls.Add(this.btnUnitAdd);
             // 
             // btnUnitFromMB
             // 
-            this.btnUnitFromMB.Location = new System.Drawing.Point(636, 70);
+            this.btnUnitFromMB.Location = new System.Drawing.Point(534, 36);
             this.btnUnitFromMB.Name = "btnUnitFromMB";
             this.btnUnitFromMB.Size = new System.Drawing.Size(120, 26);
             this.btnUnitFromMB.Text = "Unit From MB";
-            this.tabRates.Controls.Add(this.btnUnitFromMB);
+            this.tabUnits.Controls.Add(this.btnUnitFromMB);
             // 
             // chkSumActivity
             // 
-            this.chkSumActivity.Location = new System.Drawing.Point(762, 70);
+            this.chkSumActivity.Location = new System.Drawing.Point(746, 96);
             this.chkSumActivity.Name = "chkSumActivity";
-            this.chkSumActivity.Size = new System.Drawing.Size(140, 22);
+            this.chkSumActivity.Size = new System.Drawing.Size(120, 22);
             this.chkSumActivity.Text = "Sum Activity";
-            this.tabRates.Controls.Add(this.chkSumActivity);
+            this.tabItems.Controls.Add(this.chkSumActivity);
             // 
             // lblItemCount
             // 
-            this.lblItemCount.Location = new System.Drawing.Point(908, 70);
+            this.lblItemCount.Location = new System.Drawing.Point(254, 96);
             this.lblItemCount.Name = "lblItemCount";
-            this.lblItemCount.Size = new System.Drawing.Size(120, 22);
+            this.lblItemCount.Size = new System.Drawing.Size(110, 22);
             this.lblItemCount.Text = "Item Count";
             this.lblItemCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.lblItemCount);
+            this.tabItems.Controls.Add(this.lblItemCount);
             // 
             // txtItemCount
             // 
-            this.txtItemCount.Location = new System.Drawing.Point(1034, 70);
+            this.txtItemCount.Location = new System.Drawing.Point(370, 96);
             this.txtItemCount.Name = "txtItemCount";
-            this.txtItemCount.Size = new System.Drawing.Size(130, 22);
-            this.tabRates.Controls.Add(this.txtItemCount);
+            this.txtItemCount.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemCount);
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(6, 102);
+            this.label12.Location = new System.Drawing.Point(786, 100);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(120, 22);
-            this.label12.Text = "Item Count";
-            this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label12);
+            this.label12.Size = new System.Drawing.Size(380, 20);
+            this.label12.Text = "Unit";
+            this.label12.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.tabActivity.Controls.Add(this.label12);
             // 
             // lblRates
             // 
-            this.lblRates.Location = new System.Drawing.Point(132, 102);
+            this.lblRates.Location = new System.Drawing.Point(212, 40);
             this.lblRates.Name = "lblRates";
-            this.lblRates.Size = new System.Drawing.Size(120, 22);
+            this.lblRates.Size = new System.Drawing.Size(300, 20);
             this.lblRates.Text = "Rates";
-            this.lblRates.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblRates.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabRates.Controls.Add(this.lblRates);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(258, 102);
+            this.label17.Location = new System.Drawing.Point(6, 70);
             this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(120, 22);
-            this.label17.Text = "Item Count";
-            this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label17);
+            this.label17.Size = new System.Drawing.Size(1160, 20);
+            this.label17.Text = "Units";
+            this.label17.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.tabUnits.Controls.Add(this.label17);
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(384, 102);
+            this.label16.Location = new System.Drawing.Point(786, 190);
             this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(120, 22);
-            this.label16.Text = "Item Count";
-            this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label16);
+            this.label16.Size = new System.Drawing.Size(380, 20);
+            this.label16.Text = "Unit";
+            this.label16.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.tabItems.Controls.Add(this.label16);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(510, 102);
+            this.label18.Location = new System.Drawing.Point(518, 40);
             this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(120, 22);
-            this.label18.Text = "Item Count";
-            this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label18.Size = new System.Drawing.Size(648, 20);
+            this.label18.Text = "Rates";
+            this.label18.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabRates.Controls.Add(this.label18);
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(636, 102);
+            this.label25.Location = new System.Drawing.Point(6, 100);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(120, 22);
-            this.label25.Text = "Item Count";
-            this.label25.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabRates.Controls.Add(this.label25);
+            this.label25.Size = new System.Drawing.Size(774, 20);
+            this.label25.Text = "Activities";
+            this.label25.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.tabActivity.Controls.Add(this.label25);
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(762, 102);
+            this.label14.Location = new System.Drawing.Point(6, 40);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(120, 22);
-            this.label14.Text = "Item Count";
-            this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label14.Size = new System.Drawing.Size(200, 20);
+            this.label14.Text = "Options";
+            this.label14.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabRates.Controls.Add(this.label14);
             // 
             // TVRates
             // 
-            this.TVRates.Location = new System.Drawing.Point(6, 134);
+            this.TVRates.Location = new System.Drawing.Point(212, 62);
             this.TVRates.Name = "TVRates";
-            this.TVRates.Size = new System.Drawing.Size(380, 440);
+            this.TVRates.Size = new System.Drawing.Size(300, 638);
             this.tabRates.Controls.Add(this.TVRates);
             // 
             // TVUnitUnit
             // 
-            this.TVUnitUnit.Location = new System.Drawing.Point(392, 134);
+            this.TVUnitUnit.Location = new System.Drawing.Point(6, 92);
             this.TVUnitUnit.Name = "TVUnitUnit";
-            this.TVUnitUnit.Size = new System.Drawing.Size(380, 440);
-            this.tabRates.Controls.Add(this.TVUnitUnit);
+            this.TVUnitUnit.Size = new System.Drawing.Size(1160, 608);
+            this.tabUnits.Controls.Add(this.TVUnitUnit);
             // 
             // TVItemUnit
             // 
-            this.TVItemUnit.Location = new System.Drawing.Point(778, 134);
+            this.TVItemUnit.Location = new System.Drawing.Point(786, 212);
             this.TVItemUnit.Name = "TVItemUnit";
-            this.TVItemUnit.Size = new System.Drawing.Size(380, 440);
-            this.tabRates.Controls.Add(this.TVItemUnit);
+            this.TVItemUnit.Size = new System.Drawing.Size(380, 488);
+            this.tabItems.Controls.Add(this.TVItemUnit);
             // 
             // TVActivityUnit
             // 
-            this.TVActivityUnit.Location = new System.Drawing.Point(6, 580);
+            this.TVActivityUnit.Location = new System.Drawing.Point(786, 122);
             this.TVActivityUnit.Name = "TVActivityUnit";
-            this.TVActivityUnit.Size = new System.Drawing.Size(380, 440);
-            this.tabRates.Controls.Add(this.TVActivityUnit);
+            this.TVActivityUnit.Size = new System.Drawing.Size(380, 578);
+            this.tabActivity.Controls.Add(this.TVActivityUnit);
             // 
             // TVRateOptions
             // 
-            this.TVRateOptions.Location = new System.Drawing.Point(392, 580);
+            this.TVRateOptions.Location = new System.Drawing.Point(6, 62);
             this.TVRateOptions.Name = "TVRateOptions";
-            this.TVRateOptions.Size = new System.Drawing.Size(380, 440);
+            this.TVRateOptions.Size = new System.Drawing.Size(200, 638);
             this.tabRates.Controls.Add(this.TVRateOptions);
             // 
             // SPSCRates
             // 
-            this.SPSCRates.Location = new System.Drawing.Point(778, 580);
+            this.SPSCRates.Location = new System.Drawing.Point(518, 62);
             this.SPSCRates.Name = "SPSCRates";
-            this.SPSCRates.Size = new System.Drawing.Size(380, 440);
+            this.SPSCRates.Size = new System.Drawing.Size(648, 638);
             this.tabRates.Controls.Add(this.SPSCRates);
             // 
             // btnDesQtyUpdate
             // 
-            this.btnDesQtyUpdate.Location = new System.Drawing.Point(6, 6);
+            this.btnDesQtyUpdate.Location = new System.Drawing.Point(178, 6);
             this.btnDesQtyUpdate.Name = "btnDesQtyUpdate";
             this.btnDesQtyUpdate.Size = new System.Drawing.Size(120, 26);
             this.btnDesQtyUpdate.Text = "Des Qty Update";
@@ -1091,7 +1082,7 @@ namespace DaldaDex
             // 
             // btnDesQtySave
             // 
-            this.btnDesQtySave.Location = new System.Drawing.Point(132, 6);
+            this.btnDesQtySave.Location = new System.Drawing.Point(310, 6);
             this.btnDesQtySave.Name = "btnDesQtySave";
             this.btnDesQtySave.Size = new System.Drawing.Size(120, 26);
             this.btnDesQtySave.Text = "Des Qty Save";
@@ -1099,7 +1090,7 @@ namespace DaldaDex
             // 
             // btnDesQtyWrite
             // 
-            this.btnDesQtyWrite.Location = new System.Drawing.Point(258, 6);
+            this.btnDesQtyWrite.Location = new System.Drawing.Point(574, 6);
             this.btnDesQtyWrite.Name = "btnDesQtyWrite";
             this.btnDesQtyWrite.Size = new System.Drawing.Size(120, 26);
             this.btnDesQtyWrite.Text = "Des Qty Write";
@@ -1107,7 +1098,7 @@ namespace DaldaDex
             // 
             // btnDesQtyRead
             // 
-            this.btnDesQtyRead.Location = new System.Drawing.Point(384, 6);
+            this.btnDesQtyRead.Location = new System.Drawing.Point(442, 6);
             this.btnDesQtyRead.Name = "btnDesQtyRead";
             this.btnDesQtyRead.Size = new System.Drawing.Size(120, 26);
             this.btnDesQtyRead.Text = "Des Qty Read";
@@ -1115,7 +1106,7 @@ namespace DaldaDex
             // 
             // btnDesQtyAssignBOQ
             // 
-            this.btnDesQtyAssignBOQ.Location = new System.Drawing.Point(510, 6);
+            this.btnDesQtyAssignBOQ.Location = new System.Drawing.Point(706, 6);
             this.btnDesQtyAssignBOQ.Name = "btnDesQtyAssignBOQ";
             this.btnDesQtyAssignBOQ.Size = new System.Drawing.Size(120, 26);
             this.btnDesQtyAssignBOQ.Text = "Des Qty Assign BOQ";
@@ -1123,7 +1114,7 @@ namespace DaldaDex
             // 
             // btnDesQtyLoadEQty
             // 
-            this.btnDesQtyLoadEQty.Location = new System.Drawing.Point(636, 6);
+            this.btnDesQtyLoadEQty.Location = new System.Drawing.Point(838, 6);
             this.btnDesQtyLoadEQty.Name = "btnDesQtyLoadEQty";
             this.btnDesQtyLoadEQty.Size = new System.Drawing.Size(120, 26);
             this.btnDesQtyLoadEQty.Text = "Des Qty Load EQty";
@@ -1131,30 +1122,30 @@ namespace DaldaDex
             // 
             // SpShDesQty
             // 
-            this.SpShDesQty.Location = new System.Drawing.Point(6, 42);
+            this.SpShDesQty.Location = new System.Drawing.Point(6, 40);
             this.SpShDesQty.Name = "SpShDesQty";
-            this.SpShDesQty.Size = new System.Drawing.Size(1158, 440);
+            this.SpShDesQty.Size = new System.Drawing.Size(1160, 660);
             this.tabDesQty.Controls.Add(this.SpShDesQty);
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(6, 6);
+            this.label2.Location = new System.Drawing.Point(178, 6);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(120, 22);
-            this.label2.Text = "Item Count";
+            this.label2.Size = new System.Drawing.Size(110, 22);
+            this.label2.Text = "New Group";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMajorMinor.Controls.Add(this.label2);
             // 
             // txtMajorNewGrpName
             // 
-            this.txtMajorNewGrpName.Location = new System.Drawing.Point(132, 6);
+            this.txtMajorNewGrpName.Location = new System.Drawing.Point(294, 6);
             this.txtMajorNewGrpName.Name = "txtMajorNewGrpName";
-            this.txtMajorNewGrpName.Size = new System.Drawing.Size(130, 22);
+            this.txtMajorNewGrpName.Size = new System.Drawing.Size(120, 22);
             this.tabMajorMinor.Controls.Add(this.txtMajorNewGrpName);
             // 
             // btnMajorGrp
             // 
-            this.btnMajorGrp.Location = new System.Drawing.Point(268, 6);
+            this.btnMajorGrp.Location = new System.Drawing.Point(426, 6);
             this.btnMajorGrp.Name = "btnMajorGrp";
             this.btnMajorGrp.Size = new System.Drawing.Size(120, 26);
             this.btnMajorGrp.Text = "Major Grp";
@@ -1162,25 +1153,25 @@ namespace DaldaDex
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(394, 6);
+            this.label6.Location = new System.Drawing.Point(394, 106);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(120, 22);
-            this.label6.Text = "Major New Grp Name";
-            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label6.Size = new System.Drawing.Size(382, 20);
+            this.label6.Text = "Major Items";
+            this.label6.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabMajorMinor.Controls.Add(this.label6);
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(520, 6);
+            this.label10.Location = new System.Drawing.Point(782, 106);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(120, 22);
-            this.label10.Text = "Major New Grp Name";
-            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label10.Size = new System.Drawing.Size(382, 20);
+            this.label10.Text = "Minor Items";
+            this.label10.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabMajorMinor.Controls.Add(this.label10);
             // 
             // btnMajorMoveDown
             // 
-            this.btnMajorMoveDown.Location = new System.Drawing.Point(646, 6);
+            this.btnMajorMoveDown.Location = new System.Drawing.Point(798, 40);
             this.btnMajorMoveDown.Name = "btnMajorMoveDown";
             this.btnMajorMoveDown.Size = new System.Drawing.Size(120, 26);
             this.btnMajorMoveDown.Text = "Major Move Down";
@@ -1188,7 +1179,7 @@ namespace DaldaDex
             // 
             // btnMajorMoveUp
             // 
-            this.btnMajorMoveUp.Location = new System.Drawing.Point(772, 6);
+            this.btnMajorMoveUp.Location = new System.Drawing.Point(666, 40);
             this.btnMajorMoveUp.Name = "btnMajorMoveUp";
             this.btnMajorMoveUp.Size = new System.Drawing.Size(120, 26);
             this.btnMajorMoveUp.Text = "Major Move Up";
@@ -1196,7 +1187,7 @@ namespace DaldaDex
             // 
             // btnMajorAdd
             // 
-            this.btnMajorAdd.Location = new System.Drawing.Point(898, 6);
+            this.btnMajorAdd.Location = new System.Drawing.Point(6, 40);
             this.btnMajorAdd.Name = "btnMajorAdd";
             this.btnMajorAdd.Size = new System.Drawing.Size(120, 26);
             this.btnMajorAdd.Text = "Major Add";
@@ -1204,7 +1195,7 @@ namespace DaldaDex
             // 
             // btnMajorUpdate
             // 
-            this.btnMajorUpdate.Location = new System.Drawing.Point(1024, 6);
+            this.btnMajorUpdate.Location = new System.Drawing.Point(138, 40);
             this.btnMajorUpdate.Name = "btnMajorUpdate";
             this.btnMajorUpdate.Size = new System.Drawing.Size(120, 26);
             this.btnMajorUpdate.Text = "Major Update";
@@ -1212,16 +1203,16 @@ namespace DaldaDex
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(6, 38);
+            this.label13.Location = new System.Drawing.Point(558, 6);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(120, 22);
-            this.label13.Text = "Major New Grp Name";
+            this.label13.Size = new System.Drawing.Size(110, 22);
+            this.label13.Text = "Lead Lag";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMajorMinor.Controls.Add(this.label13);
             // 
             // btnMajorDelete
             // 
-            this.btnMajorDelete.Location = new System.Drawing.Point(132, 38);
+            this.btnMajorDelete.Location = new System.Drawing.Point(270, 40);
             this.btnMajorDelete.Name = "btnMajorDelete";
             this.btnMajorDelete.Size = new System.Drawing.Size(120, 26);
             this.btnMajorDelete.Text = "Major Delete";
@@ -1229,14 +1220,14 @@ namespace DaldaDex
             // 
             // txtMajorLeadLag
             // 
-            this.txtMajorLeadLag.Location = new System.Drawing.Point(258, 38);
+            this.txtMajorLeadLag.Location = new System.Drawing.Point(674, 6);
             this.txtMajorLeadLag.Name = "txtMajorLeadLag";
-            this.txtMajorLeadLag.Size = new System.Drawing.Size(130, 22);
+            this.txtMajorLeadLag.Size = new System.Drawing.Size(120, 22);
             this.tabMajorMinor.Controls.Add(this.txtMajorLeadLag);
             // 
             // btnMajorDeleteGrp
             // 
-            this.btnMajorDeleteGrp.Location = new System.Drawing.Point(394, 38);
+            this.btnMajorDeleteGrp.Location = new System.Drawing.Point(402, 40);
             this.btnMajorDeleteGrp.Name = "btnMajorDeleteGrp";
             this.btnMajorDeleteGrp.Size = new System.Drawing.Size(120, 26);
             this.btnMajorDeleteGrp.Text = "Major Delete Grp";
@@ -1244,7 +1235,7 @@ namespace DaldaDex
             // 
             // btnMajorDeleteAll
             // 
-            this.btnMajorDeleteAll.Location = new System.Drawing.Point(520, 38);
+            this.btnMajorDeleteAll.Location = new System.Drawing.Point(534, 40);
             this.btnMajorDeleteAll.Name = "btnMajorDeleteAll";
             this.btnMajorDeleteAll.Size = new System.Drawing.Size(120, 26);
             this.btnMajorDeleteAll.Text = "Major Delete All";
@@ -1252,7 +1243,7 @@ namespace DaldaDex
             // 
             // btnMajorExit
             // 
-            this.btnMajorExit.Location = new System.Drawing.Point(646, 38);
+            this.btnMajorExit.Location = new System.Drawing.Point(138, 72);
             this.btnMajorExit.Name = "btnMajorExit";
             this.btnMajorExit.Size = new System.Drawing.Size(120, 26);
             this.btnMajorExit.Text = "Major Exit";
@@ -1260,76 +1251,76 @@ namespace DaldaDex
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(772, 38);
+            this.label15.Location = new System.Drawing.Point(178, 6);
             this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(120, 22);
-            this.label15.Text = "Major Lead Lag";
+            this.label15.Size = new System.Drawing.Size(110, 22);
+            this.label15.Text = "Item Code";
             this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMajorMinor.Controls.Add(this.label15);
+            this.tabItems.Controls.Add(this.label15);
             // 
             // txtItemCode
             // 
-            this.txtItemCode.Location = new System.Drawing.Point(898, 38);
+            this.txtItemCode.Location = new System.Drawing.Point(294, 6);
             this.txtItemCode.Name = "txtItemCode";
-            this.txtItemCode.Size = new System.Drawing.Size(130, 22);
-            this.tabMajorMinor.Controls.Add(this.txtItemCode);
+            this.txtItemCode.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemCode);
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(1034, 38);
+            this.label30.Location = new System.Drawing.Point(674, 6);
             this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(120, 22);
-            this.label30.Text = "Item Ref Code 2";
+            this.label30.Size = new System.Drawing.Size(110, 22);
+            this.label30.Text = "Ref Code 2";
             this.label30.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMajorMinor.Controls.Add(this.label30);
+            this.tabItems.Controls.Add(this.label30);
             // 
             // txtItemRefCode2
             // 
-            this.txtItemRefCode2.Location = new System.Drawing.Point(6, 70);
+            this.txtItemRefCode2.Location = new System.Drawing.Point(790, 6);
             this.txtItemRefCode2.Name = "txtItemRefCode2";
-            this.txtItemRefCode2.Size = new System.Drawing.Size(130, 22);
-            this.tabMajorMinor.Controls.Add(this.txtItemRefCode2);
+            this.txtItemRefCode2.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemRefCode2);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(142, 70);
+            this.label23.Location = new System.Drawing.Point(426, 6);
             this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(120, 22);
-            this.label23.Text = "Item Ref Code 1";
+            this.label23.Size = new System.Drawing.Size(110, 22);
+            this.label23.Text = "Ref Code 1";
             this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMajorMinor.Controls.Add(this.label23);
+            this.tabItems.Controls.Add(this.label23);
             // 
             // txtItemRefCode1
             // 
-            this.txtItemRefCode1.Location = new System.Drawing.Point(268, 70);
+            this.txtItemRefCode1.Location = new System.Drawing.Point(542, 6);
             this.txtItemRefCode1.Name = "txtItemRefCode1";
-            this.txtItemRefCode1.Size = new System.Drawing.Size(130, 22);
-            this.tabMajorMinor.Controls.Add(this.txtItemRefCode1);
+            this.txtItemRefCode1.Size = new System.Drawing.Size(120, 22);
+            this.tabItems.Controls.Add(this.txtItemRefCode1);
             // 
             // TVMajorMajorItem
             // 
-            this.TVMajorMajorItem.Location = new System.Drawing.Point(6, 102);
+            this.TVMajorMajorItem.Location = new System.Drawing.Point(394, 128);
             this.TVMajorMajorItem.Name = "TVMajorMajorItem";
-            this.TVMajorMajorItem.Size = new System.Drawing.Size(380, 440);
+            this.TVMajorMajorItem.Size = new System.Drawing.Size(382, 572);
             this.tabMajorMinor.Controls.Add(this.TVMajorMajorItem);
             // 
             // TVMajorMinorItem
             // 
-            this.TVMajorMinorItem.Location = new System.Drawing.Point(392, 102);
+            this.TVMajorMinorItem.Location = new System.Drawing.Point(782, 128);
             this.TVMajorMinorItem.Name = "TVMajorMinorItem";
-            this.TVMajorMinorItem.Size = new System.Drawing.Size(380, 440);
+            this.TVMajorMinorItem.Size = new System.Drawing.Size(382, 572);
             this.tabMajorMinor.Controls.Add(this.TVMajorMinorItem);
             // 
             // TVMajor
             // 
-            this.TVMajor.Location = new System.Drawing.Point(778, 102);
+            this.TVMajor.Location = new System.Drawing.Point(6, 106);
             this.TVMajor.Name = "TVMajor";
-            this.TVMajor.Size = new System.Drawing.Size(380, 440);
+            this.TVMajor.Size = new System.Drawing.Size(382, 594);
             this.tabMajorMinor.Controls.Add(this.TVMajor);
             // 
             // btnItemRFIMoveDown
             // 
-            this.btnItemRFIMoveDown.Location = new System.Drawing.Point(6, 6);
+            this.btnItemRFIMoveDown.Location = new System.Drawing.Point(442, 6);
             this.btnItemRFIMoveDown.Name = "btnItemRFIMoveDown";
             this.btnItemRFIMoveDown.Size = new System.Drawing.Size(120, 26);
             this.btnItemRFIMoveDown.Text = "Item RFIMove Down";
@@ -1337,7 +1328,7 @@ namespace DaldaDex
             // 
             // btnItemRFIMoveUp
             // 
-            this.btnItemRFIMoveUp.Location = new System.Drawing.Point(132, 6);
+            this.btnItemRFIMoveUp.Location = new System.Drawing.Point(310, 6);
             this.btnItemRFIMoveUp.Name = "btnItemRFIMoveUp";
             this.btnItemRFIMoveUp.Size = new System.Drawing.Size(120, 26);
             this.btnItemRFIMoveUp.Text = "Item RFIMove Up";
@@ -1345,7 +1336,7 @@ namespace DaldaDex
             // 
             // btnItemRFIExit
             // 
-            this.btnItemRFIExit.Location = new System.Drawing.Point(258, 6);
+            this.btnItemRFIExit.Location = new System.Drawing.Point(838, 6);
             this.btnItemRFIExit.Name = "btnItemRFIExit";
             this.btnItemRFIExit.Size = new System.Drawing.Size(120, 26);
             this.btnItemRFIExit.Text = "Item RFIExit";
@@ -1353,7 +1344,7 @@ namespace DaldaDex
             // 
             // btnItemRFISave
             // 
-            this.btnItemRFISave.Location = new System.Drawing.Point(384, 6);
+            this.btnItemRFISave.Location = new System.Drawing.Point(178, 6);
             this.btnItemRFISave.Name = "btnItemRFISave";
             this.btnItemRFISave.Size = new System.Drawing.Size(120, 26);
             this.btnItemRFISave.Text = "Item RFISave";
@@ -1361,93 +1352,93 @@ namespace DaldaDex
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(510, 6);
+            this.label11.Location = new System.Drawing.Point(6, 40);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(120, 22);
-            this.label11.Text = "Item Ref Code 1";
-            this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label11.Size = new System.Drawing.Size(380, 20);
+            this.label11.Text = "Items";
+            this.label11.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabRFIHeads.Controls.Add(this.label11);
             // 
             // cmbGrpType
             // 
-            this.cmbGrpType.Location = new System.Drawing.Point(636, 6);
+            this.cmbGrpType.Location = new System.Drawing.Point(6, 6);
             this.cmbGrpType.Name = "cmbGrpType";
-            this.cmbGrpType.Size = new System.Drawing.Size(150, 22);
-            this.tabRFIHeads.Controls.Add(this.cmbGrpType);
+            this.cmbGrpType.Size = new System.Drawing.Size(160, 22);
+            this.tabItemGroup.Controls.Add(this.cmbGrpType);
             // 
             // cmbActivityType
             // 
-            this.cmbActivityType.Location = new System.Drawing.Point(792, 6);
+            this.cmbActivityType.Location = new System.Drawing.Point(6, 6);
             this.cmbActivityType.Name = "cmbActivityType";
-            this.cmbActivityType.Size = new System.Drawing.Size(150, 22);
-            this.tabRFIHeads.Controls.Add(this.cmbActivityType);
+            this.cmbActivityType.Size = new System.Drawing.Size(160, 22);
+            this.tabActivity.Controls.Add(this.cmbActivityType);
             // 
             // cmbRFIType
             // 
-            this.cmbRFIType.Location = new System.Drawing.Point(948, 6);
+            this.cmbRFIType.Location = new System.Drawing.Point(6, 6);
             this.cmbRFIType.Name = "cmbRFIType";
-            this.cmbRFIType.Size = new System.Drawing.Size(150, 22);
+            this.cmbRFIType.Size = new System.Drawing.Size(160, 22);
             this.tabRFIHeads.Controls.Add(this.cmbRFIType);
             // 
             // cmbDesQtyType
             // 
-            this.cmbDesQtyType.Location = new System.Drawing.Point(6, 38);
+            this.cmbDesQtyType.Location = new System.Drawing.Point(6, 6);
             this.cmbDesQtyType.Name = "cmbDesQtyType";
-            this.cmbDesQtyType.Size = new System.Drawing.Size(150, 22);
-            this.tabRFIHeads.Controls.Add(this.cmbDesQtyType);
+            this.cmbDesQtyType.Size = new System.Drawing.Size(160, 22);
+            this.tabDesQty.Controls.Add(this.cmbDesQtyType);
             // 
             // cmbMajMinType
             // 
-            this.cmbMajMinType.Location = new System.Drawing.Point(162, 38);
+            this.cmbMajMinType.Location = new System.Drawing.Point(6, 6);
             this.cmbMajMinType.Name = "cmbMajMinType";
-            this.cmbMajMinType.Size = new System.Drawing.Size(150, 22);
-            this.tabRFIHeads.Controls.Add(this.cmbMajMinType);
+            this.cmbMajMinType.Size = new System.Drawing.Size(160, 22);
+            this.tabMajorMinor.Controls.Add(this.cmbMajMinType);
             // 
             // cmbRatesType
             // 
-            this.cmbRatesType.Location = new System.Drawing.Point(318, 38);
+            this.cmbRatesType.Location = new System.Drawing.Point(6, 6);
             this.cmbRatesType.Name = "cmbRatesType";
-            this.cmbRatesType.Size = new System.Drawing.Size(150, 22);
-            this.tabRFIHeads.Controls.Add(this.cmbRatesType);
+            this.cmbRatesType.Size = new System.Drawing.Size(160, 22);
+            this.tabRates.Controls.Add(this.cmbRatesType);
             // 
             // cmbItemType
             // 
-            this.cmbItemType.Location = new System.Drawing.Point(474, 38);
+            this.cmbItemType.Location = new System.Drawing.Point(6, 6);
             this.cmbItemType.Name = "cmbItemType";
-            this.cmbItemType.Size = new System.Drawing.Size(150, 22);
-            this.tabRFIHeads.Controls.Add(this.cmbItemType);
+            this.cmbItemType.Size = new System.Drawing.Size(160, 22);
+            this.tabItems.Controls.Add(this.cmbItemType);
             // 
             // TVRFIItems
             // 
-            this.TVRFIItems.Location = new System.Drawing.Point(6, 70);
+            this.TVRFIItems.Location = new System.Drawing.Point(6, 62);
             this.TVRFIItems.Name = "TVRFIItems";
-            this.TVRFIItems.Size = new System.Drawing.Size(380, 440);
+            this.TVRFIItems.Size = new System.Drawing.Size(380, 638);
             this.tabRFIHeads.Controls.Add(this.TVRFIItems);
             // 
             // monthCalendar1
             // 
-            this.monthCalendar1.Location = new System.Drawing.Point(392, 70);
+            this.monthCalendar1.Location = new System.Drawing.Point(926, 40);
             this.monthCalendar1.Name = "monthCalendar1";
-            this.monthCalendar1.Size = new System.Drawing.Size(240, 180);
+            this.monthCalendar1.Size = new System.Drawing.Size(240, 660);
             this.tabRFIHeads.Controls.Add(this.monthCalendar1);
             // 
             // SpShRFI
             // 
-            this.SpShRFI.Location = new System.Drawing.Point(638, 70);
+            this.SpShRFI.Location = new System.Drawing.Point(392, 40);
             this.SpShRFI.Name = "SpShRFI";
-            this.SpShRFI.Size = new System.Drawing.Size(380, 440);
+            this.SpShRFI.Size = new System.Drawing.Size(528, 660);
             this.tabRFIHeads.Controls.Add(this.SpShRFI);
             // 
             // cmbComplianceType
             // 
             this.cmbComplianceType.Location = new System.Drawing.Point(6, 6);
             this.cmbComplianceType.Name = "cmbComplianceType";
-            this.cmbComplianceType.Size = new System.Drawing.Size(150, 22);
+            this.cmbComplianceType.Size = new System.Drawing.Size(160, 22);
             this.tabCompliances.Controls.Add(this.cmbComplianceType);
             // 
             // btnComplienceRead
             // 
-            this.btnComplienceRead.Location = new System.Drawing.Point(162, 6);
+            this.btnComplienceRead.Location = new System.Drawing.Point(310, 6);
             this.btnComplienceRead.Name = "btnComplienceRead";
             this.btnComplienceRead.Size = new System.Drawing.Size(120, 26);
             this.btnComplienceRead.Text = "Complience Read";
@@ -1455,7 +1446,7 @@ namespace DaldaDex
             // 
             // btnComplienceWrite
             // 
-            this.btnComplienceWrite.Location = new System.Drawing.Point(288, 6);
+            this.btnComplienceWrite.Location = new System.Drawing.Point(442, 6);
             this.btnComplienceWrite.Name = "btnComplienceWrite";
             this.btnComplienceWrite.Size = new System.Drawing.Size(120, 26);
             this.btnComplienceWrite.Text = "Complience Write";
@@ -1463,7 +1454,7 @@ namespace DaldaDex
             // 
             // button3
             // 
-            this.button3.Location = new System.Drawing.Point(414, 6);
+            this.button3.Location = new System.Drawing.Point(574, 6);
             this.button3.Name = "button3";
             this.button3.Size = new System.Drawing.Size(120, 26);
             this.button3.Text = "button 3";
@@ -1471,7 +1462,7 @@ namespace DaldaDex
             // 
             // btnComplienceSave
             // 
-            this.btnComplienceSave.Location = new System.Drawing.Point(540, 6);
+            this.btnComplienceSave.Location = new System.Drawing.Point(178, 6);
             this.btnComplienceSave.Name = "btnComplienceSave";
             this.btnComplienceSave.Size = new System.Drawing.Size(120, 26);
             this.btnComplienceSave.Text = "Complience Save";
@@ -1479,80 +1470,80 @@ namespace DaldaDex
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(666, 6);
+            this.label31.Location = new System.Drawing.Point(6, 40);
             this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(120, 22);
-            this.label31.Text = "Compliance Type";
-            this.label31.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label31.Size = new System.Drawing.Size(380, 20);
+            this.label31.Text = "Items";
+            this.label31.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabCompliances.Controls.Add(this.label31);
             // 
             // txtItemGrpRefCode2
             // 
-            this.txtItemGrpRefCode2.Location = new System.Drawing.Point(792, 6);
+            this.txtItemGrpRefCode2.Location = new System.Drawing.Point(790, 6);
             this.txtItemGrpRefCode2.Name = "txtItemGrpRefCode2";
-            this.txtItemGrpRefCode2.Size = new System.Drawing.Size(130, 22);
-            this.tabCompliances.Controls.Add(this.txtItemGrpRefCode2);
+            this.txtItemGrpRefCode2.Size = new System.Drawing.Size(120, 22);
+            this.tabItemGroup.Controls.Add(this.txtItemGrpRefCode2);
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(928, 6);
+            this.label32.Location = new System.Drawing.Point(674, 6);
             this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(120, 22);
-            this.label32.Text = "Item Grp Ref Code 2";
+            this.label32.Size = new System.Drawing.Size(110, 22);
+            this.label32.Text = "Ref Code 2";
             this.label32.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabCompliances.Controls.Add(this.label32);
+            this.tabItemGroup.Controls.Add(this.label32);
             // 
             // txtItemGrpRefCode1
             // 
-            this.txtItemGrpRefCode1.Location = new System.Drawing.Point(6, 38);
+            this.txtItemGrpRefCode1.Location = new System.Drawing.Point(542, 6);
             this.txtItemGrpRefCode1.Name = "txtItemGrpRefCode1";
-            this.txtItemGrpRefCode1.Size = new System.Drawing.Size(130, 22);
-            this.tabCompliances.Controls.Add(this.txtItemGrpRefCode1);
+            this.txtItemGrpRefCode1.Size = new System.Drawing.Size(120, 22);
+            this.tabItemGroup.Controls.Add(this.txtItemGrpRefCode1);
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(142, 38);
+            this.label34.Location = new System.Drawing.Point(426, 6);
             this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(120, 22);
-            this.label34.Text = "Item Grp Ref Code 1";
+            this.label34.Size = new System.Drawing.Size(110, 22);
+            this.label34.Text = "Ref Code 1";
             this.label34.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabCompliances.Controls.Add(this.label34);
+            this.tabItemGroup.Controls.Add(this.label34);
             // 
             // btnRFIWrite
             // 
-            this.btnRFIWrite.Location = new System.Drawing.Point(268, 38);
+            this.btnRFIWrite.Location = new System.Drawing.Point(706, 6);
             this.btnRFIWrite.Name = "btnRFIWrite";
             this.btnRFIWrite.Size = new System.Drawing.Size(120, 26);
             this.btnRFIWrite.Text = "RFIWrite";
-            this.tabCompliances.Controls.Add(this.btnRFIWrite);
+            this.tabRFIHeads.Controls.Add(this.btnRFIWrite);
             // 
             // btnRFIRead
             // 
-            this.btnRFIRead.Location = new System.Drawing.Point(394, 38);
+            this.btnRFIRead.Location = new System.Drawing.Point(574, 6);
             this.btnRFIRead.Name = "btnRFIRead";
             this.btnRFIRead.Size = new System.Drawing.Size(120, 26);
             this.btnRFIRead.Text = "RFIRead";
-            this.tabCompliances.Controls.Add(this.btnRFIRead);
+            this.tabRFIHeads.Controls.Add(this.btnRFIRead);
             // 
             // TVComplianceItems
             // 
-            this.TVComplianceItems.Location = new System.Drawing.Point(6, 74);
+            this.TVComplianceItems.Location = new System.Drawing.Point(6, 62);
             this.TVComplianceItems.Name = "TVComplianceItems";
-            this.TVComplianceItems.Size = new System.Drawing.Size(380, 440);
+            this.TVComplianceItems.Size = new System.Drawing.Size(380, 638);
             this.tabCompliances.Controls.Add(this.TVComplianceItems);
             // 
             // SpShComplience
             // 
-            this.SpShComplience.Location = new System.Drawing.Point(392, 74);
+            this.SpShComplience.Location = new System.Drawing.Point(392, 40);
             this.SpShComplience.Name = "SpShComplience";
-            this.SpShComplience.Size = new System.Drawing.Size(380, 440);
+            this.SpShComplience.Size = new System.Drawing.Size(528, 660);
             this.tabCompliances.Controls.Add(this.SpShComplience);
             // 
             // monthCalendar2
             // 
-            this.monthCalendar2.Location = new System.Drawing.Point(778, 74);
+            this.monthCalendar2.Location = new System.Drawing.Point(926, 40);
             this.monthCalendar2.Name = "monthCalendar2";
-            this.monthCalendar2.Size = new System.Drawing.Size(240, 180);
+            this.monthCalendar2.Size = new System.Drawing.Size(240, 660);
             this.tabCompliances.Controls.Add(this.monthCalendar2);
             // 
             // TC
@@ -1659,7 +1650,7 @@ namespace DaldaDex
             this.cmbItemType.SelectedIndexChanged += new System.EventHandler(this.cmbItemType_SelectedIndexChanged);
             this.btnUnitReadFromFile.Click += new System.EventHandler(this.btnUnitReadFromFile_Click);
             this.btnUnitWriteToFile.Click += new System.EventHandler(this.btnUnitWriteToFile_Click);
-            this.cmdUnitAdd.Click += new System.EventHandler(this.cmdUnitAdd_Click);
+            this.btnUnitAddGr.Click += new System.EventHandler(this.cmdUnitAdd_Click);
             this.btnUnitUpdate.Click += new System.EventHandler(this.btnUnitUpdate_Click);
             this.btnUnitDelete.Click += new System.EventHandler(this.btnUnitDelete_Click);
             this.btnUnitExit.Click += new System.EventHandler(this.btnUnitExit_Click);
@@ -1748,6 +1739,9 @@ namespace DaldaDex
             this.btnGrExit.Click += new System.EventHandler(this.btnGrExit_Click);
             this.TVItemGroup.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TVItemGroup_MouseDoubleClick);
             this.cmbGrpType.SelectedIndexChanged += new System.EventHandler(this.cmbGrpType_SelectedIndexChanged);
+            this.TC.SelectedIndexChanged += new System.EventHandler(this.TC_SelectedIndexChanged);
+            this.TVRates.CheckBoxes = true;
+            this.TVMajorMinorItem.CheckBoxes = true;
             // 
             // frmItem
             // 
@@ -1773,7 +1767,6 @@ namespace DaldaDex
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.Button cmdUnitAdd;
         private System.Windows.Forms.Button btnShowUnMapped;
         private System.Windows.Forms.Button btnApply;
         private System.Windows.Forms.Button btnDesQtySave;

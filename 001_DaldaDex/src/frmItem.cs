@@ -273,10 +273,9 @@ namespace DaldaDex
 				Resources.IPopTV(TVBOQItem, mType, true);
 
 				// The first three characters of the nine-character item ID are the group key, so
-				// the group node is found before the item under it. This needs ItemID9 to be at
-				// least three characters long, or Substring throws and the rest of the load is
-				// skipped.
-				PTMFunctions.SelectNode6ByID(TVBOQItem,gCur.ItemID9.Substring(0,3),gCur.ItemID9,true);
+				// the group node is found before the item under it. The item is the one this form
+				// remembers (xGetSetting), "999999999" when none was picked.
+				PTMFunctions.SelectNode6ByID(TVBOQItem,mItemID9.Substring(0,3),mItemID9,true);
 
 				Units.xPopTV(TVItemUnit);
 
