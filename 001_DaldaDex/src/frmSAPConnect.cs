@@ -28,7 +28,7 @@ namespace DaldaDex
                 btnConnect.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
 
-                GVar.ConnString.SAP = @"Data Source=203.0.113.10;Network Library=DBMSSOCN;Initial Catalog=MCP;User ID=<db_user>;Password =<db_password>;Connection Timeout=30;";
+                GVar.ConnString.SAP = System.Configuration.ConfigurationManager.AppSettings["SAPConnectionString"] ?? @"Data Source=203.0.113.10;Network Library=DBMSSOCN;Initial Catalog=MCP;User ID=<db_user>;Password =<db_password>;Connection Timeout=30;";
 
                 // The project code is captured before loading because both loaders bind it as
                 // @WerkID.
@@ -528,6 +528,7 @@ namespace DaldaDex
                         mNewData.xName = zName;
                         mNewData.xDescription = zName;
                         mNewData.xSeqNo = xSeqNo;
+                        Processors.xAdd(null, mNewData);
                     }
 
                 }
@@ -571,6 +572,7 @@ namespace DaldaDex
                         mNewData.xName = zName;
                         mNewData.xDescription = zName;
                         mNewData.xSeqNo = xSeqNo;
+                        Processors.xAdd(null, mNewData);
                        
                      }
                 }
@@ -598,6 +600,7 @@ namespace DaldaDex
                     mNewData.xName = xName;
                     mNewData.xDescription = xName;
                     mNewData.xSeqNo = Processors.xGetNewSeqNo();
+                    Processors.xAdd(null, mNewData);
                    
                 }
                 return true;
@@ -648,9 +651,10 @@ namespace DaldaDex
             {
                 mConn.Open();
 
-                // The in-memory resources and subsets are written to the project database when the
-                // form closes, processors first. A failure is swallowed, and the close goes ahead.
-                Processors.DownLoad(mConn);
+                // The processors added in memory are written to the project database when the form
+                // closes, then the subsets are read again. A failure is swallowed, and the close
+                // goes ahead.
+                Processors.UpLoad(mConn);
                 SSs.DownLoad(mConn);
 
 
@@ -821,7 +825,7 @@ namespace DaldaDex
 
                
 
-                GVar.ConnString.SAP = @"Data Source=203.0.113.10;Network Library=DBMSSOCN;Initial Catalog=MCP;User ID=<db_user>;Password =<db_password>;Connection Timeout=30;";
+                GVar.ConnString.SAP = System.Configuration.ConfigurationManager.AppSettings["SAPConnectionString"] ?? @"Data Source=203.0.113.10;Network Library=DBMSSOCN;Initial Catalog=MCP;User ID=<db_user>;Password =<db_password>;Connection Timeout=30;";
 
                 mWerkID = txtVendorByCodePrjCode.Text.Trim();
 
@@ -873,6 +877,7 @@ namespace DaldaDex
                         mAdd.xName = "Vendors_" + xLst1[i];
                         mAdd.xDescription = "Vendors_" + xLst1[i];
                         mAdd.xSeqNo = Processors.xGetNewSeqNo();
+                        Processors.xAdd(null, mAdd);
 
                     }
 

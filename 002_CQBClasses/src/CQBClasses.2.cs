@@ -827,7 +827,8 @@ namespace CQBClasses
                 }
             }
 
-            public static string SAP = "Data Source=192.168.110.244;Network Library=DBMSSOCN;Initial Catalog=MCP;User ID=pelbelia;Password =<password>;Connection Timeout=30;";
+            // The SAP server is pointed at this machine by the appSetting SAPConnectionString (stubs/SapMcp).
+            public static string SAP = System.Configuration.ConfigurationManager.AppSettings["SAPConnectionString"] ?? "Data Source=192.168.110.244;Network Library=DBMSSOCN;Initial Catalog=MCP;User ID=pelbelia;Password =<password>;Connection Timeout=30;";
 
             /// <summary>
             /// This connects to the server's "master" catalog, using the same server choice and

@@ -2,7 +2,8 @@
 // one SQLite file <name>.db in the data folder; master also keeps the logins. Settings (app.config
 // appSettings of the program): SqlStandInDataFolder (the data folder; the environment variable
 // DALDADEX_DATA overrides it) and SqlStandInSaPassword (the password of the sa login, default "admin").
-// Every statement that fails or is rewritten is written to SqlStandIn.log in the data folder.
+// Every statement that fails or is rewritten is written to SqlStandIn.log in the data folder. A catalog with a
+// schema script beside the program (SqlStandInScripts/<catalog>.sql) is created from it at its first open.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -129,6 +130,7 @@ namespace Microsoft.Data.SqlClient
         internal static SqliteConnection OpenDatabase(string catalog, string user, string password)
         {
             string master = EnsureMaster();
+            CreateFromScript(catalog);
             string stored = null;
             bool known;
             using (SqliteConnection c = OpenFile(master))
@@ -164,6 +166,27 @@ namespace Microsoft.Data.SqlClient
                 throw new SqlException("Cannot open database \"" + catalog + "\" requested by the login. The login failed.\r\nLogin failed for user '" + user + "'.", 4060);
             }
             return OpenFile(file);
+        }
+
+        /// <summary>The database of another server the program reads (stubs/SapMcp/MCP.sql: SAP's MCP) has a
+        /// schema script, copied beside the program as SqlStandInScripts/&lt;catalog&gt;.sql. At the catalog's
+        /// first open the stand-in creates the database and runs the script in it as sa.</summary>
+        private static void CreateFromScript(string catalog)
+        {
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlStandInScripts", catalog + ".sql");
+            if (FindFile(catalog) != null || !File.Exists(script)) return;
+            string sa = ";User ID=sa;Password=" + SaPassword;
+            using (SqlConnection c = new SqlConnection("Initial Catalog=master" + sa))
+            {
+                c.Open();
+                new SqlCommand("CREATE DATABASE [" + catalog + "]", c).ExecuteNonQuery();
+            }
+            using (SqlConnection c = new SqlConnection("Initial Catalog=" + catalog + sa))
+            {
+                c.Open();
+                new SqlCommand(File.ReadAllText(script), c).ExecuteNonQuery();
+            }
+            Log("CREATED FROM SCRIPT", script);
         }
 
         internal static bool IsSysAdmin(string user) { return string.Equals(user, "sa", StringComparison.OrdinalIgnoreCase); }
