@@ -125,6 +125,20 @@ namespace DaldaDex
         private void frmQc_FormClosing(object sender, FormClosingEventArgs e)
         {
             SqlConnection ConnT = new(GVar.ConnString.CQPrj);
+            try
+            {
+                // The four QC lists are kept in memory while the form is open and written on close.
+                ConnT.Open();
+                QCsVendors.UpLoad(ConnT);
+                QCResources.UpLoad(ConnT);
+                QCTests.UpLoad(ConnT);
+                QCResTests.UpLoad(ConnT);
+            }
+            catch { }
+            finally
+            {
+                ConnT.Close();
+            }
         }
 
         private void btnMapMinorDelete_Click(object sender, EventArgs e)
@@ -140,7 +154,7 @@ namespace DaldaDex
         {
             if (TC.SelectedTab == tabVendors)
             {
-                Processors.xPopTV(TVQCVendors);
+                Processors.xPopTV(TVPrjProcessor);
             }
             else if (TC.SelectedTab == tabResources)
             {
