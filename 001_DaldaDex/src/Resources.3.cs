@@ -483,7 +483,7 @@ namespace DaldaDex
                 string xUnitId = TVUnit.SelectedNode.Name;
 
                 xParentID = xIDCAdd9(DBCQConn, TVItem.SelectedNode.Name, txtItemCode.Text,
-                                            txtDesc.Text, txtShortName.Text, xUnitId);
+                                            txtDesc.Text, txtShortName.Text, xUnitId, xType);
 
                 IPopTV(TVItem, "9", true);
 
@@ -495,7 +495,7 @@ namespace DaldaDex
         }
 
         public static string xIDCAdd9(SqlConnection DBCQConn, string xParentID, string xItemCode,
-                                        string xItemDesc, string xShortName, string xUnitID)
+                                        string xItemDesc, string xShortName, string xUnitID, string xType)
         {
             try
             {
@@ -510,6 +510,7 @@ namespace DaldaDex
                 pNewRow.xDescription = xItemDesc;
                 pNewRow.xName = xShortName;
                 pNewRow.xUnitID = xUnitID;
+                pNewRow.xType = xType;
                 pNewRow.xShow = true;
                 pNewRow.xID = xChildID;
                 mLst.Add(pNewRow);
