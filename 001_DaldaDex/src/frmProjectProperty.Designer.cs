@@ -974,6 +974,7 @@ namespace DaldaDex
             this.button2.TabIndex = 81;
             this.button2.Text = "Read All";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.btnCHReadAll_Click);
             // 
             // button5
             // 
@@ -985,6 +986,7 @@ namespace DaldaDex
             this.button5.TabIndex = 53;
             this.button5.Text = "Exit";
             this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new System.EventHandler(this.btnPrjPropertyExit_Click);
             // 
             // frmProjectProperty
             // 
