@@ -216,64 +216,64 @@ namespace DaldaDex
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(6, 6);
+            this.label6.Location = new System.Drawing.Point(542, 6);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(120, 22);
-            this.label6.Text = "Anno Line Weight";
+            this.label6.Size = new System.Drawing.Size(110, 22);
+            this.label6.Text = "Line Weight";
             this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.label6);
             // 
             // cmbAnnoLineWeight
             // 
-            this.cmbAnnoLineWeight.Location = new System.Drawing.Point(132, 6);
+            this.cmbAnnoLineWeight.Location = new System.Drawing.Point(658, 6);
             this.cmbAnnoLineWeight.Name = "cmbAnnoLineWeight";
-            this.cmbAnnoLineWeight.Size = new System.Drawing.Size(150, 22);
+            this.cmbAnnoLineWeight.Size = new System.Drawing.Size(160, 22);
             this.tabItem.Controls.Add(this.cmbAnnoLineWeight);
             // 
             // lblAnnoColor
             // 
-            this.lblAnnoColor.Location = new System.Drawing.Point(288, 6);
+            this.lblAnnoColor.Location = new System.Drawing.Point(830, 6);
             this.lblAnnoColor.Name = "lblAnnoColor";
-            this.lblAnnoColor.Size = new System.Drawing.Size(120, 22);
-            this.lblAnnoColor.Text = "Anno Color";
+            this.lblAnnoColor.Size = new System.Drawing.Size(110, 22);
+            this.lblAnnoColor.Text = "Colour";
             this.lblAnnoColor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.lblAnnoColor);
             // 
             // cmbAnnoLineType
             // 
-            this.cmbAnnoLineType.Location = new System.Drawing.Point(414, 6);
+            this.cmbAnnoLineType.Location = new System.Drawing.Point(370, 6);
             this.cmbAnnoLineType.Name = "cmbAnnoLineType";
-            this.cmbAnnoLineType.Size = new System.Drawing.Size(150, 22);
+            this.cmbAnnoLineType.Size = new System.Drawing.Size(160, 22);
             this.tabItem.Controls.Add(this.cmbAnnoLineType);
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(570, 6);
+            this.label5.Location = new System.Drawing.Point(6, 6);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(120, 22);
-            this.label5.Text = "Anno Text Size";
+            this.label5.Size = new System.Drawing.Size(110, 22);
+            this.label5.Text = "Text Size";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.label5);
             // 
             // txtAnnoTextSize
             // 
-            this.txtAnnoTextSize.Location = new System.Drawing.Point(696, 6);
+            this.txtAnnoTextSize.Location = new System.Drawing.Point(122, 6);
             this.txtAnnoTextSize.Name = "txtAnnoTextSize";
-            this.txtAnnoTextSize.Size = new System.Drawing.Size(130, 22);
+            this.txtAnnoTextSize.Size = new System.Drawing.Size(120, 22);
             this.tabItem.Controls.Add(this.txtAnnoTextSize);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(832, 6);
+            this.label4.Location = new System.Drawing.Point(254, 6);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(120, 22);
-            this.label4.Text = "Anno Text Size";
+            this.label4.Size = new System.Drawing.Size(110, 22);
+            this.label4.Text = "Line Type";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabItem.Controls.Add(this.label4);
             // 
             // btnTaskSave
             // 
-            this.btnTaskSave.Location = new System.Drawing.Point(958, 6);
+            this.btnTaskSave.Location = new System.Drawing.Point(6, 36);
             this.btnTaskSave.Name = "btnTaskSave";
             this.btnTaskSave.Size = new System.Drawing.Size(120, 26);
             this.btnTaskSave.Text = "Task Save";
@@ -281,7 +281,7 @@ namespace DaldaDex
             // 
             // btnTaskExit
             // 
-            this.btnTaskExit.Location = new System.Drawing.Point(6, 38);
+            this.btnTaskExit.Location = new System.Drawing.Point(402, 36);
             this.btnTaskExit.Name = "btnTaskExit";
             this.btnTaskExit.Size = new System.Drawing.Size(120, 26);
             this.btnTaskExit.Text = "Task Exit";
@@ -289,39 +289,39 @@ namespace DaldaDex
             // 
             // lblPrjPropertyValue
             // 
-            this.lblPrjPropertyValue.Location = new System.Drawing.Point(132, 38);
+            this.lblPrjPropertyValue.Location = new System.Drawing.Point(6, 70);
             this.lblPrjPropertyValue.Name = "lblPrjPropertyValue";
-            this.lblPrjPropertyValue.Size = new System.Drawing.Size(120, 22);
-            this.lblPrjPropertyValue.Text = "Prj Property Value";
-            this.lblPrjPropertyValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblPrjPropertyValue.Size = new System.Drawing.Size(1160, 20);
+            this.lblPrjPropertyValue.Text = "Items";
+            this.lblPrjPropertyValue.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabItem.Controls.Add(this.lblPrjPropertyValue);
             // 
             // btnDwgSetupSave
             // 
-            this.btnDwgSetupSave.Location = new System.Drawing.Point(258, 38);
+            this.btnDwgSetupSave.Location = new System.Drawing.Point(6, 156);
             this.btnDwgSetupSave.Name = "btnDwgSetupSave";
             this.btnDwgSetupSave.Size = new System.Drawing.Size(120, 26);
-            this.btnDwgSetupSave.Text = "Dwg Setup Save";
-            this.tabItem.Controls.Add(this.btnDwgSetupSave);
+            this.btnDwgSetupSave.Text = "Save";
+            this.tabDrawingSetup.Controls.Add(this.btnDwgSetupSave);
             // 
             // btnDwgSetupExit
             // 
-            this.btnDwgSetupExit.Location = new System.Drawing.Point(384, 38);
+            this.btnDwgSetupExit.Location = new System.Drawing.Point(270, 156);
             this.btnDwgSetupExit.Name = "btnDwgSetupExit";
             this.btnDwgSetupExit.Size = new System.Drawing.Size(120, 26);
-            this.btnDwgSetupExit.Text = "Dwg Setup Exit";
-            this.tabItem.Controls.Add(this.btnDwgSetupExit);
+            this.btnDwgSetupExit.Text = "Exit";
+            this.tabDrawingSetup.Controls.Add(this.btnDwgSetupExit);
             // 
             // TVItems
             // 
-            this.TVItems.Location = new System.Drawing.Point(6, 74);
+            this.TVItems.Location = new System.Drawing.Point(6, 92);
             this.TVItems.Name = "TVItems";
-            this.TVItems.Size = new System.Drawing.Size(1158, 440);
+            this.TVItems.Size = new System.Drawing.Size(1160, 608);
             this.tabItem.Controls.Add(this.TVItems);
             // 
             // btnValueExit
             // 
-            this.btnValueExit.Location = new System.Drawing.Point(6, 6);
+            this.btnValueExit.Location = new System.Drawing.Point(270, 6);
             this.btnValueExit.Name = "btnValueExit";
             this.btnValueExit.Size = new System.Drawing.Size(120, 26);
             this.btnValueExit.Text = "Value Exit";
@@ -329,7 +329,7 @@ namespace DaldaDex
             // 
             // btnValueDown
             // 
-            this.btnValueDown.Location = new System.Drawing.Point(132, 6);
+            this.btnValueDown.Location = new System.Drawing.Point(138, 6);
             this.btnValueDown.Name = "btnValueDown";
             this.btnValueDown.Size = new System.Drawing.Size(120, 26);
             this.btnValueDown.Text = "Value Down";
@@ -337,7 +337,7 @@ namespace DaldaDex
             // 
             // btnValueUp
             // 
-            this.btnValueUp.Location = new System.Drawing.Point(258, 6);
+            this.btnValueUp.Location = new System.Drawing.Point(6, 6);
             this.btnValueUp.Name = "btnValueUp";
             this.btnValueUp.Size = new System.Drawing.Size(120, 26);
             this.btnValueUp.Text = "Value Up";
@@ -345,81 +345,81 @@ namespace DaldaDex
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(384, 6);
+            this.label3.Location = new System.Drawing.Point(6, 40);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(120, 22);
-            this.label3.Text = "Anno Text Size";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label3.Size = new System.Drawing.Size(400, 20);
+            this.label3.Text = "Phases";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabTextSetup.Controls.Add(this.label3);
             // 
             // btnDwgLoadDefault
             // 
-            this.btnDwgLoadDefault.Location = new System.Drawing.Point(510, 6);
+            this.btnDwgLoadDefault.Location = new System.Drawing.Point(138, 156);
             this.btnDwgLoadDefault.Name = "btnDwgLoadDefault";
             this.btnDwgLoadDefault.Size = new System.Drawing.Size(120, 26);
-            this.btnDwgLoadDefault.Text = "Dwg Load Default";
-            this.tabTextSetup.Controls.Add(this.btnDwgLoadDefault);
+            this.btnDwgLoadDefault.Text = "Load Defaults";
+            this.tabDrawingSetup.Controls.Add(this.btnDwgLoadDefault);
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 6);
+            this.label7.Location = new System.Drawing.Point(542, 6);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(120, 22);
-            this.label7.Text = "Res Line Wt";
+            this.label7.Size = new System.Drawing.Size(110, 22);
+            this.label7.Text = "Line Weight";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabResource.Controls.Add(this.label7);
             // 
             // cmbResLineWt
             // 
-            this.cmbResLineWt.Location = new System.Drawing.Point(132, 6);
+            this.cmbResLineWt.Location = new System.Drawing.Point(658, 6);
             this.cmbResLineWt.Name = "cmbResLineWt";
-            this.cmbResLineWt.Size = new System.Drawing.Size(150, 22);
+            this.cmbResLineWt.Size = new System.Drawing.Size(160, 22);
             this.tabResource.Controls.Add(this.cmbResLineWt);
             // 
             // lblResAnno
             // 
-            this.lblResAnno.Location = new System.Drawing.Point(288, 6);
+            this.lblResAnno.Location = new System.Drawing.Point(830, 6);
             this.lblResAnno.Name = "lblResAnno";
-            this.lblResAnno.Size = new System.Drawing.Size(120, 22);
-            this.lblResAnno.Text = "Res Anno";
+            this.lblResAnno.Size = new System.Drawing.Size(110, 22);
+            this.lblResAnno.Text = "Colour";
             this.lblResAnno.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabResource.Controls.Add(this.lblResAnno);
             // 
             // cmbResLineType
             // 
-            this.cmbResLineType.Location = new System.Drawing.Point(414, 6);
+            this.cmbResLineType.Location = new System.Drawing.Point(370, 6);
             this.cmbResLineType.Name = "cmbResLineType";
-            this.cmbResLineType.Size = new System.Drawing.Size(150, 22);
+            this.cmbResLineType.Size = new System.Drawing.Size(160, 22);
             this.tabResource.Controls.Add(this.cmbResLineType);
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(570, 6);
+            this.label9.Location = new System.Drawing.Point(6, 6);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(120, 22);
-            this.label9.Text = "Res Txt Size";
+            this.label9.Size = new System.Drawing.Size(110, 22);
+            this.label9.Text = "Text Size";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabResource.Controls.Add(this.label9);
             // 
             // txtResTxtSize
             // 
-            this.txtResTxtSize.Location = new System.Drawing.Point(696, 6);
+            this.txtResTxtSize.Location = new System.Drawing.Point(122, 6);
             this.txtResTxtSize.Name = "txtResTxtSize";
-            this.txtResTxtSize.Size = new System.Drawing.Size(130, 22);
+            this.txtResTxtSize.Size = new System.Drawing.Size(120, 22);
             this.tabResource.Controls.Add(this.txtResTxtSize);
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(832, 6);
+            this.label10.Location = new System.Drawing.Point(254, 6);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(120, 22);
-            this.label10.Text = "Res Txt Size";
+            this.label10.Size = new System.Drawing.Size(110, 22);
+            this.label10.Text = "Line Type";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabResource.Controls.Add(this.label10);
             // 
             // btnResSave
             // 
-            this.btnResSave.Location = new System.Drawing.Point(958, 6);
+            this.btnResSave.Location = new System.Drawing.Point(6, 64);
             this.btnResSave.Name = "btnResSave";
             this.btnResSave.Size = new System.Drawing.Size(120, 26);
             this.btnResSave.Text = "Res Save";
@@ -427,7 +427,7 @@ namespace DaldaDex
             // 
             // btnResExit
             // 
-            this.btnResExit.Location = new System.Drawing.Point(6, 38);
+            this.btnResExit.Location = new System.Drawing.Point(402, 64);
             this.btnResExit.Name = "btnResExit";
             this.btnResExit.Size = new System.Drawing.Size(120, 26);
             this.btnResExit.Text = "Res Exit";
@@ -435,7 +435,7 @@ namespace DaldaDex
             // 
             // btnResDefaults
             // 
-            this.btnResDefaults.Location = new System.Drawing.Point(132, 38);
+            this.btnResDefaults.Location = new System.Drawing.Point(138, 64);
             this.btnResDefaults.Name = "btnResDefaults";
             this.btnResDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnResDefaults.Text = "Res Defaults";
@@ -443,7 +443,7 @@ namespace DaldaDex
             // 
             // btnResDelAll
             // 
-            this.btnResDelAll.Location = new System.Drawing.Point(258, 38);
+            this.btnResDelAll.Location = new System.Drawing.Point(270, 64);
             this.btnResDelAll.Name = "btnResDelAll";
             this.btnResDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnResDelAll.Text = "Res Del All";
@@ -451,103 +451,103 @@ namespace DaldaDex
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(384, 38);
+            this.label52.Location = new System.Drawing.Point(6, 96);
             this.label52.Name = "label52";
-            this.label52.Size = new System.Drawing.Size(120, 22);
+            this.label52.Size = new System.Drawing.Size(110, 22);
             this.label52.Text = "Res Con Radius";
             this.label52.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabResource.Controls.Add(this.label52);
+            this.tabMisc.Controls.Add(this.label52);
             // 
             // txtResConRadius
             // 
-            this.txtResConRadius.Location = new System.Drawing.Point(510, 38);
+            this.txtResConRadius.Location = new System.Drawing.Point(122, 96);
             this.txtResConRadius.Name = "txtResConRadius";
-            this.txtResConRadius.Size = new System.Drawing.Size(130, 22);
-            this.tabResource.Controls.Add(this.txtResConRadius);
+            this.txtResConRadius.Size = new System.Drawing.Size(120, 22);
+            this.tabMisc.Controls.Add(this.txtResConRadius);
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(646, 38);
+            this.label50.Location = new System.Drawing.Point(254, 96);
             this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(120, 22);
-            this.label50.Text = "Res Con Line Types";
+            this.label50.Size = new System.Drawing.Size(110, 22);
+            this.label50.Text = "Res Con Type";
             this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabResource.Controls.Add(this.label50);
+            this.tabMisc.Controls.Add(this.label50);
             // 
             // cmbResConLineTypes
             // 
-            this.cmbResConLineTypes.Location = new System.Drawing.Point(772, 38);
+            this.cmbResConLineTypes.Location = new System.Drawing.Point(370, 96);
             this.cmbResConLineTypes.Name = "cmbResConLineTypes";
-            this.cmbResConLineTypes.Size = new System.Drawing.Size(150, 22);
-            this.tabResource.Controls.Add(this.cmbResConLineTypes);
+            this.cmbResConLineTypes.Size = new System.Drawing.Size(160, 22);
+            this.tabMisc.Controls.Add(this.cmbResConLineTypes);
             // 
             // TVResAnnotation
             // 
-            this.TVResAnnotation.Location = new System.Drawing.Point(6, 74);
+            this.TVResAnnotation.Location = new System.Drawing.Point(6, 98);
             this.TVResAnnotation.Name = "TVResAnnotation";
-            this.TVResAnnotation.Size = new System.Drawing.Size(1158, 440);
+            this.TVResAnnotation.Size = new System.Drawing.Size(1160, 602);
             this.tabResource.Controls.Add(this.TVResAnnotation);
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(6, 6);
+            this.label11.Location = new System.Drawing.Point(542, 6);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(120, 22);
-            this.label11.Text = "Res Txt Size";
+            this.label11.Size = new System.Drawing.Size(110, 22);
+            this.label11.Text = "Line Weight";
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabPhase.Controls.Add(this.label11);
             // 
             // cmbPhaseLineWt
             // 
-            this.cmbPhaseLineWt.Location = new System.Drawing.Point(132, 6);
+            this.cmbPhaseLineWt.Location = new System.Drawing.Point(658, 6);
             this.cmbPhaseLineWt.Name = "cmbPhaseLineWt";
-            this.cmbPhaseLineWt.Size = new System.Drawing.Size(150, 22);
+            this.cmbPhaseLineWt.Size = new System.Drawing.Size(160, 22);
             this.tabPhase.Controls.Add(this.cmbPhaseLineWt);
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(288, 6);
+            this.label8.Location = new System.Drawing.Point(254, 6);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(120, 22);
-            this.label8.Text = "Phase Line Wt";
+            this.label8.Size = new System.Drawing.Size(110, 22);
+            this.label8.Text = "Line Type";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabPhase.Controls.Add(this.label8);
             // 
             // cmbPhaseLineType
             // 
-            this.cmbPhaseLineType.Location = new System.Drawing.Point(414, 6);
+            this.cmbPhaseLineType.Location = new System.Drawing.Point(370, 6);
             this.cmbPhaseLineType.Name = "cmbPhaseLineType";
-            this.cmbPhaseLineType.Size = new System.Drawing.Size(150, 22);
+            this.cmbPhaseLineType.Size = new System.Drawing.Size(160, 22);
             this.tabPhase.Controls.Add(this.cmbPhaseLineType);
             // 
             // lblPhaseAno
             // 
-            this.lblPhaseAno.Location = new System.Drawing.Point(570, 6);
+            this.lblPhaseAno.Location = new System.Drawing.Point(830, 6);
             this.lblPhaseAno.Name = "lblPhaseAno";
-            this.lblPhaseAno.Size = new System.Drawing.Size(120, 22);
-            this.lblPhaseAno.Text = "Phase Ano";
+            this.lblPhaseAno.Size = new System.Drawing.Size(110, 22);
+            this.lblPhaseAno.Text = "Colour";
             this.lblPhaseAno.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabPhase.Controls.Add(this.lblPhaseAno);
             // 
             // txtPhaseTxtSize
             // 
-            this.txtPhaseTxtSize.Location = new System.Drawing.Point(696, 6);
+            this.txtPhaseTxtSize.Location = new System.Drawing.Point(122, 6);
             this.txtPhaseTxtSize.Name = "txtPhaseTxtSize";
-            this.txtPhaseTxtSize.Size = new System.Drawing.Size(130, 22);
+            this.txtPhaseTxtSize.Size = new System.Drawing.Size(120, 22);
             this.tabPhase.Controls.Add(this.txtPhaseTxtSize);
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(832, 6);
+            this.label14.Location = new System.Drawing.Point(6, 6);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(120, 22);
-            this.label14.Text = "Phase Txt Size";
+            this.label14.Size = new System.Drawing.Size(110, 22);
+            this.label14.Text = "Text Size";
             this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabPhase.Controls.Add(this.label14);
             // 
             // btnPhaseSave
             // 
-            this.btnPhaseSave.Location = new System.Drawing.Point(958, 6);
+            this.btnPhaseSave.Location = new System.Drawing.Point(6, 36);
             this.btnPhaseSave.Name = "btnPhaseSave";
             this.btnPhaseSave.Size = new System.Drawing.Size(120, 26);
             this.btnPhaseSave.Text = "Phase Save";
@@ -555,16 +555,16 @@ namespace DaldaDex
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(6, 38);
+            this.label13.Location = new System.Drawing.Point(6, 70);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(120, 22);
-            this.label13.Text = "Phase Txt Size";
-            this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label13.Size = new System.Drawing.Size(1160, 20);
+            this.label13.Text = "Phases";
+            this.label13.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabPhase.Controls.Add(this.label13);
             // 
             // btnPhaseExit
             // 
-            this.btnPhaseExit.Location = new System.Drawing.Point(132, 38);
+            this.btnPhaseExit.Location = new System.Drawing.Point(402, 36);
             this.btnPhaseExit.Name = "btnPhaseExit";
             this.btnPhaseExit.Size = new System.Drawing.Size(120, 26);
             this.btnPhaseExit.Text = "Phase Exit";
@@ -572,7 +572,7 @@ namespace DaldaDex
             // 
             // btnPhaseDefaults
             // 
-            this.btnPhaseDefaults.Location = new System.Drawing.Point(258, 38);
+            this.btnPhaseDefaults.Location = new System.Drawing.Point(138, 36);
             this.btnPhaseDefaults.Name = "btnPhaseDefaults";
             this.btnPhaseDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnPhaseDefaults.Text = "Phase Defaults";
@@ -580,7 +580,7 @@ namespace DaldaDex
             // 
             // btnPhaseDelAll
             // 
-            this.btnPhaseDelAll.Location = new System.Drawing.Point(384, 38);
+            this.btnPhaseDelAll.Location = new System.Drawing.Point(270, 36);
             this.btnPhaseDelAll.Name = "btnPhaseDelAll";
             this.btnPhaseDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnPhaseDelAll.Text = "Phase Del All";
@@ -588,87 +588,87 @@ namespace DaldaDex
             // 
             // lstPhases
             // 
-            this.lstPhases.Location = new System.Drawing.Point(6, 74);
+            this.lstPhases.Location = new System.Drawing.Point(6, 62);
             this.lstPhases.Name = "lstPhases";
-            this.lstPhases.Size = new System.Drawing.Size(576, 440);
-            this.tabPhase.Controls.Add(this.lstPhases);
+            this.lstPhases.Size = new System.Drawing.Size(400, 638);
+            this.tabTextSetup.Controls.Add(this.lstPhases);
             // 
             // TVPhaseAnno
             // 
-            this.TVPhaseAnno.Location = new System.Drawing.Point(588, 74);
+            this.TVPhaseAnno.Location = new System.Drawing.Point(6, 92);
             this.TVPhaseAnno.Name = "TVPhaseAnno";
-            this.TVPhaseAnno.Size = new System.Drawing.Size(576, 440);
+            this.TVPhaseAnno.Size = new System.Drawing.Size(1160, 608);
             this.tabPhase.Controls.Add(this.TVPhaseAnno);
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(6, 6);
+            this.label15.Location = new System.Drawing.Point(542, 6);
             this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(120, 22);
-            this.label15.Text = "Phase Txt Size";
+            this.label15.Size = new System.Drawing.Size(110, 22);
+            this.label15.Text = "Line Weight";
             this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label15);
             // 
             // cmbWFLineWt
             // 
-            this.cmbWFLineWt.Location = new System.Drawing.Point(132, 6);
+            this.cmbWFLineWt.Location = new System.Drawing.Point(658, 6);
             this.cmbWFLineWt.Name = "cmbWFLineWt";
-            this.cmbWFLineWt.Size = new System.Drawing.Size(150, 22);
+            this.cmbWFLineWt.Size = new System.Drawing.Size(160, 22);
             this.tabWorkFront.Controls.Add(this.cmbWFLineWt);
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(288, 6);
+            this.label12.Location = new System.Drawing.Point(254, 6);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(120, 22);
-            this.label12.Text = "WFLine Wt";
+            this.label12.Size = new System.Drawing.Size(110, 22);
+            this.label12.Text = "Line Type";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label12);
             // 
             // cmbWFLineType
             // 
-            this.cmbWFLineType.Location = new System.Drawing.Point(414, 6);
+            this.cmbWFLineType.Location = new System.Drawing.Point(370, 6);
             this.cmbWFLineType.Name = "cmbWFLineType";
-            this.cmbWFLineType.Size = new System.Drawing.Size(150, 22);
+            this.cmbWFLineType.Size = new System.Drawing.Size(160, 22);
             this.tabWorkFront.Controls.Add(this.cmbWFLineType);
             // 
             // lblWFAnno
             // 
-            this.lblWFAnno.Location = new System.Drawing.Point(570, 6);
+            this.lblWFAnno.Location = new System.Drawing.Point(830, 6);
             this.lblWFAnno.Name = "lblWFAnno";
-            this.lblWFAnno.Size = new System.Drawing.Size(120, 22);
-            this.lblWFAnno.Text = "WFAnno";
+            this.lblWFAnno.Size = new System.Drawing.Size(110, 22);
+            this.lblWFAnno.Text = "Colour";
             this.lblWFAnno.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.lblWFAnno);
             // 
             // txtWFTxtSize
             // 
-            this.txtWFTxtSize.Location = new System.Drawing.Point(696, 6);
+            this.txtWFTxtSize.Location = new System.Drawing.Point(122, 6);
             this.txtWFTxtSize.Name = "txtWFTxtSize";
-            this.txtWFTxtSize.Size = new System.Drawing.Size(130, 22);
+            this.txtWFTxtSize.Size = new System.Drawing.Size(120, 22);
             this.tabWorkFront.Controls.Add(this.txtWFTxtSize);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(832, 6);
+            this.label17.Location = new System.Drawing.Point(6, 6);
             this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(120, 22);
-            this.label17.Text = "WFTxt Size";
+            this.label17.Size = new System.Drawing.Size(110, 22);
+            this.label17.Text = "Text Size";
             this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label17);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(958, 6);
+            this.label18.Location = new System.Drawing.Point(6, 70);
             this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(120, 22);
-            this.label18.Text = "WFTxt Size";
-            this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label18.Size = new System.Drawing.Size(1160, 20);
+            this.label18.Text = "Work Fronts";
+            this.label18.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.tabWorkFront.Controls.Add(this.label18);
             // 
             // btnWFSave
             // 
-            this.btnWFSave.Location = new System.Drawing.Point(6, 34);
+            this.btnWFSave.Location = new System.Drawing.Point(6, 36);
             this.btnWFSave.Name = "btnWFSave";
             this.btnWFSave.Size = new System.Drawing.Size(120, 26);
             this.btnWFSave.Text = "WFSave";
@@ -676,7 +676,7 @@ namespace DaldaDex
             // 
             // btnWFExit
             // 
-            this.btnWFExit.Location = new System.Drawing.Point(132, 34);
+            this.btnWFExit.Location = new System.Drawing.Point(402, 36);
             this.btnWFExit.Name = "btnWFExit";
             this.btnWFExit.Size = new System.Drawing.Size(120, 26);
             this.btnWFExit.Text = "WFExit";
@@ -684,23 +684,23 @@ namespace DaldaDex
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(258, 34);
+            this.label19.Location = new System.Drawing.Point(952, 6);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(120, 22);
-            this.label19.Text = "WFTxt Size";
+            this.label19.Size = new System.Drawing.Size(110, 22);
+            this.label19.Text = "";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabWorkFront.Controls.Add(this.label19);
             // 
             // TVWFAnno
             // 
-            this.TVWFAnno.Location = new System.Drawing.Point(6, 70);
+            this.TVWFAnno.Location = new System.Drawing.Point(6, 92);
             this.TVWFAnno.Name = "TVWFAnno";
-            this.TVWFAnno.Size = new System.Drawing.Size(1158, 440);
+            this.TVWFAnno.Size = new System.Drawing.Size(1160, 608);
             this.tabWorkFront.Controls.Add(this.TVWFAnno);
             // 
             // btnStDataSave
             // 
-            this.btnStDataSave.Location = new System.Drawing.Point(6, 6);
+            this.btnStDataSave.Location = new System.Drawing.Point(6, 66);
             this.btnStDataSave.Name = "btnStDataSave";
             this.btnStDataSave.Size = new System.Drawing.Size(120, 26);
             this.btnStDataSave.Text = "St Data Save";
@@ -708,7 +708,7 @@ namespace DaldaDex
             // 
             // btnStExit
             // 
-            this.btnStExit.Location = new System.Drawing.Point(132, 6);
+            this.btnStExit.Location = new System.Drawing.Point(402, 66);
             this.btnStExit.Name = "btnStExit";
             this.btnStExit.Size = new System.Drawing.Size(120, 26);
             this.btnStExit.Text = "St Exit";
@@ -716,185 +716,185 @@ namespace DaldaDex
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(258, 6);
+            this.label22.Location = new System.Drawing.Point(6, 6);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(120, 22);
-            this.label22.Text = "WFTxt Size";
+            this.label22.Size = new System.Drawing.Size(110, 22);
+            this.label22.Text = "Title Font Size";
             this.label22.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.label22);
             // 
             // txtTitleFontSz
             // 
-            this.txtTitleFontSz.Location = new System.Drawing.Point(384, 6);
+            this.txtTitleFontSz.Location = new System.Drawing.Point(122, 6);
             this.txtTitleFontSz.Name = "txtTitleFontSz";
-            this.txtTitleFontSz.Size = new System.Drawing.Size(130, 22);
+            this.txtTitleFontSz.Size = new System.Drawing.Size(120, 22);
             this.tabStructure.Controls.Add(this.txtTitleFontSz);
             // 
             // chkShowBorder
             // 
-            this.chkShowBorder.Location = new System.Drawing.Point(520, 6);
+            this.chkShowBorder.Location = new System.Drawing.Point(416, 36);
             this.chkShowBorder.Name = "chkShowBorder";
-            this.chkShowBorder.Size = new System.Drawing.Size(140, 22);
+            this.chkShowBorder.Size = new System.Drawing.Size(120, 22);
             this.chkShowBorder.Text = "Show Border";
             this.tabStructure.Controls.Add(this.chkShowBorder);
             // 
             // txtGenReportChartDetumBoxWidth
             // 
-            this.txtGenReportChartDetumBoxWidth.Location = new System.Drawing.Point(666, 6);
+            this.txtGenReportChartDetumBoxWidth.Location = new System.Drawing.Point(370, 36);
             this.txtGenReportChartDetumBoxWidth.Name = "txtGenReportChartDetumBoxWidth";
-            this.txtGenReportChartDetumBoxWidth.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenReportChartDetumBoxWidth);
+            this.txtGenReportChartDetumBoxWidth.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenReportChartDetumBoxWidth);
             // 
             // txtGenReportChartTextSz
             // 
-            this.txtGenReportChartTextSz.Location = new System.Drawing.Point(802, 6);
+            this.txtGenReportChartTextSz.Location = new System.Drawing.Point(122, 36);
             this.txtGenReportChartTextSz.Name = "txtGenReportChartTextSz";
-            this.txtGenReportChartTextSz.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenReportChartTextSz);
+            this.txtGenReportChartTextSz.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenReportChartTextSz);
             // 
             // txtGenKMLineColor
             // 
-            this.txtGenKMLineColor.Location = new System.Drawing.Point(938, 6);
+            this.txtGenKMLineColor.Location = new System.Drawing.Point(618, 96);
             this.txtGenKMLineColor.Name = "txtGenKMLineColor";
-            this.txtGenKMLineColor.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenKMLineColor);
+            this.txtGenKMLineColor.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenKMLineColor);
             // 
             // txtGenCH100Color
             // 
-            this.txtGenCH100Color.Location = new System.Drawing.Point(6, 38);
+            this.txtGenCH100Color.Location = new System.Drawing.Point(370, 96);
             this.txtGenCH100Color.Name = "txtGenCH100Color";
-            this.txtGenCH100Color.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenCH100Color);
+            this.txtGenCH100Color.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenCH100Color);
             // 
             // txtGenCH10Color
             // 
-            this.txtGenCH10Color.Location = new System.Drawing.Point(142, 38);
+            this.txtGenCH10Color.Location = new System.Drawing.Point(122, 96);
             this.txtGenCH10Color.Name = "txtGenCH10Color";
-            this.txtGenCH10Color.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenCH10Color);
+            this.txtGenCH10Color.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenCH10Color);
             // 
             // txtGenMonthLineColor
             // 
-            this.txtGenMonthLineColor.Location = new System.Drawing.Point(278, 38);
+            this.txtGenMonthLineColor.Location = new System.Drawing.Point(866, 66);
             this.txtGenMonthLineColor.Name = "txtGenMonthLineColor";
-            this.txtGenMonthLineColor.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenMonthLineColor);
+            this.txtGenMonthLineColor.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenMonthLineColor);
             // 
             // txtGenWeekLineColor
             // 
-            this.txtGenWeekLineColor.Location = new System.Drawing.Point(414, 38);
+            this.txtGenWeekLineColor.Location = new System.Drawing.Point(618, 66);
             this.txtGenWeekLineColor.Name = "txtGenWeekLineColor";
-            this.txtGenWeekLineColor.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenWeekLineColor);
+            this.txtGenWeekLineColor.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenWeekLineColor);
             // 
             // txtGenDayLineColor
             // 
-            this.txtGenDayLineColor.Location = new System.Drawing.Point(550, 38);
+            this.txtGenDayLineColor.Location = new System.Drawing.Point(370, 66);
             this.txtGenDayLineColor.Name = "txtGenDayLineColor";
-            this.txtGenDayLineColor.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenDayLineColor);
+            this.txtGenDayLineColor.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenDayLineColor);
             // 
             // txtGenHolidayColor
             // 
-            this.txtGenHolidayColor.Location = new System.Drawing.Point(686, 38);
+            this.txtGenHolidayColor.Location = new System.Drawing.Point(122, 66);
             this.txtGenHolidayColor.Name = "txtGenHolidayColor";
-            this.txtGenHolidayColor.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenHolidayColor);
+            this.txtGenHolidayColor.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenHolidayColor);
             // 
             // txtGenTimeLineScale
             // 
-            this.txtGenTimeLineScale.Location = new System.Drawing.Point(822, 38);
+            this.txtGenTimeLineScale.Location = new System.Drawing.Point(618, 6);
             this.txtGenTimeLineScale.Name = "txtGenTimeLineScale";
-            this.txtGenTimeLineScale.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenTimeLineScale);
+            this.txtGenTimeLineScale.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenTimeLineScale);
             // 
             // txtGenCHScale
             // 
-            this.txtGenCHScale.Location = new System.Drawing.Point(958, 38);
+            this.txtGenCHScale.Location = new System.Drawing.Point(370, 6);
             this.txtGenCHScale.Name = "txtGenCHScale";
-            this.txtGenCHScale.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenCHScale);
+            this.txtGenCHScale.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenCHScale);
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(6, 66);
+            this.label31.Location = new System.Drawing.Point(6, 6);
             this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(120, 22);
-            this.label31.Text = "Gen Tool Tip Txt Sz";
+            this.label31.Size = new System.Drawing.Size(110, 22);
+            this.label31.Text = "Tool Tip Size";
             this.label31.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label31);
+            this.tabDrawingSetup.Controls.Add(this.label31);
             // 
             // txtGenToolTipTxtSz
             // 
-            this.txtGenToolTipTxtSz.Location = new System.Drawing.Point(132, 66);
+            this.txtGenToolTipTxtSz.Location = new System.Drawing.Point(122, 6);
             this.txtGenToolTipTxtSz.Name = "txtGenToolTipTxtSz";
-            this.txtGenToolTipTxtSz.Size = new System.Drawing.Size(130, 22);
-            this.tabStructure.Controls.Add(this.txtGenToolTipTxtSz);
+            this.txtGenToolTipTxtSz.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtGenToolTipTxtSz);
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(268, 66);
+            this.label29.Location = new System.Drawing.Point(254, 6);
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(120, 22);
-            this.label29.Text = "Gen Tool Tip Txt Sz";
+            this.label29.Size = new System.Drawing.Size(110, 22);
+            this.label29.Text = "CH Scale";
             this.label29.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label29);
+            this.tabDrawingSetup.Controls.Add(this.label29);
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(394, 66);
+            this.label27.Location = new System.Drawing.Point(502, 6);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(120, 22);
-            this.label27.Text = "Gen Tool Tip Txt Sz";
+            this.label27.Size = new System.Drawing.Size(110, 22);
+            this.label27.Text = "Time Line Scale";
             this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label27);
+            this.tabDrawingSetup.Controls.Add(this.label27);
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(520, 66);
+            this.label25.Location = new System.Drawing.Point(6, 36);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(120, 22);
-            this.label25.Text = "Gen Tool Tip Txt Sz";
+            this.label25.Size = new System.Drawing.Size(110, 22);
+            this.label25.Text = "Chart Text Size";
             this.label25.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label25);
+            this.tabDrawingSetup.Controls.Add(this.label25);
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(646, 66);
+            this.label26.Location = new System.Drawing.Point(254, 36);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(120, 22);
-            this.label26.Text = "Gen Tool Tip Txt Sz";
+            this.label26.Size = new System.Drawing.Size(110, 22);
+            this.label26.Text = "Datum Box Width";
             this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label26);
+            this.tabDrawingSetup.Controls.Add(this.label26);
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(772, 66);
+            this.label24.Location = new System.Drawing.Point(6, 66);
             this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(120, 22);
-            this.label24.Text = "Gen Tool Tip Txt Sz";
+            this.label24.Size = new System.Drawing.Size(110, 22);
+            this.label24.Text = "Holiday Colour";
             this.label24.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label24);
+            this.tabDrawingSetup.Controls.Add(this.label24);
             // 
             // btnItemDefaults
             // 
-            this.btnItemDefaults.Location = new System.Drawing.Point(898, 66);
+            this.btnItemDefaults.Location = new System.Drawing.Point(138, 36);
             this.btnItemDefaults.Name = "btnItemDefaults";
             this.btnItemDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnItemDefaults.Text = "Item Defaults";
-            this.tabStructure.Controls.Add(this.btnItemDefaults);
+            this.tabItem.Controls.Add(this.btnItemDefaults);
             // 
             // btnWFDefaults
             // 
-            this.btnWFDefaults.Location = new System.Drawing.Point(1024, 66);
+            this.btnWFDefaults.Location = new System.Drawing.Point(138, 36);
             this.btnWFDefaults.Name = "btnWFDefaults";
             this.btnWFDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnWFDefaults.Text = "WFDefaults";
-            this.tabStructure.Controls.Add(this.btnWFDefaults);
+            this.tabWorkFront.Controls.Add(this.btnWFDefaults);
             // 
             // btnSTDefaults
             // 
-            this.btnSTDefaults.Location = new System.Drawing.Point(6, 98);
+            this.btnSTDefaults.Location = new System.Drawing.Point(138, 66);
             this.btnSTDefaults.Name = "btnSTDefaults";
             this.btnSTDefaults.Size = new System.Drawing.Size(120, 26);
             this.btnSTDefaults.Text = "STDefaults";
@@ -902,15 +902,15 @@ namespace DaldaDex
             // 
             // btnItemDelAll
             // 
-            this.btnItemDelAll.Location = new System.Drawing.Point(132, 98);
+            this.btnItemDelAll.Location = new System.Drawing.Point(270, 36);
             this.btnItemDelAll.Name = "btnItemDelAll";
             this.btnItemDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnItemDelAll.Text = "Item Del All";
-            this.tabStructure.Controls.Add(this.btnItemDelAll);
+            this.tabItem.Controls.Add(this.btnItemDelAll);
             // 
             // btnSTDelAll
             // 
-            this.btnSTDelAll.Location = new System.Drawing.Point(258, 98);
+            this.btnSTDelAll.Location = new System.Drawing.Point(270, 66);
             this.btnSTDelAll.Name = "btnSTDelAll";
             this.btnSTDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnSTDelAll.Text = "STDel All";
@@ -918,168 +918,168 @@ namespace DaldaDex
             // 
             // btnWFDelAll
             // 
-            this.btnWFDelAll.Location = new System.Drawing.Point(384, 98);
+            this.btnWFDelAll.Location = new System.Drawing.Point(270, 36);
             this.btnWFDelAll.Name = "btnWFDelAll";
             this.btnWFDelAll.Size = new System.Drawing.Size(120, 26);
             this.btnWFDelAll.Text = "WFDel All";
-            this.tabStructure.Controls.Add(this.btnWFDelAll);
+            this.tabWorkFront.Controls.Add(this.btnWFDelAll);
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(510, 98);
+            this.label48.Location = new System.Drawing.Point(254, 66);
             this.label48.Name = "label48";
-            this.label48.Size = new System.Drawing.Size(120, 22);
-            this.label48.Text = "Gen Tool Tip Txt Sz";
+            this.label48.Size = new System.Drawing.Size(110, 22);
+            this.label48.Text = "Day Line Colour";
             this.label48.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabStructure.Controls.Add(this.label48);
+            this.tabDrawingSetup.Controls.Add(this.label48);
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(636, 98);
+            this.label47.Location = new System.Drawing.Point(6, 36);
             this.label47.Name = "label47";
-            this.label47.Size = new System.Drawing.Size(120, 22);
-            this.label47.Text = "Gen Tool Tip Txt Sz";
+            this.label47.Size = new System.Drawing.Size(110, 22);
+            this.label47.Text = "Border Weight";
             this.label47.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.label47);
             // 
             // txtDistBetItemsST
             // 
-            this.txtDistBetItemsST.Location = new System.Drawing.Point(762, 98);
+            this.txtDistBetItemsST.Location = new System.Drawing.Point(618, 6);
             this.txtDistBetItemsST.Name = "txtDistBetItemsST";
-            this.txtDistBetItemsST.Size = new System.Drawing.Size(130, 22);
+            this.txtDistBetItemsST.Size = new System.Drawing.Size(120, 22);
             this.tabStructure.Controls.Add(this.txtDistBetItemsST);
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(898, 98);
+            this.label1.Location = new System.Drawing.Point(502, 6);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(120, 22);
+            this.label1.Size = new System.Drawing.Size(110, 22);
             this.label1.Text = "Dist Bet Items ST";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.label1);
             // 
             // cmbSTBorderLineWeight
             // 
-            this.cmbSTBorderLineWeight.Location = new System.Drawing.Point(6, 130);
+            this.cmbSTBorderLineWeight.Location = new System.Drawing.Point(122, 36);
             this.cmbSTBorderLineWeight.Name = "cmbSTBorderLineWeight";
-            this.cmbSTBorderLineWeight.Size = new System.Drawing.Size(150, 22);
+            this.cmbSTBorderLineWeight.Size = new System.Drawing.Size(160, 22);
             this.tabStructure.Controls.Add(this.cmbSTBorderLineWeight);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(162, 130);
+            this.label20.Location = new System.Drawing.Point(254, 6);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(120, 22);
+            this.label20.Size = new System.Drawing.Size(110, 22);
             this.label20.Text = "Dist Bet ST";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.label20);
             // 
             // txtDistBetST
             // 
-            this.txtDistBetST.Location = new System.Drawing.Point(288, 130);
+            this.txtDistBetST.Location = new System.Drawing.Point(370, 6);
             this.txtDistBetST.Name = "txtDistBetST";
-            this.txtDistBetST.Size = new System.Drawing.Size(130, 22);
+            this.txtDistBetST.Size = new System.Drawing.Size(120, 22);
             this.tabStructure.Controls.Add(this.txtDistBetST);
             // 
             // lblBorderColor
             // 
-            this.lblBorderColor.Location = new System.Drawing.Point(424, 130);
+            this.lblBorderColor.Location = new System.Drawing.Point(294, 36);
             this.lblBorderColor.Name = "lblBorderColor";
-            this.lblBorderColor.Size = new System.Drawing.Size(120, 22);
-            this.lblBorderColor.Text = "Border Color";
+            this.lblBorderColor.Size = new System.Drawing.Size(110, 22);
+            this.lblBorderColor.Text = "Border Colour";
             this.lblBorderColor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabStructure.Controls.Add(this.lblBorderColor);
             // 
             // ChkMajor
             // 
-            this.ChkMajor.Location = new System.Drawing.Point(550, 130);
+            this.ChkMajor.Location = new System.Drawing.Point(534, 126);
             this.ChkMajor.Name = "ChkMajor";
-            this.ChkMajor.Size = new System.Drawing.Size(140, 22);
-            this.ChkMajor.Text = "Chk Major";
-            this.tabStructure.Controls.Add(this.ChkMajor);
+            this.ChkMajor.Size = new System.Drawing.Size(120, 22);
+            this.ChkMajor.Text = "CH 100";
+            this.tabDrawingSetup.Controls.Add(this.ChkMajor);
             // 
             // ChkMinor
             // 
-            this.ChkMinor.Location = new System.Drawing.Point(696, 130);
+            this.ChkMinor.Location = new System.Drawing.Point(402, 126);
             this.ChkMinor.Name = "ChkMinor";
-            this.ChkMinor.Size = new System.Drawing.Size(140, 22);
-            this.ChkMinor.Text = "Chk Minor";
-            this.tabStructure.Controls.Add(this.ChkMinor);
+            this.ChkMinor.Size = new System.Drawing.Size(120, 22);
+            this.ChkMinor.Text = "CH 10";
+            this.tabDrawingSetup.Controls.Add(this.ChkMinor);
             // 
             // ChkKM
             // 
-            this.ChkKM.Location = new System.Drawing.Point(842, 130);
+            this.ChkKM.Location = new System.Drawing.Point(666, 126);
             this.ChkKM.Name = "ChkKM";
-            this.ChkKM.Size = new System.Drawing.Size(140, 22);
-            this.ChkKM.Text = "Chk KM";
-            this.tabStructure.Controls.Add(this.ChkKM);
+            this.ChkKM.Size = new System.Drawing.Size(120, 22);
+            this.ChkKM.Text = "KM";
+            this.tabDrawingSetup.Controls.Add(this.ChkKM);
             // 
             // ChkMonth
             // 
-            this.ChkMonth.Location = new System.Drawing.Point(988, 130);
+            this.ChkMonth.Location = new System.Drawing.Point(270, 126);
             this.ChkMonth.Name = "ChkMonth";
-            this.ChkMonth.Size = new System.Drawing.Size(140, 22);
-            this.ChkMonth.Text = "Chk Month";
-            this.tabStructure.Controls.Add(this.ChkMonth);
+            this.ChkMonth.Size = new System.Drawing.Size(120, 22);
+            this.ChkMonth.Text = "Months";
+            this.tabDrawingSetup.Controls.Add(this.ChkMonth);
             // 
             // ChkDay
             // 
-            this.ChkDay.Location = new System.Drawing.Point(6, 158);
+            this.ChkDay.Location = new System.Drawing.Point(6, 126);
             this.ChkDay.Name = "ChkDay";
-            this.ChkDay.Size = new System.Drawing.Size(140, 22);
-            this.ChkDay.Text = "Chk Day";
-            this.tabStructure.Controls.Add(this.ChkDay);
+            this.ChkDay.Size = new System.Drawing.Size(120, 22);
+            this.ChkDay.Text = "Days";
+            this.tabDrawingSetup.Controls.Add(this.ChkDay);
             // 
             // ChkWeek
             // 
-            this.ChkWeek.Location = new System.Drawing.Point(152, 158);
+            this.ChkWeek.Location = new System.Drawing.Point(138, 126);
             this.ChkWeek.Name = "ChkWeek";
-            this.ChkWeek.Size = new System.Drawing.Size(140, 22);
-            this.ChkWeek.Text = "Chk Week";
-            this.tabStructure.Controls.Add(this.ChkWeek);
+            this.ChkWeek.Size = new System.Drawing.Size(120, 22);
+            this.ChkWeek.Text = "Weeks";
+            this.tabDrawingSetup.Controls.Add(this.ChkWeek);
             // 
             // VDFC
             // 
             this.VDFC.Location = new System.Drawing.Point(6, 190);
             this.VDFC.Name = "VDFC";
-            this.VDFC.Size = new System.Drawing.Size(1158, 440);
-            this.tabStructure.Controls.Add(this.VDFC);
+            this.VDFC.Size = new System.Drawing.Size(1160, 510);
+            this.tabDrawingSetup.Controls.Add(this.VDFC);
             // 
             // label33
             // 
             this.label33.Location = new System.Drawing.Point(6, 6);
             this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(120, 22);
-            this.label33.Text = "Dist Bet ST";
+            this.label33.Size = new System.Drawing.Size(110, 22);
+            this.label33.Text = "Link Colour";
             this.label33.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label33);
             // 
             // txtLinkColor
             // 
-            this.txtLinkColor.Location = new System.Drawing.Point(132, 6);
+            this.txtLinkColor.Location = new System.Drawing.Point(122, 6);
             this.txtLinkColor.Name = "txtLinkColor";
-            this.txtLinkColor.Size = new System.Drawing.Size(130, 22);
+            this.txtLinkColor.Size = new System.Drawing.Size(120, 22);
             this.tabMisc.Controls.Add(this.txtLinkColor);
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(268, 6);
+            this.label21.Location = new System.Drawing.Point(502, 6);
             this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(120, 22);
-            this.label21.Text = "Link Line Type Line";
+            this.label21.Size = new System.Drawing.Size(110, 22);
+            this.label21.Text = "Link Line Type";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label21);
             // 
             // cmbLinkLineTypeLine
             // 
-            this.cmbLinkLineTypeLine.Location = new System.Drawing.Point(394, 6);
+            this.cmbLinkLineTypeLine.Location = new System.Drawing.Point(618, 6);
             this.cmbLinkLineTypeLine.Name = "cmbLinkLineTypeLine";
-            this.cmbLinkLineTypeLine.Size = new System.Drawing.Size(150, 22);
+            this.cmbLinkLineTypeLine.Size = new System.Drawing.Size(160, 22);
             this.tabMisc.Controls.Add(this.cmbLinkLineTypeLine);
             // 
             // btnLinkSave
             // 
-            this.btnLinkSave.Location = new System.Drawing.Point(550, 6);
+            this.btnLinkSave.Location = new System.Drawing.Point(6, 126);
             this.btnLinkSave.Name = "btnLinkSave";
             this.btnLinkSave.Size = new System.Drawing.Size(120, 26);
             this.btnLinkSave.Text = "Link Save";
@@ -1087,146 +1087,146 @@ namespace DaldaDex
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(676, 6);
+            this.label35.Location = new System.Drawing.Point(254, 6);
             this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(120, 22);
+            this.label35.Size = new System.Drawing.Size(110, 22);
             this.label35.Text = "Link Radius";
             this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label35);
             // 
             // txtLinkRadius
             // 
-            this.txtLinkRadius.Location = new System.Drawing.Point(802, 6);
+            this.txtLinkRadius.Location = new System.Drawing.Point(370, 6);
             this.txtLinkRadius.Name = "txtLinkRadius";
-            this.txtLinkRadius.Size = new System.Drawing.Size(130, 22);
+            this.txtLinkRadius.Size = new System.Drawing.Size(120, 22);
             this.tabMisc.Controls.Add(this.txtLinkRadius);
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(938, 6);
+            this.label37.Location = new System.Drawing.Point(750, 6);
             this.label37.Name = "label37";
-            this.label37.Size = new System.Drawing.Size(120, 22);
-            this.label37.Text = "LTScale";
+            this.label37.Size = new System.Drawing.Size(110, 22);
+            this.label37.Text = "LT Scale";
             this.label37.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMisc.Controls.Add(this.label37);
+            this.tabDrawingSetup.Controls.Add(this.label37);
             // 
             // txtLTScale
             // 
-            this.txtLTScale.Location = new System.Drawing.Point(6, 38);
+            this.txtLTScale.Location = new System.Drawing.Point(866, 6);
             this.txtLTScale.Name = "txtLTScale";
-            this.txtLTScale.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtLTScale);
+            this.txtLTScale.Size = new System.Drawing.Size(120, 22);
+            this.tabDrawingSetup.Controls.Add(this.txtLTScale);
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(142, 38);
+            this.label43.Location = new System.Drawing.Point(750, 6);
             this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(120, 22);
+            this.label43.Size = new System.Drawing.Size(110, 22);
             this.label43.Text = "Dist Bet Items RS";
             this.label43.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabMisc.Controls.Add(this.label43);
+            this.tabStructure.Controls.Add(this.label43);
             // 
             // txtDistBetItemsRS
             // 
-            this.txtDistBetItemsRS.Location = new System.Drawing.Point(268, 38);
+            this.txtDistBetItemsRS.Location = new System.Drawing.Point(866, 6);
             this.txtDistBetItemsRS.Name = "txtDistBetItemsRS";
-            this.txtDistBetItemsRS.Size = new System.Drawing.Size(130, 22);
-            this.tabMisc.Controls.Add(this.txtDistBetItemsRS);
+            this.txtDistBetItemsRS.Size = new System.Drawing.Size(120, 22);
+            this.tabStructure.Controls.Add(this.txtDistBetItemsRS);
             // 
             // chkLinksShowLine
             // 
-            this.chkLinksShowLine.Location = new System.Drawing.Point(404, 38);
+            this.chkLinksShowLine.Location = new System.Drawing.Point(6, 36);
             this.chkLinksShowLine.Name = "chkLinksShowLine";
-            this.chkLinksShowLine.Size = new System.Drawing.Size(140, 22);
+            this.chkLinksShowLine.Size = new System.Drawing.Size(120, 22);
             this.chkLinksShowLine.Text = "Links Show Line";
             this.tabMisc.Controls.Add(this.chkLinksShowLine);
             // 
             // chkLinksShowCircle
             // 
-            this.chkLinksShowCircle.Location = new System.Drawing.Point(550, 38);
+            this.chkLinksShowCircle.Location = new System.Drawing.Point(138, 36);
             this.chkLinksShowCircle.Name = "chkLinksShowCircle";
-            this.chkLinksShowCircle.Size = new System.Drawing.Size(140, 22);
+            this.chkLinksShowCircle.Size = new System.Drawing.Size(120, 22);
             this.chkLinksShowCircle.Text = "Links Show Circle";
             this.tabMisc.Controls.Add(this.chkLinksShowCircle);
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(696, 38);
+            this.label16.Location = new System.Drawing.Point(790, 6);
             this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(120, 22);
-            this.label16.Text = "Link Line Type Circle";
+            this.label16.Size = new System.Drawing.Size(110, 22);
+            this.label16.Text = "Link Circle Type";
             this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label16);
             // 
             // cmbLinkLineTypeCircle
             // 
-            this.cmbLinkLineTypeCircle.Location = new System.Drawing.Point(822, 38);
+            this.cmbLinkLineTypeCircle.Location = new System.Drawing.Point(906, 6);
             this.cmbLinkLineTypeCircle.Name = "cmbLinkLineTypeCircle";
-            this.cmbLinkLineTypeCircle.Size = new System.Drawing.Size(150, 22);
+            this.cmbLinkLineTypeCircle.Size = new System.Drawing.Size(160, 22);
             this.tabMisc.Controls.Add(this.cmbLinkLineTypeCircle);
             // 
             // rbtCircle
             // 
-            this.rbtCircle.Location = new System.Drawing.Point(978, 38);
+            this.rbtCircle.Location = new System.Drawing.Point(6, 34);
             this.rbtCircle.Name = "rbtCircle";
-            this.rbtCircle.Size = new System.Drawing.Size(140, 22);
+            this.rbtCircle.Size = new System.Drawing.Size(110, 22);
             this.rbtCircle.Text = "Circle";
-            this.tabMisc.Controls.Add(this.rbtCircle);
+            this.tabResource.Controls.Add(this.rbtCircle);
             // 
             // rbtLine
             // 
-            this.rbtLine.Location = new System.Drawing.Point(6, 66);
+            this.rbtLine.Location = new System.Drawing.Point(952, 6);
             this.rbtLine.Name = "rbtLine";
-            this.rbtLine.Size = new System.Drawing.Size(140, 22);
+            this.rbtLine.Size = new System.Drawing.Size(110, 22);
             this.rbtLine.Text = "Line";
-            this.tabMisc.Controls.Add(this.rbtLine);
+            this.tabResource.Controls.Add(this.rbtLine);
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(152, 66);
+            this.label53.Location = new System.Drawing.Point(6, 66);
             this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(120, 22);
-            this.label53.Text = "Ext Color";
+            this.label53.Size = new System.Drawing.Size(110, 22);
+            this.label53.Text = "Ext Colour";
             this.label53.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label53);
             // 
             // txtExtColor
             // 
-            this.txtExtColor.Location = new System.Drawing.Point(278, 66);
+            this.txtExtColor.Location = new System.Drawing.Point(122, 66);
             this.txtExtColor.Name = "txtExtColor";
-            this.txtExtColor.Size = new System.Drawing.Size(130, 22);
+            this.txtExtColor.Size = new System.Drawing.Size(120, 22);
             this.tabMisc.Controls.Add(this.txtExtColor);
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(414, 66);
+            this.label54.Location = new System.Drawing.Point(254, 66);
             this.label54.Name = "label54";
-            this.label54.Size = new System.Drawing.Size(120, 22);
+            this.label54.Size = new System.Drawing.Size(110, 22);
             this.label54.Text = "Ext Link Radius";
             this.label54.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label54);
             // 
             // txtExtLinkRadius
             // 
-            this.txtExtLinkRadius.Location = new System.Drawing.Point(540, 66);
+            this.txtExtLinkRadius.Location = new System.Drawing.Point(370, 66);
             this.txtExtLinkRadius.Name = "txtExtLinkRadius";
-            this.txtExtLinkRadius.Size = new System.Drawing.Size(130, 22);
+            this.txtExtLinkRadius.Size = new System.Drawing.Size(120, 22);
             this.tabMisc.Controls.Add(this.txtExtLinkRadius);
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(676, 66);
+            this.label55.Location = new System.Drawing.Point(502, 66);
             this.label55.Name = "label55";
-            this.label55.Size = new System.Drawing.Size(120, 22);
-            this.label55.Text = "Ext Link Type Line";
+            this.label55.Size = new System.Drawing.Size(110, 22);
+            this.label55.Text = "Ext Link Type";
             this.label55.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabMisc.Controls.Add(this.label55);
             // 
             // cmbExtLinkTypeLine
             // 
-            this.cmbExtLinkTypeLine.Location = new System.Drawing.Point(802, 66);
+            this.cmbExtLinkTypeLine.Location = new System.Drawing.Point(618, 66);
             this.cmbExtLinkTypeLine.Name = "cmbExtLinkTypeLine";
-            this.cmbExtLinkTypeLine.Size = new System.Drawing.Size(150, 22);
+            this.cmbExtLinkTypeLine.Size = new System.Drawing.Size(160, 22);
             this.tabMisc.Controls.Add(this.cmbExtLinkTypeLine);
             // 
             // btnHLLExit
@@ -1368,7 +1368,7 @@ namespace DaldaDex
             // 
             // btnLinePropExit
             // 
-            this.btnLinePropExit.Location = new System.Drawing.Point(6, 6);
+            this.btnLinePropExit.Location = new System.Drawing.Point(270, 6);
             this.btnLinePropExit.Name = "btnLinePropExit";
             this.btnLinePropExit.Size = new System.Drawing.Size(120, 26);
             this.btnLinePropExit.Text = "Line Prop Exit";
@@ -1376,7 +1376,7 @@ namespace DaldaDex
             // 
             // btnLinePropWrite
             // 
-            this.btnLinePropWrite.Location = new System.Drawing.Point(132, 6);
+            this.btnLinePropWrite.Location = new System.Drawing.Point(138, 6);
             this.btnLinePropWrite.Name = "btnLinePropWrite";
             this.btnLinePropWrite.Size = new System.Drawing.Size(120, 26);
             this.btnLinePropWrite.Text = "Line Prop Write";
@@ -1384,7 +1384,7 @@ namespace DaldaDex
             // 
             // btnLinePropRead
             // 
-            this.btnLinePropRead.Location = new System.Drawing.Point(258, 6);
+            this.btnLinePropRead.Location = new System.Drawing.Point(6, 6);
             this.btnLinePropRead.Name = "btnLinePropRead";
             this.btnLinePropRead.Size = new System.Drawing.Size(120, 26);
             this.btnLinePropRead.Text = "Line Prop Read";
@@ -1392,125 +1392,125 @@ namespace DaldaDex
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(384, 6);
+            this.label51.Location = new System.Drawing.Point(502, 66);
             this.label51.Name = "label51";
-            this.label51.Size = new System.Drawing.Size(120, 22);
-            this.label51.Text = "Cmb HLLine Type";
+            this.label51.Size = new System.Drawing.Size(110, 22);
+            this.label51.Text = "Week Line Colour";
             this.label51.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabLineProp.Controls.Add(this.label51);
+            this.tabDrawingSetup.Controls.Add(this.label51);
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(510, 6);
+            this.label58.Location = new System.Drawing.Point(750, 66);
             this.label58.Name = "label58";
-            this.label58.Size = new System.Drawing.Size(120, 22);
-            this.label58.Text = "Cmb HLLine Type";
+            this.label58.Size = new System.Drawing.Size(110, 22);
+            this.label58.Text = "Month Line Colour";
             this.label58.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabLineProp.Controls.Add(this.label58);
+            this.tabDrawingSetup.Controls.Add(this.label58);
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(636, 6);
+            this.label60.Location = new System.Drawing.Point(6, 96);
             this.label60.Name = "label60";
-            this.label60.Size = new System.Drawing.Size(120, 22);
-            this.label60.Text = "Cmb HLLine Type";
+            this.label60.Size = new System.Drawing.Size(110, 22);
+            this.label60.Text = "CH 10 Colour";
             this.label60.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabLineProp.Controls.Add(this.label60);
+            this.tabDrawingSetup.Controls.Add(this.label60);
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(762, 6);
+            this.label61.Location = new System.Drawing.Point(254, 96);
             this.label61.Name = "label61";
-            this.label61.Size = new System.Drawing.Size(120, 22);
-            this.label61.Text = "Cmb HLLine Type";
+            this.label61.Size = new System.Drawing.Size(110, 22);
+            this.label61.Text = "CH 100 Colour";
             this.label61.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabLineProp.Controls.Add(this.label61);
+            this.tabDrawingSetup.Controls.Add(this.label61);
             // 
             // lblPointAddpoints
             // 
-            this.lblPointAddpoints.Location = new System.Drawing.Point(888, 6);
+            this.lblPointAddpoints.Location = new System.Drawing.Point(6, 38);
             this.lblPointAddpoints.Name = "lblPointAddpoints";
-            this.lblPointAddpoints.Size = new System.Drawing.Size(120, 22);
-            this.lblPointAddpoints.Text = "Point Addpoints";
+            this.lblPointAddpoints.Size = new System.Drawing.Size(110, 22);
+            this.lblPointAddpoints.Text = "";
             this.lblPointAddpoints.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.lblPointAddpoints);
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(1014, 6);
+            this.label2.Location = new System.Drawing.Point(402, 6);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(120, 22);
-            this.label2.Text = "Cmb HLLine Type";
+            this.label2.Size = new System.Drawing.Size(110, 22);
+            this.label2.Text = "";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.label2);
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(6, 38);
+            this.label63.Location = new System.Drawing.Point(502, 96);
             this.label63.Name = "label63";
-            this.label63.Size = new System.Drawing.Size(120, 22);
-            this.label63.Text = "Cmb HLLine Type";
+            this.label63.Size = new System.Drawing.Size(110, 22);
+            this.label63.Text = "KM Line Colour";
             this.label63.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabLineProp.Controls.Add(this.label63);
+            this.tabDrawingSetup.Controls.Add(this.label63);
             // 
             // label64
             // 
-            this.label64.Location = new System.Drawing.Point(132, 38);
+            this.label64.Location = new System.Drawing.Point(524, 6);
             this.label64.Name = "label64";
-            this.label64.Size = new System.Drawing.Size(120, 22);
-            this.label64.Text = "Cmb HLLine Type";
+            this.label64.Size = new System.Drawing.Size(110, 22);
+            this.label64.Text = "";
             this.label64.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.label64);
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(258, 38);
+            this.label65.Location = new System.Drawing.Point(646, 6);
             this.label65.Name = "label65";
-            this.label65.Size = new System.Drawing.Size(120, 22);
-            this.label65.Text = "Cmb HLLine Type";
+            this.label65.Size = new System.Drawing.Size(110, 22);
+            this.label65.Text = "";
             this.label65.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.label65);
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(384, 38);
+            this.label70.Location = new System.Drawing.Point(768, 6);
             this.label70.Name = "label70";
-            this.label70.Size = new System.Drawing.Size(120, 22);
-            this.label70.Text = "Cmb HLLine Type";
+            this.label70.Size = new System.Drawing.Size(110, 22);
+            this.label70.Text = "";
             this.label70.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.label70);
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(510, 38);
+            this.label71.Location = new System.Drawing.Point(890, 6);
             this.label71.Name = "label71";
-            this.label71.Size = new System.Drawing.Size(120, 22);
-            this.label71.Text = "Cmb HLLine Type";
+            this.label71.Size = new System.Drawing.Size(110, 22);
+            this.label71.Text = "";
             this.label71.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.label71);
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(636, 38);
+            this.label72.Location = new System.Drawing.Point(1012, 6);
             this.label72.Name = "label72";
-            this.label72.Size = new System.Drawing.Size(120, 22);
-            this.label72.Text = "Cmb HLLine Type";
+            this.label72.Size = new System.Drawing.Size(110, 22);
+            this.label72.Text = "";
             this.label72.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tabLineProp.Controls.Add(this.label72);
             // 
             // DGVLineProp
             // 
-            this.DGVLineProp.Location = new System.Drawing.Point(6, 70);
+            this.DGVLineProp.Location = new System.Drawing.Point(6, 68);
             this.DGVLineProp.Name = "DGVLineProp";
-            this.DGVLineProp.Size = new System.Drawing.Size(576, 440);
+            this.DGVLineProp.Size = new System.Drawing.Size(1160, 632);
             this.tabLineProp.Controls.Add(this.DGVLineProp);
             // 
             // lstParam
             // 
-            this.lstParam.Location = new System.Drawing.Point(588, 70);
+            this.lstParam.Location = new System.Drawing.Point(412, 40);
             this.lstParam.Name = "lstParam";
-            this.lstParam.Size = new System.Drawing.Size(576, 440);
-            this.tabLineProp.Controls.Add(this.lstParam);
+            this.lstParam.Size = new System.Drawing.Size(754, 660);
+            this.tabTextSetup.Controls.Add(this.lstParam);
             // 
             // TC
             // 
@@ -1672,6 +1672,7 @@ namespace DaldaDex
             this.lstPhases.Click += new System.EventHandler(this.lstPhases_Click);
             this.btnDwgLoadDefault.Click += new System.EventHandler(this.btnDwgLoadDefault_Click);
             this.TC.SelectedIndexChanged += new System.EventHandler(this.TC_SelectedIndexChanged);
+            this.btnDwgSetupSave.Click += new System.EventHandler(this.btnDwgSetupSave_Click);
             this.btnResSave.Click += new System.EventHandler(this.btnResSave_Click);
             this.lblResAnno.Click += new System.EventHandler(this.lblResAnno_Click);
             this.lblPhaseAno.Click += new System.EventHandler(this.lblPhaseAno_Click);
