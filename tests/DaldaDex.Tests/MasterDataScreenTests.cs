@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // The master-data screens of the PTM main window's Planning and Data Collection menus, opened and
+    // clicked through their own controls on a project database the program's TBStrs builds.
+    public class MasterDataScreenTests
+    {
+        // One project database for the class (its tables take seconds to make); each test reads the
+        // project's lists from it anew, as the main window does, and works on its own entries.
+        static string mDBName;
+
+        static SqlConnection NewProjectDB()
+        {
+            if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
+            {
+                string xData = Path.Combine(Path.GetTempPath(), "mds-data-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Directory.CreateDirectory(xData);
+                Environment.SetEnvironmentVariable("DALDADEX_DATA", xData);
+            }
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            GVar.ConnString.UserRole = "-";
+            GVar.ConnString.DBName = mDBName ?? "MDS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            GVar.Path.DataFile = Path.Combine(Path.GetTempPath(), GVar.ConnString.DBName) + "_";
+            if (mDBName == null)
+            {
+                using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+                {
+                    xMaster.Open();
+                    new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
+                }
+            }
+            SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            xConn.Open();
+            if (mDBName == null) TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+            mDBName = GVar.ConnString.DBName;
+            PTMFunctions.xDownLoadPTMDPRData(xConn);
+            return xConn;
+        }
+
+        static T Ctl<T>(Form xF, string xName) where T : Control
+        {
+            return (T)xF.Controls.Find(xName, true)[0];
+        }
+
+        static void Tab(Form xF, string xTab)
+        {
+            Ctl<TabControl>(xF, "TC").SelectedTab = Ctl<TabPage>(xF, xTab);
+        }
+
+        static void Type(Form xF, params string[] xNameText)
+        {
+            for (int i = 0; i < xNameText.Length; i += 2) Ctl<TextBox>(xF, xNameText[i]).Text = xNameText[i + 1];
+        }
+
+        static void Click(Form xF, string xButton)
+        {
+            Ctl<Button>(xF, xButton).PerformClick();
+        }
+
+        static string Dump(TreeView xTV)
+        {
+            List<string> xLst = new List<string>();
+            Action<TreeNodeCollection, string> xWalk = null;
+            xWalk = (ns, p) => { foreach (TreeNode n in ns) { xLst.Add(p + n.Text); xWalk(n.Nodes, p + "-"); } };
+            xWalk(xTV.Nodes, "");
+            return string.Join(" | ", xLst);
+        }
+
+        // Planning > Items: the load reaches the unit tree, the Item Group tab adds a group and a
+        // sub-group with its own buttons, each tab fills when it is shown, and an item added on the
+        // Items tab of the reopened screen is listed under its sub-group.
+        [Fact]
+        public void ItemScreenFillsItsTabsAndTakesGroupsAndItems()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                using (frmItem xF = new frmItem())
+                {
+                    xF.Show();
+                    Assert.NotEmpty(Ctl<TreeView>(xF, "TVItemUnit").Nodes);
+                    Tab(xF, "tabItemGroup");
+                    Type(xF, "txtGroupCode", "G01", "txtGroupShortName", "Earthwork", "txtGroupDescription", "Earthwork", "txtGrpPercent", "0");
+                    Click(xF, "btnAddGroup");
+                    TreeView xGroups = Ctl<TreeView>(xF, "TVItemGroup");
+                    xGroups.SelectedNode = xGroups.Nodes[0];
+                    Type(xF, "txtGroupCode", "SG01", "txtGroupShortName", "Embankment", "txtGroupDescription", "Embankment");
+                    Click(xF, "btnItemAddSubGrp");
+                    Assert.Equal("Earthwork | -Embankment", Dump(xGroups));
+                    Tab(xF, "tabActivity");
+                    Assert.Equal("Earthwork | -Embankment", Dump(Ctl<TreeView>(xF, "TVWBSItems")));
+                    Tab(xF, "tabUnits");
+                    TreeView xUnitTV = Ctl<TreeView>(xF, "TVUnitUnit");
+                    xUnitTV.SelectedNode = xUnitTV.Nodes[0];
+                    Type(xF, "txtUnitName", "Brass", "txtUnitDesc", "100 cubic feet");
+                    Click(xF, "btnUnitAdd");
+                    Assert.Contains("-Brass", Dump(xUnitTV));
+                }
+                using (frmItem xF = new frmItem())
+                {
+                    xF.Show();
+                    Tab(xF, "tabItems");
+                    TreeView xItems = Ctl<TreeView>(xF, "TVBOQItem");
+                    xItems.SelectedNode = xItems.Nodes[0].Nodes[0];
+                    TreeView xUnits = Ctl<TreeView>(xF, "TVItemUnit");
+                    xUnits.SelectedNode = xUnits.Nodes[0].Nodes[0];
+                    Type(xF, "txtItemCode", "I01", "txtShortName", "Subgrade", "txtDescription", "Subgrade preparation", "txtQuantity", "120", "txtRate", "55", "txtRateExec", "50", "txtItemPercent", "100");
+                    Click(xF, "cmdAddItem");
+                    Assert.Equal("Earthwork ( G01 ) | -Embankment ( SG01 ) | --Subgrade ( I01 )", Dump(xItems));
+                }
+            }
+        }
+
+        // Planning > SAP Connect: the SAP server is the stand-in's MCP database (stubs/SapMcp), named
+        // by the setting SAPConnectionString; Connect lists the plant's employees by org unit and the
+        // vendors, and Add makes processors of the ticked employees, written when the screen closes.
+        [Fact]
+        public void SapConnectListsEmployeesAndVendorsAndAddMakesProcessors()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                using (SqlConnection xSap = new SqlConnection(GVar.ConnString.SAP)) xSap.Open();
+                using (SqlConnection xSa = new SqlConnection("Data Source=127.0.0.1;Initial Catalog=MCP;User ID=sa;Password=admin"))
+                {
+                    xSa.Open();
+                    new SqlCommand("DELETE FROM mcp.PA0001; DELETE FROM mcp.HRP1000; DELETE FROM mcp.LFA1;" +
+                        "INSERT INTO mcp.PA0001 (PERNR,ENAME,WERKS,PERSK,ORGEH) VALUES ('10001','Asha Rao','3180','01','5001'),('10002','Ravi Iyer','3180','01','5001'),('10003','Noor Khan','9999','01','5001');" +
+                        "INSERT INTO mcp.HRP1000 (OBJID,OTYPE,ENDDA,STEXT) VALUES ('5001','O','99991231','Site Engineering');" +
+                        "INSERT INTO mcp.LFA1 (LIFNR,NAME1) VALUES ('0000100200','Old Vendor'),('4000123','Apex Aggregates')", xSa).ExecuteNonQuery();
+                }
+                using (frmSAPConnect xF = new frmSAPConnect())
+                {
+                    xF.Show();
+                    Type(xF, "txtProjectCode", "3180");
+                    Ctl<RadioButton>(xF, "rbtnVendor").Checked = true;
+                    Click(xF, "btnConnect");
+                    Assert.Equal("4000123 : Apex Aggregates", Dump(Ctl<TreeView>(xF, "TVSAP")));
+                    Ctl<RadioButton>(xF, "rbtnEmployee").Checked = true;
+                    Click(xF, "btnConnect");
+                    TreeView xSAP = Ctl<TreeView>(xF, "TVSAP");
+                    Assert.Equal("Site Engineering | -10001 : Asha Rao | -10002 : Ravi Iyer", Dump(xSAP));
+                    xSAP.Nodes[0].Checked = true;
+                    Click(xF, "btnAdd");
+                    xF.Close();
+                }
+                Processors.DownLoad(cnn);
+                Processor xP;
+                Assert.True(Processors.xGetByName("Asha Rao", out xP));
+                Assert.Equal("10001", xP.xCode);
+                Assert.Equal("Site Engineering", Processors.xGetNameFromID(xP.xID.Substring(0, 6)));
+                Assert.Equal("Employees", Processors.xGetNameFromID(xP.xID.Substring(0, 3)));
+            }
+        }
+
+        // Data Collection > Quality Control: the tests entered are written when the screen closes
+        // and listed again when it is reopened.
+        [Fact]
+        public void QualityControlTestsAreSavedOnCloseAndListedOnReopen()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                using (frmQc xF = new frmQc())
+                {
+                    xF.Show();
+                    Tab(xF, "tabTests");
+                    Click(xF, "btnQCTestCreateTable");
+                    Type(xF, "txtTestName", "Concrete", "txtTestDesc", "Concrete tests");
+                    Click(xF, "btnQCTestAddGr");
+                    TreeView xTests = Ctl<TreeView>(xF, "TVQCTests");
+                    xTests.SelectedNode = xTests.Nodes[0];
+                    Type(xF, "txtTestName", "Cube 28 days", "txtTestDesc", "Compressive strength");
+                    Click(xF, "btnQCTestAdd");
+                    xF.Close();
+                }
+                using (frmQc xF = new frmQc())
+                {
+                    xF.Show();
+                    Tab(xF, "tabTests");
+                    Assert.Equal("Concrete | -Cube 28 days", Dump(Ctl<TreeView>(xF, "TVQCTests")));
+                }
+            }
+        }
+
+        // Planning > InDirect Costs adds an item as "Monthly" (frmIDC.btnItemAdd_Click), and Monthly
+        // InDirect Costs' Load IDC Items lists it with that type.
+        [Fact]
+        public void IndirectCostItemKeepsItsMonthlyType()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Func<string, TextBox> T = x => new TextBox { Text = x };
+                TreeView TVItem = new TreeView();
+                Resources.xIDCAdd3(cnn, TVItem, T("IDC1"), T("Site Overheads"), T("Site Overheads"));
+                TVItem.SelectedNode = TVItem.Nodes[0];
+                Resources.xIDCAdd6(cnn, TVItem, T("IDC11"), T("Staff"), T("Staff"));
+                TVItem.SelectedNode = TVItem.Nodes[0].Nodes[0];
+                TreeView TVUnit = new TreeView();
+                Units.xPopTV(TVUnit);
+                TVUnit.SelectedNode = TVUnit.Nodes[0];
+                Units.xAddClick6(cnn, TVUnit, T("Man-Month"), T("Man-Month"));
+                Resources.xIDCAdd9(cnn, TVItem, T("IDC111"), T("Site Engineer"), T("Site Engineer"), TVUnit, "Monthly");
+
+                Resources.DownLoad(cnn);
+                PrjIDCs.xUpDateItems(cnn, new List<string> { "101101" });
+                DevExpress.Spreadsheet.Workbook xWB = new DevExpress.Spreadsheet.Workbook();
+                PrjIDCs.xPopWB(xWB, "101101");
+                DevExpress.Spreadsheet.Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
+                int r = Enumerable.Range(1, 20).First(i => xWS.Rows[i][1].DisplayText == "IDC111");
+                Assert.Equal("Monthly", xWS.Rows[r][5].DisplayText);
+            }
+        }
+
+        // Planning > Project Property, CHNE page: "Read All" asks for the file to read and "Exit"
+        // closes the screen.
+        [Fact]
+        public void ProjectPropertyChneButtonsReadAllAndExit()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            using (frmProjectProperty xF = new frmProjectProperty())
+            {
+                xF.Show();
+                Tab(xF, "tabCHNE");
+                string xAsked = null;
+                Timer xTm = new Timer { Interval = 100 };
+                xTm.Tick += (s, e) =>
+                {
+                    Form xDlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (xDlg == null) return;
+                    xAsked = xDlg.Text;
+                    xDlg.DialogResult = DialogResult.Cancel;
+                };
+                xTm.Start();
+                Click(xF, "button2");
+                xTm.Stop();
+                Assert.Equal("Open", xAsked);
+                Click(xF, "button5");
+                Assert.False(xF.Visible);
+            }
+        }
+
+        // Planning > Drawing Setup opens on its first tab, which shows the drawing settings and
+        // saves a changed CH scale.
+        [Fact]
+        public void DrawingSetupFirstTabShowsAndSavesTheSettings()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                DwgSetups.DownLoad(cnn);
+                LineProps.DownLoad(cnn);
+                using (frmPTMDwgSetup xF = new frmPTMDwgSetup())
+                {
+                    xF.Show();
+                    Tab(xF, "tabDrawingSetup");
+                    TextBox xCHScale = Ctl<TextBox>(xF, "txtGenCHScale");
+                    Assert.Same(Ctl<TabPage>(xF, "tabDrawingSetup"), xCHScale.Parent);
+                    Assert.Equal("0.1", xCHScale.Text);
+                    xCHScale.Text = "0.5";
+                    Click(xF, "btnDwgSetupSave");
+                }
+                DwgSetups.DownLoad(cnn);
+                Assert.Equal(0.5, DwgSetups.xGetNumericValue("XScale", 0.1), 6);
+            }
+        }
+    }
+}
