@@ -150,7 +150,10 @@ namespace Microsoft.Data.SqlClient
             // ---- logins (server level, kept in master) ----
             if (s is CreateLoginStatement || s is AlterLoginOptionsStatement || s is DropLoginStatement)
             {
-                NeedSysAdmin(run, "ALTER ANY LOGIN");
+                // A login may change its own password when it gives the old one (OLD_PASSWORD).
+                AlterLoginOptionsStatement own = s as AlterLoginOptionsStatement;
+                if (own == null || !own.Name.Value.Equals(run.Conn.UserName, StringComparison.OrdinalIgnoreCase) || !own.Options.OfType<PasswordAlterPrincipalOption>().Any(o => o.OldPassword != null))
+                    NeedSysAdmin(run, "ALTER ANY LOGIN");
                 using (SqliteConnection m = SqlStandIn.OpenFile(SqlStandIn.EnsureMaster()))
                 {
                     if (s is CreateLoginStatement)
@@ -165,7 +168,11 @@ namespace Microsoft.Data.SqlClient
                         AlterLoginOptionsStatement al = (AlterLoginOptionsStatement)s;
                         if (Scalar(m, "SELECT 1 FROM __logins WHERE name = @p0", al.Name.Value) == null) throw new SqlException("Cannot alter the login '" + al.Name.Value + "', because it does not exist or you do not have permission.", 15151);
                         foreach (PasswordAlterPrincipalOption o in al.Options.OfType<PasswordAlterPrincipalOption>())
+                        {
+                            if (o.OldPassword != null && !Equals(Scalar(m, "SELECT password FROM __logins WHERE name = @p0", al.Name.Value), Convert.ToString(Eval(run, b, o.OldPassword), CultureInfo.InvariantCulture)))
+                                throw new SqlException("Cannot alter the login '" + al.Name.Value + "', because it does not exist or you do not have permission.", 15151);
                             NonQuery(m, "UPDATE __logins SET password = @p1 WHERE name = @p0", al.Name.Value, Convert.ToString(Eval(run, b, o.Password), CultureInfo.InvariantCulture));
+                        }
                     }
                     else
                     {
