@@ -854,11 +854,12 @@ namespace DaldaDex
                     {
                         client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
 
-                        string url = "http://bhashsms.com/api/sendmsg.php";
+                        // The SMS gateway (bhashsms.com) is pointed at this machine by the appSetting SmsGateway.
+                        string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] ?? "http://bhashsms.com/api/sendmsg.php";
 
                         string data = "user=YOUR_SMS_USER&pass=YOUR_SMS_PASSWORD&sender=CQNPTM" +
                             "&phone=" + xMobiles[i] + 
-                            "& text=" + xMsg + 
+                            "&text=" + xMsg + 
                             "&priority=ndnd&stype=normal";
 
                         string response1 = client.UploadString(url, data);

@@ -484,7 +484,8 @@ namespace CQBClasses
             /// Both drive paths end with a backslash, so callers can add folder names directly
             /// after them.
             /// </summary>
-            public static string Drive = "C:\\CQ_Projects\\";
+            // C:\CQ_Projects\ is pointed at this machine by the first folder of the appSetting CQProjectsDrives.
+            public static string Drive = (System.Configuration.ConfigurationManager.AppSettings["CQProjectsDrives"] ?? "C:\\CQ_Projects\\").Split(';')[0].Trim();
             public static string ServerDrive = "C:\\CQ_Projects\\";
             public static string DWGLDT = "";
             public static string DWGLS = "";
