@@ -111,22 +111,22 @@ namespace DaldaDex
             // as a missing log node.
             try
             {
-                // Some branches filter by gCur.WFID3 (PTM_PrjWFCH, PTM_PrjStructure,
-                // PTM_PrjBaseCH), so their backups depend on the current selection at call time.
-                // The PTM_PrjMonthlyPlanning branch loads CalenderDays and Resources before
+                // Some branches filter by gCur.WFID3 (PTM_PrjWFCH1, PTM_PrjStructure1,
+                // PTM_PrjBaseCH1), so their backups depend on the current selection at call time.
+                // The PTM_PrjMonthlyPlanning1 branch loads CalenderDays and Resources before
                 // MoPlanWSs in the same call. The PTM_PrjItemMajorMinor branch copies the loader's
                 // items into a new List, so later changes to that loader's list are not reflected
-                // in the stored list. The PTM_PrjDCDef branch logs two nodes, the second with the
+                // in the stored list. The PTM_PrjDCDef2 branch logs two nodes, the second with the
                 // suffix "2". PTM_ResTransfer1 takes its list straight from the DL_All return
                 // value rather than from a separate getter.
                 if (xTBName == "PTM_PrjPhase") { Phases.DownLoad(dbConn); xBUData.xLstPhase = Phases.xGetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstPhase.Count.ToString()); }
                 else if (xTBName == "PTM_PrjPhaseDetail") { PhaseDetails.DownLoad(dbConn); xBUData.xLstPhaseDetail = PhaseDetails.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstPhaseDetail.Count.ToString()); }
 
                 else if (xTBName == "PTM_PrjItem") { } 
-                else if (xTBName == "PTM_PrjWorkFront") { WorkFronts.DownLoadAllAln(dbConn); xBUData.xLstWorkFront = WorkFronts.xGetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWorkFront.Count.ToString()); }
-                else if (xTBName == "PTM_PrjWFItem") { WFItems.DownLoad(dbConn); xBUData.xLstWFItem = WFItems.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWFItem.Count.ToString()); }
+                else if (xTBName == "PTM_PrjWorkFront1") { WorkFronts.DownLoadAllAln(dbConn); xBUData.xLstWorkFront = WorkFronts.xGetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWorkFront.Count.ToString()); }
+                else if (xTBName == "PTM_PrjWFItem1") { WFItems.DownLoad(dbConn); xBUData.xLstWFItem = WFItems.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWFItem.Count.ToString()); }
                 else if (xTBName == "PTM_PrjWFItemQty") { WFItemQtys.DownLoad(dbConn); xBUData.xLstWFItemQty = WFItemQtys.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWFItemQty.Count.ToString()); }
-                else if (xTBName == "PTM_PrjWFCH") { WFCHs.DownLoad(dbConn); xBUData.xLstWFCH = WFCHs.xGetListByAln(gCur.WFID3); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWFCH.Count.ToString()); }
+                else if (xTBName == "PTM_PrjWFCH1") { WFCHs.DownLoad(dbConn); xBUData.xLstWFCH = WFCHs.xGetListByAln(gCur.WFID3); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWFCH.Count.ToString()); }
                 else if (xTBName == "PTM_PrjUnit") { Units.DownLoad(dbConn); xBUData.xLstUnit = Units.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstUnit.Count.ToString()); }
                 else if (xTBName == "PTM_PrjSS") { SSs.DownLoad(dbConn); xBUData.xLstSS = SSs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstSS.Count.ToString()); }
                 else if (xTBName == "PTM_PrjHoliday") { Holidays.DownLoad(dbConn); xBUData.xLstHoliday = Holidays.GetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstHoliday.Count.ToString()); }
@@ -138,10 +138,10 @@ namespace DaldaDex
 
                 else if (xTBName == "PTM_PrjSTType") { STTypes.DownLoad(dbConn); xBUData.xLstSTType = STTypes.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstSTType.Count.ToString()); }
                 else if (xTBName == "PTM_PrjStrWF1") { STWFs.DownLoad(dbConn); xBUData.xLstStrWF = STWFs.xGetListByAln(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstStrWF.Count.ToString()); }
-                else if (xTBName == "PTM_PrjStructure") { Structures.DownLoadByAln(dbConn); xBUData.xLstStructure = Structures.GetList(gCur.WFID3); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstStructure.Count.ToString()); }
-                else if (xTBName == "PTM_PrjBaseCH") { BaseCHS.DownLoadAll(dbConn); xBUData.xLstBaseCH = BaseCHS.xGetList(gCur.WFID3); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstBaseCH.Count.ToString()); }
+                else if (xTBName == "PTM_PrjStructure1") { Structures.DownLoadByAln(dbConn); xBUData.xLstStructure = Structures.GetList(gCur.WFID3); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstStructure.Count.ToString()); }
+                else if (xTBName == "PTM_PrjBaseCH1") { BaseCHS.DownLoadAll(dbConn); xBUData.xLstBaseCH = BaseCHS.xGetList(gCur.WFID3); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstBaseCH.Count.ToString()); }
                 else if (xTBName == "PTM_PrjCalenderDay") { CalenderDays.DownLoad(dbConn); xBUData.xLstCalenderDay = CalenderDays.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstCalenderDay.Count.ToString()); }
-                else if (xTBName == "PTM_PrjKM") { KMs.DownLoadAll(dbConn); xBUData.xLstKM = KMs.xGetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstKM.Count.ToString()); }
+                else if (xTBName == "PTM_PrjKM1") { KMs.DownLoadAll(dbConn); xBUData.xLstKM = KMs.xGetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstKM.Count.ToString()); }
                 else if (xTBName == "PTM_PrjProperty") { ProjectPropertys.DownLoad(dbConn); xBUData.xLstProjectProperty = ProjectPropertys.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstProjectProperty.Count.ToString()); }
                 else if (xTBName == "PTM_PrjDateRange") { DateRanges.DownLoad(dbConn); xBUData.xLstDateRange = DateRanges.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstDateRange.Count.ToString()); }
                 else if (xTBName == "PTM_PrjBreakCH") { BreakCHs.DownLoad(dbConn); xBUData.xLstBreakCH = BreakCHs.GetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstBreakCH.Count.ToString()); }
@@ -161,9 +161,9 @@ namespace DaldaDex
                 else if (xTBName == "PTM_PrjResQtyMo") { ResQtyMos.DownLoad(dbConn); xBUData.xLstResQtyMo = ResQtyMos.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstResQtyMo.Count.ToString()); }
 
                 else if (xTBName == "PTM_PrjQtByLBD") { QtByLBDs.DL_All(dbConn); xBUData.xLstQtByLBD = QtByLBDs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstQtByLBD.Count.ToString()); }
-                else if (xTBName == "PTM_PrjItemQuantity") { ItemQuantitys.DL_All(dbConn); xBUData.xLstItemQuantity = ItemQuantitys.xGetList_AllPh(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstItemQuantity.Count.ToString()); }
+                else if (xTBName == "PTM_PrjItemQuantity1") { ItemQuantitys.DL_All(dbConn); xBUData.xLstItemQuantity = ItemQuantitys.xGetList_AllPh(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstItemQuantity.Count.ToString()); }
                 else if (xTBName == "PTM_PrjItemRate") { ItemRates.DownLoad(dbConn); xBUData.xLstItemRate = ItemRates.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstItemRate.Count.ToString()); }
-                else if (xTBName == "PTM_PrjStQuant") { StQuants.DownLoad(dbConn); xBUData.xLstStQuant = StQuants.GetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstStQuant.Count.ToString()); }
+                else if (xTBName == "PTM_PrjStQuant1") { StQuants.DownLoad(dbConn); xBUData.xLstStQuant = StQuants.GetListAll(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstStQuant.Count.ToString()); }
 
                 else if (xTBName == "PTM_PrjSTDefaultLink") { STDefaultLinks.DownLoad(dbConn); xBUData.xLstSTDefaultLink = STDefaultLinks.GetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstSTDefaultLink.Count.ToString()); }
                 else if (xTBName == "PTM_PrjSTParam") { STParams.DownLoad(dbConn); xBUData.xLstSTParam = STParams.GetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstSTParam.Count.ToString()); }
@@ -177,9 +177,9 @@ namespace DaldaDex
                 else if (xTBName == "PTM_PrjTaskPlanning") { MultiTasks.DL_All(dbConn); xBUData.xLstMultiTaskPlan = MultiTasks.xGetListPlan(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstMultiTaskPlan.Count.ToString()); }
                 else if (xTBName == "PTM_PrjLinkTask") { }
 
-                else if (xTBName == "PTM_PrjMonthlyPlanning") { CalenderDays.DownLoad(dbConn); Resources.DownLoad(dbConn); MoPlanWSs.DownLoad(dbConn); xBUData.xMoPlanWSs = MoPlanWSs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xMoPlanWSs.Count.ToString()); }
+                else if (xTBName == "PTM_PrjMonthlyPlanning1") { CalenderDays.DownLoad(dbConn); Resources.DownLoad(dbConn); MoPlanWSs.DownLoad(dbConn); xBUData.xMoPlanWSs = MoPlanWSs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xMoPlanWSs.Count.ToString()); }
                 else if (xTBName == "PTM_PrjTask1") { MultiTasks.DL_All(dbConn); xBUData.xLstMultiTaskDPR = MultiTasks.xGetListDPR(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstMultiTaskDPR.Count.ToString()); }
-                else if (xTBName == "PTM_PrjWorkComplete") { WorkCompletes.DownLoadAll(dbConn); xBUData.xLstWorkComplete = WorkCompletes.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWorkComplete.Count.ToString()); }
+                else if (xTBName == "PTM_PrjWorkComplete1") { WorkCompletes.DownLoadAll(dbConn); xBUData.xLstWorkComplete = WorkCompletes.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstWorkComplete.Count.ToString()); }
 
                 else if (xTBName == "PTM_PrjAnnoContentSetup") { AnnoContentSetups.DownLoad(dbConn); xBUData.xLstAnnConSetup = AnnoContentSetups.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstAnnConSetup.Count.ToString()); }
                 else if (xTBName == "PTM_PrjAnnoSetup") { AnnoSetups.DownLoad(dbConn); xBUData.xLstAnnoSetup = AnnoSetups.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstAnnoSetup.Count.ToString()); }
@@ -227,7 +227,7 @@ namespace DaldaDex
 
                 else if (xTBName == "PTM_ProcProcAssign") { ProcProcAssigns.DownLoad(dbConn); xBUData.xLstProcProcAssign = ProcProcAssigns.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstProcProcAssign.Count.ToString()); }
 
-                else if (xTBName == "PTM_PrjDCDef") { RDCDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstDCDef2.Count.ToString()); LabTestDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + "2 : " + xBUData.xLstDCDef2.Count.ToString()); }
+                else if (xTBName == "PTM_PrjDCDef2") { RDCDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstDCDef2.Count.ToString()); LabTestDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + "2 : " + xBUData.xLstDCDef2.Count.ToString()); }
                 else if (xTBName == "PTM_PrjDCData1") { }
 
                 else if (xTBName == "PTM_LabAIVFinal") { LTAIVFinals.DownLoadAll(dbConn); xBUData.xLstLabAIVFinal = LTAIVFinals.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstLabAIVFinal.Count.ToString()); }
@@ -369,9 +369,9 @@ namespace DaldaDex
                 else if (xTBName == "PTM_PrjPhaseDetail") PhaseDetails.AddRange(DBConn, xBUData.xLstPhaseDetail);
 
                 else if (xTBName == "PTM_PrjItem") { }
-                else if (xTBName == "PTM_PrjWorkFront") WorkFronts.AddAlnRange(DBConn, xBUData.xLstWorkFront);
-                else if (xTBName == "PTM_PrjWFItem") WFItems.AddRange(DBConn, xBUData.xLstWFItem);
-                else if (xTBName == "PTM_PrjWFCH") WFCHs.AddRange(DBConn, xBUData.xLstWFCH);
+                else if (xTBName == "PTM_PrjWorkFront1") WorkFronts.AddAlnRange(DBConn, xBUData.xLstWorkFront);
+                else if (xTBName == "PTM_PrjWFItem1") WFItems.AddRange(DBConn, xBUData.xLstWFItem);
+                else if (xTBName == "PTM_PrjWFCH1") WFCHs.AddRange(DBConn, xBUData.xLstWFCH);
                 else if (xTBName == "PTM_PrjUnit") Units.AddRange(DBConn, xBUData.xLstUnit, true);
                 else if (xTBName == "PTM_PrjSS") { SSs.AddRange(DBConn, xBUData.xLstSS); SSs.UpLoad(DBConn); }
                 else if (xTBName == "PTM_PrjHoliday") Holidays.AddRange(DBConn, xBUData.xLstHoliday);
@@ -383,10 +383,10 @@ namespace DaldaDex
 
                 else if (xTBName == "PTM_PrjSTType") STTypes.AddRange(DBConn, xBUData.xLstSTType);
                 else if (xTBName == "PTM_PrjStrWF1") STWFs.AddRangeByAln(DBConn, xBUData.xLstStrWF);
-                else if (xTBName == "PTM_PrjStructure") Structures.AddRange(DBConn, xBUData.xLstStructure, true);
-                else if (xTBName == "PTM_PrjBaseCH") BaseCHS.AddRangeAll(DBConn, xBUData.xLstBaseCH);
+                else if (xTBName == "PTM_PrjStructure1") Structures.AddRange(DBConn, xBUData.xLstStructure, true);
+                else if (xTBName == "PTM_PrjBaseCH1") BaseCHS.AddRangeAll(DBConn, xBUData.xLstBaseCH);
                 else if (xTBName == "PTM_PrjCalenderDay") CalenderDays.AddRange(DBConn, xBUData.xLstCalenderDay);
-                else if (xTBName == "PTM_PrjKM") KMs.AddRangeAll(DBConn, xBUData.xLstKM);
+                else if (xTBName == "PTM_PrjKM1") KMs.AddRangeAll(DBConn, xBUData.xLstKM);
                 else if (xTBName == "PTM_PrjProperty") ProjectPropertys.AddRange(xBUData.xLstProjectProperty,DBConn);
                 else if (xTBName == "PTM_PrjDateRange") DateRanges.AddRange(DBConn, xBUData.xLstDateRange);
                 else if (xTBName == "PTM_PrjBreakCH") BreakCHs.AddRange(DBConn, xBUData.xLstBreakCH, true);
@@ -406,9 +406,9 @@ namespace DaldaDex
                 else if (xTBName == "PTM_PrjResQtyMo") ResQtyMos.AddRange(DBConn, xBUData.xLstResQtyMo);
 
                 else if (xTBName == "PTM_PrjQtByLBD") QtByLBDs.AddRange(DBConn, xBUData.xLstQtByLBD);
-                else if (xTBName == "PTM_PrjItemQuantity") ItemQuantitys.Add_All_Ph(DBConn, xBUData.xLstItemQuantity, true);
+                else if (xTBName == "PTM_PrjItemQuantity1") ItemQuantitys.Add_All_Ph(DBConn, xBUData.xLstItemQuantity, true);
                 else if (xTBName == "PTM_PrjItemRate") { ItemRates.AddRange(DBConn, xBUData.xLstItemRate); ItemRates.UpLoad(DBConn); }
-                else if (xTBName == "PTM_PrjStQuant") StQuants.AddRange(DBConn, xBUData.xLstStQuant);
+                else if (xTBName == "PTM_PrjStQuant1") StQuants.AddRange(DBConn, xBUData.xLstStQuant);
 
                 else if (xTBName == "PTM_PrjSTDefaultLink") STDefaultLinks.AddRange(xBUData.xLstSTDefaultLink, DBConn);
                 else if (xTBName == "PTM_PrjSTParam") STParams.AddRange(xBUData.xLstSTParam, DBConn);
@@ -422,9 +422,9 @@ namespace DaldaDex
                 else if (xTBName == "PTM_PrjTaskPlanning") MultiTasks.UL_All(DBConn, xBUData.xLstMultiTaskPlan);
                 else if (xTBName == "PTM_PrjLinkTask") { }
 
-                else if (xTBName == "PTM_PrjMonthlyPlanning") { MoPlanWSs.AddRange(xBUData.xMoPlanWSs, true); MoPlanWSs.UpLoad(DBConn); }
+                else if (xTBName == "PTM_PrjMonthlyPlanning1") { MoPlanWSs.AddRange(xBUData.xMoPlanWSs, true); MoPlanWSs.UpLoad(DBConn); }
                 else if (xTBName == "PTM_PrjTask1") MultiTasks.UL_All(DBConn, xBUData.xLstMultiTaskDPR);
-                else if (xTBName == "PTM_PrjWorkComplete") WorkCompletes.AddRange(DBConn, xBUData.xLstWorkComplete, true);
+                else if (xTBName == "PTM_PrjWorkComplete1") WorkCompletes.AddRange(DBConn, xBUData.xLstWorkComplete, true);
 
                 else if (xTBName == "PTM_PrjAnnoContentSetup") AnnoContentSetups.AddRange(DBConn, xBUData.xLstAnnConSetup);
                 else if (xTBName == "PTM_PrjAnnoSetup") AnnoSetups.AddRange(DBConn, xBUData.xLstAnnoSetup);

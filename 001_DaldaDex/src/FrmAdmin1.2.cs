@@ -462,9 +462,9 @@ namespace DaldaDex
                 if (MessageBox.Show("Are You Sure ? Do You Want To Delete?", "CalQuan", MessageBoxButtons.YesNo) == DialogResult.No) return;
                 SqlConnection dbSerMasterConn = new SqlConnection(CQBClasses.GVar.ConnString.ServerMaster);
                 dbSerMasterConn.Open();
-                // The displayed node text is used as the login name. If the drop fails, it is only
-                // logged, and the CQMaster rows below are still deleted.
-                string xStr = "DROP LOGIN " + xQuoteName(xD);//User Name
+                // The login is "cq_" plus the displayed node text (the user name). If the drop fails,
+                // it is only logged, and the CQMaster rows below are still deleted.
+                string xStr = "DROP LOGIN " + xQuoteName("cq_" + xD);//User Name
                 if (!CQSQL.ExeNonQuery(dbSerMasterConn, xStr, false)) { xNodeLog.Nodes.Add("Error Drop User"); dbSerMasterConn.Close(); }
                 dbSerMasterConn.Close();
                 dbCQMConn.Open();
@@ -474,7 +474,7 @@ namespace DaldaDex
                 AssignPrjRoles.xDeleteByUserID(dbCQMConn, xID);
                 AssignMBRoles.xDeleteByUserID(dbCQMConn, xID);
                 PrjUsers.xDeleteByUserID(dbCQMConn, xID);                
-                MBPrjUsers.xDeleteByUserID( xID, xD);
+                MBPrjUsers.xDeleteByUserID( xID, "cq_" + xD);
                 DaldaDex.Users.xDeleteUser(dbCQMConn, xID);
                 DaldaDex.Users.DownLoad(dbCQMConn);
                 PrjUsers.DownLoad(dbCQMConn);

@@ -274,9 +274,9 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Prepares the active worksheet with "Table Name" and "Row Count" headers and a wide first
-        /// column. The table list is fetched and ordered by xV2, but no rows are written from it
-        /// here.
+        /// Fills the active worksheet with "Table Name" and "Row Count" headers, a wide first
+        /// column, and one row per project table (ordered by xV2) with its row count in the
+        /// project database that CQPrj names.
         /// </summary>
         public static void xPopWSTableCount(IWorkbook WB)
         {
@@ -303,6 +303,15 @@ namespace DaldaDex
                 // The list is sorted by xV2 without changing what GetTables_Prj returns, because
                 // OrderBy makes a new sequence and ToList copies it.
                 List<CQBClasses.V1V2V3> _Tables = TBStrs.GetTables_Prj().OrderBy(p => p.xV2).ToList();
+                using (SqlConnection DBConn = new SqlConnection(CQBClasses.GVar.ConnString.CQPrj))
+                {
+                    DBConn.Open();
+                    for (int i = 0; i < _Tables.Count; i++)
+                    {
+                        _ws.Rows[i + 1][0].Value = _Tables[i].xV2;
+                        _ws.Rows[i + 1][1].Value = Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM dbo.[" + _Tables[i].xV2 + "]", DBConn).ExecuteScalar());
+                    }
+                }
             }
             catch
             {

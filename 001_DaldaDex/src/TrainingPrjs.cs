@@ -349,7 +349,8 @@ namespace DaldaDex
                 TextBox txtUserEmail2 = new TextBox();
                 txtUserEmail2.Text = "demo.user@mail.example";
                 TextBox txtIMEI = new TextBox();
-                txtIMEI.Text = "9999999999";
+                // Each user gets a mobile-app key of its own (xIMEINo1 is unique), as Users > Add makes it.
+                txtIMEI.Text = Users.xCreateMoAppRegKey(Users.xGetList6All().Select(p => p.xIMEINo1).ToList());
                 TextBox txtUserMobileNo = new TextBox();
                 txtUserMobileNo.Text = "9999999999";
                 TextBox txtUserMobileNo1 = new TextBox();

@@ -635,6 +635,7 @@ namespace DaldaDex
             btnDataViewewr1ViewTableCount.TabIndex = 82;
             btnDataViewewr1ViewTableCount.Text = "View Table Count";
             btnDataViewewr1ViewTableCount.UseVisualStyleBackColor = true;
+            btnDataViewewr1ViewTableCount.Click += btnDataViewewr1ViewTableCount_Click;
             btnDataViewer1View.Location = new System.Drawing.Point(19, 21);
             btnDataViewer1View.Name = "btnDataViewer1View";
             btnDataViewer1View.Size = new System.Drawing.Size(162, 25);

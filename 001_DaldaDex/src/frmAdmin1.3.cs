@@ -1086,13 +1086,13 @@ namespace DaldaDex
         #region ForceLogout
         private void ForceLogout(string xName)
         {
+            // DBName is set before the connection is made so that the CQPrj connection string
+            // names this project's database.
+            GVar.ConnString.DBName = xName;
             SqlConnection connPlanner = new SqlConnection(GVar.ConnString.CQPrj);
 
             try
             {
-                // DBName is set before Open so that the CQPrj connection string names this
-                // project's database.
-                GVar.ConnString.DBName = xName;
                 connPlanner.Open();
 
                 if (CheckPlannerLogIns.ForceLogOut(connPlanner))

@@ -591,6 +591,7 @@ namespace DaldaDex
                 try
                 {
                     DBConn.Open();
+                    CheckPlannerLogIns.Delete_Tables_MB(DBConn);
                 }
                 catch
                 {

@@ -492,6 +492,17 @@ namespace DaldaDex
             catch { }
         }
         
+        private void btnDataViewewr1ViewTableCount_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                PopDataViewer.xPopWSTableCount(SpShDataViewer1.Document);
+            }
+            catch { }
+            finally { this.Cursor = Cursors.Default; }
+        }
+
         private void TVDataViewer1Prj_AfterSelect(object sender, TreeViewEventArgs e)
         {
             try
@@ -817,9 +828,25 @@ namespace DaldaDex
             try
             {
                 BUUserLogins.xLstUsers = new List<DrareRel.MBUser>();
-                BUUserLogins.xLstUsers = new List<DrareRel.MBUser>();
+                BUUserLogins.xLstPrjUsers = new List<DrareRel.MBPrjUser>();
+                // The users (with their passwords) and the project users go into the server backup
+                // folder, written as the selective backup writes the master tables.
+                BackUpDataCQMaster xBU = new BackUpDataCQMaster();
+                using (SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQMaster))
+                {
+                    DBConn.Open();
+                    DB_BUSel.xBackUpCQMasterData(DBConn, xBU, "PTM_MyBookUser", new TreeView());
+                    DB_BUSel.xBackUpCQMasterData(DBConn, xBU, "PTM_MyBookPrjUser", new TreeView());
+                }
+                BUUserLogins.xLstUsers = xBU.xLstUsers;
+                BUUserLogins.xLstPrjUsers = xBU.xLstPrjUsers;
+                string xPath = cmbSerBUServerDrive.Text.Trim() + "BackUp";
+                if (!Directory.Exists(xPath)) { Directory.CreateDirectory(xPath); }
+                xPath = xPath + "\\" + "UsersLogins" + "-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".CQD";
+                PTMFunctions.xXmlSerialize(xBU, xPath);
+                MessageBox.Show("Back Up Saved to Server : " + xPath);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         

@@ -615,6 +615,11 @@ namespace DaldaDex
                 }
                 else if (TC.SelectedTab == tabPrjStatus)
                 {
+                    // The recipient tree is made from MyBook's user subsets and users.
+                    MBConn.Open();
+                    MyBookSSs.DownLoad(MBConn);
+                    MyBookUsers.DownLoad(MBConn);
+                    MBConn.Close();
                     MyBookSSs.xPopTV(TVPrjStatusUserSS, "User");
                     SPSCPrjStatus.ActiveWorksheet.GetUsedRange().Clear();
                 }
