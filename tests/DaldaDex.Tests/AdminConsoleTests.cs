@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using DrareRel;
+using Microsoft.Data.SqlClient;
+using SmsPickup;
+using SmtpPickup;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // The admin console's buttons (frmAdmin1, behind its key check: the form is made and never shown, so its
+    // Load handler does not run; each button is clicked as the user clicks it) and FrmLogIn's password change.
+    public class AdminConsoleTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static T C<T>(object xF, string xName) { return (T)xF.GetType().GetField(xName, Any).GetValue(xF); }
+
+        static void Set(Form xF, string xName, string xText) { C<Control>(xF, xName).Text = xText; }
+
+        // A click on the button as the user makes it.
+        static List<string> Click(Form xF, string xName)
+        {
+            return Answer(() => typeof(Control).GetMethod("OnClick", Any).Invoke(C<Control>(xF, xName), new object[] { EventArgs.Empty }));
+        }
+
+        // Runs the job, answering each message box it shows with Yes (OK boxes too); returns their texts.
+        static List<string> Answer(Action xJob)
+        {
+            List<string> xMsgs = new List<string>();
+            using (Timer xT = new Timer { Interval = 50 })
+            {
+                xT.Tick += (s, e) =>
+                {
+                    foreach (Form xBox in Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        xMsgs.Add(string.Join(" ", xBox.GetType().GetFields(Any).Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(xBox))));
+                        xBox.DialogResult = DialogResult.Yes;
+                    }
+                };
+                xT.Start();
+                xJob();
+            }
+            return xMsgs;
+        }
+
+        // The databases (master, MyBook and a project) are made once for the class; each test logs in as the admin.
+        static MBProject mPrj;
+        static string mServerDrive;
+        static MBProject Admin()
+        {
+            if (mPrj == null) { mPrj = AdminTests.CreateDatabases(); mServerDrive = GVar.Path.ServerDrive; }
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            GVar.Path.ServerDrive = mServerDrive;
+            return mPrj;
+        }
+
+        static string NewName(string xPrefix) { return xPrefix + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper(); }
+
+        // Users > Add Group, then Users > Add: the user, its login cq_<name> and its MyBook user.
+        static MBUser AddUser(frmAdmin1 xF, string xMobile)
+        {
+            Set(xF, "txtUserName", NewName("G"));
+            Click(xF, "btnUserAddGrp");
+            string xName = NewName("U");
+            Set(xF, "txtUserName", xName);
+            Set(xF, "txtUserEmail1", xName.ToLower() + "@mail.example");
+            Set(xF, "txtUserMobileNo1", xMobile);
+            Set(xF, "txtUserMobileNo2", xMobile);
+            Click(xF, "btnUserAdd");
+            MBUser xU;
+            Assert.True(Users.xGetByName(xName, out xU));
+            return xU;
+        }
+
+        static int Count(string xConnStr, string xSql, params object[] xArgs)
+        {
+            using (SqlConnection xConn = new SqlConnection(xConnStr))
+            {
+                xConn.Open();
+                SqlCommand xCmd = new SqlCommand(xSql, xConn);
+                for (int i = 0; i < xArgs.Length; i++) xCmd.Parameters.AddWithValue("@p" + i, xArgs[i]);
+                return Convert.ToInt32(xCmd.ExecuteScalar());
+            }
+        }
+
+        static bool LogsIn(string xUser, string xPW)
+        {
+            string xName = GVar.ConnString.mUserName, xOld = GVar.ConnString.Password;
+            GVar.ConnString.mUserName = xUser;
+            GVar.ConnString.Password = xPW;
+            try { using (SqlConnection xConn = new SqlConnection(GVar.ConnString.ServerMaster)) xConn.Open(); return true; }
+            catch (SqlException) { return false; }
+            finally { GVar.ConnString.mUserName = xName; GVar.ConnString.Password = xOld; }
+        }
+
+        // FrmLogIn > Reset (frmResetPW): a user changes the password of its own login by giving the old one.
+        [Fact]
+        public void UserChangesOwnPasswordWithTheOldOne()
+        {
+            Admin();
+            MBUser xU = AddUser(new frmAdmin1(), "-");
+            GVar.ConnString.mUserName = xU.xName;
+            using (frmResetPW xF = new frmResetPW("PWD"))
+            {
+                xF.Show();
+                Set(xF, "txtOldPW", xU.xPassword);
+                Set(xF, "txtNewPW", "New#4321");
+                Set(xF, "txtConfirmPW", "New#4321");
+                Assert.DoesNotContain(Click(xF, "btnOK"), p => p.Contains("Password Not Changed"));
+            }
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            Assert.True(LogsIn(xU.xName, "New#4321"));
+            Assert.False(LogsIn(xU.xName, xU.xPassword));
+        }
+
+        // Users > Reset Password: the new password logs in and goes by SMS (the gateway stand-in) to both mobiles.
+        [Fact]
+        public void ResetPasswordLogsInAndIsSentBySms()
+        {
+            Admin();
+            string xFolder = Path.Combine(Path.GetTempPath(), "sms-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            SmsPickupServer xServer = new SmsPickupServer(IPAddress.Loopback, new Uri(ConfigurationManager.AppSettings["SmsGateway"]).Port, xFolder);
+            xServer.Start();
+            try
+            {
+                frmAdmin1 xF = new frmAdmin1();
+                MBUser xU = AddUser(xF, "9876543210");
+                Click(xF, "btnUserResetPW");
+                Users.xGetByID(xU.xID, out xU);
+                Assert.True(LogsIn(xU.xName, xU.xPassword));
+                string[] xSms = Directory.GetFiles(xFolder, "*.sms").Select(File.ReadAllText).ToArray();
+                Assert.Equal(2, xSms.Length);
+                Assert.All(xSms, p => Assert.StartsWith("Phone: 9876543210", p));
+                Assert.All(xSms, p => Assert.Contains("Your Login Username = " + xU.xName + " And Password =" + xU.xPassword, p));
+            }
+            finally { xServer.Stop(); }
+        }
+
+        // Users > Delete drops the user's login and its MyBook user; Users > Write Group writes the group's file into
+        // the project folder the settings name (GVar.Path.Drive as the program starts).
+        [Fact]
+        public void DeletedUserLosesLoginAndGroupIsWrittenToTheProjectsFolder()
+        {
+            Admin();
+            frmAdmin1 xF = new frmAdmin1();
+            MBUser xU = AddUser(xF, "-");
+            Assert.Equal(1, Count(GVar.ConnString.MB, "SELECT COUNT(*) FROM sys.database_principals WHERE name = @p0", "cq_" + xU.xName));
+
+            typeof(GVar.Path).TypeInitializer.Invoke(null, null); // the folders as the program starts with them
+            Assert.Equal(ConfigurationManager.AppSettings["CQProjectsDrives"].Split(';')[0], GVar.Path.Drive);
+            Directory.CreateDirectory(GVar.Path.Drive);
+            Assert.True(Users.xWriteToFile(xU.xID.Substring(0, 3), false));
+            Assert.Contains(Directory.GetFiles(GVar.Path.Drive, "MyBook_Users_*.csv").Select(File.ReadAllText), p => p.Contains(xU.xName + "," + xU.xEmailID1));
+
+            Click(xF, "btnUserDelete");
+            Assert.False(LogsIn(xU.xName, xU.xPassword));
+            Assert.Equal(0, Count(GVar.ConnString.MB, "SELECT COUNT(*) FROM sys.database_principals WHERE name = @p0", "cq_" + xU.xName));
+        }
+
+        // Training > Create: each training user gets a mobile-app key of its own, so every set is made.
+        [Fact]
+        public void TrainingCreatesEveryUserWithItsOwnKey()
+        {
+            Admin();
+            using (SqlConnection xCQM = new SqlConnection(GVar.ConnString.CQMaster))
+            {
+                xCQM.Open();
+                Projects.xGetDefaultGrp(xCQM);
+                Projects.DownLoad(xCQM);
+            }
+            frmAdmin1 xF = new frmAdmin1();
+            Set(xF, "txtCount", "2");
+            Click(xF, "btnTrainingCreatePrj");
+            MBUser xU1, xU2;
+            Assert.True(Users.xGetByName("USER001", out xU1));
+            Assert.True(Users.xGetByName("USER002", out xU2));
+            Assert.NotEqual(xU1.xIMEINo1, xU2.xIMEINo1);
+            Assert.Equal("USER002", C<DevExpress.XtraSpreadsheet.SpreadsheetControl>(xF, "SpShTraining").Document.Worksheets.ActiveWorksheet.Rows[2][0].Value.ToString());
+        }
+
+        // MyBook > Clear Deleted Data empties MyBook's xDel_ tables; Update Project DB > Force Log-Out ends the
+        // log-ins of the checked project, whatever database was used last.
+        [Fact]
+        public void ClearDeletedDataAndForceLogOutActOnTheirDatabases()
+        {
+            MBProject xPrj = Admin();
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                new SqlCommand("INSERT INTO dbo.PTM_MyBookSS (xID, xName, xSeqNo) VALUES ('990', 'Gone', 1); DELETE FROM dbo.PTM_MyBookSS WHERE xID = '990'", xMB).ExecuteNonQuery();
+            }
+            Assert.NotEqual(0, Count(GVar.ConnString.MB, "SELECT COUNT(*) FROM dbo.xDel_PTM_MyBookSS"));
+            frmAdmin1 xF = new frmAdmin1();
+            Click(xF, "btnMBClrDeletedData");
+            Assert.Equal(0, Count(GVar.ConnString.MB, "SELECT COUNT(*) FROM dbo.xDel_PTM_MyBookSS"));
+
+            GVar.ConnString.DBName = xPrj.xName;
+            string xUser;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj)) { xConn.Open(); Assert.True(CheckPlannerLogIns.RegisterLogIn(xConn, out xUser)); }
+            GVar.ConnString.DBName = GVar.mDBName_MyBook;
+            C<TreeView>(xF, "TVUpdateMain").Nodes.Add("101", "Roads").Nodes.Add(xPrj.xID, xPrj.xName).Checked = true;
+            Assert.Contains(Click(xF, "btnUpdateForceLogout"), p => p.Contains("Users Forcefully Logged Out From  : " + xPrj.xName));
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj)) { xConn.Open(); Assert.False(CheckPlannerLogIns.LogInIsAlive(xConn, out xUser)); }
+        }
+
+        // Project Status: the recipient tree shows MyBook's user subsets, and Send Mail mails the status sheet to
+        // the checked users.
+        [Fact]
+        public void ProjectStatusMailGoesToTheCheckedSubsetUsers()
+        {
+            Admin();
+            frmAdmin1 xF = new frmAdmin1();
+            MBUser xU = AddUser(xF, "-");
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                Users.UL_All(xMB);
+                // A subset of the "User" type (201, which Check MyBook makes) with the user in it.
+                SqlCommand xCmd = new SqlCommand("INSERT INTO dbo.PTM_MyBookSS (xID, xName, xSeqNo) VALUES ('201101', 'Site Team', 1), (@xID, '', 1)", xMB);
+                xCmd.Parameters.AddWithValue("@xID", "201101" + xU.xID);
+                xCmd.ExecuteNonQuery();
+            }
+            TabControl TC = C<TabControl>(xF, "TC");
+            TC.SelectedTab = C<TabPage>(xF, "tabPrjStatus");
+            typeof(frmAdmin1).GetMethod("TC_SelectedIndexChanged", Any).Invoke(xF, new object[] { TC, EventArgs.Empty });
+            TreeNode xTeam = C<TreeView>(xF, "TVPrjStatusUserSS").Nodes["201101"];
+            Assert.Equal(xU.xName, xTeam.Nodes[xU.xID].Text);
+
+            string xFolder = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            SmtpPickupServer xServer = new SmtpPickupServer(IPAddress.Loopback, 0, xFolder);
+            xServer.Start();
+            try
+            {
+                GVar.Admin.CQEmailSender.xClientPortNo = xServer.Port;
+                GVar.Path.DataFile = xFolder + "/";
+                var xWS = C<DevExpress.XtraSpreadsheet.SpreadsheetControl>(xF, "SPSCPrjStatus").Document.Worksheets.ActiveWorksheet;
+                xWS.Cells["A1"].Value = "Vertical"; xWS.Cells["B1"].Value = "Project Name";
+                xWS.Cells["A2"].Value = "Roads"; xWS.Cells["B2"].Value = "ADM";
+                xTeam.Checked = true;
+                Click(xF, "btnPrjStatusSendMail");
+                Assert.Contains(Directory.GetFiles(xFolder, "*.eml").Select(File.ReadAllText), p => p.Contains("X-Receiver: " + xU.xEmailID1) && p.Contains("ProjectStatus-"));
+            }
+            finally { xServer.Stop(); }
+        }
+
+        // Server Backup > Back Up Users-Logins writes the users with their passwords and the project users into the
+        // server backup folder.
+        [Fact]
+        public void UsersAndLoginsAreBackedUpToTheServerFolder()
+        {
+            Admin();
+            frmAdmin1 xF = new frmAdmin1();
+            MBUser xU = AddUser(xF, "-");
+            string xPrjID;
+            using (SqlConnection xCQM = new SqlConnection(GVar.ConnString.CQMaster))
+            {
+                xCQM.Open();
+                Projects.xGetDefaultGrp(xCQM);
+                Projects.DownLoad(xCQM);
+                TreeView TV = new TreeView();
+                Projects.xPopTV(TV, false);
+                TV.SelectedNode = TV.Nodes[0];
+                Projects.xAddProject(xCQM, TV, TV.Nodes[0].Name, NewName("BU"), new TextBox(), new TextBox { Text = NewName("C") }, out xPrjID);
+                Projects.DownLoad(xCQM);
+                PrjUsers.xAdd(xCQM, xPrjID, xU.xID);
+            }
+            ComboBox xDrive = C<ComboBox>(xF, "cmbSerBUServerDrive");
+            xDrive.Items.Add(GVar.Path.ServerDrive);
+            xDrive.SelectedIndex = 0;
+            string xMsg = Click(xF, "btnserBUUsersLogins").Single();
+            string xFile = xMsg.Substring(xMsg.IndexOf(GVar.Path.ServerDrive)).Trim().Replace('\\', '/');
+            Assert.StartsWith(GVar.Path.ServerDrive + "BackUp/UsersLogins-", xFile);
+            BackUpDataCQMaster xBU = (BackUpDataCQMaster)PTMFunctions.xXmlDeserialize(new BackUpDataCQMaster(), xFile);
+            Assert.Equal(xU.xPassword, xBU.xLstUsers.Single(p => p.xID == xU.xID).xPassword);
+            Assert.Contains(xBU.xLstPrjUsers, p => p.xPrjID == xPrjID && p.xUserID == xU.xID);
+        }
+
+        // DataViewer1 > View Table Count lists the project's tables with their row counts.
+        [Fact]
+        public void ViewTableCountShowsTheRowsOfEachProjectTable()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                Holidays.AddRange(xConn, new List<Holiday> { new Holiday("20250126", "RDay", "Republic Day"), new Holiday("20250815", "IDay", "Independence Day") });
+            }
+            frmAdmin1 xF = new frmAdmin1();
+            Click(xF, "btnDataViewewr1ViewTableCount");
+            var xWS = C<DevExpress.XtraSpreadsheet.SpreadsheetControl>(xF, "SpShDataViewer1").Document.Worksheets.ActiveWorksheet;
+            int xRows = TBStrs.GetTables_Prj().Count;
+            Dictionary<string, string> xCounts = Enumerable.Range(1, xRows).ToDictionary(i => xWS.Rows[i][0].Value.ToString(), i => xWS.Rows[i][1].Value.ToString());
+            Assert.Equal("2", xCounts["PTM_PrjHoliday"]);
+            Assert.Equal("0", xCounts["PTM_PrjShift"]);
+        }
+
+        // Selective Backup of a project table listed under its own name (PTM_PrjKM1): backed up and restored.
+        [Fact]
+        public void SelectiveBackupTakesAndRestoresATableOfTheProjectList()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                Assert.Contains(TBStrs.GetTables_Prj(), p => p.xV2 == "PTM_PrjKM1");
+                KMs.AddRangeAll(xConn, new List<KM> { new KM("101", 4), new KM("101", 5) });
+                BackUpData xBU = new BackUpData();
+                TreeView TVLog = new TreeView();
+                Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, "PTM_PrjKM1", TVLog)));
+                Assert.Equal("PTM_PrjKM1 : 2", TVLog.Nodes[0].Text);
+                KMs.AddRangeAll(xConn, new List<KM>());
+                Assert.Equal(0, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjKM1"));
+                DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjKM1");
+            }
+            Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjKM1"));
+        }
+    }
+}
