@@ -9,8 +9,10 @@ namespace DaldaDex
     /// <summary>
     /// Lets the user of FrmLogIn's settings change the password ("PWD"): the server login
     /// (cq_user, as the connection strings name it) gets the new password, checked against the
-    /// current one, and the user's record in the master database keeps it (Users.xUpdatePassword),
-    /// as the admin console's reset does. The new password is then the one GVar's connections use.
+    /// current one. Where the login may open the master database (an administrator's), the user's
+    /// record there keeps it too (Users.xUpdatePassword), as the admin console's reset does; a
+    /// user's login reaches only MyBook and its projects. The new password is then the one GVar's
+    /// connections use.
     /// </summary>
     public partial class frmResetPW : Form
     {
@@ -70,6 +72,10 @@ namespace DaldaDex
                 DBServerConn.Close();
             }
 
+            Cursor = Cursors.Default;
+            MessageBox.Show("Password Changed");
+            Close();
+
             SqlConnection DBCQMasterConn = new SqlConnection(GVar.ConnString.CQMaster);
             try
             {
@@ -78,12 +84,10 @@ namespace DaldaDex
                 MBUser xUser;
                 if (Users.xGetByName(GVar.ConnString.mUserName, out xUser) && xUser != null)
                     Users.xUpdatePassword(DBCQMasterConn, xUser.xID, xNew, false);
-                MessageBox.Show("Password Changed");
-                Close();
             }
-            catch (Exception ex)
+            catch (SqlException)
             {
-                MessageBox.Show(ex.Message);
+                // A user's login does not open the master database; its record there is the admin's.
             }
             finally
             {

@@ -116,7 +116,7 @@ namespace DaldaDex.Tests
                 Set(xF, "txtOldPW", xU.xPassword);
                 Set(xF, "txtNewPW", "New#4321");
                 Set(xF, "txtConfirmPW", "New#4321");
-                Assert.DoesNotContain(Click(xF, "btnOK"), p => p.Contains("Password Not Changed"));
+                Assert.Equal("Password Changed", Click(xF, "btnOK").Single().Trim());
             }
             GVar.ConnString.mUserName = "sa";
             GVar.ConnString.Password = "admin";
