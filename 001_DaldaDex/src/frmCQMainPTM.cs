@@ -194,6 +194,7 @@ namespace DaldaDex
             xAdd(mnuDPR, "DPR NonLinear", () => new frmPTMRFI_NonLin());
             xAdd(mnuDPR, "Compliance", () => new frmPTMCompliance());
             xAdd(mnuDPR, "Reconcile DPR", () => new frmRepReConDPR());
+            xAdd(mnuDPR, "Auto Numbers (RFI / DPR)", () => new frmAutoGenNos());
 
             // ---------------- Resource Tracking ----------------
             mnuRT.DropDownItems.Clear();

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // The definition screens opened from the PTM main window's menu, driven through their own
+    // controls on a project database built by the program's TBStrs; what they define is then read
+    // as the screens that use it read it.
+    public class DefinitionFormTests
+    {
+        static SqlConnection NewProjectDB()
+        {
+            if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
+            {
+                string xData = Path.Combine(Path.GetTempPath(), "def-data-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Directory.CreateDirectory(xData);
+                Environment.SetEnvironmentVariable("DALDADEX_DATA", xData);
+            }
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            GVar.ConnString.DBName = "DEF" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+            {
+                xMaster.Open();
+                new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
+            }
+            SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            xConn.Open();
+            TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+            return xConn;
+        }
+
+        static T Ctl<T>(Form xF, string xName) where T : Control
+        {
+            return (T)xF.Controls.Find(xName, true)[0];
+        }
+
+        static void Click(Form xF, string xName)
+        {
+            Ctl<Button>(xF, xName).PerformClick();
+        }
+
+        // frmAutoGenNos: a series added on the screen is what a DPR phase's "Auto Gen No." field
+        // issues its first number from (DPRFunctions.GetAutoGenNo), on the series read back.
+        [Fact]
+        public void AutoNumberSeriesAddedIsIssuedByTheDPRField()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            using (frmAutoGenNos xF = new frmAutoGenNos())
+            {
+                xF.Show();
+                Ctl<TextBox>(xF, "txtPrefix").Text = "RFI/Road/";
+                Ctl<TextBox>(xF, "txtStartingNo").Text = "500";
+                Click(xF, "btnAdd");
+                TreeView TV = Ctl<TreeView>(xF, "TV");
+                Assert.Equal("RFI/Road/", TV.SelectedNode.Text);
+
+                AutoGenNos.DownLoad(xConn);
+                string xValue;
+                Assert.True(DPRFunctions.GetAutoGenNo(xConn, "102101", new PhaseDetail { xValue = TV.SelectedNode.Name, xColName = "V1" }, out xValue));
+                Assert.Equal("500", xValue);
+            }
+        }
+    }
+}
