@@ -54,6 +54,7 @@ namespace DaldaDex
                 LineProps.DownLoad(DBConn);
                 SelLists.DownLoad(DBConn);
                 ReportDefs.DownLoad(DBConn);
+                DateRanges.DownLoad(DBConn);
                 RTFormDef36s.DownLoad(DBConn);
                 CurrPropertys.xBinDeserialize();
                 clsIniProject.IniProject();
@@ -253,6 +254,7 @@ namespace DaldaDex
             xAdd(mnuReports, "Dash Board", () => new frmPTM_Rep_DashBoard());
             xAdd(mnuReports, "SAP Daily Data Entry", () => new frmRep_SAP());
             xAdd(mnuReports, "DPR (VELSALOR)", () => new frmRep_VELSALOR());
+            xAdd(mnuReports, "Report Date Ranges", () => new frmDateRanges());
 
             // ---------------- Generate (into this window's sheet) ----------------
             mnuGenerate.DropDownItems.Clear();

@@ -67,5 +67,28 @@ namespace DaldaDex.Tests
                 Assert.Equal("500", xValue);
             }
         }
+
+        // frmDateRanges: a range added on the screen is a column of a report whose interval is
+        // "User Range" (CalenderDays.xFillRptDateTable), on the ranges the main window reads back.
+        [Fact]
+        public void DateRangeAddedIsAUserRangeReportColumn()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            using (frmDateRanges xF = new frmDateRanges())
+            {
+                xF.Show();
+                Ctl<TextBox>(xF, "txtName").Text = "Q1-2025";
+                Ctl<TextBox>(xF, "txtFrom").Text = "01.01.2025";
+                Ctl<TextBox>(xF, "txtTo").Text = "31.03.2025";
+                Click(xF, "btnAdd");
+                Assert.Equal("Q1-2025 ( 01.01.2025   :  31.03.2025 )", Ctl<TreeView>(xF, "TV").Nodes[0].Text);
+
+                DateRanges.DownLoad(xConn);
+                System.Collections.Generic.List<RepInc> xCols;
+                Assert.True(CalenderDays.xFillRptDateTable("20250101", "20251231", "User Range", out xCols));
+                Assert.Equal("'Q1-2025", Assert.Single(xCols).xTitle);
+                Assert.Equal(20250331d, xCols[0].xTo);
+            }
+        }
     }
 }
