@@ -13,7 +13,8 @@ namespace DaldaDex
     /// Mails a file (a report written as CSV, ...) to the addresses ticked in the project's mail
     /// list (Emails, PTM_Email). It goes out through the program's mail account
     /// (GVar.Admin.CQEmailSender), as the user mails of Users do; a file that does not exist is left
-    /// out and the mail goes without it.
+    /// out and the mail goes without it. The list itself (the address book: groups and their
+    /// addresses) is kept on the same form; the PTM main window opens it without a file.
     /// </summary>
     public partial class frmEmails : Form
     {
@@ -23,7 +24,7 @@ namespace DaldaDex
         {
             InitializeComponent();
             mFileName = xFileName ?? "";
-            lblFile.Text = "File (" + xFileType + ") : " + mFileName + (File.Exists(mFileName) ? "" : "   (not found: sent without it)");
+            lblFile.Text = mFileName == "" ? "No file" : "File (" + xFileType + ") : " + mFileName + (File.Exists(mFileName) ? "" : "   (not found: sent without it)");
             txtSubject.Text = Path.GetFileNameWithoutExtension(mFileName);
             if (!string.IsNullOrEmpty(GVar.PTM.Prj.Name)) txtSubject.Text += " : " + GVar.PTM.Prj.Name;
             xPopEmails();
@@ -58,6 +59,59 @@ namespace DaldaDex
             {
                 xN.Checked = e.Node.Checked;
             }
+        }
+
+        private void TVEmails_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            Emails.xPopInRev(TVEmails, txtName, txtEmailID);
+        }
+
+        /// <summary>
+        /// Runs one address book step on an open project connection.
+        /// </summary>
+        private void xRun(Action<SqlConnection> xStep)
+        {
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
+            try
+            {
+                DBConn.Open();
+                xStep(DBConn);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DBConn.Close();
+            }
+        }
+
+        private void btnAddGroup_Click(object sender, EventArgs e)
+        {
+            if (txtName.Text.Trim() == "") return;
+            xRun(DBConn => Emails.xAddGrClick(DBConn, TVEmails, txtName, txtEmailID));
+        }
+
+        /// <summary>
+        /// The address goes into the group selected, or the group of the address selected.
+        /// </summary>
+        private void btnAddEmail_Click(object sender, EventArgs e)
+        {
+            if (TVEmails.SelectedNode == null || txtName.Text.Trim() == "") return;
+            string xID3 = TVEmails.SelectedNode.Name.Substring(0, 3);
+            xRun(DBConn => Emails.xAdd(DBConn, TVEmails, xID3, txtName.Text.Trim(), txtEmailID.Text.Trim()));
+        }
+
+        private void btnUpdateEmail_Click(object sender, EventArgs e)
+        {
+            xRun(DBConn => Emails.xUpdateClick(DBConn, TVEmails, txtName.Text.Trim(), txtEmailID.Text.Trim()));
+        }
+
+        private void btnDeleteEmail_Click(object sender, EventArgs e)
+        {
+            if (TVEmails.SelectedNode == null) return;
+            xRun(DBConn => Emails.xDeleteClick(DBConn, TVEmails));
         }
 
         private List<string> xGetTickedAddresses()

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CQBClasses;
 using DaldaDex;
@@ -88,6 +89,34 @@ namespace DaldaDex.Tests
                 Assert.True(CalenderDays.xFillRptDateTable("20250101", "20251231", "User Range", out xCols));
                 Assert.Equal("'Q1-2025", Assert.Single(xCols).xTitle);
                 Assert.Equal(20250331d, xCols[0].xTo);
+            }
+        }
+
+        // frmEmails as the address book: a group and an address added there are offered again,
+        // under their group, by the mail dialog a report screen opens with its file.
+        [Fact]
+        public void AddressAddedInTheBookIsOfferedWhenAReportIsMailed()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                using (frmEmails xF = new frmEmails("", "-"))
+                {
+                    xF.Show();
+                    Ctl<TextBox>(xF, "txtName").Text = "Site Team";
+                    Click(xF, "btnAddGroup");
+                    Ctl<TextBox>(xF, "txtName").Text = "Engineer";
+                    Ctl<TextBox>(xF, "txtEmailID").Text = "eng@example.org";
+                    Click(xF, "btnAddEmail");
+                }
+                using (frmEmails xF = new frmEmails("/tmp/Rep111.csv", "CSV"))
+                {
+                    xF.Show();
+                    TreeNode xGroup = Assert.Single(Ctl<TreeView>(xF, "TVEmails").Nodes.Cast<TreeNode>());
+                    Assert.Equal("Site Team", xGroup.Text);
+                    TreeNode xAddress = Assert.Single(xGroup.Nodes.Cast<TreeNode>());
+                    Assert.Equal("Engineer", xAddress.Text);
+                    Assert.Equal("eng@example.org", Emails.xGetByID(xAddress.Name).xEmailID);
+                }
             }
         }
     }
