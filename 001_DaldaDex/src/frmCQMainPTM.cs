@@ -214,6 +214,7 @@ namespace DaldaDex
                 }
             }
             xAdd(mnuRT, "Machinery Allocation", () => new frmPTMRT_ProcAssign());
+            xAdd(mnuRT, "Processor Locations And Sizes", () => new frmProcLocations());
             xAdd(mnuRT, "Resource Stock", () => new frmPTMRT_ResStock());
             xAdd(mnuRT, "RT Form Lists", () => new frmRepLstFormDefs());
             ToolStripMenuItem xRTReps = xAddGroup(mnuRT, "RT Reports");

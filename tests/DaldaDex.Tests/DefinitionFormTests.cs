@@ -119,5 +119,40 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // frmProcLocations: the chainages and leads given to two processors on an alignment are
+        // the lead distance of a trip between them in the RT forms (RTCalc.GetLeadDist), and the
+        // size given is the one kept.
+        [Fact]
+        public void ProcessorLocationsGiveTheLeadOfATripBetweenThem()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Processors.AddRange(xConn, new System.Collections.Generic.List<Processor> { new Processor("101", "Plants"), new Processor("101101", "Batching"),
+                    new Processor("101101101", "BP-1"), new Processor("101101102", "BP-2") });
+                WorkFronts.AddRange(xConn, new System.Collections.Generic.List<DrareRel.WorkFront> { new DrareRel.WorkFront("101", "Main Road") }, true);
+                KMs.xAddByRange(xConn, "101", 0, 0, 10, 0, 0, true);
+                using (frmProcLocations xF = new frmProcLocations())
+                {
+                    xF.Show();
+                    TreeView TV = Ctl<TreeView>(xF, "TVProc");
+                    foreach (string[] xLoc in new[] { new[] { "101101101", "1+200", "150" }, new[] { "101101102", "3+700", "50" } })
+                    {
+                        TV.SelectedNode = TV.Nodes["101"].Nodes["101101"].Nodes[xLoc[0]];
+                        Ctl<TextBox>(xF, "txtCH").Text = xLoc[1];
+                        Ctl<TextBox>(xF, "txtExtLead").Text = xLoc[2];
+                        Click(xF, "btnLocAdd");
+                    }
+                    Ctl<TextBox>(xF, "txtL").Text = "12";
+                    Ctl<TextBox>(xF, "txtB").Text = "6";
+                    Ctl<TextBox>(xF, "txtD").Text = "2";
+                    Click(xF, "btnLBDAdd");
+                }
+                Locations.DownLoad(xConn);
+                ProcLBDs.DownLoad(xConn);
+                Assert.Equal(2.70, RTCalc.GetLeadDist(new ResTransfer { xProc1 = "101101101", xProc2 = "101101102" }), 6);
+                Assert.Equal(12d, ProcLBDs.xGetByRP("101101102").xL);
+            }
+        }
     }
 }
