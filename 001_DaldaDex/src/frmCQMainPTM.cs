@@ -173,6 +173,7 @@ namespace DaldaDex
             xAdd(mnuPlanning, "Resources", () => new frmResource());
             xAdd(mnuPlanning, "Resource Rates", () => new frmResRates());
             xAdd(mnuPlanning, "Subsets", () => new frmSSs());
+            xAdd(mnuPlanning, "Selection Sets", () => new frmSelectionSets());
             xAdd(mnuPlanning, "SAP Connect", () => new frmSAPConnect());
             xAdd(mnuPlanning, "InDirect Costs", () => new frmIDC());
             xAdd(mnuPlanning, "Monthly InDirect Costs", () => new frmMonthlyIDC());

@@ -154,5 +154,38 @@ namespace DaldaDex.Tests
                 Assert.Equal(12d, ProcLBDs.xGetByRP("101101102").xL);
             }
         }
+
+        // frmSelectionSets: a set, its sub-set and the alignment picked for it are shown again
+        // when the screen is opened anew on the presets read back.
+        [Fact]
+        public void SelectionSetWithItsAlignmentIsShownAgain()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                WorkFronts.AddRange(xConn, new System.Collections.Generic.List<DrareRel.WorkFront> { new DrareRel.WorkFront("101", "Main Road") }, true);
+                using (frmSelectionSets xF = new frmSelectionSets())
+                {
+                    xF.Show();
+                    TreeView TV = Ctl<TreeView>(xF, "TV");
+                    Ctl<TextBox>(xF, "txtName").Text = "Road Views";
+                    Click(xF, "btnAdd3");
+                    Ctl<TextBox>(xF, "txtName").Text = "Main CW";
+                    Click(xF, "btnAdd6");
+                    TV.SelectedNode = TV.Nodes["101"].Nodes["101101"];
+                    TV.SelectedNode = TV.Nodes["101"].Nodes["101101"].Nodes["101101100"];
+                    TreeView TVSel = Ctl<TreeView>(xF, "TVSel");
+                    TVSel.SelectedNode = TVSel.Nodes["101"];
+                    Click(xF, "btnSelect");
+                }
+                using (frmSelectionSets xF = new frmSelectionSets())
+                {
+                    xF.Show();
+                    TreeView TV = Ctl<TreeView>(xF, "TV");
+                    TV.SelectedNode = TV.Nodes["101"].Nodes["101101"];
+                    Assert.Equal("Road Views", TV.Nodes["101"].Text);
+                    Assert.Equal("Aln : Main Road", TV.SelectedNode.Nodes["101101100"].Text);
+                }
+            }
+        }
     }
 }
