@@ -187,5 +187,41 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // frmThreeDStrs: a piece added to an item of a work front is listed under that item, and
+        // the item is marked as having pieces, when the screen is opened anew.
+        [Fact]
+        public void ThreeDPieceAddedIsListedUnderItsWorkFrontItem()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                WorkFronts.AddRange(xConn, new System.Collections.Generic.List<DrareRel.WorkFront> { new DrareRel.WorkFront("101", "Main Road"),
+                    new DrareRel.WorkFront("101101", "LHS"), new DrareRel.WorkFront("101101101", "CW-LHS") }, true);
+                Resources.IAddRange(xConn, new System.Collections.Generic.List<Resource> { new Resource("111101101", "Embankment") }, true);
+                WFItems.AddRange(xConn, new System.Collections.Generic.List<DrareRel.WFItem> { new DrareRel.WFItem("101101101", "111101101", 1) });
+                using (frmThreeDStrs xF = new frmThreeDStrs())
+                {
+                    xF.Show();
+                    TreeView TVWFItem = Ctl<TreeView>(xF, "TVWFItem");
+                    TVWFItem.SelectedNode = TVWFItem.Nodes["101"].Nodes["101101101"].Nodes["111101101"];
+                    Ctl<TreeView>(xF, "TVEntType").SelectedNode = Ctl<TreeView>(xF, "TVEntType").Nodes["Line"];
+                    Ctl<TreeView>(xF, "TVConnPt").SelectedNode = Ctl<TreeView>(xF, "TVConnPt").Nodes["StPt"];
+                    Ctl<TextBox>(xF, "txtdZ").Text = "1.5";
+                    Click(xF, "btnAdd");
+                }
+                using (frmThreeDStrs xF = new frmThreeDStrs())
+                {
+                    xF.Show();
+                    TreeView TVWFItem = Ctl<TreeView>(xF, "TVWFItem");
+                    TreeNode xItem = TVWFItem.Nodes["101"].Nodes["101101101"].Nodes["111101101"];
+                    Assert.Equal(System.Drawing.Color.Blue, xItem.ForeColor);
+                    TVWFItem.SelectedNode = xItem;
+                    TreeView TV3D = Ctl<TreeView>(xF, "TV3D");
+                    Assert.Equal("StPt : Line", Assert.Single(TV3D.Nodes.Cast<TreeNode>()).Text);
+                    TV3D.SelectedNode = TV3D.Nodes[0];
+                    Assert.Equal("1.5", Ctl<TextBox>(xF, "txtdZ").Text);
+                }
+            }
+        }
     }
 }
