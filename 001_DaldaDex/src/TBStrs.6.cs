@@ -1641,10 +1641,10 @@ namespace DaldaDex
                 {
                     xTBStrs.Add(new TBStr(xTBName, "xNo", "varchar", "20", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "xName", "varchar", "200", "-"));
-                    xTBStrs.Add(new TBStr(xTBName, "Size", "int", "", "-"));
-                    xTBStrs.Add(new TBStr(xTBName, "Oritentation", "int", "", "-"));
-                    xTBStrs.Add(new TBStr(xTBName, "dX", "int", "", "-"));
-                    xTBStrs.Add(new TBStr(xTBName, "dY", "int", "", "-"));
+                    xTBStrs.Add(new TBStr(xTBName, "Size", "float", "", "-"));
+                    xTBStrs.Add(new TBStr(xTBName, "Oritentation", "float", "", "-"));
+                    xTBStrs.Add(new TBStr(xTBName, "dX", "float", "", "-"));
+                    xTBStrs.Add(new TBStr(xTBName, "dY", "float", "", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "Precision", "varchar", "50", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "HorAln", "varchar", "50", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "VerAln", "varchar", "50", "-"));

@@ -179,6 +179,7 @@ namespace DaldaDex
             xAdd(mnuPlanning, "Monthly InDirect Costs", () => new frmMonthlyIDC());
             xAdd(mnuPlanning, "Land Parcels", () => new frmPTMParcels());
             xAdd(mnuPlanning, "Drawing Setup", () => new frmPTMDwgSetup());
+            xAdd(mnuPlanning, "Text Styles", () => new frmFonts());
             xAdd(mnuPlanning, "3D Structures", () => new frmThreeDStrs());
             xAdd(mnuPlanning, "Mobile App Forms", () => new frmMoApp());
             xAdd(mnuPlanning, "Link Tasks", () => new frmLinkTask());

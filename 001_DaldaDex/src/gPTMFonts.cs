@@ -20,7 +20,7 @@ namespace DaldaDex
         {
             try
             {
-                string QSQL = "DELETE FROM dbo.PTM_PrjDashBoardDef";
+                string QSQL = "DELETE FROM dbo.PTM_PrjFonts";
                 CQSQL.ExeNonQuery(DBConn, QSQL, false);
                 ActualDBUpLoad(DBConn, mLst);
             }
@@ -106,7 +106,7 @@ namespace DaldaDex
                         {
                             // Substring(1) drops the leading comma added before the first row
                             // group.
-                            string QSQLIn = "INSERT INTO dbo.PTM_PrjDashBoardDef (xNo,xName,Size,Oritentation,dX, dY,Precision,HorAln,VerAln,Color,Layer,Prefix,Suffix,Seprator) VALUES" + xValues.ToString().Substring(1);
+                            string QSQLIn = "INSERT INTO dbo.PTM_PrjFonts (xNo,xName,Size,Oritentation,dX, dY,Precision,HorAln,VerAln,Color,Layer,Prefix,Suffix,Seprator) VALUES" + xValues.ToString().Substring(1);
                             xCmd.CommandText = QSQLIn;
                             xCmd.ExecuteNonQuery();
                         }
@@ -165,7 +165,7 @@ namespace DaldaDex
             {
                 // Cleared first so that a failed query or reader leaves the list empty, not stale.
                 mLst.Clear();
-                string QSQL = "SELECT * FROM dbo.PTM_PrjDashBoardDef";
+                string QSQL = "SELECT * FROM dbo.PTM_PrjFonts";
 
                 SqlCommand Dcmd = new SqlCommand(QSQL, DBConn);
                 Dcmd.CommandType = CommandType.Text;

@@ -223,5 +223,33 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // frmFonts: a text style saved on the screen is stored, fractional size and all, in the
+        // project's style table and shown with its values when the screen is opened anew.
+        [Fact]
+        public void TextStyleSavedIsShownAgain()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                using (frmFonts xF = new frmFonts())
+                {
+                    xF.Show();
+                    Ctl<TextBox>(xF, "txtName").Text = "KX-Chainage";
+                    Ctl<TextBox>(xF, "txtSize").Text = "0.35";
+                    Ctl<ComboBox>(xF, "CmbHorAln").Text = "Right";
+                    Ctl<TextBox>(xF, "txtColor").Text = "4";
+                    Click(xF, "btnSave");
+                }
+                using (frmFonts xF = new frmFonts())
+                {
+                    xF.Show();
+                    TreeView TV = Ctl<TreeView>(xF, "TV");
+                    TV.SelectedNode = TV.Nodes.Cast<TreeNode>().Single(n => n.Text == "KX-Chainage");
+                    Assert.Equal("0.35", Ctl<TextBox>(xF, "txtSize").Text);
+                    Assert.Equal("Right", Ctl<ComboBox>(xF, "CmbHorAln").Text);
+                    Assert.Equal("4", Ctl<TextBox>(xF, "txtColor").Text);
+                }
+            }
+        }
     }
 }
