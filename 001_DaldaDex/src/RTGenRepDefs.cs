@@ -97,8 +97,6 @@ namespace DaldaDex
         {
             try
             {
-                // After the UPDATE, the same item is inserted again below. Both statements run
-                // against the same xID.
                 if (!CQSQL.ExeNonQuery(DBConn, "UPDATE dbo.PTM_RTGenRepDef SET xName ='" + xQ(xT.xName) + "'," +
                                                                                       "xProcSS = '" + xQ(xT.xProcSS) + "'," +
                                                                                       "xResSS ='" + xQ(xT.xResSS) + "'," +
@@ -110,7 +108,7 @@ namespace DaldaDex
                                                                                       "xTimeStamp = '" + DateTime.Now.ToString("yyyyMMddHHmmss") + "'" +
                                       " WHERE xID = '" + xQ(xT.xID) + "' ", false)) { return false; }
 
-                return ActualDBUpLoad(DBConn, new List<RTGenRepDef>() { xT });
+                return true;
             }
             catch
             {

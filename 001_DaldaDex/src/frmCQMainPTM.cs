@@ -56,6 +56,7 @@ namespace DaldaDex
                 ReportDefs.DownLoad(DBConn);
                 DateRanges.DownLoad(DBConn);
                 RTFormDef36s.DownLoad(DBConn);
+                RTGenRepDefs.DownLoad(DBConn);
                 CurrPropertys.xBinDeserialize();
                 clsIniProject.IniProject();
 
@@ -220,6 +221,7 @@ namespace DaldaDex
             xAdd(mnuRT, "Processor Locations And Sizes", () => new frmProcLocations());
             xAdd(mnuRT, "Resource Stock", () => new frmPTMRT_ResStock());
             xAdd(mnuRT, "RT Form Lists", () => new frmRepLstFormDefs());
+            xAdd(mnuRT, "RT General Report Definitions", () => new frmRTGenRepDefs());
             ToolStripMenuItem xRTReps = xAddGroup(mnuRT, "RT Reports");
             foreach (RTRepDef1 xRep3 in RTRepDef1s.xGetList3())
             {
@@ -275,6 +277,21 @@ namespace DaldaDex
                     ReportDef xDef = xRep6;
                     ToolStripMenuItem xItem = new ToolStripMenuItem(xDef.xName);
                     xItem.Click += (s, e) => xGenMonthly(xDef);
+                    xGrp.DropDownItems.Add(xItem);
+                }
+            }
+            ToolStripMenuItem xRTGen = xAddGroup(mnuGenerate, "RT General Report (Date Range)");
+            TreeView xRTGenTV = new TreeView();
+            RTGenRepDefs.xPopTV(xRTGenTV);
+            foreach (TreeNode xN3 in xRTGenTV.Nodes)
+            {
+                ToolStripMenuItem xGrp = xAddGroup(xRTGen, xN3.Text);
+                foreach (TreeNode xN6 in xN3.Nodes)
+                {
+                    RTGenRepDef xDef;
+                    if (!RTGenRepDefs.GetByID(xN6.Name, out xDef)) continue;
+                    ToolStripMenuItem xItem = new ToolStripMenuItem(xDef.xName);
+                    xItem.Click += (s, e) => xGenRTGeneral(xDef);
                     xGrp.DropDownItems.Add(xItem);
                 }
             }
@@ -370,6 +387,33 @@ namespace DaldaDex
             }
             finally
             {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// An RT general report (RTGenRepDefs) for the date range picked (FrmDateRange).
+        /// </summary>
+        private void xGenRTGeneral(RTGenRepDef xDef)
+        {
+            using (FrmDateRange xfrm = new FrmDateRange()) xfrm.ShowDialog(this);
+            if (GVar.Misc.Cancel) return;
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                DBConn.Open();
+                IWorkbook WB = SpSh.Document;
+                if (!RTGenRepGenerate.xGenRep(xDef, DBConn, WB.Worksheets.ActiveWorksheet, WB.Styles, true))
+                    MessageBox.Show("Report Not Generated");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DBConn.Close();
                 Cursor = Cursors.Default;
             }
         }

@@ -251,5 +251,51 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // frmRTGenRepDefs: a report named with a processor subset, a resource subset and the RT
+        // forms ticked, then renamed, is read back once and sums those forms' quantities per
+        // processor and resource in the main window's Generate > RT General Report
+        // (RTGenRepGenerate.xGenRep).
+        [Fact]
+        public void RTGeneralReportDefinedSumsTheFormsTicked()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                string P = "101101101", R = "111101101";
+                SSs.AddRange(xConn, new System.Collections.Generic.List<SS> { new SS("104", "Processor", 104), new SS("104101", "Plants", 1), new SS("104101" + P, "-", 1),
+                    new SS("103", "Resource", 103), new SS("103101", "Cement", 1), new SS("103101" + R, "-", 1) });
+                RTFormDef36s.AddRange(new System.Collections.Generic.List<RTFormDef36> { new RTFormDef36("102", "Supply", 1, new RTColumn(), new RTColumn(), "-"),
+                    new RTFormDef36("102101", "Cement Supply", 1, new RTColumn(), new RTColumn(), "-") }, xConn);
+                ResTransfers.UpLoad(xConn, new System.Collections.Generic.List<ResTransfer> {
+                    new ResTransfer { xStyleID = "102101101", xProc1 = P, xResID = R, xDate = "20250105", xQuantity = 40 },
+                    new ResTransfer { xStyleID = "102101101", xProc1 = P, xResID = R, xDate = "20250106", xQuantity = 60 } });
+                string xID6;
+                using (frmRTGenRepDefs xF = new frmRTGenRepDefs())
+                {
+                    xF.Show();
+                    Ctl<TextBox>(xF, "txtRepName").Text = "Supply";
+                    Click(xF, "btnAdd3");
+                    Ctl<TextBox>(xF, "txtRepName").Text = "Cement By Plant";
+                    Ctl<TreeView>(xF, "TVProcSS").SelectedNode = Ctl<TreeView>(xF, "TVProcSS").Nodes["104101"];
+                    Ctl<TreeView>(xF, "TVResSS").SelectedNode = Ctl<TreeView>(xF, "TVResSS").Nodes["103101"];
+                    Ctl<TreeView>(xF, "TVFrms1").Nodes["102"].Nodes["102101"].Checked = true;
+                    Click(xF, "btnAdd6");
+                    Ctl<TextBox>(xF, "txtRepName").Text = "Cement Supplied By Plant";
+                    Click(xF, "btnUpdate");
+                    xID6 = Ctl<TreeView>(xF, "TVDef").SelectedNode.Name;
+                }
+                RTGenRepDefs.DownLoad(xConn);
+                TreeView TVDef = new TreeView();
+                RTGenRepDefs.xPopTV(TVDef);
+                Assert.Equal("Cement Supplied By Plant", Assert.Single(TVDef.Nodes[0].Nodes.Cast<TreeNode>()).Text);
+                RTGenRepDef xDef;
+                Assert.True(RTGenRepDefs.GetByID(xID6, out xDef));
+                gCur.DateFrom = "20250101";
+                gCur.DateTo = "20250131";
+                DevExpress.Spreadsheet.Workbook xWB = new DevExpress.Spreadsheet.Workbook();
+                Assert.True(RTGenRepGenerate.xGenRep(xDef, xConn, xWB.Worksheets[0], xWB.Styles, true));
+                Assert.Equal(100d, xWB.Worksheets[0].Rows[1][4].Value.NumericValue);
+            }
+        }
     }
 }
