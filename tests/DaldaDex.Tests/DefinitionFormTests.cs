@@ -297,5 +297,35 @@ namespace DaldaDex.Tests
                 Assert.Equal(100d, xWB.Worksheets[0].Rows[1][4].Value.NumericValue);
             }
         }
+
+        // frmRepQSDefs: the rows added to a QS report, in the order set, are listed again under
+        // the report when the screen is opened anew.
+        [Fact]
+        public void QSReportRowsAreListedInTheirOrderAgain()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                using (frmRepQSDefs xF = new frmRepQSDefs())
+                {
+                    xF.Show();
+                    Ctl<ComboBox>(xF, "cmbRepName").Text = "BOQ Summary";
+                    foreach (string xRow in new[] { "Earthwork", "GSB" })
+                    {
+                        Ctl<TextBox>(xF, "txtRowName").Text = xRow;
+                        Ctl<TextBox>(xF, "txtRowType").Text = "Item";
+                        Click(xF, "btnAdd");
+                    }
+                    Click(xF, "btnUp");
+                }
+                using (frmRepQSDefs xF = new frmRepQSDefs())
+                {
+                    xF.Show();
+                    TreeNode xRep = Assert.Single(Ctl<TreeView>(xF, "TV").Nodes.Cast<TreeNode>());
+                    Assert.Equal("BOQ Summary", xRep.Text);
+                    Assert.Equal(new[] { "GSB", "Earthwork" }, xRep.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal("BOQ Summary", Ctl<ComboBox>(xF, "cmbRepName").Items[0]);
+                }
+            }
+        }
     }
 }
