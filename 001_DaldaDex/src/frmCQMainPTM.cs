@@ -261,6 +261,7 @@ namespace DaldaDex
             xAdd(mnuReports, "SAP Daily Data Entry", () => new frmRep_SAP());
             xAdd(mnuReports, "DPR (VELSALOR)", () => new frmRep_VELSALOR());
             xAdd(mnuReports, "Report Date Ranges", () => new frmDateRanges());
+            xAdd(mnuReports, "Custom Reports", () => new frmRepCustoms());
             xAdd(mnuReports, "QS Report Rows", () => new frmRepQSDefs());
             xAdd(mnuReports, "Mail Address Book", () => new frmEmails("", "-"));
 

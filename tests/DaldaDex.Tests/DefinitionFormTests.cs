@@ -327,5 +327,51 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // frmRepCustoms: a report set holding a defined report, and a custom report with its
+        // columns, are shown again when the screen is opened anew; the columns are the ones the
+        // custom report generator writes (RepDefCustoms.xGetList9).
+        [Fact]
+        public void CustomReportSetsAndColumnsAreShownAgain()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                ReportDefs.DownLoad(xConn);
+                ReportDefs.xSave(xConn, "101", new ReportDef("000", "IQ Monthly", 0, false));
+                string xRepID6 = ReportDefs.xGetList6("101")[0].xID;
+                using (frmRepCustoms xF = new frmRepCustoms())
+                {
+                    xF.Show();
+                    TreeView TVType = Ctl<TreeView>(xF, "TVType");
+                    TVType.SelectedNode = TVType.Nodes["101"].Nodes["101101"].Nodes[xRepID6];
+                    Ctl<TextBox>(xF, "txtCustName").Text = "Client";
+                    Click(xF, "btnCustNew");
+                    Click(xF, "btnCustAdd");
+
+                    Ctl<TabControl>(xF, "TC").SelectedIndex = 1;
+                    TreeView TVDef = Ctl<TreeView>(xF, "TVDef"), TVSubType = Ctl<TreeView>(xF, "TVSubType");
+                    TVDef.SelectedNode = TVDef.Nodes["102"];
+                    Ctl<TextBox>(xF, "txtName").Text = "Achieved";
+                    Click(xF, "btnSave6");
+                    foreach (string[] xCol in new[] { new[] { "Qty", "Quantity" }, new[] { "WF", "" } })
+                    {
+                        TVSubType.SelectedNode = TVSubType.Nodes[xCol[0]];
+                        Ctl<TextBox>(xF, "txtColName").Text = xCol[1];
+                        Click(xF, "btnSave9");
+                    }
+                }
+                using (frmRepCustoms xF = new frmRepCustoms())
+                {
+                    xF.Show();
+                    TreeNode xSet = Assert.Single(Ctl<TreeView>(xF, "TVSelected").Nodes.Cast<TreeNode>());
+                    Assert.Equal("Client", xSet.Text);
+                    Assert.Equal("IQ Monthly", Assert.Single(xSet.Nodes.Cast<TreeNode>()).Text);
+                    TreeNode xRep = Ctl<TreeView>(xF, "TVDef").Nodes["102"].Nodes["102101"];
+                    Assert.Equal("Achieved", xRep.Text);
+                    Assert.Equal(new[] { "Quantity", "WF" }, xRep.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal(new[] { "Qty", "WF" }, RepDefCustoms.xGetList9("102101").Select(p => p.xV1));
+                }
+            }
+        }
     }
 }
