@@ -55,6 +55,7 @@ namespace DaldaDex
                 SelLists.DownLoad(DBConn);
                 ReportDefs.DownLoad(DBConn);
                 DateRanges.DownLoad(DBConn);
+                STDefaultLinks.DownLoad(DBConn);
                 RTFormDef36s.DownLoad(DBConn);
                 RTGenRepDefs.DownLoad(DBConn);
                 CurrPropertys.xBinDeserialize();
@@ -184,6 +185,7 @@ namespace DaldaDex
             xAdd(mnuPlanning, "3D Structures", () => new frmThreeDStrs());
             xAdd(mnuPlanning, "Mobile App Forms", () => new frmMoApp());
             xAdd(mnuPlanning, "Link Tasks", () => new frmLinkTask());
+            xAdd(mnuPlanning, "Structure Item Default Links", () => new frmSTDefaultLinks());
             xAdd(mnuPlanning, "Task Details At Chainage ...", xNewCHTaskDetails);
             xAdd(mnuPlanning, "General Planning", () => new frmGenPlanning());
             xAdd(mnuPlanning, "General Planning By Subsets", () => new frmGenPlanning1());

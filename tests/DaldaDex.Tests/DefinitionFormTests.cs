@@ -373,5 +373,33 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // frmSTDefaultLinks: a link set between two structure items, with its style and lag, is
+        // the link the structure tasks planned for those items get (STDefaultLinks.GetLinksForItemID,
+        // read by TasksP), on the links read back.
+        [Fact]
+        public void StructureItemLinkSetIsTheLinkPlannedTasksGet()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Resources.IAddRange(xConn, new System.Collections.Generic.List<Resource> { new Resource("201", "Culvert") { xIsItem = true },
+                    new Resource("201101", "Box") { xIsItem = true }, new Resource("201101101", "Excavation") { xIsItem = true },
+                    new Resource("201101102", "PCC") { xIsItem = true } }, true);
+                using (frmSTDefaultLinks xF = new frmSTDefaultLinks())
+                {
+                    xF.Show();
+                    TreeView TVCItem = Ctl<TreeView>(xF, "TVCItem"), TVPItems = Ctl<TreeView>(xF, "TVPItems");
+                    TVCItem.SelectedNode = TVCItem.Nodes["201"].Nodes["201101"].Nodes["201101102"];
+                    TVPItems.SelectedNode = TVPItems.Nodes["201"].Nodes["201101"].Nodes["201101101"];
+                    Ctl<ListBox>(xF, "LstStyles").SelectedItem = "Start-Start";
+                    Ctl<TextBox>(xF, "txtLag").Text = "2";
+                    Click(xF, "btnAdd");
+                    Assert.Equal("Excavation ( 2 ) : ( Start-Start )", Assert.Single(Ctl<TreeView>(xF, "TVSel").Nodes.Cast<TreeNode>()).Text);
+                }
+                STDefaultLinks.DownLoad(xConn);
+                STDefaultLink xLink = Assert.Single(STDefaultLinks.GetLinksForItemID("201101102"));
+                Assert.Equal("201101101|Start-Start|2", xLink.xItemID9P + "|" + xLink.xStyle + "|" + xLink.xLag);
+            }
+        }
     }
 }
