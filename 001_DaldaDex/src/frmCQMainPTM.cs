@@ -170,6 +170,7 @@ namespace DaldaDex
                 xAdd(xAln, xCaller, () => new frmPrj_AlnWF(xCaller));
             xAdd(mnuPlanning, "Work Front Chainages / Items", () => new frmWF(0));
             xAdd(mnuPlanning, "Structures", () => new frmStructure(0));
+            xAdd(mnuPlanning, "Structure Templates", () => new frmSTTemplates());
             xAdd(mnuPlanning, "Buildings", () => new frmBuildings(0));
             xAdd(mnuPlanning, "Items", () => new frmItem());
             xAdd(mnuPlanning, "Resources", () => new frmResource());

@@ -401,5 +401,49 @@ namespace DaldaDex.Tests
                 Assert.Equal("201101101|Start-Start|2", xLink.xItemID9P + "|" + xLink.xStyle + "|" + xLink.xLag);
             }
         }
+
+        // frmSTTemplates: parameters of a structure type and an item's quantity written as a
+        // product of them are what the structure quantity calculation
+        // (CalcStCompQuantity.CalQuantities) works out, on the templates read back.
+        [Fact]
+        public void StructureTemplateGivesTheItemQuantity()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                STTypes.AddRange(xConn, new System.Collections.Generic.List<DrareRel.STType> { new DrareRel.STType("201", "CUL01", "CUL", "CULVERT", 1) });
+                Resources.IAddRange(xConn, new System.Collections.Generic.List<Resource> { new Resource("201", "Culvert") { xIsItem = true },
+                    new Resource("201101", "Box") { xIsItem = true }, new Resource("201101101", "Excavation") { xIsItem = true } }, true);
+                using (frmSTTemplates xF = new frmSTTemplates())
+                {
+                    xF.Show();
+                    TreeView TVSTType = Ctl<TreeView>(xF, "TVSTType"), tvSTParams = Ctl<TreeView>(xF, "tvSTParams");
+                    TVSTType.SelectedNode = TVSTType.Nodes["201"];
+                    foreach (string[] xPar in new[] { new[] { "201102", "H", "2" }, new[] { "201104", "L", "10" } })
+                    {
+                        tvSTParams.SelectedNode = tvSTParams.Nodes[xPar[0]];
+                        Ctl<TextBox>(xF, "tboSTParamName").Text = xPar[1];
+                        Ctl<TextBox>(xF, "tboSTParamValueMt").Text = xPar[2];
+                        Click(xF, "btnAddPar");
+                    }
+                    Ctl<TabControl>(xF, "TC").SelectedIndex = 4;
+                    TreeView TVItem = Ctl<TreeView>(xF, "TVItem"), TVItemStyle = Ctl<TreeView>(xF, "TVItemStyle");
+                    TVItem.SelectedNode = TVItem.Nodes["201101101"];
+                    Click(xF, "btnAddItemSubEq");
+                    foreach (string[] xTerm in new[] { new[] { "Normal", "H" }, new[] { "Normal", "L" }, new[] { "Number", "0.5" } })
+                    {
+                        TVItemStyle.SelectedNode = TVItemStyle.Nodes[xTerm[0]];
+                        Ctl<TextBox>(xF, "TxtSTItemDefParam").Text = xTerm[1];
+                        Click(xF, "btnAddItemTerm");
+                    }
+                    Assert.Equal(new[] { "[Normal] H", "[Normal] L", "0.5" }, Ctl<TreeView>(xF, "tvItemEquation").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+                STParams.DownLoad(xConn);
+                STItemDefs.DownLoad(xConn);
+                double xQuant;
+                string xQD;
+                Assert.True(CalcStCompQuantity.CalQuantities("201", "201101101", "201101001", out xQuant, false, out xQD));
+                Assert.Equal(10d, xQuant, 6);
+            }
+        }
     }
 }
