@@ -54,7 +54,10 @@ namespace DaldaDex
                 LineProps.DownLoad(DBConn);
                 SelLists.DownLoad(DBConn);
                 ReportDefs.DownLoad(DBConn);
+                DateRanges.DownLoad(DBConn);
+                STDefaultLinks.DownLoad(DBConn);
                 RTFormDef36s.DownLoad(DBConn);
+                RTGenRepDefs.DownLoad(DBConn);
                 CurrPropertys.xBinDeserialize();
                 clsIniProject.IniProject();
 
@@ -167,6 +170,7 @@ namespace DaldaDex
                 xAdd(xAln, xCaller, () => new frmPrj_AlnWF(xCaller));
             xAdd(mnuPlanning, "Work Front Chainages / Items", () => new frmWF(0));
             xAdd(mnuPlanning, "Structures", () => new frmStructure(0));
+            xAdd(mnuPlanning, "Structure Templates", () => new frmSTTemplates());
             xAdd(mnuPlanning, "Buildings", () => new frmBuildings(0));
             xAdd(mnuPlanning, "Items", () => new frmItem());
             xAdd(mnuPlanning, "Resources", () => new frmResource());
@@ -175,13 +179,17 @@ namespace DaldaDex
             xAdd(mnuPlanning, "Phase Details (DPR Fields)", () => new frmPhaseDetails());
             xAdd(mnuPlanning, "Processors", () => new frmProcessors());
             xAdd(mnuPlanning, "Subsets", () => new frmSSs());
+            xAdd(mnuPlanning, "Selection Sets", () => new frmSelectionSets());
             xAdd(mnuPlanning, "SAP Connect", () => new frmSAPConnect());
             xAdd(mnuPlanning, "InDirect Costs", () => new frmIDC());
             xAdd(mnuPlanning, "Monthly InDirect Costs", () => new frmMonthlyIDC());
             xAdd(mnuPlanning, "Land Parcels", () => new frmPTMParcels());
             xAdd(mnuPlanning, "Drawing Setup", () => new frmPTMDwgSetup());
+            xAdd(mnuPlanning, "Text Styles", () => new frmFonts());
+            xAdd(mnuPlanning, "3D Structures", () => new frmThreeDStrs());
             xAdd(mnuPlanning, "Mobile App Forms", () => new frmMoApp());
             xAdd(mnuPlanning, "Link Tasks", () => new frmLinkTask());
+            xAdd(mnuPlanning, "Structure Item Default Links", () => new frmSTDefaultLinks());
             xAdd(mnuPlanning, "Task Details At Chainage ...", xNewCHTaskDetails);
             xAdd(mnuPlanning, "General Planning", () => new frmGenPlanning());
             xAdd(mnuPlanning, "General Planning By Subsets", () => new frmGenPlanning1());
@@ -197,6 +205,7 @@ namespace DaldaDex
             xAdd(mnuDPR, "DPR NonLinear", () => xPickDPRPhase("2", "NonLinear") ? new frmPTMRFI_NonLin() : null);
             xAdd(mnuDPR, "Compliance", () => new frmPTMCompliance());
             xAdd(mnuDPR, "Reconcile DPR", () => new frmRepReConDPR());
+            xAdd(mnuDPR, "Auto Numbers (RFI / DPR)", () => new frmAutoGenNos());
 
             // ---------------- Resource Tracking ----------------
             mnuRT.DropDownItems.Clear();
@@ -215,8 +224,10 @@ namespace DaldaDex
                 }
             }
             xAdd(mnuRT, "Machinery Allocation", () => new frmPTMRT_ProcAssign());
+            xAdd(mnuRT, "Processor Locations And Sizes", () => new frmProcLocations());
             xAdd(mnuRT, "Resource Stock", () => new frmPTMRT_ResStock());
             xAdd(mnuRT, "RT Form Lists", () => new frmRepLstFormDefs());
+            xAdd(mnuRT, "RT General Report Definitions", () => new frmRTGenRepDefs());
             ToolStripMenuItem xRTReps = xAddGroup(mnuRT, "RT Reports");
             foreach (RTRepDef1 xRep3 in RTRepDef1s.xGetList3())
             {
@@ -255,6 +266,10 @@ namespace DaldaDex
             xAdd(mnuReports, "Dash Board", () => new frmPTM_Rep_DashBoard());
             xAdd(mnuReports, "SAP Daily Data Entry", () => new frmRep_SAP());
             xAdd(mnuReports, "DPR (VELSALOR)", () => new frmRep_VELSALOR());
+            xAdd(mnuReports, "Report Date Ranges", () => new frmDateRanges());
+            xAdd(mnuReports, "Custom Reports", () => new frmRepCustoms());
+            xAdd(mnuReports, "QS Report Rows", () => new frmRepQSDefs());
+            xAdd(mnuReports, "Mail Address Book", () => new frmEmails("", "-"));
 
             // ---------------- Generate (into this window's sheet) ----------------
             mnuGenerate.DropDownItems.Clear();
@@ -270,6 +285,21 @@ namespace DaldaDex
                     ReportDef xDef = xRep6;
                     ToolStripMenuItem xItem = new ToolStripMenuItem(xDef.xName);
                     xItem.Click += (s, e) => xGenMonthly(xDef);
+                    xGrp.DropDownItems.Add(xItem);
+                }
+            }
+            ToolStripMenuItem xRTGen = xAddGroup(mnuGenerate, "RT General Report (Date Range)");
+            TreeView xRTGenTV = new TreeView();
+            RTGenRepDefs.xPopTV(xRTGenTV);
+            foreach (TreeNode xN3 in xRTGenTV.Nodes)
+            {
+                ToolStripMenuItem xGrp = xAddGroup(xRTGen, xN3.Text);
+                foreach (TreeNode xN6 in xN3.Nodes)
+                {
+                    RTGenRepDef xDef;
+                    if (!RTGenRepDefs.GetByID(xN6.Name, out xDef)) continue;
+                    ToolStripMenuItem xItem = new ToolStripMenuItem(xDef.xName);
+                    xItem.Click += (s, e) => xGenRTGeneral(xDef);
                     xGrp.DropDownItems.Add(xItem);
                 }
             }
@@ -383,6 +413,33 @@ namespace DaldaDex
             }
             finally
             {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// An RT general report (RTGenRepDefs) for the date range picked (FrmDateRange).
+        /// </summary>
+        private void xGenRTGeneral(RTGenRepDef xDef)
+        {
+            using (FrmDateRange xfrm = new FrmDateRange()) xfrm.ShowDialog(this);
+            if (GVar.Misc.Cancel) return;
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                DBConn.Open();
+                IWorkbook WB = SpSh.Document;
+                if (!RTGenRepGenerate.xGenRep(xDef, DBConn, WB.Worksheets.ActiveWorksheet, WB.Styles, true))
+                    MessageBox.Show("Report Not Generated");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DBConn.Close();
                 Cursor = Cursors.Default;
             }
         }
