@@ -1167,6 +1167,8 @@ namespace DaldaDex
                         xLstWFCH[i].KMtrFrom, xLstWFCH[i].KMtrTo, xQuantity);
                     xLstInsert.Add(xNT);
                 }
+                DeleteByID(xT.xPhaseID, xT.xID);
+                mLst.AddRange(xLstInsert);
                 if (!CalTaskDates.xReCalculatePhase1())
                 {
                     PTMFunctions.ReCalFailMsg();
@@ -2737,28 +2739,29 @@ namespace DaldaDex
         /// <summary>
         /// Adds one task from the add form after checking chainages, the start date and overlap
         /// with the item's tasks, then writes it to the database. It is not added to memory.
+        /// WFID3 is the task's work front; its chainages are those of its alignment.
         /// </summary>
         public static bool xAdd_FromForm(SqlConnection DBConn, string WFID3, string xItemID, TextBox txtCHFrom, TextBox txtCHTo, TextBox txtDateFrom)
         {
             try
             {
-                if (!BaseCHS.CheckKMStr(WFID3, txtCHFrom.Text))
+                if (!BaseCHS.CheckKMStr(WFID3.Substring(0, 3), txtCHFrom.Text))
                 {
                     MessageBox.Show("Invalid Start CH", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                double xRDFrom = KMs.xGetRD(WFID3, txtCHFrom.Text);
+                double xRDFrom = KMs.xGetRD(WFID3.Substring(0, 3), txtCHFrom.Text);
                 if (xRDFrom == -9999)
                 {
                     MessageBox.Show("Invalid Start CH", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                if (!BaseCHS.CheckKMStr(WFID3, txtCHTo.Text))
+                if (!BaseCHS.CheckKMStr(WFID3.Substring(0, 3), txtCHTo.Text))
                 {
                     MessageBox.Show("Invalid End CH", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                double xRDTo = KMs.xGetRD(WFID3, txtCHTo.Text);
+                double xRDTo = KMs.xGetRD(WFID3.Substring(0, 3), txtCHTo.Text);
                 if (xRDTo == -9999)
                 {
                     MessageBox.Show("Invalid End CH", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -3768,9 +3771,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Lists the current item's tasks inside the current window, each with its links below it.
-        /// gCur.WFID9 is compared with the first three characters of the work front ID. Direction 1
-        /// and -1 tasks are tested against the window on their own ends; direction 0 tasks are
-        /// always kept.
+        /// Only tasks of the work front gCur.WFID9 are listed. Direction 1 and -1 tasks are tested
+        /// against the window on their own ends; direction 0 tasks are always kept.
         /// </summary>
         public static void xPopTVTaskLink2FromToCH(TreeView xTV)
         {
@@ -3780,7 +3782,7 @@ namespace DaldaDex
                 double xRD2 = gCur.RDTo;
                 xTV.Nodes.Clear();
 
-                List<CQBClasses.Task> xLst = mLst.FindAll(p => p.xPhaseID == gCur.PhID0 && p.xWFID9.Substring(0, 3) == gCur.WFID9 && p.xItemID == gCur.ItemID9).OrderBy(p => p.xItemID).ThenBy(p => p.xRDFrom).ToList();
+                List<CQBClasses.Task> xLst = mLst.FindAll(p => p.xPhaseID == gCur.PhID0 && p.xWFID9 == gCur.WFID9 && p.xItemID == gCur.ItemID9).OrderBy(p => p.xItemID).ThenBy(p => p.xRDFrom).ToList();
                 xLst.RemoveAll(p => (p.xDir == 1) && (p.xRDTo < xRD1));
                 xLst.RemoveAll(p => (p.xDir == 1) && (p.xRDFrom > xRD2));
                 xLst.RemoveAll(p => (p.xDir == -1) && (p.xRDFrom < xRD1));
@@ -3967,8 +3969,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Tree of selected alignments, then selected items with tasks, then those tasks keyed by
-        /// task ID. Items with no task on an alignment are left out.
+        /// Tree of the work fronts of the current work-front subset, then selected items with tasks,
+        /// then those tasks keyed by task ID. Items with no task on a work front are left out.
         /// </summary>
         public static void PopTVByWF(TreeView TV)
         {
@@ -3983,7 +3985,7 @@ namespace DaldaDex
                     TreeNode xT1 = TV.Nodes.Add(LstWF3[i], WorkFronts.xGetNameFromID(LstWF3[i]));
                     for (int j = 0; j < LstItem.Count; j++)
                     {
-                        List<CQBClasses.Task> xLst = mLst.FindAll(p => p.xPhaseID == gCur.PhID0 && p.xWFID9.Substring(0, 3) == LstWF3[i] && p.xItemID == LstItem[j]).OrderBy(p => p.xRDFrom).ToList();
+                        List<CQBClasses.Task> xLst = mLst.FindAll(p => p.xPhaseID == gCur.PhID0 && p.xWFID9 == LstWF3[i] && p.xItemID == LstItem[j]).OrderBy(p => p.xRDFrom).ToList();
                         if (xLst.Count > 0)
                         {
                             TreeNode xT2 = xT1.Nodes.Add(LstItem[j], Resources.xGetNameFromID(LstItem[j]));

@@ -57,6 +57,8 @@ namespace DaldaDex
                 RTFormDef36s.DownLoad(DBConn);
                 CurrPropertys.xBinDeserialize();
                 clsIniProject.IniProject();
+                // The current plan's tasks, which the planning screens read.
+                TasksP.RefreshAll(DBConn);
 
                 Text = "P.T.M. : " + GVar.PTM.Prj.Name + " ( " + GVar.ConnString.mUserName + " : " + GVar.ConnString.UserRole + " )";
                 xPopMenus();
@@ -178,6 +180,7 @@ namespace DaldaDex
             xAdd(mnuPlanning, "Land Parcels", () => new frmPTMParcels());
             xAdd(mnuPlanning, "Drawing Setup", () => new frmPTMDwgSetup());
             xAdd(mnuPlanning, "Mobile App Forms", () => new frmMoApp());
+            xAdd(mnuPlanning, "Planned Tasks", () => new frmPTMPlan_Tasks());
             xAdd(mnuPlanning, "Link Tasks", () => new frmLinkTask());
             xAdd(mnuPlanning, "Task Details At Chainage ...", xNewCHTaskDetails);
             xAdd(mnuPlanning, "General Planning", () => new frmGenPlanning());
@@ -332,6 +335,8 @@ namespace DaldaDex
             try
             {
                 DBConn.Open();
+                // The weekly targets as Monthly Planning keeps them.
+                MoPlanWeeklyDists.DownLoadAll(DBConn);
                 Worksheet WS = SpSh.Document.Worksheets.ActiveWorksheet;
                 if (!HGReps.GenRepWeeklyPlan(DBConn, WS, cmbRefPlan, xPhLinID, xPhNonLinID, dtpDate.Value))
                     MessageBox.Show("Weekly Plan Not Generated");
