@@ -519,16 +519,16 @@ namespace DaldaDex
             {
                 int xTaskId = 200000;
 
-                // Reads stretch rows 17–20 (From in column 7, To in column 8). A row is skipped
-                // unless both cells parse as numbers.
+                // Reads stretch rows 17–20 (No in column 7, From in column 8, To in column 9). A
+                // row is skipped unless both cells parse as numbers.
                 for (int i = 17; i < 21; i++)
                 {
-                    if (mWS[i, 7].Value == null || mWS[i, 7].Value.ToString() == "") { continue; }
                     if (mWS[i, 8].Value == null || mWS[i, 8].Value.ToString() == "") { continue; }
+                    if (mWS[i, 9].Value == null || mWS[i, 9].Value.ToString() == "") { continue; }
                     double xStrKM = 0;
                     double xEndKM = 0;
-                    if (!double.TryParse(mWS[i, 7].Value.ToString(), out xStrKM)) { continue; }
-                    if (!double.TryParse(mWS[i, 8].Value.ToString(), out xEndKM)) { continue; }
+                    if (!double.TryParse(mWS[i, 8].Value.ToString(), out xStrKM)) { continue; }
+                    if (!double.TryParse(mWS[i, 9].Value.ToString(), out xEndKM)) { continue; }
 
                     DXTask xDXTask = new DXTask();
                     // Steps of 1000 per stretch: 201000, 202000 and so on. Four rows at most keep

@@ -634,12 +634,13 @@ namespace DaldaDex
         {
             try
             {
-                // Project name twice, then today's date converted for export. A plain list carries
-                // no names, so this order matters.
+                // Project name twice, today's date, then the project's start and end dates, all
+                // converted for export. A plain list carries no names, so this order matters.
                 List<string> xPrjData = new List<string>()
                 {
                     GVar.PTM.Prj.Name, GVar.PTM.Prj.Name,
-                    PTMFunctions.ConvertDateForMSP(DateTime.Now.ToString("yyyyMMdd"))
+                    PTMFunctions.ConvertDateForMSP(DateTime.Now.ToString("yyyyMMdd")),
+                    PTMFunctions.ConvertDateForMSP(GVar.PTM.Prj.StartDate), PTMFunctions.ConvertDateForMSP(GVar.PTM.Prj.EndDate)
                 };
                 return xPrjData;
             }

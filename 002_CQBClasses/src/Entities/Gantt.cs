@@ -4,8 +4,8 @@ using DevExpress.XtraGantt;
 namespace CQBClasses
 {
     /// <summary>
-    /// A task row of the Gantt chart (frmGenPlanning, clsMoBarCharts). The GanttControl reads these by
-    /// property name through its TreeList/Chart mappings, so they are properties, not fields.
+    /// A task row of the Gantt chart (frmGenPlanning, frmGenPlanning1, clsMoBarCharts). The GanttControl
+    /// reads these by property name through its TreeList/Chart mappings, so they are properties, not fields.
     /// </summary>
     public class DXTask
     {
@@ -15,6 +15,9 @@ namespace CQBClasses
         public DateTime StartTime { get; set; }
         public DateTime EndTime { get; set; }
         public TimeSpan Duration { get; set; }
+        public DateTime BaselineStartDate { get; set; }
+        public DateTime BaselineFinishDate { get; set; }
+        public double Progress { get; set; }
 
         public DXTask() { }
     }

@@ -160,8 +160,54 @@ namespace DevExpress.XtraGantt
             }
         }
 
-        /// <summary>Starts the time scale at the given date.</summary>
-        public void ScheduleFromStartDate(DateTime date) { scheduleStart = date; Invalidate(); }
+        /// <summary>
+        /// Starts the time scale at the given date and, unless ScheduleMode is Manual, schedules the tasks
+        /// from it: no task starts before the date, each successor is moved later until every link to it
+        /// (type and lag) holds, and a summary task spans its children.
+        /// </summary>
+        public void ScheduleFromStartDate(DateTime date)
+        {
+            scheduleStart = date;
+            if (OptionsBehavior.ScheduleMode != ScheduleMode.Manual) Schedule(date);
+            Invalidate();
+        }
+
+        private void Schedule(DateTime date)
+        {
+            DateTime s, f, ps, pf;
+            foreach (TreeListNode n in AllNodes())
+                if (!n.HasChildren && TryGetSpan(n, out s, out f) && s < date) SetSpan(n, date, date + (f - s));
+            List<object> deps = dependencySource is IEnumerable ? ((IEnumerable)dependencySource).Cast<object>().ToList() : new List<object>();
+            Dictionary<object, TreeListNode> byKey = NodesByKey();
+            // A chain of n links settles in n passes; more passes than tasks mean a cycle.
+            for (int pass = 0; pass <= byKey.Count; pass++)
+            {
+                bool moved = false;
+                foreach (object d in deps)
+                {
+                    object pk = Field(d, DependencyMappings.PredecessorFieldName), sk = Field(d, DependencyMappings.SuccessorFieldName);
+                    TreeListNode pn, sn;
+                    if (pk == null || sk == null || !byKey.TryGetValue(pk, out pn) || !byKey.TryGetValue(sk, out sn)) continue;
+                    if (!TryGetSpan(pn, out ps, out pf) || !TryGetSpan(sn, out s, out f)) continue;
+                    object tv = Field(d, DependencyMappings.TypeFieldName), lv = Field(d, DependencyMappings.LagFieldName);
+                    DependencyType type = tv is DependencyType ? (DependencyType)tv : DependencyType.FinishToStart;
+                    TimeSpan lag = lv is TimeSpan ? (TimeSpan)lv : TimeSpan.Zero;
+                    // the earliest start of the successor that the link allows
+                    DateTime earliest = type == DependencyType.FinishToStart ? pf + lag : type == DependencyType.StartToStart ? ps + lag
+                        : (type == DependencyType.FinishToFinish ? pf : ps) + lag - (f - s);
+                    if (s < earliest) { SetSpan(sn, earliest, earliest + (f - s)); moved = true; }
+                }
+                if (!moved) break;
+            }
+            // children come after their parent in AllNodes, so the reversed order settles the deepest first
+            foreach (TreeListNode n in AllNodes().Where(p => p.HasChildren).Reverse())
+            {
+                DateTime min = DateTime.MaxValue, max = DateTime.MinValue;
+                foreach (TreeListNode c in n.Nodes)
+                    if (TryGetSpan(c, out s, out f)) { if (s < min) min = s; if (f > max) max = f; }
+                if (min <= max) SetSpan(n, min, max);
+            }
+        }
 
         protected override int TreeAreaWidth { get { return Math.Min(splitterPosition, ClientSize.Width); } }
 
