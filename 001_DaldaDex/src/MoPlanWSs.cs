@@ -216,7 +216,7 @@ namespace DaldaDex
         {
             try
             {
-                string EQu = "UPDATE dbo.PTM_PrjMonthlyPlanning1 SET xPercent = '0',xUserId = '" + xSqlStr(GVar.ConnString.UserID) + "',xTimeStamp ='" + DateTime.Now.ToString("yyyyMMddHHmmss") + "'  WHERE xPlanID = '" + xSqlStr(xPlanMonth) + "'  ";
+                string EQu = "UPDATE dbo.PTM_PrjMonthlyPlanning1 SET xPlanQty = '0',xUserId = '" + xSqlStr(GVar.ConnString.UserID) + "',xTimeStamp ='" + DateTime.Now.ToString("yyyyMMddHHmmss") + "'  WHERE xPlanID = '" + xSqlStr(xPlanMonth) + "'  ";
                 CQSQL.ExeNonQuery(DBConn, EQu, false);
             }
             catch (Exception EE)
@@ -451,7 +451,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Saves what was typed into the sheet. First it zeroes xPercent for the plan in the table
+        /// Saves what was typed into the sheet. First it zeroes xPlanQty for the plan in the table
         /// and every plan quantity in memory. Then it spreads each valid row's entries as shares of
         /// that row's total, and writes the whole plan back.
         /// </summary>

@@ -1636,7 +1636,7 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Lists plans in list order, not by sequence number.
+        /// Lists plans in list order, not by sequence number, each keyed by its plan month (yyyyMM).
         /// </summary>
         public static void xPopTVMonths( TreeView TV )
         {
@@ -1646,7 +1646,7 @@ namespace DaldaDex
                 List<Phase > xPhsLst = mLst.FindAll (p => p.xID.Length == 6 && p.xID.Substring (0,3) == "101");
                 for (int i =0 ; i < xPhsLst.Count ; i++)
                 {
-                    TV.Nodes.Add(xPhsLst[i].xID, xPhsLst[i].xName);
+                    TV.Nodes.Add(xPhsLst[i].xPlanMonth, xPhsLst[i].xName);
                 }
             }
             catch

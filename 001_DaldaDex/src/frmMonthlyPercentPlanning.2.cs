@@ -792,9 +792,11 @@ namespace DaldaDex
 
                 myConnection.Open();
 
-                // The quantities are recalculated and then downloaded again before the display is
+                // The quantities are recalculated from the plan's work distribution, read as the
+                // Work Dist tab reads it, and then downloaded again before the display is
                 // refreshed, so ResShow reads the new values. ResShow ends its own update, and
                 // this method's finally ends the outer one.
+                MoPlanWSs.DownLoadMISPlan(myConnection, mPlan.xID);
                 ResQtyMos.Recalculate(myConnection, mPlan);
 
                 ResQtyMos.DownLoad(myConnection);

@@ -351,7 +351,7 @@ namespace DaldaDex
                 CQXML.Calendar SpecialDays = PTMFunctions.xLoadXMLCalender();
 
                 CQXML.Project xProj = new CQXML.Project();
-                string mfilename = "";
+                string mfilename = GVar.Path.DataFile + "MonthlyPlanning.xml";
                 xProj.xExportToXML(LstPrj, xLstTask, SpecialDays, mfilename);
                 xProj.xRemoveUnWantedTags(mfilename);
 
@@ -386,6 +386,9 @@ namespace DaldaDex
 
                 Phases.xGetByID(mPlanID, out mPlan);
 
+                // The chart is drawn from the plan's work distribution, read as the Work Dist tab
+                // reads it.
+                using (SqlConnection xCon = new SqlConnection(GVar.ConnString.CQPrj)) { xCon.Open(); MoPlanWSs.DownLoadMISPlan(xCon, mPlan.xID); }
                 clsMoBarCharts.xPopBarChart(ganttControl, mPlan.xID);
 
             }

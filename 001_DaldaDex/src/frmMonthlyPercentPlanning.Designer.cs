@@ -152,15 +152,15 @@ namespace DaldaDex
             // 
             // btnItemDelMonth
             // 
-            this.btnItemDelMonth.Location = new System.Drawing.Point(6, 6);
+            this.btnItemDelMonth.Location = new System.Drawing.Point(812, 6);
             this.btnItemDelMonth.Name = "btnItemDelMonth";
             this.btnItemDelMonth.Size = new System.Drawing.Size(120, 26);
             this.btnItemDelMonth.Text = "Item Del Month";
-            this.tabResource.Controls.Add(this.btnItemDelMonth);
+            this.tabQuantiy.Controls.Add(this.btnItemDelMonth);
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(132, 6);
+            this.label13.Location = new System.Drawing.Point(288, 6);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(120, 22);
             this.label13.Text = "Res Res Types";
@@ -169,14 +169,14 @@ namespace DaldaDex
             // 
             // cmbResResTypes
             // 
-            this.cmbResResTypes.Location = new System.Drawing.Point(258, 6);
+            this.cmbResResTypes.Location = new System.Drawing.Point(414, 6);
             this.cmbResResTypes.Name = "cmbResResTypes";
             this.cmbResResTypes.Size = new System.Drawing.Size(150, 22);
             this.tabResource.Controls.Add(this.cmbResResTypes);
             // 
             // lblResResSS
             // 
-            this.lblResResSS.Location = new System.Drawing.Point(414, 6);
+            this.lblResResSS.Location = new System.Drawing.Point(570, 6);
             this.lblResResSS.Name = "lblResResSS";
             this.lblResResSS.Size = new System.Drawing.Size(120, 22);
             this.lblResResSS.Text = "Res Res SS";
@@ -185,7 +185,7 @@ namespace DaldaDex
             // 
             // ChkAllRes
             // 
-            this.ChkAllRes.Location = new System.Drawing.Point(540, 6);
+            this.ChkAllRes.Location = new System.Drawing.Point(696, 6);
             this.ChkAllRes.Name = "ChkAllRes";
             this.ChkAllRes.Size = new System.Drawing.Size(140, 22);
             this.ChkAllRes.Text = "Chk All Res";
@@ -193,7 +193,7 @@ namespace DaldaDex
             // 
             // rbtnShowByRes
             // 
-            this.rbtnShowByRes.Location = new System.Drawing.Point(686, 6);
+            this.rbtnShowByRes.Location = new System.Drawing.Point(842, 6);
             this.rbtnShowByRes.Name = "rbtnShowByRes";
             this.rbtnShowByRes.Size = new System.Drawing.Size(140, 22);
             this.rbtnShowByRes.Text = "Show By Res";
@@ -201,7 +201,7 @@ namespace DaldaDex
             // 
             // rbtnShowByItem
             // 
-            this.rbtnShowByItem.Location = new System.Drawing.Point(832, 6);
+            this.rbtnShowByItem.Location = new System.Drawing.Point(988, 6);
             this.rbtnShowByItem.Name = "rbtnShowByItem";
             this.rbtnShowByItem.Size = new System.Drawing.Size(140, 22);
             this.rbtnShowByItem.Text = "Show By Item";
@@ -209,7 +209,7 @@ namespace DaldaDex
             // 
             // rbtnShowQty
             // 
-            this.rbtnShowQty.Location = new System.Drawing.Point(978, 6);
+            this.rbtnShowQty.Location = new System.Drawing.Point(6, 38);
             this.rbtnShowQty.Name = "rbtnShowQty";
             this.rbtnShowQty.Size = new System.Drawing.Size(140, 22);
             this.rbtnShowQty.Text = "Show Qty";
@@ -217,7 +217,7 @@ namespace DaldaDex
             // 
             // rbtnResShowAmount
             // 
-            this.rbtnResShowAmount.Location = new System.Drawing.Point(6, 38);
+            this.rbtnResShowAmount.Location = new System.Drawing.Point(152, 38);
             this.rbtnResShowAmount.Name = "rbtnResShowAmount";
             this.rbtnResShowAmount.Size = new System.Drawing.Size(140, 22);
             this.rbtnResShowAmount.Text = "Res Show Amount";
@@ -225,7 +225,7 @@ namespace DaldaDex
             // 
             // rbtResAll
             // 
-            this.rbtResAll.Location = new System.Drawing.Point(152, 38);
+            this.rbtResAll.Location = new System.Drawing.Point(298, 38);
             this.rbtResAll.Name = "rbtResAll";
             this.rbtResAll.Size = new System.Drawing.Size(140, 22);
             this.rbtResAll.Text = "Res All";
@@ -233,7 +233,7 @@ namespace DaldaDex
             // 
             // rbtResPrj
             // 
-            this.rbtResPrj.Location = new System.Drawing.Point(298, 38);
+            this.rbtResPrj.Location = new System.Drawing.Point(444, 38);
             this.rbtResPrj.Name = "rbtResPrj";
             this.rbtResPrj.Size = new System.Drawing.Size(140, 22);
             this.rbtResPrj.Text = "Res Prj";
@@ -241,7 +241,7 @@ namespace DaldaDex
             // 
             // rbtResDirect
             // 
-            this.rbtResDirect.Location = new System.Drawing.Point(444, 38);
+            this.rbtResDirect.Location = new System.Drawing.Point(590, 38);
             this.rbtResDirect.Name = "rbtResDirect";
             this.rbtResDirect.Size = new System.Drawing.Size(140, 22);
             this.rbtResDirect.Text = "Res Direct";
@@ -249,7 +249,7 @@ namespace DaldaDex
             // 
             // btnResExit
             // 
-            this.btnResExit.Location = new System.Drawing.Point(590, 38);
+            this.btnResExit.Location = new System.Drawing.Point(862, 38);
             this.btnResExit.Name = "btnResExit";
             this.btnResExit.Size = new System.Drawing.Size(120, 26);
             this.btnResExit.Text = "Res Exit";
@@ -257,7 +257,7 @@ namespace DaldaDex
             // 
             // btnResCalc
             // 
-            this.btnResCalc.Location = new System.Drawing.Point(716, 38);
+            this.btnResCalc.Location = new System.Drawing.Point(736, 38);
             this.btnResCalc.Name = "btnResCalc";
             this.btnResCalc.Size = new System.Drawing.Size(120, 26);
             this.btnResCalc.Text = "Res Calc";
@@ -265,28 +265,28 @@ namespace DaldaDex
             // 
             // TVQtyPlan
             // 
-            this.TVQtyPlan.Location = new System.Drawing.Point(6, 74);
+            this.TVQtyPlan.Location = new System.Drawing.Point(6, 42);
             this.TVQtyPlan.Name = "TVQtyPlan";
             this.TVQtyPlan.Size = new System.Drawing.Size(380, 440);
-            this.tabResource.Controls.Add(this.TVQtyPlan);
+            this.tabQuantiy.Controls.Add(this.TVQtyPlan);
             // 
             // TVPlanvsActMonths
             // 
-            this.TVPlanvsActMonths.Location = new System.Drawing.Point(392, 74);
+            this.TVPlanvsActMonths.Location = new System.Drawing.Point(6, 74);
             this.TVPlanvsActMonths.Name = "TVPlanvsActMonths";
             this.TVPlanvsActMonths.Size = new System.Drawing.Size(380, 440);
-            this.tabResource.Controls.Add(this.TVPlanvsActMonths);
+            this.tabPlanvsWD.Controls.Add(this.TVPlanvsActMonths);
             // 
             // SpShRes
             // 
-            this.SpShRes.Location = new System.Drawing.Point(778, 74);
+            this.SpShRes.Location = new System.Drawing.Point(6, 74);
             this.SpShRes.Name = "SpShRes";
-            this.SpShRes.Size = new System.Drawing.Size(380, 440);
+            this.SpShRes.Size = new System.Drawing.Size(1158, 440);
             this.tabResource.Controls.Add(this.SpShRes);
             // 
             // rbtnPlanVsWDShowAmt
             // 
-            this.rbtnPlanVsWDShowAmt.Location = new System.Drawing.Point(6, 6);
+            this.rbtnPlanVsWDShowAmt.Location = new System.Drawing.Point(978, 6);
             this.rbtnPlanVsWDShowAmt.Name = "rbtnPlanVsWDShowAmt";
             this.rbtnPlanVsWDShowAmt.Size = new System.Drawing.Size(140, 22);
             this.rbtnPlanVsWDShowAmt.Text = "Plan Vs WDShow Amt";
@@ -294,7 +294,7 @@ namespace DaldaDex
             // 
             // rbtnPlanVsWDShowQty
             // 
-            this.rbtnPlanVsWDShowQty.Location = new System.Drawing.Point(152, 6);
+            this.rbtnPlanVsWDShowQty.Location = new System.Drawing.Point(6, 38);
             this.rbtnPlanVsWDShowQty.Name = "rbtnPlanVsWDShowQty";
             this.rbtnPlanVsWDShowQty.Size = new System.Drawing.Size(140, 22);
             this.rbtnPlanVsWDShowQty.Text = "Plan Vs WDShow Qty";
@@ -302,7 +302,7 @@ namespace DaldaDex
             // 
             // rbtnPlanVsWDShowPer
             // 
-            this.rbtnPlanVsWDShowPer.Location = new System.Drawing.Point(298, 6);
+            this.rbtnPlanVsWDShowPer.Location = new System.Drawing.Point(152, 38);
             this.rbtnPlanVsWDShowPer.Name = "rbtnPlanVsWDShowPer";
             this.rbtnPlanVsWDShowPer.Size = new System.Drawing.Size(140, 22);
             this.rbtnPlanVsWDShowPer.Text = "Plan Vs WDShow Per";
@@ -310,7 +310,7 @@ namespace DaldaDex
             // 
             // chkPlanVsWDShowMajorMinor
             // 
-            this.chkPlanVsWDShowMajorMinor.Location = new System.Drawing.Point(444, 6);
+            this.chkPlanVsWDShowMajorMinor.Location = new System.Drawing.Point(298, 38);
             this.chkPlanVsWDShowMajorMinor.Name = "chkPlanVsWDShowMajorMinor";
             this.chkPlanVsWDShowMajorMinor.Size = new System.Drawing.Size(140, 22);
             this.chkPlanVsWDShowMajorMinor.Text = "Plan Vs WDShow Major Minor";
@@ -318,9 +318,9 @@ namespace DaldaDex
             // 
             // SPSCPlanvsWD
             // 
-            this.SPSCPlanvsWD.Location = new System.Drawing.Point(6, 38);
+            this.SPSCPlanvsWD.Location = new System.Drawing.Point(392, 74);
             this.SPSCPlanvsWD.Name = "SPSCPlanvsWD";
-            this.SPSCPlanvsWD.Size = new System.Drawing.Size(1158, 440);
+            this.SPSCPlanvsWD.Size = new System.Drawing.Size(772, 440);
             this.tabPlanvsWD.Controls.Add(this.SPSCPlanvsWD);
             // 
             // chkOpen
@@ -393,7 +393,7 @@ namespace DaldaDex
             // 
             // btnWDistRead
             // 
-            this.btnWDistRead.Location = new System.Drawing.Point(6, 6);
+            this.btnWDistRead.Location = new System.Drawing.Point(434, 6);
             this.btnWDistRead.Name = "btnWDistRead";
             this.btnWDistRead.Size = new System.Drawing.Size(120, 26);
             this.btnWDistRead.Text = "WDist Read";
@@ -401,7 +401,7 @@ namespace DaldaDex
             // 
             // btnWDistWrite
             // 
-            this.btnWDistWrite.Location = new System.Drawing.Point(132, 6);
+            this.btnWDistWrite.Location = new System.Drawing.Point(560, 6);
             this.btnWDistWrite.Name = "btnWDistWrite";
             this.btnWDistWrite.Size = new System.Drawing.Size(120, 26);
             this.btnWDistWrite.Text = "WDist Write";
@@ -409,7 +409,7 @@ namespace DaldaDex
             // 
             // btnDelGarbage
             // 
-            this.btnDelGarbage.Location = new System.Drawing.Point(258, 6);
+            this.btnDelGarbage.Location = new System.Drawing.Point(686, 6);
             this.btnDelGarbage.Name = "btnDelGarbage";
             this.btnDelGarbage.Size = new System.Drawing.Size(120, 26);
             this.btnDelGarbage.Text = "Del Garbage";
@@ -417,7 +417,7 @@ namespace DaldaDex
             // 
             // btnWDistDelRow
             // 
-            this.btnWDistDelRow.Location = new System.Drawing.Point(384, 6);
+            this.btnWDistDelRow.Location = new System.Drawing.Point(812, 6);
             this.btnWDistDelRow.Name = "btnWDistDelRow";
             this.btnWDistDelRow.Size = new System.Drawing.Size(120, 26);
             this.btnWDistDelRow.Text = "WDist Del Row";
@@ -425,7 +425,7 @@ namespace DaldaDex
             // 
             // rbtnWDistShowQty
             // 
-            this.rbtnWDistShowQty.Location = new System.Drawing.Point(510, 6);
+            this.rbtnWDistShowQty.Location = new System.Drawing.Point(938, 6);
             this.rbtnWDistShowQty.Name = "rbtnWDistShowQty";
             this.rbtnWDistShowQty.Size = new System.Drawing.Size(140, 22);
             this.rbtnWDistShowQty.Text = "WDist Show Qty";
@@ -433,7 +433,7 @@ namespace DaldaDex
             // 
             // rbtnWDistShowPer
             // 
-            this.rbtnWDistShowPer.Location = new System.Drawing.Point(656, 6);
+            this.rbtnWDistShowPer.Location = new System.Drawing.Point(6, 38);
             this.rbtnWDistShowPer.Name = "rbtnWDistShowPer";
             this.rbtnWDistShowPer.Size = new System.Drawing.Size(140, 22);
             this.rbtnWDistShowPer.Text = "WDist Show Per";
@@ -441,7 +441,7 @@ namespace DaldaDex
             // 
             // btnWDistSave
             // 
-            this.btnWDistSave.Location = new System.Drawing.Point(802, 6);
+            this.btnWDistSave.Location = new System.Drawing.Point(152, 38);
             this.btnWDistSave.Name = "btnWDistSave";
             this.btnWDistSave.Size = new System.Drawing.Size(120, 26);
             this.btnWDistSave.Text = "WDist Save";
@@ -449,7 +449,7 @@ namespace DaldaDex
             // 
             // btnWDistEqually
             // 
-            this.btnWDistEqually.Location = new System.Drawing.Point(928, 6);
+            this.btnWDistEqually.Location = new System.Drawing.Point(278, 38);
             this.btnWDistEqually.Name = "btnWDistEqually";
             this.btnWDistEqually.Size = new System.Drawing.Size(120, 26);
             this.btnWDistEqually.Text = "WDist Equally";
@@ -457,14 +457,14 @@ namespace DaldaDex
             // 
             // SpShWorkDist
             // 
-            this.SpShWorkDist.Location = new System.Drawing.Point(6, 42);
+            this.SpShWorkDist.Location = new System.Drawing.Point(6, 74);
             this.SpShWorkDist.Name = "SpShWorkDist";
             this.SpShWorkDist.Size = new System.Drawing.Size(1158, 440);
             this.tabWorkDist.Controls.Add(this.SpShWorkDist);
             // 
             // btnWDLoadAll
             // 
-            this.btnWDLoadAll.Location = new System.Drawing.Point(6, 6);
+            this.btnWDLoadAll.Location = new System.Drawing.Point(998, 6);
             this.btnWDLoadAll.Name = "btnWDLoadAll";
             this.btnWDLoadAll.Size = new System.Drawing.Size(120, 26);
             this.btnWDLoadAll.Text = "WDLoad All";
@@ -472,14 +472,14 @@ namespace DaldaDex
             // 
             // SCWorkDone
             // 
-            this.SCWorkDone.Location = new System.Drawing.Point(6, 42);
+            this.SCWorkDone.Location = new System.Drawing.Point(6, 74);
             this.SCWorkDone.Name = "SCWorkDone";
             this.SCWorkDone.Size = new System.Drawing.Size(1158, 440);
             this.tabWorkDone.Controls.Add(this.SCWorkDone);
             // 
             // btnQtyResetRate
             // 
-            this.btnQtyResetRate.Location = new System.Drawing.Point(6, 6);
+            this.btnQtyResetRate.Location = new System.Drawing.Point(434, 6);
             this.btnQtyResetRate.Name = "btnQtyResetRate";
             this.btnQtyResetRate.Size = new System.Drawing.Size(120, 26);
             this.btnQtyResetRate.Text = "Qty Reset Rate";
@@ -487,7 +487,7 @@ namespace DaldaDex
             // 
             // btnQtySaveQty
             // 
-            this.btnQtySaveQty.Location = new System.Drawing.Point(132, 6);
+            this.btnQtySaveQty.Location = new System.Drawing.Point(560, 6);
             this.btnQtySaveQty.Name = "btnQtySaveQty";
             this.btnQtySaveQty.Size = new System.Drawing.Size(120, 26);
             this.btnQtySaveQty.Text = "Qty Save Qty";
@@ -495,7 +495,7 @@ namespace DaldaDex
             // 
             // btnQtyGetTQty
             // 
-            this.btnQtyGetTQty.Location = new System.Drawing.Point(258, 6);
+            this.btnQtyGetTQty.Location = new System.Drawing.Point(686, 6);
             this.btnQtyGetTQty.Name = "btnQtyGetTQty";
             this.btnQtyGetTQty.Size = new System.Drawing.Size(120, 26);
             this.btnQtyGetTQty.Text = "Qty Get TQty";
@@ -503,24 +503,24 @@ namespace DaldaDex
             // 
             // btnWDClearAll
             // 
-            this.btnWDClearAll.Location = new System.Drawing.Point(384, 6);
+            this.btnWDClearAll.Location = new System.Drawing.Point(6, 38);
             this.btnWDClearAll.Name = "btnWDClearAll";
             this.btnWDClearAll.Size = new System.Drawing.Size(120, 26);
             this.btnWDClearAll.Text = "WDClear All";
-            this.tabQuantiy.Controls.Add(this.btnWDClearAll);
+            this.tabWorkDone.Controls.Add(this.btnWDClearAll);
             // 
             // lblMsg
             // 
-            this.lblMsg.Location = new System.Drawing.Point(510, 6);
+            this.lblMsg.Location = new System.Drawing.Point(132, 38);
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new System.Drawing.Size(120, 22);
             this.lblMsg.Text = "Msg";
             this.lblMsg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabQuantiy.Controls.Add(this.lblMsg);
+            this.tabWorkDone.Controls.Add(this.lblMsg);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(6, 6);
+            this.label23.Location = new System.Drawing.Point(1044, 6);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(120, 22);
             this.label23.Text = "Res Res Types";
@@ -529,7 +529,7 @@ namespace DaldaDex
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(132, 6);
+            this.label16.Location = new System.Drawing.Point(6, 38);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(120, 22);
             this.label16.Text = "Res Res Types";
@@ -538,39 +538,39 @@ namespace DaldaDex
             // 
             // cmbWDonePlan
             // 
-            this.cmbWDonePlan.Location = new System.Drawing.Point(258, 6);
+            this.cmbWDonePlan.Location = new System.Drawing.Point(132, 6);
             this.cmbWDonePlan.Name = "cmbWDonePlan";
             this.cmbWDonePlan.Size = new System.Drawing.Size(150, 22);
-            this.tabWFItem.Controls.Add(this.cmbWDonePlan);
+            this.tabWorkDone.Controls.Add(this.cmbWDonePlan);
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(414, 6);
+            this.label2.Location = new System.Drawing.Point(6, 6);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(120, 22);
             this.label2.Text = "WDone Plan";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWFItem.Controls.Add(this.label2);
+            this.tabWorkDone.Controls.Add(this.label2);
             // 
             // cmbWDistPlan
             // 
-            this.cmbWDistPlan.Location = new System.Drawing.Point(540, 6);
+            this.cmbWDistPlan.Location = new System.Drawing.Point(132, 6);
             this.cmbWDistPlan.Name = "cmbWDistPlan";
             this.cmbWDistPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabWFItem.Controls.Add(this.cmbWDistPlan);
+            this.tabWorkDist.Controls.Add(this.cmbWDistPlan);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(696, 6);
+            this.label18.Location = new System.Drawing.Point(6, 6);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(120, 22);
             this.label18.Text = "WDist Plan";
             this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWFItem.Controls.Add(this.label18);
+            this.tabWorkDist.Controls.Add(this.label18);
             // 
             // btnWFItemMoveDown
             // 
-            this.btnWFItemMoveDown.Location = new System.Drawing.Point(822, 6);
+            this.btnWFItemMoveDown.Location = new System.Drawing.Point(792, 6);
             this.btnWFItemMoveDown.Name = "btnWFItemMoveDown";
             this.btnWFItemMoveDown.Size = new System.Drawing.Size(120, 26);
             this.btnWFItemMoveDown.Text = "WFItem Move Down";
@@ -578,7 +578,7 @@ namespace DaldaDex
             // 
             // btnWFItemMoveUp
             // 
-            this.btnWFItemMoveUp.Location = new System.Drawing.Point(948, 6);
+            this.btnWFItemMoveUp.Location = new System.Drawing.Point(666, 6);
             this.btnWFItemMoveUp.Name = "btnWFItemMoveUp";
             this.btnWFItemMoveUp.Size = new System.Drawing.Size(120, 26);
             this.btnWFItemMoveUp.Text = "WFItem Move Up";
@@ -586,7 +586,7 @@ namespace DaldaDex
             // 
             // btnWFItemnselectAll
             // 
-            this.btnWFItemnselectAll.Location = new System.Drawing.Point(6, 38);
+            this.btnWFItemnselectAll.Location = new System.Drawing.Point(918, 6);
             this.btnWFItemnselectAll.Name = "btnWFItemnselectAll";
             this.btnWFItemnselectAll.Size = new System.Drawing.Size(120, 26);
             this.btnWFItemnselectAll.Text = "WFItemnselect All";
@@ -594,19 +594,19 @@ namespace DaldaDex
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(132, 38);
+            this.label1.Location = new System.Drawing.Point(6, 6);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(120, 22);
             this.label1.Text = "Qty Plan";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWFItem.Controls.Add(this.label1);
+            this.tabQuantiy.Controls.Add(this.label1);
             // 
             // cmbQtyPlan
             // 
-            this.cmbQtyPlan.Location = new System.Drawing.Point(258, 38);
+            this.cmbQtyPlan.Location = new System.Drawing.Point(132, 6);
             this.cmbQtyPlan.Name = "cmbQtyPlan";
             this.cmbQtyPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabWFItem.Controls.Add(this.cmbQtyPlan);
+            this.tabQuantiy.Controls.Add(this.cmbQtyPlan);
             // 
             // TVWFItemWF
             // 
@@ -619,15 +619,15 @@ namespace DaldaDex
             // 
             this.TVWFItemSelWF.Location = new System.Drawing.Point(392, 74);
             this.TVWFItemSelWF.Name = "TVWFItemSelWF";
-            this.TVWFItemSelWF.Size = new System.Drawing.Size(380, 440);
+            this.TVWFItemSelWF.Size = new System.Drawing.Size(772, 440);
             this.tabWFItem.Controls.Add(this.TVWFItemSelWF);
             // 
             // SpShQty
             // 
-            this.SpShQty.Location = new System.Drawing.Point(778, 74);
+            this.SpShQty.Location = new System.Drawing.Point(392, 42);
             this.SpShQty.Name = "SpShQty";
-            this.SpShQty.Size = new System.Drawing.Size(380, 440);
-            this.tabWFItem.Controls.Add(this.SpShQty);
+            this.SpShQty.Size = new System.Drawing.Size(772, 440);
+            this.tabQuantiy.Controls.Add(this.SpShQty);
             // 
             // label9
             // 
@@ -671,19 +671,19 @@ namespace DaldaDex
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(696, 6);
+            this.label12.Location = new System.Drawing.Point(6, 6);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(120, 22);
             this.label12.Text = "Res Plan";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabWeeklyDist.Controls.Add(this.label12);
+            this.tabResource.Controls.Add(this.label12);
             // 
             // cmbResPlan
             // 
-            this.cmbResPlan.Location = new System.Drawing.Point(822, 6);
+            this.cmbResPlan.Location = new System.Drawing.Point(132, 6);
             this.cmbResPlan.Name = "cmbResPlan";
             this.cmbResPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabWeeklyDist.Controls.Add(this.cmbResPlan);
+            this.tabResource.Controls.Add(this.cmbResPlan);
             // 
             // btnWeeklyDistribute
             // 
@@ -734,159 +734,159 @@ namespace DaldaDex
             // 
             // btnWFItemAdd
             // 
-            this.btnWFItemAdd.Location = new System.Drawing.Point(560, 6);
+            this.btnWFItemAdd.Location = new System.Drawing.Point(288, 6);
             this.btnWFItemAdd.Name = "btnWFItemAdd";
             this.btnWFItemAdd.Size = new System.Drawing.Size(120, 26);
             this.btnWFItemAdd.Text = "WFItem Add";
-            this.tabTargetDates.Controls.Add(this.btnWFItemAdd);
+            this.tabWFItem.Controls.Add(this.btnWFItemAdd);
             // 
             // btnWFItemRemove
             // 
-            this.btnWFItemRemove.Location = new System.Drawing.Point(686, 6);
+            this.btnWFItemRemove.Location = new System.Drawing.Point(414, 6);
             this.btnWFItemRemove.Name = "btnWFItemRemove";
             this.btnWFItemRemove.Size = new System.Drawing.Size(120, 26);
             this.btnWFItemRemove.Text = "WFItem Remove";
-            this.tabTargetDates.Controls.Add(this.btnWFItemRemove);
+            this.tabWFItem.Controls.Add(this.btnWFItemRemove);
             // 
             // btnWFItemDelPlan
             // 
-            this.btnWFItemDelPlan.Location = new System.Drawing.Point(812, 6);
+            this.btnWFItemDelPlan.Location = new System.Drawing.Point(540, 6);
             this.btnWFItemDelPlan.Name = "btnWFItemDelPlan";
             this.btnWFItemDelPlan.Size = new System.Drawing.Size(120, 26);
             this.btnWFItemDelPlan.Text = "WFItem Del Plan";
-            this.tabTargetDates.Controls.Add(this.btnWFItemDelPlan);
+            this.tabWFItem.Controls.Add(this.btnWFItemDelPlan);
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(938, 6);
+            this.label15.Location = new System.Drawing.Point(570, 6);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(120, 22);
             this.label15.Text = "WDDPR 2";
             this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabTargetDates.Controls.Add(this.label15);
+            this.tabWorkDone.Controls.Add(this.label15);
             // 
             // cmbWDDPR2
             // 
-            this.cmbWDDPR2.Location = new System.Drawing.Point(6, 38);
+            this.cmbWDDPR2.Location = new System.Drawing.Point(696, 6);
             this.cmbWDDPR2.Name = "cmbWDDPR2";
             this.cmbWDDPR2.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbWDDPR2);
+            this.tabWorkDone.Controls.Add(this.cmbWDDPR2);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(162, 38);
+            this.label17.Location = new System.Drawing.Point(288, 6);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(120, 22);
             this.label17.Text = "WDDPR 1";
             this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabTargetDates.Controls.Add(this.label17);
+            this.tabWorkDone.Controls.Add(this.label17);
             // 
             // cmbWDDPR1
             // 
-            this.cmbWDDPR1.Location = new System.Drawing.Point(288, 38);
+            this.cmbWDDPR1.Location = new System.Drawing.Point(414, 6);
             this.cmbWDDPR1.Name = "cmbWDDPR1";
             this.cmbWDDPR1.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbWDDPR1);
+            this.tabWorkDone.Controls.Add(this.cmbWDDPR1);
             // 
             // chkQtyMinor
             // 
-            this.chkQtyMinor.Location = new System.Drawing.Point(444, 38);
+            this.chkQtyMinor.Location = new System.Drawing.Point(288, 6);
             this.chkQtyMinor.Name = "chkQtyMinor";
             this.chkQtyMinor.Size = new System.Drawing.Size(140, 22);
             this.chkQtyMinor.Text = "Qty Minor";
-            this.tabTargetDates.Controls.Add(this.chkQtyMinor);
+            this.tabQuantiy.Controls.Add(this.chkQtyMinor);
             // 
             // chkWDShowMinor
             // 
-            this.chkWDShowMinor.Location = new System.Drawing.Point(590, 38);
+            this.chkWDShowMinor.Location = new System.Drawing.Point(852, 6);
             this.chkWDShowMinor.Name = "chkWDShowMinor";
             this.chkWDShowMinor.Size = new System.Drawing.Size(140, 22);
             this.chkWDShowMinor.Text = "WDShow Minor";
-            this.tabTargetDates.Controls.Add(this.chkWDShowMinor);
+            this.tabWorkDone.Controls.Add(this.chkWDShowMinor);
             // 
             // chkWDistShowMinor
             // 
-            this.chkWDistShowMinor.Location = new System.Drawing.Point(736, 38);
+            this.chkWDistShowMinor.Location = new System.Drawing.Point(288, 6);
             this.chkWDistShowMinor.Name = "chkWDistShowMinor";
             this.chkWDistShowMinor.Size = new System.Drawing.Size(140, 22);
             this.chkWDistShowMinor.Text = "WDist Show Minor";
-            this.tabTargetDates.Controls.Add(this.chkWDistShowMinor);
+            this.tabWorkDist.Controls.Add(this.chkWDistShowMinor);
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(882, 38);
+            this.label19.Location = new System.Drawing.Point(288, 6);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(120, 22);
             this.label19.Text = "Plan Vs WDDPR 1";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabTargetDates.Controls.Add(this.label19);
+            this.tabPlanvsWD.Controls.Add(this.label19);
             // 
             // cmbPlanVsWDDPR1
             // 
-            this.cmbPlanVsWDDPR1.Location = new System.Drawing.Point(1008, 38);
+            this.cmbPlanVsWDDPR1.Location = new System.Drawing.Point(414, 6);
             this.cmbPlanVsWDDPR1.Name = "cmbPlanVsWDDPR1";
             this.cmbPlanVsWDDPR1.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDDPR1);
+            this.tabPlanvsWD.Controls.Add(this.cmbPlanVsWDDPR1);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(6, 66);
+            this.label20.Location = new System.Drawing.Point(570, 6);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(120, 22);
             this.label20.Text = "Plan Vs WDDPR 2";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabTargetDates.Controls.Add(this.label20);
+            this.tabPlanvsWD.Controls.Add(this.label20);
             // 
             // cmbPlanVsWDDPR2
             // 
-            this.cmbPlanVsWDDPR2.Location = new System.Drawing.Point(132, 66);
+            this.cmbPlanVsWDDPR2.Location = new System.Drawing.Point(696, 6);
             this.cmbPlanVsWDDPR2.Name = "cmbPlanVsWDDPR2";
             this.cmbPlanVsWDDPR2.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDDPR2);
+            this.tabPlanvsWD.Controls.Add(this.cmbPlanVsWDDPR2);
             // 
             // btnShow
             // 
-            this.btnShow.Location = new System.Drawing.Point(288, 66);
+            this.btnShow.Location = new System.Drawing.Point(852, 6);
             this.btnShow.Name = "btnShow";
             this.btnShow.Size = new System.Drawing.Size(120, 26);
             this.btnShow.Text = "Show";
-            this.tabTargetDates.Controls.Add(this.btnShow);
+            this.tabPlanvsWD.Controls.Add(this.btnShow);
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(414, 66);
+            this.label3.Location = new System.Drawing.Point(6, 6);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(120, 22);
             this.label3.Text = "WFItems Plan";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabTargetDates.Controls.Add(this.label3);
+            this.tabWFItem.Controls.Add(this.label3);
             // 
             // cmbWFItemsPlan
             // 
-            this.cmbWFItemsPlan.Location = new System.Drawing.Point(540, 66);
+            this.cmbWFItemsPlan.Location = new System.Drawing.Point(132, 6);
             this.cmbWFItemsPlan.Name = "cmbWFItemsPlan";
             this.cmbWFItemsPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbWFItemsPlan);
+            this.tabWFItem.Controls.Add(this.cmbWFItemsPlan);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(696, 66);
+            this.label4.Location = new System.Drawing.Point(6, 6);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(120, 22);
             this.label4.Text = "Plan Vs WDPlan";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tabTargetDates.Controls.Add(this.label4);
+            this.tabPlanvsWD.Controls.Add(this.label4);
             // 
             // cmbPlanVsWDPlan
             // 
-            this.cmbPlanVsWDPlan.Location = new System.Drawing.Point(822, 66);
+            this.cmbPlanVsWDPlan.Location = new System.Drawing.Point(132, 6);
             this.cmbPlanVsWDPlan.Name = "cmbPlanVsWDPlan";
             this.cmbPlanVsWDPlan.Size = new System.Drawing.Size(150, 22);
-            this.tabTargetDates.Controls.Add(this.cmbPlanVsWDPlan);
+            this.tabPlanvsWD.Controls.Add(this.cmbPlanVsWDPlan);
             // 
             // SpShTarget
             // 
-            this.SpShTarget.Location = new System.Drawing.Point(6, 102);
+            this.SpShTarget.Location = new System.Drawing.Point(6, 42);
             this.SpShTarget.Name = "SpShTarget";
             this.SpShTarget.Size = new System.Drawing.Size(1158, 440);
             this.tabTargetDates.Controls.Add(this.SpShTarget);

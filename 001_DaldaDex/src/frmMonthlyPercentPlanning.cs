@@ -316,6 +316,7 @@ namespace DaldaDex
                 }
                 else if (TC.SelectedTab == tabBarChart)
                 {
+                    Phases.xPopTV6_P(TVBarChartMonths);
                     // Same null-then-set step as the S-curve tab, so the bar chart reloads for the
                     // current plan even if its node was already selected.
                     TVBarChartMonths.SelectedNode = null;
