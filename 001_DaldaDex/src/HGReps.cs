@@ -49,7 +49,7 @@ namespace DaldaDex
                 // The ID column is kept for reference but hidden.
                 WS.Columns[0].Visible = false;
                 int xRowIndex = 0;
-                List<WorkFront> xLstWF = WorkFronts.xGetList6();
+                List<WorkFront> xLstWF = WorkFronts.xGetList9ByType("0");
                
                 for (int iWF = 0; iWF < xLstWF.Count; iWF++)
                 {
@@ -66,7 +66,7 @@ namespace DaldaDex
                         // Only columns 0-15 of a work front row are shaded; the W5 column is left
                         // unshaded.
                         WS.Range.FromLTRB(0, xRowIndex, 15, xRowIndex).FillColor = System.Drawing.Color.LightGray;
-                        List<WFItem> xLstWFItems = WFItems.GetListByWFID3(xLstWF[iWF].xID);
+                        List<WFItem> xLstWFItems = WFItems.GetListByWFID9(xLstWF[iWF].xID);
                         for (int iItem = 0; iItem < xLstWFItems.Count; iItem++)
                         {
                             // Items without a plan line are skipped; if there are duplicates, Find

@@ -460,7 +460,7 @@ namespace DaldaDex
                 {
                     {
                         var xLst3 = xLstMajorItems.FindAll(p => p.xID.Length == 3).ToList().OrderBy(p => p.xSeqNo).ToList();
-                        var xLstWFItems = WFItems.GetListByWFID3(xLstWFs[i].xID).Select(p => p.ItemId).ToList();
+                        var xLstWFItems = WFItems.GetListByWFID6(xLstWFs[i].xID).Select(p => p.ItemId).ToList();
                         for (int h = 0; h < xLst3.Count; h++)
                         {
                             var xLst6 = xLstMajorItems.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xLst3[h].xID).OrderBy(p => p.xSeqNo).ToList();
