@@ -593,15 +593,15 @@ namespace DaldaDex
         #region File
 
         /// <summary>
-        /// Writes every composition to "321_ResComp_All_..." in the data folder: parent, parent
-        /// composition, child, child composition (names), quantity, coefficient, wastage (%),
-        /// remark.
+        /// Writes every composition to "102_ResComp_All_..." in the data folder (Read All reads the
+        /// "102" file): parent, parent composition, child, child composition (names), quantity,
+        /// coefficient, wastage (%), remark.
         /// </summary>
         public static bool xWriteAll(bool xOpen)
         {
             try
             {
-                string xFileName = GVar.Path.DataFile + "321_ResComp_All_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+                string xFileName = GVar.Path.DataFile + "102_ResComp_All_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
                 StringBuilder SB = new StringBuilder();
                 SB.AppendLine("PResource,PComposition,CResource,CComposition,Quantity,Coeff,Wastage,Remark");
                 foreach (ResComposition r in mLst.OrderBy(p => p.xPResID).ThenBy(p => p.xPCompName).ThenBy(p => p.xSeqNo))

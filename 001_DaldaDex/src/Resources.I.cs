@@ -56,8 +56,9 @@ namespace DaldaDex
         /// Quantity, Unit, Rate, Amount, Rate of execution, Comp By, Width, Depth, Fixed Duration,
         /// Layer Lag, Percent, SumActivity, RefCode1, RefCode2[, Count]) and rewrites the items of
         /// the category. A row whose id is known updates that item; a new id is added when its
-        /// group exists. A row with an unknown unit, an id outside the category or a value that is
-        /// not a number stops the read with a message before anything is stored.
+        /// group exists or comes earlier in the file. Groups (3 and 6 characters) need no unit. A
+        /// row of an item with an unknown unit, an id outside the category or a value that is not a
+        /// number stops the read with a message before anything is stored.
         /// </summary>
         public static bool IReadFile(SqlConnection DBCQConn, string xFileName, string xLinOrNonLin)
         {
@@ -70,7 +71,7 @@ namespace DaldaDex
                     if (xLines[i].Trim() == "") continue;
                     string[] c = xLines[i].Split(',');
                     Resource xRes;
-                    if (c.Length < 18 || !xParseItemRow(c, xLinOrNonLin, out xRes))
+                    if (c.Length < 18 || !xParseItemRow(c, xLinOrNonLin, xRead, out xRes))
                     {
                         MessageBox.Show("Invalid Line : " + (i + 1), CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
@@ -103,13 +104,15 @@ namespace DaldaDex
             }
         }
 
-        private static bool xParseItemRow(string[] c, string xLinOrNonLin, out Resource xRes)
+        private static bool xParseItemRow(string[] c, string xLinOrNonLin, List<Resource> xRead, out Resource xRes)
         {
             xRes = new Resource();
             string xID = c[0].Trim();
-            if (xID.Length < 9 || !xID.StartsWith(xLinOrNonLin) || !mLst.Exists(p => p.xID == xID.Substring(0, xID.Length - 3))) return false;
+            if (xID.Length < 3 || xID.Length % 3 != 0 || !xID.StartsWith(xLinOrNonLin)) return false;
+            string xGroupID = xID.Substring(0, xID.Length - 3);
+            if (xGroupID != "" && !mLst.Exists(p => p.xID == xGroupID) && !xRead.Exists(p => p.xID == xGroupID)) return false;
             string xUnitID;
-            if (!Units.xGetIDFromName(c[5].Trim(), out xUnitID)) return false;
+            if (!Units.xGetIDFromName(c[5].Trim(), out xUnitID) && xID.Length > 6) return false;
             double xQty, xRate, xAmt, xROE, xW, xD, xPC;
             short xFD, xLag;
             if (!double.TryParse(c[4], out xQty) || !double.TryParse(c[6], out xRate) || !double.TryParse(c[7], out xAmt) || !double.TryParse(c[8], out xROE)
@@ -140,14 +143,14 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Writes the IDC items (ids starting with "9") to "224_Items-IDC-..." in the data folder:
-        /// xID, Code, Short Name, Description, Unit.
+        /// Writes the IDC items (ids starting with "9") to "225_Items-IDC-..." in the data folder, the
+        /// name Read All looks for: xID, Code, Short Name, Description, Unit.
         /// </summary>
         public static bool IWriteFileIDC(bool xOpen)
         {
             try
             {
-                string xFileName = CQBClasses.GVar.Path.DataFile + "224_Items-IDC-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+                string xFileName = CQBClasses.GVar.Path.DataFile + "225_Items-IDC-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
                 StringBuilder csv = new StringBuilder();
                 csv.AppendLine("xID,Code,Short Name,Description,Unit");
                 foreach (Resource xRes in mLst.FindAll(p => p.xID.StartsWith("9")).OrderBy(p => p.xID))

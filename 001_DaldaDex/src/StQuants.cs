@@ -499,14 +499,14 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Writes every quantity, one per line, to "262_STQuant_All_..." in the data folder:
-        /// WF, Structure, Item, Quantity (names).
+        /// Writes every quantity, one per line, to "261_STQuant_All_..." in the data folder (the name
+        /// Read All looks for): WF, Structure, Item, Quantity (names).
         /// </summary>
         public static bool xWriteQtyToFileV(bool xOpen)
         {
             try
             {
-                string xFName = GVar.Path.DataFile + "262_STQuant_All_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+                string xFName = GVar.Path.DataFile + "261_STQuant_All_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("WF,Structure,Item,Quantity");
                 foreach (StQuant t in mLst.OrderBy(p => p.xWFID9).ThenBy(p => p.xStId9))

@@ -52,11 +52,13 @@ namespace CQBClasses
         }
 
         /// <summary>
-        /// A resource without a rate (the demo data of PTM_DemoProject_1); a unit of "-" makes it a group.
+        /// A resource without a rate (the resource lists of PTM_DemoProject_1); a unit of "-" makes it a group.
+        /// It is a resource, not an item, as the priced rows of those lists are.
         /// </summary>
         public Resource(string xID, string xCode, string xName, string xDescription, string xUnitID)
             : this(xID, xCode, xName, xDescription, xUnitID, 0)
         {
+            this.xIsItem = false;
         }
     }
 }

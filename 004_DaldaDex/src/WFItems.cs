@@ -1310,7 +1310,8 @@ public class WFItems
     }
     public static bool WriteToFileNonLin(bool xOpenFile)
     {
-        List<DrareRel.WorkFront> xLstWF = WorkFronts.xGetList9ByType("2");
+        // Structure work fronts of every alignment, as the linear file holds every alignment's.
+        List<DrareRel.WorkFront> xLstWF = WorkFronts.xGet9All("2");
         try
         {
             string xFileName = "";
