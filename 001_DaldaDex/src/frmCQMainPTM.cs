@@ -60,6 +60,8 @@ namespace DaldaDex
                 RTGenRepDefs.DownLoad(DBConn);
                 CurrPropertys.xBinDeserialize();
                 clsIniProject.IniProject();
+                // The current plan's tasks, which the planning screens read.
+                TasksP.RefreshAll(DBConn);
 
                 Text = "P.T.M. : " + GVar.PTM.Prj.Name + " ( " + GVar.ConnString.mUserName + " : " + GVar.ConnString.UserRole + " )";
                 xPopMenus();
@@ -188,6 +190,7 @@ namespace DaldaDex
             xAdd(mnuPlanning, "Text Styles", () => new frmFonts());
             xAdd(mnuPlanning, "3D Structures", () => new frmThreeDStrs());
             xAdd(mnuPlanning, "Mobile App Forms", () => new frmMoApp());
+            xAdd(mnuPlanning, "Planned Tasks", () => new frmPTMPlan_Tasks());
             xAdd(mnuPlanning, "Link Tasks", () => new frmLinkTask());
             xAdd(mnuPlanning, "Structure Item Default Links", () => new frmSTDefaultLinks());
             xAdd(mnuPlanning, "Task Details At Chainage ...", xNewCHTaskDetails);
@@ -383,6 +386,8 @@ namespace DaldaDex
             try
             {
                 DBConn.Open();
+                // The weekly targets as Monthly Planning keeps them.
+                MoPlanWeeklyDists.DownLoadAll(DBConn);
                 Worksheet WS = SpSh.Document.Worksheets.ActiveWorksheet;
                 if (!HGReps.GenRepWeeklyPlan(DBConn, WS, cmbRefPlan, xPhLinID, xPhNonLinID, dtpDate.Value))
                     MessageBox.Show("Weekly Plan Not Generated");
