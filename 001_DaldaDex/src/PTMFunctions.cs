@@ -495,21 +495,23 @@ namespace DaldaDex
         #region Combos, lists and trees
 
         /// <summary>
-        /// Chainage increments for the report combos (metres).
+        /// Chainage increments for the report combos, by the names the generators read
+        /// (RepGens.xGetCHIncList): the whole stretch, per kilometre, the project's minor and major
+        /// chainage intervals.
         /// </summary>
         public static void PopCmbCH(ComboBox xCmb)
         {
             xCmb.Items.Clear();
-            xCmb.Items.AddRange(new object[] { "10", "50", "100", "200", "500", "1000", "5000" });
+            xCmb.Items.AddRange(new object[] { "All", "Per KM", "Inc Minor", "Inc Major" });
         }
 
         /// <summary>
-        /// Time increments for the report combos.
+        /// Time increments for the report combos, by the names CalenderDays.xFillRptDateTable reads.
         /// </summary>
         public static void PopCmbTime(ComboBox xCmb)
         {
             xCmb.Items.Clear();
-            xCmb.Items.AddRange(new object[] { "Day", "Week", "Month", "Quarter", "Year" });
+            xCmb.Items.AddRange(new object[] { "Daily", "Weekly", "Monthly", "Quarterly", "Yearly", "User Range" });
         }
 
         /// <summary>

@@ -396,7 +396,7 @@ namespace DaldaDex
                                 xRow = xRow + 1;
 
                                 System.Drawing.Color xColR = System.Drawing.Color.FromArgb(LineProps.xGetByResID(xResId9).xColor);
-                                int xColorI = Convert.ToInt32(xColR);
+                                int xColorI = xColR.ToArgb();
 
                                 WriteItem(WS, xRow, xRes.xName + "( " + xComp +" )" + " " + Units.xGetByID(xRes.xUnitID).xName);
                                 xRow = xRow + 1;
@@ -521,7 +521,7 @@ namespace DaldaDex
                                     xResId9 = xResId9.Substring(0, 9);
                                 }
                                 System.Drawing.Color xColR = System.Drawing.Color.FromArgb(LineProps.xGetByResID(xResId9).xColor);
-                                int xColorI = Convert.ToInt32(xColR);
+                                int xColorI = xColR.ToArgb();
 
                                 Resource xRes = new Resource();
                                 // A resource that is not found is skipped, but its colour lookup
@@ -639,7 +639,7 @@ namespace DaldaDex
                                 ResRates.xGetRateForAllComp(xResId9);
 
                                 System.Drawing.Color xColR = System.Drawing.Color.FromArgb(LineProps.xGetByResID(xResId9).xColor);
-                                int xColorI = Convert.ToInt32(xColR);
+                                int xColorI = xColR.ToArgb();
 
                                 Resource xRes = Resources.xGetByID(xLstResIDs[k]);
                                 if (xRes == null)
