@@ -254,10 +254,8 @@ namespace DaldaDex
                     {
                         double TotalRes = 0, RepVal = 0;
 
-                        // Each chainage column sums every record whose RD is at or after that
-                        // chainage code, so the columns hold figures from that point onward rather
-                        // than per-interval amounts.
-                        var xLstResByChain = xLstCalcValFromTable.FindAll(sut => sut.xRD >= xLstCH[iCH].xFrom);
+                        // Each chainage column sums the records whose RD lies in that interval.
+                        var xLstResByChain = xLstCalcValFromTable.FindAll(sut => sut.xRD >= xLstCH[iCH].xFrom && sut.xRD < xLstCH[iCH].xTo);
 
                         var distinctCompValue = xLstResByChain.Select(sut => sut.xResComp).Distinct().ToList();
 
@@ -368,10 +366,9 @@ namespace DaldaDex
                             {
                                 double TotalRes = 0, RepVal = 0;
 
-                                // As in the combined layout, a column takes every record at or
-                                // beyond its chainage code, so the values do not add up across
-                                // columns to the row total.
-                                var xLstResByChain = xLstResCertWF.FindAll(sut => sut.xRD >= xLstCH[iCH].xFrom);
+                                // As in the combined layout, a column takes the records in its
+                                // chainage interval.
+                                var xLstResByChain = xLstResCertWF.FindAll(sut => sut.xRD >= xLstCH[iCH].xFrom && sut.xRD < xLstCH[iCH].xTo);
 
                                 var distinctCompValue = xLstResByChain.Select(sut => sut.xResComp).Distinct().ToList();
 
@@ -492,10 +489,9 @@ namespace DaldaDex
                     {
                         double TotalRes = 0, RepVal = 0;
 
-                        // Each period column takes every record whose time is at or after the
-                        // period code, so the values are from that point onward rather than inside
-                        // the period alone.
-                        var xLstResByTime = xLstCalcValFromTable.FindAll(sut => Convert.ToDouble(sut.xDate) >= xLstTimeInc[iTime].xFrom);
+                        // Each period column takes the records dated inside the period (first and
+                        // last day included).
+                        var xLstResByTime = xLstCalcValFromTable.FindAll(sut => Convert.ToDouble(sut.xDate) >= xLstTimeInc[iTime].xFrom && Convert.ToDouble(sut.xDate) <= xLstTimeInc[iTime].xTo);
 
                         var distinctCompValue = xLstResByTime.Select(sut => sut.xResComp).Distinct().ToList();
 

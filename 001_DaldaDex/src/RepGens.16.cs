@@ -199,7 +199,7 @@ namespace DaldaDex
                 WS.GetUsedRange().Clear();
                 WS.Rows[0].Style = xStyles["BOLD"];
                 PreProcRep(xDef);
-                List<Task> xLstTA = xGetTasksInRangeSP_MI_MW(xDef.xClubActivity, "ToDo");
+                List<Task> xLstTA = xGetTasksInRangeSP_MI_MW(xDef.xClubActivity, gCur.WFID3);
                 List<string> xLstWF6 = mLstRes.Select(p => p.Substring(0, 9)).Distinct().ToList();
                 List<ResTransfer> xLstTRT = PTMFunctions.xReviseResQty
                                             (
@@ -269,7 +269,7 @@ namespace DaldaDex
                                 // Only mLstRes[0] is costed, so this report follows the first
                                 // selected resource. xResName above is taken from that same
                                 // resource.
-                                double CompFactor = ResCompositions.xGetChildFactor(mLstItem[resId], xLstTask[0].xCompositionName, mLstRes[0].Substring(0, 9), "Default");
+                                double CompFactor = ResCompositions.xGetChildFactor(mLstItem[resId], xLstTask[0].xCompositionName, mLstRes[0].Substring(0, 9), xRC.xResComp);
                                 // The theoretical use is the task's item quantity times the
                                 // composition factor for the first resource. For example, a factor
                                 // of 0.4 on a task quantity of 250 gives 100.
@@ -450,11 +450,68 @@ namespace DaldaDex
             }
         }
 
+        /// <summary>
+        /// As ItemVsRes, with the resources as consumed: per main work front, one row per item with the
+        /// item quantity of the phase's tasks in the chainage range, and per resource the quantity the RT
+        /// rows of that item record in the date range ("A": the amount at the composition rates).
+        /// </summary>
         public static bool ResConvsItem(ReportDef xDef, Worksheet WS, Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
 
             try
             {
+                ResetWS(WS);
+                PreProcRep(xDef);
+                List<ResTransfer> xLstRT = PTMFunctions.xReviseResQty(ResTransfers.DL_MW_MI_MR(DBConn, mLstRes.Select(p => p.Substring(0, 9)).Distinct().ToList(), mLstWF9, mLstItem), mLstRes);
+                xLstRT.RemoveAll(p => Convert.ToDouble(p.xDate) < Convert.ToDouble(gCur.DateFrom) || Convert.ToDouble(p.xDate) > Convert.ToDouble(gCur.DateTo));
+                List<WorkFront> xWf3List = WorkFronts.xGetList3();
+                int RNo = 0;
+                for (int i = 0; i < xWf3List.Count; i++)
+                {
+                    string WFID3 = xWf3List[i].xID;
+                    List<string> xLstWF9 = mLstWF9.FindAll(p => p.Substring(0, 3) == WFID3);
+                    if (xLstWF9.Count == 0) continue;
+                    RNo++;
+                    RNo++;
+                    WriteAlnName(WS, RNo, xWf3List[i].xName);
+                    gCur.WFID3 = WFID3;
+                    List<Task> xLstTA = xGetTasksInRangeSP_MI_MW(xDef.xClubActivity, WFID3);
+                    RNo++;
+                    Row xRow = WS.Rows[RNo];
+                    xRow[0].Value = "Items";
+                    xRow[1].Value = "Item Qty";
+                    xRow[2].Value = "Item Units";
+                    for (int j = 0; j < mLstRes.Count; j++)
+                    {
+                        Resource _xres = Resources.xGetByID(mLstRes[j]);
+                        xRow[j + 3].Value = _xres.xName + " ( " + Units.xGetByID(_xres.xUnitID).xName + " )";
+                    }
+                    xRow.Font.Color = Color.Blue;
+                    for (int j = 0; j < mLstItem.Count; j++)
+                    {
+                        RNo++;
+                        Resource _xItem = Resources.xGetByID(mLstItem[j]);
+                        xRow = WS.Rows[RNo];
+                        xRow[0].Value = _xItem.xName;
+                        List<ItemQuantity> xLstIQ = new List<ItemQuantity>();
+                        xGetQtyAndLenInCHRange(xLstTA.FindAll(p => p.xItemID == mLstItem[j] && xLstWF9.Contains(p.xWFID9)).ToList(), gCur.RDFrom, gCur.RDTo, out xLstIQ);
+                        xRow[1].Value = Math.Round(xLstIQ.Select(p => p.xQuantity).Sum(), 2);
+                        xRow[2].Value = Units.xGetByID(_xItem.xUnitID).xName;
+                        for (int j1 = 0; j1 < mLstRes.Count; j1++)
+                        {
+                            List<ResTransfer> xLstCon = xLstRT.FindAll(p => p.xResID == mLstRes[j1] && p.xItemID == mLstItem[j] && xLstWF9.Contains(p.xWFID9));
+                            List<ResRate> xLstRate = ResRates.xGetRateForAllComp(mLstRes[j1]);
+                            double xVal = 0;
+                            foreach (ResTransfer xRT in xLstCon)
+                            {
+                                ResRate xRate = xLstRate.Find(p => p.xCompName == xRT.xResComp);
+                                xVal += xDef.xLorQorAmt == "A" ? xRT.xQuantity * (xRate == null ? 0 : xRate.xRate) : xRT.xQuantity;
+                            }
+                            xRow[j1 + 3].Value = Math.Round(xVal, 2);
+                        }
+                    }
+                }
+                xSetColWidth(WS, 700, 300);
                 return true;
             }
             catch (Exception)
@@ -574,7 +631,7 @@ namespace DaldaDex
                 }
                 else if (xDef.xItem.Substring(0, 2) == "SI")
                 {
-                    mLstItem.Add(xDef.xItem);
+                    mLstItem.Add(xDef.xItem.Substring(2));
                 }
                 else
                 {

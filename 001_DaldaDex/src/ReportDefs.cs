@@ -918,6 +918,9 @@ namespace DaldaDex
 
             if (DBConn == null) return;
             UpLoad(DBConn);
+            // As DownLoad does: a project left without report definitions (a load of data that holds
+            // none) gets the report types again.
+            if (mLst.Count == 0) xChkDefaultDefaultGroup(DBConn);
         }
 
 
@@ -978,6 +981,31 @@ namespace DaldaDex
                 {
                     mLst.Add(new CQBClasses.ReportDef("141", "Resource vs Item", 8, false));
                     UpLoadSingle(DBConn, "141");
+                }
+                if (!mLst.Exists(p => p.xID == "121"))
+                {
+                    mLst.Add(new CQBClasses.ReportDef("121", "Resource Consumption", 12, false));
+                    UpLoadSingle(DBConn, "121");
+                }
+                if (!mLst.Exists(p => p.xID == "131"))
+                {
+                    mLst.Add(new CQBClasses.ReportDef("131", "Resource Consumption Compare", 13, false));
+                    UpLoadSingle(DBConn, "131");
+                }
+                if (!mLst.Exists(p => p.xID == "132"))
+                {
+                    mLst.Add(new CQBClasses.ReportDef("132", "Resource Consumption Details", 14, false));
+                    UpLoadSingle(DBConn, "132");
+                }
+                if (!mLst.Exists(p => p.xID == "133"))
+                {
+                    mLst.Add(new CQBClasses.ReportDef("133", "Resource Consumption vs Item", 15, false));
+                    UpLoadSingle(DBConn, "133");
+                }
+                if (!mLst.Exists(p => p.xID == "135"))
+                {
+                    mLst.Add(new CQBClasses.ReportDef("135", "Item Actual Cost", 16, false));
+                    UpLoadSingle(DBConn, "135");
                 }
 
 
@@ -1397,6 +1425,11 @@ namespace DaldaDex
 						MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;
                     }
+                    xRes = RevRes(xRes);
+                }
+                else if (xTypeID == "121" || xTypeID == "131" || xTypeID == "132" || xTypeID == "133" || xTypeID == "135")
+                {
+                    // The consumption and cost reports read the resource as 111 does (PreProcRepRes).
                     xRes = RevRes(xRes);
                 }
                 else if (xTypeID == "102")
