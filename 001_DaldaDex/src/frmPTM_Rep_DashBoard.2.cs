@@ -652,11 +652,18 @@ namespace DaldaDex
                     MessageBox.Show("No Function is Attached");
                     return;
                 }
+                // Each function carries the dates the sheet is generated for (Generate tab) to the details.
+                List<DashBoardDef> xLst15 = DashBoardDefs.GetList15(xT12.xID);
+                foreach (DashBoardDef xT15 in xLst15)
+                {
+                    xT15.xxDateTo = GenDate(txtGenDateTo, DateTime.Now);
+                    xT15.xxDateFrom = GenDate(txtGenDateFrom, DateTime.Now.AddDays(-7));
+                }
                 SqlConnection Conn = new SqlConnection(GVar.ConnString.CQPrj);
                 try
                 {
                     Conn.Open();
-                    frmPTM_Rep_DashBoard_Details frm = new frmPTM_Rep_DashBoard_Details(DashBoardDefs.GetList15(xT12.xID), Conn);
+                    frmPTM_Rep_DashBoard_Details frm = new frmPTM_Rep_DashBoard_Details(xLst15, Conn);
                     frm.ShowDialog();
                     frm.Dispose();
                 }

@@ -70,6 +70,12 @@ namespace DaldaDex
                 List<ResTransfer> _LstRT = new List<ResTransfer>();
                 List<Task> _LstTask = new List<Task>();
 
+                // The rows behind the function over the dates the sheet was generated for (set by the
+                // dashboard's Details), narrowed by the function's time range, as Generate reads them.
+                string xDateFrom = xDef9.xxDateFrom, xDateTo = xDef9.xxDateTo;
+                PTMFunctions.ReviseDateFromTo(xDef9.TimeRange, ref xDateFrom, ref xDateTo);
+                double xQty;
+
                 // "DPR" skips the form lookup, and a type outside the four listed ones also gets
                 // none.
                 if (xDef9.Type != "DPR")
@@ -77,21 +83,30 @@ namespace DaldaDex
                     if (xDef9.Type == "Supply")
                     {
                         List<string> _Forms = RTCalc.mStrSupplyForms.Split(',').ToList();
+                        DashBoardCalc.CalcProc1Proc2Res1(mDBConn, xDef9, string.Join(",", _Forms), "100", xDateFrom, xDateTo, out xQty, out _LstRT);
                     }
                     else if (xDef9.Type == "Production")
                     {
                         List<string> _Forms = RTCalc.mStrProdForms.Split(',').ToList();
+                        DashBoardCalc.CalcProc1(mDBConn, xDef9, string.Join(",", _Forms), "100", xDateFrom, xDateTo, out xQty, out _LstRT);
 
                     }
                     else if (xDef9.Type == "Consumption")
                     {
                         List<string> _Forms = RTCalc.mStrConForms.Split(',').ToList();
+                        DashBoardCalc.CalcProc2(mDBConn, xDef9, string.Join(",", _Forms), "100", xDateFrom, xDateTo, out xQty, out _LstRT);
 
                     }
                     else if (xDef9.Type == "Transfer")
                     {
                         List<string> _Forms = RTCalc.mStrTransferForms.Split(',').ToList();
+                        DashBoardCalc.CalcProc1Proc2Res1(mDBConn, xDef9, string.Join(",", _Forms), "100", xDateFrom, xDateTo, out xQty, out _LstRT);
 
+                    }
+                    // The work-done functions (DPR Quantity, Length, Count) list their DPR tasks.
+                    else if (xDef9.Type.StartsWith("DPR"))
+                    {
+                        DashBoardCalc.CalcDPR(mDBConn, xDef9, "Details", out xQty, out _LstTask, xDateFrom, xDateTo);
                     }
                 }
 
