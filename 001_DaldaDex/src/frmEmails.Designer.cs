@@ -26,6 +26,10 @@ namespace DaldaDex
             this.txtBody = new System.Windows.Forms.TextBox();
             this.btnSend = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.txtName = new System.Windows.Forms.TextBox();
+            this.txtEmailId = new System.Windows.Forms.TextBox();
+            this.btnAddGroup = new System.Windows.Forms.Button();
+            this.btnAddEmail = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblFile
@@ -52,9 +56,36 @@ namespace DaldaDex
             this.TVEmails.HideSelection = false;
             this.TVEmails.Location = new System.Drawing.Point(12, 52);
             this.TVEmails.Name = "TVEmails";
-            this.TVEmails.Size = new System.Drawing.Size(220, 335);
+            this.TVEmails.Size = new System.Drawing.Size(220, 279);
             this.TVEmails.TabIndex = 2;
             this.TVEmails.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.TVEmails_AfterCheck);
+            // 
+            // txtName, txtEmailId, btnAddGroup, btnAddEmail: the address book (Emails)
+            // 
+            this.txtName.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+            this.txtName.Location = new System.Drawing.Point(12, 337);
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new System.Drawing.Size(107, 20);
+            this.txtName.TabIndex = 9;
+            this.txtEmailId.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+            this.txtEmailId.Location = new System.Drawing.Point(125, 337);
+            this.txtEmailId.Name = "txtEmailId";
+            this.txtEmailId.Size = new System.Drawing.Size(107, 20);
+            this.txtEmailId.TabIndex = 10;
+            this.btnAddGroup.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+            this.btnAddGroup.Location = new System.Drawing.Point(12, 362);
+            this.btnAddGroup.Name = "btnAddGroup";
+            this.btnAddGroup.Size = new System.Drawing.Size(107, 25);
+            this.btnAddGroup.TabIndex = 11;
+            this.btnAddGroup.Text = "Add Group";
+            this.btnAddGroup.Click += new System.EventHandler(this.btnAddGroup_Click);
+            this.btnAddEmail.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+            this.btnAddEmail.Location = new System.Drawing.Point(125, 362);
+            this.btnAddEmail.Name = "btnAddEmail";
+            this.btnAddEmail.Size = new System.Drawing.Size(107, 25);
+            this.btnAddEmail.TabIndex = 12;
+            this.btnAddEmail.Text = "Add Address";
+            this.btnAddEmail.Click += new System.EventHandler(this.btnAddEmail_Click);
             // 
             // lblSubject
             // 
@@ -119,6 +150,10 @@ namespace DaldaDex
             this.Controls.Add(this.lblFile);
             this.Controls.Add(this.lblTo);
             this.Controls.Add(this.TVEmails);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.txtEmailId);
+            this.Controls.Add(this.btnAddGroup);
+            this.Controls.Add(this.btnAddEmail);
             this.Controls.Add(this.lblSubject);
             this.Controls.Add(this.txtSubject);
             this.Controls.Add(this.lblBody);
@@ -144,5 +179,9 @@ namespace DaldaDex
         private System.Windows.Forms.TextBox txtBody;
         private System.Windows.Forms.Button btnSend;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.TextBox txtName;
+        private System.Windows.Forms.TextBox txtEmailId;
+        private System.Windows.Forms.Button btnAddGroup;
+        private System.Windows.Forms.Button btnAddEmail;
     }
 }

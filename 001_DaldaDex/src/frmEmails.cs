@@ -13,7 +13,7 @@ namespace DaldaDex
     /// Mails a file (a report written as CSV, ...) to the addresses ticked in the project's mail
     /// list (Emails, PTM_Email). It goes out through the program's mail account
     /// (GVar.Admin.CQEmailSender), as the user mails of Users do; a file that does not exist is left
-    /// out and the mail goes without it.
+    /// out and the mail goes without it. Below the list, groups and addresses are added to the mail list.
     /// </summary>
     public partial class frmEmails : Form
     {
@@ -117,6 +117,44 @@ namespace DaldaDex
             finally
             {
                 Cursor = Cursors.Default;
+            }
+        }
+
+        private void btnAddGroup_Click(object sender, EventArgs e)
+        {
+            xEditEmails(DBConn => Emails.xAddGrClick(DBConn, TVEmails, txtName, txtEmailId));
+        }
+
+        /// <summary>
+        /// Adds the name and address to the group picked in the list (or the group of the address picked).
+        /// </summary>
+        private void btnAddEmail_Click(object sender, EventArgs e)
+        {
+            if (TVEmails.SelectedNode == null || txtEmailId.Text.Trim() == "")
+            {
+                MessageBox.Show("Pick a group and enter the mail address", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            string xID3 = TVEmails.SelectedNode.Name.Substring(0, 3);
+            xEditEmails(DBConn => Emails.xAdd(DBConn, TVEmails, xID3, txtName.Text.Trim(), txtEmailId.Text.Trim()));
+        }
+
+        private void xEditEmails(Action<SqlConnection> xEdit)
+        {
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
+            try
+            {
+                DBConn.Open();
+                xEdit(DBConn);
+                TVEmails.ExpandAll();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DBConn.Close();
             }
         }
 

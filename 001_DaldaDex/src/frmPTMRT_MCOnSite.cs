@@ -197,6 +197,7 @@ namespace DaldaDex
                 if (File.Exists(aCSVFileName))
                 { File.Delete(aCSVFileName); }
 
+                aPage.xWriteToCSV(SpShDE.Document, aCSVFileName, false);
                 frmEmails fe = new frmEmails(aCSVFileName, "CSV");
                 fe.ShowDialog();
                 fe.Dispose();

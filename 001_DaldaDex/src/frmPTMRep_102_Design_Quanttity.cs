@@ -273,6 +273,7 @@ namespace DaldaDex
 
                 // Any earlier file with this name is removed before the mail form gets the path.
                 if (File.Exists(FileToLoad)) { File.Delete(FileToLoad); }
+                mPage.xWriteToCSV(SPSH.Document, FileToLoad, false);
                 frmEmails mform = new frmEmails(FileToLoad, "CSV");
                 mform.ShowDialog();
                 mform.Dispose();

@@ -71,6 +71,7 @@ namespace DaldaDex
                 if (File.Exists(xFName))
                     File.Delete(xFName);
 
+                new MyPage().xWriteToCSV(this.SPSH.Document, xFName, false);
                 frmEmails frm = new frmEmails(xFName, "CSV");
                 frm.ShowDialog();
                 frm.Dispose();

@@ -104,6 +104,7 @@ namespace DaldaDex
                 {
                     File.Delete(arFile);
                 }
+                myPage.xWriteToCSV(SPSH.Document, arFile, false);
                 frmEmails xEmail = new frmEmails(arFile, "CSV");
                 xEmail.ShowDialog();
                 xEmail.Dispose();

@@ -239,6 +239,7 @@ namespace DaldaDex
                     File.Delete(atmpPath);
                 }
 
+                new MyPage().xWriteToCSV(SPSH.Document, atmpPath, false);
                 frmEmails frmM = new frmEmails(atmpPath, "CSV");
                 frmM.ShowDialog();
                 frmM.Dispose();

@@ -108,6 +108,7 @@ namespace DaldaDex
                 MyPage xPg = new MyPage();
                 // Check whether file exist
                 if (File.Exists(xFile)) File.Delete(xFile);
+                xPg.xWriteToCSV(SPSH.Document, xFile, false);
                 frmEmails xMail = new frmEmails(xFile, "CSV");
                 xMail.ShowDialog();
                 xMail.Dispose();

@@ -59,6 +59,7 @@ namespace DaldaDex
                 {
                     File.Delete(FileName);
                 }
+                MP.xWriteToCSV(SPSH.Document, FileName, false);
                 frmEmails FR = new frmEmails(FileName, "CSV");
                 FR.ShowDialog();
                 FR.Dispose();

@@ -125,6 +125,7 @@ namespace DaldaDex
                     File.Delete(MyFile);
                 }
 
+                myPage.xWriteToCSV(this.SPSH.Document, MyFile, false);
                 frmEmails MyFrmEmails = new frmEmails(MyFile, "CSV");
                 MyFrmEmails.ShowDialog();
                 MyFrmEmails.Dispose();

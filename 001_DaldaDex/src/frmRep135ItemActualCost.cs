@@ -256,6 +256,7 @@ namespace DaldaDex
                 //Delete if Exist
 
                 if (File.Exists(fname)) File.Delete(fname);
+                Page.xWriteToCSV(SPSH.Document, fname, false);
                 frmEmails currFrm = new frmEmails(fname, "CSV");
                 currFrm.ShowDialog();
                 currFrm.Dispose();

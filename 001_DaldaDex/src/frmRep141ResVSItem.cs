@@ -202,6 +202,7 @@ namespace DaldaDex
                 // Any earlier CSV at this path is removed before the mail dialog receives the
                 // name.
                 if (System.IO.File.Exists(xFileName)) { System.IO.File.Delete(xFileName); }
+                mypage.xWriteToCSV(this.SPSH.Document, xFileName, false);
                 frmEmails fe = new frmEmails(xFileName, "CSV");
                 fe.ShowDialog();
                 fe.Dispose();

@@ -255,8 +255,10 @@ namespace DaldaDex
                 for (int xR = 0; xR <= xLastRow; xR++)
                 {
                     Row xWSRow = xWS.Rows[xR];
-                    // Only the first three columns of each sheet row are exported.
-                    xSB.AppendLine(xWSRow[0].Value.ToString() + "," + xWSRow[1].Value.ToString() + "," + xWSRow[2].Value.ToString());
+                    // Every column of the used range is exported, so a report's figures go with it.
+                    List<string> xLstCells = new List<string>();
+                    for (int xC = 0; xC <= xWS.GetUsedRange().RightColumnIndex; xC++) xLstCells.Add(xWSRow[xC].Value.ToString());
+                    xSB.AppendLine(string.Join(",", xLstCells));
                 }
 
                 StreamWriter xWriter = new StreamWriter(xFileName);

@@ -832,6 +832,7 @@ namespace DaldaDex
                 // Any earlier report file is removed before the mail form opens.
                 if (File.Exists(xFileName)) { File.Delete(xFileName); }
 
+                a.xWriteToCSV(SpShDE.Document, xFileName, false);
                 frmEmails f = new frmEmails(xFileName, "CSV");
                 f.ShowDialog();
                 f.Dispose();
