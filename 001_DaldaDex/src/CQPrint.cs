@@ -150,7 +150,7 @@ namespace DaldaDex
             MyPrintDialog2.Document = myPrintDocument2;
             MyPrintDialog2.PrinterSettings.PrintToFile = false;
 
-            MyPrintDialog2.ShowDialog();
+            if (MyPrintDialog2.ShowDialog() != DialogResult.OK) return;
             myPrintDocument2.Print();
         }
 
