@@ -2573,23 +2573,95 @@ namespace DaldaDex
             {
             }
         }
+        /// <summary>
+        /// Records the actual start (dd.MM.yyyy, stored as a yyyyMMdd number) on the tasks of the
+        /// rows selected in the sheet. The plan in memory is changed; saving writes it.
+        /// </summary>
         public static void xUpDate_ActualStart(IWorkbook xWB, Label lblItemName, TextBox txtStartDate)
         {
             try
             {
+                txtStartDate.Text = txtStartDate.Text.Trim();
+                if (!PTMFunctions.xIsddMMyyyyDotDate(txtStartDate.Text))
+                {
+                    MessageBox.Show("Invalid Start Date", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                List<CQBClasses.Task> xLst = xGetSelTasks(xWB, lblItemName);
+                foreach (CQBClasses.Task xT in xLst)
+                {
+                    xT.xADateFrom = Convert.ToDouble(CalenderDays.DotToDBDate(txtStartDate.Text));
+                    xT.xHasStarted = true;
+                }
+                if (xLst.Count > 0)
+                    GVar.Misc.IsDirty = true;
             }
             catch
             {
             }
         }
+        /// <summary>
+        /// Records the actual end on the tasks of the rows selected in the sheet and marks them
+        /// complete, then saves the plan. Each task needs an actual start on or before the end.
+        /// </summary>
         public static void xUpDate_ActualEnd(SqlConnection DBConn, IWorkbook xWB, Label lblItemName, TextBox txtEndDate)
         {
             try
             {
+                txtEndDate.Text = txtEndDate.Text.Trim();
+                if (!PTMFunctions.xIsddMMyyyyDotDate(txtEndDate.Text))
+                {
+                    MessageBox.Show("Invalid End Date", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                List<CQBClasses.Task> xLst = xGetSelTasks(xWB, lblItemName);
+                foreach (CQBClasses.Task xT in xLst)
+                {
+                    string xAStartDate;
+                    xGetActualStartDate(xT.xID, out xAStartDate);
+                    // A task with no actual start holds -9999 (or 0), which gives no dot date.
+                    xAStartDate = CalenderDays.DBToDotDate(xAStartDate);
+                    if (!PTMFunctions.xIsddMMyyyyDotDate(xAStartDate))
+                    {
+                        MessageBox.Show("Actual Start Not Set : CH " + xT.xKMtrFrom + " : " + xT.xKMtrTo, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    if (!CalenderDays.xCompareDisplayDates(xAStartDate, txtEndDate.Text))
+                    {
+                        MessageBox.Show("End Date earlier than Actual Start Date : CH " + xT.xKMtrFrom + " : " + xT.xKMtrTo, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                }
+                if (xLst.Count == 0) return;
+                foreach (CQBClasses.Task xT in xLst)
+                {
+                    xT.xADateTo = Convert.ToDouble(CalenderDays.DotToDBDate(txtEndDate.Text));
+                    xT.xIsComplete = true;
+                }
+                UpLoadDB(DBConn);
             }
             catch
             {
             }
+        }
+        /// <summary>
+        /// The tasks of the rows selected in the sheet that xPopWB_Lst filled (task ID in column
+        /// 0); the header and rows without a task are skipped.
+        /// </summary>
+        private static List<CQBClasses.Task> xGetSelTasks(IWorkbook xWB, Label lblItemName)
+        {
+            List<CQBClasses.Task> xLst = new List<CQBClasses.Task>();
+            Worksheet xWS = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+            foreach (CellRange xCR in xWS.GetSelectedRanges())
+                for (int r = xCR.TopRowIndex; r <= xCR.BottomRowIndex; r++)
+                {
+                    CQBClasses.Task xT = mLst.Find(p => p.xID == xWS.Rows[r][0].Value.ToString());
+                    if (xT != null && !xLst.Contains(xT))
+                        xLst.Add(xT);
+                }
+            if (xLst.Count == 0)
+                MessageBox.Show("Select The Tasks Of " + lblItemName.Text, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return xLst;
         }
         /// <summary>
         /// Returns null for an unknown ID and an empty task only if the search itself throws.

@@ -184,6 +184,36 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > Planned Tasks: the task's row picked in the sheet gets the actual start, kept in
+        // the plan, and the actual end, saved; an end before the actual start is refused.
+        [Fact]
+        public void PlannedTasksGetTheirActualStartAndEnd()
+        {
+            using (SqlConnection c = Open())
+            using (frmPTMPlan_Tasks xF = new frmPTMPlan_Tasks())
+            {
+                MultiTasks.UL_Phase(c, "101101", PTM_DemoProject_1.ReadDPRRoad_CW_111());
+                xF.Show();
+                TreeView TV = Ctl<TreeView>(xF, "TVTasks");
+                TV.SelectedNode = TV.Nodes["101107101"].Nodes["101107101111101101"].Nodes[0];
+                Worksheet WS = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Ctl<Control>(xF, "SpSh")).Document.Worksheets.ActiveWorksheet;
+                WS.Selection = WS["A2:K2"];
+                Ctl<TextBox>(xF, "txtStartDate").Text = "05.09.2022";
+                Click(xF, "btnActualStart");
+                string xAStart;
+                Assert.True(TasksP.xGetActualStartDate("0", out xAStart));
+                Assert.Equal("20220905", xAStart);
+                Ctl<TextBox>(xF, "txtEndDate").Text = "01.09.2022";
+                Click(xF, "btnActualEnd");
+                Assert.Contains(mMsgs, p => p.Contains("End Date earlier than Actual Start Date"));
+                Ctl<TextBox>(xF, "txtEndDate").Text = "30.09.2022";
+                Click(xF, "btnActualEnd");
+                CQBClasses.Task xT = MultiTasks.DL_Phase(c, "101101").Single();
+                Assert.Equal(new[] { 20220905.0, 20220930.0 }, new[] { xT.xADateFrom, xT.xADateTo });
+                Assert.True(xT.xIsComplete);
+            }
+        }
+
         // Planning > Link Tasks lists the chosen work front's tasks of the chosen item, and the
         // possible parents by the work fronts of the chosen work-front subset.
         [Fact]
