@@ -621,8 +621,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Reads a file in the xWriteAll layout and replaces every composition. A line with an
-        /// unknown resource or a value that is not a number stops the read with a message and
-        /// leaves the store as it was.
+        /// unknown resource (other than "-") or a value that is not a number stops the read with a
+        /// message and leaves the store as it was.
         /// </summary>
         public static bool xReadFile(SqlConnection DBConn, string xFileName)
         {
@@ -634,9 +634,11 @@ namespace DaldaDex
                 {
                     if (xLines[i].Trim() == "") continue;
                     string[] c = xLines[i].Split(',');
-                    string xPID, xCID;
+                    // "-" is the name xWriteAll gives a resource ID that is no resource, such as
+                    // the "-" parent of some demo compositions; it is read back as "-".
+                    string xPID = "-", xCID = "-";
                     double xQty = 0, xCoeff = 0, xWas = 0;
-                    if (c.Length < 7 || !Resources.xGetIDFromName(c[0].Trim(), out xPID) || !Resources.xGetIDFromName(c[2].Trim(), out xCID)
+                    if (c.Length < 7 || (c[0].Trim() != "-" && !Resources.xGetIDFromName(c[0].Trim(), out xPID)) || (c[2].Trim() != "-" && !Resources.xGetIDFromName(c[2].Trim(), out xCID))
                         || !double.TryParse(c[4], out xQty) || !double.TryParse(c[5], out xCoeff) || !double.TryParse(c[6], out xWas))
                     {
                         MessageBox.Show("Invalid Line : " + (i + 1));

@@ -382,8 +382,9 @@ namespace DaldaDex.Tests
             }
         }
 
-        // Planning > Read / Write Project Data: Write All's item and resource files are read back
-        // by Read All with every item, group and resource.
+        // Planning > Read / Write Project Data: Write All's item, resource and composition files are
+        // read back by Read All with every item, group, resource and composition (the demo's "-"
+        // parents too).
         [Fact]
         public void ItemsAndResourcesWrittenAreReadBack()
         {
@@ -393,10 +394,17 @@ namespace DaldaDex.Tests
                 string xItems = Count("xIsItem = 1 AND xID LIKE '1%'"), xRes = Count("xIsItem = 0 AND LENGTH(xID) > 3");
                 Assert.True(Resources.IWriteToFile("1", false));
                 Assert.True(Resources.RWriteAll(false));
+                // the compositions as the file names them ("-" for an ID that is no resource)
+                Func<List<string>> Comps = () => ResCompositions.xGetList().Select(p => Resources.xGetNameFromID(p.xPResID) + "|" + p.xPCompName + "|" + Resources.xGetNameFromID(p.xCResID) + "|" + p.xCCompName + "|" + p.xQuantity).OrderBy(p => p).ToList();
+                List<string> xComps = Comps();
+                Assert.True(ResCompositions.xWriteAll(false));
                 string[] xFiles = Directory.GetFiles(GVar.Path.DataFile);
                 int xLine;
                 Assert.True(Resources.IReadFile(c, xFiles.Single(p => Path.GetFileName(p).StartsWith("221_")), "1"));
                 Assert.True(Resources.RReadAll(c, xFiles.Single(p => Path.GetFileName(p).StartsWith("101_")), out xLine));
+                Assert.True(ResCompositions.xReadFile(c, xFiles.Single(p => Path.GetFileName(p).StartsWith("102_"))));
+                Assert.Equal(xComps, Comps());
+                ResCompositions.AddRange(c, PTM_DemoProject_1.ReadResComp());
                 Assert.Equal(xItems, Count("xIsItem = 1 AND xID LIKE '1%'"));
                 Assert.Equal(xRes, Count("xIsItem = 0 AND LENGTH(xID) > 3"));
                 Assert.Empty(mMsgs);
