@@ -48,7 +48,7 @@ namespace DaldaDex.Tests
                 SSs.AddRange(xConn, new List<SS> { new SS("104101", "Vendors", 1), new SS("104101" + V, "-", 1),
                     new SS("104102", "Stores", 2), new SS("104102" + S, "-", 1) });
                 Processors.AddRange(xConn, new List<Processor> { new Processor(V, "Cement Vendor"), new Processor(S, "Main Store") });
-                Resources.IAddRange(xConn, new List<Resource> { new Resource(R, "CEM", "OPC Cement", "-", "-") }, true);
+                Resources.RAddRange(xConn, new List<Resource> { new Resource(R, "CEM", "OPC Cement", "-", "-") });
             }
             new SqlCommand("DELETE FROM dbo.PTM_ResTransfer1", xConn).ExecuteNonQuery();
             SSs.DownLoad(xConn);
