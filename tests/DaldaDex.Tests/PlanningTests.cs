@@ -17,7 +17,7 @@ namespace DaldaDex.Tests
 {
     // The Planning menu's screens on the demo project's road, as Read / Write Project Data > Load
     // Demo Project 1 loads it (the program's own data sets), in one project database for the class.
-    public class PlanningTests
+    public class PlanningTests : IDisposable
     {
         static string mDB;
         static readonly List<string> mMsgs = new List<string>();
@@ -39,6 +39,13 @@ namespace DaldaDex.Tests
                 }
             };
             mTimer.Start();
+        }
+
+        // The watch ends with each test, so it closes no message box of the test classes after.
+        public void Dispose()
+        {
+            if (mTimer != null) mTimer.Dispose();
+            mTimer = null;
         }
 
         static SqlConnection Open()
