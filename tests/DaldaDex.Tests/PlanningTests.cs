@@ -17,7 +17,7 @@ namespace DaldaDex.Tests
 {
     // The Planning menu's screens on the demo project's road, as Read / Write Project Data > Load
     // Demo Project 1 loads it (the program's own data sets), in one project database for the class.
-    public class PlanningTests
+    public class PlanningTests : IDisposable
     {
         static string mDB;
         static readonly List<string> mMsgs = new List<string>();
@@ -39,6 +39,13 @@ namespace DaldaDex.Tests
                 }
             };
             mTimer.Start();
+        }
+
+        // The watch ends with each test, so it closes no message box of the test classes after.
+        public void Dispose()
+        {
+            if (mTimer != null) mTimer.Dispose();
+            mTimer = null;
         }
 
         static SqlConnection Open()
@@ -181,6 +188,36 @@ namespace DaldaDex.Tests
                 Assert.Equal("500", Cell(SpSh, 2, 8));
                 Assert.True(DateTime.ParseExact(Cell(SpSh, 2, 4), "dd.MM.yyyy", null) > DateTime.ParseExact(xEnd, "dd.MM.yyyy", null));
                 Assert.Empty(mMsgs);
+            }
+        }
+
+        // Planning > Planned Tasks: the task's row picked in the sheet gets the actual start, kept in
+        // the plan, and the actual end, saved; an end before the actual start is refused.
+        [Fact]
+        public void PlannedTasksGetTheirActualStartAndEnd()
+        {
+            using (SqlConnection c = Open())
+            using (frmPTMPlan_Tasks xF = new frmPTMPlan_Tasks())
+            {
+                MultiTasks.UL_Phase(c, "101101", PTM_DemoProject_1.ReadDPRRoad_CW_111());
+                xF.Show();
+                TreeView TV = Ctl<TreeView>(xF, "TVTasks");
+                TV.SelectedNode = TV.Nodes["101107101"].Nodes["101107101111101101"].Nodes[0];
+                Worksheet WS = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Ctl<Control>(xF, "SpSh")).Document.Worksheets.ActiveWorksheet;
+                WS.Selection = WS["A2:K2"];
+                Ctl<TextBox>(xF, "txtStartDate").Text = "05.09.2022";
+                Click(xF, "btnActualStart");
+                string xAStart;
+                Assert.True(TasksP.xGetActualStartDate("0", out xAStart));
+                Assert.Equal("20220905", xAStart);
+                Ctl<TextBox>(xF, "txtEndDate").Text = "01.09.2022";
+                Click(xF, "btnActualEnd");
+                Assert.Contains(mMsgs, p => p.Contains("End Date earlier than Actual Start Date"));
+                Ctl<TextBox>(xF, "txtEndDate").Text = "30.09.2022";
+                Click(xF, "btnActualEnd");
+                CQBClasses.Task xT = MultiTasks.DL_Phase(c, "101101").Single();
+                Assert.Equal(new[] { 20220905.0, 20220930.0 }, new[] { xT.xADateFrom, xT.xADateTo });
+                Assert.True(xT.xIsComplete);
             }
         }
 
@@ -352,8 +389,9 @@ namespace DaldaDex.Tests
             }
         }
 
-        // Planning > Read / Write Project Data: Write All's item and resource files are read back
-        // by Read All with every item, group and resource.
+        // Planning > Read / Write Project Data: Write All's item, resource and composition files are
+        // read back by Read All with every item, group, resource and composition (the demo's "-"
+        // parents too).
         [Fact]
         public void ItemsAndResourcesWrittenAreReadBack()
         {
@@ -363,10 +401,17 @@ namespace DaldaDex.Tests
                 string xItems = Count("xIsItem = 1 AND xID LIKE '1%'"), xRes = Count("xIsItem = 0 AND LENGTH(xID) > 3");
                 Assert.True(Resources.IWriteToFile("1", false));
                 Assert.True(Resources.RWriteAll(false));
+                // the compositions as the file names them ("-" for an ID that is no resource)
+                Func<List<string>> Comps = () => ResCompositions.xGetList().Select(p => Resources.xGetNameFromID(p.xPResID) + "|" + p.xPCompName + "|" + Resources.xGetNameFromID(p.xCResID) + "|" + p.xCCompName + "|" + p.xQuantity).OrderBy(p => p).ToList();
+                List<string> xComps = Comps();
+                Assert.True(ResCompositions.xWriteAll(false));
                 string[] xFiles = Directory.GetFiles(GVar.Path.DataFile);
                 int xLine;
                 Assert.True(Resources.IReadFile(c, xFiles.Single(p => Path.GetFileName(p).StartsWith("221_")), "1"));
                 Assert.True(Resources.RReadAll(c, xFiles.Single(p => Path.GetFileName(p).StartsWith("101_")), out xLine));
+                Assert.True(ResCompositions.xReadFile(c, xFiles.Single(p => Path.GetFileName(p).StartsWith("102_"))));
+                Assert.Equal(xComps, Comps());
+                ResCompositions.AddRange(c, PTM_DemoProject_1.ReadResComp());
                 Assert.Equal(xItems, Count("xIsItem = 1 AND xID LIKE '1%'"));
                 Assert.Equal(xRes, Count("xIsItem = 0 AND LENGTH(xID) > 3"));
                 Assert.Empty(mMsgs);
