@@ -209,7 +209,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Loads the project lists the site staff screens (DPR and RFI) read from their caches.
+        /// Loads the project lists the site staff screens (DPR and RFI) and the reports read from their
+        /// caches (DPR tasks included), as Load Demo Project 1 and Read All leave them.
         /// </summary>
         public static void xDownLoadPTMDPRData(SqlConnection DBConn)
         {
@@ -227,6 +228,19 @@ namespace DaldaDex
                 CalenderDays.DownLoad(DBConn);
                 Holidays.DownLoad(DBConn);
                 AutoGenNos.DownLoad(DBConn);
+                WFItems.DownLoad(DBConn);
+                WFCHs.DownLoad(DBConn);
+                BaseCHS.DownLoadAll(DBConn);
+                SSs.DownLoad(DBConn);
+                ResCompositions.DownLoad(DBConn);
+                Structures.DownLoadByAln(DBConn);
+                STWFs.DownLoad(DBConn);
+                STTypes.DownLoad(DBConn);
+                StQuants.DownLoad(DBConn);
+                WorkCompletes.DownLoadAll(DBConn);
+                ItemQuantitys.DL_All(DBConn);
+                QtByLBDs.DL_All(DBConn);
+                MultiTasks.DL_All(DBConn);
             }
             catch (Exception ex)
             {
