@@ -267,6 +267,12 @@ namespace DaldaDex
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1367, 749);
             this.Controls.Add(this.splitContainer1);
+            this.mnuResToolsWrite = new System.Windows.Forms.ToolStripMenuItem("Write", null, this.mnuResToolsWrite_Click);
+            this.mnuResTools = new System.Windows.Forms.ToolStripMenuItem("Tools", null, this.mnuResToolsWrite);
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.menuStrip1.Items.Add(this.mnuResTools);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -305,5 +311,8 @@ namespace DaldaDex
         private System.Windows.Forms.CheckBox ChkAllItems;
         private System.Windows.Forms.RadioButton rbtTenderQty;
         private System.Windows.Forms.RadioButton rbtEstQty;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mnuResTools;
+        private System.Windows.Forms.ToolStripMenuItem mnuResToolsWrite;
     }
 }

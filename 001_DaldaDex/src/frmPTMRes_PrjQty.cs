@@ -585,6 +585,7 @@ namespace DaldaDex
                 {
                     File.Delete(fName);
                 }
+                myPage.xWriteToCSV(SpSh.Document, fName, false);
             }
             catch (Exception ex)
             {

@@ -255,9 +255,11 @@ namespace DaldaDex
                 for (int xR = 0; xR <= xLastRow; xR++)
                 {
                     Row xWSRow = xWS.Rows[xR];
-                    // Every column of the used range is exported, so a report's figures go with it.
+                    // Every column of the used range is exported, so a report's figures go with it; a value
+                    // holding a comma (e.g. "1,551.00") is quoted so that it stays one column.
                     List<string> xLstCells = new List<string>();
                     for (int xC = 0; xC <= xWS.GetUsedRange().RightColumnIndex; xC++) xLstCells.Add(xWSRow[xC].Value.ToString());
+                    xLstCells = xLstCells.Select(p => p.Contains(",") || p.Contains("\"") ? "\"" + p.Replace("\"", "\"\"") + "\"" : p).ToList();
                     xSB.AppendLine(string.Join(",", xLstCells));
                 }
 
