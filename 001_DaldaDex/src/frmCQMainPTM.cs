@@ -149,6 +149,11 @@ namespace DaldaDex
                 if (xFrm == null) return;
                 Cursor = Cursors.Default;
                 xFrm.ShowDialog(this);
+                // What the screen defined (RT forms and reports, report definitions, plans) is offered at once.
+                xPopMenus();
+                string xPlan = cmbRefPlan.Text;
+                Phases.xPopCmb6_P(cmbRefPlan);
+                cmbRefPlan.SelectedIndex = Math.Max(cmbRefPlan.FindStringExact(xPlan), cmbRefPlan.Items.Count > 0 ? 0 : -1);
             }
             catch (Exception ex)
             {
