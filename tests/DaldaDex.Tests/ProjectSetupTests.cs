@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using DevExpress.Spreadsheet;
+using DevExpress.XtraSpreadsheet;
+using DrareRel;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // One project database, built by the program's table catalogue (TBStrs), for all the tests of a class.
+    public class ProjectDB
+    {
+        public readonly string Name = "WJ" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public ProjectDB()
+        {
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+            {
+                xMaster.Open();
+                new SqlCommand("CREATE DATABASE " + Name, xMaster).ExecuteNonQuery();
+            }
+            using (SqlConnection xConn = Open())
+                TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+        }
+
+        public SqlConnection Open()
+        {
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            GVar.ConnString.DBName = Name;
+            SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            xConn.Open();
+            return xConn;
+        }
+
+        public static TextBox T(string xText)
+        {
+            return new TextBox { Text = xText };
+        }
+    }
+
+    // The Planning screens that define the project's alignments, work fronts, items' quantities,
+    // resources and subsets, through the classes their handlers call, in that order.
+    public class ProjectSetupTests : IClassFixture<ProjectDB>
+    {
+        readonly ProjectDB mDB;
+
+        public ProjectSetupTests(ProjectDB xDB)
+        {
+            mDB = xDB;
+        }
+
+        // An alignment xWF3 of two 1000 m KMs with one linear work front xWF3 + "101101", and linear items
+        // 101101101 / 101101102 (as Alignment / KM Nos / Work Fronts and Items leave them).
+        static string NewWorkFront(SqlConnection xConn, string xWF3)
+        {
+            WorkFronts.DownLoadAllAln(xConn);
+            WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront(xWF3, "Aln" + xWF3, "-", 9, true, 0),
+                new WorkFront(xWF3 + "101", "Grp" + xWF3, "-", 9, true, 0), new WorkFront(xWF3 + "101101", "WF" + xWF3, "-", 9, true, 1) }, false);
+            KMs.AddRange(xConn, xWF3, new List<KM> { new KM(xWF3, 0, 0, 1000), new KM(xWF3, 1, 0, 1000) });
+            Resources.IAddRange(xConn, new List<Resource> {
+                new Resource("101", "RW", "Road Works", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                new Resource("101101", "PV", "Pavement", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                new Resource("101101101", "GSB", "Granular Sub Base", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                new Resource("101101102", "WMM", "Wet Mix Macadam", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 2, true) }, true);
+            return xWF3 + "101101";
+        }
+
+        static Row RowWith(Worksheet xWS, int xCol, string xText)
+        {
+            return Enumerable.Range(0, xWS.GetUsedRange().BottomRowIndex + 1).Select(r => xWS.Rows[r]).First(r => r[xCol].DisplayText == xText);
+        }
+
+        // frmPrj_AlnWF: Alignment > Add; KM Nos > Save of the KM sheet (base chainages every 10 m);
+        // Base Chainages > Add Range on a KM; WorkFronts > Add Sub Group, Add. Reopened, the screen
+        // shows them from the database.
+        [Fact]
+        public void AlignmentKMsBaseChainagesAndWorkFrontsAreDefined()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                WorkFronts.DownLoadAllAln(xConn);
+                KMs.DownLoadAll(xConn);
+                BaseCHS.DownLoadAll(xConn);
+                TreeView TVAln = new TreeView();
+                WorkFronts.xPopTV3(TVAln);
+                WorkFronts.xAdd3Click(xConn, TVAln, ProjectDB.T("Main Road"), ProjectDB.T(""), true);
+                string xWF3 = TVAln.SelectedNode.Name;
+                gCur.WFID3 = xWF3;
+
+                IWorkbook xKMWB = new SpreadsheetControl().Document;
+                KMs.PopSpSh(xWF3, xKMWB);
+                Worksheet xWS = xKMWB.Worksheets.ActiveWorksheet;
+                xWS.Rows[1][0].Value = 0; xWS.Rows[1][1].Value = 1000;
+                xWS.Rows[2][0].Value = 1; xWS.Rows[2][1].Value = 1000;
+                KMs.xSave(xConn, xWF3, xKMWB);
+                BaseCHS.xAddForWF3KMNos(xConn, xWF3);
+
+                TreeView TVKMNo = new TreeView();
+                KMs.PopTV(xWF3, TVKMNo);
+                Assert.Equal(2, TVKMNo.Nodes.Count);
+                Assert.True(BaseCHS.xAddRangeCH(xConn, xWF3, Convert.ToDouble(TVKMNo.Nodes[1].Name), 100, 120, 5));
+                BaseCHS.LoadWF9(xWF3);
+
+                TreeView TVWF = new TreeView();
+                WorkFronts.xPopTV369(TVWF, 0);
+                TVWF.SelectedNode = TVWF.Nodes[xWF3];
+                WorkFronts.xAdd6Click(xConn, TVWF, ProjectDB.T("Main CW"), ProjectDB.T(""), true);
+                WorkFronts.xAdd9Click(xConn, TVWF, ProjectDB.T("MCW-L"), ProjectDB.T("Main CW left"), true, 1);
+                string xWF9 = TVWF.SelectedNode.Name;
+                Assert.Equal(2, TVWF.SelectedNode.Level);
+
+                WorkFronts.DownLoadAllAln(xConn);
+                KMs.DownLoadAll(xConn);
+                BaseCHS.DownLoadAll(xConn);
+                WorkFronts.xPopTV369(TVWF, 0);
+                Assert.Equal("MCW-L", TVWF.Nodes[xWF3].Nodes[xWF9.Substring(0, 6)].Nodes[xWF9].Text);
+                Assert.Equal("Main CW", TVWF.Nodes[xWF3].Nodes[xWF9.Substring(0, 6)].Text);
+                KMs.PopSpSh(xWF3, xKMWB);
+                Assert.Equal(1000, xWS.Rows[2][1].Value.NumericValue);
+
+                IWorkbook xCHWB = new SpreadsheetControl().Document;
+                BaseCHS.xPopWSByKMin(xWF3, xCHWB, 1);
+                Worksheet xCH = xCHWB.Worksheets.ActiveWorksheet;
+                Row xRow = Enumerable.Range(1, xCH.GetUsedRange().BottomRowIndex).Select(r => xCH.Rows[r]).Single(r => r[0].DisplayText == "1+105");
+                Assert.Equal(1105, xRow[3].Value.NumericValue, 6);
+                Assert.Equal(101 + 2, xCH.GetUsedRange().BottomRowIndex);
+            }
+        }
+
+        // frmWF: WF Chainages > Save; WF-Items > Add (two items on the work front); Quantity by
+        // Chainage > Save of one item's sheet (its total row); Quantity by LBD > Save of the other's
+        // widths and depths, whose quantity over the stretch is L x B x D.
+        [Fact]
+        public void WorkFrontItemsTakeQuantitiesByChainageAndByLBD()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                string xWF9 = NewWorkFront(xConn, "202");
+                gCur.WFID3 = "202";
+                WFItems.DownLoad(xConn);
+                WFCHs.DownLoadByAln(xConn, gCur.WFID3);
+                ItemQuantitys.DL_ByAln(xConn);
+
+                IWorkbook xCHWB = new SpreadsheetControl().Document;
+                WFCHs.xPopWB_By(xCHWB, xWF9);
+                Worksheet xWS = xCHWB.Worksheets.ActiveWorksheet;
+                xWS.Rows[1][0].Value = "0+000"; xWS.Rows[1][1].Value = "1+500"; xWS.Rows[1][3].Value = "-";
+                Assert.True(WFCHs.xSave(xConn, xWF9, xCHWB));
+                WFCHs.xPopWB_By(xCHWB, xWF9);
+                Assert.Equal("1+500", xWS.Rows[1][1].DisplayText);
+
+                TreeView TVWF = new TreeView(), TVItems = new TreeView(), TVSel = new TreeView();
+                WorkFronts.xPopTV69(TVWF, "1");
+                TVWF.SelectedNode = TVWF.Nodes.Find(xWF9, true)[0];
+                Resources.IPopTV(TVItems, "1", true);
+                foreach (string xItem in new[] { "101101101", "101101102" })
+                {
+                    TVItems.SelectedNode = TVItems.Nodes.Find(xItem, true)[0];
+                    WFItems.xAddClick(xConn, TVWF, TVItems, ProjectDB.T("1"), ProjectDB.T("7"), ProjectDB.T("0.2"), TVSel, ProjectDB.T("0"), ProjectDB.T(""));
+                }
+                WFItems.xPopTVLong(TVSel, xWF9);
+                Assert.Equal(new[] { "101101101", "101101102" }, TVSel.Nodes.Cast<TreeNode>().Select(n => n.Name));
+
+                TreeView TVWFbyCH = new TreeView();
+                WFItems.xPopTVWFItemBy3(TVWFbyCH, "1");
+                Assert.NotEmpty(TVWFbyCH.Nodes.Find("101101101", true));
+                IWorkbook xQWB = new SpreadsheetControl().Document;
+                xWS = xQWB.Worksheets.ActiveWorksheet;
+                ItemQuantitys.xPopWS_SingleItem(xWS, xQWB.Styles, "101101101", xWF9);
+                xWS.Rows[1][0].Value = "0+000"; xWS.Rows[1][1].Value = "0+500"; xWS.Rows[1][5].Value = 300;
+                xWS.Rows[2][0].Value = "0+500"; xWS.Rows[2][1].Value = "1+500"; xWS.Rows[2][5].Value = 450;
+                Assert.True(ItemQuantitys.xSave_WS(xConn, xQWB, "101101101", xWF9));
+                ItemQuantitys.DL_ByAln(xConn);
+                ItemQuantitys.xPopWS_SingleItem(xWS, xQWB.Styles, "101101101", xWF9);
+                Assert.Equal("750", xWS.Rows[3][5].DisplayText);
+                double xQty;
+                Assert.True(ItemQuantitys.xCalCHQtyByRD(xWF9, "101101101", 0, 1500, out xQty));
+                Assert.Equal(750, xQty, 6);
+
+                IWorkbook xLBDWB = new SpreadsheetControl().Document;
+                QtByLBDs.xPopWB(xLBDWB, "101101102", xWF9);
+                xWS = xLBDWB.Worksheets.ActiveWorksheet;
+                xWS.Rows[1][0].Value = "0+000"; xWS.Rows[1][1].Value = "1+000"; xWS.Rows[1][2].Value = 7; xWS.Rows[1][3].Value = 0.25;
+                QtByLBDs.xSaveWBFroLBD(xConn, xLBDWB, "101101102", xWF9);
+                QtByLBDs.DL_ByAln(xConn);
+                QtByLBDs.xPopWB(xLBDWB, "101101102", xWF9);
+                Assert.Equal(0.25, xWS.Rows[1][3].Value.NumericValue, 6);
+                Assert.True(ItemQuantitys.xCalCHQtyByRD(xWF9, "101101102", 0, 1000, out xQty));
+                Assert.Equal(1000 * 7 * 0.25, xQty, 6);
+            }
+        }
+    }
+}
