@@ -198,5 +198,78 @@ namespace DaldaDex.Tests
                 Assert.Equal(1000 * 7 * 0.25, xQty, 6);
             }
         }
+
+        // frmBuildings: Buildings > Add; Floor Type > Add Sub Group, Add (type 3 under the screen's
+        // alignment 101); Floors > Save Row of the building's floor sheet; Floor Type-Items > Add;
+        // Item Quantities: the building > floor > item node's sheet takes No x L x B x D rows, and
+        // the quantity comes back in the Qty column.
+        [Fact]
+        public void BuildingFloorItemQuantityIsNoTimesLBD()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                Buildings.DownLoadAll(xConn);
+                Floors.DownLoadAll(xConn);
+                FloorWFs.DownLoadAll(xConn);
+                BldLBDs.DownLoadAll(xConn);
+                gCur.WFID3 = "101";
+                WorkFronts.DownLoadAllAln(xConn);
+                if (WorkFronts.xGetByID("101") == null)
+                    WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("101", "Site", "-", 1, true, 0) }, false);
+                Resources.IAddRange(xConn, new List<Resource> {
+                    new Resource("301", "BW", "Building Works", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("301101", "MS", "Masonry", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("301101101", "BRW", "Brick Wall", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
+
+                TreeView TVBType = new TreeView();
+                Buildings.xAddClick(xConn, TVBType, ProjectDB.T("B1"), ProjectDB.T("Block A"), ProjectDB.T(""));
+                string xBld = TVBType.SelectedNode.Name;
+
+                TreeView TVFLType = new TreeView();
+                WorkFronts.xPopTV369(TVFLType, 0);
+                TVFLType.SelectedNode = TVFLType.Nodes["101"];
+                WorkFronts.xAdd6Click(xConn, TVFLType, ProjectDB.T("Floor Types"), ProjectDB.T(""), true);
+                WorkFronts.xAdd9Click(xConn, TVFLType, ProjectDB.T("Typical Floor"), ProjectDB.T(""), true, 3);
+                string xFT = TVFLType.SelectedNode.Name;
+
+                TreeView TVFloors = new TreeView();
+                Buildings.xPopTV(TVFloors);
+                TVFloors.SelectedNode = TVFloors.Nodes[xBld];
+                IWorkbook xFlWB = new SpreadsheetControl().Document;
+                Floors.xPopWS(xFlWB, xBld);
+                Worksheet xWS = xFlWB.Worksheets.ActiveWorksheet;
+                xWS.Rows[1][1].Value = "GF"; xWS.Rows[1][3].Value = "Typical Floor";
+                Floors.SaveWS(xConn, xWS, TVFloors);
+
+                TreeView TVWFItem = new TreeView(), TVItems = new TreeView(), TVSel = new TreeView();
+                WorkFronts.xPopTV69(TVWFItem, "3");
+                TVWFItem.SelectedNode = TVWFItem.Nodes.Find(xFT, true)[0];
+                Resources.IPopTV(TVItems, "3", true);
+                TVItems.SelectedNode = TVItems.Nodes.Find("301101101", true)[0];
+                WFItems.xAddClick(xConn, TVWFItem, TVItems, ProjectDB.T("1"), ProjectDB.T("0"), ProjectDB.T("0"), TVSel, ProjectDB.T("0"), new TextBox());
+
+                Floors.DownLoadAll(xConn);
+                FloorWFs.DownLoadAll(xConn);
+                TreeView TVItemQty = new TreeView();
+                Buildings.xPopTV(TVItemQty);
+                Floors.xPopNode(TVItemQty.Nodes[xBld]);
+                TreeNode xFloor = TVItemQty.Nodes[xBld].Nodes[0];
+                Assert.Equal("GF : Typical Floor", xFloor.Text);
+                WFItems.xPopNode(xFloor);
+                TreeNode xItem = xFloor.Nodes["301101101"];
+                IWorkbook xQWB = new SpreadsheetControl().Document;
+                DevExp.CheckWSExists(xQWB, xItem.Text);
+                DevExp.CheckWBStyle(xQWB, "BOLD");
+                xWS = xQWB.Worksheets[xItem.Text];
+                BldLBDs.xPopWS(xWS, xFloor.Name.Substring(0, 9), xFloor.Name.Substring(9), xItem.Name, xQWB.Styles["BOLD"]);
+                xWS.Rows[1][1].Value = "Partition"; xWS.Rows[1][2].Value = 2; xWS.Rows[1][3].Value = 3; xWS.Rows[1][4].Value = 0.23; xWS.Rows[1][5].Value = 3;
+                BldLBDs.xSaveWS(xConn, xWS, xFloor.Name.Substring(0, 9), xFloor.Name.Substring(9), xItem.Name);
+
+                BldLBDs.DownLoadAll(xConn);
+                BldLBDs.xPopWS(xWS, xFloor.Name.Substring(0, 9), xFloor.Name.Substring(9), xItem.Name, xQWB.Styles["BOLD"]);
+                Assert.Equal("Partition", xWS.Rows[1][1].DisplayText);
+                Assert.Equal(2 * 3 * 0.23 * 3, xWS.Rows[1][6].Value.NumericValue, 6);
+            }
+        }
     }
 }
