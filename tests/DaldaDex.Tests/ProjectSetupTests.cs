@@ -45,6 +45,18 @@ namespace DaldaDex.Tests
         {
             return new TextBox { Text = xText };
         }
+
+        // A screen's own handler, for a job whose code stands in the handler itself.
+        public static void Click(Form xForm, string xHandler)
+        {
+            xForm.GetType().GetMethod(xHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(xForm, new object[] { null, EventArgs.Empty });
+        }
+
+        public static T Ctl<T>(Form xForm, string xName) where T : Control
+        {
+            return (T)xForm.Controls.Find(xName, true)[0];
+        }
     }
 
     // The Planning screens that define the project's alignments, work fronts, items' quantities,
@@ -269,6 +281,73 @@ namespace DaldaDex.Tests
                 BldLBDs.xPopWS(xWS, xFloor.Name.Substring(0, 9), xFloor.Name.Substring(9), xItem.Name, xQWB.Styles["BOLD"]);
                 Assert.Equal("Partition", xWS.Rows[1][1].DisplayText);
                 Assert.Equal(2 * 3 * 0.23 * 3, xWS.Rows[1][6].Value.NumericValue, 6);
+            }
+        }
+
+        // frmResource: Units > Add; Resource > Add (a sub-group under Construction Material, a
+        // resource in it); Rates > Save of the rate sheet; Alt Units > Add; Capacity > Save. Read
+        // back, the alternate unit's rate is the resource's rate / its factor.
+        [Fact]
+        public void ResourceTakesRateAltUnitAndCapacity()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                GVar.PTM.Prj.ID = "101101";
+                PTMFunctions.xDownLoadPTMDPRData(xConn);
+                TreeView TVUnit = new TreeView();
+                Units.xPopTV(TVUnit);
+                TVUnit.SelectedNode = TVUnit.Nodes[0];
+                Units.xAddClick6(xConn, TVUnit, ProjectDB.T("Tonne"), ProjectDB.T(""));
+                string xTonne = TVUnit.SelectedNode.Name;
+                Units.xAddClick6(xConn, TVUnit, ProjectDB.T("Bag (50 kg)"), ProjectDB.T(""));
+                TreeNode xBag = TVUnit.SelectedNode;
+                TVUnit.SelectedNode = TVUnit.Nodes.Find(xTonne, true)[0];
+
+                TreeView TVRes = new TreeView();
+                Resources.RPopTVSelected(TVRes, "B");
+                TVRes.SelectedNode = TVRes.Nodes["101"];
+                Func<string, string, string> Add = (xCode, xName) =>
+                {
+                    Resources.xAddClick(xConn, TVRes, ProjectDB.T(xCode), ProjectDB.T(xName), ProjectDB.T(""), ProjectDB.T("0"), TVUnit, new CheckBox(),
+                        ProjectDB.T("0"), ProjectDB.T("0"), new CheckBox(), ProjectDB.T("0"));
+                    return TVRes.SelectedNode.Name;
+                };
+                string xID6 = Add("CEM", "Cement");
+                string xID9 = Add("OPC53", "OPC 53 Grade");
+                Assert.Equal(xID6, xID9.Substring(0, 6));
+
+                IWorkbook xRateWB = new SpreadsheetControl().Document;
+                Resources.xPopWSForRateByResID6(xRateWB, xID6);
+                Worksheet xWS = xRateWB.Worksheets.ActiveWorksheet;
+                RowWith(xWS, 0, xID9)[3].Value = 7000;
+                Resources.xSaveRate(xConn, xRateWB);
+
+                TreeView TVResAU = new TreeView(), TVAltUnit = new TreeView();
+                Resources.RPopTVSelected(TVResAU, "U");
+                TVResAU.SelectedNode = TVResAU.Nodes.Find(xID9, true)[0];
+                Units.xPopTV(TVAltUnit);
+                TVAltUnit.SelectedNode = TVAltUnit.Nodes.Find(xBag.Name, true)[0];
+                Resources.xAddAU(xConn, TVResAU, TVAltUnit, ProjectDB.T("20"));
+
+                using (frmResource xForm = new frmResource())
+                {
+                    TreeView TVCap = ProjectDB.Ctl<TreeView>(xForm, "TVResCapacity");
+                    Resources.RPopTVSelected(TVCap, "B");
+                    TVCap.SelectedNode = TVCap.Nodes.Find(xID6, true)[0];
+                    IWorkbook xCapWB = ProjectDB.Ctl<SpreadsheetControl>(xForm, "SpScResCapacity").Document;
+                    Resources.xPopWSForProdByResID6(xCapWB, xID6);
+                    RowWith(xCapWB.Worksheets.ActiveWorksheet, 0, xID9)[3].Value = 40;
+                    ProjectDB.Click(xForm, "btnResCapacitySave_Click");
+                }
+
+                Resources.DownLoad(xConn);
+                Resource xRes = Resources.xGetByID(xID9);
+                Assert.Equal(7000, xRes.xRate, 6);
+                Assert.Equal(40, xRes.xCapacity, 6);
+                Resources.RPopTVSelected(TVResAU, "U");
+                TreeNode xAU = TVResAU.Nodes.Find(xID9, true)[0].Nodes[0];
+                Assert.Equal("OPC 53 Grade : Bag (50 kg)", xAU.Text);
+                Assert.Equal(350, ResRates.xGetRateByResID(xAU.Name, "Direct"), 6);
             }
         }
     }
