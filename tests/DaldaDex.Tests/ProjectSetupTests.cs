@@ -350,5 +350,30 @@ namespace DaldaDex.Tests
                 Assert.Equal(350, ResRates.xGetRateByResID(xAU.Name, "Direct"), 6);
             }
         }
+
+        // frmSSs, WF tab: Add SubSet, then Add Member with a work front checked in the work-front
+        // tree. Reopened, the subset lists the work front, and its members are what the screens
+        // that pick a WF subset read.
+        [Fact]
+        public void WorkFrontSubsetTakesCheckedWorkFront()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                string xWF9 = NewWorkFront(xConn, "404");
+                SSs.DownLoad(xConn);
+                TreeView TVWFSS = new TreeView(), TVWFSel = new TreeView();
+                SSs.xPopTV(TVWFSS, "WF");
+                WorkFronts.xPopTV369(TVWFSel, 0);
+                SSs.xAddSSNameClick(xConn, TVWFSS, "Main Line", "WF");
+                TVWFSel.Nodes.Find(xWF9, true)[0].Checked = true;
+                SSs.xAddMemberClick(xConn, TVWFSel, TVWFSS, "WF");
+
+                SSs.DownLoad(xConn);
+                SSs.xPopTV(TVWFSS, "WF");
+                TreeNode xSS = TVWFSS.Nodes.Cast<TreeNode>().Single(n => n.Text == "Main Line");
+                Assert.Equal(new[] { "WF404" }, xSS.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { xWF9 }, SSs.xGetLstSSMemberID_Name1("Main Line", "WF"));
+            }
+        }
     }
 }
