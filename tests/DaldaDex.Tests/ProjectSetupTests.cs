@@ -375,5 +375,26 @@ namespace DaldaDex.Tests
                 Assert.Equal(new[] { xWF9 }, SSs.xGetLstSSMemberID_Name1("Main Line", "WF"));
             }
         }
+
+        // frmPTMParcels: the screen opens on the default groups; Declare > Add makes a group; the
+        // Data tab lists a group's parcels under it. (Within one run: nothing reads Parcel.cqd back.)
+        [Fact]
+        public void LandParcelGroupIsDeclaredAndParcelsListed()
+        {
+            GVar.Path.Data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), mDB.Name) + "/";
+            Parcels.xAddDefaultGroups();
+            TreeView TVDeclare = new TreeView();
+            Parcels.xPopTV3(TVDeclare);
+            Parcels.xAdd(TVDeclare, ProjectDB.T("Railway Land"));
+            Assert.Equal("Railway Land", TVDeclare.SelectedNode.Text);
+            Assert.Equal(new[] { "Land Acquisition", "Forest", "Railway Land" }, TVDeclare.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            TreeView TVData = new TreeView();
+            Parcels.xPopTV3(TVData);
+            TVData.SelectedNode = TVData.Nodes["101"];
+            Parcels.PopTV9(TVData);
+            Assert.Equal(10, TVData.Nodes["101"].Nodes.Count);
+            Assert.Equal("GatNo 123", TVData.Nodes["101"].Nodes["101100001"].Text);
+        }
     }
 }
