@@ -396,5 +396,32 @@ namespace DaldaDex.Tests
             Assert.Equal(10, TVData.Nodes["101"].Nodes.Count);
             Assert.Equal("GatNo 123", TVData.Nodes["101"].Nodes["101100001"].Text);
         }
+
+        // frmPrjSelPTMPlanner, Phase tab (after xConnect has opened the project): the tab lists the
+        // project's phases under their groups; OK makes the phase picked the current one, or the
+        // project's default plan when none is picked.
+        [Fact]
+        public void PickerPhaseTabListsPhasesAndOKMakesThePickedOneCurrent()
+        {
+            using (SqlConnection xConn = mDB.Open())
+                PTMFunctions.xDownLoadPTMDPRData(xConn);
+            Func<string, string> Pick = xPhID =>
+            {
+                using (frmPrjSelPTMPlanner xForm = new frmPrjSelPTMPlanner())
+                {
+                    typeof(frmPrjSelPTMPlanner).GetField("mPrjID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(xForm, "101101");
+                    TreeView TVPhase = ProjectDB.Ctl<TreeView>(xForm, "TVPhase");
+                    Phases.xPopTV(TVPhase, "");
+                    Assert.Equal("DPR-Road", TVPhase.Nodes["102"].Nodes["102101"].Text);
+                    if (xPhID != null) TVPhase.SelectedNode = TVPhase.Nodes.Find(xPhID, true)[0];
+                    gCur.PhSelID = "";
+                    ProjectDB.Click(xForm, "btnOK_Click");
+                    Assert.False(GVar.ConnString.xLogInFailed);
+                    return gCur.PhSelID;
+                }
+            };
+            Assert.Equal("102101", Pick("102101"));
+            Assert.Equal("Base Plan", Phases.xGetNameFromID(Pick(null)));
+        }
     }
 }
