@@ -67,7 +67,7 @@ namespace DaldaDex.Tests
             mDB = xDB;
         }
 
-        static Resource Res(string xID, string xName, string xUnit, double xRate)
+        internal static Resource Res(string xID, string xName, string xUnit, double xRate)
         {
             return new Resource(xID, xID, xName, xName, xUnit, xRate, false, false, 0, 1, 0, false);
         }

@@ -53,6 +53,20 @@ namespace DaldaDex.Tests
                 .Invoke(xForm, new object[] { null, EventArgs.Empty });
         }
 
+        // Answers the next dialog of type TDialog a handler opens (its modal loop runs the timer).
+        public static void Answer<TDialog>(Action<Form> xAnswer) where TDialog : Form
+        {
+            Timer xTimer = new Timer { Interval = 50 };
+            xTimer.Tick += (s, e) =>
+            {
+                Form xDialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                if (xDialog == null) return;
+                xTimer.Dispose();
+                xAnswer(xDialog);
+            };
+            xTimer.Start();
+        }
+
         public static T Ctl<T>(Form xForm, string xName) where T : Control
         {
             return (T)xForm.Controls.Find(xName, true)[0];
