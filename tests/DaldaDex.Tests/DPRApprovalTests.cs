@@ -117,5 +117,35 @@ namespace DaldaDex.Tests
                 }
             }
         }
+
+        // Work Complete: with a month's completed stretches saved, Copy Prev Month on the next
+        // month (picked in the month tree) gives that month the same stretches.
+        [Fact]
+        public void WorkCompleteCopiesThePreviousMonth()
+        {
+            using (frmPTM_DPR_Linear xForm = new frmPTM_DPR_Linear())
+            {
+                xForm.Show();
+                TabControl TC = ProjectDB.Ctl<TabControl>(xForm, "TC");
+                TC.SelectedTab = ProjectDB.Ctl<TabPage>(xForm, "tabWorkComplete");
+                TreeView TVMonth = ProjectDB.Ctl<TreeView>(xForm, "TVWCMonth");
+                string xPrev = TVMonth.Nodes[0].Name, xCur = TVMonth.Nodes[1].Name;
+                using (SqlConnection xConn = mDB.OpenPrj())
+                {
+                    // Project Property's save builds the project calendar over its dates.
+                    CalenderDays.CalCalenderDays(xConn, CalenderDays.xGetPrjStartDate(), CalenderDays.xGetPrjEndDate());
+                    WorkCompletes.AddRange(xConn, new List<WorkComplete> { new WorkComplete(xPrev) { xID = "1", xWFID9 = WF9, xItemID = Item,
+                        xKMtrFrom = "0+200", xRDFrom = 200, xKMtrTo = "0+700", xRDTo = 700, xRemark = "Top layer" } }, true);
+                }
+                TVMonth.SelectedNode = TVMonth.Nodes[xCur];
+                Worksheet xWS = ProjectDB.Ctl<SpreadsheetControl>(xForm, "SPSCWC").Document.Worksheets.ActiveWorksheet;
+                Assert.Equal(0, xWS.GetUsedRange().BottomRowIndex);
+                ProjectDB.Click(xForm, "btnWCCopyPrevMonth_Click");
+                Assert.Equal(new[] { "Embankment", "CW-LHS", "0+200", "0+700", "Top layer", "500" }, Enumerable.Range(0, 6).Select(c => xWS.Rows[1][c].DisplayText));
+                using (SqlConnection xConn = mDB.OpenPrj())
+                    WorkCompletes.DownLoadAll(xConn);
+                Assert.Single(WorkCompletes.xGetListByMonth("101", xCur, false));
+            }
+        }
     }
 }
