@@ -147,5 +147,35 @@ namespace DaldaDex.Tests
                 Assert.Single(WorkCompletes.xGetListByMonth("101", xCur, false));
             }
         }
+
+        // frmRepReConDPR > PROCESS for the DPR-Road phase and a month: the phase's sheet lists the
+        // month's DPR quantity of each item (two rows of 60 and 45), and the summary its DPR and
+        // work-in-progress quantities.
+        [Fact]
+        public void ReconcileDPRSumsTheMonthsRowsByItem()
+        {
+            string xMonth;
+            using (SqlConnection xConn = mDB.OpenPrj())
+            {
+                xMonth = CalenderDays.xGetMonths()[1];
+                MultiTasks.Del_All(xConn);
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, xMonth + "05", new List<Task> { Row(xMonth + "05", "0+000", 0, "0+300", 300, 60) }, false));
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, xMonth + "12", new List<Task> { Row(xMonth + "12", "0+300", 300, "0+500", 500, 45) }, false));
+            }
+            using (frmRepReConDPR xForm = new frmRepReConDPR())
+            {
+                xForm.Show();
+                ComboBox xPhase = ProjectDB.Ctl<ComboBox>(xForm, "cmbPhase"), xMonths = ProjectDB.Ctl<ComboBox>(xForm, "cmbMonth");
+                xPhase.SelectedItem = xPhase.Items.Cast<KeyValuePair<string, string>>().Single(p => p.Key == DPR);
+                xMonths.SelectedItem = xMonths.Items.Cast<KeyValuePair<string, string>>().Single(p => p.Key == xMonth);
+                ProjectDB.Click(xForm, "btnProcess_Click");
+                IWorkbook xWB = ProjectDB.Ctl<SpreadsheetControl>(xForm, "SpShDPR").Document;
+                Row xRow = xWB.Worksheets["DPR-Road"].Rows[3];
+                Assert.Equal(new[] { "DPR-Road", "Embankment", "Default", "105" }, Enumerable.Range(0, 4).Select(c => xRow[c].DisplayText));
+                Worksheet xSum = xWB.Worksheets["Summary_Lin"];
+                Row xItem = Enumerable.Range(0, xSum.GetUsedRange().BottomRowIndex + 1).Select(r => xSum.Rows[r]).Single(r => r[1].DisplayText == "Embankment");
+                Assert.Equal(new[] { "105", "105" }, new[] { xItem[7].DisplayText, xItem[11].DisplayText });
+            }
+        }
     }
 }
