@@ -16,34 +16,39 @@ namespace DaldaDex.Tests
     // opened on the DPR-Road phase), and Reconcile DPR, on a road alignment with a day's DPR rows.
     public class DPRApprovalTests : IClassFixture<MyBookDB>
     {
-        const string WF9 = "101101101", Item = "111101101", DPR = "102101";
+        internal const string WF9 = "101101101", Item = "111101101", DPR = "102101";
         readonly MyBookDB mDB;
 
         public DPRApprovalTests(MyBookDB xDB)
         {
             mDB = xDB;
             using (SqlConnection xConn = mDB.OpenPrj())
+                RoadData(xConn);
+        }
+
+        // The project's road: alignment 101 of two 1000 m KMs, work front CW-LHS with the linear
+        // item Embankment, and DPR-Road the current DPR phase.
+        internal static void RoadData(SqlConnection xConn)
+        {
+            PTMFunctions.xDownLoadPTMDPRData(xConn);
+            if (KMs.xGetListForAln("101").Count == 0)
             {
-                PTMFunctions.xDownLoadPTMDPRData(xConn);
-                if (KMs.xGetListForAln("101").Count == 0)
-                {
-                    if (WorkFronts.xGetByID(WF9) == null)
-                        WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("101", "Main Road", "-", 1, true, 0),
-                            new WorkFront("101101", "Carriageway", "-", 1, true, 0), new WorkFront(WF9, "CW-LHS", "-", 1, true, 1) }, false);
-                    KMs.AddRange(xConn, "101", new List<KM> { new KM("101", 0, 0, 1000), new KM("101", 1, 0, 1000) });
-                    Resources.IAddRange(xConn, new List<Resource> {
-                        new Resource("111", "RW", "Road Works", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
-                        new Resource("111101", "EW", "Earthwork", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
-                        new Resource(Item, "EMB", "Embankment", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
-                    WFItems.AddRange(xConn, new List<WFItem> { new WFItem { WFId9 = WF9, ItemId = Item } }, "1");
-                }
+                if (WorkFronts.xGetByID(WF9) == null)
+                    WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("101", "Main Road", "-", 1, true, 0),
+                        new WorkFront("101101", "Carriageway", "-", 1, true, 0), new WorkFront(WF9, "CW-LHS", "-", 1, true, 1) }, false);
+                KMs.AddRange(xConn, "101", new List<KM> { new KM("101", 0, 0, 1000), new KM("101", 1, 0, 1000) });
+                Resources.IAddRange(xConn, new List<Resource> {
+                    new Resource("111", "RW", "Road Works", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("111101", "EW", "Earthwork", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource(Item, "EMB", "Embankment", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
+                WFItems.AddRange(xConn, new List<WFItem> { new WFItem { WFId9 = WF9, ItemId = Item } }, "1");
             }
             gCur.PhSelID = DPR;
             gCur.WFID3 = "101";
             gCur.ItemID9 = Item;
         }
 
-        static Task Row(string xDate, string xKM1, double xRD1, string xKM2, double xRD2, double xQty)
+        internal static Task Row(string xDate, string xKM1, double xRD1, string xKM2, double xRD2, double xQty)
         {
             return new Task(DPR, "u1") { xDateFrom = xDate, xDateTo = xDate, xWFID9 = WF9, xItemID = Item, xKMtrFrom = xKM1, xRDFrom = xRD1,
                 xKMtrTo = xKM2, xRDTo = xRD2, xQuantity = xQty, xL = xRD2 - xRD1, xSTId = "-" };

@@ -53,18 +53,25 @@ namespace DaldaDex.Tests
                 .Invoke(xForm, new object[] { null, EventArgs.Empty });
         }
 
-        // Answers the next dialog of type TDialog a handler opens (its modal loop runs the timer).
-        public static void Answer<TDialog>(Action<Form> xAnswer) where TDialog : Form
+        // Answers the next dialog a handler opens (its modal loop runs the timer); a message box is
+        // answered OK.
+        public static void Answer(Func<Form, bool> xIs, Action<Form> xAnswer = null)
         {
             Timer xTimer = new Timer { Interval = 50 };
             xTimer.Tick += (s, e) =>
             {
-                Form xDialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                Form xDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && xIs(f));
                 if (xDialog == null) return;
                 xTimer.Dispose();
-                xAnswer(xDialog);
+                if (xAnswer != null) xAnswer(xDialog);
+                else xDialog.DialogResult = DialogResult.OK;
             };
             xTimer.Start();
+        }
+
+        public static bool IsMessageBox(Form xForm)
+        {
+            return xForm.GetType().Name.Contains("MessageBox");
         }
 
         public static T Ctl<T>(Form xForm, string xName) where T : Control

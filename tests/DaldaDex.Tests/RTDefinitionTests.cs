@@ -179,7 +179,7 @@ namespace DaldaDex.Tests
             {
                 xForm.Show();
                 ProjectDB.Ctl<TreeView>(xForm, "TV").Nodes.Find(xForm6, true)[0].Checked = true;
-                ProjectDB.Answer<frmKXInputBox>(f => { ProjectDB.Ctl<TextBox>(f, "txtInput").Text = "Fuel Forms"; ProjectDB.Click(f, "btnOK_Click"); });
+                ProjectDB.Answer(f => f is frmKXInputBox, f => { ProjectDB.Ctl<TextBox>(f, "txtInput").Text = "Fuel Forms"; ProjectDB.Click(f, "btnOK_Click"); });
                 ProjectDB.Click(xForm, "btnDynaTempSaveSS_Click");
                 Assert.Equal("SS:Fuel Forms", GVar.PTM.Sel.Item);
             }
