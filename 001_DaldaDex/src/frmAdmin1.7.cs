@@ -846,7 +846,7 @@ namespace DaldaDex
                 PTMFunctions.xXmlSerialize(xBU, xPath);
                 MessageBox.Show("Back Up Saved to Server : " + xPath);
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            catch { }
         }
 
         
