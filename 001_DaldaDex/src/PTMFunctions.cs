@@ -238,8 +238,11 @@ namespace DaldaDex
                 STTypes.DownLoad(DBConn);
                 StQuants.DownLoad(DBConn);
                 WorkCompletes.DownLoadAll(DBConn);
+                // The DL_All loops leave gCur.WFID3 at the last alignment; the current one is kept.
+                string xWFID3 = gCur.WFID3;
                 ItemQuantitys.DL_All(DBConn);
                 QtByLBDs.DL_All(DBConn);
+                gCur.WFID3 = xWFID3;
                 MultiTasks.DL_All(DBConn);
             }
             catch (Exception ex)
