@@ -202,8 +202,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Validates one grid row and copies its values into xT. The column layout is: 2 structure
-        /// type, 3 structure, 4 work front, 5 resource, 6 RFI remark, 8 quantity, 9 to 12 L/W/D/No,
-        /// 13 remark, and phase details from 14 on.
+        /// type, 3 structure, 4 work front, 5 resource, 6 RFI remark, 7 quantity, 8 to 11 L/W/D/No,
+        /// 12 remark, and phase details from 13 on, as xPopDPRCols writes the header.
         /// </summary>
         private bool xGetRow(SqlConnection DBConn,  Row xRow, Task xT)
         {
@@ -250,22 +250,22 @@ namespace DaldaDex
                 double xDbl = 0;
                 // Quantity is required. L, W, D and No are optional and are only set when they
                 // parse.
-                if (!double.TryParse(xRow[8].Value.ToString(), out xDbl))
-                { xRow[8].Font.Color = Color.Red; xReturn = false; }
+                if (!double.TryParse(xRow[7].Value.ToString(), out xDbl))
+                { xRow[7].Font.Color = Color.Red; xReturn = false; }
                 // Negative entries are stored as their absolute value. For example, -12.5 becomes
                 // 12.5.
                 xT.xQuantity = Math.Abs(xDbl);
-                if (double.TryParse(xRow[9].Value.ToString(), out xDbl))
+                if (double.TryParse(xRow[8].Value.ToString(), out xDbl))
                 { xT.xL = Math.Abs(xDbl); }
-                if (double.TryParse(xRow[10].Value.ToString(), out xDbl))
+                if (double.TryParse(xRow[9].Value.ToString(), out xDbl))
                 { xT.xW = Math.Abs(xDbl); }
-                if (double.TryParse(xRow[11].Value.ToString(), out xDbl))
+                if (double.TryParse(xRow[10].Value.ToString(), out xDbl))
                 { xT.xD = Math.Abs(xDbl); }
-                if (double.TryParse(xRow[12].Value.ToString(), out xDbl))
+                if (double.TryParse(xRow[11].Value.ToString(), out xDbl))
                 { xT.xNo = Math.Abs(xDbl); }
-                xT.xRemark = xRow[13].Value.ToString();
+                xT.xRemark = xRow[12].Value.ToString();
                 // A phase detail failure returns false at once, skipping the remaining result.
-                if (!DPRFunctions.xGetRowPhDtls(DBConn, this.mLstPhDtl, 14, xRow, xT)) { return false; }
+                if (!DPRFunctions.xGetRowPhDtls(DBConn, this.mLstPhDtl, 13, xRow, xT)) { return false; }
                 return xReturn;
 
             }
