@@ -622,7 +622,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
     {
         try
         {
-            xRow[0].Value = "xID";
+            xRow[0].Value = xTask.xID;
             xRow[1].Value = xTask.xKMtrFrom;
             xRow[2].Value = xTask.xKMtrTo;
             xRow[3].Value = WorkFronts.xGetNameFromID(xTask.xWFID9);
