@@ -60,7 +60,7 @@ namespace DaldaDex.Tests
         }
 
         // frmRTFormDef36's Add: a form in a group, with a supplier and a receiver column where the group has one.
-        static RTFormDef36 NewForm(SqlConnection xConn, string xGroup, string xName)
+        internal static RTFormDef36 NewForm(SqlConnection xConn, string xGroup, string xName)
         {
             TreeView xTV = new TreeView();
             RTFormDef36s.xPopTV(xTV);
