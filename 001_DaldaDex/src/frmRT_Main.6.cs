@@ -227,11 +227,11 @@ namespace DaldaDex
                 // type 1 or 2, nothing is saved.
                 if (mDPRPhase.xType == "1")
                 {
-                    if (!BaseCHS.xGetMidKM(gCur.WFID3, xDPRTask.xKMtrFrom, xDPRTask.xKMtrTo, out xBaseCH)) return;
+                    if (!BaseCHS.xGetMidKM(xDPRTask.xWFID9.Substring(0, 3), xDPRTask.xKMtrFrom, xDPRTask.xKMtrTo, out xBaseCH)) return;
                 }
                 else if (mDPRPhase.xType == "2")
                 {
-                    if (!BaseCHS.xGetByKMStr(gCur.WFID3, xDPRTask.xKMtrFrom, out xBaseCH)) return;
+                    if (!BaseCHS.xGetByKMStr(xDPRTask.xWFID9.Substring(0, 3), xDPRTask.xKMtrFrom, out xBaseCH)) return;
                 }
                 else
                 {

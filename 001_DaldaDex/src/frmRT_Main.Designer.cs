@@ -1544,6 +1544,7 @@ namespace DaldaDex
             this.btnDPRDatePre.Click += new System.EventHandler(this.btnDPRDatePre_Click);
             this.btnDPRDateNext.Click += new System.EventHandler(this.btnDPRDateNext_Click);
             this.txtDPRDate.DoubleClick += new System.EventHandler(this.txtDPRDate_DoubleClick);
+            this.txtDPRDate.TextChanged += new System.EventHandler(this.txtDPRDate_TextChanged);
             this.xDPRCalender.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.xDPRCalender_DateSelected);
             this.cmbDPRStyle.SelectedIndexChanged += new System.EventHandler(this.cmbDPRStyle_SelectedIndexChanged);
             this.SpShDPRRT.CustomDrawColumnHeader += new DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventHandler(this.SpShDPRRT_CustomDrawColumnHeader);
