@@ -480,7 +480,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the form's own rows (style xID6) of one day with xLst.
+        /// Replaces the rows of form xID6 (its own and its styles' rows) of one day with xLst.
         /// </summary>
         public static bool UL_Date_StyleID6(SqlConnection DBConn, string xID6, string xDate, List<ResTransfer> xLst)
         {
@@ -606,12 +606,12 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the form's own rows (style xID6) of one day.
+        /// Deletes the rows of form xID6 of one day, its own and its styles' rows.
         /// </summary>
         public static bool Del_Date_StyleID6(SqlConnection DBConn, string xDate, string xID6)
         {
-            List<SqlParameter> xPars = new List<SqlParameter> { new SqlParameter("@xStyleID", xID6 ?? "") };
-            return xExe(DBConn, "DELETE FROM dbo.PTM_ResTransfer1 WHERE xStyleID = @xStyleID AND " + xDay(xDate, xPars), xPars);
+            List<SqlParameter> xPars = new List<SqlParameter>();
+            return xExe(DBConn, "DELETE FROM dbo.PTM_ResTransfer1 WHERE " + xForm(xID6, xPars) + " AND " + xDay(xDate, xPars), xPars);
         }
 
         public static bool Del_StyleID9(SqlConnection DBConn, string xID9)
