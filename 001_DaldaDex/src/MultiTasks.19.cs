@@ -629,14 +629,13 @@ namespace DaldaDex
 
 
         /// <summary>
-        /// Writes through the same routine as the xLinOrNonLin save with the value "1", then
-        /// rereads the whole phase for the cache.
+        /// Replaces all the phase's rows with the list, then rereads the whole phase for the cache.
         /// </summary>
         private static Boolean UL_Plan_Phase(SqlConnection DBConn, string xPhaseID, List<CQBClasses.Task> xLst)
         {
             try
             {
-                if (!DBUL_Ph_Plan_LinOrNonLin(DBConn, xPhaseID, "1", xLst))
+                if (!DBUL_Plan_AllI_AllWF(DBConn, xPhaseID, xLst))
                 { return false; }
 
                 List<CQBClasses.Task> xLst2 = DBDL_Plan_Phase(DBConn, xPhaseID);
