@@ -1138,7 +1138,7 @@ namespace DaldaDex
                     if (xFD == 0)
                     {
                         if (xItem.xCompletionBy == 'Q')
-                            ItemQuantitys.xCalCHQtyByRD(gCur.WFID3, xItemID, xLstWFCH[i].RDFrom, xLstWFCH[i].RDTo, out xQuantity);
+                            ItemQuantitys.xCalCHQtyByRD(xWFId9, xItemID, xLstWFCH[i].RDFrom, xLstWFCH[i].RDTo, out xQuantity);
                         else
                             xQuantity = Math.Abs(xLstWFCH[i].RDTo - xLstWFCH[i].RDFrom);
                         if (xQuantity > 0)
