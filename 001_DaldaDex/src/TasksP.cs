@@ -1598,8 +1598,8 @@ namespace DaldaDex
                 xTask.xParents.Add(xParentRel);
                 if (xPTask != null)
                     xPTask.xTChildren.Add(xParentRel);
-                // Without RecalAndUL the caller must recalculate; bulk callers use this to
-                // recalculate once at the end.
+                // Without RecalAndUL the caller must recalculate and save; bulk callers use this
+                // to recalculate once at the end.
                 if (RecalAndUL)
                     if (!CalTaskDates.xReCalculatePhase1())
                     {
@@ -1607,6 +1607,12 @@ namespace DaldaDex
                         xXMLDeserialize();
                         return false;
                     }
+                    else
+                        using (SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj))
+                        {
+                            DBConn.Open();
+                            UpLoadDB(DBConn);
+                        }
                 return true;
             }
             catch
@@ -3009,8 +3015,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Changes only the lead/lag of an existing link; style and parent are not changed. Nothing
-        /// is saved or recalculated here.
+        /// Changes only the lead/lag of an existing link; style and parent are not changed. The plan
+        /// is recalculated and saved.
         /// </summary>
         public static void xUpdateNodeLink(TreeView TVTask, ListBox lstStyle, TextBox txtDelay, TreeView TVParent)
         {
@@ -3043,7 +3049,19 @@ namespace DaldaDex
                 CQBClasses.LinkTask xLink = xTask.xParents.Find(p => p.xParentTaskID == xPTaskID);
                 if(xLink==null)
                     return;
+                xXMLSerialize();
                 xLink.xDelayDays = xSID;
+                if (!CalTaskDates.xReCalculatePhase1())
+                {
+                    PTMFunctions.ReCalFailMsg();
+                    xXMLDeserialize();
+                    return;
+                }
+                using (SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj))
+                {
+                    DBConn.Open();
+                    UpLoadDB(DBConn);
+                }
                 xPopTVTaskLink2FromToCH(TVTask);
                 TVTask.SelectedNode = TVTask.Nodes[xTaskID].Nodes[xPTaskID.ToString()];
             }
