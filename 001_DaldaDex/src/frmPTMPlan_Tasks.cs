@@ -239,10 +239,15 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// The tasks of the critical path are checked, so Set ROE can be given to them.
+        /// The tasks of the critical path that ends at the chosen task are checked, so Set ROE can be
+        /// given to them.
         /// </summary>
         private void btnCriticalPath_Click(object sender, EventArgs e)
         {
+            string xTaskID = xSelTaskID();
+            if (xTaskID == "") return;
+            CurrPropertys.xClearValueForMultiple("CriticalTask");
+            CurrPropertys.xSetValueForMultiple("CriticalTask", xTaskID);
             List<string> xLst = TasksP.xCriticalPath();
             foreach (TreeNode xNode in xTaskNodes()) xNode.Checked = xLst.Contains(xGetTaskID(xNode));
         }
