@@ -416,7 +416,7 @@ namespace DaldaDex
 
                 BaseCH xBaseCH = new BaseCH();
                 // Update always uses the mid-point chainage, whatever the phase type.
-                if (!BaseCHS.xGetMidKM(gCur.WFID3, xDPRTask.xKMtrFrom, xDPRTask.xKMtrTo, out xBaseCH)) return;
+                if (!BaseCHS.xGetMidKM(xDPRTask.xWFID9.Substring(0, 3), xDPRTask.xKMtrFrom, xDPRTask.xKMtrTo, out xBaseCH)) return;
                 xRT.xSTID = xDPRTask.xSTId;
                 xRT.xKmStr = xBaseCH.xKMtr;
                 xRT.xRD = xBaseCH.xRD;
@@ -590,7 +590,7 @@ namespace DaldaDex
 
 
                 BaseCH xBaseCH = new BaseCH();
-                if (!BaseCHS.xGetMidKM(gCur.WFID3, xDPRTask.xKMtrFrom, xDPRTask.xKMtrTo, out xBaseCH)) return;
+                if (!BaseCHS.xGetMidKM(xDPRTask.xWFID9.Substring(0, 3), xDPRTask.xKMtrFrom, xDPRTask.xKMtrTo, out xBaseCH)) return;
 
 
                 string mUpdateID = System.DateTime.Now.ToString("yyyyMMddHHmmss");
