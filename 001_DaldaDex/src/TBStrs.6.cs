@@ -871,6 +871,7 @@ namespace DaldaDex
                 }
                 if (xTBName == "PTM_PrjResRate")
                 {
+                    xTBStrs.Add(new TBStr(xTBName, "xVerID", "varchar", "10", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "xResID", "varchar", "20", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "xRPID", "varchar", "20", "-"));
                     xTBStrs.Add(new TBStr(xTBName, "xPResID", "varchar", "20", "-"));
