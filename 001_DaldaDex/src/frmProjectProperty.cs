@@ -687,6 +687,7 @@ namespace DaldaDex
                     return;
                 }
                 xCon.Open();
+                BaseCHS.xReadAllFromFile(xCon, XFileName);
                 CQBClasses.GVar.PTM.Prj.StartRD = KMs.xGetPrjStartRD(gCur.WFID3);
                 CQBClasses.GVar.PTM.Prj.EndRD = KMs.xGetPrjEndRD(gCur.WFID3);
             }
