@@ -618,10 +618,6 @@ namespace DaldaDex
                                     }
                                     xRDTemp = xRDTemp + xMinor;
                                 }
-                                // This returns after the first kilometre that has base chainages,
-                                // so minor steps are only produced for that one kilometre. The
-                                // major branch goes on through every kilometre.
-                                return true;
                             }
                             if (xDef.xInc == "Inc Major")
                             {
