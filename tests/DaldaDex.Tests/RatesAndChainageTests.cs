@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CQBClasses;
+using DaldaDex;
+using DrareRel;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace DaldaDex.Tests
+{
+    // Planning > Resource Rates, Planning > Project Property > CHNE > Read All, and the chainage
+    // steps of the reports, on an alignment of two 1000 m KMs with base chainages every 10 m.
+    public class RatesAndChainageTests : IClassFixture<ProjectDB>
+    {
+        readonly ProjectDB mDB;
+
+        public RatesAndChainageTests(ProjectDB xDB)
+        {
+            mDB = xDB;
+        }
+
+        static T Field<T>(object xObj, string xName)
+        {
+            for (Type t = xObj.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo xField = t.GetField(xName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (xField != null) return (T)xField.GetValue(xObj);
+            }
+            return default(T);
+        }
+
+        // As Alignment > Add, KM Nos > Save and the base chainages the KM sheet makes leave them.
+        static void NewAlignment(SqlConnection xConn, string xWF3)
+        {
+            WorkFronts.DownLoadAllAln(xConn);
+            WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront(xWF3, "Aln" + xWF3, "-", 9, true, 0) }, false);
+            KMs.AddRange(xConn, xWF3, new List<KM> { new KM(xWF3, 0, 0, 1000), new KM(xWF3, 1, 0, 1000) });
+            BaseCHS.xAddForWF3KMNos(xConn, xWF3);
+        }
+
+        // frmResRates > By Date: 2400 from 01.05.2024, then 2600 from 01.10.2024 on a resource;
+        // the project's next start reads them back from PTM_PrjResRate.
+        [Fact]
+        public void DatedResourceRatesAreKeptInTheProjectDatabase()
+        {
+            string xPrjID = GVar.PTM.Prj.ID;
+            GVar.PTM.Prj.ID = "701001";
+            try
+            {
+                using (SqlConnection xConn = mDB.Open())
+                {
+                    Resources.RAddRange(xConn, new List<Resource> {
+                        new Resource("103", "MP", "Manpower", "-", "-", 0, false, false, 0, 1, 0, false),
+                        new Resource("103101", "LB", "Labour", "-", "-", 0, false, false, 0, 1, 0, false),
+                        new Resource("103101101", "UL", "Unskilled Labour", "-", "-", 0, false, false, 0, 1, 0, false) });
+                }
+                using (frmResRates xForm = new frmResRates())
+                {
+                    xForm.Show();
+                    TreeView xTV = ProjectDB.Ctl<TreeView>(xForm, "TVResRate1");
+                    xTV.SelectedNode = xTV.Nodes.Find("103101101", true)[0];
+                    foreach (string[] xRate in new[] { new[] { "2400", "01.05.2024" }, new[] { "2600", "01.10.2024" } })
+                    {
+                        ProjectDB.Ctl<TextBox>(xForm, "txtRate1").Text = xRate[0];
+                        ProjectDB.Ctl<TextBox>(xForm, "txtDate1").Text = xRate[1];
+                        ProjectDB.Click(xForm, "btnRatesAdd_Click");
+                    }
+                }
+                using (SqlConnection xConn = mDB.Open())
+                    ResRates.DownLoad(xConn);
+                DataGridView xDGV = new DataGridView();
+                ResRates.xPopDGV1(xDGV, "103101101");
+                Assert.Equal(new[] { "2400 20240501", "2600 20241001" },
+                    xDGV.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["xRate"].Value + " " + r.Cells["xDate"].Value).OrderBy(p => p));
+                Assert.All(ResRates.xGetList(), p => Assert.Equal("701", p.xVerID));
+            }
+            finally { GVar.PTM.Prj.ID = xPrjID; }
+        }
+
+        // frmProjectProperty > CHNE > Read All: the CSV file picked in the open-file dialog, the typed
+        // code confirmed; the file's base chainages replace all the alignment's base chainages.
+        [Fact]
+        public void ReadAllReplacesTheBaseChainagesFromTheFile()
+        {
+            string xFile = Path.Combine(Path.GetTempPath(), "204_BaseCHainages_" + mDB.Name + ".CSV");
+            File.WriteAllText(xFile, "WF,KMStr,KMNo,Mtr,RD\nAln301,0+505,0,505,505\nAln301,1+250,1,250,1250\n");
+            using (SqlConnection xConn = mDB.Open())
+                NewAlignment(xConn, "301");
+            frmProjectProperty xForm = new frmProjectProperty();
+            OpenFileDialog xOpenFile = Field<OpenFileDialog>(xForm, "mOpenFile");
+            Timer xTimer = new Timer { Interval = 50 };
+            xTimer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p.Visible).ToList())
+                {
+                    if (f is frmPTMSel_Confirmation)
+                    {
+                        ProjectDB.Ctl<TextBox>(f, "txtCode").Text = ProjectDB.Ctl<Label>(f, "lblCode").Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
+                        ProjectDB.Ctl<Button>(f, "btnOK").PerformClick();
+                    }
+                    else if (f == Field<Form>(xOpenFile, "form"))
+                    {
+                        // The open-file dialog: the file's name typed, then Open.
+                        Field<ComboBox>(xOpenFile, "fileNameComboBox").Text = xFile;
+                        Field<Button>(xOpenFile, "openSaveButton").PerformClick();
+                    }
+                    else if (ProjectDB.IsMessageBox(f))
+                        f.DialogResult = DialogResult.OK;
+                }
+            };
+            xTimer.Start();
+            try
+            {
+                ProjectDB.Click(xForm, "btnCHReadAll_Click");
+            }
+            finally { xTimer.Dispose(); xForm.Dispose(); }
+            using (SqlConnection xConn = mDB.Open())
+                BaseCHS.DownLoadAll(xConn);
+            Assert.Equal(new[] { "0 505 505", "1 250 1250" }, BaseCHS.xGetList("301").Select(p => p.xKM + " " + p.xMTR + " " + p.xRD).OrderBy(p => p));
+        }
+
+        // Reports with the increment "Inc Minor" (100 m): steps through both KMs, as "Inc Major" does.
+        [Fact]
+        public void IncMinorStepsGoThroughEveryKilometre()
+        {
+            using (SqlConnection xConn = mDB.Open())
+                NewAlignment(xConn, "302");
+            double xMinor = GVar.PTM.Prj.CHIntervalMinor, xRDFrom = gCur.RDFrom, xRDTo = gCur.RDTo;
+            GVar.PTM.Prj.CHIntervalMinor = 100;
+            gCur.RDFrom = 0;
+            gCur.RDTo = 2000;
+            try
+            {
+                List<RepInc> xLst;
+                Assert.True(RepGens.xGetCHIncList(new ReportDef("102", "Item Design Quantity", 2, false) { xInc = "Inc Minor" }, "302", out xLst));
+                Assert.Equal(20, xLst.Count);
+                Assert.Equal("1+1000", xLst.Last().xTitle);
+            }
+            finally
+            {
+                GVar.PTM.Prj.CHIntervalMinor = xMinor;
+                gCur.RDFrom = xRDFrom;
+                gCur.RDTo = xRDTo;
+            }
+        }
+    }
+}
