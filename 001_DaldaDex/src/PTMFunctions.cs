@@ -233,6 +233,7 @@ namespace DaldaDex
                 BaseCHS.DownLoadAll(DBConn);
                 SSs.DownLoad(DBConn);
                 ResCompositions.DownLoad(DBConn);
+                ResRates.DownLoad(DBConn);
                 Structures.DownLoadByAln(DBConn);
                 STWFs.DownLoad(DBConn);
                 STTypes.DownLoad(DBConn);

@@ -42,7 +42,7 @@ namespace DaldaDex.Tests
         }
 
         // frmResRates > By Date: 2400 from 01.05.2024, then 2600 from 01.10.2024 on a resource;
-        // the project's next start reads them back from PTM_PrjResRate.
+        // the project's next opening reads them back from PTM_PrjResRate.
         [Fact]
         public void DatedResourceRatesAreKeptInTheProjectDatabase()
         {
@@ -69,8 +69,10 @@ namespace DaldaDex.Tests
                         ProjectDB.Click(xForm, "btnRatesAdd_Click");
                     }
                 }
+                // The program's next start (an empty list) and the project's opening (frmPrjSelPTMPlanner > OK).
+                ((List<ResRate>)typeof(ResRates).GetField("mLst", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
                 using (SqlConnection xConn = mDB.Open())
-                    ResRates.DownLoad(xConn);
+                    PTMFunctions.xDownLoadPTMDPRData(xConn);
                 DataGridView xDGV = new DataGridView();
                 ResRates.xPopDGV1(xDGV, "103101101");
                 Assert.Equal(new[] { "2400 20240501", "2600 20241001" },
