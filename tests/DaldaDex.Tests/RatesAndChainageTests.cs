@@ -52,6 +52,7 @@ namespace DaldaDex.Tests
             {
                 using (SqlConnection xConn = mDB.Open())
                 {
+                    ResRates.DownLoad(xConn);
                     Resources.RAddRange(xConn, new List<Resource> {
                         new Resource("103", "MP", "Manpower", "-", "-", 0, false, false, 0, 1, 0, false),
                         new Resource("103101", "LB", "Labour", "-", "-", 0, false, false, 0, 1, 0, false),
