@@ -680,8 +680,8 @@ namespace DaldaDex
             try
             {
                 //Calc des Qty
-                Double xQty = 0; 
-                List<Task> xLstAllTasks = MultiTasks.DL_SI_SWF(null,xPhAID, xItem9or12.xID.Substring(0, 9), xWFID3);
+                Double xQty = ItemQuantitys.xGetQtyWF3(xWFID3, xItem9or12); 
+                List<Task> xLstAllTasks = MultiTasks.DL_SI_MWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), WorkFronts.xGetList9By6(xWFID3).Select(p => p.xID).ToList());
 
                 // These use the same four buckets as the length review, but sum quantities instead
                 // of lengths in chainage ranges.
