@@ -334,8 +334,13 @@ namespace DaldaDex
             xfrm.ShowDialog(this);
             xfrm.Dispose();
             double xRD;
-            if (GVar.Misc.Cancel || !double.TryParse(GVar.PTM.Sel.Item, NumberStyles.Float, CultureInfo.InvariantCulture, out xRD))
+            if (GVar.Misc.Cancel)
                 return null;
+            if (!KMs.xGetRD(gCur.WFID3, GVar.PTM.Sel.Item.Trim(), out xRD))
+            {
+                MessageBox.Show("InValid KMtr.");
+                return null;
+            }
             return new frmCHTaskDetails(xRD);
         }
 
@@ -486,12 +491,17 @@ namespace DaldaDex
             string xPlanID = ((KeyValuePair<string, string>)cmbRefPlan.SelectedItem).Key;
             string xDPRID = xPickPhase("DPR Phase");
             if (xDPRID == "") return;
+            SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
             Cursor = Cursors.WaitCursor;
             try
             {
+                DBConn.Open();
+                // The actuals are set on the plan in memory, which is then saved; the Ref Plan
+                // is read first where another plan is in memory.
+                if (gCur.PhID0 != xPlanID) { gCur.PhSelID = xPlanID; TasksP.RefreshAll(DBConn); }
                 // 'D' lets each item's own completion rule (length or quantity) decide.
                 double xFactor = GVar.PTM.Task.ComplByLen ? GVar.PTM.Task.ComplLenFactor : GVar.PTM.Task.ComplQtyFactor;
-                MessageBox.Show(UpdateActualDates.xUpdate(xPlanID, xDPRID, 'D', xFactor) ? "Actual Dates Updated" : "Actual Dates Not Updated");
+                MessageBox.Show(UpdateActualDates.xUpdate(xPlanID, xDPRID, 'D', xFactor) && TasksP.UpLoadDB(DBConn) ? "Actual Dates Updated" : "Actual Dates Not Updated");
             }
             catch (Exception ex)
             {
@@ -499,6 +509,7 @@ namespace DaldaDex
             }
             finally
             {
+                DBConn.Close();
                 Cursor = Cursors.Default;
             }
         }
