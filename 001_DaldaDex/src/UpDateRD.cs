@@ -118,9 +118,7 @@ namespace DaldaDex
                 // Holds the converted distance for the current entry; it is overwritten on every
                 // iteration.
                 double xmRD = 0;
-                // The list is selected by gCur.WFID3, but distances are computed with the WFID3
-                // argument; the two are expected to name the same alignment.
-                List<BreakCH> mLst = BreakCHs.GetListByAln(gCur.WFID3);
+                List<BreakCH> mLst = BreakCHs.GetListByAln(WFID3);
                 for (int i = 0; i < mLst.Count; i++)
                 {
                     // The first chainage that cannot be converted aborts this step before anything
@@ -132,7 +130,7 @@ namespace DaldaDex
                     }
                     mLst[i].xRD = xmRD;
                 }
-                return BreakCHs.AddRange(DBConn, mLst, false);
+                return BreakCHs.AddRange(DBConn, BreakCHs.GetListAll(), true);
             }
             catch { return false; }
         }
@@ -146,6 +144,7 @@ namespace DaldaDex
                 List<ActiveStretch> mLst = ActiveStretchs.xGetList();
                 for (int i = 0; i < mLst.Count; i++)
                 {
+                    if (mLst[i].xID.Substring(0, 3) != WFID3) continue;
                     if (KMs.xGetRD(WFID3, mLst[i].xKMtrFrom, out xmRD) == false)
                     {
                         MessageBox.Show("ActiveStretch Error.." + mLst[i].xKMtrFrom);
@@ -162,9 +161,7 @@ namespace DaldaDex
             try
             {
                 double xmRD = 0;
-                // Structures are also selected by gCur.WFID3 while distances use the WFID3
-                // argument.
-                List<Structure> mLst = Structures.GetList(gCur.WFID3);
+                List<Structure> mLst = Structures.GetList(WFID3);
                 for (int i = 0; i < mLst.Count; i++)
                 {
                     if (KMs.xGetRD(WFID3, mLst[i].xKMtr, out xmRD) == false)
@@ -177,7 +174,7 @@ namespace DaldaDex
                     mLst[i].xRD0From = xmRD;
                     mLst[i].xRD0To = xmRD;
                 }
-                return Structures.AddRange(DBConn, mLst, true);
+                return Structures.AddRange(DBConn, Structures.GetListAll(), true);
             }
             catch { return false; }
         }
@@ -187,7 +184,7 @@ namespace DaldaDex
             {
                 double xmRDF = 0;
                 double xmRDT = 0;
-                List<WFCH> xLst = WFCHs.xGetListByAln(gCur.WFID3);
+                List<WFCH> xLst = WFCHs.xGetListByAln(WFID3);
                 for (int i = 0; i < xLst.Count; i++)
                 {
                     // Both ends must resolve. A failure on either end aborts before saving, and no
@@ -205,7 +202,7 @@ namespace DaldaDex
                     xLst[i].RDFrom = xmRDF;
                     xLst[i].RDTo = xmRDT;
                 }
-                return WFCHs.AddRange(DBConn, xLst);
+                return WFCHs.AddRange(DBConn, WFCHs.xGetListAll());
             }
             catch { return false; }
         }
@@ -218,13 +215,14 @@ namespace DaldaDex
                 List<Phase> xLstP = Phases.xGetList6();
                 for (int j = 0; j < xLstP.Count; j++)
                 {
-                    // The item list is fetched again for each phase and every item is
-                    // recalculated. Each pass then saves all items through UL_All, so with N
-                    // phases the full set is written N times. With no phases nothing is
+                    // The item list is fetched again for each phase and every item of the
+                    // alignment is recalculated. Each pass then saves all items through UL_All,
+                    // so with N phases the full set is written N times. With no phases nothing is
                     // recalculated or saved, and the step returns true.
                     List<ItemQuantity> xLst = ItemQuantitys.xGetList();
                     for (int i = 0; i < xLst.Count; i++)
                     {
+                        if (xLst[i].xWFID9.Substring(0, 3) != WFID3) continue;
                         if (KMs.xGetRD(WFID3, xLst[i].xKMtr1, out xmRDF) == false)
                         {
                             MessageBox.Show(xLstP[j].xName + "_ItemQty KMFrom Error.." + xLst[i].xKMtr1);
@@ -255,6 +253,7 @@ namespace DaldaDex
                 List<QtByLBD> xLst = QtByLBDs.xGetList();
                 for (int i = 0; i < xLst.Count; i++)
                 {
+                    if (xLst[i].xWFID9.Substring(0, 3) != WFID3) continue;
                     if (KMs.xGetRD(WFID3, xLst[i].KMtrFrom, out xmRDF) == false)
                     {
                         MessageBox.Show("QtyByLBD KMFrom Error.." + xLst[i].KMtrFrom);
@@ -290,7 +289,7 @@ namespace DaldaDex
                     }
                     xLst[i].xRD = xmRDF;
                 }
-                return Locations.AddRange(DBConn, xLst);
+                return Locations.AddRange(DBConn, Locations.xGetListAll());
             }
             catch { return false; }
         }
@@ -303,6 +302,7 @@ namespace DaldaDex
                 List<WorkComplete> xLst = WorkCompletes.xGetList();
                 for (int i = 0; i < xLst.Count; i++)
                 {
+                    if (xLst[i].xWFID9.Substring(0, 3) != WFID3) continue;
                     if (KMs.xGetRD(WFID3, xLst[i].xKMtrFrom, out xmRDF) == false)
                     {
                         MessageBox.Show("WorkComplete KMFrom Error.." + xLst[i].xKMtrFrom);
@@ -333,7 +333,7 @@ namespace DaldaDex
                     // Unlike the earlier steps, a chainage that does not resolve here does not
                     // stop the run: that transfer keeps its loaded distance and is still saved
                     // with the rest.
-                    if (KMs.xGetRD(WFID3, xLst[i].xKmStr, out xmRD) == true)
+                    if (xLst[i].xWFID9.StartsWith(WFID3) && KMs.xGetRD(WFID3, xLst[i].xKmStr, out xmRD) == true)
                     {
                         xLst[i].xRD = xmRD;
                     }
@@ -359,7 +359,7 @@ namespace DaldaDex
                         // A task's running distances change only when both its from and to
                         // chainages resolve; if either lookup fails, both keep their loaded values
                         // and the task is still uploaded.
-                        if (KMs.xGetRD(WFID3, xLst[i].xKMtrFrom, out xmRDF) == true && KMs.xGetRD(WFID3, xLst[i].xKMtrTo, out xmRDT) == true)
+                        if (xLst[i].xWFID9.StartsWith(WFID3) && KMs.xGetRD(WFID3, xLst[i].xKMtrFrom, out xmRDF) == true && KMs.xGetRD(WFID3, xLst[i].xKMtrTo, out xmRDT) == true)
                         {
                             xLst[i].xRDFrom = xmRDF;
                             xLst[i].xRDTo = xmRDT;
