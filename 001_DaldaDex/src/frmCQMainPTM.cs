@@ -496,9 +496,9 @@ namespace DaldaDex
             try
             {
                 DBConn.Open();
-                // The actuals are set on the plan in memory, which is then saved; the Ref Plan
-                // is read first where another plan is in memory.
-                if (gCur.PhID0 != xPlanID) { gCur.PhSelID = xPlanID; TasksP.RefreshAll(DBConn); }
+                // The actuals are set on the Ref Plan as saved, read into memory, and saved again.
+                gCur.PhSelID = xPlanID;
+                TasksP.RefreshAll(DBConn);
                 // 'D' lets each item's own completion rule (length or quantity) decide.
                 double xFactor = GVar.PTM.Task.ComplByLen ? GVar.PTM.Task.ComplLenFactor : GVar.PTM.Task.ComplQtyFactor;
                 MessageBox.Show(UpdateActualDates.xUpdate(xPlanID, xDPRID, 'D', xFactor) && TasksP.UpLoadDB(DBConn) ? "Actual Dates Updated" : "Actual Dates Not Updated");
