@@ -143,7 +143,14 @@ namespace DaldaDex
                 DBConn.Open();
                 TasksP.UpLoadDB(DBConn);
                 DBConn.Close();
+                // The single task's save writes back only that task's links, so the plan's links
+                // are taken from the plan in memory and the plan is saved again.
+                List<CQBClasses.Task> xOld = TasksP.GetListAll();
                 if (!TasksP.xAdd_FromForm(DBConn, gCur.WFID9, gCur.ItemID9, txtCHFrom, txtCHTo, txtStartDate)) return;
+                TasksP.RefreshAll(DBConn);
+                foreach (CQBClasses.Task xT in TasksP.GetListAll())
+                    xT.xParents = xOld.Find(p => p.xID == xT.xID)?.xParents ?? xT.xParents;
+                TasksP.UpLoadDB(DBConn);
                 TasksP.RefreshAll(DBConn);
                 xPopTV(TasksP.GetList(gCur.PhID0).Select(p => p.xID).OrderBy(p => Convert.ToInt64(p)).LastOrDefault() ?? "");
             }

@@ -31,6 +31,7 @@ namespace DaldaDex.Tests
                     xCH.Add(new WFCH("210+000", "220+000", 10000, 20000, "-", "101107101", "90"));
                     WFCHs.AddRange(c, xCH);
                     PTM_DemoProject_1.ReadKMs(c);
+                    PTM_DemoProject_1.ReadBaseCHs(c);
                     Resources.IAddRange(c, PTM_DemoProject_1.ReadItemsLin(), true);
                     ItemQuantitys.AddRange(c, PTM_DemoProject_1.ReadLinItemQty_SCW_CnG().Where((p, i) => i % 40 == 0).ToList(), true);
                     ItemQuantitys.DL_All(c);
@@ -105,6 +106,35 @@ namespace DaldaDex.Tests
                     ProjectDB.Click(xF, "btnCriticalPath_Click");
                     Assert.Equal(new[] { "1111011010", "1111011011" }, xTasks.Where(p => p.Checked).Select(p => p.Name.Substring(9)).OrderBy(p => p));
                 }
+            }
+        }
+
+        // Planned Tasks > Add: the new task is saved and the plan keeps its links.
+        [Fact]
+        public void AddingATaskKeepsThePlansLinks()
+        {
+            using (SqlConnection c = Open())
+            {
+                CQBClasses.Task xB = T("1", "211101101");
+                xB.xParents.Add(new LinkTask(101, "1", "0", "End-Start", 0, 'R'));
+                MultiTasks.UL_Phase(c, "101101", new List<CQBClasses.Task> { T("0", "211101101"), xB });
+                gCur.WFID9 = "101107101";
+                gCur.ItemID9 = "111101101";
+                Timer xTimer = new Timer { Interval = 100 };
+                xTimer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(ProjectDB.IsMessageBox).ToList()) f.Close(); };
+                xTimer.Start();
+                using (frmPTMPlan_Tasks xF = new frmPTMPlan_Tasks())
+                {
+                    xF.Show();
+                    ((TextBox)xF.Controls.Find("txtCHFrom", true)[0]).Text = "200+010";
+                    ((TextBox)xF.Controls.Find("txtCHTo", true)[0]).Text = "202+030";
+                    ((TextBox)xF.Controls.Find("txtStartDate", true)[0]).Text = "15.08.2022";
+                    ProjectDB.Click(xF, "btnAdd_Click");
+                }
+                xTimer.Dispose();
+                List<CQBClasses.Task> xLst = MultiTasks.DL_Phase(c, "101101");
+                Assert.Equal(3, xLst.Count);
+                Assert.Equal("0", xLst.Single(p => p.xID == "1").xParents.Single().xParentTaskID);
             }
         }
 
