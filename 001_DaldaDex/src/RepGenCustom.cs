@@ -75,7 +75,8 @@ namespace DaldaDex
         private static string RevPhase(string xPhase)
         {
             // Values shorter than three characters cannot carry the "SS:" prefix. They are looked
-            // up by name, which also avoids Substring(0, 3) throwing on short input.
+            // up by name, which also avoids Substring(0, 3) throwing on short input. A value in the
+            // form a report definition stores ("SI" or "SS" and the ID) is kept as PreProcRep reads it.
             if (xPhase.Length < 3)
             {
                 xPhase = Phases.xGetIDFromName(xPhase);
@@ -85,7 +86,7 @@ namespace DaldaDex
                 // Strips "SS:" and keeps the remaining ID as it is.
                 xPhase = xPhase.Substring(3, xPhase.Length - 3);
             }
-            else { xPhase = Phases.xGetIDFromName(xPhase); }
+            else if (xPhase.Substring(0, 2) != "SI" && xPhase.Substring(0, 2) != "SS") { xPhase = Phases.xGetIDFromName(xPhase); }
             return xPhase;
         }
         private static string RevWF(string xWF)
@@ -98,7 +99,7 @@ namespace DaldaDex
             {
                 xWF = xWF.Substring(3, xWF.Length - 3);
             }
-            else { xWF = WorkFronts.xGetIDFromName(xWF); }
+            else if (xWF.Substring(0, 2) != "SI" && xWF.Substring(0, 2) != "SS") { xWF = WorkFronts.xGetIDFromName(xWF); }
             return xWF;
         }
         private static string RevItem(string xItem)
@@ -111,7 +112,7 @@ namespace DaldaDex
             {
                 xItem = xItem.Substring(3, xItem.Length - 3);
             }
-            else { xItem = Resources.xGetIDFromName(xItem); }
+            else if (xItem.Substring(0, 2) != "SI" && xItem.Substring(0, 2) != "SS") { xItem = Resources.xGetIDFromName(xItem); }
             return xItem;
         }
         private static string RevRes(string xRes)
@@ -124,7 +125,7 @@ namespace DaldaDex
             {
                 xRes = xRes.Substring(3, xRes.Length - 3);
             }
-            else { xRes = Resources.xGetIDFromName(xRes); }
+            else if (xRes.Substring(0, 2) != "SI" && xRes.Substring(0, 2) != "SS") { xRes = Resources.xGetIDFromName(xRes); }
 
             return xRes;
         }

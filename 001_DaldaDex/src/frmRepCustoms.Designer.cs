@@ -48,6 +48,7 @@ namespace DaldaDex
             this.lblCap2 = new System.Windows.Forms.Label();
             this.txt2 = new System.Windows.Forms.TextBox();
             this.btnExit = new System.Windows.Forms.Button();
+            this.btnMakeReport = new System.Windows.Forms.Button();
             this.TC.SuspendLayout();
             this.tabCust.SuspendLayout();
             this.tabCols.SuspendLayout();
@@ -346,11 +347,23 @@ namespace DaldaDex
             this.btnExit.UseVisualStyleBackColor = true;
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
+            // btnMakeReport
+            // 
+            this.btnMakeReport.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
+            this.btnMakeReport.Location = new System.Drawing.Point(12, 448);
+            this.btnMakeReport.Name = "btnMakeReport";
+            this.btnMakeReport.Size = new System.Drawing.Size(380, 25);
+            this.btnMakeReport.TabIndex = 31;
+            this.btnMakeReport.Text = "Make Custom Report (Filters Of The Report Picked By Type)";
+            this.btnMakeReport.UseVisualStyleBackColor = true;
+            this.btnMakeReport.Click += new System.EventHandler(this.btnMakeReport_Click);
+            // 
             // frmRepCustoms
             // 
             this.ClientSize = new System.Drawing.Size(756, 480);
             this.Controls.Add(this.TC);
             this.Controls.Add(this.btnExit);
+            this.Controls.Add(this.btnMakeReport);
             this.MinimizeBox = false;
             this.Name = "frmRepCustoms";
             this.ShowInTaskbar = false;
@@ -397,5 +410,6 @@ namespace DaldaDex
         private System.Windows.Forms.Label lblCap2;
         private System.Windows.Forms.TextBox txt2;
         private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnMakeReport;
     }
 }

@@ -122,6 +122,26 @@ namespace DaldaDex
             xRun(DBConn => RepDefCustoms.UpOrDown9(DBConn, TVDef, sender == btnUp9));
         }
 
+        /// <summary>
+        /// The custom report picked under Custom Report Columns (or one of its columns), made for
+        /// the filters of the report definition picked under Reports By Type: RepGenCustom writes
+        /// its .csv in the project's data folder and opens it.
+        /// </summary>
+        private void btnMakeReport_Click(object sender, EventArgs e)
+        {
+            TreeNode xRep = TVDef.SelectedNode;
+            if (xRep != null && xRep.Level == 2) xRep = xRep.Parent;
+            ReportDef xDef;
+            if (xRep == null || xRep.Level != 1 || TVType.SelectedNode == null || TVType.SelectedNode.Level != 2 || !ReportDefs.xGetByID(TVType.SelectedNode.Name, out xDef))
+            {
+                MessageBox.Show("Pick a report under Reports By Type and a custom report under Custom Report Columns.", GVar.PTM.Prj.Caption);
+                return;
+            }
+            Cursor = Cursors.WaitCursor;
+            RepGenCustom.xGenReport(xDef, xRep.Name, false);
+            Cursor = Cursors.Default;
+        }
+
         private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
