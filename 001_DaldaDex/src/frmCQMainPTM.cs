@@ -266,6 +266,7 @@ namespace DaldaDex
             xAdd(mnuReports, "Resource Consumption Details", () => new frmRep132ResConDetails());
             xAdd(mnuReports, "Resource Consumption vs Item", () => new frmRep133ResConvsItem());
             xAdd(mnuReports, "Item Actual Cost", () => new frmRep135ItemActualCost());
+            xAdd(mnuReports, "Item Actual Costs (BCWS, BCWP, SAP ACWP)", () => new frmRepActCosts());
             xAdd(mnuReports, "Resource vs Item", () => new frmRep141ResVSItem());
             xAdd(mnuReports, "Project Resource Quantities", () => new frmPTMRes_PrjQty());
             xAdd(mnuReports, "Design Quantity", () => new frmPTMRep_102_Design_Quanttity());

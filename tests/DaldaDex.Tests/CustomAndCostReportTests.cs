@@ -70,5 +70,37 @@ namespace DaldaDex.Tests
                 GVar.Path.DataFile = xDataFile;
             }
         }
+            // frmRepActCosts: Calculate on the Embankment row gives its actual costs from the SAP
+        // database (the stand-in MCP, the setting SAPConnectionString): the WBS element named
+        // after the item, its cost lines split into material, equipment, service and other
+        // (RepActCosts.xCalcItemData), and the budgeted costs of the DPR phase's rows.
+        [Fact]
+        public void ItemActualCostsComeFromTheSapDatabase()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                MultiTasks.Del_All(xConn);
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, "20240305", new List<Task> { DPRApprovalTests.Row("20240305", "0+000", 0, "0+400", 400, 80) }, false));
+            }
+            using (SqlConnection xSa = new SqlConnection("Data Source=127.0.0.1;Initial Catalog=MCP;User ID=sa;Password=admin"))
+            {
+                xSa.Open();
+                new SqlCommand("DELETE FROM mcp.PRPS; DELETE FROM mcp.COEP; INSERT INTO mcp.PRPS (OBJNR,POSID,WERKS) VALUES ('PR00000001','R/3180:Embankment','3180');" +
+                    "INSERT INTO mcp.COEP (OBJNR,GSBER,WRTTP,KSTAR,MATNR,EBELN,PAROB,WTGBTR) VALUES ('PR00000001','3180','04',6200000001,'','','',120)," +
+                    "('PR00000001','3180','04',6200000001,'M-100','','',500),('PR00000001','3180','04',6200000001,'','4500001','',300),('PR00000001','3180','04',6200000001,'','','EQ01',80)", xSa).ExecuteNonQuery();
+            }
+            using (frmRepActCosts xF = new frmRepActCosts())
+            {
+                xF.Show();
+                ComboBox cmbDPR = ProjectDB.Ctl<ComboBox>(xF, "cmbDPR");
+                cmbDPR.SelectedItem = cmbDPR.Items.Cast<KeyValuePair<string, string>>().Single(p => p.Key == DPR);
+                DataGridView DGV = ProjectDB.Ctl<DataGridView>(xF, "DGV");
+                DataGridViewRow xRow = DGV.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["xItemID"].Value == Item);
+                DGV.ClearSelection();
+                xRow.Selected = true;
+                ProjectDB.Ctl<Button>(xF, "btnCalc").PerformClick();
+                Assert.Equal(new object[] { "500", "80", "300", "120", "0" }, new[] { "MatACWP", "EQACWP", "SerACWP", "OtherACWP", "MatBCWP" }.Select(c => xRow.Cells[c].Value));
+            }
+        }
     }
 }
