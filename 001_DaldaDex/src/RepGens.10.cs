@@ -106,9 +106,10 @@ namespace DaldaDex
                 List<CQBClasses.Task> xLstT = new();
                 string xSQLString = "";
                 // Report IDs starting with "101" read the planning table and every other prefix
-                // reads PTM_PrjTask1; both tables must expose the same columns, because the
-                // mapping below is shared. A PhaseId shorter than three characters throws here and
-                // the catch returns an empty list.
+                // reads PTM_PrjTask1; the mapping below is shared, and the working days and the
+                // major flag, which PTM_PrjTask1 does not hold, are read from the planning table
+                // only. A PhaseId shorter than three characters throws here and the catch returns
+                // an empty list.
                 if (PhaseId.Substring(0, 3) == "101")
                 {
                     xSQLString = "SELECT * FROM dbo.PTM_PrjTaskPlanning WHERE xPhaseID = @PhaseId AND xItemID = @ItemId";
@@ -132,7 +133,7 @@ namespace DaldaDex
                         {
                             xID = oReader["xID"].ToString().Trim(),
                             xPhaseID = oReader["xPhaseID"].ToString().Trim(),
-                            xWFID9 = oReader["xWFID"].ToString().Trim(),
+                            xWFID9 = oReader["xWFID9"].ToString().Trim(),
                             xItemID = oReader["xItemID"].ToString().Trim(),
                             xDateFrom = oReader["xDateFrom"].ToString().Trim(),
                             xDateTo = oReader["xDateTo"].ToString().Trim(),
@@ -178,9 +179,9 @@ namespace DaldaDex
                             V7 = oReader["V7"].ToString().Trim(),
                             V8 = oReader["V8"].ToString().Trim(),
                             V9 = oReader["V9"].ToString().Trim(),
-                            xWDFrom = Convert.ToInt32(oReader["xWDFrom"].ToString().Trim()),
-                            xWDTo = Convert.ToInt32(oReader["xWDTo"].ToString().Trim()),
-                            xMajor = Convert.ToBoolean(oReader["xMajor"].ToString().Trim()),
+                            xWDFrom = PhaseId.Substring(0, 3) == "101" ? Convert.ToInt32(oReader["xWDFrom"].ToString().Trim()) : 0,
+                            xWDTo = PhaseId.Substring(0, 3) == "101" ? Convert.ToInt32(oReader["xWDTo"].ToString().Trim()) : 0,
+                            xMajor = PhaseId.Substring(0, 3) == "101" && Convert.ToBoolean(oReader["xMajor"].ToString().Trim()),
                             xParents = new List<CQBClasses.LinkTask>(),
                             xTChildren = new List<CQBClasses.LinkTask>(),
 

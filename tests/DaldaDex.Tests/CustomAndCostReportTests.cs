@@ -70,17 +70,26 @@ namespace DaldaDex.Tests
                 GVar.Path.DataFile = xDataFile;
             }
         }
-            // frmRepActCosts: Calculate on the Embankment row gives its actual costs from the SAP
+
+        // frmRepActCosts: Calculate on the Embankment row gives its actual costs from the SAP
         // database (the stand-in MCP, the setting SAPConnectionString): the WBS element named
         // after the item, its cost lines split into material, equipment, service and other
-        // (RepActCosts.xCalcItemData), and the budgeted costs of the DPR phase's rows.
+        // (RepActCosts.xCalcItemData), and the budgeted costs of the plan's task (80 Cum of
+        // Embankment, 2 Sand a Cum at 50) and of the DPR row (50 Cum).
         [Fact]
         public void ItemActualCostsComeFromTheSapDatabase()
         {
             using (SqlConnection xConn = mDB.Open())
             {
                 MultiTasks.Del_All(xConn);
-                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, "20240305", new List<Task> { DPRApprovalTests.Row("20240305", "0+000", 0, "0+400", 400, 80) }, false));
+                MultiTasks.UL_Single(xConn, "101101", new Task("101101", "u1") { xID = "1", xDateFrom = "20240301", xDateTo = "20240331", xWFID9 = WF9, xItemID = Item,
+                    xKMtrFrom = "0+000", xRDFrom = 0, xKMtrTo = "0+400", xRDTo = 400, xQuantity = 80, xSTId = "-", xCompositionName = "Default" });
+                Task xRow50 = DPRApprovalTests.Row("20240305", "0+000", 0, "0+250", 250, 50);
+                xRow50.xCompositionName = "Default";
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, "20240305", new List<Task> { xRow50 }, false));
+                Resources.RAddRange(xConn, new List<Resource> { new Resource("101", "MAT", "Materials", "-", "-", 0d), new Resource("101101", "AGG", "Aggregates", "-", "-", 0d),
+                    new Resource("101101101", "SAND", "Sand", "-", "-", 50d) });
+                ResCompositions.AddRange(xConn, new List<ResComposition> { new ResComposition("1", Item, "Default", "101101101", "-", 2, 1, 1, "-", 1) });
             }
             using (SqlConnection xSa = new SqlConnection("Data Source=127.0.0.1;Initial Catalog=MCP;User ID=sa;Password=admin"))
             {
@@ -92,6 +101,8 @@ namespace DaldaDex.Tests
             using (frmRepActCosts xF = new frmRepActCosts())
             {
                 xF.Show();
+                ComboBox cmbPlan = ProjectDB.Ctl<ComboBox>(xF, "cmbPlan");
+                cmbPlan.SelectedItem = cmbPlan.Items.Cast<KeyValuePair<string, string>>().Single(p => p.Key == "101101");
                 ComboBox cmbDPR = ProjectDB.Ctl<ComboBox>(xF, "cmbDPR");
                 cmbDPR.SelectedItem = cmbDPR.Items.Cast<KeyValuePair<string, string>>().Single(p => p.Key == DPR);
                 DataGridView DGV = ProjectDB.Ctl<DataGridView>(xF, "DGV");
@@ -99,7 +110,7 @@ namespace DaldaDex.Tests
                 DGV.ClearSelection();
                 xRow.Selected = true;
                 ProjectDB.Ctl<Button>(xF, "btnCalc").PerformClick();
-                Assert.Equal(new object[] { "500", "80", "300", "120", "0" }, new[] { "MatACWP", "EQACWP", "SerACWP", "OtherACWP", "MatBCWP" }.Select(c => xRow.Cells[c].Value));
+                Assert.Equal(new object[] { "500", "80", "300", "120", "8000", "5000" }, new[] { "MatACWP", "EQACWP", "SerACWP", "OtherACWP", "MatBCWS", "MatBCWP" }.Select(c => xRow.Cells[c].Value));
             }
         }
     }
