@@ -56,11 +56,6 @@ namespace DaldaDex.Tests
             return DL_A_Tasks.AI_AWF_Day_CHAll(xConn, "102101", xTask.xDateFrom, "").Single();
         }
 
-        static T Field<T>(object xObj, string xName)
-        {
-            return (T)xObj.GetType().GetField(xName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(xObj);
-        }
-
         // By DPR (the page picked): it opens on today; DPRDate Next shows the next day's DPR tasks.
         [Fact]
         public void ByDPRNextDateShowsThatDaysTasks()
@@ -70,10 +65,10 @@ namespace DaldaDex.Tests
             {
                 Task xTask = NewTask(xConn, DateTime.Now.AddDays(1));
                 xFrm.Show();
-                Field<TabControl>(xFrm, "TC").SelectedTab = Field<TabPage>(xFrm, "tabByDPR");
-                Worksheet xDPR = Field<SpreadsheetControl>(xFrm, "SpShDPR").ActiveWorksheet;
+                ProjectDB.Ctl<TabControl>(xFrm, "TC").SelectedTab = ProjectDB.Ctl<TabPage>(xFrm, "tabByDPR");
+                Worksheet xDPR = ProjectDB.Ctl<SpreadsheetControl>(xFrm, "SpShDPR").ActiveWorksheet;
                 Assert.Equal("", xDPR.Rows[1][0].DisplayText);
-                Field<Button>(xFrm, "btnDPRDateNext").PerformClick();
+                ProjectDB.Ctl<Button>(xFrm, "btnDPRDateNext").PerformClick();
                 Assert.Equal(xTask.xID, xDPR.Rows[1][0].DisplayText);
             }
         }
@@ -96,17 +91,17 @@ namespace DaldaDex.Tests
                     RTFormDef912s.xAddUpDateGen7(xConn, xForm, "", "104101", "-", "-", "-", "-", "-", "Site Supply");
                     Task xTask = NewTask(xConn, DateTime.Now);
                     xFrm.Show();
-                    Field<TabControl>(xFrm, "TC").SelectedTab = Field<TabPage>(xFrm, "tabByDPR");
-                    SpreadsheetControl xDPR = Field<SpreadsheetControl>(xFrm, "SpShDPR");
+                    ProjectDB.Ctl<TabControl>(xFrm, "TC").SelectedTab = ProjectDB.Ctl<TabPage>(xFrm, "tabByDPR");
+                    SpreadsheetControl xDPR = ProjectDB.Ctl<SpreadsheetControl>(xFrm, "SpShDPR");
                     xDPR.ActiveWorksheet.SelectedCell = xDPR.ActiveWorksheet[1, 3];
                     xFrm.GetType().GetMethod("SpShDPR_MouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(xFrm, new object[] { xDPR, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-                    Row xRow = Field<SpreadsheetControl>(xFrm, "SpShDPRRT").ActiveWorksheet.Rows[0];
+                    Row xRow = ProjectDB.Ctl<SpreadsheetControl>(xFrm, "SpShDPRRT").ActiveWorksheet.Rows[0];
                     xRow[xForm.xProc1.xSeqNo].Value = "Cement Vendor";
                     xRow[xForm.xResID.xSeqNo].Value = "OPC Cement";
                     xRow[xForm.xResComp.xSeqNo].Value = "Direct";
                     xRow[xForm.xQuantity.xSeqNo].Value = 25;
-                    Field<Button>(xFrm, "btnDPRRTSave").PerformClick();
+                    ProjectDB.Ctl<Button>(xFrm, "btnDPRRTSave").PerformClick();
 
                     ResTransfer xSaved = Assert.Single(ResTransfers.DL_ALL(xConn));
                     Assert.Equal(new[] { "0+050", xTask.xWFID9, xTask.xID, "25" },
@@ -133,14 +128,14 @@ namespace DaldaDex.Tests
                 Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
                     new ResTransfer { xStyleID = xForm.xId6 + "101", xDate = xDay, xProc1 = V, xProc2 = S, xResID = R, xResComp = "Direct", xQuantity = 222 } }));
                 xFrm.Show();
-                Field<TabControl>(xFrm, "TC").SelectedTab = Field<TabPage>(xFrm, "tabReadFile");
-                Field<Button>(xFrm, "btnReadShowDay").PerformClick();
+                ProjectDB.Ctl<TabControl>(xFrm, "TC").SelectedTab = ProjectDB.Ctl<TabPage>(xFrm, "tabReadFile");
+                ProjectDB.Ctl<Button>(xFrm, "btnReadShowDay").PerformClick();
                 ProjectDB.Answer(f => f is frmPTMSel_Confirmation, f =>
                 {
                     ProjectDB.Ctl<TextBox>(f, "txtCode").Text = ProjectDB.Ctl<Label>(f, "lblCode").Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
                     ProjectDB.Ctl<Button>(f, "btnOK").PerformClick();
                 });
-                Field<Button>(xFrm, "btnReadSaveDay").PerformClick();
+                ProjectDB.Ctl<Button>(xFrm, "btnReadSaveDay").PerformClick();
 
                 ResTransfer xSaved = Assert.Single(ResTransfers.DL_Day(xConn, xForm.xId6, xDay));
                 Assert.Equal(new[] { xForm.xId6, "222" }, new[] { xSaved.xStyleID, xSaved.xQuantity.ToString() });
