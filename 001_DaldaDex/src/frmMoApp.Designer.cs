@@ -493,19 +493,19 @@ namespace DaldaDex
             // 
             // rbtSubRT
             // 
-            this.rbtSubRT.Location = new System.Drawing.Point(384, 6);
+            this.rbtSubRT.Location = new System.Drawing.Point(6, 228);
             this.rbtSubRT.Name = "rbtSubRT";
             this.rbtSubRT.Size = new System.Drawing.Size(140, 22);
             this.rbtSubRT.Text = "Sub RT";
-            this.tabRT.Controls.Add(this.rbtSubRT);
+            this.tabSubmissions.Controls.Add(this.rbtSubRT);
             // 
             // rbtSubDPR
             // 
-            this.rbtSubDPR.Location = new System.Drawing.Point(530, 6);
+            this.rbtSubDPR.Location = new System.Drawing.Point(6, 256);
             this.rbtSubDPR.Name = "rbtSubDPR";
             this.rbtSubDPR.Size = new System.Drawing.Size(140, 22);
             this.rbtSubDPR.Text = "Sub DPR";
-            this.tabRT.Controls.Add(this.rbtSubDPR);
+            this.tabSubmissions.Controls.Add(this.rbtSubDPR);
             // 
             // label1
             // 
@@ -543,33 +543,33 @@ namespace DaldaDex
             // 
             // btnDPRDelByUser
             // 
-            this.btnDPRDelByUser.Location = new System.Drawing.Point(132, 38);
+            this.btnDPRDelByUser.Location = new System.Drawing.Point(258, 38);
             this.btnDPRDelByUser.Name = "btnDPRDelByUser";
             this.btnDPRDelByUser.Size = new System.Drawing.Size(120, 26);
             this.btnDPRDelByUser.Text = "DPRDel By User";
-            this.tabRT.Controls.Add(this.btnDPRDelByUser);
+            this.tabPhases.Controls.Add(this.btnDPRDelByUser);
             // 
             // btnDPRDelByPhase
             // 
-            this.btnDPRDelByPhase.Location = new System.Drawing.Point(258, 38);
+            this.btnDPRDelByPhase.Location = new System.Drawing.Point(384, 38);
             this.btnDPRDelByPhase.Name = "btnDPRDelByPhase";
             this.btnDPRDelByPhase.Size = new System.Drawing.Size(120, 26);
             this.btnDPRDelByPhase.Text = "DPRDel By Phase";
-            this.tabRT.Controls.Add(this.btnDPRDelByPhase);
+            this.tabPhases.Controls.Add(this.btnDPRDelByPhase);
             // 
             // cmbDPR
             // 
-            this.cmbDPR.Location = new System.Drawing.Point(384, 38);
+            this.cmbDPR.Location = new System.Drawing.Point(162, 488);
             this.cmbDPR.Name = "cmbDPR";
             this.cmbDPR.Size = new System.Drawing.Size(150, 22);
-            this.tabRT.Controls.Add(this.cmbDPR);
+            this.tabMapTargetPhase.Controls.Add(this.cmbDPR);
             // 
             // cmbTarget
             // 
-            this.cmbTarget.Location = new System.Drawing.Point(540, 38);
+            this.cmbTarget.Location = new System.Drawing.Point(6, 488);
             this.cmbTarget.Name = "cmbTarget";
             this.cmbTarget.Size = new System.Drawing.Size(150, 22);
-            this.tabRT.Controls.Add(this.cmbTarget);
+            this.tabMapTargetPhase.Controls.Add(this.cmbTarget);
             // 
             // TVRTUsers
             // 
@@ -587,10 +587,10 @@ namespace DaldaDex
             // 
             // TVDPRPhaseUsers
             // 
-            this.TVDPRPhaseUsers.Location = new System.Drawing.Point(778, 74);
+            this.TVDPRPhaseUsers.Location = new System.Drawing.Point(392, 516);
             this.TVDPRPhaseUsers.Name = "TVDPRPhaseUsers";
             this.TVDPRPhaseUsers.Size = new System.Drawing.Size(380, 440);
-            this.tabRT.Controls.Add(this.TVDPRPhaseUsers);
+            this.tabPhases.Controls.Add(this.TVDPRPhaseUsers);
             // 
             // TVRTForms
             // 
