@@ -179,6 +179,7 @@ namespace DaldaDex
             // 
             // TVRndKeys
             // 
+            this.TVRndKeys.CheckBoxes = true;
             this.TVRndKeys.Location = new System.Drawing.Point(6, 42);
             this.TVRndKeys.Name = "TVRndKeys";
             this.TVRndKeys.Size = new System.Drawing.Size(576, 440);
@@ -289,6 +290,7 @@ namespace DaldaDex
             // 
             // TVDPRUsers
             // 
+            this.TVDPRUsers.CheckBoxes = true;
             this.TVDPRUsers.Location = new System.Drawing.Point(778, 70);
             this.TVDPRUsers.Name = "TVDPRUsers";
             this.TVDPRUsers.Size = new System.Drawing.Size(380, 440);
@@ -377,6 +379,7 @@ namespace DaldaDex
             // 
             // TVUsers
             // 
+            this.TVUsers.CheckBoxes = true;
             this.TVUsers.Location = new System.Drawing.Point(6, 42);
             this.TVUsers.Name = "TVUsers";
             this.TVUsers.Size = new System.Drawing.Size(576, 440);
@@ -573,6 +576,7 @@ namespace DaldaDex
             // 
             // TVRTUsers
             // 
+            this.TVRTUsers.CheckBoxes = true;
             this.TVRTUsers.Location = new System.Drawing.Point(6, 74);
             this.TVRTUsers.Name = "TVRTUsers";
             this.TVRTUsers.Size = new System.Drawing.Size(380, 440);
@@ -680,6 +684,7 @@ namespace DaldaDex
             // 
             // TVRDCUsers
             // 
+            this.TVRDCUsers.CheckBoxes = true;
             this.TVRDCUsers.Location = new System.Drawing.Point(778, 42);
             this.TVRDCUsers.Name = "TVRDCUsers";
             this.TVRDCUsers.Size = new System.Drawing.Size(380, 440);
@@ -766,6 +771,7 @@ namespace DaldaDex
             // 
             // TVSSUser
             // 
+            this.TVSSUser.CheckBoxes = true;
             this.TVSSUser.Location = new System.Drawing.Point(778, 42);
             this.TVSSUser.Name = "TVSSUser";
             this.TVSSUser.Size = new System.Drawing.Size(380, 440);
@@ -852,6 +858,7 @@ namespace DaldaDex
             // 
             // TVDocUsers
             // 
+            this.TVDocUsers.CheckBoxes = true;
             this.TVDocUsers.Location = new System.Drawing.Point(778, 42);
             this.TVDocUsers.Name = "TVDocUsers";
             this.TVDocUsers.Size = new System.Drawing.Size(380, 440);
@@ -938,6 +945,7 @@ namespace DaldaDex
             // 
             // TVLabTestUser
             // 
+            this.TVLabTestUser.CheckBoxes = true;
             this.TVLabTestUser.Location = new System.Drawing.Point(778, 42);
             this.TVLabTestUser.Name = "TVLabTestUser";
             this.TVLabTestUser.Size = new System.Drawing.Size(380, 440);

@@ -19,7 +19,8 @@ namespace DaldaDex.Tests
         }
 
         // Phases: a phase picked, a processor ticked and Save lists the phase's users beside it, with the
-        // delete buttons; Map Target Phase's combos and the Submissions' RT / DPR choice sit on their tabs.
+        // delete buttons; Map Target Phase's combos and the Submissions' RT / DPR choice sit on their tabs; the
+        // trees whose ticks the tabs' Save reads show tick boxes.
         [Fact]
         public void PhasesTabListsThePickedPhasesUsers()
         {
@@ -43,6 +44,8 @@ namespace DaldaDex.Tests
                 Assert.Equal(new[] { "tabPhases", "tabPhases", "tabPhases", "tabMapTargetPhase", "tabMapTargetPhase", "tabSubmissions", "tabSubmissions" },
                     new[] { "TVDPRPhaseUsers", "btnDPRDelByUser", "btnDPRDelByPhase", "cmbTarget", "cmbDPR", "rbtSubRT", "rbtSubDPR" }
                         .Select(n => ProjectDB.Ctl<Control>(xFrm, n).Parent.Name));
+                Assert.All(new[] { "TVRndKeys", "TVDPRUsers", "TVUsers", "TVRTUsers", "TVRDCUsers", "TVSSUser", "TVDocUsers", "TVLabTestUser" },
+                    n => Assert.True(ProjectDB.Ctl<TreeView>(xFrm, n).CheckBoxes, n));
             }
         }
     }
