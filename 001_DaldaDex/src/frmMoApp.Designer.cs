@@ -1142,7 +1142,7 @@ namespace DaldaDex
             this.rbtDPRFrmAssignDataEntry.CheckedChanged += new System.EventHandler(this.rbtDPRFrmAssignDataEntry_CheckedChanged);
             this.rbtDPRFrmAssignApprove1.CheckedChanged += new System.EventHandler(this.rbtDPRFrmAssignApprove1_CheckedChanged);
             this.rbtDPRFrmAssignApproval2.CheckedChanged += new System.EventHandler(this.rbtDPRFrmAssignApproval2_CheckedChanged);
-            this.TVDPRUsersPhase.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TVDPRFrmAssignProcessors_AfterSelect);
+            this.TVDPRUsers.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TVDPRFrmAssignProcessors_AfterSelect);
             this.btnRTFrmAssignSave.Click += new System.EventHandler(this.btnRTFrmAssignSave_Click);
             this.TVRTForms.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TVRTFrmAssign_AfterSelect);
             this.btnRTFrmAssignUnselectAll.Click += new System.EventHandler(this.btnRTFrmAssignUnselectAll_Click);
