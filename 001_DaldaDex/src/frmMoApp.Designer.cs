@@ -197,7 +197,7 @@ namespace DaldaDex
             this.rbtDPRFrmAssignApproval3.Location = new System.Drawing.Point(6, 6);
             this.rbtDPRFrmAssignApproval3.Name = "rbtDPRFrmAssignApproval3";
             this.rbtDPRFrmAssignApproval3.Size = new System.Drawing.Size(140, 22);
-            this.rbtDPRFrmAssignApproval3.Text = "DPRFrm Assign Approval 3";
+            this.rbtDPRFrmAssignApproval3.Text = "Approver 3";
             this.tabPhases.Controls.Add(this.rbtDPRFrmAssignApproval3);
             // 
             // btnDPRFrmAssignUnselectAll
@@ -205,7 +205,7 @@ namespace DaldaDex
             this.btnDPRFrmAssignUnselectAll.Location = new System.Drawing.Point(152, 6);
             this.btnDPRFrmAssignUnselectAll.Name = "btnDPRFrmAssignUnselectAll";
             this.btnDPRFrmAssignUnselectAll.Size = new System.Drawing.Size(120, 26);
-            this.btnDPRFrmAssignUnselectAll.Text = "DPRFrm Assign Unselect All";
+            this.btnDPRFrmAssignUnselectAll.Text = "Unselect All";
             this.tabPhases.Controls.Add(this.btnDPRFrmAssignUnselectAll);
             // 
             // btnDPRFrmAssignDelete
@@ -229,7 +229,7 @@ namespace DaldaDex
             this.rbtDPRFrmAssignDataEntry.Location = new System.Drawing.Point(530, 6);
             this.rbtDPRFrmAssignDataEntry.Name = "rbtDPRFrmAssignDataEntry";
             this.rbtDPRFrmAssignDataEntry.Size = new System.Drawing.Size(140, 22);
-            this.rbtDPRFrmAssignDataEntry.Text = "DPRFrm Assign Data Entry";
+            this.rbtDPRFrmAssignDataEntry.Text = "Data Entry";
             this.tabPhases.Controls.Add(this.rbtDPRFrmAssignDataEntry);
             // 
             // rbtDPRFrmAssignApproval2
@@ -237,7 +237,7 @@ namespace DaldaDex
             this.rbtDPRFrmAssignApproval2.Location = new System.Drawing.Point(676, 6);
             this.rbtDPRFrmAssignApproval2.Name = "rbtDPRFrmAssignApproval2";
             this.rbtDPRFrmAssignApproval2.Size = new System.Drawing.Size(140, 22);
-            this.rbtDPRFrmAssignApproval2.Text = "DPRFrm Assign Approval 2";
+            this.rbtDPRFrmAssignApproval2.Text = "Approver 2";
             this.tabPhases.Controls.Add(this.rbtDPRFrmAssignApproval2);
             // 
             // rbtDPRFrmAssignApprove1
@@ -245,7 +245,7 @@ namespace DaldaDex
             this.rbtDPRFrmAssignApprove1.Location = new System.Drawing.Point(822, 6);
             this.rbtDPRFrmAssignApprove1.Name = "rbtDPRFrmAssignApprove1";
             this.rbtDPRFrmAssignApprove1.Size = new System.Drawing.Size(140, 22);
-            this.rbtDPRFrmAssignApprove1.Text = "DPRFrm Assign Approve 1";
+            this.rbtDPRFrmAssignApprove1.Text = "Approver 1";
             this.tabPhases.Controls.Add(this.rbtDPRFrmAssignApprove1);
             // 
             // btnDPRDelSingle
