@@ -67,7 +67,7 @@ namespace DaldaDex
                     MessageBox.Show("Select a User.");
                     return;
                 }
-                if (TVSS.SelectedNode == null || TVSS.SelectedNode.Level == 0)
+                if (TVDocsFolders.SelectedNode == null)
                 {
                     MessageBox.Show("Select a Form.");
                     return;
