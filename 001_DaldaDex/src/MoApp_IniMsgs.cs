@@ -108,9 +108,8 @@ namespace DaldaDex
                 SqlComm.CommandType = CommandType.Text;
                 using (SqlDataReader oReader = SqlComm.ExecuteReader())
                 {
-                    // Rows are appended to the cache without clearing it, so calling this twice
-                    // doubles the entries.
-                    mLst.AddRange(ActualDBDownLoad(oReader));
+                    // The cache is replaced, so calling this again does not double the entries.
+                    mLst = ActualDBDownLoad(oReader);
                 }
             }
             catch

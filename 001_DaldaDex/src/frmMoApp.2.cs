@@ -129,16 +129,19 @@ namespace DaldaDex
             {
                 cn.Open();
                 // Both combo boxes must have a selection, because a null SelectedItem throws on
-                // ToString and the catch below then ends the save with no message.
+                // the cast and the catch below then ends the save with no message. Save takes the
+                // phases' names (the items' Values).
                 var msgs = new List<string>
                 {
-                    cmbTarget.SelectedItem.ToString(),
-                    cmbDPR.SelectedItem.ToString(),
+                    ((KeyValuePair<string, string>)cmbTarget.SelectedItem).Value,
+                    ((KeyValuePair<string, string>)cmbDPR.SelectedItem).Value,
                     txt3.Text
                 };
                 // The whole TVUsers tree is passed to Save, together with the three values in the
                 // order target, DPR, free text.
                 MoApp_IniMsgs.Save(cn, "Target", TVUsers, msgs);
+                // The saved rows are read back, so the view below carries their xIDs for Delete.
+                MoApp_IniMsgs.DownLoadAll(cn);
                 // The user view is replayed only when a node is selected, since the event args are
                 // built from that node.
                 if (TVUsers.SelectedNode != null)
