@@ -19,7 +19,7 @@ namespace DaldaDex.Tests
         }
 
         // Phases: a phase picked, a processor ticked and Save lists the phase's users beside it, with the
-        // delete buttons; Map Target Phase's combos and the Submissions' RT / DPR choice sit on their tabs; the
+        // delete buttons, and picking the user lists the user's phases; Map Target Phase's combos and the Submissions' RT / DPR choice sit on their tabs; the
         // trees whose ticks the tabs' Save reads show tick boxes.
         [Fact]
         public void PhasesTabListsThePickedPhasesUsers()
@@ -41,6 +41,9 @@ namespace DaldaDex.Tests
 
                 TreeView xUsers = ProjectDB.Ctl<TreeView>(xFrm, "TVDPRPhaseUsers");
                 Assert.Equal(new[] { "Data Entry : Asha Rao" }, xUsers.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                TreeView xProcessors = ProjectDB.Ctl<TreeView>(xFrm, "TVDPRUsers");
+                xProcessors.SelectedNode = xProcessors.Nodes["103"].Nodes["103101"].Nodes["103101001"];
+                Assert.Equal(new[] { "DPR-Road : Data Entry" }, ProjectDB.Ctl<TreeView>(xFrm, "TVDPRUsersPhase").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "tabPhases", "tabPhases", "tabPhases", "tabMapTargetPhase", "tabMapTargetPhase", "tabSubmissions", "tabSubmissions" },
                     new[] { "TVDPRPhaseUsers", "btnDPRDelByUser", "btnDPRDelByPhase", "cmbTarget", "cmbDPR", "rbtSubRT", "rbtSubDPR" }
                         .Select(n => ProjectDB.Ctl<Control>(xFrm, n).Parent.Name));
