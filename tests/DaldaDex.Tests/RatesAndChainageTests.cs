@@ -92,6 +92,8 @@ namespace DaldaDex.Tests
             File.WriteAllText(xFile, "WF,KMStr,KMNo,Mtr,RD\nAln301,0+505,0,505,505\nAln301,1+250,1,250,1250\n");
             using (SqlConnection xConn = mDB.Open())
                 NewAlignment(xConn, "301");
+            // The dialog opens in the project's data-file folder, where the file is.
+            GVar.Path.DataFile = Path.GetTempPath();
             frmProjectProperty xForm = new frmProjectProperty();
             OpenFileDialog xOpenFile = Field<OpenFileDialog>(xForm, "mOpenFile");
             Timer xTimer = new Timer { Interval = 50 };
