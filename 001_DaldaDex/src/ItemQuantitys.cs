@@ -347,6 +347,8 @@ namespace DaldaDex
         {
             try
             {
+                // All of the project's alignments replace the list, rows of an earlier project included.
+                mLst.Clear();
                 List<WorkFront> xLstWF3 = WorkFronts.xGetList3();
 
                 for (int i = 0; i < xLstWF3.Count; i++)

@@ -234,7 +234,7 @@ namespace DaldaDex
                 SSs.DownLoad(DBConn);
                 ResCompositions.DownLoad(DBConn);
                 ResRates.DownLoad(DBConn);
-                Structures.DownLoadByAln(DBConn);
+                Structures.DownLoadAll(DBConn);
                 STWFs.DownLoad(DBConn);
                 STTypes.DownLoad(DBConn);
                 StQuants.DownLoad(DBConn);
@@ -245,6 +245,23 @@ namespace DaldaDex
                 QtByLBDs.DL_All(DBConn);
                 gCur.WFID3 = xWFID3;
                 MultiTasks.DL_All(DBConn);
+                // The lists the screens number new rows from, show and save over their tables.
+                BreakCHs.DownLoad(DBConn);
+                ActiveStretchs.DownLoad(DBConn);
+                RFIStatuss.DownLoad(DBConn);
+                ResStocks.DownLoad(DBConn);
+                StripChartDefs.DownLoad(DBConn);
+                ResTransporters.DownLoad(DBConn);
+                PhDEFormDefs.DownLoad(DBConn);
+                MoPlanWFItems.DownLoadAll(DBConn);
+                ItemMajorMinors.DownLoad(DBConn);
+                PrjIDCs.DownLoad(DBConn);
+                PrjIDCMonthlys.DownLoadAll(DBConn);
+                Compliences.DownLoad(DBConn);
+                LabTestDefs.DownLoad(DBConn);
+                RDCDefs.DownLoad(DBConn);
+                RTRepDef1s.DownLoad(DBConn);
+                MoPlanWeeklyDists.DownLoadAll(DBConn);
             }
             catch (Exception ex)
             {
