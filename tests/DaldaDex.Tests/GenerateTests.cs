@@ -6,6 +6,7 @@ using CQBClasses;
 using DaldaDex;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
+using DrareRel;
 using Microsoft.Data.SqlClient;
 using Xunit;
 
@@ -143,6 +144,44 @@ namespace DaldaDex.Tests
                 xKM.Worksheets.ActiveWorksheet.Rows[1][1].Value = 1000;
                 KMs.xSave(xConn, "101", xKM);
             }
+        }
+
+        // The same on a project opened as the picker opens it (xDownLoadPTMDPRData), after another
+        // project's lists were loaded: the break chainages and structures of the project's other
+        // alignment stay, and no row of the other project is written into it.
+        [Fact]
+        public void UpdateRDAfterAnotherProjectKeepsTheOtherAlignmentAndTakesNothingOfThatProject()
+        {
+            ProjectDB xPrj = new ProjectDB(), xOther = new ProjectDB();
+            using (SqlConnection xConn = xPrj.Open())
+                Alignments(xConn, "101", "102");
+            using (SqlConnection xConn = xOther.Open())
+            {
+                Alignments(xConn, "103");
+                PTMFunctions.xDownLoadPTMDPRData(xConn);
+            }
+            using (SqlConnection xConn = xPrj.Open())
+            {
+                PTMFunctions.xDownLoadPTMDPRData(xConn);
+                Assert.True(UpDateRD.UpDate(xConn, "101"));
+                foreach (string xSql in new[] { "SELECT xWFId3 FROM dbo.PTM_PrjBreakCH", "SELECT xWFID3 FROM dbo.PTM_PrjStructure1", "SELECT LEFT(xWFID9,3) FROM dbo.PTM_PrjItemQuantity1" })
+                {
+                    List<string> xAlns = new List<string>();
+                    using (SqlDataReader xReader = new SqlCommand(xSql, xConn).ExecuteReader())
+                        while (xReader.Read()) xAlns.Add(xReader.GetString(0));
+                    Assert.Equal(new[] { "101", "102" }, xAlns.OrderBy(p => p));
+                }
+            }
+        }
+
+        // Alignments of two 1000 m KMs, each with a break chainage, a structure and an item quantity.
+        static void Alignments(SqlConnection xConn, params string[] xWFID3s)
+        {
+            WorkFronts.AddRange(xConn, xWFID3s.Select(a => new WorkFront(a, "Aln" + a, "-", 1, true, 0)).ToList(), true);
+            foreach (string a in xWFID3s) KMs.AddRange(xConn, a, new List<KM> { new KM(a, 0, 0, 1000), new KM(a, 1, 0, 1000) });
+            BreakCHs.AddRange(xConn, xWFID3s.Select(a => new BreakCH(a, "BR" + a, a + "101", 500, "0+500", 1, "-", "-", true)).ToList(), true);
+            Structures.AddRange(xConn, xWFID3s.Select(a => new Structure(a, "201101" + a, "CUL-" + a, "0+600", "-", 600, 610)).ToList(), true);
+            ItemQuantitys.AddRange(xConn, xWFID3s.Select(a => new ItemQuantity(Item, a + "101101", "0+000", "1+000", 0, 1000, 500, 1000)).ToList(), true);
         }
 
         // Generate > Update Actual Dates Of Ref Plan From DPR (UpdateActualDates): a planned stretch

@@ -121,6 +121,31 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Items > Major/Minor on a project opened as the picker opens it, after another project's
+        // lists were loaded: a new group takes the ID after the project's saved groups, which stay.
+        [Fact]
+        public void MajorMinorGroupAddedAfterAnotherProjectKeepsTheSavedGroups()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+                ItemMajorMinors.AddGrp(cnn, "Old Group");
+            using (SqlConnection xOther = new ProjectDB().Open())
+                ItemMajorMinors.DownLoad(xOther);
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                using (frmItem xF = new frmItem())
+                {
+                    xF.Show();
+                    Tab(xF, "tabMajorMinor");
+                    Type(xF, "txtMajorNewGrpName", "S6 Group");
+                    Click(xF, "btnMajorGrp");
+                }
+                List<string> xGroups = new List<string>();
+                using (SqlDataReader xReader = new SqlCommand("SELECT xID, xRemark FROM dbo.PTM_PrjItemMajorMinor WHERE LEN(xID) = 3 ORDER BY xID", cnn).ExecuteReader())
+                    while (xReader.Read()) xGroups.Add(xReader.GetString(0) + " " + xReader.GetString(1));
+                Assert.Equal(new[] { "101 General", "102 Planning", "103 Old Group", "104 S6 Group" }, xGroups);
+            }
+        }
+
         // Planning > SAP Connect: the SAP server is the stand-in's MCP database (stubs/SapMcp), named
         // by the setting SAPConnectionString; Connect lists the plant's employees by org unit and the
         // vendors, and Add makes processors of the ticked employees, written when the screen closes.
