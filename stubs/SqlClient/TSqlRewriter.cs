@@ -100,7 +100,7 @@ namespace Microsoft.Data.SqlClient
             Dictionary<string, string> cols = ColumnsOf(t, schema);
             FixBits(t, cols, vars);
             FixConcat(t, vars, cols);
-            FixNumberVsText(t);
+            FixNumberVsText(t, cols);
             foreach (Tok x in t) if (x.Kind == TokKind.Str && (x.Text[0] == 'N' || x.Text[0] == 'n')) x.Text = x.Text.Substring(1);
             return Join(t).Trim();
         }
@@ -312,6 +312,12 @@ namespace Microsoft.Data.SqlClient
             return cols;
         }
 
+        private static bool IsTextCol(Dictionary<string, string> cols, Tok name)
+        {
+            string type;
+            return name.IsName && cols.TryGetValue(name.Name, out type) && TextTypes.Contains(type.Split('(')[0].Trim());
+        }
+
         private static bool IsBitCol(Dictionary<string, string> cols, Tok name)
         {
             string type;
@@ -449,8 +455,9 @@ namespace Microsoft.Data.SqlClient
         }
 
         /// <summary>LEFT(x,1) = 2 / REPLACE(...) &lt;= 20230601: SQL Server turns the text into a number; SQLite
-        /// compares text with a number as unequal, so the number is quoted.</summary>
-        private static void FixNumberVsText(List<Tok> t)
+        /// compares text with a number as unequal, so the number is quoted. A text column ordered against a number
+        /// (xID &gt; 100) is turned into a number, as SQL Server does; SQLite would order the two as text.</summary>
+        private static void FixNumberVsText(List<Tok> t, Dictionary<string, string> cols)
         {
             for (int i = 0; i < t.Count; i++)
             {
@@ -461,6 +468,12 @@ namespace Microsoft.Data.SqlClient
                 {
                     int f = Prev(t, MatchBack(t, l));
                     if (f >= 0 && StringFunctions.Contains(t[f].Text)) t[r].Text = "'" + t[r].Text + "'";
+                }
+                else if (!(t[i].Is("=") || t[i].Is("<>") || t[i].Is("!=")) && t[r].Kind == TokKind.Num && IsTextCol(cols, t[l]))
+                {
+                    int s = OperandStart(t, l);
+                    t[s].Text = "CAST(" + t[s].Text;
+                    t[l].Text += " AS NUMERIC)";
                 }
             }
         }
