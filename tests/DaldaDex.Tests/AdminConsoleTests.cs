@@ -168,6 +168,25 @@ namespace DaldaDex.Tests
             Assert.Equal(0, Count(GVar.ConnString.MB, "SELECT COUNT(*) FROM sys.database_principals WHERE name = @p0", "cq_" + xU.xName));
         }
 
+        // Projects > Add Default writes the five default groups again; the projects in them stay.
+        [Fact]
+        public void AddDefaultGroupsKeepsTheProjectsInThem()
+        {
+            Admin();
+            frmAdmin1 xF = new frmAdmin1();
+            Click(xF, "btnPrjAddDef");
+            TreeView TV = C<TreeView>(xF, "TVProjects");
+            TV.SelectedNode = TV.Nodes[0];
+            string xName = NewName("P"), xID6;
+            using (SqlConnection xCQM = new SqlConnection(GVar.ConnString.CQMaster))
+            {
+                xCQM.Open();
+                Assert.True(Projects.xAddProject(xCQM, TV, TV.Nodes[0].Name, xName, new TextBox { Text = "Road" }, new TextBox { Text = NewName("C") }, out xID6));
+            }
+            Click(xF, "btnPrjAddDef");
+            Assert.Contains(xName, C<TreeView>(xF, "TVProjects").Nodes[0].Nodes.Cast<TreeNode>().Select(p => p.Text));
+        }
+
         // Training > Create: each training user gets a mobile-app key of its own, so every set is made.
         [Fact]
         public void TrainingCreatesEveryUserWithItsOwnKey()

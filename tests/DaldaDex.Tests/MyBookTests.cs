@@ -30,7 +30,7 @@ namespace DaldaDex.Tests
                 Projects.xPopTV(TV, false);
                 TV.SelectedNode = TV.Nodes[0];
                 string xID6;
-                Projects.xAddProject(xCQM, TV, TV.Nodes[0].Name, xPrj.xName, ProjectDB.T("Road project"), ProjectDB.T("P1"), out xID6);
+                Projects.xAddProject(xCQM, TV, TV.Nodes[0].Name, xPrj.xName, ProjectDB.T("Road project"), ProjectDB.T("P" + xPrj.xName.Substring(3, 6)), out xID6);
                 Projects.DownLoad(xCQM);
                 Assert.True(Projects.xGetByName(xPrj.xName, out Prj));
             }
