@@ -419,12 +419,7 @@ namespace Microsoft.Data.SqlClient
                 object v; double dd;
                 return vars.TryGetValue(a.Text.Substring(1), out v) && v is string && !double.TryParse((string)v, NumberStyles.Float, CultureInfo.InvariantCulture, out dd);
             }
-            if (t[e].IsName && !(t[e].Kind == TokKind.Ident && Keywords.Contains(t[e].Text)))
-            {
-                string type;
-                return cols.TryGetValue(t[e].Name, out type) && TextTypes.Contains(type.Split('(')[0].Trim());
-            }
-            return false;
+            return !(t[e].Kind == TokKind.Ident && Keywords.Contains(t[e].Text)) && IsTextCol(cols, t[e]);
         }
 
         /// <summary>+ between strings -> || (SQLite's + adds numbers and turns text into 0).</summary>
