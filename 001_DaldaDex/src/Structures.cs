@@ -718,7 +718,7 @@ namespace DaldaDex
        /// <summary>
        /// This searches gCur.WFID3. The WFID3 argument is not used.
        /// </summary>
-       public static bool NameExists(string xName, string WFID3)
+       public static bool NameExists(string WFID3, string xName)
        {
            try
            {
