@@ -245,6 +245,36 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Data Entry on a form with a required Structure (201) column: a structure of the current
+        // alignment is saved, a structure of another alignment is refused.
+        [Fact]
+        public void LabTestRequiredStructureColumnTakesOnlyAStructureOfTheAlignment()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                string xFile = Path.Combine(Path.GetTempPath(), GVar.ConnString.DBName + "-LabTestDefStr.csv");
+                File.WriteAllLines(xFile, new[] { "xID,xSeqNo,xColNo,xType,xColSize,xName,xSS,xShowSCAll,xIsReqD",
+                    "102,1,0,101,20,S7Grp,-,0,0", "102101,1,0,101,20,StrCheck,-,0,0",
+                    "102101101,1,1,201,20,Structure,-,0,1", "102101102,2,2,102,20,Reading,-,0,0" });
+                Assert.True(LabTestDefs.xReadFile(xConn, xFile));
+                WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("101", "Main CW", "-", 1, true, 0), new WorkFront("102", "SR-Aln1", "-", 2, true, 0) }, true);
+                Structures.AddRange(xConn, new List<Structure> { new Structure("101", "201101001", "CUL-0+600", "0+600", "-", 600, 610),
+                    new Structure("102", "201102001", "CUL-0+800", "0+800", "-", 800, 810) }, true);
+                gCur.WFID3 = "101";
+                using (frmLabTestDataEntry xF = new frmLabTestDataEntry(LabTestDefs.GetByID("102101")))
+                {
+                    xF.Show();
+                    Worksheet xWS = Ctl<SpreadsheetControl>(xF, "SpSh").ActiveWorksheet;
+                    xWS.Rows[0][2].Value = "CUL-0+600";
+                    xWS.Rows[0][3].Value = "5.5";
+                    xWS.Rows[1][2].Value = "CUL-0+800";
+                    xWS.Rows[1][3].Value = "6.5";
+                    Assert.Empty(Play(() => Click(xF, "btnSave")));
+                    Assert.Equal(new[] { "CUL-0+600;5.5" }, LabTestDatas.DownLoadBy6_Day(xConn, new List<string> { "Structure", "Reading" }, "StrCheck", DateTime.Now.ToString("yyyyMMdd")).Select(p => p.xValue));
+                }
+            }
+        }
+
         // Data Entry > Report, All days: Show (Single) lists the chosen form's rows with every
         // value, Show (Multiple) the rows of every form of its group, on the definitions the
         // screen reads from the project.
