@@ -96,9 +96,9 @@ namespace DaldaDex
 
                         // Each batch holds at most 100 rows, so one statement uses at most 802
                         // parameters (8 per row plus @u and @t), below the SQL Server limit of
-                        // 2100 per command. The result is ignored, so a failed batch does not stop
-                        // the later batches or change the return value.
-                        ExeNonQueryParam(DBConn, qry, prms.ToArray());
+                        // 2100 per command. A failed batch stops the upload and returns false.
+                        if (!ExeNonQueryParam(DBConn, qry, prms.ToArray()))
+                            return false;
                     }
                 } while (cnt < xLst.Count);
 
@@ -504,9 +504,9 @@ namespace DaldaDex
                         Structure s = new();
 
                         // The hidden id column holds the work-front id followed by the structure
-                        // id, and it is passed whole to Structures.GetByID. Its result decides
+                        // id, and the structure id part is passed to Structures.GetByID. Its result decides
                         // whether the row is kept.
-                        if (Structures.GetByID(WS[i, 0].Value.ToString(), out s))
+                        if (Structures.GetByID(WS[i, 0].Value.ToString().Substring(xWF3.Length), out s))
                         {
                             // Only a value that starts with "T" and is longer than one character
                             // counts as active. "True" passes, but a lone "T" does not.
@@ -583,7 +583,7 @@ namespace DaldaDex
                         else
                         {
                             ActiveStretch d = mLst.Find(p => p.xID == xWS[i, 0].Value.ToString());
-                            if (d != null)
+                            if (d != null && !xLst.Contains(d))
                             {
                                 xLst.Add(d);
                             }
@@ -697,9 +697,8 @@ namespace DaldaDex
 
                     string[] xStr = x.Split(',');
 
-                    // A line with exactly 3 fields passes this check, but reading xStr[3] and
-                    // xStr[4] then throws and the import returns false. In practice each line
-                    // needs 5 fields.
+                    // A line needs at least 3 fields. A missing date or remark is read as
+                    // empty.
                     if (xStr.Length >= 3)
                     {
                         string xWFName = xStr[0].Trim();
@@ -717,8 +716,8 @@ namespace DaldaDex
 
                         s1 = xStr[1].Trim();
                         s2 = xStr[2].Trim();
-                        s3 = xStr[3].Trim();
-                        s4 = xStr[4].Trim();
+                        s3 = xStr.Length > 3 ? xStr[3].Trim() : "";
+                        s4 = xStr.Length > 4 ? xStr[4].Trim() : "";
 
                         if (!xCheckKM(xWFID6, ref s1, out double A1))
                         {
