@@ -15,6 +15,7 @@ namespace DaldaDex
         #region Private variables
 
         private static List<CQB.AnnoContentSetup> mLst = new List<CQB.AnnoContentSetup>();
+        private static bool mDownLoadFailed = false;
 
         #endregion
         #region public methods
@@ -174,6 +175,7 @@ namespace DaldaDex
         {
             try
             {
+                mDownLoadFailed = false;
                 mLst.Clear();
                 SqlCommand oCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjAnnoContentSetup", DBConn);
                 oCmd.CommandType = CommandType.Text;
@@ -192,6 +194,7 @@ namespace DaldaDex
             }
             catch
             {
+                mDownLoadFailed = true;
             }
         }
 
@@ -391,6 +394,7 @@ namespace DaldaDex
 
                 Phases.DownLoad(dbConn);
                 DownLoad(dbConn);
+                if (mDownLoadFailed) { return; }
 
                 List<string> xLstPhase6 = Phases.xGetList6().Select(p => p.xID).ToList();
 
