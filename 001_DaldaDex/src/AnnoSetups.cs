@@ -21,6 +21,11 @@ namespace DaldaDex
         /// Annotation Setup
         /// </summary>
         private static List<AnnoSetup> mLst = new List<AnnoSetup>();
+
+        /// <summary>
+        /// True when the last DownLoad read the whole table.
+        /// </summary>
+        private static bool mLoaded = false;
         #endregion
 
         /// <summary>
@@ -73,7 +78,7 @@ namespace DaldaDex
                         // Substring(1) drops the first comma. For 250 rows this sends three
                         // inserts of 100, 100 and 50 rows.
                         xSql = "INSERT INTO dbo.PTM_PrjAnnoSetup (xItemID,xPhaseID,xShow,xUserId,xTimeStamp) VALUES" + xValues.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSql, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSql, false)) { return false; }
                     }
                 }
                 while (xIndex < xLst.Count);
@@ -154,6 +159,7 @@ namespace DaldaDex
             {
                 // The list is cleared first, so a read failure leaves it empty or partly filled
                 // rather than keeping the old contents.
+                mLoaded = false;
                 mLst.Clear();
                 string v1;
                 v1 = "SELECT * FROM dbo.PTM_PrjAnnoSetup";
@@ -170,6 +176,7 @@ namespace DaldaDex
                         mLst.Add(xItem);
                     }
                 }
+                mLoaded = true;
             }
             catch
             {
@@ -313,6 +320,7 @@ namespace DaldaDex
                 Resources.DownLoad(dbConn);
                 Phases.DownLoad(dbConn);
                 DownLoad(dbConn);
+                if (!mLoaded) { return; }
                 List<string> xLstItem9 = Resources.xGetList9().Select(p => p.xID).ToList();
 
                 // Invalid rows are logged before they are removed. A row with both a bad item and
