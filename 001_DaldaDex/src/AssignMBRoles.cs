@@ -36,8 +36,10 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn,
-                    "DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE  xUserID = '" + xSqlStr(xUserID) + "' ", false);
+                // The delete and inserts run in one transaction, so a failure leaves the user's rows as
+                // they were.
+                using SqlTransaction xTran = DBCQMasterConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE  xUserID = '" + xSqlStr(xUserID) + "' ", DBCQMasterConn, xTran).ExecuteNonQuery();
 
 
                 // Despite its name, this list holds the rows to insert again.
@@ -65,9 +67,10 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma of the first tuple.
                         string xQry = "INSERT INTO dbo.PTM_MyBookAssignMBRole (xUserID,xRoleID) VALUES" + (mSB).ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, xQry, false);
+                        new SqlCommand(xQry, DBCQMasterConn, xTran).ExecuteNonQuery();
                     }
                 } while (i < xLstToDelete.Count);
+                xTran.Commit();
             }
             catch (Exception)
             {
@@ -76,14 +79,14 @@ namespace DaldaDex
         /// <summary>
         /// Deletes every row in the table, then inserts the whole cache in batches of 100 as in
         /// UpLoadSingleUser. An empty cache gives one pass with no INSERT and leaves the table
-        /// empty. A failed delete is not checked, so the inserts still run.
+        /// empty. The delete and inserts run as one transaction, so any failure leaves the table as it was.
         /// </summary>
         public static void UpLoad(SqlConnection DBCQMasterConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn,
-                    "DELETE FROM dbo.PTM_MyBookAssignMBRole  ", false);
+                using SqlTransaction xTran = DBCQMasterConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_MyBookAssignMBRole  ", DBCQMasterConn, xTran).ExecuteNonQuery();
 
                 int i = 0;
                 int xCount = 0;
@@ -104,9 +107,10 @@ namespace DaldaDex
                     if (xFound)
                     {
                         string xQry = "INSERT INTO dbo.PTM_MyBookAssignMBRole (xUserID,xRoleID) VALUES" + (mSB).ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, xQry, false);
+                        new SqlCommand(xQry, DBCQMasterConn, xTran).ExecuteNonQuery();
                     }
                 } while (i < mLst.Count);
+                xTran.Commit();
             }
             catch (Exception)
             {
@@ -149,9 +153,9 @@ namespace DaldaDex
                     return;
                 }
 
-                // The cache is replaced before the query runs, so a failed read leaves it empty
-                // while mDataDL keeps its earlier value.
-                mLst = new List<MBAssignMBRole>();
+                // Rows are read into a new list first, so a failed read leaves the earlier cache
+                // as it was while mDataDL keeps its earlier value.
+                List<MBAssignMBRole> xLst = new List<MBAssignMBRole>();
                 SqlCommand oCmd = new SqlCommand("SELECT * FROM dbo.PTM_MyBookAssignMBRole", DBCQMasterConn);
                 oCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader xReader = oCmd.ExecuteReader())
@@ -161,11 +165,11 @@ namespace DaldaDex
                         MBAssignMBRole xRow = new MBAssignMBRole();
                         xRow.xUserID = xReader["xUserID"].ToString().Trim();
                         xRow.xRoleID = xReader["xRoleID"].ToString().Trim();
-                        mLst.Add(xRow);
+                        xLst.Add(xRow);
                     }
                 }
                 List<string> xLstUserIDs = MyBookUsers.xGetList6All().Select(p => p.xID).ToList();
-                mLst = mLst.FindAll(p => xLstUserIDs.Contains(p.xUserID));
+                mLst = xLst.FindAll(p => xLstUserIDs.Contains(p.xUserID));
                 mDataDL = true;
             }
             catch (Exception)
@@ -189,13 +193,14 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// These deletes act on the table only. The cache keeps the rows until the next DownLoad.
+        /// These deletes act on the table and drop the matching rows from the cache.
         /// </summary>
         public static void xDeleteUser(SqlConnection DBCQMasterConn, string xUserID, string xRoleID)
         {
             try
             {
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE   xUserID = '" + xSqlStr(xUserID) + "' AND xRoleID = '" + xSqlStr(xRoleID) + "' ", false);
+                mLst.RemoveAll(p => p.xUserID == xUserID && p.xRoleID == xRoleID);
 
             }
             catch (Exception)
@@ -207,6 +212,7 @@ namespace DaldaDex
             try
             {
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE   xUserID = '" + xSqlStr(xUserID) + "'  ", false);
+                mLst.RemoveAll(p => p.xUserID == xUserID);
             }
             catch (Exception)
             {
@@ -217,6 +223,7 @@ namespace DaldaDex
             try
             {
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE  xRoleID = '" + xSqlStr(xRoleID) + "' ", false);
+                mLst.RemoveAll(p => p.xRoleID == xRoleID);
 
             }
             catch (Exception)
@@ -228,6 +235,7 @@ namespace DaldaDex
             try
             {
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE   xUserID = '" + xSqlStr(xUserID) + "'  ", false);
+                mLst.RemoveAll(p => p.xUserID == xUserID);
             }
             catch (Exception)
             {

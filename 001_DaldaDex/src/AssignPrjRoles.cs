@@ -166,7 +166,6 @@ namespace DaldaDex
                         return;
                     }
                 }
-                mLst = new List<MBAssignPrjRole>();
                 SqlCommand oCommandMyBook = new SqlCommand("SELECT * FROM dbo.PTM_MyBookAssignRole", DBCQMasterConn);
                 oCommandMyBook.CommandType = CommandType.Text;
                 using (SqlDataReader oReader = oCommandMyBook.ExecuteReader())
@@ -239,8 +238,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// These delete methods change only the table, not mLst, so the cache keeps the removed
-        /// rows until it is reloaded.
+        /// These delete methods change the table and drop the matching rows from mLst.
         /// </summary>
         public static void xDeleteUser(SqlConnection DBCQMasterConn, string xPrjID, string xUserID, string xRoleID)
         {
@@ -254,6 +252,7 @@ namespace DaldaDex
                     xCmd.Parameters.AddWithValue("@xRoleID", xRoleID ?? "");
                     xCmd.ExecuteNonQuery();
                 }
+                mLst.RemoveAll(p => p.xPrjID == xPrjID && p.xUserID == xUserID && p.xRoleID == xRoleID);
 
             }
             catch { }
@@ -270,6 +269,7 @@ namespace DaldaDex
                     xCmd.Parameters.AddWithValue("@xUserID", xUserID ?? "");
                     xCmd.ExecuteNonQuery();
                 }
+                mLst.RemoveAll(p => p.xPrjID == xPrjID && p.xUserID == xUserID);
 
             }
             catch { }
@@ -285,6 +285,7 @@ namespace DaldaDex
                     xCmd.Parameters.AddWithValue("@xRoleID", xRoleID ?? "");
                     xCmd.ExecuteNonQuery();
                 }
+                mLst.RemoveAll(p => p.xRoleID == xRoleID);
             }
             catch { }
         }
@@ -299,6 +300,7 @@ namespace DaldaDex
                     xCmd.Parameters.AddWithValue("@xPrjID", xPrjID ?? "");
                     xCmd.ExecuteNonQuery();
                 }
+                mLst.RemoveAll(p => p.xPrjID == xPrjID);
             }
             catch { }
         }
@@ -313,6 +315,7 @@ namespace DaldaDex
                     xCmd.Parameters.AddWithValue("@xUserID", xUserID ?? "");
                     xCmd.ExecuteNonQuery();
                 }
+                mLst.RemoveAll(p => p.xUserID == xUserID);
             }
             catch { }
         }
