@@ -48,7 +48,7 @@ namespace DaldaDex
 
                 ActualDBUpLoad(DBConn, mLst);
             }
-            catch { }
+            catch { throw; }
         }
         /// <summary>
         /// Delete-then-insert acts as an upsert keyed on xID.
@@ -111,11 +111,12 @@ namespace DaldaDex
                                                 "(xID,xPrefix,xStartingNumber,xSeqNo,xUserId,xTimeStamp)" +
                                                 " VALUES" + xValuesForInsert.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, xInsertCommand, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xInsertCommand, false))
+                            throw new InvalidOperationException("Insert into PTM_PrjAutoGenNo failed.");
                     }
                 } while (xListPos < xLst.Count);
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
