@@ -26,7 +26,7 @@ namespace DaldaDex
             try
             {
                 // Copying is skipped once the target table holds any row.
-                string mySQL = "SELECT COUNT(xWFID3) FROM dbo.PTM_PrjBaseCH1";
+                string mySQL = "SELECT COUNT(WFID3) FROM dbo.PTM_PrjBaseCH1";
 
                 if (CQSQL.ExeScaler(DBConn,mySQL, false) > 0)
                 {
@@ -323,10 +323,12 @@ namespace DaldaDex
                 if (BCH1 == null)
                 {
                     MidBaseCH = BCH2;
+                    return true;
                 }
                 if (BCH2 == null)
                 {
                     MidBaseCH = BCH1;
+                    return true;
                 }
 
                 // The middle is picked from the stations between both ends; with fewer than three
@@ -486,9 +488,8 @@ namespace DaldaDex
 
                 List<KM> mLstKMs = KMs.xGetListForAln(WFID3);
 
-                // Clears stations for every alignment, not only WFID3, before the new set is
-                // built.
-                mLst.Clear();
+                // Clears stations for WFID3 only before the new set is built.
+                mLst.RemoveAll(p => p.WFID3 == WFID3);
 
                 for (int i = 0; i < mLstKMs.Count; i++)
                 {
@@ -1141,9 +1142,8 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                // Bounds are exclusive, so a row at exactly xStartMtr or xEndMtr is rejected and
-                // returns false.
-                if (xMTR <= xKM2.xStartMtr || xKM2.xEndMtr <= xMTR)
+                // Bounds are inclusive, so a row at exactly xStartMtr or xEndMtr is accepted.
+                if (xMTR < xKM2.xStartMtr || xKM2.xEndMtr < xMTR)
                 {
                     return false;
                 }
@@ -1154,9 +1154,8 @@ namespace DaldaDex
 
 
                 // Running distance is interpolated linearly from the kilometre's start: e.g.
-                // xStartRD 2000, xStartMtr 0, xMTR 455 gives 2455. Only points strictly inside the
-                // kilometre pass the check above, so the two end stations are never replaced from
-                // a file.
+                // xStartRD 2000, xStartMtr 0, xMTR 455 gives 2455. Only points within the
+                // kilometre, ends included, pass the check above.
                 xAdd(WFID3, xKM2.xStartRD + (xMTR - xKM2.xStartMtr), xKM, xMTR);
                 
 
