@@ -951,10 +951,9 @@ namespace DaldaDex
                     xNodeX.Nodes.Add("Error Loading Subset Processor").ForeColor = Color.Red;
                     xNodeX.Expand();
                 }
-                // "281_WF" is also a prefix of "281_WFItem". Find returns the first entry that
-                // starts this way, so if a "281_WFItem" file comes first in the list it would be
-                // read as type "WF".
-                FName = xLst.Find(f => Path.GetFileName(f).Length > 6 && Path.GetFileName(f).Substring(0, 6) == "281_WF");
+                // "281_WF" is also a prefix of "281_WFItem", so names starting "281_WFItem" are
+                // skipped here and left for the WFItem step below.
+                FName = xLst.Find(f => Path.GetFileName(f).Length > 6 && Path.GetFileName(f).Substring(0, 6) == "281_WF" && !Path.GetFileName(f).StartsWith("281_WFItem"));
                 if (FName != null && SSs.xReadFileByType(DBCQConn, FName, "WF"))
                 {
                     xNodeX.Nodes.Add("Subset WFLin Uploaded");
@@ -1183,6 +1182,7 @@ namespace DaldaDex
         /// </summary>
         private static void ReadResourceTracking(SqlConnection DBCQConn, TreeNode xNode, List<string> xLst, SpreadsheetControl xSpSC)
         {
+            int xUpdCount = 0;
             try
             {
                 List<RTFormDef36> xLstRT = RTFormDef36s.xGetList6();
@@ -1192,10 +1192,10 @@ namespace DaldaDex
                     string FName = xLst.Find(f => Path.GetFileName(f).Length > 3 && Path.GetFileName(f).StartsWith(xName));
                     if (FName != null)
                     {
-                        // BeginUpdate is called once for each matched file, but EndUpdate is
-                        // called only once, in finally. When more than one form matches, the
-                        // update calls are left unbalanced.
+                        // BeginUpdate is called once for each matched file and counted, and
+                        // finally calls EndUpdate once for each count.
                         xSpSC.BeginUpdate();
+                        xUpdCount++;
                         // The used range is cleared before opening, so rows left from the previous
                         // form cannot mix into this one.
                         xSpSC.ActiveWorksheet.GetUsedRange().Clear();
@@ -1229,7 +1229,10 @@ namespace DaldaDex
             }
             finally
             {
-                xSpSC.EndUpdate();
+                for (; xUpdCount > 0; xUpdCount--)
+                {
+                    xSpSC.EndUpdate();
+                }
             }
         }
 

@@ -918,9 +918,9 @@ namespace DaldaDex
                     xNode.Nodes.Add("Error Loading Subset Processor").ForeColor = Color.Red;
                     xNode.Expand();
                 }
-                // The shortest prefix, "281_WF", is looked up separately from "281_WFItem". Each
-                // Find returns the first name in the list that starts with its prefix.
-                xFileName = xLst.Find(x => Path.GetFileName(x).Length > 6 && Path.GetFileName(x).Substring(0, 6) == "281_WF");
+                // "281_WF" is also a prefix of "281_WFItem", so names starting "281_WFItem" are
+                // skipped here and left for the WFItem step below.
+                xFileName = xLst.Find(x => Path.GetFileName(x).Length > 6 && Path.GetFileName(x).Substring(0, 6) == "281_WF" && !Path.GetFileName(x).StartsWith("281_WFItem"));
                 if (xFileName != null && SSs.xReadFileByType(DBCQConn, xFileName,"WF"))
                 {
                     xNode.Nodes.Add("Subset WFLin Uploaded");

@@ -195,6 +195,7 @@ namespace DaldaDex
         }
         private static void ReadResourceTracking(SqlConnection DBCQConn, TreeNode xNode, List<string> xLst, SpreadsheetControl xSpSC)
         {
+            int xUpdCount = 0;
             try
             {
                 // One file is expected per form definition, matched by "502_<form name>_". Every
@@ -208,9 +209,10 @@ namespace DaldaDex
                     if (xFile != null)
                     {
                         // Updates to the shared control are batched while the file is loaded and
-                        // columns are built. EndUpdate is in the finally block, so it runs even if
-                        // a step throws.
+                        // columns are built. Each BeginUpdate is counted, and the finally block
+                        // calls EndUpdate once for each, even if a step throws.
                         xSpSC.BeginUpdate();
+                        xUpdCount++;
                         // The previous contents are cleared first, so rows from an earlier form
                         // cannot carry into this one.
                         xSpSC.ActiveWorksheet.GetUsedRange().Clear();
@@ -246,7 +248,10 @@ namespace DaldaDex
             catch { }
             finally
             {
-                xSpSC.EndUpdate();
+                for (; xUpdCount > 0; xUpdCount--)
+                {
+                    xSpSC.EndUpdate();
+                }
             }
         }
         private static void ReadResStockDef(SqlConnection DBCQConn, TreeNode xNode, List<string> xLst)
