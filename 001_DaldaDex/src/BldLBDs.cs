@@ -80,7 +80,7 @@ namespace DaldaDex
                         xParams.Add(new SqlParameter("@U", (object)("" + CQBClasses.GVar.ConnString.UserID)));
                         xParams.Add(new SqlParameter("@T", (object)TimeStamp));
                         string sSQL = "INSERT INTO dbo.PTM_PrjBldLBD1 (xFloorId9,xWFId9,xItemId9Or12,SeqNo,xItemNo,xDescription,L,B,D,xNo,Qty,xRemark,xV,xTextRow,xUserId,xTimeStamp) VALUES" + SbInsert.ToString().Substring(1);
-                        ExeParamNonQuery(DBConn, sSQL, xParams);
+                        if (!ExeParamNonQuery(DBConn, sSQL, xParams)) return false;
                     }
                 } while (xRow < xLst.Count);
                 return true;
@@ -164,10 +164,10 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
                 SqlCommand oCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjBldLBD1", DBConn); oCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader oReader = oCmd.ExecuteReader())
                 {
+                    mLst.Clear();
                     mLst = ActualDBDownLoad(oReader);
                 }
             }
@@ -262,6 +262,7 @@ namespace DaldaDex
                 List<SqlParameter> xParams = new List<SqlParameter>();
                 xParams.Add(new SqlParameter("@W", (object)(xWFID9 ?? "")));
                 ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE xWFID9 = @W ", xParams);
+                mLst.RemoveAll(p => p.xWFId9 == xWFID9);
             }
             catch
             {
@@ -273,7 +274,7 @@ namespace DaldaDex
             {
                 List<SqlParameter> xParams = new List<SqlParameter>();
                 xParams.Add(new SqlParameter("@I", (object)(xItemID ?? "")));
-                if (!ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE  xItemId = @I ", xParams))
+                if (!ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE  xItemId9Or12 = @I ", xParams))
                 {
                     return;
                 }
@@ -347,7 +348,7 @@ namespace DaldaDex
         {
             try
             {
-                return mLst.FindAll(p => p.xItemId9Or12 == xItemID).ToList();
+                return mLst.FindAll(p => p.xItemId9Or12 == xItemID && p.xWFId9 == xWF6).ToList();
             }
             catch
             {
