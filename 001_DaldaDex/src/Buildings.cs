@@ -23,6 +23,33 @@ namespace DaldaDex
             return xValue == null ? null : xValue.Replace("'", "''");
         }
 
+        private static string CsvField(string xValue)
+        {  //Quote a CSV field when needed
+            if (xValue == null) return "";
+            if (xValue.IndexOfAny(new char[] { ',', '"' }) < 0) return xValue;
+            return "\"" + xValue.Replace("\"", "\"\"") + "\"";
+        }
+
+        private static string[] CsvSplit(string xLine)
+        {  //Split a CSV line, keeping quoted fields whole
+            List<string> xFields = new List<string>(); StringBuilder xCur = new StringBuilder(); bool xInQ = false;
+            for (int i = 0; i < xLine.Length; i++)
+            {
+                char c = xLine[i];
+                if (xInQ)
+                {
+                    if (c == '"' && i + 1 < xLine.Length && xLine[i + 1] == '"') { xCur.Append('"'); i++; }
+                    else if (c == '"') { xInQ = false; }
+                    else { xCur.Append(c); }
+                }
+                else if (c == '"' && xCur.Length == 0) { xInQ = true; }
+                else if (c == ',') { xFields.Add(xCur.ToString()); xCur.Clear(); }
+                else { xCur.Append(c); }
+            }
+            xFields.Add(xCur.ToString());
+            return xFields.ToArray();
+        }
+
         public static bool UpLoadAll(SqlConnection DBConn) //Upload Whole List to DataBase
         {
             try
@@ -120,13 +147,13 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
                 using SqlCommand Selectcmd = new SqlCommand(("SELECT * FROM dbo." + mTBName), DBConn);
                 Selectcmd.CommandType = CommandType.Text;
 
                 using SqlDataReader oReader = Selectcmd.ExecuteReader();
-                // mLst is replaced only after a successful read. If the query fails, mLst stays
-                // empty because of the Clear above.
+                mLst.Clear();
+                // mLst is replaced only after a successful read. If the query fails, mLst keeps
+                // its previous contents.
                 mLst = ActualDBDownLoad(oReader);
             }
             catch { }
@@ -371,9 +398,9 @@ namespace DaldaDex
 
                 for (int i = 0; i < mLst.Count; i++)
                 {
-                    // Fields are written without quoting, so a comma inside a value moves the
-                    // columns on import.
-                    xSB.AppendLine(mLst[i].xId3 + "," + mLst[i].xCode + "," + mLst[i].xName + "," + mLst[i].xDesc + "," + mLst[i].xSeqNo.ToString());
+                    // Fields holding a comma or quote are quoted, so the columns stay in place on
+                    // import.
+                    xSB.AppendLine(CsvField(mLst[i].xId3) + "," + CsvField(mLst[i].xCode) + "," + CsvField(mLst[i].xName) + "," + CsvField(mLst[i].xDesc) + "," + mLst[i].xSeqNo.ToString());
                 }
 
                 StreamWriter xTW = new StreamWriter(xFileName);
@@ -403,7 +430,7 @@ namespace DaldaDex
                 {
                     xRead = xSR.ReadLine();
                     if (xRead == null) { break; }
-                    string[] xArr = xRead.Split(',');
+                    string[] xArr = CsvSplit(xRead);
                     // At least four fields are needed. Any extra columns, including the exported
                     // xSeqNo, are ignored and new sequence numbers are given instead.
                     if (xArr.Length > 3)
