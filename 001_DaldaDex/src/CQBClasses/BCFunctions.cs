@@ -88,9 +88,9 @@ namespace CQBClasses
             {
                 return new List<T>();
             }
-            // Opened for ReadWrite, so a read-only file or one locked by another process throws
-            // here, outside the try.
-            FileStream fs = new FileStream(fName, FileMode.Open, FileAccess.ReadWrite);
+            // Opened for reading only and shared, so a read-only file or one open in another
+            // process can still be read.
+            FileStream fs = new FileStream(fName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
             try
             {
