@@ -95,9 +95,9 @@ namespace DaldaDex
                     if (xFlag)
                     {
                         string xSQL = "INSERT INTO dbo.PTM_PrjRFIItem (xID,xRFIItem,xSeqNo,xUserId,xTimeStamp) " + "VALUES" + xSB.ToString().Substring(1);
-                        // The result of each batch is ignored, so true is returned even if a batch
-                        // fails to insert.
-                        ExeParamNonQuery(DBConn, xSQL, xParams.ToArray());
+                        // A failed batch stops the upload and is reported as false.
+                        if (!ExeParamNonQuery(DBConn, xSQL, xParams.ToArray()))
+                            return false;
                     }
                 } while (n < xLst.Count);
 
@@ -158,35 +158,65 @@ namespace DaldaDex
         {
             try
             {
-                if (!ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRFIItem WHERE LEN(xID) = 12 AND LEFT (xID,9)= @xID9",
-                    new SqlParameter("@xID9", xID9 ?? "")))
+                if (!ExeParamNonQuery(DBConn, "BEGIN TRANSACTION"))
                     return false;
 
-                // An item with a null xID throws here and the method returns false after the rows
-                // have already been deleted.
+                if (!ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRFIItem WHERE LEN(xID) = 12 AND LEFT (xID,9)= @xID9",
+                    new SqlParameter("@xID9", xID9 ?? "")))
+                {
+                    ExeParamNonQuery(DBConn, "ROLLBACK TRANSACTION");
+                    return false;
+                }
+
+                // An item with a null xID throws here and the method returns false; the delete is
+                // then rolled back.
                 List<CQBClasses.RFIItem> xLst = mLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9);
 
-                return ActualDBUpLoad(DBConn, xLst);
+                if (!ActualDBUpLoad(DBConn, xLst))
+                {
+                    ExeParamNonQuery(DBConn, "ROLLBACK TRANSACTION");
+                    return false;
+                }
+
+                return ExeParamNonQuery(DBConn, "COMMIT TRANSACTION");
             }
             catch
-            { return false; }
+            {
+                ExeParamNonQuery(DBConn, "ROLLBACK TRANSACTION");
+                return false;
+            }
         }
 
         /// <summary>
-        /// Clears the whole table before reinserting the cache; if the insert fails, the table
-        /// stays empty.
+        /// Clears the whole table before reinserting the cache; if the insert fails, the delete
+        /// is rolled back.
         /// </summary>
         public static bool UpLoad(SqlConnection DBConn)
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRFIItem", false))
+                if (!ExeParamNonQuery(DBConn, "BEGIN TRANSACTION"))
                     return false;
 
-                return ActualDBUpLoad(DBConn, mLst);
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRFIItem", false))
+                {
+                    ExeParamNonQuery(DBConn, "ROLLBACK TRANSACTION");
+                    return false;
+                }
+
+                if (!ActualDBUpLoad(DBConn, mLst))
+                {
+                    ExeParamNonQuery(DBConn, "ROLLBACK TRANSACTION");
+                    return false;
+                }
+
+                return ExeParamNonQuery(DBConn, "COMMIT TRANSACTION");
             }
             catch
-            { return false; }
+            {
+                ExeParamNonQuery(DBConn, "ROLLBACK TRANSACTION");
+                return false;
+            }
         }
 
         public static bool DownLoad(SqlConnection DBConn)
@@ -394,9 +424,11 @@ namespace DaldaDex
                     mLst.Add(xNew);
                 }
 
-                UpLoad12ByID9(DBConn, xID9);
+                if (!UpLoad12ByID9(DBConn, xID9))
+                    System.Windows.Forms.MessageBox.Show("RFI items could not be saved");
             }
-            catch { }
+            catch (Exception e)
+            { System.Windows.Forms.MessageBox.Show(e.Message); }
         }
 
         public static void xUpdate(SqlConnection DBConn, string xID, string xRFIDesc)
@@ -539,8 +571,8 @@ namespace DaldaDex
                 int xRwNo = 1;
 
                 // No length check: an xID shorter than 9 characters throws and leaves the sheet
-                // with only the header. Rows come in cache order, not xSeqNo order.
-                var xLst = mLst.FindAll(p => p.xID.Substring(0, 9) == xID).ToList();
+                // with only the header. Rows come in xSeqNo order.
+                var xLst = mLst.FindAll(p => p.xID.Substring(0, 9) == xID).OrderBy(p => p.xSeqNo).ToList();
 
                 for (int X = 0; X < xLst.Count; X++)
                 {
@@ -630,8 +662,8 @@ namespace DaldaDex
                     Line = oStreamReader.ReadLine();
                     if(Line == null) break;
 
-                    // A plain split: any extra columns after the second are ignored.
-                    xLine = Line.Split(',');
+                    // Split at the first comma only, so the description keeps any commas it holds.
+                    xLine = Line.Split(new[] { ',' }, 2);
 
                     if (xLine.Count() >= 2)
                     {
@@ -664,7 +696,8 @@ namespace DaldaDex
                 mLst.Clear();
                 mLst.AddRange(xLstFinal);
 
-                UpLoad(DBConn);
+                if (!UpLoad(DBConn))
+                    return false;
 
                 return true;
 
