@@ -126,9 +126,9 @@ namespace DaldaDex
                     DBComm.Connection  = DBConn;
                     DBComm.CommandText = xSQL;
 
-                    // The direct cast only succeeds when the column is a SQL float; int, decimal
-                    // or NULL results throw and return 0.
-                    double xRes = (double) DBComm.ExecuteScalar();
+                    // Convert accepts float, int or decimal results; a NULL result
+                    // ends up returning 0.
+                    double xRes = Convert.ToDouble(DBComm.ExecuteScalar());
                     return xRes;
                 }
             }
