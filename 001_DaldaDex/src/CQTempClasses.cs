@@ -171,9 +171,9 @@ namespace DaldaDex
 
         public static void xAdd(string xDate, string xResID, double xQty)
         {
-            // Only one entry per date is kept, whatever the resource. A second resource on the
-            // same date is silently ignored, and xGetQty then returns 0 for it.
-            if (mLst.Exists(p => p.xDate == xDate))
+            // Only one entry per date and resource is kept. A repeat of the same date and
+            // resource is silently ignored.
+            if (mLst.Exists(p => p.xDate == xDate && p.xResID == xResID))
                 return;
             mLst.Add(new TempRpt
             {
@@ -346,8 +346,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Builds merged chainage spans from xLstTask into xLst. Tasks are appended to mLst, which
-        /// is not cleared here, so callers clear it first with xDeleteAll. Otherwise the indices
-        /// into mLst and xLstTask no longer match.
+        /// is not cleared here, so callers clear it first with xDeleteAll. Otherwise earlier
+        /// tasks are merged in too.
         /// </summary>
         public static void xCalculateLen(List<Task> xLstTask, out List<TempRptLen> xLst)
         {
@@ -364,14 +364,13 @@ namespace DaldaDex
             {
                 if (i == 0)
                 {
-                    // Starting and restarting values come from xLstTask[i], not from the
-                    // normalised mLst[i]. A task given with From > To therefore starts a span
-                    // still reversed.
-                    rec.xCHFrom = xLstTask[i].xRDFrom;
-                    rec.xCHTo = xLstTask[i].xRDTo;
-                    rec.xDateFrom = xLstTask[i].xDateFrom;
-                    rec.xDateTo = xLstTask[i].xDateTo;
-                    rec.xQuantity = xLstTask[i].xQuantity;
+                    // Starting and restarting values come from the normalised mLst[i], so a
+                    // task given with From > To starts a span already ascending.
+                    rec.xCHFrom = mLst[i].xCHFrom;
+                    rec.xCHTo = mLst[i].xCHTo;
+                    rec.xDateFrom = mLst[i].xDateFrom;
+                    rec.xDateTo = mLst[i].xDateTo;
+                    rec.xQuantity = mLst[i].xQuantity;
                 }
                 else
                 {
@@ -379,11 +378,11 @@ namespace DaldaDex
                     if (notOverlapping)
                     {
                         xAdd(lstMerged, rec.xCHFrom, rec.xCHTo, rec.xDateFrom, rec.xDateTo, rec.xQuantity);
-                        rec.xCHFrom = xLstTask[i].xRDFrom;
-                        rec.xCHTo = xLstTask[i].xRDTo;
-                        rec.xDateFrom = xLstTask[i].xDateFrom;
-                        rec.xDateTo = xLstTask[i].xDateTo;
-                        rec.xQuantity = xLstTask[i].xQuantity;
+                        rec.xCHFrom = mLst[i].xCHFrom;
+                        rec.xCHTo = mLst[i].xCHTo;
+                        rec.xDateFrom = mLst[i].xDateFrom;
+                        rec.xDateTo = mLst[i].xDateTo;
+                        rec.xQuantity = mLst[i].xQuantity;
                     }
                     else
                     {
