@@ -127,6 +127,7 @@ namespace DaldaDex
                     // If every task had already started, nothing is left to order.
                     if (xTasksToBeProcessed.Count == 0)
                     {
+                        UpDateExternalLinks(mLstItask);
                         return true;
                     }
                 }
@@ -310,6 +311,11 @@ namespace DaldaDex
                     item.xWDTo = CalTaskDates.mPrjEndWD;
                     foreach (var pL in item.xParents)
                     {
+                        if (pL.xLinkStyle == "Date-Start" || pL.xLinkStyle == "Date-End")
+                        {
+                            pL.xReady = true;
+                            continue;
+                        }
                         pL.xReady = false;
                         pL.xPerDelayDays = 0;
                         // "-9999" marks a required date that has not been computed. The
