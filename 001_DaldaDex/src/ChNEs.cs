@@ -9,6 +9,7 @@ using Microsoft.Data.SqlClient;
 using DevExpress.Spreadsheet;
 using System.IO;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace DaldaDex
 {
@@ -229,7 +230,7 @@ namespace DaldaDex
 
                         // No quoting is done, so a comma in a remark adds extra columns. The read
                         // side takes only the fourth field back.
-                        strData = T_CH + "," + mLst[i].N.ToString() + "," + mLst[i].E.ToString() + "," + mLst[i].xRemark;
+                        strData = T_CH + "," + mLst[i].N.ToString(CultureInfo.InvariantCulture) + "," + mLst[i].E.ToString(CultureInfo.InvariantCulture) + "," + mLst[i].xRemark;
                         sb.AppendLine(strData);
                     }
                 }
@@ -277,7 +278,7 @@ namespace DaldaDex
                     {
                         CQBClasses.ChNE T1 = new CQBClasses.ChNE();
                         T1.CH = strRead[0].Replace("(", "").Replace(")", "");
-                        if (double.TryParse(strRead[1], out T1.N) && double.TryParse(strRead[2], out T1.E))
+                        if (double.TryParse(strRead[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out T1.N) && double.TryParse(strRead[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out T1.E))
                         {
                             if (strRead.Length > 3)
                             {

@@ -846,7 +846,7 @@ namespace DaldaDex
                             xCH = "(" + xCH + ")";
                         }
 
-                        xLine = xCH + "," + xLstChNE[i].N.ToString() + "," + xLstChNE[i].E.ToString() + "," + xLstChNE[i].xRemark;
+                        xLine = xCH + "," + xLstChNE[i].N.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + xLstChNE[i].E.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + xLstChNE[i].xRemark;
 
                         xSB.AppendLine(xLine);
                     }
@@ -901,7 +901,7 @@ namespace DaldaDex
 
                         xChNE.CH = aLine[0].Replace("(", "").Replace(")", "");
 
-                        if (double.TryParse(aLine[1], out xChNE.N) && double.TryParse(aLine[2], out xChNE.E))
+                        if (double.TryParse(aLine[1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out xChNE.N) && double.TryParse(aLine[2], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out xChNE.E))
                         {
                             if (aLine.Length > 3)
                             {
