@@ -81,9 +81,8 @@ namespace DaldaDex
                     if (xRecCommit == true)
                     {
                         string xCmdStr = "INSERT INTO dbo.PTM_PrjCompByRange (xCompName,xItem,xCHFrom,xCHTo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        // The result of each batch is ignored, so a failed batch does not stop
-                        // later batches and the method still returns true.
-                        ExeNonQueryParams(DBConn, xCmdStr, xParams);
+                        // A failed batch stops the upload and the method returns false.
+                        if (!ExeNonQueryParams(DBConn, xCmdStr, xParams)) return false;
                     }
                 } while (I < xLst.Count);
                 return true;
@@ -95,15 +94,18 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with the cache. The DELETE result is not checked before the
-        /// insert runs.
+        /// Replaces the whole table with the cache. The DELETE and the inserts run in one
+        /// transaction, which is rolled back if either fails.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjCompByRange", false);
-                ActualDBUpLoad(DBConn, mLst);
+                if (!ExeNonQueryParams(DBConn, "BEGIN TRANSACTION", new List<SqlParameter>())) return;
+                if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjCompByRange", false) && ActualDBUpLoad(DBConn, mLst))
+                    ExeNonQueryParams(DBConn, "COMMIT TRANSACTION", new List<SqlParameter>());
+                else
+                    ExeNonQueryParams(DBConn, "ROLLBACK TRANSACTION", new List<SqlParameter>());
             }
             catch
             {
