@@ -74,9 +74,8 @@ namespace DaldaDex
                     if (xRecCommit == true)
                     {
                         string xCmdStr = "INSERT INTO dbo.PTM_PrjCompliance (xID12,xDesc,xType,xTypeValue,xSeqNo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        // The batch result is ignored, so the method returns true even when an
-                        // insert fails.
-                        ExeNonQueryParams(DBConn, xCmdStr, xParams);
+                        // A failed batch stops the upload and the method returns false.
+                        if (!ExeNonQueryParams(DBConn, xCmdStr, xParams)) return false;
                     }
                 } while (I < xLst.Count);
                 return true;
@@ -136,9 +135,13 @@ namespace DaldaDex
             try
             {
                 // Deletes only the 12-character ids under this item, then inserts the given list.
-                // The insert is skipped when the delete fails.
-                if (!ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjCompliance WHERE LEN(xID12) = 12 AND LEFT (xID12,9)= @xID9", new List<SqlParameter>() { new SqlParameter("@xID9", xID9 ?? "") })) return false;
-                return ActualDBUpLoad(DBConn, xLst);
+                // The insert is skipped when the delete fails, and both are rolled back when
+                // either fails.
+                if (!ExeNonQueryParams(DBConn, "BEGIN TRANSACTION", new List<SqlParameter>())) return false;
+                if (ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjCompliance WHERE LEN(xID12) = 12 AND LEFT (xID12,9)= @xID9", new List<SqlParameter>() { new SqlParameter("@xID9", xID9 ?? "") }) && ActualDBUpLoad(DBConn, xLst))
+                    return ExeNonQueryParams(DBConn, "COMMIT TRANSACTION", new List<SqlParameter>());
+                ExeNonQueryParams(DBConn, "ROLLBACK TRANSACTION", new List<SqlParameter>());
+                return false;
             }
             catch
             {
@@ -150,8 +153,11 @@ namespace DaldaDex
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjCompliance", false)) return false;
-                return ActualDBUpLoad(DBConn, mLst);
+                if (!ExeNonQueryParams(DBConn, "BEGIN TRANSACTION", new List<SqlParameter>())) return false;
+                if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjCompliance", false) && ActualDBUpLoad(DBConn, mLst))
+                    return ExeNonQueryParams(DBConn, "COMMIT TRANSACTION", new List<SqlParameter>());
+                ExeNonQueryParams(DBConn, "ROLLBACK TRANSACTION", new List<SqlParameter>());
+                return false;
             }
             catch
             {
@@ -180,14 +186,13 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Clears the shared cache but does not refill it; the result goes only to the caller.
+        /// Refreshes the cached entries for this item and returns them to the caller.
         /// </summary>
         public static List<Compliance> DownLoadBy9(SqlConnection DBConn,string xID9)
         {
             try
             {
                 List<Compliance> xLst=new List<Compliance>();
-                mLst.Clear();
                 SqlCommand oCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjCompliance WHERE LEFT(xID12,9)=@xID9", DBConn);
                 oCmd.CommandType = CommandType.Text;
                 oCmd.Parameters.AddWithValue("@xID9", xID9 ?? "");
@@ -195,6 +200,8 @@ namespace DaldaDex
                 {
                     xLst = ActualDBDownLoad(oReader);
                 }
+                mLst.RemoveAll(p => p.xID12 != null && p.xID12.Length >= 9 && p.xID12.Substring(0, 9) == xID9);
+                mLst.AddRange(xLst);
                 return xLst;
             }
             catch (Exception ex)
@@ -602,8 +609,7 @@ namespace DaldaDex
                 xSR.Close();
                 mLst.Clear();
                 mLst.AddRange(xLst);
-                UpLoad(DBConn);
-                return true;
+                return UpLoad(DBConn);
             }
             catch
             {
