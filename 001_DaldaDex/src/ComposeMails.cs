@@ -30,11 +30,15 @@ namespace DaldaDex
         public static void UpLoad(SqlConnection DBConn)
         {
             string xSQL = "";
+            SqlTransaction xTran = null;
             try
             {
-                // The delete result is not checked, so inserts still run if it fails and may
-                // duplicate existing rows.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ComposeMail", false);
+                xTran = DBConn.BeginTransaction();
+                // The delete and all inserts run in one transaction, so a failure keeps the old rows.
+                using (SqlCommand xDel = new SqlCommand("DELETE FROM dbo.PTM_ComposeMail", DBConn, xTran))
+                {
+                    xDel.ExecuteNonQuery();
+                }
 
                 foreach(CQBClasses.ComposeMail eMail in mLst)
                 {
@@ -42,14 +46,25 @@ namespace DaldaDex
                              "@xEmailID,@xSubject,@xBody,@xFilePath"
                              + ")";
                     // Null fields are stored as empty strings, never as NULL.
-                    CQSQL.ExeNonQuery(DBConn, xSQL, false,
-                        new SqlParameter("@xEmailID", (object)eMail.xEmailID ?? ""),
-                        new SqlParameter("@xSubject", (object)eMail.xSubject ?? ""),
-                        new SqlParameter("@xBody", (object)eMail.xBody ?? ""),
-                        new SqlParameter("@xFilePath", (object)eMail.xFilePath ?? ""));
+                    using (SqlCommand xCmd = new SqlCommand(xSQL, DBConn, xTran))
+                    {
+                        xCmd.Parameters.Add(new SqlParameter("@xEmailID", (object)eMail.xEmailID ?? ""));
+                        xCmd.Parameters.Add(new SqlParameter("@xSubject", (object)eMail.xSubject ?? ""));
+                        xCmd.Parameters.Add(new SqlParameter("@xBody", (object)eMail.xBody ?? ""));
+                        xCmd.Parameters.Add(new SqlParameter("@xFilePath", (object)eMail.xFilePath ?? ""));
+                        xCmd.ExecuteNonQuery();
+                    }
                 }
+                xTran.Commit();
             }
-            catch { }
+            catch
+            {
+                try { if (xTran != null) xTran.Rollback(); } catch { }
+            }
+            finally
+            {
+                if (xTran != null) xTran.Dispose();
+            }
         }
 
         /// <summary>

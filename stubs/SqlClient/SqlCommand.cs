@@ -15,6 +15,7 @@ namespace Microsoft.Data.SqlClient
         public SqlCommand() { }
         public SqlCommand(string cmdText) { CommandText = cmdText; }
         public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; Connection = connection; }
+        public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction) : this(cmdText, connection) { Transaction = transaction; }
 
         public override string CommandText { get { return mText; } set { mText = value ?? ""; } }
         public override int CommandTimeout { get; set; } = 30;
@@ -26,7 +27,8 @@ namespace Microsoft.Data.SqlClient
 
         protected override DbConnection DbConnection { get { return Connection; } set { Connection = (SqlConnection)value; } }
         protected override DbParameterCollection DbParameterCollection { get { return mParameters; } }
-        protected override DbTransaction DbTransaction { get; set; }
+        public new SqlTransaction Transaction { get; set; }
+        protected override DbTransaction DbTransaction { get { return Transaction; } set { Transaction = (SqlTransaction)value; } }
 
         public override void Cancel() { }
         public override void Prepare() { }

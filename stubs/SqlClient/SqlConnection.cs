@@ -87,7 +87,12 @@ namespace Microsoft.Data.SqlClient
 
         public new SqlCommand CreateCommand() { return new SqlCommand("", this); }
         protected override DbCommand CreateDbCommand() { return CreateCommand(); }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException("The SQL Server stand-in has no transactions."); }
+        public new SqlTransaction BeginTransaction() { return (SqlTransaction)BeginDbTransaction(IsolationLevel.Unspecified); }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+        {
+            if (mState != ConnectionState.Open) throw new InvalidOperationException("BeginTransaction requires an open and available Connection. The connection's current state is closed.");
+            return new SqlTransaction(this);
+        }
 
         protected override void Dispose(bool disposing)
         {
