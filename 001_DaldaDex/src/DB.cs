@@ -117,10 +117,10 @@ namespace DaldaDex
         /// <param name="xNodeLog"></param>
         public static void CheckProject(string xPrjName, TreeNode xNodeLog)
         {
+            // This connection is opened here and closed in the finally block on every path.
+            SqlConnection DBMasterConn = new SqlConnection(CQBClasses.GVar.ConnString.ServerMaster);
             try
             {
-                // This connection is opened here but never closed on any path.
-                SqlConnection DBMasterConn = new SqlConnection(CQBClasses.GVar.ConnString.ServerMaster);
                 DBMasterConn.Open();
 
                 // Points the shared project connection string at this project before any later
@@ -157,13 +157,15 @@ namespace DaldaDex
             }
             finally
             {
+                DBMasterConn.Close();
+                DBMasterConn.Dispose();
                 CQLog.xWriteToFile();
             }
         }
 
         /// <summary>
         /// Brings an existing project database up to the current schema, procedures, roles and
-        /// users. Any exception returns false with no log entry, and the connection is left open.
+        /// users. Any exception is logged and returns false, and the connection is left open.
         /// </summary>
         public static bool CheckDBSchema(DrareRel.MBProject xPrj, TreeNode xNodeLog)
         {
@@ -215,8 +217,10 @@ namespace DaldaDex
                 DBPrjConn.Close();
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                CQLog.xAddLine("Error Checking DB Schema " + ex.Message);
+                xNodeLog.Nodes.Add("Error Checking DB Schema").Nodes.Add(ex.Message);
                 return false;
             }
         }
