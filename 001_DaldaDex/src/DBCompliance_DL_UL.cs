@@ -52,9 +52,9 @@ namespace DaldaDex
         }
         public static List<TaskC> ActualDBDownLoad(Microsoft.Data.SqlClient.SqlDataReader oReader)
         {
+            List<TaskC> xLst = new List<TaskC>();
             try
             {
-                List<TaskC> xLst = new List<TaskC>();
                 while (oReader.Read())
                 {
                     TaskC st = new TaskC();
@@ -68,15 +68,15 @@ namespace DaldaDex
                     st.xIFileName = oReader["xIFileName"].ToString();
                     st.xLatLong = oReader["xLatLong"].ToString();
                     st.xCHByLatLong = oReader["xCHByLatLong"].ToString();
-                    // A null or non-numeric xRefDPRId throws, and the whole read then returns an
-                    // empty list.
+                    // A null or non-numeric xRefDPRId throws, and the read then returns the rows
+                    // read before it.
                     st.xRefDPRId = Convert.ToInt32(oReader["xRefDPRId"].ToString());
                     xLst.Add(st);
                 }
                 return xLst;
             }
             catch
-            { return new List<TaskC>(); }
+            { return xLst; }
         }
         public static List<TaskC> DownLoadByDPR(Microsoft.Data.SqlClient.SqlConnection DBConn, string xItemID9, string xRefDPRID)
         {
