@@ -482,7 +482,7 @@ namespace DaldaDex
                     string xSQL = "CREATE FUNCTION dbo.DLTask_MP_SI_SW (@LstPhaseId VARCHAR(200),@ItemId VARCHAR(20),@WFId VARCHAR(20),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) \r\n" +
                                   "                              RETURNS TABLE  \r\n" +
                                   "                            AS  \r\n" +
-                                  "                            RETURN (SELECT T.* FROM dbo.PTM_PrjTaskPlanning AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID = @ItemId AND T.xWFID = @WFId";
+                                  "                            RETURN (SELECT T.* FROM dbo.PTM_PrjTask1 AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID = @ItemId AND T.xWFID = @WFId";
                     xSQL += " AND NOT ( ( T.xRDFrom <= @RDFrom AND T.xRDTo <= @RDFrom )  OR ( T.xRDFrom >= @RDTo AND T.xRDTo >= @RDTo ) ) ";
                     xSQL += " AND NOT ( ( T.xDateTo < @DateFrom )  OR ( T.xDateFrom > @DateTo ) ) )";
                     DBFunctions.ExeNonQuery(DBConn, xSQL);
@@ -502,7 +502,7 @@ namespace DaldaDex
                     string xSQL = "CREATE FUNCTION dbo.DLTask_MP_MI_SW (@LstPhaseId VARCHAR(200),@LstItemId VARCHAR(200),@WFId VARCHAR(20),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) \r\n" +
                                   "                              RETURNS TABLE  \r\n" +
                                   "                            AS  \r\n" +
-                                  "                            RETURN (SELECT T.* FROM dbo.PTM_PrjTaskPlanning AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND LEFT(T.xItemID,9)  IN ( @LstItemId ) AND T.xWFID = @WFId";
+                                  "                            RETURN (SELECT T.* FROM dbo.PTM_PrjTask1 AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND LEFT(T.xItemID,9)  IN ( @LstItemId ) AND T.xWFID = @WFId";
                     xSQL += " AND NOT ( ( T.xRDFrom <= @RDFrom AND T.xRDTo <= @RDFrom )  OR ( T.xRDFrom >= @RDTo AND T.xRDTo >= @RDTo ) ) ";
                     xSQL += " AND NOT ( ( T.xDateTo < @DateFrom )  OR ( T.xDateFrom > @DateTo ) ) )";
                     DBFunctions.ExeNonQuery(DBConn, xSQL);
@@ -522,7 +522,7 @@ namespace DaldaDex
                     string xSQL = "CREATE FUNCTION dbo.DLTask_MP_SI_MW (@LstPhaseId VARCHAR(200),@ItemId VARCHAR(20),@LstWFId VARCHAR(200),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) \r\n" +
                                   "                              RETURNS TABLE  \r\n" +
                                   "                            AS  \r\n" +
-                                  "                            RETURN (SELECT T.* FROM dbo.PTM_PrjTaskPlanning AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID =  @ItemId  AND T.xWFID IN ( @LstWFId ) ";
+                                  "                            RETURN (SELECT T.* FROM dbo.PTM_PrjTask1 AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID =  @ItemId  AND T.xWFID IN ( @LstWFId ) ";
                     xSQL += " AND NOT ( ( T.xRDFrom <= @RDFrom AND T.xRDTo <= @RDFrom )  OR ( T.xRDFrom >= @RDTo AND T.xRDTo >= @RDTo ) ) ";
                     xSQL += " AND NOT ( ( T.xDateTo < @DateFrom )  OR ( T.xDateFrom > @DateTo ) ) )";
                     DBFunctions.ExeNonQuery(DBConn, xSQL);
@@ -665,10 +665,10 @@ namespace DaldaDex
             SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
             try
             {
-                if (xCheckFunctionExists("dbo.DLRTByDayAndFormID") == false)
+                if (xCheckFunctionExists("dbo.DLRTByMonthAndFormID") == false)
                 {
                     DBConn.Open();
-                    string xSQL = "CREATE FUNCTION dbo.DLRTByDayAndFormID (@RTFormID VARCHAR(20), @Month VARCHAR(20))\r\n" +
+                    string xSQL = "CREATE FUNCTION dbo.DLRTByMonthAndFormID (@RTFormID VARCHAR(20), @Month VARCHAR(20))\r\n" +
                                   "                              RETURNS TABLE  \r\n" +
                                   "                            AS  \r\n" +
                                   "                            RETURN (SELECT RT.* FROM dbo.PTM_ResTransfer1 AS RT WHERE RT.xRTFormID = @RTFormID AND Left(RT.xDate,6) = @Month ) ";

@@ -486,12 +486,10 @@ namespace DaldaDex
             {
                 if (xCheckFunctionExists("dbo.DLTask_MP_SI_SW") == false)
                 {
-                    // This reads PTM_PrjTaskPlanning even though the name has the DLTask prefix.
-                    // DLTask_MP_MI_MW reads PTM_PrjTask1.
                     string xSQL = @"CREATE FUNCTION dbo.DLTask_MP_SI_SW (@LstPhaseId VARCHAR(200),@ItemId VARCHAR(20),@WFId VARCHAR(20),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) 
                               RETURNS TABLE  
                             AS  
-                            RETURN (SELECT T.* FROM dbo.PTM_PrjTaskPlanning AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID = @ItemId AND T.xWFID = @WFId";
+                            RETURN (SELECT T.* FROM dbo.PTM_PrjTask1 AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID = @ItemId AND T.xWFID = @WFId";
                     xSQL += @" AND NOT ( ( T.xRDFrom <= @RDFrom AND T.xRDTo <= @RDFrom )  OR ( T.xRDFrom >= @RDTo AND T.xRDTo >= @RDTo ) ) ";
                     xSQL += @" AND NOT ( ( T.xDateTo < @DateFrom )  OR ( T.xDateFrom > @DateTo ) ) )";
                     DBFunctions.ExeNonQuery(DBConn, xSQL);
@@ -511,7 +509,7 @@ namespace DaldaDex
                     string xSQL = @"CREATE FUNCTION dbo.DLTask_MP_MI_SW (@LstPhaseId VARCHAR(200),@LstItemId VARCHAR(200),@WFId VARCHAR(20),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) 
                               RETURNS TABLE  
                             AS  
-                            RETURN (SELECT T.* FROM dbo.PTM_PrjTaskPlanning AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND LEFT(T.xItemID,9)  IN ( @LstItemId ) AND T.xWFID = @WFId";
+                            RETURN (SELECT T.* FROM dbo.PTM_PrjTask1 AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND LEFT(T.xItemID,9)  IN ( @LstItemId ) AND T.xWFID = @WFId";
                     xSQL += @" AND NOT ( ( T.xRDFrom <= @RDFrom AND T.xRDTo <= @RDFrom )  OR ( T.xRDFrom >= @RDTo AND T.xRDTo >= @RDTo ) ) ";
                     xSQL += @" AND NOT ( ( T.xDateTo < @DateFrom )  OR ( T.xDateFrom > @DateTo ) ) )";
                     DBFunctions.ExeNonQuery(DBConn, xSQL);
@@ -532,7 +530,7 @@ namespace DaldaDex
                     string xSQL = @"CREATE FUNCTION dbo.DLTask_MP_SI_MW (@LstPhaseId VARCHAR(200),@ItemId VARCHAR(20),@LstWFId VARCHAR(200),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) 
                               RETURNS TABLE  
                             AS  
-                            RETURN (SELECT T.* FROM dbo.PTM_PrjTaskPlanning AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID =  @ItemId  AND T.xWFID IN ( @LstWFId ) ";
+                            RETURN (SELECT T.* FROM dbo.PTM_PrjTask1 AS T WHERE T.xPhaseID IN ( @LstPhaseId ) AND T.xItemID =  @ItemId  AND T.xWFID IN ( @LstWFId ) ";
                     xSQL += @" AND NOT ( ( T.xRDFrom <= @RDFrom AND T.xRDTo <= @RDFrom )  OR ( T.xRDFrom >= @RDTo AND T.xRDTo >= @RDTo ) ) ";
                     xSQL += @" AND NOT ( ( T.xDateTo < @DateFrom )  OR ( T.xDateFrom > @DateTo ) ) )";
                     DBFunctions.ExeNonQuery(DBConn, xSQL);
@@ -549,7 +547,6 @@ namespace DaldaDex
             {
                 if (xCheckFunctionExists("dbo.DLTask_MP_MI_MW") == false)
                 {
-                    // Of the DLTask_MP functions, only this one reads PTM_PrjTask1.
                     string xSQL = @"CREATE FUNCTION dbo.DLTask_MP_MI_MW (@LstPhaseId VARCHAR(200),@LstItemId VARCHAR(200),@LstWFId VARCHAR(200),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT) 
                               RETURNS TABLE  
                             AS  
@@ -687,14 +684,12 @@ namespace DaldaDex
             SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
             try
             {
-                // This checks for and creates the name dbo.DLRTByDayAndFormID. If the day function
-                // already exists, nothing is created here.
-                if (xCheckFunctionExists("dbo.DLRTByDayAndFormID") == false)
+                if (xCheckFunctionExists("dbo.DLRTByMonthAndFormID") == false)
                 {
                     DBConn.Open();
                     // LEFT(RT.xDate,6) compares only the first six characters of the stored date
                     // text with @Month.
-                    string xSQL = @"CREATE FUNCTION dbo.DLRTByDayAndFormID (@RTFormID VARCHAR(20), @Month VARCHAR(20))
+                    string xSQL = @"CREATE FUNCTION dbo.DLRTByMonthAndFormID (@RTFormID VARCHAR(20), @Month VARCHAR(20))
                               RETURNS TABLE  
                             AS  
                             RETURN (SELECT RT.* FROM dbo.PTM_ResTransfer1 AS RT WHERE RT.xRTFormID = @RTFormID AND Left(RT.xDate,6) = @Month ) ";
