@@ -42,8 +42,8 @@ namespace DaldaDex
                     while (RS0.Read())
                     {
                         ResComposition RC = new ResComposition();
-                        // SqlDataReader returns DBNull.Value for a SQL NULL, never null, so every
-                        // one of these tests passes. A NULL text column becomes an empty string.
+                        // SqlDataReader returns DBNull.Value for a SQL NULL, never null, so the text
+                        // tests pass and the numeric tests skip it. A NULL text column becomes an empty string.
                         if (RS0["xxID"] is not null)
                         { RC.xxID = RS0["xxID"].ToString(); }
                         if (RS0["xPResID"] is not null)
@@ -54,13 +54,13 @@ namespace DaldaDex
                         { RC.xCResID = RS0["xCResID"].ToString(); }
                         if (RS0["xCCompName"] is not null)
                         { RC.xCCompName = RS0["xCCompName"].ToString(); }
-                        if (RS0["xQuantity"] is not null)
+                        if (RS0["xQuantity"] is not DBNull)
                         { RC.xQuantity = Convert.ToDouble((RS0["xQuantity"]).ToString()); }
-                        if (RS0["xSeqNo"] is not null)
+                        if (RS0["xSeqNo"] is not DBNull)
                         { RC.xSeqNo = Convert.ToInt32((RS0["xSeqNo"]).ToString()); }
-                        if (RS0["xMFCoeff"] is not null)
+                        if (RS0["xMFCoeff"] is not DBNull)
                         { RC.xMFCoeff = Convert.ToDouble((RS0["xMFCoeff"]).ToString()); }
-                        if (RS0["xMFWastage"] is not null)
+                        if (RS0["xMFWastage"] is not DBNull)
                         { RC.xMFWastage = Convert.ToDouble((RS0["xMFWastage"]).ToString()); }
                         if (RS0["xRemark"] is not null)
                         { RC.xRemark = RS0["xRemark"].ToString(); }
@@ -133,7 +133,7 @@ namespace DaldaDex
                     row[11].Value = LRC[n].xRemark;
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { SpSh.Document.EndUpdate(); }
         }
         /// <summary>
@@ -239,7 +239,7 @@ namespace DaldaDex
                         { RC.xRPID = RS0["xRPID"].ToString(); }
                         if (RS0["xPResID"] is not null)
                         { RC.xPResID = RS0["xPResID"].ToString(); }
-                        if (RS0["xRate"] is not null)
+                        if (RS0["xRate"] is not DBNull)
                         { RC.xRate = Convert.ToDouble((RS0["xRate"])); }
                         // The date is kept as the reader's text, so the cell holds a string rather
                         // than a spreadsheet date.
@@ -310,7 +310,7 @@ namespace DaldaDex
                     row[9].Value = LRC[n].xCompName;
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { SpSh.Document.EndUpdate(); }
         }
         /// <summary>
