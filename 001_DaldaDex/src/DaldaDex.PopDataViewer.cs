@@ -54,12 +54,12 @@ namespace DaldaDex
                         if (reader["PComp"] != null) { aRQM.PComp = reader["PComp"].ToString(); }
                         if (reader["CResID"] != null) { aRQM.CResID = reader["CResID"].ToString(); }
                         if (reader["CComp"] != null) { aRQM.CComp = reader["CComp"].ToString(); }
-                        if (reader["CCoeff"] != null) { aRQM.CCoeff = Convert.ToDouble(reader["CCoeff"].ToString()); }
+                        if (reader["CCoeff"] != DBNull.Value) { aRQM.CCoeff = Convert.ToDouble(reader["CCoeff"].ToString()); }
                         if (reader["Unit"] != null) { aRQM.Unit = reader["Unit"].ToString(); }
-                        if (reader["CQty"] != null) { aRQM.CQty = Convert.ToDouble(reader["CQty"].ToString()); }
-                        if (reader["Rate"] != null) { aRQM.Rate = Convert.ToDouble(reader["Rate"].ToString()); }
-                        if (reader["Amount"] != null) { aRQM.Amount = Convert.ToDouble(reader["Amount"].ToString()); }
-                        if (reader["RowNo"] != null) { aRQM.RowNo = Convert.ToInt32(reader["RowNo"].ToString()); }
+                        if (reader["CQty"] != DBNull.Value) { aRQM.CQty = Convert.ToDouble(reader["CQty"].ToString()); }
+                        if (reader["Rate"] != DBNull.Value) { aRQM.Rate = Convert.ToDouble(reader["Rate"].ToString()); }
+                        if (reader["Amount"] != DBNull.Value) { aRQM.Amount = Convert.ToDouble(reader["Amount"].ToString()); }
+                        if (reader["RowNo"] != DBNull.Value) { aRQM.RowNo = Convert.ToInt32(reader["RowNo"].ToString()); }
 
                         dbRQMs.Add(aRQM);
                     }
@@ -232,12 +232,12 @@ namespace DaldaDex
                         // sheet shows them exactly as stored.
                         if (reader["KMtrFrom"] != null) { aQBL.KMtrFrom = reader["KMtrFrom"].ToString(); }
                         if (reader["KMtrTo"] != null) { aQBL.KMtrTo = reader["KMtrTo"].ToString(); }
-                        if (reader["RDFrom"] != null) { aQBL.RDFrom = Convert.ToDouble(reader["RDFrom"].ToString()); }
-                        if (reader["RDTo"] != null) { aQBL.RDTo = Convert.ToDouble(reader["RDTo"].ToString()); }
-                        if (reader["xWFrom"] != null) { aQBL.xWFrom = Convert.ToDouble(reader["xWFrom"].ToString()); }
-                        if (reader["xDFrom"] != null) { aQBL.xDFrom = Convert.ToDouble(reader["xDFrom"].ToString()); }
-                        if (reader["xWTo"] != null) { aQBL.xWTo = Convert.ToDouble(reader["xWTo"].ToString()); }
-                        if (reader["xDTo"] != null) { aQBL.xDTo = Convert.ToDouble(reader["xDTo"].ToString()); }
+                        if (reader["RDFrom"] != DBNull.Value) { aQBL.RDFrom = Convert.ToDouble(reader["RDFrom"].ToString()); }
+                        if (reader["RDTo"] != DBNull.Value) { aQBL.RDTo = Convert.ToDouble(reader["RDTo"].ToString()); }
+                        if (reader["xWFrom"] != DBNull.Value) { aQBL.xWFrom = Convert.ToDouble(reader["xWFrom"].ToString()); }
+                        if (reader["xDFrom"] != DBNull.Value) { aQBL.xDFrom = Convert.ToDouble(reader["xDFrom"].ToString()); }
+                        if (reader["xWTo"] != DBNull.Value) { aQBL.xWTo = Convert.ToDouble(reader["xWTo"].ToString()); }
+                        if (reader["xDTo"] != DBNull.Value) { aQBL.xDTo = Convert.ToDouble(reader["xDTo"].ToString()); }
 
                         dbQBLs.Add(aQBL);
                     }
@@ -362,8 +362,8 @@ namespace DaldaDex
                         // as numbers, using the current culture.
                         if (reader["xKMtr1"] != null) { aQT.xKMtr1 = reader["xKMtr1"].ToString(); }
                         if (reader["xKMtr2"] != null) { aQT.xKMtr2 = reader["xKMtr2"].ToString(); }
-                        if (reader["xQuantity"] != null) { aQT.xQuantity = Convert.ToDouble(reader["xQuantity"].ToString()); }
-                        if (reader["xTLength"] != null) { aQT.xTLength = Convert.ToDouble(reader["xTLength"].ToString()); }
+                        if (reader["xQuantity"] != DBNull.Value) { aQT.xQuantity = Convert.ToDouble(reader["xQuantity"].ToString()); }
+                        if (reader["xTLength"] != DBNull.Value) { aQT.xTLength = Convert.ToDouble(reader["xTLength"].ToString()); }
                         if (reader["xComp"] != null) { aQT.xComp = reader["xComp"].ToString(); }
                         if (reader["xV1"] != null) { aQT.xV1 = reader["xV1"].ToString(); }
                         dbQTs.Add(aQT);

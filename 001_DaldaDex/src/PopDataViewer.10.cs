@@ -50,36 +50,36 @@ namespace DaldaDex
                         if (DBReader["xItemID"] != null) { oItem.xItemID = (string)DBReader["xItemID"].ToString(); }
                         if (DBReader["xDateFrom"] != null) { oItem.xDateFrom = (string)DBReader["xDateFrom"].ToString(); }
                         if (DBReader["xDateTo"] != null) { oItem.xDateTo = (string)DBReader["xDateTo"].ToString(); }
-                        if (DBReader["xRDFrom"] != null) { oItem.xRDFrom = Convert.ToDouble(DBReader["xRDFrom"].ToString()); }
-                        if (DBReader["xRDTo"] != null) { oItem.xRDTo = Convert.ToDouble(DBReader["xRDTo"].ToString()); }
+                        if (DBReader["xRDFrom"] != DBNull.Value) { oItem.xRDFrom = Convert.ToDouble(DBReader["xRDFrom"].ToString()); }
+                        if (DBReader["xRDTo"] != DBNull.Value) { oItem.xRDTo = Convert.ToDouble(DBReader["xRDTo"].ToString()); }
 
                         if (DBReader["xKMtrFrom"] != null) { oItem.xKMtrFrom = (string)DBReader["xKMtrFrom"].ToString(); }
                         if (DBReader["xKMtrTo"] != null) { oItem.xKMtrTo = (string)DBReader["xKMtrTo"].ToString(); }
-                        if (DBReader["xQuantity"] != null) { oItem.xQuantity = Convert.ToDouble(DBReader["xQuantity"].ToString()); }
+                        if (DBReader["xQuantity"] != DBNull.Value) { oItem.xQuantity = Convert.ToDouble(DBReader["xQuantity"].ToString()); }
                         if (DBReader["xCompositionName"] != null) { oItem.xCompositionName = (string)DBReader["xCompositionName"].ToString(); }
-                        if (DBReader["xDir"] != null) { oItem.xDir = Convert.ToInt32(DBReader["xDir"].ToString()); }
-                        if (DBReader["xSeqNo"] != null) { oItem.xSeqNo = Convert.ToInt32(DBReader["xSeqNo"].ToString()); }
-                        if (DBReader["xRateOfExec"] != null) { oItem.xRateOfExec = Convert.ToDouble(DBReader["xRateOfExec"].ToString()); }
+                        if (DBReader["xDir"] != DBNull.Value) { oItem.xDir = Convert.ToInt32(DBReader["xDir"].ToString()); }
+                        if (DBReader["xSeqNo"] != DBNull.Value) { oItem.xSeqNo = Convert.ToInt32(DBReader["xSeqNo"].ToString()); }
+                        if (DBReader["xRateOfExec"] != DBNull.Value) { oItem.xRateOfExec = Convert.ToDouble(DBReader["xRateOfExec"].ToString()); }
                         if (DBReader["xSTId"] != null) { oItem.xSTId = (string)DBReader["xSTId"].ToString(); }
 
-                        if (DBReader["xL"] != null) { oItem.xL = Convert.ToDouble(DBReader["xL"].ToString()); }
-                        if (DBReader["xW"] != null) { oItem.xW =Convert.ToDouble(DBReader["xW"].ToString()); }
-                        if (DBReader["xD"] != null) { oItem.xD = Convert.ToDouble(DBReader["xD"].ToString()); }
-                        if (DBReader["xNo"] != null) { oItem.xNo = Convert.ToDouble(DBReader["xNo"].ToString()); }
+                        if (DBReader["xL"] != DBNull.Value) { oItem.xL = Convert.ToDouble(DBReader["xL"].ToString()); }
+                        if (DBReader["xW"] != DBNull.Value) { oItem.xW =Convert.ToDouble(DBReader["xW"].ToString()); }
+                        if (DBReader["xD"] != DBNull.Value) { oItem.xD = Convert.ToDouble(DBReader["xD"].ToString()); }
+                        if (DBReader["xNo"] != DBNull.Value) { oItem.xNo = Convert.ToDouble(DBReader["xNo"].ToString()); }
                         // A SQL bit column's ToString gives "True" or "False", which
                         // Convert.ToBoolean accepts.
-                        if (DBReader["xActive"] != null) { oItem.xActive =Convert.ToBoolean(DBReader["xActive"].ToString()); }
-                        if (DBReader["xTReady"] != null) { oItem.xTReady = Convert.ToBoolean(DBReader["xTReady"].ToString()); }
+                        if (DBReader["xActive"] != DBNull.Value) { oItem.xActive =Convert.ToBoolean(DBReader["xActive"].ToString()); }
+                        if (DBReader["xTReady"] != DBNull.Value) { oItem.xTReady = Convert.ToBoolean(DBReader["xTReady"].ToString()); }
 
-                        if (DBReader["xADateFrom"] != null) { oItem.xADateFrom = Convert.ToDouble(DBReader["xADateFrom"].ToString()); }
-                        if (DBReader["xADateTo"] != null) { oItem.xADateTo = Convert.ToDouble(DBReader["xADateTo"].ToString()); }
-                        if (DBReader["xAQuantity"] != null) { oItem.xAQuantity = Convert.ToDouble(DBReader["xAQuantity"].ToString()); }
-                        if (DBReader["xALength"] != null) { oItem.xALength = Convert.ToDouble(DBReader["xALength"].ToString()); }
+                        if (DBReader["xADateFrom"] != DBNull.Value) { oItem.xADateFrom = Convert.ToDouble(DBReader["xADateFrom"].ToString()); }
+                        if (DBReader["xADateTo"] != DBNull.Value) { oItem.xADateTo = Convert.ToDouble(DBReader["xADateTo"].ToString()); }
+                        if (DBReader["xAQuantity"] != DBNull.Value) { oItem.xAQuantity = Convert.ToDouble(DBReader["xAQuantity"].ToString()); }
+                        if (DBReader["xALength"] != DBNull.Value) { oItem.xALength = Convert.ToDouble(DBReader["xALength"].ToString()); }
                         // Convert.ToInt16 throws OverflowException for values outside
                         // -32768..32767.
-                        if (DBReader["xFixedDuration"] != null) { oItem.xFixedDuration = Convert.ToInt16(DBReader["xFixedDuration"].ToString()); }
-                        if (DBReader["xIsComplete"] != null) { oItem.xIsComplete = Convert.ToBoolean(DBReader["xIsComplete"].ToString()); }
-                        if (DBReader["xHasStarted"] != null) { oItem.xHasStarted = Convert.ToBoolean(DBReader["xHasStarted"].ToString()); }
+                        if (DBReader["xFixedDuration"] != DBNull.Value) { oItem.xFixedDuration = Convert.ToInt16(DBReader["xFixedDuration"].ToString()); }
+                        if (DBReader["xIsComplete"] != DBNull.Value) { oItem.xIsComplete = Convert.ToBoolean(DBReader["xIsComplete"].ToString()); }
+                        if (DBReader["xHasStarted"] != DBNull.Value) { oItem.xHasStarted = Convert.ToBoolean(DBReader["xHasStarted"].ToString()); }
                         if (DBReader["xUserId"] != null) { oItem.xUserId = (string)DBReader["xUserId"].ToString(); }
                         if (DBReader["xRemark"] != null) { oItem.xRemark = (string)DBReader["xRemark"].ToString(); }
 
@@ -93,9 +93,9 @@ namespace DaldaDex
                         if (DBReader["V8"] != null) { oItem.V8 = (string)DBReader["V8"].ToString(); }
                         if (DBReader["V9"] != null) { oItem.V9 = (string)DBReader["V9"].ToString(); }
 
-                        if (DBReader["xWDFrom"] != null) { oItem.xWDFrom = Convert.ToInt32(DBReader["xWDFrom"].ToString()); }
+                        if (DBReader["xWDFrom"] != DBNull.Value) { oItem.xWDFrom = Convert.ToInt32(DBReader["xWDFrom"].ToString()); }
                         if (DBReader["xWDTo"] != null ) { oItem.xWDTo =Convert.ToInt32(DBReader["xWDTo"].ToString()); }
-                        if (DBReader["xMajor"] != null) { oItem.xMajor =Convert.ToBoolean(DBReader["xMajor"].ToString()); }
+                        if (DBReader["xMajor"] != DBNull.Value) { oItem.xMajor =Convert.ToBoolean(DBReader["xMajor"].ToString()); }
                         oData.Add(oItem);
 
                     }

@@ -47,11 +47,11 @@ namespace DaldaDex
                         if (reader["xItemID"] != null) { data.xItemID = reader["xItemID"].ToString(); }
                         // A numeric column is turned into text and then parsed back. The stored
                         // value must therefore parse as a double in the current culture.
-                        if (reader["xDesLen"] != null) { data.xDesLen = Convert.ToDouble(reader["xDesLen"].ToString()); }
-                        if (reader["xDesQty"] != null) { data.xDesQty = Convert.ToDouble(reader["xDesQty"].ToString()); }
-                        if (reader["xWCLorNorA"] != null) { data.xWCLorNorA = Convert.ToDouble(reader["xWCLorNorA"].ToString()); }
-                        if (reader["xWDQtyInWC"] != null) { data.xWDQtyInWC = Convert.ToDouble(reader["xWDQtyInWC"].ToString()); }
-                        if (reader["xWDQtyInNonWC"] != null) { data.xWDQtyInNonWC = Convert.ToDouble(reader["xWDQtyInNonWC"].ToString()); }
+                        if (reader["xDesLen"] != DBNull.Value) { data.xDesLen = Convert.ToDouble(reader["xDesLen"].ToString()); }
+                        if (reader["xDesQty"] != DBNull.Value) { data.xDesQty = Convert.ToDouble(reader["xDesQty"].ToString()); }
+                        if (reader["xWCLorNorA"] != DBNull.Value) { data.xWCLorNorA = Convert.ToDouble(reader["xWCLorNorA"].ToString()); }
+                        if (reader["xWDQtyInWC"] != DBNull.Value) { data.xWDQtyInWC = Convert.ToDouble(reader["xWDQtyInWC"].ToString()); }
+                        if (reader["xWDQtyInNonWC"] != DBNull.Value) { data.xWDQtyInNonWC = Convert.ToDouble(reader["xWDQtyInNonWC"].ToString()); }
                         if (reader["xMonth"] != null) { data.xMonth = reader["xMonth"].ToString(); }
                         if (reader["xCalcDate"] != null) { data.xCalcDate = reader["xCalcDate"].ToString(); }
                         lstPSNote.Add(data);
@@ -166,7 +166,7 @@ namespace DaldaDex
                         if (reader["xRemark"] != null) { data.xRemark = reader["xRemark"].ToString(); }
                         // The sequence number must parse as a whole number, or the read stops at
                         // this row.
-                        if (reader["xSeqNo"] != null) { data.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
+                        if (reader["xSeqNo"] != DBNull.Value) { data.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
                         if (reader["xWFSSName"] != null) { data.xWFSSName = reader["xWFSSName"].ToString(); }
                         lstPSNote.Add(data);
                     }
@@ -273,9 +273,9 @@ namespace DaldaDex
                         if (reader["xMonth"] != null) { data.xMonth = reader["xMonth"].ToString(); }
                         // Total, previous and current quantities are shown side by side as read.
                         // No sum between them is checked here.
-                        if (reader["xTQty"] != null) { data.xTQty = Convert.ToDouble(reader["xTQty"].ToString()); }
-                        if (reader["xPrevQty"] != null) { data.xPrevQty = Convert.ToDouble(reader["xPrevQty"].ToString()); }
-                        if (reader["xCurrQty"] != null) { data.xCurrQty = Convert.ToDouble(reader["xCurrQty"].ToString()); }
+                        if (reader["xTQty"] != DBNull.Value) { data.xTQty = Convert.ToDouble(reader["xTQty"].ToString()); }
+                        if (reader["xPrevQty"] != DBNull.Value) { data.xPrevQty = Convert.ToDouble(reader["xPrevQty"].ToString()); }
+                        if (reader["xCurrQty"] != DBNull.Value) { data.xCurrQty = Convert.ToDouble(reader["xCurrQty"].ToString()); }
                         lstPSNote.Add(data);
                     }
 
@@ -346,16 +346,16 @@ namespace DaldaDex
                         if (reader["xItemCode"] != null) { data.xItemCode = reader["xItemCode"].ToString(); }
                         if (reader["xItemName"] != null) { data.xItemName = reader["xItemName"].ToString(); }
                         if (reader["xUnit"] != null) { data.xUnit = reader["xUnit"].ToString(); }
-                        if (reader["xUnitRate"] != null) { data.xUnitRate = Convert.ToDouble(reader["xUnitRate"].ToString()); }
-                        if (reader["xContQty"] != null) { data.xContQty = Convert.ToDouble(reader["xContQty"].ToString()); }
-                        if (reader["xContAmt"] != null) { data.xContAmt = Convert.ToDouble(reader["xContAmt"].ToString()); }
-                        if (reader["xPrevQty"] != null) { data.xPrevQty = Convert.ToDouble(reader["xPrevQty"].ToString()); }
-                        if (reader["xPrevAmt"] != null) { data.xPrevAmt = Convert.ToDouble(reader["xPrevAmt"].ToString()); }
-                        if (reader["xIPCQty"] != null) { data.xIPCQty = Convert.ToDouble(reader["xIPCQty"].ToString()); }
-                        if (reader["xIPCAmt"] != null) { data.xIPCAmt = Convert.ToDouble(reader["xIPCAmt"].ToString()); }
+                        if (reader["xUnitRate"] != DBNull.Value) { data.xUnitRate = Convert.ToDouble(reader["xUnitRate"].ToString()); }
+                        if (reader["xContQty"] != DBNull.Value) { data.xContQty = Convert.ToDouble(reader["xContQty"].ToString()); }
+                        if (reader["xContAmt"] != DBNull.Value) { data.xContAmt = Convert.ToDouble(reader["xContAmt"].ToString()); }
+                        if (reader["xPrevQty"] != DBNull.Value) { data.xPrevQty = Convert.ToDouble(reader["xPrevQty"].ToString()); }
+                        if (reader["xPrevAmt"] != DBNull.Value) { data.xPrevAmt = Convert.ToDouble(reader["xPrevAmt"].ToString()); }
+                        if (reader["xIPCQty"] != DBNull.Value) { data.xIPCQty = Convert.ToDouble(reader["xIPCQty"].ToString()); }
+                        if (reader["xIPCAmt"] != DBNull.Value) { data.xIPCAmt = Convert.ToDouble(reader["xIPCAmt"].ToString()); }
                         // The sequence number must parse as a whole number, or the read stops at
                         // this row.
-                        if (reader["xSeqNo"] != null) { data.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
+                        if (reader["xSeqNo"] != DBNull.Value) { data.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
                         lstPSNote.Add(data);
                     }
 

@@ -55,24 +55,24 @@ namespace DaldaDex
                         if (rdrd["xUnitID"] != null) { aRs.xUnitID = rdrd["xUnitID"].ToString(); } else { }
                         // Numeric and flag columns go through ToString and Convert, so their text
                         // form must parse as the target type.
-                        if (rdrd["xRate"] != null) { aRs.xRate = Convert.ToDouble(rdrd["xRate"].ToString()); } else { }
-                        if (rdrd["xQuantityT"] != null) { aRs.xQuantityT = Convert.ToDouble(rdrd["xQuantityT"].ToString()); } else { }
-                        if (rdrd["xQuantityE"] != null) { aRs.xQuantityE = Convert.ToDouble(rdrd["xQuantityE"].ToString()); } else { }
-                        if (rdrd["xAmount"] != null) { aRs.xAmount = Convert.ToDouble(rdrd["xAmount"].ToString()); } else { }
-                        if (rdrd["xSeqNo"] != null) { aRs.xSeqNo = Convert.ToInt32(rdrd["xSeqNo"].ToString()); } else { }
-                        if (rdrd["xRateExec"] != null) { aRs.xRateExec = Convert.ToInt32(rdrd["xRateExec"].ToString()); } else { }
-                        if (rdrd["xShow"] != null) { aRs.xShow = Convert.ToBoolean(rdrd["xShow"].ToString()); } else { }
-                        if (rdrd["xForPlanning"] != null) { aRs.xForPlanning = Convert.ToBoolean(rdrd["xForPlanning"].ToString()); } else { }
+                        if (rdrd["xRate"] != DBNull.Value) { aRs.xRate = Convert.ToDouble(rdrd["xRate"].ToString()); } else { }
+                        if (rdrd["xQuantityT"] != DBNull.Value) { aRs.xQuantityT = Convert.ToDouble(rdrd["xQuantityT"].ToString()); } else { }
+                        if (rdrd["xQuantityE"] != DBNull.Value) { aRs.xQuantityE = Convert.ToDouble(rdrd["xQuantityE"].ToString()); } else { }
+                        if (rdrd["xAmount"] != DBNull.Value) { aRs.xAmount = Convert.ToDouble(rdrd["xAmount"].ToString()); } else { }
+                        if (rdrd["xSeqNo"] != DBNull.Value) { aRs.xSeqNo = Convert.ToInt32(rdrd["xSeqNo"].ToString()); } else { }
+                        if (rdrd["xRateExec"] != DBNull.Value) { aRs.xRateExec = Convert.ToInt32(rdrd["xRateExec"].ToString()); } else { }
+                        if (rdrd["xShow"] != DBNull.Value) { aRs.xShow = Convert.ToBoolean(rdrd["xShow"].ToString()); } else { }
+                        if (rdrd["xForPlanning"] != DBNull.Value) { aRs.xForPlanning = Convert.ToBoolean(rdrd["xForPlanning"].ToString()); } else { }
                         // Convert.ToChar needs a string of exactly one character.
                         if (rdrd["xCompletionBy"] != null) { aRs.xCompletionBy = Convert.ToChar(rdrd["xCompletionBy"].ToString()); } else { }
-                        if (rdrd["xDepth"] != null) { aRs.xDepth = Convert.ToDouble(rdrd["xDepth"].ToString()); } else { }
-                        if (rdrd["xWidth"] != null) { aRs.xWidth = Convert.ToDouble(rdrd["xWidth"].ToString()); } else { }
-                        if (rdrd["xFixedDuration"] != null) { aRs.xFixedDuration = Convert.ToInt16(rdrd["xFixedDuration"].ToString()); } else { }
-                        if (rdrd["xLayerLag"] != null) { aRs.xLayerLag = Convert.ToInt16(rdrd["xLayerLag"].ToString()); } else { }
-                        if (rdrd["xPercent"] != null) { aRs.xPercent = Convert.ToDouble(rdrd["xPercent"].ToString()); } else { }
+                        if (rdrd["xDepth"] != DBNull.Value) { aRs.xDepth = Convert.ToDouble(rdrd["xDepth"].ToString()); } else { }
+                        if (rdrd["xWidth"] != DBNull.Value) { aRs.xWidth = Convert.ToDouble(rdrd["xWidth"].ToString()); } else { }
+                        if (rdrd["xFixedDuration"] != DBNull.Value) { aRs.xFixedDuration = Convert.ToInt16(rdrd["xFixedDuration"].ToString()); } else { }
+                        if (rdrd["xLayerLag"] != DBNull.Value) { aRs.xLayerLag = Convert.ToInt16(rdrd["xLayerLag"].ToString()); } else { }
+                        if (rdrd["xPercent"] != DBNull.Value) { aRs.xPercent = Convert.ToDouble(rdrd["xPercent"].ToString()); } else { }
                         if (rdrd["xWBSLevel"] != null) { aRs.xWBSLevel = rdrd["xWBSLevel"].ToString(); } else { }
-                        if (rdrd["xSumActivity"] != null) { aRs.xSumActivity = Convert.ToBoolean(rdrd["xSumActivity"].ToString()); } else { }
-                        if (rdrd["xCount"] != null) { aRs.xCount = Convert.ToDouble(rdrd["xCount"].ToString()); } else { }
+                        if (rdrd["xSumActivity"] != DBNull.Value) { aRs.xSumActivity = Convert.ToBoolean(rdrd["xSumActivity"].ToString()); } else { }
+                        if (rdrd["xCount"] != DBNull.Value) { aRs.xCount = Convert.ToDouble(rdrd["xCount"].ToString()); } else { }
                         if (rdrd["xV1"] != null) { aRs.xV = rdrd["xV1"].ToString(); } else { }
                         if (rdrd["xType"] != null) { aRs.xType = rdrd["xType"].ToString(); } else { }
                         RsLst.Add(aRs);

@@ -37,7 +37,7 @@ namespace DaldaDex
                         // A database NULL arrives as DBNull.Value, not null, so this check always
                         // passes. Its ToString() is empty, which Convert.ToInt32 rejects, and the
                         // resulting exception ends the whole fill at the catch below.
-                        if (r["xSeqNo"] != null) { xItem.xSeqNo = Convert.ToInt32(r["xSeqNo"].ToString()); }
+                        if (r["xSeqNo"] != DBNull.Value) { xItem.xSeqNo = Convert.ToInt32(r["xSeqNo"].ToString()); }
                         xItems.Add(xItem);
                     }
                 }
@@ -221,12 +221,12 @@ namespace DaldaDex
                         if (r["xType"] != null) { xItem.xType = r["xType"].ToString(); }
                         // An empty or non-numeric value throws here and stops the fill. The catch
                         // discards the error without any message.
-                        if (r["xTypeValue"] != null) { xItem.xTypeValue = Convert.ToDouble(r["xTypeValue"].ToString()); }
+                        if (r["xTypeValue"] != DBNull.Value) { xItem.xTypeValue = Convert.ToDouble(r["xTypeValue"].ToString()); }
                         if (r["xCode"] != null) { xItem.xCode = r["xCode"].ToString(); }
                         if (r["xDesc"] != null) { xItem.xDesc = r["xDesc"].ToString(); }
                         if (r["xName"] != null) { xItem.xName = r["xName"].ToString(); }
                         if (r["xUnitID"] != null) { xItem.xUnitID = r["xUnitID"].ToString(); }
-                        if (r["xRate"] != null) { xItem.xRate = Convert.ToDouble(r["xRate"].ToString()); }
+                        if (r["xRate"] != DBNull.Value) { xItem.xRate = Convert.ToDouble(r["xRate"].ToString()); }
                         xItems.Add(xItem);
                     }
                 }
@@ -321,7 +321,7 @@ namespace DaldaDex
                         // header.
                         if (r["xMonth"] != null) { xItem.xExecMonth = r["xMonth"].ToString(); }
                         if (r["xPlanID"] != null) { xItem.xPlanID = r["xPlanMonth"].ToString(); }
-                        if (r["xAmount"] != null) { xItem.xAmount = Convert.ToDouble(r["xAmount"].ToString()); }
+                        if (r["xAmount"] != DBNull.Value) { xItem.xAmount = Convert.ToDouble(r["xAmount"].ToString()); }
                         xItems.Add(xItem);
                     }
                 }
@@ -391,7 +391,7 @@ namespace DaldaDex
                         if (r["xID"] != null) { xItem.xID = r["xID"].ToString(); }
                         // A NULL or non-numeric xSeqNo throws here. The rows read so far are
                         // discarded, because writing starts only after the reader is finished.
-                        if (r["xSeqNo"] != null) { xItem.xSeqNo = Convert.ToInt32(r["xSeqNo"].ToString()); }
+                        if (r["xSeqNo"] != DBNull.Value) { xItem.xSeqNo = Convert.ToInt32(r["xSeqNo"].ToString()); }
                         SelLists.Add(xItem);
                     }
                 }

@@ -195,10 +195,10 @@ namespace DaldaDex
                         if (CQDataReader["xSpGWAforCAggByPicometrID"] != null) { ltid.xSpGWAforCAggByPicometrID = CQDataReader["xSpGWAforCAggByPicometrID"].ToString(); }
                         if (CQDataReader["xSlNo"] != null) { ltid.xSlNo = CQDataReader["xSlNo"].ToString(); }
                         if (CQDataReader["xDetermination"] != null) { ltid.xDetermination = CQDataReader["xDetermination"].ToString(); }
-                        if (CQDataReader["xD1"] != null) { ltid.xD1 = Convert.ToDouble(CQDataReader["xD1"].ToString()); }
-                        if (CQDataReader["xD2"] != null) { ltid.xD2 = Convert.ToDouble(CQDataReader["xD2"].ToString()); }
-                        if (CQDataReader["xD3"] != null) { ltid.xD3 = Convert.ToDouble(CQDataReader["xD3"].ToString()); }
-                        if (CQDataReader["xAvg"] != null) { ltid.xAvg = Convert.ToDouble(CQDataReader["xAvg"].ToString()); }
+                        if (CQDataReader["xD1"] != DBNull.Value) { ltid.xD1 = Convert.ToDouble(CQDataReader["xD1"].ToString()); }
+                        if (CQDataReader["xD2"] != DBNull.Value) { ltid.xD2 = Convert.ToDouble(CQDataReader["xD2"].ToString()); }
+                        if (CQDataReader["xD3"] != DBNull.Value) { ltid.xD3 = Convert.ToDouble(CQDataReader["xD3"].ToString()); }
+                        if (CQDataReader["xAvg"] != DBNull.Value) { ltid.xAvg = Convert.ToDouble(CQDataReader["xAvg"].ToString()); }
 
                         LTIDs.Add(ltid);
                     }
@@ -265,10 +265,10 @@ namespace DaldaDex
                         if (CQDataReader["xSlNo"] != null) { ltid.xSlNo = CQDataReader["xSlNo"].ToString(); }
                         if (CQDataReader["xDescription"] != null) { ltid.xDescription = CQDataReader["xDescription"].ToString(); }
                         if (CQDataReader["xUnit"] != null) { ltid.xUnit = CQDataReader["xUnit"].ToString(); }
-                        if (CQDataReader["xTrial1"] != null) { ltid.xTrial1 = Convert.ToDouble(CQDataReader["xTrial1"].ToString()); }
-                        if (CQDataReader["xTrial2"] != null) { ltid.xTrial2 = Convert.ToDouble(CQDataReader["xTrial2"].ToString()); }
-                        if (CQDataReader["xTrial3"] != null) { ltid.xTrial3 = Convert.ToDouble(CQDataReader["xTrial3"].ToString()); }
-                        if (CQDataReader["xTrial4"] != null) { ltid.xTrial4 = Convert.ToDouble(CQDataReader["xTrial4"].ToString()); }
+                        if (CQDataReader["xTrial1"] != DBNull.Value) { ltid.xTrial1 = Convert.ToDouble(CQDataReader["xTrial1"].ToString()); }
+                        if (CQDataReader["xTrial2"] != DBNull.Value) { ltid.xTrial2 = Convert.ToDouble(CQDataReader["xTrial2"].ToString()); }
+                        if (CQDataReader["xTrial3"] != DBNull.Value) { ltid.xTrial3 = Convert.ToDouble(CQDataReader["xTrial3"].ToString()); }
+                        if (CQDataReader["xTrial4"] != DBNull.Value) { ltid.xTrial4 = Convert.ToDouble(CQDataReader["xTrial4"].ToString()); }
                         LTIDs.Add(ltid);
                     }
                 }

@@ -346,7 +346,7 @@ namespace DaldaDex
                         // A NULL or non-numeric xSeqNo reaches Convert.ToInt32 as text it cannot
                         // parse and throws. The catch below then ends the method without a
                         // message, leaving only the rows written so far.
-                        if (dr["xSeqNo"] != null) { RPRMItem.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
+                        if (dr["xSeqNo"] != DBNull.Value) { RPRMItem.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
                         RPRMList.Add(RPRMItem);
                     }
                 }
@@ -403,7 +403,7 @@ namespace DaldaDex
                         if (dr["xText"] != null) { RPRMItem.xText = dr["xText"].ToString(); }
                         // Same conversion as the agenda loader. A NULL or non-numeric xSeqNo
                         // throws here, and the sheet keeps only the rows written before it.
-                        if (dr["xSeqNo"] != null) { RPRMItem.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
+                        if (dr["xSeqNo"] != DBNull.Value) { RPRMItem.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
                         RPRMList.Add(RPRMItem);
                     }
                 }

@@ -60,7 +60,7 @@ namespace DaldaDex
                         // xSeqNo goes through its text form. A NULL gives "", which
                         // Convert.ToInt32 rejects, so one NULL sequence number aborts the whole
                         // load and the sheet stays unchanged.
-                        if (dr["xSeqNo"] != null) { objList.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
+                        if (dr["xSeqNo"] != DBNull.Value) { objList.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
                         if (dr["xTimestamp"] != null) { objList.xTimestamp = dr["xTimestamp"].ToString(); }
                         objfinalList.Add(objList);
                     }
@@ -144,7 +144,7 @@ namespace DaldaDex
                         if (dr["xRemark"] != null) { objList.xRemark = dr["xRemark"].ToString(); }
                         // A NULL xSeqNo turns into "", which Convert.ToInt32 rejects. The load
                         // then stops before the sheet is cleared.
-                        if (dr["xSeqNo"] != null) { objList.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
+                        if (dr["xSeqNo"] != DBNull.Value) { objList.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
                         if (dr["xTimestamp"] != null) { objList.xTimestamp = dr["xTimestamp"].ToString(); }
                         objfinalList.Add(objList);
                     }
@@ -308,7 +308,7 @@ namespace DaldaDex
                         if (dr["xCode"] != null) { objList.xCode = dr["xCode"].ToString(); }
                         // A NULL or non-numeric xSeqNo throws here and ends the load before the
                         // sheet is cleared.
-                        if (dr["xSeqNo"] != null) { objList.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
+                        if (dr["xSeqNo"] != DBNull.Value) { objList.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString()); }
                         objfinalList.Add(objList);
                     }
                 }
@@ -372,7 +372,7 @@ namespace DaldaDex
                         // xIsLive is parsed from text as a 16-bit integer. A NULL ("") or a value
                         // outside the Int16 range throws and ends the load before the sheet is
                         // cleared.
-                        if (dr["xIsLive"] != null) { objList.xIsLive = Convert.ToInt16(dr["xIsLive"].ToString()); }
+                        if (dr["xIsLive"] != DBNull.Value) { objList.xIsLive = Convert.ToInt16(dr["xIsLive"].ToString()); }
                         objfinalList.Add(objList);
                     }
                 }

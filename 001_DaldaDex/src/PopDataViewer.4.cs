@@ -36,7 +36,7 @@ namespace DaldaDex
                         if (reader["xDesc"] != null) { td.xDesc = reader["xDesc"].ToString(); }
                         // Convert.ToInt32 on the text form of the value throws when it is not an
                         // integer, which ends the whole load at that row.
-                        if (reader["xSeqNo"] != null) { td.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
+                        if (reader["xSeqNo"] != DBNull.Value) { td.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
                         DataList.Add(td);
                     }
                 }
@@ -112,7 +112,7 @@ namespace DaldaDex
 
                         if (reader["xSTID9"] != null) { td.xSTID9 = reader["xSTID9"].ToString(); }
                         if (reader["xWFID9"] != null) { td.xWFID9 = reader["xWFID9"].ToString(); }
-                        if (reader["xSeqNo"] != null) { td.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
+                        if (reader["xSeqNo"] != DBNull.Value) { td.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
 
                         DataList.Add(td);
                     }
@@ -213,8 +213,8 @@ namespace DaldaDex
                         if (reader["xName"] != null) { td.xName = reader["xName"].ToString(); }
                         // The RD bounds go through their text form into doubles, so a value that
                         // does not parse as a number ends the load.
-                        if (reader["xRD0From"] != null) { td.xRD0From = Convert.ToDouble(reader["xRD0From"].ToString()); }
-                        if (reader["xRD0To"] != null) { td.xRD0To = Convert.ToDouble(reader["xRD0To"].ToString()); }
+                        if (reader["xRD0From"] != DBNull.Value) { td.xRD0From = Convert.ToDouble(reader["xRD0From"].ToString()); }
+                        if (reader["xRD0To"] != DBNull.Value) { td.xRD0To = Convert.ToDouble(reader["xRD0To"].ToString()); }
                         if (reader["xKMtr"] != null) { td.xKMtr = reader["xKMtr"].ToString(); }
                         if (reader["xDesc"] != null) { td.xDesc = reader["xDesc"].ToString(); }
 
@@ -282,9 +282,9 @@ namespace DaldaDex
                         DrareRel.BaseCH td = new DrareRel.BaseCH();
                         // Numeric columns are converted to double through their text form; a value
                         // that does not parse stops the load before the sheet is changed.
-                        if (reader["xRD"] != null) { td.xRD = Convert.ToDouble(reader["xRD"].ToString()); }
-                        if (reader["xKM"] != null) { td.xKM = Convert.ToDouble(reader["xKM"].ToString()); }
-                        if (reader["xMTR"] != null) { td.xMTR = Convert.ToDouble(reader["xMTR"].ToString()); }
+                        if (reader["xRD"] != DBNull.Value) { td.xRD = Convert.ToDouble(reader["xRD"].ToString()); }
+                        if (reader["xKM"] != DBNull.Value) { td.xKM = Convert.ToDouble(reader["xKM"].ToString()); }
+                        if (reader["xMTR"] != DBNull.Value) { td.xMTR = Convert.ToDouble(reader["xMTR"].ToString()); }
                         if (reader["xKMtr"] != null) { td.xKMtr = reader["xKMtr"].ToString(); }
                         DataList.Add(td);
                     }
@@ -348,12 +348,12 @@ namespace DaldaDex
 
                         // The ID, working-day number, day and week must parse as integers, while
                         // both date columns are kept as text exactly as the database returns them.
-                        if (reader["xID"] != null) { td.xID = Convert.ToInt32(reader["xID"].ToString()); }
-                        if (reader["xWDNo"] != null) { td.xWDNo = Convert.ToInt32(reader["xWDNo"].ToString()); }
+                        if (reader["xID"] != DBNull.Value) { td.xID = Convert.ToInt32(reader["xID"].ToString()); }
+                        if (reader["xWDNo"] != DBNull.Value) { td.xWDNo = Convert.ToInt32(reader["xWDNo"].ToString()); }
                         if (reader["xDate"] != null) { td.xDate = reader["xDate"].ToString(); }
-                        if (reader["xDay"] != null) { td.xDay = Convert.ToInt32(reader["xDay"].ToString()); }
+                        if (reader["xDay"] != DBNull.Value) { td.xDay = Convert.ToInt32(reader["xDay"].ToString()); }
                         if (reader["xDisplayDate"] != null) { td.xDisplayDate = reader["xDisplayDate"].ToString(); }
-                        if (reader["xWeek"] != null) { td.xWeek = Convert.ToInt32(reader["xWeek"].ToString()); }
+                        if (reader["xWeek"] != DBNull.Value) { td.xWeek = Convert.ToInt32(reader["xWeek"].ToString()); }
 
                         DataList.Add(td);
                     }
@@ -417,11 +417,11 @@ namespace DaldaDex
                         DrareRel.KM td = new DrareRel.KM();
                         // All five columns are read as doubles from their text form, so a
                         // non-numeric value ends the load at that row.
-                        if (reader["xKMNo"] != null) { td.xKMNo = Convert.ToDouble(reader["xKMNo"].ToString()); }
-                        if (reader["xStartMtr"] != null) { td.xStartMtr = Convert.ToDouble(reader["xStartMtr"].ToString()); }
-                        if (reader["xEndMtr"] != null) { td.xEndMtr = Convert.ToDouble(reader["xEndMtr"].ToString()); }
-                        if (reader["xStartRD"] != null) { td.xStartRD = Convert.ToDouble(reader["xStartRD"].ToString()); }
-                        if (reader["xEndRD"] != null) { td.xEndRD = Convert.ToDouble(reader["xEndRD"].ToString()); }
+                        if (reader["xKMNo"] != DBNull.Value) { td.xKMNo = Convert.ToDouble(reader["xKMNo"].ToString()); }
+                        if (reader["xStartMtr"] != DBNull.Value) { td.xStartMtr = Convert.ToDouble(reader["xStartMtr"].ToString()); }
+                        if (reader["xEndMtr"] != DBNull.Value) { td.xEndMtr = Convert.ToDouble(reader["xEndMtr"].ToString()); }
+                        if (reader["xStartRD"] != DBNull.Value) { td.xStartRD = Convert.ToDouble(reader["xStartRD"].ToString()); }
+                        if (reader["xEndRD"] != DBNull.Value) { td.xEndRD = Convert.ToDouble(reader["xEndRD"].ToString()); }
                         DataList.Add(td);
                     }
                 }
@@ -547,7 +547,7 @@ namespace DaldaDex
                         if (reader["xDBDateTo"] != null) { td.xDBDateTo = reader["xDBDateTo"].ToString(); }
                         // The sequence number must parse as an integer; anything else stops the
                         // load before the sheet is cleared.
-                        if (reader["xSeqNo"] != null) { td.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
+                        if (reader["xSeqNo"] != DBNull.Value) { td.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
 
                         DataList.Add(td);
                     }

@@ -40,7 +40,7 @@ namespace DaldaDex
                         if (reader["xCode"] != null) { mT.xCode = reader["xCode"].ToString(); }
                         if (reader["xName"] != null) { mT.xName = reader["xName"].ToString(); }
                         if (reader["xDescription"] != null) { mT.xDescription = reader["xDescription"].ToString(); }
-                        if (reader["xSeqNo"] != null) { mT.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
+                        if (reader["xSeqNo"] != DBNull.Value) { mT.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString()); }
                         if (reader["xEMailID"] != null) { mT.xEMailID = reader["xEMailID"].ToString(); }
                         if (reader["xMobNo"] != null) { mT.xMobNo = reader["xMobNo"].ToString(); }
                         if (reader["xPrjID"] != null) { mT.xPrjID = reader["xPrjID"].ToString(); }
@@ -160,8 +160,8 @@ namespace DaldaDex
                         // key further down.
                         if (reader["xID"] != null) { mT.xProcID = reader["xID"].ToString(); }
                         if (reader["xCH"] != null) { mT.xCH = reader["xCH"].ToString(); }
-                        if (reader["xExtLead"] != null) { mT.xExtLead = Convert.ToDouble(reader["xExtLead"].ToString()); }
-                        if (reader["xRD"] != null) { mT.xRD = Convert.ToDouble(reader["xRD"].ToString()); }
+                        if (reader["xExtLead"] != DBNull.Value) { mT.xExtLead = Convert.ToDouble(reader["xExtLead"].ToString()); }
+                        if (reader["xRD"] != DBNull.Value) { mT.xRD = Convert.ToDouble(reader["xRD"].ToString()); }
                         if (reader["xRemark"] != null) { mT.xRemark = reader["xRemark"].ToString(); }
                         xLst.Add(mT);
                     }
@@ -241,7 +241,7 @@ namespace DaldaDex
                     while (reader.Read())
                     {
                         CQBClasses.SYRes mT = new CQBClasses.SYRes();
-                        if (reader["SeqNo"] != null) { mT.SeqNo = Convert.ToInt32(reader["SeqNo"].ToString()); }
+                        if (reader["SeqNo"] != DBNull.Value) { mT.SeqNo = Convert.ToInt32(reader["SeqNo"].ToString()); }
                         if (reader["ResId"] != null) { mT.ResId = reader["ResId"].ToString(); }
                         if (reader["SYId"] != null) { mT.SYId = reader["SYId"].ToString(); }
                         xLst.Add(mT);
@@ -304,9 +304,9 @@ namespace DaldaDex
                     {
                         CQBClasses.ProcLBD mT = new CQBClasses.ProcLBD();
                         if (reader["xRPID"] != null) { mT.xRPID = reader["xRPID"].ToString(); }
-                        if (reader["xL"] != null) { mT.xL = Convert.ToDouble(reader["xL"].ToString()); }
-                        if (reader["xB"] != null) { mT.xB = Convert.ToDouble(reader["xB"].ToString()); }
-                        if (reader["xD"] != null) { mT.xD = Convert.ToDouble(reader["xD"].ToString()); }
+                        if (reader["xL"] != DBNull.Value) { mT.xL = Convert.ToDouble(reader["xL"].ToString()); }
+                        if (reader["xB"] != DBNull.Value) { mT.xB = Convert.ToDouble(reader["xB"].ToString()); }
+                        if (reader["xD"] != DBNull.Value) { mT.xD = Convert.ToDouble(reader["xD"].ToString()); }
                         xLst.Add(mT);
                     }
                 }
@@ -377,7 +377,7 @@ namespace DaldaDex
                         if (reader["xComp"] != null) { mT.xComp = reader["xComp"].ToString(); }
                         // The quantity is parsed from its text form. Text that does not parse
                         // throws and ends the fill early.
-                        if (reader["xQty"] != null) { mT.xQty = Convert.ToDouble(reader["xQty"].ToString()); }
+                        if (reader["xQty"] != DBNull.Value) { mT.xQty = Convert.ToDouble(reader["xQty"].ToString()); }
                         if (reader["xRemark"] != null) { mT.xRemark = reader["xRemark"].ToString(); }
                         xLst.Add(mT);
                     }

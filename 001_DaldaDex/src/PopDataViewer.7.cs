@@ -49,7 +49,7 @@ namespace DaldaDex
                         if (mSDR["Date"] != null) { xR.Date = mSDR["Date"].ToString(); }
                         // Rate goes through its string form into a double. A value that does not
                         // parse throws, and the catch then abandons the rest of the sheet.
-                        if (mSDR["Rate"] != null) { xR.Rate = Convert.ToDouble(mSDR["Rate"].ToString()); }
+                        if (mSDR["Rate"] != DBNull.Value) { xR.Rate = Convert.ToDouble(mSDR["Rate"].ToString()); }
                         xRCol.Add(xR);
                     }
                 }
@@ -185,7 +185,7 @@ namespace DaldaDex
                         if (mSDR["xItemId"] != null) { xR.xItemId9Or12 = mSDR["xItemId"].ToString(); }
                         // The quantity is parsed from text. A non-numeric value throws and ends
                         // the load through the catch.
-                        if (mSDR["xQuant"] != null) { xR.xQuant = Convert.ToDouble(mSDR["xQuant"].ToString()); }
+                        if (mSDR["xQuant"] != DBNull.Value) { xR.xQuant = Convert.ToDouble(mSDR["xQuant"].ToString()); }
                         if (mSDR["xV1"] != null) { xR.xV1 = mSDR["xV1"].ToString(); }
                         if (mSDR["xV2"] != null) { xR.xV2 = mSDR["xV2"].ToString(); }
                         xRCol.Add(xR);
@@ -310,8 +310,8 @@ namespace DaldaDex
                         if (mSDR["xStyle"] != null) { xR.xStyle = mSDR["xStyle"].ToString(); }
                         // Lag and sequence number are parsed as Int32. Text that is not an
                         // integer, or one outside the Int32 range, throws and stops the load.
-                        if (mSDR["xLag"] != null) { xR.xLag = Convert.ToInt32(mSDR["xLag"].ToString()); }
-                        if (mSDR["xSeqNo"] != null) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
+                        if (mSDR["xLag"] != DBNull.Value) { xR.xLag = Convert.ToInt32(mSDR["xLag"].ToString()); }
+                        if (mSDR["xSeqNo"] != DBNull.Value) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
                         xRCol.Add(xR);
                     }
                 }
@@ -414,14 +414,14 @@ namespace DaldaDex
                         STParam xR = new STParam();
                         // Check and assign variable
                         if (mSDR["xId"] != null) { xR.xId = mSDR["xId"].ToString(); }
-                        if (mSDR["xSeqNo"] != null) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
+                        if (mSDR["xSeqNo"] != DBNull.Value) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
                         if (mSDR["xName"] != null) { xR.xName = mSDR["xName"].ToString(); }
                         // The value is parsed as a double. A non-numeric entry throws and ends the
                         // load.
-                        if (mSDR["xValue"] != null) { xR.xValue = Convert.ToDouble(mSDR["xValue"].ToString()); }
+                        if (mSDR["xValue"] != DBNull.Value) { xR.xValue = Convert.ToDouble(mSDR["xValue"].ToString()); }
                         // isVar is parsed from its text, so it must read as a boolean word such as
                         // "True" or "False". Any other text throws.
-                        if (mSDR["isVar"] != null) { xR.isVar = Convert.ToBoolean(mSDR["isVar"].ToString()); }
+                        if (mSDR["isVar"] != DBNull.Value) { xR.isVar = Convert.ToBoolean(mSDR["isVar"].ToString()); }
 
 
                         xRCol.Add(xR);
@@ -509,7 +509,7 @@ namespace DaldaDex
                         if (mSDR["xWFID9"] != null) { xR.xWFID9 = mSDR["xWFID9"].ToString(); }
                         // The sequence number must parse as an Int32, or the load stops through
                         // the catch.
-                        if (mSDR["xSeqNo"] != null) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
+                        if (mSDR["xSeqNo"] != DBNull.Value) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
                         if (mSDR["xParId"] != null) { xR.xParId = mSDR["xParId"].ToString(); }
                         if (mSDR["Style"] != null) { xR.Style = mSDR["Style"].ToString(); }
                         xRCol.Add(xR);
@@ -609,7 +609,7 @@ namespace DaldaDex
                         if (mSDR["xId"] != null) { xR.xId = mSDR["xId"].ToString(); }
                         // The sequence number must parse as an Int32, or the load stops through
                         // the catch.
-                        if (mSDR["xSeqNo"] != null) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
+                        if (mSDR["xSeqNo"] != DBNull.Value) { xR.xSeqNo = Convert.ToInt32(mSDR["xSeqNo"].ToString()); }
                         if (mSDR["xParId"] != null) { xR.xParId = mSDR["xParId"].ToString(); }
                         if (mSDR["Style"] != null) { xR.Style = mSDR["Style"].ToString(); }
                         xRCol.Add(xR);

@@ -41,7 +41,7 @@ namespace DaldaDex
                         if (mDBRdr["xValue"] != null) { xRec1.xValue = mDBRdr["xValue"].ToString(); }
                         // A value that cannot be read as an integer throws here; the catch below
                         // then ends the fill, and rows already read are never written.
-                        if (mDBRdr["xSeqNo"] != null) { xRec1.xSeqNo = Convert.ToInt32(mDBRdr["xSeqNo"].ToString()); }
+                        if (mDBRdr["xSeqNo"] != DBNull.Value) { xRec1.xSeqNo = Convert.ToInt32(mDBRdr["xSeqNo"].ToString()); }
 
                         xRecs.Add(xRec1);
 
@@ -139,16 +139,16 @@ namespace DaldaDex
                         if (mDBRdr["xDate"] != null) { xRec1.xDate = mDBRdr["xDate"].ToString(); }
                         // The quantity and OD values are parsed as doubles from text. A value that
                         // cannot be parsed throws, and the catch below then ends the whole fill.
-                        if (mDBRdr["xQuantity"] != null) { xRec1.xQuantity = Convert.ToDouble(mDBRdr["xQuantity"].ToString()); }
-                        if (mDBRdr["xODFrom"] != null) { xRec1.xODFrom = Convert.ToDouble(mDBRdr["xODFrom"].ToString()); }
-                        if (mDBRdr["xODTo"] != null) { xRec1.xODTo = Convert.ToDouble(mDBRdr["xODTo"].ToString()); }
+                        if (mDBRdr["xQuantity"] != DBNull.Value) { xRec1.xQuantity = Convert.ToDouble(mDBRdr["xQuantity"].ToString()); }
+                        if (mDBRdr["xODFrom"] != DBNull.Value) { xRec1.xODFrom = Convert.ToDouble(mDBRdr["xODFrom"].ToString()); }
+                        if (mDBRdr["xODTo"] != DBNull.Value) { xRec1.xODTo = Convert.ToDouble(mDBRdr["xODTo"].ToString()); }
                         if (mDBRdr["xTimeFrom"] != null) { xRec1.xTimeFrom = mDBRdr["xTimeFrom"].ToString(); }
                         if (mDBRdr["xTimeTo"] != null) { xRec1.xTimeTo = mDBRdr["xTimeTo"].ToString(); }
                         if (mDBRdr["xRemark"] != null) { xRec1.xRemark = mDBRdr["xRemark"].ToString(); }
                         // xType is set from the xType column and then again from IdFromType, so
                         // the IdFromType value is the one kept.
-                        if (mDBRdr["xType"] != null) { xRec1.xType = Convert.ToInt16(mDBRdr["xType"].ToString()); }
-                        if (mDBRdr["IdFromType"] != null) { xRec1.xType = Convert.ToInt16(mDBRdr["IdFromType"].ToString()); }
+                        if (mDBRdr["xType"] != DBNull.Value) { xRec1.xType = Convert.ToInt16(mDBRdr["xType"].ToString()); }
+                        if (mDBRdr["IdFromType"] != DBNull.Value) { xRec1.xType = Convert.ToInt16(mDBRdr["IdFromType"].ToString()); }
                         if (mDBRdr["xUserId"] != null) { xRec1.xUserId = mDBRdr["xUserId"].ToString(); }
                         if (mDBRdr["xTimeStamp"] != null) { xRec1.xTimeStamp = mDBRdr["xTimeStamp"].ToString(); }
                         if (mDBRdr["xStyleName"] != null) { xRec1.xStyleName = mDBRdr["xStyleName"].ToString(); }
@@ -273,15 +273,15 @@ namespace DaldaDex
                         // xDongleNo is parsed as an integer, and xAttachFile and xStatus as
                         // booleans. Convert.ToBoolean accepts only "True" or "False" text in any
                         // letter case; any other value throws and ends the fill.
-                        if (mDBRdr["xDongleNo"] != null) { xRec1.xDongleNo = Convert.ToInt32(mDBRdr["xDongleNo"].ToString()); }
+                        if (mDBRdr["xDongleNo"] != DBNull.Value) { xRec1.xDongleNo = Convert.ToInt32(mDBRdr["xDongleNo"].ToString()); }
                         if (mDBRdr["xId"] != null) { xRec1.xId = mDBRdr["xId"].ToString(); }
                         if (mDBRdr["xSubject"] != null) { xRec1.xSubject = mDBRdr["xSubject"].ToString(); }
                         if (mDBRdr["xNote"] != null) { xRec1.xNote = mDBRdr["xNote"].ToString(); }
                         if (mDBRdr["xEMailId"] != null) { xRec1.xEMailId = mDBRdr["xEMailId"].ToString(); }
                         if (mDBRdr["xMobileNo"] != null) { xRec1.xMobileNo = mDBRdr["xMobileNo"].ToString(); }
-                        if (mDBRdr["xAttachFile"] != null) { xRec1.xAttachFile = Convert.ToBoolean(mDBRdr["xAttachFile"].ToString()); }
+                        if (mDBRdr["xAttachFile"] != DBNull.Value) { xRec1.xAttachFile = Convert.ToBoolean(mDBRdr["xAttachFile"].ToString()); }
                         if (mDBRdr["xDate"] != null) { xRec1.xDate = mDBRdr["xDate"].ToString(); }
-                        if (mDBRdr["xStatus"] != null) { xRec1.xStatus = Convert.ToBoolean(mDBRdr["xStatus"].ToString()); }
+                        if (mDBRdr["xStatus"] != DBNull.Value) { xRec1.xStatus = Convert.ToBoolean(mDBRdr["xStatus"].ToString()); }
 
                         xRecs.Add(xRec1);
 
@@ -378,7 +378,7 @@ namespace DaldaDex
                         if (mDBRdr["xSide"] != null) { xRec1.xSide = mDBRdr["xSide"].ToString(); }
                         // xSeqNo is parsed as an integer. A value that cannot be parsed throws,
                         // and the catch below then ends the fill.
-                        if (mDBRdr["xSeqNo"] != null) { xRec1.xSeqNo = Convert.ToInt32(mDBRdr["xSeqNo"].ToString()); }
+                        if (mDBRdr["xSeqNo"] != DBNull.Value) { xRec1.xSeqNo = Convert.ToInt32(mDBRdr["xSeqNo"].ToString()); }
 
                         xRecs.Add(xRec1);
 
@@ -481,8 +481,8 @@ namespace DaldaDex
                         if (mDBRdr["xPhaseID"] != null) { xRec1.xPhaseID = mDBRdr["xPhaseID"].ToString(); }
                         // xCHInt and xSegLen are parsed as integers. A value that cannot be parsed
                         // throws, and the catch below then ends the fill.
-                        if (mDBRdr["xCHInt"] != null) { xRec1.xCHInt = Convert.ToInt32(mDBRdr["xCHInt"].ToString()); }
-                        if (mDBRdr["xSegLen"] != null) { xRec1.xSegLen = Convert.ToInt32(mDBRdr["xSegLen"].ToString()); }
+                        if (mDBRdr["xCHInt"] != DBNull.Value) { xRec1.xCHInt = Convert.ToInt32(mDBRdr["xCHInt"].ToString()); }
+                        if (mDBRdr["xSegLen"] != DBNull.Value) { xRec1.xSegLen = Convert.ToInt32(mDBRdr["xSegLen"].ToString()); }
 
                         xRecs.Add(xRec1);
 

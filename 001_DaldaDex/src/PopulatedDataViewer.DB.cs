@@ -33,10 +33,10 @@ namespace DaldaDex
                         if (xDBReader["xDesc"] != null) { xObj.xDesc = xDBReader["xDesc"].ToString(); }
                         // An empty or non-numeric xSeqNo makes Convert.ToInt32 throw. The catch
                         // below then ends the method with no rows written.
-                        if (xDBReader["xSeqNo"] != null) { xObj.xSeqNo = Convert.ToInt32(xDBReader["xSeqNo"].ToString()); }
+                        if (xDBReader["xSeqNo"] != DBNull.Value) { xObj.xSeqNo = Convert.ToInt32(xDBReader["xSeqNo"].ToString()); }
                         // A SQL bit column's ToString() gives "True" or "False", which
                         // Convert.ToBoolean parses. Any other text throws.
-                        if (xDBReader["xLeft"] != null) { xObj.xLeft = Convert.ToBoolean(xDBReader["xLeft"].ToString()); }
+                        if (xDBReader["xLeft"] != DBNull.Value) { xObj.xLeft = Convert.ToBoolean(xDBReader["xLeft"].ToString()); }
                         xLstCL.Add(xObj);
                     }
                 }
@@ -118,15 +118,15 @@ namespace DaldaDex
                         DrareRel.WFItem xObj = new DrareRel.WFItem();
                         // The same DBNull rule applies. An empty SeqNo, L, B, D or LayerLag aborts
                         // the whole fill through the catch.
-                        if (xDBReader["SeqNo"] != null) { xObj.SeqNo = Convert.ToInt32(xDBReader["SeqNo"].ToString()); }
+                        if (xDBReader["SeqNo"] != DBNull.Value) { xObj.SeqNo = Convert.ToInt32(xDBReader["SeqNo"].ToString()); }
                         if (xDBReader["ItemId"] != null) { xObj.ItemId = xDBReader["ItemId"].ToString(); }
                         if (xDBReader["WFId"] != null) { xObj.WFId9 = xDBReader["WFId"].ToString(); }
 
-                        if (xDBReader["L"] != null) { xObj.L = Convert.ToDouble(xDBReader["L"].ToString()); }
-                        if (xDBReader["B"] != null) { xObj.B = Convert.ToDouble(xDBReader["B"].ToString()); }
-                        if (xDBReader["D"] != null) { xObj.D = Convert.ToDouble(xDBReader["D"].ToString()); }
+                        if (xDBReader["L"] != DBNull.Value) { xObj.L = Convert.ToDouble(xDBReader["L"].ToString()); }
+                        if (xDBReader["B"] != DBNull.Value) { xObj.B = Convert.ToDouble(xDBReader["B"].ToString()); }
+                        if (xDBReader["D"] != DBNull.Value) { xObj.D = Convert.ToDouble(xDBReader["D"].ToString()); }
 
-                        if (xDBReader["LayerLag"] != null) { xObj.LayerLag = Convert.ToInt32(xDBReader["LayerLag"].ToString()); }
+                        if (xDBReader["LayerLag"] != DBNull.Value) { xObj.LayerLag = Convert.ToInt32(xDBReader["LayerLag"].ToString()); }
 
                         if (xDBReader["xKXLevelName"] != null) { xObj.xKXLevelName = xDBReader["xKXLevelName"].ToString(); }
                         xLst9VO.Add(xObj);
@@ -284,8 +284,8 @@ namespace DaldaDex
                         if (xDBReader["KMtrTo"] != null) { xObj.KMtrTo = xDBReader["KMtrTo"].ToString(); }
                         // RDFrom and RDTo are stored as numbers, while KMtrFrom and KMtrTo are
                         // kept as text exactly as read.
-                        if (xDBReader["RDFrom"] != null) { xObj.RDFrom = Convert.ToDouble(xDBReader["RDFrom"].ToString()); }
-                        if (xDBReader["RDTo"] != null) { xObj.RDTo = Convert.ToDouble(xDBReader["RDTo"].ToString()); }
+                        if (xDBReader["RDFrom"] != DBNull.Value) { xObj.RDFrom = Convert.ToDouble(xDBReader["RDFrom"].ToString()); }
+                        if (xDBReader["RDTo"] != DBNull.Value) { xObj.RDTo = Convert.ToDouble(xDBReader["RDTo"].ToString()); }
                         if (xDBReader["xWFId"] != null) { xObj.xWFId9 = xDBReader["xWFId"].ToString(); }
 
                         if (xDBReader["xTCSId"] != null) { xObj.xTCSId = xDBReader["xTCSId"].ToString(); }
@@ -370,7 +370,7 @@ namespace DaldaDex
                         if (xDBReader["xDescription"] != null) { xObj.xDescription = xDBReader["xDescription"].ToString(); }
                         // The value is converted directly rather than through ToString(). A DBNull
                         // here still throws, and the catch ends the fill.
-                        if (xDBReader["xSeqNo"] != null) { xObj.xSeqNo = Convert.ToInt32(xDBReader["xSeqNo"]); }
+                        if (xDBReader["xSeqNo"] != DBNull.Value) { xObj.xSeqNo = Convert.ToInt32(xDBReader["xSeqNo"]); }
                         xLstCL.Add(xObj);
                     }
                 }
