@@ -459,6 +459,7 @@ namespace DaldaDex
                 }
 
                 xQty = 0;
+                bool xTopUpDone = false;
 
                 for (int i = 0; i < xLstRes.Count; i++)
                 {
@@ -477,15 +478,16 @@ namespace DaldaDex
                                     // For "Till Date", linear WIP up to the previous month is
                                     // topped up with this month's progress from day "00" of the
                                     // month to DateTo. Non-linear items get no top-up.
-                                    if (xT15.TimeRange == "Till Date")
+                                    if (xT15.TimeRange == "Till Date" && !xTopUpDone)
                                     {
                                         List<Task> xLstRetTasks3 = new List<Task>();
                                         double xQty3 = 0;
                                         // The top-up goes through the same DashBoardDef filters,
-                                        // not just the current resource and work front, so with
-                                        // several resources or fronts it is added once per pair.
+                                        // not just the current resource and work front, so it is
+                                        // added only once for the whole definition.
                                         if (CalcDPR(DBConn, xT15, xFlag, out xQty3, out xLstRetTasks3, DateFrom + "00", DateTo))
                                         {
+                                            xTopUpDone = true;
                                             xQty = xQty + xQty3;
                                             xLstRetTasks.AddRange(xLstRetTasks3);
                                         }
@@ -1363,11 +1365,12 @@ namespace DaldaDex
                 {
                     for (int k = 0; k < xLstProc.Count; k++)
                     {
-                        // The quantity is always requested (true) whatever xQtyFlag says, and
-                        // xLstDummy is overwritten on each pass, so only the last process/resource
-                        // pair's list survives.
-                        CalcStocRec1(DBConn, xLstProc[k], xLstRes[i], true, out xQtyLocal, out xLstDummy);
+                        // The quantity or the listing is requested as xQtyFlag says, and each
+                        // process/resource pair's list is appended to xLstDummy.
+                        List<ResStock> xLstLocal;
+                        CalcStocRec1(DBConn, xLstProc[k], xLstRes[i], xQtyFlag, out xQtyLocal, out xLstLocal);
                         xQty = xQty + xQtyLocal;
+                        xLstDummy.AddRange(xLstLocal);
                     }
                 }
 
