@@ -2248,8 +2248,7 @@ namespace DaldaDex
             }
         /// <summary>
         /// Reads every row of the reader into a new list. A NULL in any numeric or boolean column
-        /// makes the conversion throw, and then an empty list is returned instead of the rows read
-        /// so far.
+        /// makes the conversion throw, and the exception is passed on to the caller.
         /// </summary>
         public static List<DashBoardDef> ActualDBDownLoad(SqlDataReader oReader)
             {
@@ -2299,7 +2298,7 @@ namespace DaldaDex
                     }
                 return xLst;
                 }
-            catch { return new List<DashBoardDef>(); }
+            catch { throw; }
             }
         /// <summary>
         /// Inserts xLst in batches of 50 rows. Each row carries 33 parameters, so a batch holds at
@@ -2361,11 +2360,12 @@ namespace DaldaDex
                 }
             }
         /// <summary>
-        /// Replaces mLst with the table contents. On a reader error ActualDBDownLoad returns an
-        /// empty list, so mLst ends up empty.
+        /// Replaces mLst with the table contents. On a query or reader error the error is shown
+        /// and mLst keeps its previous entries.
         /// </summary>
         public static List<DashBoardDef> DownLoad(SqlConnection DBConn)
             {
+            List<DashBoardDef> xOld = mLst.ToList();
             try
                 {
                 mLst.Clear();
@@ -2381,7 +2381,12 @@ namespace DaldaDex
                     }
                 return mLst;
                 }
-            catch { return new List<DashBoardDef>(); }
+            catch (Exception Ex)
+                {
+                mLst = xOld;
+                MessageBox.Show(Ex.Message);
+                return new List<DashBoardDef>();
+                }
             }
         public static List<String> GetListID(SqlConnection DBConn)
             {
@@ -2905,8 +2910,9 @@ namespace DaldaDex
 
         /// <summary>
         /// Rebuilds the cell entries of sheet xID6 from worksheet WS while keeping their calculated
-        /// items. Items are set aside first, everything under the sheet is removed, and cells are
-        /// re-read. Only items whose 12-digit parent still exists after the re-read are put back.
+        /// items. Items are set aside first, the cells and items under the sheet are removed, and
+        /// cells are re-read. Only items whose 12-digit parent still exists after the re-read are
+        /// put back.
         /// </summary>
         public static void SaveSheet(string xID6, Worksheet WS)
             {
@@ -2914,9 +2920,9 @@ namespace DaldaDex
                 {
                 List<DashBoardDef> xLst15 = mLst.FindAll(p => p.xID.Length == 15 && p.xID.Substring(0, 6) == xID6);
 
-                // Length > 6 removes chart (9) entries as well as cells and items of this sheet.
-                // Only the items set aside above are added back.
-                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Substring(0, 6) == xID6);
+                // Length > 6 other than 9 removes cells and items of this sheet, and chart (9)
+                // entries are kept. Only the items set aside above are added back.
+                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Length != 9 && p.xID.Substring(0, 6) == xID6);
 
                 // Tagged cells go first so they keep the xID stored in their Tag. Untagged cells
                 // are then given new IDs only where no cell at that row and column was created in
@@ -3640,11 +3646,6 @@ namespace DaldaDex
                 List<DashBoardDef> xLst = new List<DashBoardDef>();
                 xLine = xSR.ReadLine();//* Ignore Header
 
-                // The removal happens before any parsing, so a conversion error on a later line
-                // leaves mLst without its sheets, cells and items, and returns false without
-                // uploading.
-                mLst.RemoveAll(p => p.xID.Length > 3);
-
                 do
                     {
                     xLine = xSR.ReadLine();
@@ -3661,34 +3662,37 @@ namespace DaldaDex
                     xT.RowRange = Convert.ToInt32(xLineArray[3]);
                     xT.ColRange = Convert.ToInt32(xLineArray[4]);
                     xT.FontID = xLineArray[5];
-                    xT.xID = xLineArray[6];
-                    xT.SeqNo = Convert.ToInt32(xLineArray[7]);
+                    xT.SeqNo = Convert.ToInt32(xLineArray[6]);
+                    xT.Formula = xLineArray[7];
                     xT.Name = xLineArray[8];
                     xT.Type = xLineArray[9];
-                    xT.WFID = xLineArray[10];
-                    xT.ItemID = xLineArray[11];
-                    xT.PhaseID = xLineArray[12];
-                    xT.Res1ID = xLineArray[13];
-                    xT.Res2ID = xLineArray[14];
-                    xT.Proc1ID = xLineArray[15];
-                    xT.Proc2ID = xLineArray[16];
+                    xT.WFID = xLineArray[11];
+                    xT.ItemID = xLineArray[12];
+                    xT.PhaseID = xLineArray[13];
+                    xT.Res1ID = xLineArray[14];
+                    xT.Res2ID = xLineArray[15];
+                    xT.Proc1ID = xLineArray[16];
+                    xT.Proc2ID = xLineArray[17];
 
-                    xT.PhSISSAll = Convert.ToInt32(xLineArray[17]);
-                    xT.WFSISSAll = Convert.ToInt32(xLineArray[18]);
-                    xT.ItemSISSAll = Convert.ToInt32(xLineArray[19]);
-                    xT.Res1SISSAll = Convert.ToInt32(xLineArray[20]);
-                    xT.Res2SISSAll = Convert.ToInt32(xLineArray[21]);
-                    xT.Proc1SISSAll = Convert.ToInt32(xLineArray[22]);
-                    xT.Proc2SISSAll = Convert.ToInt32(xLineArray[23]);
-                    xT.FontDetails = xLineArray[24];
-                    xT.MF = Convert.ToDouble(xLineArray[25]);
-                    xT.AddSub = Convert.ToBoolean(xLineArray[26]);
-                    xT.TimeRange = xLineArray[27];
-                    xT.SegSS = Convert.ToBoolean(xLineArray[28]);
+                    xT.PhSISSAll = Convert.ToInt32(xLineArray[18]);
+                    xT.WFSISSAll = Convert.ToInt32(xLineArray[19]);
+                    xT.ItemSISSAll = Convert.ToInt32(xLineArray[20]);
+                    xT.Res1SISSAll = Convert.ToInt32(xLineArray[21]);
+                    xT.Res2SISSAll = Convert.ToInt32(xLineArray[22]);
+                    xT.Proc1SISSAll = Convert.ToInt32(xLineArray[23]);
+                    xT.Proc2SISSAll = Convert.ToInt32(xLineArray[24]);
+                    xT.FontDetails = xLineArray[25];
+                    xT.MF = Convert.ToDouble(xLineArray[26]);
+                    xT.AddSub = Convert.ToBoolean(xLineArray[27]);
+                    xT.TimeRange = xLineArray[28];
+                    xT.SegSS = Convert.ToBoolean(xLineArray[29]);
                     xLst.Add(xT);
                     } while (xLine != null);
 
 
+                // The removal happens only after every line has been parsed, so a conversion
+                // error leaves mLst as it was and returns false without uploading.
+                mLst.RemoveAll(p => p.xID.Length > 3);
                 mLst.AddRange(xLst);
                 UpLoadAll(DBConn);
 
