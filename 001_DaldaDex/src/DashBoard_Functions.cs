@@ -66,7 +66,7 @@ namespace DaldaDex
 
                 mLst.Add(new CQBClasses.DashBoardFunction("RDC", "Raw Data Collection", "107", 7));
                 mLst.Add(new CQBClasses.DashBoardFunction("RDCTotal1", "RDC Total", "107101", 1));
-                mLst.Add(new CQBClasses.DashBoardFunction("RDCTotal2", "RDC Total", "1071012", 2));
+                mLst.Add(new CQBClasses.DashBoardFunction("RDCTotal2", "RDC Total", "107102", 2));
 
                 
                 mLst.Add(new CQBClasses.DashBoardFunction("Misc.", "Misc.", "190", 7));
