@@ -90,9 +90,11 @@ namespace DaldaDex
                     {
                         // Insert the batch into the database
                         string xSQL = "INSERT INTO dbo.PTM_PrjDateRange (xID,xName,xDBDateFrom,xDBDateTo,xSeqNo,xUserId,xTimeStamp) VALUES" + oSb.ToString().Substring(1);
-                        // The result of each batch insert is ignored. A failed batch does not stop
-                        // later ones and still returns true.
-                        CQSQL.ExeNonQuery(DBConn, xSQL);
+                        // A failed batch shows its error, stops the upload and returns false.
+                        if (!CQSQL.ExeNonQuery(DBConn, xSQL, true))
+                        {
+                            return false;
+                        }
                     }
                 }
                 while (xLoc < xLst.Count);
@@ -325,8 +327,9 @@ namespace DaldaDex
                 {
                     return;
                 }
-                // Only the new row is written. Rows removed by the name replacement are not
-                // deleted from the table here.
+                // Rows with the same name, in any letter case, are deleted from the table before
+                // the new row is written.
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjDateRange WHERE LOWER(xName) = @xName", false, new SqlParameter("@xName", xName.ToLower()));
                 UpLoadSingle(DBConn, xID);
             }
             catch
@@ -543,7 +546,7 @@ namespace DaldaDex
             try
             {
                 List<DateRange> dtOutput = new List<DateRange>();
-                StreamReader oReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader oReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string xID = "";
                 string xName = "";
                 string xFromDate = "";
