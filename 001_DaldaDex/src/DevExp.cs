@@ -211,7 +211,7 @@ namespace DaldaDex
                 // FileMode.Open throws if the file is missing; the catch shows the message and
                 // returns false. The stream is disposed when the block ends, so the workbook must
                 // not need the stream after LoadDocument.
-                using (FileStream iFileStream = new FileStream(xFileName, FileMode.Open))
+                using (FileStream iFileStream = new FileStream(xFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
 
                     // The extension is compared exactly, so it must include the dot and be lower

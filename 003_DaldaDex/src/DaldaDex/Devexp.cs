@@ -200,7 +200,7 @@ namespace DaldaDex
                 // The stream is disposed as soon as loading ends, so the workbook keeps no hold on
                 // the file. FileMode.Open throws if the file does not exist, and that is reported
                 // through the catch below.
-                using (FileStream xstream = new FileStream(xFileName, FileMode.Open))
+                using (FileStream xstream = new FileStream(xFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     if (xExt == ".csv")
                     {
