@@ -410,9 +410,9 @@ namespace DaldaDex
             try
             {
                 GVar.Misc.XScale = xGetNumericValue("XScale", 0.1);
-                // The literal 1 is an int, so this picks the int overload and "1.5" would fall
-                // back to 1.
-                GVar.Misc.YScale = xGetNumericValue("YScale", 1);
+                // The literal 1.0 is a double, so this picks the double overload and "1.5" is
+                // kept.
+                GVar.Misc.YScale = xGetNumericValue("YScale", 1.0);
                 GVar.PTM.TaskLinkLineType = "SOLID";
                 GVar.PTM.Show.Annotation = xGetValue("AnnotationOnOff", "OFF");
             }
@@ -426,14 +426,13 @@ namespace DaldaDex
         {
             try
             {
-                // Shows the absolute value, so -9 is shown as 9. The literal 10 picks the int
-                // overload, so a stored "9.5" shows as 10.
-                xLstTB[0].Text = Math.Abs(DwgSetups.xGetNumericValue("ToolTipTextSize", 10)).ToString();
+                // Shows the absolute value, so -9 is shown as 9.
+                xLstTB[0].Text = Math.Abs(DwgSetups.xGetNumericValue("ToolTipTextSize", 10.0)).ToString();
                 xLstTB[1].Text = DwgSetups.xGetNumericValue("XScale", 0.1).ToString();
-                xLstTB[2].Text = DwgSetups.xGetNumericValue("YScale", 1).ToString();
-                xLstTB[3].Text = DwgSetups.xGetNumericValue("ReportChartTextsize", 15).ToString();
-                xLstTB[4].Text = DwgSetups.xGetNumericValue("ReportChartDatumBoxWD", 50).ToString();
-                xLstTB[5].Text = DwgSetups.xGetNumericValue("LTScale", 1).ToString();
+                xLstTB[2].Text = DwgSetups.xGetNumericValue("YScale", 1.0).ToString();
+                xLstTB[3].Text = DwgSetups.xGetNumericValue("ReportChartTextsize", 15.0).ToString();
+                xLstTB[4].Text = DwgSetups.xGetNumericValue("ReportChartDatumBoxWD", 50.0).ToString();
+                xLstTB[5].Text = DwgSetups.xGetNumericValue("LTScale", 1.0).ToString();
             }
             catch (Exception) { }
         }
