@@ -29,17 +29,19 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Rewrites the whole table from the in-memory list. The delete and the inserts are
-        /// separate statements, so a failure part way through leaves the table holding only the
-        /// rows written so far.
+        /// Rewrites the whole table from the in-memory list. The delete and the inserts run as
+        /// one transaction, so a failure part way through leaves the table as it was and false is
+        /// returned.
         /// </summary>
-        public static void UpLoad(SqlConnection DBConn)
+        public static bool UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction xTran = null;
             try
             {
                 // Clears every stored link first, so any link missing from mLst is gone from the
                 // database after this call.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ExtLink", false);
+                xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_ExtLink", DBConn, xTran).ExecuteNonQuery();
 
                 foreach (var pt in mLst)
                 {
@@ -65,11 +67,16 @@ namespace DaldaDex
                     string xStr2 = "INSERT INTO dbo.PTM_ExtLink (xID,ChildPhId,ParentPhID,ChildTaskId,ParentTaskId,LinkStyle,DelayDays,Ready,DisplayName,X1,X2,Y1,Y2,LocCH) " +
                                     " VALUES (" + xStr1 + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, xStr2, false);
+                    new SqlCommand(xStr2, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
+                return true;
             }
             catch
-            { }
+            {
+                try { xTran?.Rollback(); } catch { }
+                return false;
+            }
 
         }
 
@@ -245,7 +252,7 @@ namespace DaldaDex
         /// <summary>
         /// Records a link where the parent task lies in another phase and the child task is in the
         /// current phase. If the recalculation fails, the task snapshot taken at the start is
-        /// restored, but the new link stays in mLst.
+        /// restored, and the new link is removed from mLst.
         /// </summary>
         public static bool Add(string xChildPhId, string xParentPhID, string xChildTaskId, string xParentTaskId, string xLinkStyle, int xDelayDays, string LocCh)
         {
@@ -298,6 +305,7 @@ namespace DaldaDex
                 {
                     PTMFunctions.ReCalFailMsg();
                     TasksP.xXMLDeserialize();
+                    mLst.RemoveAll(p => p.xID == xID);
                     return false;
                 }
 
