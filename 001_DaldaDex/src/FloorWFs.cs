@@ -74,9 +74,11 @@ namespace DaldaDex
                         // Substring(1) strips the leading comma that each appended row tuple
                         // carries.
                         string sSQL = "INSERT INTO dbo.PTM_PrjBldFloorWF (xFloorId9,xWFID9,xSeqNo,xUserId,xTimeStamp) VALUES" + SbInsert.ToString().Substring(1);
-                        // The result of each batch insert is ignored, so this method still returns
-                        // true when a batch fails.
-                        ExeParamNonQuery(DBConn, sSQL, xParams);
+                        // A failed batch insert stops the upload and this method returns false.
+                        if (!ExeParamNonQuery(DBConn, sSQL, xParams))
+                        {
+                            return false;
+                        }
                     }
                 } while (xRow < xLst.Count);
                 return true;
@@ -155,12 +157,12 @@ namespace DaldaDex
         {
             try
             {
-                // The list is cleared before the query, so a failed load leaves the store empty
-                // rather than holding the previous data.
-                mLst.Clear();
+                // The list is cleared only after the query has run, so a failed select leaves the
+                // store holding the previous data.
                 SqlCommand oCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjBldFloorWF", DBConn); oCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader oReader = oCmd.ExecuteReader())
                 {
+                    mLst.Clear();
                     mLst = ActualDBDownLoad(oReader);
                 }
             }
