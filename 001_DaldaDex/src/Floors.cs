@@ -56,7 +56,7 @@ namespace DaldaDex
                         // Every value group starts with a comma, so Substring(1) drops the first
                         // one.
                         string qry = "INSERT INTO dbo." + mTBName + " (xId9,xName,xDesc,SeqNo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, qry);
+                        if (!CQSQL.ExeNonQuery(DBConn, qry)) { return false; }
                     }
                 } while (ii < xLst.Count);
                 return true;
@@ -71,9 +71,10 @@ namespace DaldaDex
             {
                 // Deletes the row before re-inserting it from the in-memory list. The cached floor
                 // must already hold the new values.
+                Floor xSt = mLst.Find(p => p.xId9 == xID9);
+                if (xSt == null) { return false; }
                 string qry = "DELETE FROM dbo." + mTBName + " WHERE xId9 = '" + SqlText(xID9) + "' ";
                 if (!CQSQL.ExeNonQuery(DBConn, qry)) { return false; }
-                Floor xSt = mLst.Find(p => p.xId9 == xID9);
                 return ActualDBUpLoad(DBConn, new List<Floor> { xSt });
             }
             catch
@@ -304,7 +305,8 @@ namespace DaldaDex
                     mLst.Add(xLst[i]);
                 }
 
-                UpLoadByBuilding(DBConn, WFID3);
+                foreach (string xBID3 in xLst.Select(p => p.xId9.Substring(0, 3)).Distinct().ToList())
+                { UpLoadByBuilding(DBConn, xBID3); }
 
                 return true;
             }
@@ -582,11 +584,11 @@ namespace DaldaDex
                 {
                     Row Vr = WS.Rows[i];
                     Floor xSt = new Floor();
-                    // The first row with an empty Name ends the method. Later rows, and the
-                    // uploads below, are not reached.
+                    // A row with an empty Name is skipped. Later rows, and the uploads below,
+                    // are still processed.
                     if (Vr[1].Value == null || Vr[1].Value.ToString().Trim() == "")
                     {
-                        return;
+                        continue;
                     }
                     xSt.xName = Vr[1].Value.ToString();
                     if (Vr[2].Value == null || Vr[2].Value.ToString().Trim() == "")
