@@ -12,8 +12,8 @@ namespace DaldaDex
     {
         /// <summary>
         /// The name suggests binary, but this writes XML through XmlSerializer. Any existing file
-        /// is deleted first, and serialization errors are swallowed, which can leave an empty or
-        /// partial file.
+        /// is deleted first, and serialization errors are rethrown to the caller, though an empty or
+        /// partial file can remain.
         /// </summary>
         public static void xBinSerialize<T>(List<T> xLst, string xFileNameWithPath)
         {
@@ -33,7 +33,7 @@ namespace DaldaDex
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
             finally
             {
