@@ -162,8 +162,8 @@ namespace DaldaDex
         #endregion
 
         /// <summary>
-        /// Reads every row into a new list. Any conversion failure, for example a non-numeric
-        /// sequence value, throws away all rows read so far and returns an empty list.
+        /// Reads every row into a new list. A non-numeric sequence or lead/lag value is read as 0.
+        /// Any other failure throws away all rows read so far and returns an empty list.
         /// </summary>
         public static List<ItemMajorMinor> ActualDBDownLoad(SqlDataReader oReader) { 
             try {
@@ -175,15 +175,21 @@ namespace DaldaDex
                     xItem.xItemIDMajor = oReader["xItemIDMajor"].ToString().Trim();
                     xItem.xItemIDMinor = oReader["xItemIDMinor"].ToString().Trim();
                     xItem.xRemark = oReader["xRemark"].ToString().Trim();
-                    xItem.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString().Trim());
-                    xItem.xMinorSeqNo = Convert.ToInt32(oReader["xMinorSeqNo"].ToString().Trim());
-                    xItem.xLeadLag = Convert.ToInt32(oReader["xLeadLag"].ToString().Trim());
+                    xItem.xSeqNo = xToInt(oReader["xSeqNo"]);
+                    xItem.xMinorSeqNo = xToInt(oReader["xMinorSeqNo"]);
+                    xItem.xLeadLag = xToInt(oReader["xLeadLag"]);
                     xLst.Add(xItem);
                 }
                 return xLst;
             } catch {
                 return new List<ItemMajorMinor>();
             }
+        }
+
+        private static int xToInt(object xValue) {
+            int xResult = 0;
+            int.TryParse(xValue.ToString().Trim(), out xResult);
+            return xResult;
         }
         
         /// <summary>
@@ -429,7 +435,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// The result is based on the highest xSeqNo among that major's rows, not on xMinorSeqNo.
+        /// The result is based on the highest xMinorSeqNo among that major's rows.
         /// It returns 0 when the major has no rows in the group.
         /// </summary>
         private static int xGetMinorSeqNo(string xGrpID3, string xMajorItemId)
@@ -440,12 +446,12 @@ namespace DaldaDex
                 {
                     return 1;
                 }
-                var xItem = mLst.FindAll(p => p.xGrpID.Length == 6 && p.xGrpID.Substring(0, 3) == xGrpID3 && p.xItemIDMajor == xMajorItemId ).OrderByDescending(p => p.xSeqNo).First();
+                var xItem = mLst.FindAll(p => p.xGrpID.Length == 6 && p.xGrpID.Substring(0, 3) == xGrpID3 && p.xItemIDMajor == xMajorItemId ).OrderByDescending(p => p.xMinorSeqNo).First();
                 if (xItem == null)
                 {
                     return 0;
                 }
-                return xItem.xSeqNo + 1;
+                return xItem.xMinorSeqNo + 1;
             }
             catch
             {
@@ -887,8 +893,8 @@ namespace DaldaDex
                 }
                 TV.Nodes.Clear();                
                 // ItemIds Already Mapped
-                var xLstItemIDInUse = ((mLst.FindAll(p=>p.xGrpID.Substring(0,3) == xGrpID && p.xItemIDMinor.Substring(0,1) == xFlagLinOrNonLin).OrderBy(p=>p.xSeqNo).Select(p=>p.xItemIDMinor)).Distinct()).ToList();
-                var xLstItemIDIDC = ((mLst.FindAll(p => p.xGrpID.Substring(0, 3) == xGrpID && p.xItemIDMajor.Substring(0, 1) == xFlagLinOrNonLin).OrderBy(p => p.xSeqNo).Select(p => p.xItemIDMajor)).Distinct()).ToList();
+                var xLstItemIDInUse = ((mLst.FindAll(p=>p.xGrpID.Length == 6 && p.xGrpID.Substring(0,3) == xGrpID && p.xItemIDMinor.Substring(0,1) == xFlagLinOrNonLin).OrderBy(p=>p.xSeqNo).Select(p=>p.xItemIDMinor)).Distinct()).ToList();
+                var xLstItemIDIDC = ((mLst.FindAll(p => p.xGrpID.Length == 6 && p.xGrpID.Substring(0, 3) == xGrpID && p.xItemIDMajor.Substring(0, 1) == xFlagLinOrNonLin).OrderBy(p => p.xSeqNo).Select(p => p.xItemIDMajor)).Distinct()).ToList();
                 // IDC Used For
                 var xLstIDC = (Resources.xGetList3().FindAll(p=>p.xIsItem && (p.xID.Substring(0,1) == xFlagLinOrNonLin)));
                 for (int iIDC = 0; iIDC < xLstIDC.Count; iIDC++) {
@@ -1238,7 +1244,7 @@ namespace DaldaDex
                 }
                 else if (xMoveDown == true)
                     {
-                        if (xPos > TV.SelectedNode.Nodes.Count)
+                        if (xPos > TV.Nodes[xGrpID].Nodes.Count)
                         {
                             return;
                         }
