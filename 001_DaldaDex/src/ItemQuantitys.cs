@@ -144,9 +144,9 @@ namespace DaldaDex
                         string xSql = "INSERT INTO dbo.PTM_PrjItemQuantity1 " +
                                       "(xItemID,xWFID9,xKMtr1,xKMtr2,xQuantity,xTLength,xComp,xV1,xUserId,xTimeStamp) VALUES" + (stb.ToString()).Substring(1);
 
-                        // A failed batch is not reported, because the helper's false result is
-                        // ignored. The remaining batches still run and true is returned.
-                        ExeParamNonQuery(DBConn, xSql, xParams.ToArray());
+                        // A failed batch stops the upload and false is returned. Batches already
+                        // inserted stay in the table.
+                        if (!ExeParamNonQuery(DBConn, xSql, xParams.ToArray())) { return false; }
 
                     }
                 }
@@ -756,7 +756,7 @@ namespace DaldaDex
                         double xSKMFrom = 0;
                         if (KMs.xCheckKM(xWFID9.Substring(0, 3), ref SKMFrom, out xSKMFrom))
                         {
-                            if (double.TryParse(xLst3[xColLoc], out xQty))
+                            if (xLst3.Length > xColLoc && double.TryParse(xLst3[xColLoc], out xQty))
                             {
                                 xLst.Add(new ItemQuantity(xItemID, xWFID9, xPrevKMtr, SKMFrom, xPrevRD, xSKMFrom, xQty, xInterval));
                             }
@@ -971,7 +971,7 @@ namespace DaldaDex
                             return false;
                         }
 
-                        for (int i = 0; i < xLstS.Length; i++)
+                        for (int i = 0; i + 2 < xLstS.Length; i++)
                         {
                             if (i < xLstItemsInFile.Count && xLstVal[i] == 1)
                             {
