@@ -90,15 +90,15 @@ namespace DaldaDex
                           $"" + xSB.ToString().Substring(1)
                           ;
                         xCmd.CommandText = xSQL;
-                        // A batch that fails to insert is skipped without notice, and later
-                        // batches are still sent. A true result therefore does not mean every row
-                        // reached the table.
+                        // A batch that fails to insert stops the upload and false is returned, so
+                        // a true result means every batch was sent without error.
                         try
                         {
                             xCmd.ExecuteNonQuery();
                         }
                         catch
                         {
+                            return false;
                         }
                     }
 
@@ -723,13 +723,12 @@ namespace DaldaDex
                 for ( int r = 0 ; r < xWS.GetUsedRange().RowCount ; r++ )
                 {
                     Row xRow = xWS.Rows [ r ];
-                    // This reads the ID column as a name and column 2 as the composition. In the
-                    // item grid, column 2 holds the rate, so rows here match only when those
-                    // values happen to resolve.
+                    // This reads the ID from column 0 and the composition from column 4, matching
+                    // the layout written by PopWSItems.
                     string xResName = xRow [ 0 ].Value.ToString();
-                    string xCompName = xRow [ 2 ].Value.ToString();
+                    string xCompName = xRow [ 4 ].Value.ToString();
                     CQBClasses.Resource xItem = new CQBClasses.Resource();
-                    if ( Resources.xGetByName ( xResName , out xItem ) )
+                    if ( Resources.xGetByID ( xResName , out xItem ) )
                     {
                         if ( ResCompositions.xCompExists ( xItem.xID , xCompName , false ) )
                         {
@@ -896,9 +895,9 @@ namespace DaldaDex
                 {
                     Row xRow = xWS.Rows [ r ];
                     string xResName = xRow [ 0 ].Value.ToString();
-                    string xCompName = xRow [ 2 ].Value.ToString();
+                    string xCompName = xRow [ 4 ].Value.ToString();
                     CQBClasses.Resource xItem = new CQBClasses.Resource();
-                    if ( Resources.xGetByName ( xResName , out xItem ) )
+                    if ( Resources.xGetByID ( xResName , out xItem ) )
                     {
                         if ( ResCompositions.xCompExists ( xItem.xID , xCompName , false ) )
                         {
@@ -1049,11 +1048,11 @@ namespace DaldaDex
                     if ( xWS [ R , 2 ].Value == null || xWS [ R , 2 ].Value.ToString() == "" ) continue;
 
                     CQBClasses.Resource xItem = new CQBClasses.Resource();
-                    if ( !Resources.xGetByName ( xWS [ R , 0 ].Value.ToString() , out xItem ) ) continue;
+                    if ( !Resources.xGetByID ( xWS [ R , 0 ].Value.ToString() , out xItem ) ) continue;
                     // Resources whose ID is shorter than 9 characters are skipped, because only
                     // those IDs can carry rates.
                     if ( xItem.xID.Length < 9 ) continue;
-                    string xComp = xWS [ R , 2 ].Value.ToString();
+                    string xComp = xWS [ R , 4 ].Value.ToString();
                     if ( !ResCompositions.xCompExists ( xItem.xID , xComp , false ) ) continue;
 
                     // Columns from 3 on are scanned. Columns 3 and 4 hold unit and composition
@@ -1100,9 +1099,9 @@ namespace DaldaDex
                     if ( xWS [ R , 2 ].Value == null || xWS [ R , 2 ].Value.ToString() == "" ) continue;
 
                     CQBClasses.Resource xItem = new CQBClasses.Resource();
-                    if ( !Resources.xGetByName ( xWS [ R , 0 ].Value.ToString() , out xItem ) ) continue;
+                    if ( !Resources.xGetByID ( xWS [ R , 0 ].Value.ToString() , out xItem ) ) continue;
                     if ( xItem.xID.Length < 9 ) continue;
-                    string xComp = xWS [ R , 2 ].Value.ToString();
+                    string xComp = xWS [ R , 4 ].Value.ToString();
                     if ( !ResCompositions.xCompExists ( xItem.xID , xComp , false ) ) continue;
 
                     for ( int C = 3 ; C <= xUR.RightColumnIndex ; C++ )
