@@ -111,15 +111,16 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabAIVFinal", false);
                 foreach (CQBClasses.LTAIVFinal xRow in mLstDay)
                 {
-                    string xV = "@xSource,@xLocation," +
+                    string xV = "@xID,@xSource,@xLocation," +
                                           "@xSamplingDate,@xTestingDate," +
                                           "@xProposedUse,@xTestedBy";
 
-                    // xID is not in the column list, so the database supplies its value for each
-                    // inserted row.
-                    string xSQL = "INSERT INTO dbo.PTM_LabAIVFinal (xSource,xLocation,xSamplingDate,xTestingDate,xProposedUse,xTestedBy) VALUES (" + xV + ")";
+                    // xID is written back with each row, so detail rows keep their link to the
+                    // header.
+                    string xSQL = "INSERT INTO dbo.PTM_LabAIVFinal (xID,xSource,xLocation,xSamplingDate,xTestingDate,xProposedUse,xTestedBy) VALUES (" + xV + ")";
                     ExeNonQueryParams(DBConn, xSQL, new List<SqlParameter>
                     {
+                        xParam("@xID", xRow.xID),
                         xParam("@xSource", xRow.xSource),
                         xParam("@xLocation", xRow.xLocation),
                         xParam("@xSamplingDate", xRow.xSamplingDate),
@@ -433,7 +434,7 @@ namespace DaldaDex
                 // Starts below the header row that xPopWS writes at the top of the sheet.
                 for (int i = xRange.TopRowIndex + 1; i <= xRange.BottomRowIndex; i++)
                 {
-                    if (worksheet[i, 0].Value == null || worksheet[i, 0].Value.ToString().Length != 18)
+                    if (worksheet[i, 0].Value == null || worksheet[i, 0].Value.ToString().Length < 18)
                     {
                         CQBClasses.LTAIVFinal xRow = new CQBClasses.LTAIVFinal();
                         // The new ID is a timestamp of 16 characters plus the sheet row as two
@@ -442,14 +443,14 @@ namespace DaldaDex
                         // a DateTime format string are copied as they are.
                         xRow.xID = System.DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
 
-                        // The first new row with any empty required cell ends the whole save.
-                        // Nothing is uploaded, not even the complete rows gathered before it.
-                        if (worksheet[i, 1].Value == null || worksheet[i, 1].Value == "") { return; }
-                        if (worksheet[i, 2].Value == null || worksheet[i, 2].Value == "") { return; }
-                        if (worksheet[i, 3].Value == null || worksheet[i, 3].Value == "") { return; }
-                        if (worksheet[i, 4].Value == null || worksheet[i, 4].Value == "") { return; }
-                        if (worksheet[i, 5].Value == null || worksheet[i, 5].Value == "") { return; }
-                        if (worksheet[i, 6].Value == null || worksheet[i, 6].Value == "") { return; }
+                        // A new row with any empty required cell is skipped; the other new rows
+                        // are still uploaded.
+                        if (worksheet[i, 1].Value == null || worksheet[i, 1].Value == "") { continue; }
+                        if (worksheet[i, 2].Value == null || worksheet[i, 2].Value == "") { continue; }
+                        if (worksheet[i, 3].Value == null || worksheet[i, 3].Value == "") { continue; }
+                        if (worksheet[i, 4].Value == null || worksheet[i, 4].Value == "") { continue; }
+                        if (worksheet[i, 5].Value == null || worksheet[i, 5].Value == "") { continue; }
+                        if (worksheet[i, 6].Value == null || worksheet[i, 6].Value == "") { continue; }
 
                         // Column 1 must hold a real date value for this cast. A text date throws,
                         // the catch hides it, and nothing is saved.

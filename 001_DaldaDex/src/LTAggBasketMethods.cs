@@ -26,7 +26,7 @@ namespace DaldaDex
         /// <summary>
         /// Inserts header rows in batches of 100 rows per INSERT statement, which stays well under
         /// SQL Server's limit of 1000 row value expressions. For example, 250 records give three
-        /// statements of 100, 100 and 50 rows. Returns false if any batch throws; batches already
+        /// statements of 100, 100 and 50 rows. Returns false if any batch fails; batches already
         /// executed stay in the table.
         /// </summary>
         public static bool UpLoadLst(SqlConnection DBConn, List<LTAggBasketMethod> xLst)
@@ -70,7 +70,7 @@ namespace DaldaDex
                         string CmdString = "INSERT INTO dbo.PTM_LabSpGWAforCAgg "
                            + "(xID,xSampleNo,xMaterialSource,xLocation,xProposedUse,xSamplingDate,xTestingDate,xSampledBy,xTestedBy) VALUES"
                             + xStrBuilder.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, CmdString, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, CmdString, false)) return false;
                     }
                 } while (xRcdIndex < xLst.Count);
 
@@ -83,8 +83,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces the whole header table with mLstDay, one INSERT per record. The DELETE runs
-        /// first and is not undone if a later insert fails; any exception is swallowed. xID is not
-        /// in the column list, so re-inserted rows get whatever the table supplies for it.
+        /// first and is not undone if a later insert fails; any exception is swallowed. xID is
+        /// written back with each row, so detail rows keep their link to the header.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
@@ -94,7 +94,8 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabSpGWAforCAgg", false);
                 foreach (var x in mLstDay)
                 {
-                    string xQryString = "'" + xSqlText(x.xSampleNo) + "'" + ",'"
+                    string xQryString = "'" + xSqlText(x.xID) + "'" + ",'"
+                        + xSqlText(x.xSampleNo) + "'" + ",'"
                         + xSqlText(x.xMaterialSource) + "'" + ",'"
                         + xSqlText(x.xLocation) + "'" + ",'"
                         + xSqlText(x.xProposedUse) + "'" + ",'"
@@ -102,7 +103,7 @@ namespace DaldaDex
                         + xSqlText(x.xTestingDate) + "'" + ",'"
                         + xSqlText(x.xSampledBy) + "'" + ",'"
                         + xSqlText(x.xTestedBy) + "'";
-                    string CmdString = "INSERT INTO dbo.PTM_LabSpGWAforCAgg (xSampleNo,xMaterialSource,xLocation,xProposedUse,xSamplingDate,xTestingDate,xSampledBy,xTestedBy) VALUES (" + xQryString + ")";
+                    string CmdString = "INSERT INTO dbo.PTM_LabSpGWAforCAgg (xID,xSampleNo,xMaterialSource,xLocation,xProposedUse,xSamplingDate,xTestingDate,xSampledBy,xTestedBy) VALUES (" + xQryString + ")";
                     CQSQL.ExeNonQuery(DBConn, CmdString, false);
                 }
             }
@@ -147,7 +148,7 @@ namespace DaldaDex
                         string CmdString = "INSERT INTO dbo.PTM_LabSpGWAforCAggDetail "
                            + "(xSpGWAforCAggID,xSlNo,xDescription,xUnit,xTrial1,xTrial2,xTrial3,xTrial4) VALUES"
                             + xStrBuilder.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, CmdString, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, CmdString, false)) return false;
                     }
                 } while (xRcdIndex < xLst.Count);
 
@@ -443,25 +444,25 @@ namespace DaldaDex
                 // below it.
                 for (int i = xCR.TopRowIndex + 1; i <= xCR.BottomRowIndex; i++)
                 {
-                    if (xWSData[i, 0].Value == null || xWSData[i, 0].Value.ToString().Length != 18)
+                    if (xWSData[i, 0].Value == null || xWSData[i, 0].Value.ToString().Length < 18)
                     {
                         LTAggBasketMethod xLine = new LTAggBasketMethod();
                         // The 16-character timestamp plus the two-digit sheet row index gives the
                         // 18-character ID checked above. The row suffix keeps IDs created within
                         // the same tick apart. In a custom DateTime format the digits are copied
                         // literally, so row 5 appends "05". Row indexes of 100 and up add three
-                        // digits and give 19 characters.
+                        // digits and give 19 characters, which the check above also takes as saved.
                         xLine.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
-                        // A single empty field in any new row ends the method with return. Nothing
-                        // is uploaded, including new rows already collected above it.
-                        if (xWSData[i, 1].Value == null || xWSData[i, 1].Value == "") return;
-                        if (xWSData[i, 2].Value == null || xWSData[i, 2].Value == "") return;
-                        if (xWSData[i, 3].Value == null || xWSData[i, 3].Value == "") return;
-                        if (xWSData[i, 4].Value == null || xWSData[i, 4].Value == "") return;
-                        if (xWSData[i, 5].Value == null || xWSData[i, 5].Value == "") return;
-                        if (xWSData[i, 6].Value == null || xWSData[i, 6].Value == "") return;
-                        if (xWSData[i, 7].Value == null || xWSData[i, 7].Value == "") return;
-                        if (xWSData[i, 8].Value == null || xWSData[i, 8].Value == "") return;
+                        // A new row with any empty field is skipped; the other new rows are still
+                        // uploaded.
+                        if (xWSData[i, 1].Value == null || xWSData[i, 1].Value == "") continue;
+                        if (xWSData[i, 2].Value == null || xWSData[i, 2].Value == "") continue;
+                        if (xWSData[i, 3].Value == null || xWSData[i, 3].Value == "") continue;
+                        if (xWSData[i, 4].Value == null || xWSData[i, 4].Value == "") continue;
+                        if (xWSData[i, 5].Value == null || xWSData[i, 5].Value == "") continue;
+                        if (xWSData[i, 6].Value == null || xWSData[i, 6].Value == "") continue;
+                        if (xWSData[i, 7].Value == null || xWSData[i, 7].Value == "") continue;
+                        if (xWSData[i, 8].Value == null || xWSData[i, 8].Value == "") continue;
                         // The testing date cell has to hold a DateTime value, as the date editor
                         // on column 1 provides; text here makes the cast throw, and the catch
                         // drops the whole save. It is stored as yyyyMMdd, the form DownLoadByDay
@@ -478,19 +479,20 @@ namespace DaldaDex
                     }
                 }
 
-                // The result of UpLoadLst is not checked, so a failed insert is silent.
-                UpLoadLst(DBConn, xLst);
+                // A failed insert is reported in a message box.
+                if (!UpLoadLst(DBConn, xLst)) MessageBox.Show("Saving the new records failed.");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             
             }
         }
 
         /// <summary>
         /// Rewrites all detail rows of one header from the sheet. The existing rows are deleted
-        /// before the sheet is read, so a parse error partway leaves the header with no detail rows
-        /// in the database. The return value is true in every case.
+        /// after the sheet is read, so a parse error leaves them in place. The return value is
+        /// false if reading the sheet or inserting the rows fails.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -499,7 +501,6 @@ namespace DaldaDex
                 Worksheet xWSData = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange xCR = xWSData.GetUsedRange();
                 List<LTAggBasketMethodDetail> xLst = new List<LTAggBasketMethodDetail>();
-                DeleteDetails(DBConn, xID);
                 for (int i = xCR.TopRowIndex + 1; i <= xCR.BottomRowIndex; i++)
                 {
 
@@ -518,12 +519,14 @@ namespace DaldaDex
                     xLst.Add(xLine);
                 }
 
-                UpLoadDetails(DBConn, xLst);
+                DeleteDetails(DBConn, xID);
+                if (!UpLoadDetails(DBConn, xLst)) return false;
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
 
             return true;
@@ -586,8 +589,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the header and then its detail rows, and redraws the sheet from mLstDay as it
-        /// stands.
+        /// Deletes the header and then its detail rows, removes the header from mLstDay, and
+        /// redraws the sheet from mLstDay.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -596,6 +599,7 @@ namespace DaldaDex
                 Worksheet xWSData = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch

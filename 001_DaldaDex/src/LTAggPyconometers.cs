@@ -79,9 +79,9 @@ public class LTAggPyconometers
     }
 
     /// <summary>
-    /// Empties the whole header table and rewrites it from mLstDay one row per command. The column
-    /// list leaves out xID, so no ID from memory is written. If an insert throws, the rows deleted
-    /// before it are not restored.
+    /// Empties the whole header table and rewrites it from mLstDay one row per command, xID
+    /// included, so detail rows keep their link to the header. If an insert throws, the rows
+    /// deleted before it are not restored.
     /// </summary>
     public static void UpLoadAll(SqlConnection DBConn)
     {
@@ -92,8 +92,8 @@ public class LTAggPyconometers
             {
                 SqlCommand xCmd = new SqlCommand("", DBConn);
                 xCmd.CommandType = System.Data.CommandType.Text;
-                string xS = xAddValues(xCmd, 0, xX.xSampleNo, xX.xSource, xX.xLocation, xX.xProposedUse, xX.xMaterialType, xX.xSPW, xX.xTestingDate, xX.xTestedBy, xX.xSamplingDate, xX.xSampledBy);
-                xCmd.CommandText = "INSERT INTO dbo.PTM_LabSpGWAforCAggByPicometr (xSampleNo,xSource,xLocation,xProposedUse,xMaterialType,xSPW,xTestingDate,xTestedBy,xSamplingDate,xSampledBy) VALUES " + xS;
+                string xS = xAddValues(xCmd, 0, xX.xID, xX.xSampleNo, xX.xSource, xX.xLocation, xX.xProposedUse, xX.xMaterialType, xX.xSPW, xX.xTestingDate, xX.xTestedBy, xX.xSamplingDate, xX.xSampledBy);
+                xCmd.CommandText = "INSERT INTO dbo.PTM_LabSpGWAforCAggByPicometr (xID,xSampleNo,xSource,xLocation,xProposedUse,xMaterialType,xSPW,xTestingDate,xTestedBy,xSamplingDate,xSampledBy) VALUES " + xS;
                 xCmd.ExecuteNonQuery();
             }
         }
@@ -395,7 +395,7 @@ public class LTAggPyconometers
             // Row TopRowIndex is the header written by xPopWS, so data starts one row below it.
             for (int i = xCellRange.TopRowIndex + 1; i <= xCellRange.BottomRowIndex; i++)
             {
-                if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length != 18)
+                if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length < 18)
                 {
                     CQBClasses.LTAggPyconometer xX = new CQBClasses.LTAggPyconometer();
 
@@ -405,18 +405,18 @@ public class LTAggPyconometers
                     // row as saved on the next pass. From row 100 on the ID grows to 19
                     // characters.
                     xX.xID = System.DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
-                    // Any blank cell in columns 1 to 10 of a new row ends the whole method at
-                    // once. Nothing is uploaded, not even the complete rows gathered before it.
-                    if (xWS[i, 1].Value == null || xWS[i, 1].Value == "") { return; }
-                    if (xWS[i, 2].Value == null || xWS[i, 2].Value == "") { return; }
-                    if (xWS[i, 3].Value == null || xWS[i, 3].Value == "") { return; }
-                    if (xWS[i, 4].Value == null || xWS[i, 4].Value == "") { return; }
-                    if (xWS[i, 5].Value == null || xWS[i, 5].Value == "") { return; }
-                    if (xWS[i, 6].Value == null || xWS[i, 6].Value == "") { return; }
-                    if (xWS[i, 7].Value == null || xWS[i, 7].Value == "") { return; }
-                    if (xWS[i, 8].Value == null || xWS[i, 8].Value == "") { return; }
-                    if (xWS[i, 9].Value == null || xWS[i, 9].Value == "") { return; }
-                    if (xWS[i, 10].Value == null || xWS[i, 10].Value == "") { return; }
+                    // A new row with any blank cell in columns 1 to 10 is skipped; the other new
+                    // rows are still uploaded.
+                    if (xWS[i, 1].Value == null || xWS[i, 1].Value == "") { continue; }
+                    if (xWS[i, 2].Value == null || xWS[i, 2].Value == "") { continue; }
+                    if (xWS[i, 3].Value == null || xWS[i, 3].Value == "") { continue; }
+                    if (xWS[i, 4].Value == null || xWS[i, 4].Value == "") { continue; }
+                    if (xWS[i, 5].Value == null || xWS[i, 5].Value == "") { continue; }
+                    if (xWS[i, 6].Value == null || xWS[i, 6].Value == "") { continue; }
+                    if (xWS[i, 7].Value == null || xWS[i, 7].Value == "") { continue; }
+                    if (xWS[i, 8].Value == null || xWS[i, 8].Value == "") { continue; }
+                    if (xWS[i, 9].Value == null || xWS[i, 9].Value == "") { continue; }
+                    if (xWS[i, 10].Value == null || xWS[i, 10].Value == "") { continue; }
                     // Column 1 must hold a real date value, not text, or the cast throws and the
                     // save is dropped silently. It is stored as "yyyyMMdd", the form DownLoadByDay
                     // matches on.

@@ -88,7 +88,7 @@ namespace DaldaDex
         /// <summary>
         /// Replaces the whole delivery table with mLstDay, one INSERT per row. The DELETE runs
         /// first and is not undone if a later insert fails, because the catch swallows the error.
-        /// xID is not in the column list, so inserted rows take the table's default for it.
+        /// xID is written back with each row, so detail rows keep their link to the header.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
@@ -97,8 +97,8 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabConcreteDelivery", false);
                 foreach (LTConcreteDelivery x in mLstDay)
                 {
-                    string xValues = "'" + xEsc(x.xLocation) + "','" + xEsc(x.xTypeofStructure) + "','" + xEsc(x.xPartofStructure) + "','" + xEsc(x.xGradeofConcrete) + "','" + xEsc(x.xRFINo) + "','" + xEsc(x.xDeliveryDate) + "','" + xEsc(x.xRequiredQuantity) + "','" + xEsc(x.xMethodofPour) + "'";
-                    string xSql = "INSERT INTO dbo.PTM_LabConcreteDelivery (xLocation,xTypeofStructure,xPartofStructure,xGradeofConcrete,xRFINo,xDeliveryDate,xRequiredQuantity,xMethodofPour) VALUES (" + xValues + ")";
+                    string xValues = "'" + xEsc(x.xID) + "','" + xEsc(x.xLocation) + "','" + xEsc(x.xTypeofStructure) + "','" + xEsc(x.xPartofStructure) + "','" + xEsc(x.xGradeofConcrete) + "','" + xEsc(x.xRFINo) + "','" + xEsc(x.xDeliveryDate) + "','" + xEsc(x.xRequiredQuantity) + "','" + xEsc(x.xMethodofPour) + "'";
+                    string xSql = "INSERT INTO dbo.PTM_LabConcreteDelivery (xID,xLocation,xTypeofStructure,xPartofStructure,xGradeofConcrete,xRFINo,xDeliveryDate,xRequiredQuantity,xMethodofPour) VALUES (" + xValues + ")";
                     CQSQL.ExeNonQuery(DBConn, xSql, false);
                 }
             }
@@ -369,25 +369,24 @@ namespace DaldaDex
                 List<LTConcreteDelivery> xLstDay = new List<LTConcreteDelivery>();
                 for (int i = xCell.TopRowIndex + 1; i <= xCell.BottomRowIndex; i++)
                 {
-                    // A length of 18 marks a row that was already saved. Anything else, including
+                    // A length of 18 or more marks a row that was already saved. Anything shorter, including
                     // an empty cell, is treated as a new row.
-                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length != 18)
+                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length < 18)
                     {
                         LTConcreteDelivery item = new();
                         // The new ID is the format string plus the row index written into the
                         // format, so it changes with the clock and the row number.
                         item.xID = (DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00")));
-                        // The first new row with any empty required column (1 to 8) stops the
-                        // whole save before UpLoadLst runs. That means no new rows are saved, not
-                        // even the valid ones above it.
-                        if (xWS[i,1].Value == null || xWS[i, 1].Value == "") { return; }
-                        if (xWS[i, 2].Value == null || xWS[i, 2].Value == "") { return; }
-                        if (xWS[i, 3].Value == null || xWS[i, 3].Value == "") { return; }
-                        if (xWS[i, 4].Value == null || xWS[i, 4].Value == "") { return; }
-                        if (xWS[i, 5].Value == null || xWS[i, 5].Value == "") { return; }
-                        if (xWS[i, 6].Value == null || xWS[i, 6].Value == "") { return; }
-                        if (xWS[i, 7].Value == null || xWS[i, 7].Value == "") { return; }
-                        if (xWS[i, 8].Value == null || xWS[i, 8].Value == "") { return; }
+                        // A new row with any empty required column (1 to 8) is skipped; the other
+                        // new rows are still saved.
+                        if (xWS[i,1].Value == null || xWS[i, 1].Value == "") { continue; }
+                        if (xWS[i, 2].Value == null || xWS[i, 2].Value == "") { continue; }
+                        if (xWS[i, 3].Value == null || xWS[i, 3].Value == "") { continue; }
+                        if (xWS[i, 4].Value == null || xWS[i, 4].Value == "") { continue; }
+                        if (xWS[i, 5].Value == null || xWS[i, 5].Value == "") { continue; }
+                        if (xWS[i, 6].Value == null || xWS[i, 6].Value == "") { continue; }
+                        if (xWS[i, 7].Value == null || xWS[i, 7].Value == "") { continue; }
+                        if (xWS[i, 8].Value == null || xWS[i, 8].Value == "") { continue; }
                         item.xRFINo = xWS[i, 1].Value.ToString();
                         // Column 2 uses a date editor, so its value is expected to be a DateTime.
                         // It is stored as yyyyMMdd, for example 2024-03-05 becomes 20240305, which

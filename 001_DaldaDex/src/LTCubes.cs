@@ -337,9 +337,9 @@ namespace DaldaDex
                 List<LTCube> xLst = new List<LTCube>();
                 for (int i = usedRange.TopRowIndex + 1; i <= usedRange.BottomRowIndex; i++)
                 {
-                    // The 18-character test matches the length of IDs made below, so any other ID
+                    // The 18-character test matches the length of IDs made below, so any shorter ID
                     // value is treated as unsaved.
-                    if (workSheets[i, 0].Value == null || workSheets[i, 0].Value.ToString().Length != 18)
+                    if (workSheets[i, 0].Value == null || workSheets[i, 0].Value.ToString().Length < 18)
                     {
                         LTCube xCube = new LTCube();
                         // The ID is the current time to ten-thousandths of a second (16
@@ -347,18 +347,17 @@ namespace DaldaDex
                         // row suffix keeps IDs distinct when several rows get the same timestamp.
                         // Example: row 3 gives the time digits then "03".
                         xCube.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
-                        // An empty required cell in columns 1 to 9 leaves the method at once, so
-                        // no row is saved at all, including rows already collected above. Column
-                        // 10 is not checked.
-                        if (workSheets[i, 1].Value == null || workSheets[i, 1].Value == "") return;
-                        if (workSheets[i, 2].Value == null || workSheets[i, 2].Value == "") return;
-                        if (workSheets[i, 3].Value == null || workSheets[i, 3].Value == "") return;
-                        if (workSheets[i, 4].Value == null || workSheets[i, 4].Value == "") return;
-                        if (workSheets[i, 5].Value == null || workSheets[i, 5].Value == "") return;
-                        if (workSheets[i, 6].Value == null || workSheets[i, 6].Value == "") return;
-                        if (workSheets[i, 7].Value == null || workSheets[i, 7].Value == "") return;
-                        if (workSheets[i, 8].Value == null || workSheets[i, 8].Value == "") return;
-                        if (workSheets[i, 9].Value == null || workSheets[i, 9].Value == "") return;
+                        // A new row with an empty required cell in columns 1 to 9 is skipped; the
+                        // other new rows are still saved. Column 10 is not checked.
+                        if (workSheets[i, 1].Value == null || workSheets[i, 1].Value == "") continue;
+                        if (workSheets[i, 2].Value == null || workSheets[i, 2].Value == "") continue;
+                        if (workSheets[i, 3].Value == null || workSheets[i, 3].Value == "") continue;
+                        if (workSheets[i, 4].Value == null || workSheets[i, 4].Value == "") continue;
+                        if (workSheets[i, 5].Value == null || workSheets[i, 5].Value == "") continue;
+                        if (workSheets[i, 6].Value == null || workSheets[i, 6].Value == "") continue;
+                        if (workSheets[i, 7].Value == null || workSheets[i, 7].Value == "") continue;
+                        if (workSheets[i, 8].Value == null || workSheets[i, 8].Value == "") continue;
+                        if (workSheets[i, 9].Value == null || workSheets[i, 9].Value == "") continue;
                         xCube.xBatchNo = workSheets[i, 1].Value.ToString();
                         // The testing date cell must hold a real date, which the date editor set
                         // by xPopWS supplies; it is stored as yyyyMMdd text, the form
