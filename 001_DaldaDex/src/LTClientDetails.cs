@@ -136,12 +136,14 @@ namespace DaldaDex
             try
             {
                 string xSQL = "";
-                // The whole table is cleared before mLst is written back, so the table ends up
-                // mirroring the cached list.
-                xSQL = xSQL + "DELETE FROM dbo.PTM_LabClientDetails";
+                // The whole table is cleared before mLst is written back, within one transaction,
+                // so the table ends up mirroring the cached list or stays as it was.
+                xSQL = xSQL + "BEGIN TRANSACTION; DELETE FROM dbo.PTM_LabClientDetails";
                 CQSQL.ExeNonQuery(DBConn, xSQL, false);
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                bool xOK = ActualDBUpLoad(DBConn, mLst);
+                xSQL = xOK ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION";
+                using (SqlCommand cmd = new SqlCommand(xSQL, DBConn)) cmd.ExecuteNonQuery();
+                return xOK;
             }
             catch
             {
@@ -224,9 +226,9 @@ namespace DaldaDex
                 xT.xClient = txtClientName.Text.Trim();
                 xT.xAuthorityEngineer = txtEngineer.Text.Trim();
                 xT.xEPCContractor = txtContractor.Text.Trim();
-                // Appends a row without clearing the table. DownLoad returns the first row read,
-                // so a later save may not be what xPop shows.
-                UpLoadSingle(DBConn, xT);
+                // Replaces the table contents with this row, so DownLoad returns it as the first
+                // row read and xPop shows it.
+                AddRange(DBConn, new List<LTClientDetail>() { xT });
             }
             catch
             {
