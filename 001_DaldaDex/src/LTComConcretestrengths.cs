@@ -89,19 +89,21 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with the in-memory list. The DELETE runs first and is not
-        /// rolled back if an insert fails, so an exception can leave the table partly filled.
+        /// Replaces the whole table with the in-memory list. If an insert fails, the DELETE and the
+        /// inserts are rolled back, so the table is left as it was, and the error is shown.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             try
             {
+                ExeNonQuery(DBConn, "BEGIN TRANSACTION", new List<SqlParameter>());
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabComStrengthCC");
 
                 foreach (LTComConcretestrength mParaPTM in mLstDay)
                 {
                     List<SqlParameter> mParams = new List<SqlParameter>
                     {
+                        new SqlParameter("@xID", mParaPTM.xID ?? ""),
                         new SqlParameter("@xRFINo", mParaPTM.xRFINo ?? ""),
                         new SqlParameter("@xLocation", mParaPTM.xLocation ?? ""),
                         new SqlParameter("@xCastingDate", mParaPTM.xCastingDate ?? ""),
@@ -112,15 +114,17 @@ namespace DaldaDex
                         new SqlParameter("@xWCRatio", mParaPTM.xWCRatio ?? ""),
                         new SqlParameter("@xCubeAge", mParaPTM.xCubeAge ?? "")
                     };
-                    // xID is not in this column list, so the value stored for it comes from the
-                    // database side.
-                    string mQry = "INSERT INTO dbo.PTM_LabComStrengthCC (xRFINo,xLocation,xCastingDate,xTestingDate,xSlump,xGradeOfMix,xCementContent,xWCRatio,xCubeAge) VALUES (" +
-                            "@xRFINo,@xLocation,@xCastingDate,@xTestingDate,@xSlump,@xGradeOfMix,@xCementContent,@xWCRatio,@xCubeAge)";
+                    // xID is in this column list, so each row keeps the ID it was loaded with.
+                    string mQry = "INSERT INTO dbo.PTM_LabComStrengthCC (xID,xRFINo,xLocation,xCastingDate,xTestingDate,xSlump,xGradeOfMix,xCementContent,xWCRatio,xCubeAge) VALUES (" +
+                            "@xID,@xRFINo,@xLocation,@xCastingDate,@xTestingDate,@xSlump,@xGradeOfMix,@xCementContent,@xWCRatio,@xCubeAge)";
                     ExeNonQuery(DBConn, mQry, mParams);
                 }
+                ExeNonQuery(DBConn, "COMMIT TRANSACTION", new List<SqlParameter>());
             }
-            catch
+            catch (Exception ex)
             {
+                try { ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", new List<SqlParameter>()); } catch { }
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -419,7 +423,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Saves only rows whose hidden ID cell is not 18 characters long. Those are treated as
+        /// Saves only rows whose hidden ID cell is shorter than 18 characters. Those are treated as
         /// new, and rows loaded from the database keep their ID and are skipped.
         /// </summary>
         public static void xSave(IWorkbook xWB, SqlConnection DBConn)
@@ -435,12 +439,13 @@ namespace DaldaDex
                 // it.
                 for (int i = mCellRange.TopRowIndex + 1; i <= mCellRange.BottomRowIndex; i++)
                 {
-                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length != 18)
+                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length < 18)
                     {
                         LTComConcretestrength mLTComConcretestrength = new LTComConcretestrength();
                         // The digits of the row index sit inside the format string and are copied
                         // as literal characters. Rows below 100 give a 16-character timestamp plus
-                        // 2 digits, 18 in total. The format's hh is the 12-hour clock.
+                        // 2 digits, 18 in total; later rows give 19, which the check above also
+                        // treats as saved. The format's hh is the 12-hour clock.
                         mLTComConcretestrength.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
                         // The first blank required cell ends the whole save with return, so no row
                         // is uploaded, including complete rows collected before it.
@@ -465,8 +470,8 @@ namespace DaldaDex
 
                         mLTComConcretestrength.xRFINo = xWS[i, 1].Value.ToString();
                         // The testing date cell must hold a DateTime, which the DateEdit editor on
-                        // column 2 provides. Text there throws, and the empty catch drops the
-                        // save.
+                        // column 2 provides. Text there throws, and the catch shows the error and
+                        // drops the save.
                         mLTComConcretestrength.xTestingDate = ((DateTime)xWS[i, 2].Value.ToObject()).ToString("yyyyMMdd");
                         mLTComConcretestrength.xLocation = xWS[i, 3].Value.ToString();
                         // The casting date is stored as the cell's display text, not as yyyyMMdd
@@ -481,17 +486,19 @@ namespace DaldaDex
                         mLstLTComConcretestrength.Add(mLTComConcretestrength);
                     }
                 }
-                // The bool result is ignored, so a failed upload is not reported to the caller.
-                UpLoadLst(DBConn, mLstLTComConcretestrength);
+                // A failed upload is reported in a message box.
+                if (!UpLoadLst(DBConn, mLstLTComConcretestrength))
+                    System.Windows.Forms.MessageBox.Show("The rows could not be saved.");
 
             }
-            catch{}
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             
         }
 
         /// <summary>
         /// Replaces all details of record xID with the active sheet's rows. The return value is
-        /// always true, whether or not the save worked.
+        /// false when parsing or the upload fails.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {           
@@ -501,10 +508,6 @@ namespace DaldaDex
                 Worksheet xWS = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange mCellRange = xWS.GetUsedRange();
                 List<LTComConcretestrengthDetail> mLstLTComConcretestrengthDetails = new List<LTComConcretestrengthDetail>();
-
-                // The old details are deleted before the sheet is parsed. A bad cell below throws
-                // after the delete, leaving the record with no details in the database.
-                DeleteDetails(DBConn, xID);
 
                 for (int i = mCellRange.TopRowIndex + 1; i <= mCellRange.BottomRowIndex; i++)
                 {
@@ -523,14 +526,22 @@ namespace DaldaDex
                     mLstLTComConcretestrengthDetails.Add(mLTComConcretestrengthDetails);
                 }
 
-                UpLoadDetails(DBConn, mLstLTComConcretestrengthDetails);
+                // The old details are deleted only after every sheet row has been parsed.
+                DeleteDetails(DBConn, xID);
+
+                if (!UpLoadDetails(DBConn, mLstLTComConcretestrengthDetails))
+                {
+                    System.Windows.Forms.MessageBox.Show("The readings could not be saved.");
+                    return false;
+                }
+                return true;
 
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -559,8 +570,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Updates only the row whose hidden ID equals xID. xTestingDate is not in the SET list, so
-        /// an edited testing date is not saved here.
+        /// Updates only the row whose hidden ID equals xID.
         /// </summary>
         public static void xUpDate(IWorkbook xWB, SqlConnection DBConn, string xID)
         {
@@ -574,33 +584,34 @@ namespace DaldaDex
                 {
                     LTComConcretestrength mLTComConcretestrength = new LTComConcretestrength();
 
-                    // A blank required cell in any row, even a row before the one being edited,
-                    // ends the update before that row is reached.
+                    // A row with a blank required cell is skipped, and the loop moves on to the
+                    // next row.
                     if (xWS[i, 1].Value == null || xWS[i, 1].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 2].Value == null || xWS[i, 2].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 3].Value == null || xWS[i, 3].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 4].Value == null || xWS[i, 4].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 5].Value == null || xWS[i, 5].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 6].Value == null || xWS[i, 6].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 7].Value == null || xWS[i, 7].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 8].Value == null || xWS[i, 8].Value == "")
-                        return;
+                        continue;
                     if (xWS[i, 9].Value == null || xWS[i, 9].Value == "")
-                        return;
+                        continue;
 
                     // Column 0 is not checked for null, so a row with a blank ID throws here and
                     // the message box shows the error.
                     if (xWS[i, 0].Value.ToString() == xID)
                     {
                         mLTComConcretestrength.xRFINo = xWS[i, 1].Value.ToString();
-                        mLTComConcretestrength.xTestingDate = xWS[i, 2].Value.ToString();
+                        // The testing date is written as yyyyMMdd text, the form xSave stores.
+                        mLTComConcretestrength.xTestingDate = xWS[i, 2].Value.IsDateTime ? xWS[i, 2].Value.DateTimeValue.ToString("yyyyMMdd") : xWS[i, 2].Value.ToString();
                         mLTComConcretestrength.xLocation = xWS[i, 3].Value.ToString();
                         mLTComConcretestrength.xCastingDate = xWS[i, 4].Value.ToString();
                         mLTComConcretestrength.xSlump = xWS[i, 5].Value.ToString();
@@ -613,6 +624,7 @@ namespace DaldaDex
                         {
                             new SqlParameter("@xRFINo", mLTComConcretestrength.xRFINo),
                             new SqlParameter("@xLocation", mLTComConcretestrength.xLocation),
+                            new SqlParameter("@xTestingDate", mLTComConcretestrength.xTestingDate),
                             new SqlParameter("@xCastingDate", mLTComConcretestrength.xCastingDate),
                             new SqlParameter("@xSlump", mLTComConcretestrength.xSlump),
                             new SqlParameter("@xGradeOfMix", mLTComConcretestrength.xGradeOfMix),
@@ -623,7 +635,7 @@ namespace DaldaDex
                         };
                         
                         ExeNonQuery(DBConn, "UPDATE dbo.PTM_LabComStrengthCC  " +
-                           "SET xRFINo = @xRFINo,xLocation = @xLocation,xCastingDate = @xCastingDate,xSlump = @xSlump,xGradeOfMix = @xGradeOfMix,xCementContent = @xCementContent,xWCRatio = @xWCRatio,xCubeAge = @xCubeAge " +
+                           "SET xRFINo = @xRFINo,xLocation = @xLocation,xTestingDate = @xTestingDate,xCastingDate = @xCastingDate,xSlump = @xSlump,xGradeOfMix = @xGradeOfMix,xCementContent = @xCementContent,xWCRatio = @xWCRatio,xCubeAge = @xCubeAge " +
                            "WHERE xID=@xID ;", mParams);
                     }
                 }
