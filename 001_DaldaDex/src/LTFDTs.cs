@@ -93,30 +93,33 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Replaces the whole table with the cached mLstDay, one INSERT per row. xID is not in the
-        /// column list, so the stored IDs come from whatever the table does for that column. Any
-        /// exception is swallowed. If it happens after the DELETE, the table is left partly filled.
+        /// Replaces the whole table with the cached mLstDay, one INSERT per row. Each row keeps its
+        /// cached xID, so readings stay linked to their test. Any exception is shown to the user, and
+        /// the DELETE and the inserts are rolled back, so the table is left as it was.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             try
             {
+                xExeNonQuery(DBConn, "BEGIN TRANSACTION", new List<SqlParameter>());
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFDT", false);
 
                 foreach (CQBClasses.LTFDT item in mLstDay)
                 {
                     List<SqlParameter> xParams = new List<SqlParameter>();
-                    string xSql = "" + xParam(xParams, item.xSource) + "," + xParam(xParams, item.xLocation) + "," + xParam(xParams, item.xLayer) + "," + xParam(xParams, item.xMaxDensity) + "," + xParam(xParams, item.xOptimumMoisture) + "," + xParam(xParams, item.xRFINo) + "," + xParam(xParams, item.xTestingDate) + "," + xParam(xParams, item.xTestedBy) + "," + xParam(xParams, item.xBD) + "," + xParam(xParams, item.xSandWt);
+                    string xSql = "" + xParam(xParams, item.xID) + "," + xParam(xParams, item.xSource) + "," + xParam(xParams, item.xLocation) + "," + xParam(xParams, item.xLayer) + "," + xParam(xParams, item.xMaxDensity) + "," + xParam(xParams, item.xOptimumMoisture) + "," + xParam(xParams, item.xRFINo) + "," + xParam(xParams, item.xTestingDate) + "," + xParam(xParams, item.xTestedBy) + "," + xParam(xParams, item.xBD) + "," + xParam(xParams, item.xSandWt);
 
-                    string sql = "INSERT INTO dbo.PTM_LabFDT (xSource,xLocation,xLayer,xMaxDensity,xOptimumMoisture,xRFINo,xTestingDate,xTestedBy,xBD,xSandWt) VALUES (" + xSql + ")";
+                    string sql = "INSERT INTO dbo.PTM_LabFDT (xID,xSource,xLocation,xLayer,xMaxDensity,xOptimumMoisture,xRFINo,xTestingDate,xTestedBy,xBD,xSandWt) VALUES (" + xSql + ")";
 
                     xExeNonQuery(DBConn, sql, xParams);
 
                 }
+                xExeNonQuery(DBConn, "COMMIT TRANSACTION", new List<SqlParameter>());
             }
-            catch
+            catch (Exception x)
             {
-
+                try { xExeNonQuery(DBConn, "ROLLBACK TRANSACTION", new List<SqlParameter>()); } catch { }
+                System.Windows.Forms.MessageBox.Show(x.Message);
             }
         }
         /// <summary>
@@ -167,13 +170,14 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Replaces the whole detail table with the cached mLstDetails. Failures are swallowed, so
-        /// the table can end up empty or partial.
+        /// Replaces the whole detail table with the cached mLstDetails. Failures are shown to the
+        /// user and rolled back, as in UpLoadAll.
         /// </summary>
         public static void UpLoadDetailAll(SqlConnection DBConn)
         {
             try
             {
+                xExeNonQuery(DBConn, "BEGIN TRANSACTION", new List<SqlParameter>());
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFDTDetail", false);
 
                 foreach (CQBClasses.LTFDTDetail item in mLstDetails)
@@ -186,10 +190,12 @@ namespace DaldaDex
                     xExeNonQuery(DBConn, sql, xParams);
 
                 }
+                xExeNonQuery(DBConn, "COMMIT TRANSACTION", new List<SqlParameter>());
             }
-            catch
+            catch (Exception x)
             {
-
+                try { xExeNonQuery(DBConn, "ROLLBACK TRANSACTION", new List<SqlParameter>()); } catch { }
+                System.Windows.Forms.MessageBox.Show(x.Message);
             }
         }
         /// <summary>
@@ -383,7 +389,7 @@ namespace DaldaDex
         }
         /// <summary>
         /// Inserts only rows that are new on the active sheet. The header row is skipped, and a row
-        /// counts as new when its hidden column 0 does not hold an 18-character ID. Rows with such
+        /// counts as new when its hidden column 0 does not hold an ID of at least 18 characters. Rows with such
         /// an ID are left alone here; xUpDate handles edits to them.
         /// </summary>
         public static void xSave(IWorkbook xWB, SqlConnection DBConn)
@@ -399,16 +405,16 @@ namespace DaldaDex
                 for (int row = range.TopRowIndex + 1; row <= range.BottomRowIndex; row++)
                 {
 
-                    // IDs made below are 18 characters long, which is how a saved row is told
-                    // apart from a new one.
-                    if (ws[row, 0].Value == null || ws[row, 0].Value.ToString().Length != 18)
+                    // IDs made below are at least 18 characters long, which is how a saved row is
+                    // told apart from a new one.
+                    if (ws[row, 0].Value == null || ws[row, 0].Value.ToString().Length < 18)
                     {
                         item = new CQBClasses.LTFDT();
                         // The two-digit row number becomes part of the format string. Digits are
                         // not DateTime format specifiers, so they come out as literal text. Row 5
                         // therefore yields 16 date and time characters followed by "05", 18 in
-                        // all. Rows numbered 100 or more give 19 characters and will not be
-                        // recognised as saved on a later pass. "hh" is the 12-hour clock.
+                        // all. Rows numbered 100 or more give 19 characters, which the check
+                        // above also treats as saved. "hh" is the 12-hour clock.
                         item.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + row.ToString("00"));
                         // Every column from 1 to 10 is required. The first blank cell in any new
                         // row returns at once, before UpLoadLst, so nothing from this save reaches
@@ -470,12 +476,15 @@ namespace DaldaDex
                         xLst.Add(item);
                     }
                 }
-                // The bool result is not checked, so a failed insert is silent.
-                LTFDTs.UpLoadLst(DBConn, xLst);
+                // A failed insert is reported to the user.
+                if (!LTFDTs.UpLoadLst(DBConn, xLst))
+                {
+                    System.Windows.Forms.MessageBox.Show("The tests could not be saved.");
+                }
             }
-            catch
+            catch (Exception x)
             {
-
+                System.Windows.Forms.MessageBox.Show(x.Message);
             }
 
         }
@@ -513,13 +522,17 @@ namespace DaldaDex
                     xLst.Add(item);
                 }
 
-                LTFDTs.UpLoadDetails(DBConn, xLst);
+                if (!LTFDTs.UpLoadDetails(DBConn, xLst))
+                {
+                    System.Windows.Forms.MessageBox.Show("The readings could not be saved.");
+                    return false;
+                }
             }
             catch (Exception x)
             {
                 System.Windows.Forms.MessageBox.Show(x.Message);
             }
-            // Returns true in every case, including after an error has been shown.
+            // Returns true unless the insert reports a failure, even after an exception has been shown.
             return true;
         }
         /// <summary>
@@ -555,9 +568,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Writes the grid row whose hidden ID equals xID back to the database. Every row from the
-        /// top is validated first, so a blank required cell in any earlier row ends the method
-        /// before the matching row is reached.
+        /// Writes the grid row whose hidden ID equals xID back to the database. A row with a blank
+        /// required cell is skipped, and the loop moves on to the next row.
         /// </summary>
         public static void xUpDate(IWorkbook xWB, SqlConnection DBConn, string xID)
         {
@@ -572,43 +584,43 @@ namespace DaldaDex
                 {
                     if (ws[row, 1].Value == null || ws[row, 1].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 2].Value == null || ws[row, 2].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 3].Value == null || ws[row, 3].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 4].Value == null || ws[row, 4].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 5].Value == null || ws[row, 5].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 6].Value == null || ws[row, 6].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 7].Value == null || ws[row, 7].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 8].Value == null || ws[row, 8].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 9].Value == null || ws[row, 9].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (ws[row, 10].Value == null || ws[row, 10].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
 
@@ -616,9 +628,8 @@ namespace DaldaDex
                     if (column1[row].Value.ToString() == xID)
                     {
                         item.xSource = ws[row, 1].Value.ToString();
-                        // The testing date is read, but the UPDATE below does not set
-                        // xTestingDate, so a changed date is never written here.
-                        item.xTestingDate = ws[row, 2].Value.ToString();
+                        // The testing date is written as yyyyMMdd text, the form xSave stores.
+                        item.xTestingDate = ws[row, 2].Value.IsDateTime ? ws[row, 2].Value.DateTimeValue.ToString("yyyyMMdd") : ws[row, 2].Value.ToString();
                         item.xLocation = ws[row, 3].Value.ToString(); ;
                         item.xLayer = ws[row, 4].Value.ToString();
                         item.xMaxDensity = ws[row, 5].Value.ToString();
@@ -632,6 +643,7 @@ namespace DaldaDex
                         xExeNonQuery(DBConn, "UPDATE dbo.PTM_LabFDT " +
                          " SET xSource = " + xParam(xParams, item.xSource) +
                          ",xLocation = " + xParam(xParams, item.xLocation) +
+                         ",xTestingDate = " + xParam(xParams, item.xTestingDate) +
                                  ",xLayer = " + xParam(xParams, item.xLayer) +
                                  ",xMaxDensity = " + xParam(xParams, item.xMaxDensity) +
                                  ",xOptimumMoisture = " + xParam(xParams, item.xOptimumMoisture) +
