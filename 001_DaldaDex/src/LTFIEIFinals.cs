@@ -114,24 +114,26 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with mLstDay. Every stored row is deleted first. xID is not in
-        /// the column list, so the inserted rows get no ID from this list. Errors are swallowed, so
-        /// a failure after the DELETE can leave the table partly filled.
+        /// Replaces the whole table with mLstDay. Every stored row is deleted first. xID is copied
+        /// from each record, so the detail rows stay linked. A failure rolls back the DELETE and the
+        /// inserts, so the table is left as it was, and the error is shown in a message box.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM " + "dbo" + "." + "PTM_LabComFElongation", false);
+                xExeNonQuery(DBConn, "BEGIN TRANSACTION", new());
+                xExeNonQuery(DBConn, "DELETE FROM " + "dbo" + "." + "PTM_LabComFElongation", new());
 
                 foreach (CQBClasses.LTFIEIFinal xLstDay in mLstDay)
                 {
-                    string xVALUES = "@xSource,@xChainage,@xSamplingLocation,@xSamplingDate,@xTestingDate,@xProposedUse";
+                    string xVALUES = "@xID,@xSource,@xChainage,@xSamplingLocation,@xSamplingDate,@xTestingDate,@xProposedUse";
 
-                    string xSQLCopy = "INSERT INTO " + "dbo" + "." + "PTM_LabComFElongation" + " (" + "xSource" + "," + "xChainage" + "," + "xSamplingLocation" + "," + "xSamplingDate" + "," + "xTestingDate" + "," + "xProposedUse" + ")" + " VALUES (" + xVALUES + ")";
+                    string xSQLCopy = "INSERT INTO " + "dbo" + "." + "PTM_LabComFElongation" + " (" + "xID" + "," + "xSource" + "," + "xChainage" + "," + "xSamplingLocation" + "," + "xSamplingDate" + "," + "xTestingDate" + "," + "xProposedUse" + ")" + " VALUES (" + xVALUES + ")";
 
                     xExeNonQuery(DBConn, xSQLCopy, new()
                     {
+                        ("@xID", xLstDay.xID),
                         ("@xSource", xLstDay.xSource),
                         ("@xChainage", xLstDay.xChainage),
                         ("@xSamplingLocation", xLstDay.xSamplingLocation),
@@ -140,9 +142,18 @@ namespace DaldaDex
                         ("@xProposedUse", xLstDay.xProposedUse)
                     });
                 }
+                xExeNonQuery(DBConn, "COMMIT TRANSACTION", new());
             }
-            catch
+            catch (Exception ex)
             {
+                try
+                {
+                    xExeNonQuery(DBConn, "ROLLBACK TRANSACTION", new());
+                }
+                catch
+                {
+                }
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -210,13 +221,14 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes every detail row in the table, then inserts mLstDetails one row at a time. If an
-        /// insert fails, the rows after it are lost, because the error is swallowed.
+        /// Deletes every detail row in the table, then inserts mLstDetails one row at a time, in one
+        /// transaction as UpLoadAll does.
         /// </summary>
         public static void UpLoadDetailsAll(SqlConnection DBConn)
         {
             try
             {
+                xExeNonQuery(DBConn, "BEGIN TRANSACTION", new());
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM " + "dbo" + "." + "PTM_LabComFElongationDetail", false);
 
                 foreach (CQBClasses.LTFIEIFinalDetail xD in mLstDetails)
@@ -236,9 +248,18 @@ namespace DaldaDex
                         ("@xWtAggRetainedOnLen", xD.xWtAggRetainedOnLen.ToString())
                     });
                 }
+                xExeNonQuery(DBConn, "COMMIT TRANSACTION", new());
             }
-            catch
+            catch (Exception ex)
             {
+                try
+                {
+                    xExeNonQuery(DBConn, "ROLLBACK TRANSACTION", new());
+                }
+                catch
+                {
+                }
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -442,8 +463,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Saves only the sheet rows that are new. A row counts as new when its hidden ID cell in
-        /// column 0 is empty or is not 18 characters long. IDs from earlier saves are 18 characters
-        /// long, so those rows are skipped here. They are changed through xUpDate instead.
+        /// column 0 is empty or is shorter than 18 characters. IDs from earlier saves are 18 or more
+        /// characters long, so those rows are skipped here. They are changed through xUpDate instead.
         /// </summary>
         public static void xSave(IWorkbook xWB, SqlConnection DBConn)
         {
@@ -460,7 +481,7 @@ namespace DaldaDex
                 {
                     // The 18-character test only tells saved rows apart from new rows. The ID is
                     // not checked in any other way.
-                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length != 18)
+                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length < 18)
                     {
                               
                         CQBClasses.LTFIEIFinal x = new();
@@ -512,20 +533,23 @@ namespace DaldaDex
 
                     }
                 }
-                // The return value is ignored, so a failed batch is not reported to the user.
-                UpLoadLst(DBConn, xLst);
+                // A failed batch is reported to the user.
+                if (!UpLoadLst(DBConn, xLst))
+                {
+                    MessageBox.Show("The records could not be saved.");
+                }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
         /// Replaces all detail rows of record xID with the rows in the sheet. The old rows are
-        /// deleted before the new ones are read. If reading a cell fails, the record is left with
-        /// no details. Returns true even after an error, because the error is only shown in a
-        /// message box.
+        /// deleted after the new ones are read. If reading a cell fails, the stored details are
+        /// kept, the error is shown in a message box and false is returned, as when the upload fails.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -535,10 +559,6 @@ namespace DaldaDex
                 CellRange xUsedRange = xWS.GetUsedRange();
 
                 List<CQBClasses.LTFIEIFinalDetail> xLst = new();
-
-                // Deleting first lets the saved set match the sheet exactly, so a second save does
-                // not add duplicates.
-                DeleteDetails(DBConn, xID);
 
                 // Row 0 is the header. Every used row below it must have numbers in columns 1–6.
                 // An empty or non-numeric cell throws, and the rows read up to that point are not
@@ -558,14 +578,22 @@ namespace DaldaDex
                     xLst.Add(x);
                 }
 
+                // Deleting first lets the saved set match the sheet exactly, so a second save does
+                // not add duplicates.
+                DeleteDetails(DBConn, xID);
 
-                UpLoadDetails(DBConn, xLst);
+                if (!UpLoadDetails(DBConn, xLst))
+                {
+                    MessageBox.Show("The readings could not be saved.");
+                    return false;
+                }
                
             }
             catch (Exception ex)
             {
                 // Handle or log the error
                 MessageBox.Show(ex.Message);
+                return false;
             }
             return true;
         }
@@ -601,8 +629,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Writes back the sheet row whose hidden ID equals xID. The testing date in column 1 is
-        /// read but never written to the database.
+        /// Writes back the sheet row whose hidden ID equals xID. A row with a blank required cell is
+        /// skipped, and the loop moves on to the next row.
         /// </summary>
         public static void xUpDate(IWorkbook xWB, SqlConnection DBConn, string xID)
         {
@@ -619,27 +647,27 @@ namespace DaldaDex
 
                     if (xWS[i, 1].Value == null || xWS[i, 1].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (xWS[i, 2].Value == null || xWS[i, 2].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (xWS[i, 3].Value == null || xWS[i, 3].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (xWS[i, 4].Value == null || xWS[i, 4].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (xWS[i, 5].Value == null || xWS[i, 5].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     if (xWS[i, 6].Value == null || xWS[i, 6].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
 
@@ -647,7 +675,8 @@ namespace DaldaDex
                     // the error is shown in a message box.
                     if (xWS[i, 0].Value.ToString() == xID)
                     {
-                        x.xTestingDate = xWS[i, 1].Value.ToString();
+                        // The testing date is written as yyyyMMdd text, the form xSave stores.
+                        x.xTestingDate = xWS[i, 1].Value.IsDateTime ? xWS[i, 1].Value.DateTimeValue.ToString("yyyyMMdd") : xWS[i, 1].Value.ToString();
                         x.xSource = xWS[i, 2].Value.ToString();
                         x.xChainage = xWS[i, 3].Value.ToString();
                         x.xSamplingLocation = xWS[i, 4].Value.ToString();
@@ -657,6 +686,7 @@ namespace DaldaDex
                         string xSQL = "UPDATE dbo.PTM_LabComFElongation " +
                             " SET xSource = @xSource," +
                             "xChainage = @xChainage," +
+                            "xTestingDate = @xTestingDate," +
                             "xSamplingLocation = @xSamplingLocation," +
                             "xSamplingDate = @xSamplingDate," +
                             "xProposedUse = @xProposedUse" +
@@ -665,6 +695,7 @@ namespace DaldaDex
                         {
                             ("@xSource", x.xSource),
                             ("@xChainage", x.xChainage),
+                            ("@xTestingDate", x.xTestingDate),
                             ("@xSamplingLocation", x.xSamplingLocation),
                             ("@xSamplingDate", x.xSamplingDate),
                             ("@xProposedUse", x.xProposedUse),
