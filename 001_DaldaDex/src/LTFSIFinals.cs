@@ -77,24 +77,26 @@ namespace DaldaDex
             catch (Exception ex) { return false; }
         }
         /// <summary>
-        /// Replaces the whole table with the records in mLstDay, one INSERT per record. xID is not
-        /// in the column list, so the stored IDs come from the table's own default rather than from
-        /// the list.
+        /// Replaces the whole table with the records in mLstDay, one INSERT per record. xID is in
+        /// the column list, so the stored IDs are taken from the list.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
+            SqlTransaction rTrans = null;
             try
             {
                 {
-                    // The table is emptied before anything is inserted. If an insert then fails,
-                    // the exception is swallowed and the table keeps only the rows written so far.
+                    // The table is emptied and refilled inside one transaction. If an insert then
+                    // fails, the transaction is rolled back and the table keeps its earlier rows.
+                    rTrans = DBConn.BeginTransaction();
                     string sSQL = "DELETE FROM dbo.PTM_LabFSIFinal";
-                    CQSQL.ExeNonQuery(DBConn, sSQL, false);
+                    new SqlCommand(sSQL, DBConn, rTrans).ExecuteNonQuery();
 
                     foreach (var rItem in mLstDay)
                     {
                         SqlCommand rCMD = new SqlCommand();
                         string xFieldsSQLs =
+                                  xParam(rCMD, "@xID", rItem.xID) + "," +
                                   xParam(rCMD, "@xLocation", rItem.xLocation) + "," +
                                   xParam(rCMD, "@xMaterialSource", rItem.xMaterialSource) + "," +
                                   xParam(rCMD, "@xSampleNo", rItem.xSampleNo) + "," +
@@ -102,14 +104,20 @@ namespace DaldaDex
                                     xParam(rCMD, "@xSamplingDate", rItem.xSamplingDate) + "," +
                                     xParam(rCMD, "@xTestingDate", rItem.xTestingDate);
 
-                        string sSQL1 = "INSERT INTO dbo.PTM_LabFSIFinal (xLocation,xMaterialSource,xSampleNo,xMaterialType,xSamplingDate,xTestingDate) VALUES (" + xFieldsSQLs + ")";
+                        string sSQL1 = "INSERT INTO dbo.PTM_LabFSIFinal (xID,xLocation,xMaterialSource,xSampleNo,xMaterialType,xSamplingDate,xTestingDate) VALUES (" + xFieldsSQLs + ")";
                         rCMD.CommandText = sSQL1;
                         rCMD.Connection = DBConn;
+                        rCMD.Transaction = rTrans;
                         rCMD.ExecuteNonQuery();
                     }
+                    rTrans.Commit();
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                try { rTrans?.Rollback(); } catch { }
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// Same blocking scheme as UpLoadLst, with four parameters per row, so at most 400 per
@@ -162,15 +170,17 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces the whole detail table with mLstDetails, one INSERT per row, deleting
-        /// everything first in the same way as UpLoadAll.
+        /// everything first in the same way as UpLoadAll, inside one transaction.
         /// </summary>
         public static void UpLoadDetailsAll(SqlConnection DBConn)
         {
+            SqlTransaction rTrans = null;
             try
             {
                 {
+                    rTrans = DBConn.BeginTransaction();
                     string sSQL = "DELETE FROM dbo.PTM_LabFSIFinalDetail";
-                    CQSQL.ExeNonQuery(DBConn, sSQL, false);
+                    new SqlCommand(sSQL, DBConn, rTrans).ExecuteNonQuery();
 
                     foreach (var rItem in mLstDetails)
                     {
@@ -184,11 +194,17 @@ namespace DaldaDex
                             string sSQL1 = "INSERT INTO dbo.PTM_LabFSIFinalDetail (xFSIFinalID,xDescription,xS1,xS2) VALUES (" + xFieldsSQLs + ")";
                         rCMD.CommandText = sSQL1;
                         rCMD.Connection = DBConn;
+                        rCMD.Transaction = rTrans;
                         rCMD.ExecuteNonQuery();
                     }
+                    rTrans.Commit();
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                try { rTrans?.Rollback(); } catch { }
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -363,8 +379,8 @@ namespace DaldaDex
         /// <summary>
         /// Builds new sample records from the grid and inserts them. Row 0 is the header, so
         /// reading starts one row below the top of the used range. Only rows whose first (hidden)
-        /// cell is not an 18-character ID count as new; rows that already carry an ID are left to
-        /// xUpDate.
+        /// cell holds fewer than 18 characters count as new; rows that already carry an ID are left
+        /// to xUpDate.
         /// </summary>
         public static void xSave(IWorkbook xWB, SqlConnection DBConn)
         {
@@ -376,14 +392,14 @@ namespace DaldaDex
                 List<LTFSIFinal> xLst = new List<LTFSIFinal>();
                 for (int i = rUsed.TopRowIndex + 1; i <= rUsed.BottomRowIndex; i++)
                 {
-                    if (rWS[i, 0].Value == null || rWS[i, 0].Value.ToString().Length != 18)
+                    if (rWS[i, 0].Value == null || rWS[i, 0].Value.ToString().Length < 18)
                     {
                         LTFSIFinal rSetup = new LTFSIFinal();
                         // The ID is 18 characters: 16 from the timestamp pattern plus the
                         // two-digit row index, which the format string copies through as literal
                         // text. For example, a row saved at index 5 ends in "05". The row suffix
-                        // keeps IDs distinct between rows written in the same tick. Its length is
-                        // what the 18-character check above tests.
+                        // keeps IDs distinct between rows written in the same tick. From index 100
+                        // the ID is 19 characters, which the check above also treats as saved.
                         rSetup.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
                         // A blank in any of the six data columns of a new row ends the whole save
                         // right here. Rows already collected are not uploaded either, because
@@ -426,16 +442,16 @@ namespace DaldaDex
                         xLst.Add(rSetup);
                     }
                 }
-                UpLoadLst(DBConn, xLst);
+                if (!UpLoadLst(DBConn, xLst)) { MessageBox.Show("The records could not be saved."); }
                 #endregion Misdescription
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         /// <summary>
         /// Replaces all readings for one record: the existing detail rows for xID are deleted
         /// before the grid is read. Every row below the header is saved, with the Description taken
         /// from column 1 and S1 and S2 from columns 2 and 3. A null cell raises an error that is
-        /// shown to the user. The method returns true whatever happened.
+        /// shown to the user. The method returns false when an error occurs or the upload fails.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -463,12 +479,12 @@ namespace DaldaDex
 
                 }
 
-                UpLoadDetails(DBConn, xLst);
+                if (!UpLoadDetails(DBConn, xLst)) { MessageBox.Show("The readings could not be saved."); return false; }
 
                 #endregion Misdescription
                
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return false; }
             return true;
 
         }
@@ -495,9 +511,9 @@ namespace DaldaDex
             catch (Exception ex) { }
         }
         /// <summary>
-        /// Writes back the grid row whose hidden ID equals xID. Only location, source, sample
-        /// number, material type and sampling date are part of the SET list. A blank cell in any
-        /// row checked before the match returns from the method with nothing written.
+        /// Writes back the grid row whose hidden ID equals xID: testing date, location, source,
+        /// sample number, material type and sampling date. A row with a blank cell is skipped, and
+        /// the loop moves on to the next row.
         /// </summary>
         public static void xUpDate(IWorkbook xWB, SqlConnection DBConn, string xID)
         {
@@ -508,18 +524,19 @@ namespace DaldaDex
                  for (int i = rUsed.TopRowIndex + 1; i <= rUsed.BottomRowIndex; i++)
                  {
                 LTFSIFinal rSetup = new LTFSIFinal();
-                if (rWS[i, 1].Value == null || rWS[i, 1].Value == "") { return; }
-                if (rWS[i, 2].Value == null || rWS[i, 2].Value == "") { return; }
-                if (rWS[i, 3].Value == null || rWS[i, 3].Value == "") { return; }
-                if (rWS[i, 4].Value == null || rWS[i, 4].Value == "") { return; }
-                if (rWS[i, 5].Value == null || rWS[i, 5].Value == "") { return; }
-                if (rWS[i, 6].Value == null || rWS[i, 6].Value == "") { return; }
+                if (rWS[i, 1].Value == null || rWS[i, 1].Value == "") { continue; }
+                if (rWS[i, 2].Value == null || rWS[i, 2].Value == "") { continue; }
+                if (rWS[i, 3].Value == null || rWS[i, 3].Value == "") { continue; }
+                if (rWS[i, 4].Value == null || rWS[i, 4].Value == "") { continue; }
+                if (rWS[i, 5].Value == null || rWS[i, 5].Value == "") { continue; }
+                if (rWS[i, 6].Value == null || rWS[i, 6].Value == "") { continue; }
                 // Column 0 must be non-null here. Rows with an empty ID cell raise an error, which
                 // is shown as a message.
                 if (rWS[i, 0].Value.ToString() == xID)
                 {
 
-                    rSetup.xTestingDate = rWS[i, 1].Value.ToString();
+                    // The testing date is written as yyyyMMdd text, the form xSave stores.
+                    rSetup.xTestingDate = rWS[i, 1].Value.IsDateTime ? rWS[i, 1].Value.DateTimeValue.ToString("yyyyMMdd") : rWS[i, 1].Value.ToString();
                     rSetup.xSampleNo = rWS[i, 2].Value.ToString();
                     rSetup.xMaterialSource = rWS[i, 3].Value.ToString();
 
@@ -530,6 +547,7 @@ namespace DaldaDex
                 string xSQLs =
                 "UPDATE dbo.PTM_LabFSIFinal " +
                 " SET xLocation = @xLocation" +
+                ",xTestingDate = @xTestingDate" +
                 ",xMaterialSource = @xMaterialSource" +
                ",xSampleNo = @xSampleNo" +
                 ",xMaterialType = @xMaterialType" +
@@ -538,6 +556,7 @@ namespace DaldaDex
 
                         SqlCommand rCMD = new SqlCommand(xSQLs, DBConn);
                         xParam(rCMD, "@xLocation", rSetup.xLocation);
+                        xParam(rCMD, "@xTestingDate", rSetup.xTestingDate);
                         xParam(rCMD, "@xMaterialSource", rSetup.xMaterialSource);
                         xParam(rCMD, "@xSampleNo", rSetup.xSampleNo);
                         xParam(rCMD, "@xMaterialType", rSetup.xMaterialType);
