@@ -29,7 +29,7 @@ public class LTFlexuralBeams
     /// <summary>
     /// Inserts the rows in batches of up to 100 per INSERT statement. For example, 250 rows go out
     /// as three statements of 100, 100 and 50 rows. An empty list sends nothing and still returns
-    /// true. Any exception returns false, and batches already sent stay in the table.
+    /// true. A failed INSERT or any exception returns false, and batches already sent stay in the table.
     /// </summary>
     public static bool UpLoadLst(SqlConnection DBConn, List<LTFlexuralBeam> xLst)
     {
@@ -69,7 +69,10 @@ public class LTFlexuralBeams
                     // Each tuple is appended with a leading comma, so [1..] drops the first one to
                     // leave a valid VALUES list.
                     var xQuery = "INSERT INTO dbo.PTM_LabFlexuralBeam (xID,xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES" + xSB.ToString()[1..];
-                    CQSQL.ExeNonQuery(DBConn, xQuery, false);
+                    if (!CQSQL.ExeNonQuery(DBConn, xQuery, false))
+                    {
+                        return false;
+                    }
                 }
             } while (xi < xLst.Count);
             return true;
@@ -80,18 +83,20 @@ public class LTFlexuralBeams
 
     /// <summary>
     /// Replaces the whole table with the cached day list: it deletes every row, then inserts one
-    /// row per entry. xID is not in the column list, so these rows get whatever the table supplies
-    /// for it. Errors are swallowed, so a failure after the DELETE leaves the table partly filled.
+    /// row per entry with its cached xID, in one transaction. An error rolls the table back and
+    /// is shown.
     /// </summary>
     public static void UpLoadAll(SqlConnection DBConn)
     {
         try
         {
-            CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeam", false);
+            using var xTran = DBConn.BeginTransaction();
+            new SqlCommand("DELETE FROM dbo.PTM_LabFlexuralBeam", DBConn, xTran).ExecuteNonQuery();
             foreach (var xA in mLstDay)
             {
                 var xValues
- = "'" + xSqlText(xA.xDocNo) + "',"
+ = "'" + xSqlText(xA.xID) + "',"
+ + "'" + xSqlText(xA.xDocNo) + "',"
  + "'" + xSqlText(xA.xConcreteGrade) + "',"
  + "'" + xSqlText(xA.xCementBrand) + "',"
  + "'" + xSqlText(xA.xLocation) + "',"
@@ -99,16 +104,21 @@ public class LTFlexuralBeams
  + "'" + xSqlText(xA.xTestingDate) + "',"
  + "'" + xSqlText(xA.xTestedBy) + "',"
  + "'" + xSqlText(xA.xTestingAge) + "'";
-                var xQuery = "INSERT INTO dbo.PTM_LabFlexuralBeam (xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + xValues + ")";
+                var xQuery = "INSERT INTO dbo.PTM_LabFlexuralBeam (xID,xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + xValues + ")";
 
-                CQSQL.ExeNonQuery(DBConn, xQuery, false);
+                new SqlCommand(xQuery, DBConn, xTran).ExecuteNonQuery();
             }
+            xTran.Commit();
         }
-        catch { }
+        catch (Exception xEx)
+        {
+            MessageBox.Show(xEx.Message);
+        }
     }
 
     /// <summary>
-    /// Same batching as UpLoadLst: up to 100 tuples per INSERT and no statement for an empty list.
+    /// Same batching as UpLoadLst: up to 100 tuples per INSERT and no statement for an empty list,
+    /// and false when an INSERT fails.
     /// The numeric fields are written as quoted text through their default ToString, so the
     /// database must convert them back to numbers.
     /// </summary>
@@ -140,7 +150,10 @@ public class LTFlexuralBeams
                 if (xOK)
                 {
                     var xQuery = "INSERT INTO dbo.PTM_LabFlexuralBeamDetail (xFlexuralBeamID,xSlNo,xBeamSize,xMaxLoad,xFractionPositon,xFlexuralStrength) VALUES " + xSB.ToString()[1..];
-                    CQSQL.ExeNonQuery(DBConn, xQuery, false);
+                    if (!CQSQL.ExeNonQuery(DBConn, xQuery, false))
+                    {
+                        return false;
+                    }
                 }
             } while (xi < xLst.Count);
             return true;
@@ -151,13 +164,14 @@ public class LTFlexuralBeams
 
     /// <summary>
     /// Empties the whole detail table, then writes back every cached detail row, one INSERT per
-    /// row.
+    /// row, in one transaction. An error rolls the table back and is shown.
     /// </summary>
     public static void UpLoadDetailsAll(SqlConnection DBConn)
     {
         try
         {
-            CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeamDetail", false);
+            using var xTran = DBConn.BeginTransaction();
+            new SqlCommand("DELETE FROM dbo.PTM_LabFlexuralBeamDetail", DBConn, xTran).ExecuteNonQuery();
             foreach (var xA in mLstDetails)
             {
                 var xValues
@@ -169,10 +183,14 @@ public class LTFlexuralBeams
                  + "'" + xA.xFlexuralStrength + "'";
                 var xQuery = "INSERT INTO dbo.PTM_LabFlexuralBeamDetail (xFlexuralBeamID,xSlNo,xBeamSize,xMaxLoad,xFractionPositon,xFlexuralStrength) VALUES (" + xValues + ")";
 
-                CQSQL.ExeNonQuery(DBConn, xQuery, false);
+                new SqlCommand(xQuery, DBConn, xTran).ExecuteNonQuery();
             }
+            xTran.Commit();
         }
-        catch { }
+        catch (Exception xEx)
+        {
+            MessageBox.Show(xEx.Message);
+        }
     }
 
     /// <summary>
@@ -352,7 +370,7 @@ public class LTFlexuralBeams
 
     /// <summary>
     /// Saves only new rows from the active sheet. Row 0 is the header. A row whose hidden column 0
-    /// already holds an 18-character ID counts as stored and is skipped.
+    /// already holds an ID of at least 18 characters counts as stored and is skipped.
     /// </summary>
     public static void xSave(IWorkbook xWB, SqlConnection DBConn)
     {
@@ -364,59 +382,59 @@ public class LTFlexuralBeams
             for (int i = xCRng.TopRowIndex + 1; i <= xCRng.BottomRowIndex; i++)
             {
                 // Rows with any other column-0 content are treated as new and get a fresh ID.
-                if (xCRng[i, 0].Value == null || xCRng[i, 0].Value.ToString().Length != 18)
+                if (xCRng[i, 0].Value == null || xCRng[i, 0].Value.ToString().Length < 18)
                 {
                     var xI = new LTFlexuralBeam();
-                    // The ID is 16 timestamp characters followed by the two-digit row index, for
-                    // example 2405061230451234 + 03, which is 18 characters. That length is what
-                    // the check above uses to recognise saved rows. The hh specifier is the
+                    // The ID is 16 timestamp characters followed by the row index of at least two
+                    // digits, for example 2405061230451234 + 03, which is 18 characters. The check
+                    // above treats any ID of at least that length as saved. The hh specifier is the
                     // 12-hour clock.
                     xI.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
 
                     if (xWS[i, 1].Value == null || xWS[i, 1].Value == "")
                     {
-                        // One blank required cell in columns 1 to 8 ends the whole save. Nothing
-                        // is uploaded, not even the valid rows collected before it.
-                        return;
+                        // A row with a blank required cell in columns 1 to 8 is skipped; the other
+                        // new rows are still uploaded.
+                        continue;
                     }
 
                     if (xWS[i, 2].Value == null || xWS[i, 2].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (xWS[i, 3].Value == null || xWS[i, 3].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (xWS[i, 4].Value == null || xWS[i, 4].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (xWS[i, 5].Value == null || xWS[i, 5].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (xWS[i, 6].Value == null || xWS[i, 6].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (xWS[i, 7].Value == null || xWS[i, 7].Value == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (xWS[i, 8].Value == null || xWS[i, 8].Value == "")
                     {
-                        return;
+                        continue;
                     }
                     // Column 1 uses a date editor, so its value is cast to DateTime and stored as
                     // yyyyMMdd, the same form DownLoadByDay queries with. A cell holding anything
-                    // other than a date throws here, and the save is dropped silently.
+                    // other than a date throws here, and the save is dropped and the error shown.
                     xI.xTestingDate = ((DateTime)xWS[i, 1].Value.ToObject()).ToString("yyyyMMdd");
                     xI.xDocNo = xWS[i, 2].Value.ToString();
                     xI.xConcreteGrade = xWS[i, 3].Value.ToString();
@@ -428,15 +446,21 @@ public class LTFlexuralBeams
                     xLst.Add(xI);
                 }
             }
-            UpLoadLst(DBConn, xLst);
+            if (!UpLoadLst(DBConn, xLst))
+            {
+                MessageBox.Show("The rows could not be saved.");
+            }
         }
-        catch { }
+        catch (Exception xEx)
+        {
+            MessageBox.Show(xEx.Message);
+        }
     }
 
     /// <summary>
     /// Replaces all details of test xID with the rows of the active detail sheet. The old details
-    /// are deleted before the sheet is parsed, so a parse error leaves the test with no details.
-    /// The method returns true even when it shows an error.
+    /// are deleted only after the sheet is parsed, so a parse error leaves them in place.
+    /// The method returns false when it fails.
     /// </summary>
     public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
     {
@@ -446,7 +470,6 @@ public class LTFlexuralBeams
             DevExpress.Spreadsheet.CellRange xCRng = xWSDetail.GetUsedRange();
             var xLst = new List<LTFlexuralBeamDetail>();
 
-            DeleteDetails(DBConn, xID);
             for (int i = xCRng.TopRowIndex + 1; i <= xCRng.BottomRowIndex; i++)
             {
                 var xI = new LTFlexuralBeamDetail();
@@ -460,14 +483,15 @@ public class LTFlexuralBeams
                 xI.xFlexuralStrength = Convert.ToDouble(xWSDetail[i, 5].Value.ToString());
                 xLst.Add(xI);
             }
-            UpLoadDetails(DBConn, xLst);
+            DeleteDetails(DBConn, xID);
+            return UpLoadDetails(DBConn, xLst);
         }
         catch (Exception xEx)
         {
             MessageBox.Show(xEx.Message);
         }
 
-        return true;
+        return false;
     }
 
     public static void Delete(SqlConnection DBConn, string xID)
@@ -507,8 +531,8 @@ public class LTFlexuralBeams
     }
 
     /// <summary>
-    /// Writes the sheet row whose column 0 equals xID back to the database. Testing date is read
-    /// but not part of the SET list, so it is never changed by this method.
+    /// Writes the sheet row whose column 0 equals xID back to the database. An edited testing date
+    /// is stored as yyyyMMdd, the form DownLoadByDay queries with.
     /// </summary>
     public static void xUpDate(IWorkbook xWB, SqlConnection DBConn, string xID)
     {
@@ -519,8 +543,11 @@ public class LTFlexuralBeams
             for (int i = xCRng.TopRowIndex + 1; i <= xCRng.BottomRowIndex; i++)
             {
                 var xI = new LTFlexuralBeam();
-                // A blank required cell in any row, even a row other than xID's, stops the update.
-                // This can happen before the matching row is reached.
+                if (xWS[i, 0].Value.ToString() != xID)
+                {
+                    continue;
+                }
+                // A blank required cell in the row of xID stops the update.
                 if (xWS[i, 1].Value == null || xWS[i, 1].Value == "")
                 {
                     return;
@@ -563,7 +590,7 @@ public class LTFlexuralBeams
 
                 if (xWS[i, 0].Value.ToString() == xID)
                 {
-                    xI.xTestingDate = xWS[i, 1].Value.ToString();
+                    xI.xTestingDate = xWS[i, 1].Value.IsDateTime ? xWS[i, 1].Value.DateTimeValue.ToString("yyyyMMdd") : xWS[i, 1].Value.ToString();
                     xI.xDocNo = xWS[i, 2].Value.ToString();
                     xI.xConcreteGrade = xWS[i, 3].Value.ToString();
                     xI.xCementBrand = xWS[i, 4].Value.ToString();
@@ -572,6 +599,7 @@ public class LTFlexuralBeams
                     xI.xTestedBy = xWS[i, 7].Value.ToString();
                     xI.xTestingAge = xWS[i, 8].Value.ToString();
                     var xQuery = "UPDATE dbo.PTM_LabFlexuralBeam " + " SET "
+                        + "xTestingDate = @xTestingDate,"
                         + "xDocNo = '" + xSqlText(xI.xDocNo) + "',"
                         + "xConcreteGrade = '" + xSqlText(xI.xConcreteGrade) + "',"
                         + "xCementBrand = '" + xSqlText(xI.xCementBrand) + "',"
@@ -580,7 +608,7 @@ public class LTFlexuralBeams
                         + "xTestedBy = '" + xSqlText(xI.xTestedBy) + "',"
                         + "xTestingAge = '" + xSqlText(xI.xTestingAge) + "'"
                         + " WHERE xID='" + xSqlText(xID) + "' ;";
-                    CQSQL.ExeNonQuery(DBConn, xQuery, false);
+                    CQSQL.ExeNonQuery(DBConn, xQuery, false, new SqlParameter("@xTestingDate", xI.xTestingDate));
                 }
             }
         }
@@ -648,11 +676,11 @@ public class LTFlexuralBeams
             xRow = xRow + 1;
 
             DevExpress.Spreadsheet.Column xCol = xWS.Columns[1];
-            // Columns 1 and 7 get date editors. Only column 1 is cast to DateTime when a row is
+            // Columns 1 and 6 get date editors. Only column 1 is cast to DateTime when a row is
             // saved.
             xWS.CustomCellInplaceEditors.Add(xCol, CustomCellInplaceEditorType.DateEdit);
 
-            xCol = xWS.Columns[7];
+            xCol = xWS.Columns[6];
             xWS.CustomCellInplaceEditors.Add(xCol, CustomCellInplaceEditorType.DateEdit);
         }
         catch (Exception xEx)
