@@ -57,7 +57,8 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma that every row tuple starts with.
                         string xSql = "INSERT INTO dbo.PTM_LabGSAFinal (xID,xLocation,xMaterialSource,xMaterialType,xSampleWt,xSamplingDate,xTestingDate,xTestedBy) VALUES" + xStr.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSql, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSql, false))
+                            return false;
                     }
                 }
                 while (i < xLst.Count);
@@ -75,22 +76,23 @@ namespace DaldaDex
         {
             try
             {
-                // The table is emptied before the rows in mLstDay are inserted. If an insert fails
-                // partway, the catch is silent and the table keeps only the rows written so far.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabGSAFinal", false);
+                // The table is emptied and the rows in mLstDay are inserted inside one
+                // transaction, so a failed insert rolls the table back and the error is shown.
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabGSAFinal", DBConn, xTran).ExecuteNonQuery();
                 foreach (CQBClasses.LTGSAFinal xDet in mLstDay)
                 {
-                    string p1 = "'" + xSqlStr(xDet.xLocation) + "','" + xSqlStr(xDet.xMaterialSource) + "','" + xSqlStr(xDet.xMaterialType) + "','" + xSqlStr(xDet.xSampleWt) + "','" + xSqlStr(xDet.xSamplingDate) + "','" + xSqlStr(xDet.xTestingDate) + "','" + xSqlStr(xDet.xTestedBy) + "'";
-                    // This insert leaves xID out of the column list, so whatever key mLstDay held
-                    // for each row is not written.
-                    string xSql = "INSERT INTO dbo.PTM_LabGSAFinal (xLocation,xMaterialSource,xMaterialType,xSampleWt,xSamplingDate,xTestingDate,xTestedBy) VALUES (" + p1 + ")";
-                    CQSQL.ExeNonQuery(DBConn, xSql, false);
+                    string p1 = "'" + xSqlStr(xDet.xID) + "','" + xSqlStr(xDet.xLocation) + "','" + xSqlStr(xDet.xMaterialSource) + "','" + xSqlStr(xDet.xMaterialType) + "','" + xSqlStr(xDet.xSampleWt) + "','" + xSqlStr(xDet.xSamplingDate) + "','" + xSqlStr(xDet.xTestingDate) + "','" + xSqlStr(xDet.xTestedBy) + "'";
+                    // This insert writes the key mLstDay holds for each row.
+                    string xSql = "INSERT INTO dbo.PTM_LabGSAFinal (xID,xLocation,xMaterialSource,xMaterialType,xSampleWt,xSamplingDate,xTestingDate,xTestedBy) VALUES (" + p1 + ")";
+                    new SqlCommand(xSql, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
                 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -123,7 +125,8 @@ namespace DaldaDex
                     if (xYes)
                     {
                         string xSql = "INSERT INTO dbo.PTM_LabGSAFinalDetail (xGSAFinalID,xSieveSize,xWtRet,xPerRet,xCumPerRet,xPerPassing,xRemark) VALUES" + xStr.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSql, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSql, false))
+                            return false;
                     }
                 }
                 while (i < xLst.Count);
@@ -137,24 +140,27 @@ namespace DaldaDex
 
         /// <summary>
         /// The whole detail table is cleared before mLstDetails is written back one row per
-        /// statement. Details of test IDs that are not in the list are lost.
+        /// statement, inside one transaction; an error rolls it back and is shown. Details of test
+        /// IDs that are not in the list are lost.
         /// </summary>
         public static void UpLoadDetailsAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabGSAFinalDetail", false);
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabGSAFinalDetail", DBConn, xTran).ExecuteNonQuery();
                 foreach (CQBClasses.LTGSAFinalDetail xDet in mLstDetails)
                 {
                     string p1 = "'" + xSqlStr(xDet.xGSAFinalID) + "','" + xSqlStr(xDet.xSieveSize) + "','" + xDet.xWtRet.ToString() + "','" + xDet.xPerRet.ToString() + "','" + xDet.xCumPerRet.ToString() + "','" + xDet.xPerPassing.ToString() + "','" + xSqlStr(xDet.xRemark) + "'";
                     string xSql = "INSERT INTO dbo.PTM_LabGSAFinalDetail (xGSAFinalID,xSieveSize,xWtRet,xPerRet,xCumPerRet,xPerPassing,xRemark) VALUES (" + p1 + ")";
-                    CQSQL.ExeNonQuery(DBConn, xSql, false);
+                    new SqlCommand(xSql, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -370,39 +376,38 @@ namespace DaldaDex
                 List<CQBClasses.LTGSAFinal> xLstDetail = new List<CQBClasses.LTGSAFinal>();
                 for (int i = used.TopRowIndex + 1; i <= used.BottomRowIndex; i++)
                 {
-                    // Only rows whose hidden ID cell is missing or not exactly 18 characters are
+                    // Only rows whose hidden ID cell is missing or shorter than 18 characters are
                     // treated as new; rows loaded from the database keep their ID and are skipped
                     // here, so edits to them go through xUpDate instead.
-                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length != 18)
+                    if (xWS[i, 0].Value == null || xWS[i, 0].Value.ToString().Length < 18)
                     {
                         CQBClasses.LTGSAFinal xItem = new CQBClasses.LTGSAFinal();
                         // The new ID is built from the clock plus the two-digit row index, so rows
                         // saved in the same call get different IDs. The "hh" is a 12-hour clock,
                         // so morning and afternoon stamps can repeat. The result is 18 characters
-                        // only while the row index stays below 100.
+                        // while the row index stays below 100, and 19 from there on.
                         xItem.xID = System.DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
 
-                        // The first row with any empty required cell ends the whole save with a
-                        // plain return. UpLoadLst is never reached, so rows already gathered in
-                        // this call are not written either.
+                        // A row with any empty required cell is skipped; the other new rows in
+                        // this call are still written.
                         if (xWS[i, 1].Value == null || xWS[i, 1].Value == "")
-                            return;
+                            continue;
                         if (xWS[i, 2].Value == null || xWS[i, 2].Value == "")
-                            return;
+                            continue;
                         if (xWS[i, 3].Value == null || xWS[i, 3].Value == "")
-                            return;
+                            continue;
                         if (xWS[i, 4].Value == null || xWS[i, 4].Value == "")
-                            return;
+                            continue;
                         if (xWS[i, 5].Value == null || xWS[i, 5].Value == "")
-                            return;
+                            continue;
                         if (xWS[i, 6].Value == null || xWS[i, 6].Value == "")
-                            return;
+                            continue;
                         if (xWS[i, 7].Value == null || xWS[i, 7].Value == "")
-                            return;
+                            continue;
 
                         // The testing date cell must hold a real DateTime, as the date editor on
-                        // column 1 gives. A text value makes the cast throw, and the empty catch
-                        // then drops the whole save. The date is stored as yyyyMMdd, which is the
+                        // column 1 gives. A text value makes the cast throw, and the catch shows
+                        // the error and saves nothing. The date is stored as yyyyMMdd, which is the
                         // form DownLoadByDay compares against.
                         xItem.xTestingDate = ((DateTime)xWS[i, 1].Value.ToObject()).ToString("yyyyMMdd");
                         xItem.xLocation = xWS[i, 2].Value.ToString();
@@ -414,13 +419,14 @@ namespace DaldaDex
                         xLstDetail.Add(xItem);
                     }
                 }
-                // This runs only when every new row passed the checks above. Its true or false
-                // result is ignored here.
-                UpLoadLst(DBConn, xLstDetail);
+                // This runs after rows with empty required cells were skipped above. A false
+                // result is shown.
+                if (!UpLoadLst(DBConn, xLstDetail))
+                    MessageBox.Show("The rows could not be saved.");
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -429,8 +435,8 @@ namespace DaldaDex
 
 
         /// <summary>
-        /// The stored details for xID are deleted first, then every used row below the header is
-        /// inserted again. The header row is assumed to be the top used row.
+        /// Every used row below the header is read first, then the stored details for xID are
+        /// deleted and the rows are inserted again. The header row is assumed to be the top used row.
         /// </summary>
         public static bool xSaveDetails(DevExpress.Spreadsheet.IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -440,9 +446,8 @@ namespace DaldaDex
 
                 CellRange used = xWS.GetUsedRange();
                 List<CQBClasses.LTGSAFinalDetail> xLstDetail = new List<CQBClasses.LTGSAFinalDetail>();
-                // The delete runs before the grid is read. If a cell below fails to convert, the
-                // old details are already gone and nothing is inserted.
-                DeleteDetails(DBConn, xID);
+                // The delete runs after the grid is read. If a cell below fails to convert, the
+                // old details are kept and nothing is inserted.
                 for (int i = used.TopRowIndex + 1; i <= used.BottomRowIndex; i++)
                 {
                     CQBClasses.LTGSAFinalDetail xItem = new CQBClasses.LTGSAFinalDetail();
@@ -457,15 +462,16 @@ namespace DaldaDex
                     xItem.xRemark = xWS[i, 6].Value.ToString();
                     xLstDetail.Add(xItem);
                 }
-                UpLoadDetails(DBConn, xLstDetail);
+                DeleteDetails(DBConn, xID);
+                return UpLoadDetails(DBConn, xLstDetail);
                 
             }
             catch(Exception ex) 
             {
                 MessageBox.Show(ex.Message);
             }
-            // This returns true even after an exception or a failed upload.
-            return true;
+            // This is reached only after an exception.
+            return false;
         }
 
 
@@ -512,10 +518,10 @@ namespace DaldaDex
                 for (int i = used.TopRowIndex + 1; i <= used.BottomRowIndex; i++)
                 {
                     CQBClasses.LTGSAFinal xItem = new CQBClasses.LTGSAFinal();
+                    if (xWS[i, 0].Value.ToString() != xID)
+                        continue;
 
-
-                    // Any row with an empty required cell ends the update for all rows after it,
-                    // including the row whose ID matches.
+                    // An empty required cell in the row of xID ends the update.
                     if (xWS[i, 1].Value == null || xWS[i, 1].Value == "")
                         return;
                     if (xWS[i, 2].Value == null || xWS[i, 2].Value == "")
@@ -531,11 +537,11 @@ namespace DaldaDex
                     if (xWS[i, 7].Value == null || xWS[i, 7].Value == "")
                         return;
 
-                    // Only the row whose hidden ID equals xID is written. The testing date is read
-                    // but never part of the UPDATE, so edits to it are not saved.
+                    // Only the row whose hidden ID equals xID is written. An edited testing date is
+                    // stored as yyyyMMdd, the form DownLoadByDay compares against.
                     if (xWS[i, 0].Value.ToString() == xID)
                     {
-                        xItem.xTestingDate = xWS[i, 1].Value.ToString();
+                        xItem.xTestingDate = xWS[i, 1].Value.IsDateTime ? xWS[i, 1].Value.DateTimeValue.ToString("yyyyMMdd") : xWS[i, 1].Value.ToString();
                         xItem.xLocation = xWS[i, 2].Value.ToString();
                         xItem.xMaterialSource = xWS[i, 3].Value.ToString();
                         xItem.xSampleWt = xWS[i, 4].Value.ToString();
@@ -543,7 +549,7 @@ namespace DaldaDex
                         xItem.xSamplingDate = xWS[i, 6].Value.ToString();
                         xItem.xTestedBy = xWS[i, 7].Value.ToString();
                        
-                        CQSQL.ExeNonQuery(DBConn, "UPDATE dbo.PTM_LabGSAFinal  SET xLocation = '" + xSqlStr(xItem.xLocation) + "',xMaterialSource = '" + xSqlStr(xItem.xMaterialSource) + "',xMaterialType = '" + xSqlStr(xItem.xMaterialType) + "',xSampleWt = '" + xSqlStr(xItem.xSampleWt) + "',xSamplingDate = '" + xSqlStr(xItem.xSamplingDate) + "',xTestedBy = '" + xSqlStr(xItem.xTestedBy) + "' WHERE xID='" + xSqlStr(xID) + "' ;", false);
+                        CQSQL.ExeNonQuery(DBConn, "UPDATE dbo.PTM_LabGSAFinal  SET xTestingDate = @xTestingDate,xLocation = '" + xSqlStr(xItem.xLocation) + "',xMaterialSource = '" + xSqlStr(xItem.xMaterialSource) + "',xMaterialType = '" + xSqlStr(xItem.xMaterialType) + "',xSampleWt = '" + xSqlStr(xItem.xSampleWt) + "',xSamplingDate = '" + xSqlStr(xItem.xSamplingDate) + "',xTestedBy = '" + xSqlStr(xItem.xTestedBy) + "' WHERE xID='" + xSqlStr(xID) + "' ;", false, new SqlParameter("@xTestingDate", xItem.xTestingDate));
                    
 
                         
@@ -628,7 +634,7 @@ namespace DaldaDex
                     r1[0].Value = mLstDay[i].xID;
                     // This puts the stored yyyyMMdd text into the date column. A text cell is not
                     // a DateTime, so xSave would fail on it. Stored rows are skipped by xSave,
-                    // however, because their ID length is 18.
+                    // however, because their ID is 18 or more characters long.
                     r1[1].Value = mLstDay[i].xTestingDate;
                     r1[2].Value = mLstDay[i].xLocation;
                     r1[3].Value = mLstDay[i].xMaterialSource;
@@ -722,6 +728,7 @@ namespace DaldaDex
                 {
                     RowNo++;
                     r1 = xWS.Rows[RowNo];
+                    r1[1].Value = xLst[i].xSieveSize;
                     r1[2].Value = xLst[i].xWtRet;
                     r1[3].Value = xLst[i].xPerRet;
                     r1[4].Value = xLst[i].xCumPerRet;
