@@ -38,7 +38,7 @@ public class LTLLCFinals
                     if (mData)
                     {
                         string tCmd00 = ("INSERT INTO dbo.PTM_LabLLCFinal (xID,xSampleNo, xMaterialSource,xLocation,xMaterialType,xTestingDate,xTestedBy,xSamplingDate,xSampledBy) VALUES" + xSB.ToString().Substring(1));
-                        DaldaDex.CQSQL.ExeNonQuery(DBConn, tCmd00);
+                        if (!DaldaDex.CQSQL.ExeNonQuery(DBConn, tCmd00)) return false;
                     }
                 } while (xSt < xLst.Count);
             }
@@ -54,19 +54,22 @@ public class LTLLCFinals
         try
         {
             {
-                DaldaDex.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabLLCFinal");
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabLLCFinal", DBConn, xTran).ExecuteNonQuery();
                 foreach (LTLLCFinal xRow in mLstDay)
                 {
-                    string xFlds = "'" + xSqlText(xRow.xSampleNo) + "','" + xSqlText(xRow.xMaterialSource) + "','" + xSqlText(xRow.xLocation) + "','" + xSqlText(xRow.xMaterialType) + "','" + xSqlText(xRow.xTestingDate) + "','" + xSqlText(xRow.xTestedBy) + "','" + xSqlText(xRow.xSamplingDate) + "','" + xSqlText(xRow.xSampledBy) + "'";
-                    string xCmd = "INSERT INTO dbo.PTM_LabLLCFinal (xSampleNo, xMaterialSource,xLocation,xMaterialType,xTestingDate,xTestedBy,xSamplingDate,xSampledBy) VALUES (" + xFlds + ")";
+                    string xFlds = "'" + xSqlText(xRow.xID) + "','" + xSqlText(xRow.xSampleNo) + "','" + xSqlText(xRow.xMaterialSource) + "','" + xSqlText(xRow.xLocation) + "','" + xSqlText(xRow.xMaterialType) + "','" + xSqlText(xRow.xTestingDate) + "','" + xSqlText(xRow.xTestedBy) + "','" + xSqlText(xRow.xSamplingDate) + "','" + xSqlText(xRow.xSampledBy) + "'";
+                    string xCmd = "INSERT INTO dbo.PTM_LabLLCFinal (xID,xSampleNo, xMaterialSource,xLocation,xMaterialType,xTestingDate,xTestedBy,xSamplingDate,xSampledBy) VALUES (" + xFlds + ")";
                     {
-                        DaldaDex.CQSQL.ExeNonQuery(DBConn, xCmd);
+                        new SqlCommand(xCmd, DBConn, xTran).ExecuteNonQuery();
                     }
                 }
+                xTran.Commit();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message);
         }
     }
     public static bool UpLoadDetails(SqlConnection DBConn, List<LTLLCFinalDetail> xLst)
@@ -93,7 +96,7 @@ public class LTLLCFinals
                     if (mData)
                     {
                         string tCmd00 = ("INSERT INTO dbo.PTM_LabLLCFinalDetail (xLLCFinalID,xDeterminationNo,xLiquidLimit1,xLiquidLimit2,xLiquidLimit3,xLiquidLimit4,xPlasticLimit1,xPlasticLimit2) VALUES" + xSB.ToString().Substring(1));
-                        DaldaDex.CQSQL.ExeNonQuery(DBConn, tCmd00);
+                        if (!DaldaDex.CQSQL.ExeNonQuery(DBConn, tCmd00)) return false;
                     }
                 } while (xSt < xLst.Count);
             }
@@ -109,19 +112,22 @@ public class LTLLCFinals
         try
         {
             {
-                DaldaDex.CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabLLCFinalDetail");
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabLLCFinalDetail", DBConn, xTran).ExecuteNonQuery();
                 foreach (LTLLCFinalDetail xRow in mLstDetails)
                 {
                     string xFlds = "'" + xSqlText(xRow.xLLCFinalID) + "','" + xSqlText(xRow.xDeterminationNo) + "','" + xRow.xLiquidLimit1.ToString() + "','" + xRow.xLiquidLimit2.ToString() + "','" + xRow.xLiquidLimit3.ToString() + "','" + xRow.xLiquidLimit4.ToString() + "','" + xRow.xPlasticLimit1.ToString() + "','" + xRow.xPlasticLimit2.ToString() + "'";
                     string xCmd = "INSERT INTO dbo.PTM_LabLLCFinalDetail (xLLCFinalID,xDeterminationNo,xLiquidLimit1,xLiquidLimit2,xLiquidLimit3,xLiquidLimit4,xPlasticLimit1,xPlasticLimit2) VALUES (" + xFlds + ")";
                     {
-                        DaldaDex.CQSQL.ExeNonQuery(DBConn, xCmd);
+                        new SqlCommand(xCmd, DBConn, xTran).ExecuteNonQuery();
                     }
                 }
+                xTran.Commit();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message);
         }
     }
 
@@ -295,18 +301,18 @@ public class LTLLCFinals
             {
                 for (int i = xCR.TopRowIndex + 1; i <= xCR.BottomRowIndex; i++)
                 {
-                    if (mWB[i, 0].Value == null || mWB[i, 0].Value.ToString().Length != 18)
+                    if (mWB[i, 0].Value == null || mWB[i, 0].Value.ToString().Length < 18)
                     {
                         LTLLCFinal mData = new LTLLCFinal();
                         mData.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
-                        if (mWB[i, 1].Value == null || mWB[i, 1].Value == "") return;
-                        if (mWB[i, 2].Value == null || mWB[i, 2].Value == "") return;
-                        if (mWB[i, 3].Value == null || mWB[i, 3].Value == "") return;
-                        if (mWB[i, 4].Value == null || mWB[i, 4].Value == "") return;
-                        if (mWB[i, 5].Value == null || mWB[i, 5].Value == "") return;
-                        if (mWB[i, 6].Value == null || mWB[i, 6].Value == "") return;
-                        if (mWB[i, 7].Value == null || mWB[i, 7].Value == "") return;
-                        if (mWB[i, 8].Value == null || mWB[i, 8].Value == "") return;
+                        if (mWB[i, 1].Value == null || mWB[i, 1].Value == "") continue;
+                        if (mWB[i, 2].Value == null || mWB[i, 2].Value == "") continue;
+                        if (mWB[i, 3].Value == null || mWB[i, 3].Value == "") continue;
+                        if (mWB[i, 4].Value == null || mWB[i, 4].Value == "") continue;
+                        if (mWB[i, 5].Value == null || mWB[i, 5].Value == "") continue;
+                        if (mWB[i, 6].Value == null || mWB[i, 6].Value == "") continue;
+                        if (mWB[i, 7].Value == null || mWB[i, 7].Value == "") continue;
+                        if (mWB[i, 8].Value == null || mWB[i, 8].Value == "") continue;
                         mData.xSampleNo = mWB[i, 1].Value.ToString();
                         mData.xTestingDate = ((DateTime)mWB[i, 2].Value.ToObject()).ToString("yyyyMMdd");
                         mData.xLocation = mWB[i, 3].Value.ToString();
@@ -321,11 +327,11 @@ public class LTLLCFinals
                     }
                 }
             }
-            UpLoadLst(DBConn, mLst);
+            if (!UpLoadLst(DBConn, mLst)) MessageBox.Show("Records could not be saved.");
         }
-        catch
+        catch (Exception ex)
         {
-
+            MessageBox.Show(ex.Message);
         }
     }
     public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
@@ -335,7 +341,6 @@ public class LTLLCFinals
             Worksheet mWB = xWBDetail.Worksheets.ActiveWorksheet;
             var xCR = mWB.GetUsedRange();
             List<LTLLCFinalDetail> mLst = new List<LTLLCFinalDetail>();
-            DeleteDetails(DBConn, xID);
             {
                 for (int i = xCR.TopRowIndex + 1; i <= xCR.BottomRowIndex; i++)
                 {
@@ -353,11 +358,13 @@ public class LTLLCFinals
 
                 }
             }
-            UpLoadDetails(DBConn, mLst);
+            DeleteDetails(DBConn, xID);
+            if (!UpLoadDetails(DBConn, mLst)) return false;
         }
         catch (Exception ex)
         {
             MessageBox.Show(ex.Message);
+            return false;
         }
         return true;
     }
@@ -388,6 +395,7 @@ public class LTLLCFinals
             for (int i = xCR.TopRowIndex + 1; i <= xCR.BottomRowIndex; i++)
             {
                 LTLLCFinal mData = new LTLLCFinal();
+                if (mWB[i, 0].Value.ToString() != xID) continue;
                 if (mWB[i, 1].Value == null || mWB[i, 1].Value == "") return;
                 if (mWB[i, 2].Value == null || mWB[i, 2].Value == "") return;
                 if (mWB[i, 3].Value == null || mWB[i, 3].Value == "") return;
@@ -400,7 +408,7 @@ public class LTLLCFinals
                 if (mWB[i, 0].Value.ToString() == xID)
                 {
                     mData.xSampleNo = mWB[i, 1].Value.ToString();
-                    mData.xTestingDate = mWB[i, 2].Value.ToString();
+                    mData.xTestingDate = mWB[i, 2].Value.IsDateTime ? mWB[i, 2].Value.DateTimeValue.ToString("yyyyMMdd") : mWB[i, 2].Value.ToString();
                     mData.xLocation = mWB[i, 3].Value.ToString();
                     mData.xMaterialSource = mWB[i, 4].Value.ToString();
                     mData.xMaterialType = mWB[i, 5].Value.ToString();
@@ -410,8 +418,8 @@ public class LTLLCFinals
 
 
 
-                    string tCmd00 = "UPDATE dbo.PTM_LabLLCFinal  SET xSampleNo = '" + xSqlText(mData.xSampleNo) + "',xMaterialSource = '" + xSqlText(mData.xMaterialSource) + "',xLocation = '" + xSqlText(mData.xLocation) + "',xMaterialType = '" + xSqlText(mData.xMaterialType) + "',xTestedBy = '" + xSqlText(mData.xTestedBy) + "',xSamplingDate = '" + xSqlText(mData.xSamplingDate) + "',xSampledBy = '" + xSqlText(mData.xSampledBy) + "' WHERE xID='" + xSqlText(xID) + "' ;";
-                    DaldaDex.CQSQL.ExeNonQuery(DBConn, tCmd00);
+                    string tCmd00 = "UPDATE dbo.PTM_LabLLCFinal  SET xSampleNo = '" + xSqlText(mData.xSampleNo) + "',xMaterialSource = '" + xSqlText(mData.xMaterialSource) + "',xLocation = '" + xSqlText(mData.xLocation) + "',xMaterialType = '" + xSqlText(mData.xMaterialType) + "',xTestingDate = @xTestingDate,xTestedBy = '" + xSqlText(mData.xTestedBy) + "',xSamplingDate = '" + xSqlText(mData.xSamplingDate) + "',xSampledBy = '" + xSqlText(mData.xSampledBy) + "' WHERE xID='" + xSqlText(xID) + "' ;";
+                    DaldaDex.CQSQL.ExeNonQuery(DBConn, tCmd00, false, new SqlParameter("@xTestingDate", mData.xTestingDate));
                 }
             }
         }
