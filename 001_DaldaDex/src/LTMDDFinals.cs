@@ -37,8 +37,8 @@ namespace DaldaDex
         /// <summary>
         /// Inserts the given headers in multi-row INSERT statements of up to 100 rows each, with
         /// xID taken from each record. For example, 250 records give batches of 100, 100 and 50. An
-        /// empty list runs one pass, builds nothing, skips the INSERT and still returns true. Any
-        /// exception returns false, and batches already sent stay in the table.
+        /// empty list runs one pass, builds nothing, skips the INSERT and still returns true. A
+        /// failed INSERT or any exception returns false, and batches already sent stay in the table.
         /// </summary>
         public static bool UpLoadLst(SqlConnection DBConn, List<LTMDDFinal> xLst)
         {
@@ -73,7 +73,10 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma that the first appended row tuple
                         // carries.
                         string xSQL = "INSERT INTO dbo.PTM_LabMDDFinal (xID,xSampleNo,xSource,xLocation,xMaterialType,xMouldWt,xTestingDate,xTestedBy,xSamplingDate,xMouldVol) VALUES" + xSB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSQL, false))
+                        {
+                            return false;
+                        }
                     }
                 } while (xRowNum < xLst.Count);
                 return true;
@@ -85,18 +88,20 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces the whole header table with the in-memory list. It deletes every row first,
-        /// then inserts one row per record. xID is not in the column list, so it is left to the
-        /// table's default. An exception stops the loop silently, so the table can end up partly
-        /// refilled.
+        /// then inserts one row per record. xID is taken from each record, so detail rows keep
+        /// their link. It all runs in one transaction, so an error rolls the table back and is
+        /// shown.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabMDDFinal", false);
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabMDDFinal", DBConn, xTran).ExecuteNonQuery();
                 foreach (LTMDDFinal xLst in mLstDay)
                 {
                     string xValues =
+                      "'" + xSqlStr(xLst.xID) + "'," +
                       "'" + xSqlStr(xLst.xSampleNo) + "'," +
                       "'" + xSqlStr(xLst.xSource) + "'," +
                       "'" + xSqlStr(xLst.xLocation) + "'," +
@@ -107,18 +112,21 @@ namespace DaldaDex
                       "'" + xSqlStr(xLst.xSamplingDate) + "'," +
                       "'" + xSqlStr(xLst.xMouldVol) + "'";
 
-                    string xSQL = "INSERT INTO dbo.PTM_LabMDDFinal (xSampleNo,xSource,xLocation,xMaterialType,xMouldWt,xTestingDate,xTestedBy,xSamplingDate,xMouldVol) VALUES (" + xValues + ")";
-                    CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                    string xSQL = "INSERT INTO dbo.PTM_LabMDDFinal (xID,xSampleNo,xSource,xLocation,xMaterialType,xMouldWt,xTestingDate,xTestedBy,xSamplingDate,xMouldVol) VALUES (" + xValues + ")";
+                    new SqlCommand(xSQL, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
-        /// Inserts detail rows in batches of 100, the same way UpLoadLst does. The six test values
-        /// are written with the current culture's double ToString, inside quotes.
+        /// Inserts detail rows in batches of 100, the same way UpLoadLst does, and returns false
+        /// when an INSERT fails. The six test values are written with the current culture's double
+        /// ToString, inside quotes.
         /// </summary>
         public static bool UpLoadDetails(SqlConnection DBConn, List<LTMDDFinalDetail> xLst)
         {
@@ -147,7 +155,10 @@ namespace DaldaDex
                     {
                         // Substring(1) removes the leading comma from the first row tuple.
                         string xSQL = "INSERT INTO dbo.PTM_LabMDDFinalDetail (xMDDFinalID,xDescription,xUnit,xTestNo1,xTestNo2,xTestNo3,xTestNo4,xTestNo5,xTestNo6) VALUES" + xSB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSQL, false))
+                        {
+                            return false;
+                        }
                     }
                 } while (xRowNum < xLst.Count);
                 return true;
@@ -159,13 +170,14 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces the whole detail table with mLstDetails, one INSERT per row, after deleting
-        /// every existing detail row. Errors are swallowed, so the table can be left partly filled.
+        /// every existing detail row, in one transaction. An error rolls the table back and is shown.
         /// </summary>
         public static void UpLoadDetailsAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabMDDFinalDetail", false);
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabMDDFinalDetail", DBConn, xTran).ExecuteNonQuery();
                 foreach (LTMDDFinalDetail xLst in mLstDetails)
                 {
                     string xValues =
@@ -180,11 +192,13 @@ namespace DaldaDex
                        "'" + xLst.xTestNo6.ToString() + "'";
 
                     string xSQL = "INSERT INTO dbo.PTM_LabMDDFinalDetail (xMDDFinalID,xDescription,xUnit,xTestNo1,xTestNo2,xTestNo3,xTestNo4,xTestNo5,xTestNo6) VALUES (" + xValues + ")";
-                    CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                    new SqlCommand(xSQL, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -386,9 +400,9 @@ namespace DaldaDex
             mLstDetails.AddRange(xLst);
         }
         /// <summary>
-        /// Inserts the sheet rows that do not yet carry an 18-character ID in hidden column 0. Rows
-        /// that already have such an ID are left untouched. Row 0 of the used range is the header
-        /// and is skipped.
+        /// Inserts the sheet rows that do not yet carry an ID of 18 or more characters in hidden
+        /// column 0. Rows that already have such an ID are left untouched. Row 0 of the used range
+        /// is the header and is skipped.
         /// </summary>
         public static void xSave(IWorkbook xWB, SqlConnection DBConn)
         {
@@ -399,54 +413,54 @@ namespace DaldaDex
                 List<LTMDDFinal> xLst = new List<LTMDDFinal>();
                 for (int xRow = xCR.TopRowIndex + 1; xRow <= xCR.BottomRowIndex; xRow++)
                 {
-                    // An 18-character value in column 0 marks a row that already came from the
-                    // database. Anything else is treated as a new record.
-                    if (xWS[xRow, 0].Value == null || xWS[xRow, 0].Value.ToString().Length != 18)
+                    // A value of 18 or more characters in column 0 marks a row that already came
+                    // from the database. Anything else is treated as a new record.
+                    if (xWS[xRow, 0].Value == null || xWS[xRow, 0].Value.ToString().Length < 18)
                     {
                         var xModel = new LTMDDFinal();
-                        // The new ID is a 16-character timestamp followed by the two-digit row
-                        // index, giving 18 characters. For example, row 3 at 10:15:42.1234 on a
-                        // given day ends in ...101542123403. The row suffix keeps IDs distinct
+                        // The new ID is a 16-character timestamp followed by the row index of at
+                        // least two digits, giving 18 characters. For example, row 3 at 10:15:42.1234
+                        // on a given day ends in ...101542123403. The row suffix keeps IDs distinct
                         // within one save. hh is the 12-hour clock.
                         xModel.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + xRow.ToString("00"));
 
-                        // Any empty column from 1 to 9 ends the whole save through return. Nothing
-                        // is uploaded, not even rows already collected.
+                        // A row with any empty column from 1 to 9 is skipped; the other new rows
+                        // are still uploaded.
                         if (xWS[xRow, 1].Value == null || xWS[xRow, 1].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 2].Value == null || xWS[xRow, 2].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 3].Value == null || xWS[xRow, 3].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 4].Value == null || xWS[xRow, 4].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 5].Value == null || xWS[xRow, 5].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 6].Value == null || xWS[xRow, 6].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 7].Value == null || xWS[xRow, 7].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 8].Value == null || xWS[xRow, 8].Value == "")
                         {
-                            return;
+                            continue;
                         }
                         if (xWS[xRow, 9].Value == null || xWS[xRow, 9].Value == "")
                         {
-                            return;
+                            continue;
                         }
 
                         xModel.xSampleNo = xWS[xRow, 1].Value.ToString();
@@ -464,12 +478,16 @@ namespace DaldaDex
                         xLst.Add(xModel);
                     }
                 }
-                // All new rows go up in one call, after every row has passed validation.
-                UpLoadLst(DBConn, xLst);
+                // All complete new rows go up in one call. A failed upload is shown.
+                if (!UpLoadLst(DBConn, xLst))
+                {
+                    MessageBox.Show("The rows could not be saved.");
+                }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -477,7 +495,7 @@ namespace DaldaDex
         /// first so the insert does not duplicate them. Column 0 is ignored and xID is used
         /// instead. Every used row below the header must have text in columns 1 and 2 and numeric
         /// text in columns 3 to 8, otherwise the exception is shown and no rows are inserted. The
-        /// method returns true in every case.
+        /// method returns false when the sheet cannot be read or the upload fails.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -486,9 +504,8 @@ namespace DaldaDex
                 Worksheet xWS = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange xCR = xWS.GetUsedRange();
                 List<LTMDDFinalDetail> xLst = new List<LTMDDFinalDetail>();
-                // The delete runs before the sheet is read. If a later parse fails, the old detail
-                // rows are already gone.
-                DeleteDetails(DBConn, xID);
+                // The delete runs after the sheet is read. If a parse fails, the old detail rows
+                // stay in place.
                 for (int xRow = xCR.TopRowIndex + 1; xRow <= xCR.BottomRowIndex; xRow++)
                 {
                     var xModel = new LTMDDFinalDetail();
@@ -505,14 +522,15 @@ namespace DaldaDex
                     xLst.Add(xModel);
 
                 }
-                UpLoadDetails(DBConn, xLst);
+                DeleteDetails(DBConn, xID);
+                return UpLoadDetails(DBConn, xLst);
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
-            return true;
+            return false;
         }
         public static void Delete(SqlConnection DBConn, string xID)
         {
@@ -537,9 +555,9 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Writes back the sheet row whose hidden ID equals xID. Only that row is sent, and the
-        /// testing date is read but left out of the SET list. Every row scanned before the match
-        /// must have columns 1 to 9 filled, or the method returns early.
+        /// Writes back the sheet row whose hidden ID equals xID. Only that row is sent, and an
+        /// edited testing date is stored as yyyyMMdd. That row must have columns 1 to 9 filled, or
+        /// the method returns early.
         /// </summary>
         public static void xUpDate(IWorkbook xWB, SqlConnection DBConn, string xID)
         {
@@ -550,8 +568,11 @@ namespace DaldaDex
                 for (int xRow = xCR.TopRowIndex + 1; xRow <= xCR.BottomRowIndex; xRow++)
                 {
                     var xModel = new LTMDDFinal();
-                    // An empty cell in any scanned row stops the whole update, even when that row
-                    // is not the one being saved.
+                    if (xWS[xRow, 0].Value.ToString() != xID)
+                    {
+                        continue;
+                    }
+                    // An empty cell in the row of xID stops the update.
                     if (xWS[xRow, 1].Value == null || xWS[xRow, 1].Value == "")
                     {
                         return;
@@ -594,7 +615,7 @@ namespace DaldaDex
                     {
 
                         xModel.xSampleNo = xWS[xRow, 1].Value.ToString();
-                        xModel.xTestingDate = xWS[xRow, 2].Value.ToString();
+                        xModel.xTestingDate = xWS[xRow, 2].Value.IsDateTime ? xWS[xRow, 2].Value.DateTimeValue.ToString("yyyyMMdd") : xWS[xRow, 2].Value.ToString();
                         xModel.xLocation = xWS[xRow, 3].Value.ToString();
                         xModel.xSource = xWS[xRow, 4].Value.ToString();
                         xModel.xMaterialType = xWS[xRow, 5].Value.ToString();
@@ -604,7 +625,8 @@ namespace DaldaDex
                         xModel.xMouldVol = xWS[xRow, 9].Value.ToString();
 
                         string xSQL = "UPDATE dbo.PTM_LabMDDFinal " +
-                                           " SET xSampleNo = '" + xSqlStr(xModel.xSampleNo) +
+                                           " SET xTestingDate = @xTestingDate" +
+                                              ",xSampleNo = '" + xSqlStr(xModel.xSampleNo) +
                                               "',xSource = '" + xSqlStr(xModel.xSource) +
                                               "',xLocation = '" + xSqlStr(xModel.xLocation) +
                                               "',xMaterialType = '" + xSqlStr(xModel.xMaterialType) +
@@ -613,7 +635,7 @@ namespace DaldaDex
                                               "',xSamplingDate = '" + xSqlStr(xModel.xSamplingDate) +
                                               "',xMouldVol = '" + xSqlStr(xModel.xMouldVol) + "'" +
                                               " WHERE xID='" + xSqlStr(xID) + "' ;";
-                        CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                        CQSQL.ExeNonQuery(DBConn, xSQL, false, new SqlParameter("@xTestingDate", xModel.xTestingDate));
 
 
                     }
