@@ -73,7 +73,7 @@ namespace DaldaDex
                         string mStrSQL = "INSERT INTO dbo.PTM_LabSandGradetion (xID,xSampleNo,xLocation,xSource,xProposedUse,xSampleWt,xSamplingDate," +
                                          "xTestingDate,xTestedBy,xSampledBy,xDocNo) VALUES" + mSbValues.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, mStrSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, mStrSQL, false)) { return false; }
                     }
                 } while (i < xLst.Count);
                 return true;
@@ -85,36 +85,40 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with the cached rows. Any error is swallowed, so the table can
-        /// be left half written after the DELETE.
+        /// Replaces the whole table with the cached rows in one transaction. Any error rolls the
+        /// table back and is shown in a message.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabSandGradetion", false);
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabSandGradetion", DBConn, xTran).ExecuteNonQuery();
                 foreach (LTSandGradation LTSandGradations in mLstDay)
                 {
-                    string Values =    "'" + SqlText(LTSandGradations.xSampleNo) + "','" + SqlText(LTSandGradations.xLocation) + "','" + SqlText(LTSandGradations.xSource) + "','" +
+                    string Values =    "'" + SqlText(LTSandGradations.xID) + "','" + SqlText(LTSandGradations.xSampleNo) + "','" + SqlText(LTSandGradations.xLocation) + "','" + SqlText(LTSandGradations.xSource) + "','" +
                                               SqlText(LTSandGradations.xProposedUse) + "','"+ SqlText(LTSandGradations.xSampleWt) + "','" + SqlText(LTSandGradations.xSamplingDate) +
                                               "','"+ SqlText(LTSandGradations.xTestingDate) + "','" + SqlText(LTSandGradations.xTestedBy) + "','" + SqlText(LTSandGradations.xSampledBy) + "','" + SqlText(LTSandGradations.xDocNo) + "'";
 
 
-                    // xID is not in the column list, so re-inserted rows get whatever the table
-                    // supplies for it.
-                    string mStrSQL = "INSERT INTO dbo.PTM_LabSandGradetion (xSampleNo,xLocation,xSource,xProposedUse,xSampleWt,xSamplingDate," +
+                    // xID is in the column list, so re-inserted rows keep their own IDs.
+                    string mStrSQL = "INSERT INTO dbo.PTM_LabSandGradetion (xID,xSampleNo,xLocation,xSource,xProposedUse,xSampleWt,xSamplingDate," +
                                           "xTestingDate,xTestedBy,xSampledBy,xDocNo) VALUES (" + Values + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, mStrSQL ,false);
+                    new SqlCommand(mStrSQL, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
             }
-            catch { ;}
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
         }
 
 
         /// <summary>
-        /// Same 100-row batching as UpLoadLst. The numeric columns are written with the current
-        /// culture's double formatting.
+        /// Same 100-row batching as UpLoadLst, and false on the first failing batch. The numeric
+        /// columns are written with the current culture's double formatting.
         /// </summary>
         public static bool UpLoadDetails(SqlConnection DBConn, List<LTSandGradationDetail> xLst)
         {
@@ -143,7 +147,7 @@ namespace DaldaDex
                         string mStrSQL = "INSERT INTO dbo.PTM_LabSandGradetionDetail (xSandGradetionID,xSieveSize,xWtRet,xCumWtRet,xPerRet,xPerPassing,xSpcLimitZone1," +
                                                "xSpcLimitZone2,xSpcLimitZone3) VALUES" + mSbValues.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, mStrSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, mStrSQL, false)) { return false; }
                     }
                 } while (i < xLst.Count);
                 return true;
@@ -155,14 +159,15 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole detail table with mLstDetails. Errors are swallowed after the DELETE
-        /// has run.
+        /// Replaces the whole detail table with mLstDetails in one transaction. Any error rolls the
+        /// table back and is shown in a message.
         /// </summary>
         public static void UpLoadDetailsAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabSandGradetionDetail", false);
+                using SqlTransaction xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_LabSandGradetionDetail", DBConn, xTran).ExecuteNonQuery();
                 foreach (LTSandGradationDetail LTSandGradationDetails in mLstDetails)
                 {
                     string Values = "'" + SqlText(LTSandGradationDetails.xSandGradetionID) + "','" + SqlText(LTSandGradationDetails.xSieveSize) + "','" +
@@ -173,10 +178,14 @@ namespace DaldaDex
                     string mStrSQL = "INSERT INTO dbo.PTM_LabSandGradetionDetail (xSandGradetionID,xSieveSize,xWtRet,xCumWtRet,xPerRet,xPerPassing,xSpcLimitZone1," +
                                           "xSpcLimitZone2,xSpcLimitZone3) VALUES (" + Values + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, mStrSQL, false);
+                    new SqlCommand(mStrSQL, DBConn, xTran).ExecuteNonQuery();
                 }
+                xTran.Commit();
             }
-            catch { ;}
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -393,8 +402,8 @@ namespace DaldaDex
 
 
         /// <summary>
-        /// Saves only new rows from the grid. A row counts as new when its hidden column 0 is not
-        /// an 18-character ID. Row 0 is the header and is skipped.
+        /// Saves only new rows from the grid. A row counts as new when its hidden column 0 is
+        /// shorter than an 18-character ID. Row 0 is the header and is skipped.
         /// </summary>
         public static void xSave(DevExpress.Spreadsheet.IWorkbook xWB, SqlConnection DBConn)
         {
@@ -406,35 +415,35 @@ namespace DaldaDex
 
                 for (int i = xUsedRng.TopRowIndex + 1; i <= xUsedRng.BottomRowIndex; i++)
                 {
-                    if ((WS[i, 0].Value == null) || (WS[i, 0].Value.ToString().Length != 18))
+                    if ((WS[i, 0].Value == null) || (WS[i, 0].Value.ToString().Length < 18))
                     {
                         LTSandGradation xRow = new LTSandGradation();
                         // The 16 date characters plus two digits from the row index make 18, which
-                        // matches the length test above, so a saved row is not saved again. For
+                        // passes the length test above, so a saved row is not saved again. For
                         // example, row 5 at 10:04:07.1234 on 15 Mar 2024 gives "2403151004071234"
                         // followed by "05". hh is the 12-hour clock. From row 100 on, the index
-                        // has three digits and the ID is 19 characters long.
+                        // has three digits and the ID is 19 characters long, which also passes.
                         xRow.xID = System.DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
                         
 
-                        // Any empty field returns at once, before UpLoadLst runs. In that case no
-                        // row from this grid is saved, including complete rows above it.
-                        if (WS[i, 1].Value == null || WS[i, 1].Value == "") { return; }
-                        if (WS[i, 2].Value == null || WS[i, 2].Value == "") { return; }
-                        if (WS[i, 3].Value == null || WS[i, 3].Value == "") { return; }
-                        if (WS[i, 4].Value == null || WS[i, 4].Value == "") { return; }
-                        if (WS[i, 5].Value == null || WS[i, 5].Value == "") { return; }
-                        if (WS[i, 6].Value == null || WS[i, 6].Value == "") { return; }
-                        if (WS[i, 7].Value == null || WS[i, 7].Value == "") { return; }
-                        if (WS[i, 8].Value == null || WS[i, 8].Value == "") { return; }
-                        if (WS[i, 9].Value == null || WS[i, 9].Value == "") { return; }
-                        if (WS[i, 10].Value == null || WS[i, 10].Value == "") { return; }
+                        // A row with any empty field is skipped; the other new rows are still
+                        // saved.
+                        if (WS[i, 1].Value == null || WS[i, 1].Value == "") { continue; }
+                        if (WS[i, 2].Value == null || WS[i, 2].Value == "") { continue; }
+                        if (WS[i, 3].Value == null || WS[i, 3].Value == "") { continue; }
+                        if (WS[i, 4].Value == null || WS[i, 4].Value == "") { continue; }
+                        if (WS[i, 5].Value == null || WS[i, 5].Value == "") { continue; }
+                        if (WS[i, 6].Value == null || WS[i, 6].Value == "") { continue; }
+                        if (WS[i, 7].Value == null || WS[i, 7].Value == "") { continue; }
+                        if (WS[i, 8].Value == null || WS[i, 8].Value == "") { continue; }
+                        if (WS[i, 9].Value == null || WS[i, 9].Value == "") { continue; }
+                        if (WS[i, 10].Value == null || WS[i, 10].Value == "") { continue; }
 
 
                         xRow.xSampleNo = WS[i, 1].Value.ToString();
                         // The testing date cell must hold a date; any other value throws, and the
-                        // catch saves nothing. The yyyyMMdd form is what DownLoadByDay compares
-                        // against.
+                        // catch shows the error and saves nothing. The yyyyMMdd form is what
+                        // DownLoadByDay compares against.
                         xRow.xTestingDate = ((DateTime)WS[i, 2].Value.ToObject()).ToString("yyyyMMdd");
                         xRow.xLocation = WS[i, 3].Value.ToString();
                         xRow.xSource = WS[i, 4].Value.ToString();
@@ -448,14 +457,17 @@ namespace DaldaDex
 
                     }
                 }
-                UpLoadLst(DBConn, xList);
+                if (!UpLoadLst(DBConn, xList)) { System.Windows.Forms.MessageBox.Show("The rows could not be saved."); }
             }
-            catch { ;}
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
-        /// Replaces all sieve rows of xID with the grid's rows. It returns true even when an error
-        /// was shown.
+        /// Replaces all sieve rows of xID with the grid's rows. It returns false when an error
+        /// was shown or the upload failed.
         /// </summary>
         public static bool xSaveDetails(DevExpress.Spreadsheet.IWorkbook xWBDetail, String xID, Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
@@ -464,9 +476,6 @@ namespace DaldaDex
                 Worksheet WS = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange xUsedRng = WS.GetUsedRange();
                 List<LTSandGradationDetail> xList = new List<LTSandGradationDetail>();
-                // The old rows are deleted before the grid is read. If reading the grid then
-                // throws, the record is left with no detail rows.
-                DeleteDetails(DBConn, xID);
 
 
                 for (int i = xUsedRng.TopRowIndex + 1; i <= xUsedRng.BottomRowIndex; i++)
@@ -487,13 +496,16 @@ namespace DaldaDex
                     xList.Add(xRow);
 
                 }
-                UpLoadDetails(DBConn, xList);
+                // The old rows are deleted only after the whole grid has been read.
+                DeleteDetails(DBConn, xID);
+                if (!UpLoadDetails(DBConn, xList)) { return false; }
 
                
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                return false;
             }
             return true;
         }
@@ -524,8 +536,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Writes the grid row whose hidden ID equals xID back to the database. As in xSave, an
-        /// empty cell in any row reached first ends the method with no update.
+        /// Writes the grid row whose hidden ID equals xID back to the database. An empty cell in
+        /// that row ends the method with no update.
         /// </summary>
         public static void xUpDate(DevExpress.Spreadsheet.IWorkbook xWB, SqlConnection DBConn, string xID)
         {
@@ -537,6 +549,7 @@ namespace DaldaDex
                 for (int i = xUsedRng.TopRowIndex + 1; i <= xUsedRng.BottomRowIndex; i++)
                 {
                     LTSandGradation xRow = new LTSandGradation();
+                    if (WS[i, 0].Value.ToString() != xID) { continue; }
                     if (WS[i, 1].Value == null || WS[i, 1].Value == "") { return; }
                     if (WS[i, 2].Value == null || WS[i, 2].Value == "") { return; }
                     if (WS[i, 3].Value == null || WS[i, 3].Value == "") { return; }
@@ -550,9 +563,9 @@ namespace DaldaDex
                     if (WS[i, 0].Value.ToString() == xID)
                     {
                         xRow.xSampleNo = WS[i, 1].Value.ToString();
-                        // xTestingDate is read here but is not in the SET list below, so the
-                        // stored testing date keeps its yyyyMMdd value.
-                        xRow.xTestingDate = WS[i, 2].Value.ToString();
+                        // An edited testing date is stored as yyyyMMdd, the form DownLoadByDay
+                        // compares against.
+                        xRow.xTestingDate = WS[i, 2].Value.IsDateTime ? WS[i, 2].Value.DateTimeValue.ToString("yyyyMMdd") : WS[i, 2].Value.ToString();
                         xRow.xLocation = WS[i, 3].Value.ToString();
                         xRow.xSource = WS[i, 4].Value.ToString();
                         xRow.xProposedUse = WS[i, 5].Value.ToString();
@@ -562,12 +575,12 @@ namespace DaldaDex
                         xRow.xSampledBy = WS[i, 9].Value.ToString();
                         xRow.xDocNo = WS[i, 10].Value.ToString();
                         string mStrSQL = "UPDATE dbo.PTM_LabSandGradetion " +
-                                                            " SET xSampleNo = '" + SqlText(xRow.xSampleNo) + "',xLocation = '" + SqlText(xRow.xLocation) + "',xSource = '" + SqlText(xRow.xSource) + "',xProposedUse = '" + SqlText(xRow.xProposedUse) + "'," +
+                                                            " SET xTestingDate = @xTestingDate,xSampleNo = '" + SqlText(xRow.xSampleNo) + "',xLocation = '" + SqlText(xRow.xLocation) + "',xSource = '" + SqlText(xRow.xSource) + "',xProposedUse = '" + SqlText(xRow.xProposedUse) + "'," +
                                                             "xSampleWt = '" + SqlText(xRow.xSampleWt) + "',xSamplingDate = '" + SqlText(xRow.xSamplingDate) + "'," +
                                                             "xTestedBy = '" + SqlText(xRow.xTestedBy) + "',xSampledBy = '" + SqlText(xRow.xSampledBy) + "',xDocNo = '" + SqlText(xRow.xDocNo) + "'" +
                                                             " WHERE xID='" + SqlText(xID) + "' ;";
 
-                        CQSQL.ExeNonQuery(DBConn, mStrSQL, false);
+                        CQSQL.ExeNonQuery(DBConn, mStrSQL, false, new SqlParameter("@xTestingDate", xRow.xTestingDate));
                     }
 
                 }
@@ -1009,11 +1022,10 @@ namespace DaldaDex
                             if ((xLstDetails[j].xSieveSize.ToString() != null) && (xLstDetails[j].xWtRet.ToString() != null) && (xLstDetails[j].xPerRet.ToString() != null) && (xLstDetails[j].xCumWtRet.ToString() != null) && (xLstDetails[j].xPerPassing.ToString() != null) && (xLstDetails[j].xSpcLimitZone1.ToString() != null) && (xLstDetails[j].xSpcLimitZone2.ToString() != null) && (xLstDetails[j].xSpcLimitZone3.ToString() != null))
                             {
                                 xPrint.xAddBody(new CQBody(mX, y1, xLstDetails[j].xSieveSize.ToString(), 10));
-                                // The printed order is retained %, then cumulative weight, while
-                                // the heading reads WtRet, CumWtRet, PerRet.
+                                // The printed order matches the heading: WtRet, CumWtRet, PerRet.
                                 xPrint.xAddBody(new CQBody(x1= mX+90, y1, xLstDetails[j].xWtRet.ToString(), 10));
-                                xPrint.xAddBody(new CQBody(x1 += 90, y1, xLstDetails[j].xPerRet.ToString(), 10));
                                 xPrint.xAddBody(new CQBody(x1 += 90, y1, xLstDetails[j].xCumWtRet.ToString(), 10));
+                                xPrint.xAddBody(new CQBody(x1 += 90, y1, xLstDetails[j].xPerRet.ToString(), 10));
                                 xPrint.xAddBody(new CQBody(x1 += 90, y1, xLstDetails[j].xPerPassing.ToString(), 10));
                                 xPrint.xAddBody(new CQBody(x1 += 90, y1, xLstDetails[j].xSpcLimitZone1.ToString(), 10));
                                 xPrint.xAddBody(new CQBody(x1 += 90, y1, xLstDetails[j].xSpcLimitZone2.ToString(), 10));
