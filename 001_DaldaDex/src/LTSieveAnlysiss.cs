@@ -85,10 +85,9 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabSieveAna", false);
                 foreach (LTSieveAnlysis xList in mLstDay)
                 {
-                    String xFields = "'" + xSqlStr(xList.xSourceMaterial) + "','" + xSqlStr(xList.xLocation) + "','" + xSqlStr(xList.xTestingDate) + "','" + xSqlStr(xList.xSamplingDate) + "','" + xSqlStr(xList.xAggType) + "'";
-                    // xID is not in this column list, so the stored rows get whatever the table
-                    // supplies for it.
-                    String xSQL = "INSERT INTO dbo.PTM_LabSieveAna (xSourceMaterial,xLocation,xTestingDate,xSamplingDate,xAggType) VALUES (" + xFields + ")";
+                    String xFields = "'" + xSqlStr(xList.xID) + "','" + xSqlStr(xList.xSourceMaterial) + "','" + xSqlStr(xList.xLocation) + "','" + xSqlStr(xList.xTestingDate) + "','" + xSqlStr(xList.xSamplingDate) + "','" + xSqlStr(xList.xAggType) + "'";
+                    // xID is written with the other columns, so the stored rows keep their IDs.
+                    String xSQL = "INSERT INTO dbo.PTM_LabSieveAna (xID,xSourceMaterial,xLocation,xTestingDate,xSamplingDate,xAggType) VALUES (" + xFields + ")";
                     CQSQL.ExeNonQuery(DBConn, xSQL, false);
                 }
             }
@@ -125,7 +124,7 @@ namespace DaldaDex
                     if (xToDo)
                     {
                         string xSQL = @"INSERT INTO dbo.PTM_LabSieveAnaDetail (xSieveAnalID,xSieveSize,xWtRet,xCumWt,xCumWtRet,xCumPerPassing,xSpecLimit,xSeqNo) VALUES" + xBody.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSQL, false)) { return false; }
                     }
                 } while (i < xLst.Count);
                 return true;
@@ -343,7 +342,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Saves only the grid rows that have no 18-character ID in hidden column 0, which means
+        /// Saves only the grid rows that have no ID of 18 or more characters in hidden column 0, which means
         /// rows typed in after the last load. Existing rows are changed through xUpDate instead.
         /// </summary>
         public static void xSave(IWorkbook xWB, SqlConnection DBConn,string xAggType)
@@ -356,8 +355,8 @@ namespace DaldaDex
                 for (int xR = xRange.TopRowIndex + 1; xR <= xRange.BottomRowIndex; xR++)
                 {
                     // A row ID made by this method is 16 timestamp characters plus two row digits,
-                    // which is 18 characters. Any other length counts as a new row.
-                    if (((CellRange)xWS[xR, 0]).Value == null || ((CellRange)xWS[xR, 0]).Value.ToString().Length != 18)
+                    // which is 18 characters, or 19 from row 100. A shorter value counts as a new row.
+                    if (((CellRange)xWS[xR, 0]).Value == null || ((CellRange)xWS[xR, 0]).Value.ToString().Length < 18)
                     {
                         LTSieveAnlysis xData = new();
                         // The row index is appended to the format string as literal digits. This
@@ -407,8 +406,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Rewrites a test's details: all stored rows for xID are deleted first, then every grid
-        /// row below the header is inserted again. The method returns true even when an exception
-        /// was shown.
+        /// row below the header is inserted again. The method returns false when an exception was
+        /// shown or the insert failed.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -417,9 +416,6 @@ namespace DaldaDex
                 Worksheet xWS = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange xRange = xWS.GetUsedRange();
                 List<LTSieveAnlysisDetail> xLstAdd = new();
-                // The delete runs before the grid is read. If a cell fails to parse later, the old
-                // rows are already gone and nothing new is inserted.
-                DeleteDetails(DBConn, xID);
                 for (int xR = xRange.TopRowIndex + 1; xR <= xRange.BottomRowIndex; xR++)
                 {
                     LTSieveAnlysisDetail xData = new();
@@ -435,11 +431,15 @@ namespace DaldaDex
                     xData.xSpecLimit = ((CellRange)xWS[xR, 7]).Value.ToString();
                     xLstAdd.Add(xData);
                 }
-                LTSieveAnlysiss.UpLoadDetails(DBConn, xLstAdd);
+                // The delete runs after the grid is read, so a cell that fails to parse leaves the
+                // old rows in place.
+                DeleteDetails(DBConn, xID);
+                if (!LTSieveAnlysiss.UpLoadDetails(DBConn, xLstAdd)) { return false; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
             return true;
         }
