@@ -91,7 +91,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Empties the whole table, then reinserts every cached test one row at a time. xID is not
+        /// Empties the whole table, then reinserts every cached test one row at a time. xID is
         /// part of the insert.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
@@ -104,7 +104,8 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, t1);
                 foreach (var t2 in mLstDay)
                 {
-                    var t3 = "'" + xSqlText(t2.xStandardConsistency) + "'" + "," +
+                    var t3 = "'" + xSqlText(t2.xID) + "'" + "," +
+                             "'" + xSqlText(t2.xStandardConsistency) + "'" + "," +
                              "'" + xSqlText(t2.xBrandName) + "'" + "," +
                              "'" + xSqlText(t2.xTypeofCement) + "'" + "," +
                              "'" + xSqlText(t2.xWeekNo) + "'" + "," +
@@ -112,7 +113,7 @@ namespace DaldaDex
                              "'" + xSqlText(t2.xTestingDate) + "'";
 
                     string t4 = "INSERT INTO dbo.PTM_LabSoundnessofCement " +
-                                 "(xStandardConsistency,xBrandName,xTypeofCement,xWeekNo,xSamplingDate,xTestingDate) " +
+                                 "(xID,xStandardConsistency,xBrandName,xTypeofCement,xWeekNo,xSamplingDate,xTestingDate) " +
                                  "VALUES (" + t3 + ")";
 
                     CQSQL.ExeNonQuery(DBConn, t4);
@@ -158,7 +159,7 @@ namespace DaldaDex
                                        "(xSoundCementID,xMouldNumber,xInitialReading,xFinalReading,xDifference) " +
                                        "VALUES" + t4.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, t5);
+                        if (!CQSQL.ExeNonQuery(DBConn, t5)) { return false; }
                     }
                 }
                 while (t1 < xLst.Count);
@@ -376,9 +377,9 @@ namespace DaldaDex
                 // row.
                 for (int i = t2.TopRowIndex + 1; i <= t2.BottomRowIndex; i++)
                 {
-                    // A row whose column 0 already holds an 18-character ID counts as saved and is
-                    // skipped. Only rows without such an ID are inserted.
-                    if ((t1[i, 0].Value == null) || (t1[i, 0].Value.ToString().Length != 18))
+                    // A row whose column 0 already holds an ID of 18 or more characters counts as
+                    // saved and is skipped. Only rows without such an ID are inserted.
+                    if ((t1[i, 0].Value == null) || (t1[i, 0].Value.ToString().Length < 18))
                     {
 
                         CQBClasses.LTSoundnessofCement t4 = new CQBClasses.LTSoundnessofCement();
@@ -424,9 +425,6 @@ namespace DaldaDex
                 DevExpress.Spreadsheet.Worksheet t1 = xWBDetail.Worksheets.ActiveWorksheet;
                 DevExpress.Spreadsheet.CellRange t2 = t1.GetUsedRange();
                 List<CQBClasses.LTSoundnessofCementDetail> t3 = new List<CQBClasses.LTSoundnessofCementDetail>();
-                // All stored readings for xID are deleted before the grid is read. If a later cell
-                // fails to parse, the message is shown and the deleted rows are not restored.
-                DeleteDetails(DBConn, xID);
                 for (int i = t2.TopRowIndex + 1; i <= t2.BottomRowIndex; i++)
                 {
                     CQBClasses.LTSoundnessofCementDetail t4 = new CQBClasses.LTSoundnessofCementDetail();
@@ -440,13 +438,17 @@ namespace DaldaDex
                     t4.xDifference = Convert.ToDouble(t1[i, 4].Value.ToString());
                     t3.Add(t4);
                 }
-                UpLoadDetails(DBConn, t3);
+                // All stored readings for xID are deleted only after the whole grid was read. If a
+                // cell fails to parse, the message is shown and the stored rows stay in place.
+                DeleteDetails(DBConn, xID);
+                if (!UpLoadDetails(DBConn, t3)) { return false; }
 
             }
             catch(Exception t4){
                 MessageBox.Show(t4.Message);
+                return false;
             }
-            // Returns true whether or not the save succeeded.
+            // Reached only when the save succeeded.
             return true;
         }
 
@@ -493,11 +495,11 @@ namespace DaldaDex
                     // Column 0 holds the hidden ID. Only the row whose ID equals xID is written.
                     if (t1[i, 0].Value.ToString() == xID)
                     {
-                        // Dates are taken here as the cell's display text. xSave, by contrast,
-                        // stores them as yyyyMMdd.
-                        t3.xTestingDate = t1[i, 1].Value.ToString();
+                        // Dates set with the date editor are stored as yyyyMMdd, as in xSave.
+                        // Other values keep the cell's text.
+                        t3.xTestingDate = t1[i, 1].Value.IsDateTime ? t1[i, 1].Value.DateTimeValue.ToString("yyyyMMdd") : t1[i, 1].Value.ToString();
                         t3.xBrandName = t1[i, 2].Value.ToString();
-                        t3.xSamplingDate = t1[i, 3].Value.ToString();
+                        t3.xSamplingDate = t1[i, 3].Value.IsDateTime ? t1[i, 3].Value.DateTimeValue.ToString("yyyyMMdd") : t1[i, 3].Value.ToString();
                         t3.xTypeofCement = t1[i, 4].Value.ToString();
                         t3.xWeekNo = t1[i, 5].Value.ToString();
                         t3.xStandardConsistency = t1[i, 6].Value.ToString();
