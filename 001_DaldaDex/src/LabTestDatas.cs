@@ -151,7 +151,7 @@ namespace DaldaDex
                 xTBName = "PTM_LabTest_" + xTBName;
                 List<LabTestData> xLst = new();
                 SqlDataReader myReader = null;
-                var DBComm1 = "SELECT * FROM dbo." + xTBName + "  WHERE xDate = @xDate ";
+                var DBComm1 = "SELECT * FROM dbo.[" + xTBName.Replace("]", "]]") + "]  WHERE xDate = @xDate ";
                 SqlCommand msqlCmd = new(DBComm1, DBConn);
                 msqlCmd.CommandType = CommandType.Text;
                 msqlCmd.Parameters.AddWithValue("@xDate", xDate ?? "");
@@ -174,7 +174,7 @@ namespace DaldaDex
                 List<LabTestData> xLst = new();
                 SqlDataReader myReader = null;
 
-                var DBComm1 = "SELECT * FROM dbo." + xTBName + "   WHERE LEFT(xDate,6) = @xMonth";
+                var DBComm1 = "SELECT * FROM dbo.[" + xTBName.Replace("]", "]]") + "]   WHERE LEFT(xDate,6) = @xMonth";
                 SqlCommand msqlCmd = new(DBComm1, DBConn);
                 msqlCmd.CommandType = CommandType.Text;
                 msqlCmd.Parameters.AddWithValue("@xMonth", xMonth ?? "");
@@ -196,7 +196,7 @@ namespace DaldaDex
                 xTBName = "PTM_LabTest_" + xTBName;
                 List<LabTestData> xLst = new();
                 SqlDataReader myReader = null;
-                var DBComm1 = "SELECT * FROM dbo." + xTBName;
+                var DBComm1 = "SELECT * FROM dbo.[" + xTBName.Replace("]", "]]") + "]";
                 SqlCommand msqlCmd = new(DBComm1, DBConn);
                 msqlCmd.CommandType = CommandType.Text;
                 myReader = msqlCmd.ExecuteReader();
