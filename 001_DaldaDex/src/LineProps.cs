@@ -224,6 +224,7 @@ namespace DaldaDex
             {
                 mLst.Clear();
                 mLst.AddRange(xLst);
+                SplitData();
                 if (DBConn == null) return;
                 UpLoad(DBConn);
             }
@@ -303,9 +304,9 @@ namespace DaldaDex
                     }
                 }
 
-                // After this step, the in-memory type-101 rows are exactly the newly created ones.
+                // After this step, the in-memory type-101 rows are the existing ones plus the newly created ones.
                 // UpLoadByType then replaces every type-101 row in the table with them.
-                mLst.RemoveAll(p => p.xTypeID == 101);
+                mLst.RemoveAll(p => p.xTypeID == 101 && xLstAddNew.Exists(n => n.xEntityID == p.xEntityID));
                 mLst.AddRange(xLstAddNew);
                 UpLoadByType(DBConn, 101);
                 mLstItem = mLst.FindAll(p => p.xTypeID == 101).ToList();
@@ -341,7 +342,7 @@ namespace DaldaDex
                     }
                 }
 
-                mLst.RemoveAll(p => p.xTypeID == 102);
+                mLst.RemoveAll(p => p.xTypeID == 102 && xLstAddNew.Exists(n => n.xEntityID == p.xEntityID));
                 mLst.AddRange(xLstAddNew);
                 UpLoadByType(DBConn, 102);
                 mLstRes = mLst.FindAll(p => p.xTypeID == 102).ToList();
@@ -371,7 +372,7 @@ namespace DaldaDex
                     }
                 }
 
-                mLst.RemoveAll(p => p.xTypeID == 103);
+                mLst.RemoveAll(p => p.xTypeID == 103 && xLstAddNew.Exists(n => n.xEntityID == p.xEntityID));
                 mLst.AddRange(xLstAddNew);
                 UpLoadByType(DBConn, 103);
                 mLstPhase = mLst.FindAll(p => p.xTypeID == 103).ToList();
@@ -403,7 +404,7 @@ namespace DaldaDex
                     }
                 }
 
-                mLst.RemoveAll(p => p.xTypeID == 104);
+                mLst.RemoveAll(p => p.xTypeID == 104 && xLstAddNew.Exists(n => n.xEntityID == p.xEntityID));
                 mLst.AddRange(xLstAddNew);
                 UpLoadByType(DBConn, 104);
                 mLstWF = mLst.FindAll(p => p.xTypeID == 104).ToList();
