@@ -76,9 +76,9 @@ namespace DaldaDex
                     {
                         string strsql = "INSERT INTO dbo.PTM_PrjLocation (xWFID3,xProcID,xCH,xExtLead,xRD,xRemark,xUserId,xTimeStamp) " +
                                                              "VALUES" + sbsql.ToString().Substring(1);
-                        // The result of each batch is ignored, so a batch that fails does not stop
-                        // the later batches and the method still returns true.
-                        ExeNonQueryParam(DBConn, strsql, xParams.ToArray());
+                        // A batch that fails stops the later batches and the method returns false.
+                        if (!ExeNonQueryParam(DBConn, strsql, xParams.ToArray()))
+                            return false;
                     }
                 } while (I<xLst.Count);
 
@@ -554,7 +554,7 @@ namespace DaldaDex
         {
             try
             {
-                System.IO.StreamReader Fl1 = new StreamReader(xFileName);
+                using System.IO.StreamReader Fl1 = new StreamReader(xFileName);
                 string strline = "";
                 string[] SplitLine;
                 // The first line is read and dropped as the header.
@@ -607,8 +607,7 @@ namespace DaldaDex
                 }
                 while (strline != null);
                 mLst.AddRange(xLst);
-                UpLoadAll(DBConn);
-                return true;
+                return UpLoadAll(DBConn);
             }
             catch
             {
