@@ -24,11 +24,22 @@ namespace DaldaDex
             try
             {
                 // delete all Project Users from MB
-                CQSQL.ExeNonQuery(DBMBConn, "DELETE FROM dbo.PTM_MyBookPrjUser ");
+                int xCount = mLst.Count;
+                CQSQL.ExeNonQuery(DBMBConn, "BEGIN TRANSACTION DELETE FROM dbo.PTM_MyBookPrjUser ");
                 ActualDBUpLoad(DBMBConn, mLst);
+                // keep the new rows only if every row was inserted, else restore the old rows
+                CQSQL.ExeNonQuery(DBMBConn, "IF (SELECT COUNT(*) FROM dbo.PTM_MyBookPrjUser) = @xCount"
+                    + " COMMIT TRANSACTION ELSE ROLLBACK TRANSACTION", false, new SqlParameter("@xCount", xCount));
             }
             catch
             {
+                try
+                {
+                    CQSQL.ExeNonQuery(DBMBConn, "IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION");
+                }
+                catch
+                {
+                }
             }
         }
 

@@ -34,8 +34,12 @@ namespace DaldaDex
             try
             {
                 //Clear Data
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookPrjUser ", false);
+                int xCount = mLst.Count;
+                CQSQL.ExeNonQuery(DBCQMasterConn, "BEGIN TRANSACTION DELETE FROM dbo.PTM_MyBookPrjUser ", false);
                 ActualDBUpLoad(DBCQMasterConn, mLst);
+                // keep the new rows only if every row was inserted, else restore the old rows
+                CQSQL.ExeNonQuery(DBCQMasterConn, "IF (SELECT COUNT(*) FROM dbo.PTM_MyBookPrjUser) = @xCount"
+                    + " COMMIT TRANSACTION ELSE ROLLBACK TRANSACTION", false, new Microsoft.Data.SqlClient.SqlParameter("@xCount", xCount));
             }
             catch
             {
