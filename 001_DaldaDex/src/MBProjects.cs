@@ -77,7 +77,7 @@ namespace DaldaDex
             catch { }
         }
         /// <summary>
-        /// Inserts one row and returns false if the insert throws. Nothing checks for an existing
+        /// Inserts one row and returns false if the insert fails. Nothing checks for an existing
         /// row with the same xID.
         /// </summary>
         public static bool UpLoadSingle(SqlConnection DBCQMasterConn, MBProject xNew)
@@ -87,8 +87,7 @@ namespace DaldaDex
             {
                 string Sqry = "INSERT INTO dbo.PTM_MyBookProject (xID,xName,xDesc,xCode,xSeqNo) VALUES";
                 Sqry = Sqry + "('" + xSqlStr(xNew.xID) + "','" + xSqlStr(xNew.xName) + "','" + xSqlStr(xNew.xDesc) + "','" + xSqlStr(xNew.xCode) + "','" + xNew.xSeqNo.ToString() + "')";
-                CQSQL.ExeNonQuery(DBCQMasterConn, Sqry, false);
-                return true;
+                return CQSQL.ExeNonQuery(DBCQMasterConn, Sqry, false);
             }
             catch
             {
@@ -605,13 +604,23 @@ namespace DaldaDex
             {
                 if (xValidationUpdate(TV, txtDesc, txtCode) == false) { return false; }
                 
-                // This changes the cached object in place before the database write, so a failed
-                // write leaves the cache and the table out of step.
+                // This changes the cached object in place before the database write; a failed
+                // write puts the old values back in the cache and the table.
+                MBProject mOld;
+                if (!xGetByID(TV.SelectedNode.Name, out mOld)) { return false; }
+                string xOldDesc = mOld.xDesc;
+                string xOldCode = mOld.xCode;
                 MBProject mPrj = xUpDate(TV, txtDesc, txtCode);
                 if (mPrj == null) { return false; }
                 // store it in DB
                 Delete(DBCQMasterConn, mPrj.xID);
-                UpLoadSingle(DBCQMasterConn, mPrj);
+                if (!UpLoadSingle(DBCQMasterConn, mPrj))
+                {
+                    mPrj.xDesc = xOldDesc;
+                    mPrj.xCode = xOldCode;
+                    UpLoadSingle(DBCQMasterConn, mPrj);
+                    return false;
+                }
                 return true;
             }
             catch { return false; }

@@ -80,8 +80,7 @@ namespace DaldaDex
             {
                 String sSQL = "INSERT INTO dbo.PTM_MyBookProject (xID,xName,xDesc,xCode,xSeqNo) VALUES";
                 sSQL += "('" + xSqlStr(xNew.xID) + "','" + xSqlStr(xNew.xName) + "','" + xSqlStr(xNew.xDesc) + "','" + xSqlStr(xNew.xCode) + "','" + xNew.xSeqNo.ToString() + "')";
-                CQSQL.ExeNonQuery(DBCQMasterConn, sSQL, false);
-                return true;
+                return CQSQL.ExeNonQuery(DBCQMasterConn, sSQL, false);
             }
             catch
             {
@@ -719,8 +718,12 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                // This edits the cached object in place before anything is written. If a later
-                // database step fails, the cache holds the new values.
+                // This edits the cached object in place before anything is written. If the
+                // insert fails, the old values go back into the cache and the table.
+                MBProject xOld;
+                if (!xGetByID(TV.SelectedNode.Name, out xOld)) { return false; }
+                string xOldDesc = xOld.xDesc;
+                string xOldCode = xOld.xCode;
                 MBProject xPrj = xUpDate(TV, txtDesc, txtCode);
                 if(xPrj==null)
                 {
@@ -729,7 +732,13 @@ namespace DaldaDex
                 // An update is done as delete-then-insert of the same ID, which keeps the ID and
                 // seq number.
                 Projects.Delete(DBCQMasterConn,xPrj.xID);
-                Projects.UpLoadSingle(DBCQMasterConn, xPrj);
+                if (!Projects.UpLoadSingle(DBCQMasterConn, xPrj))
+                {
+                    xPrj.xDesc = xOldDesc;
+                    xPrj.xCode = xOldCode;
+                    Projects.UpLoadSingle(DBCQMasterConn, xPrj);
+                    return false;
+                }
                 return true;
             }
             catch
