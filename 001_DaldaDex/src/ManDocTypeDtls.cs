@@ -137,8 +137,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces the stored set for one type and ID. The delete runs first so the insert does
-        /// not add duplicate keys next to the old ones. Both steps catch their own errors, so a
-        /// failed insert can leave the set deleted with nothing written.
+        /// not add duplicate keys next to the old ones. Both steps run in one transaction, so a
+        /// failed insert keeps the old set.
         /// </summary>
         public static void UpLoadBy3or6(SqlConnection DBConn, string xType, List<ManDocTypeDtl> xLst, string xDocTypeID)
         {
@@ -147,8 +147,9 @@ namespace DaldaDex
                 // Only the exact ID is removed. Rows stored under a 3-character prefix stay and
                 // still serve as the fallback for other 6-character IDs.
                 string SQL = "DELETE FROM dbo.PTM_ManDocTypeDtls WHERE xType ='" + xSqlText(xType) + "' AND xDocTypeID = '" + xSqlText(xDocTypeID) + "' ";
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, SQL, false);
-                ActualDBUpLoad(DBConn, xLst);
+                CQSQL.ExeNonQuery(DBConn, ActualDBUpLoad(DBConn, xLst) ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch { }
         }
@@ -157,7 +158,7 @@ namespace DaldaDex
         /// Inserts the list in batches of at most 100 rows, one multi-row INSERT per batch. For
         /// example, 250 items give batches of 100, 100 and 50. An empty list sends no statement.
         /// </summary>
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<ManDocTypeDtl> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<ManDocTypeDtl> xLst)
         {
             try
             {
@@ -189,12 +190,14 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the comma in front of the first VALUES tuple.
                         string SQL = "INSERT INTO dbo.PTM_ManDocTypeDtls (xType,xDocTypeID,xKey,xValue,xSeqNo) VALUES " + SQLbulk.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, SQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, SQL, false)) { return false; }
                     }
                 } while (CurIdx < xLst.Count);
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 
