@@ -472,7 +472,10 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma that every VALUES tuple carries.
                         string xSQL = "INSERT INTO dbo.PTM_ManDocType (xID,xCode, xName,xNo,xSeqNo,xV1,xV2,xV3,xV4,xV5) VALUES " + oSB.ToString().Substring(1);
-                        xExeNonQuery(DBConn, xSQL, xParams.ToArray());
+                        if (xExeNonQuery(DBConn, xSQL, xParams.ToArray()) == false)
+                        {
+                            return false;
+                        }
                     }
 
                 } while (j < xLst.Count);
@@ -656,6 +659,12 @@ namespace DaldaDex
                         {
                             string xName_I = xRange[i, 2].Value.ToString().Trim().ToLower();
                             string xName_J = xRange[j, 2].Value.ToString().Trim().ToLower();
+
+                            // Blank rows are skipped by GetRowData, so they take no part in the check.
+                            if (xName_I == "" || xName_J == "")
+                            {
+                                continue;
+                            }
 
                             // Only the longer name is cut to the shorter one's length, so
                             // Substring cannot run past the end.
