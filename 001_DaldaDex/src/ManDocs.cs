@@ -61,11 +61,14 @@ namespace DaldaDex
                 //If File Exists , Ask to Overwrite or Not
                 if (System.IO.File.Exists(xFileName))
                 {
-                    // Answering No keeps the old file, but the download still runs below and
-                    // writes over it in OpenOrCreate mode.
+                    // Answering No keeps the old file and skips the download.
                     if (System.Windows.Forms.MessageBox.Show("File Already Exists , Do You Wish To DownLoad ? ", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         System.IO.File.Delete(xFileName);
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 using (SqlCommand cmd = new SqlCommand("SELECT xDocData "
@@ -85,8 +88,8 @@ namespace DaldaDex
                             // Throws if xDocData is NULL, because DBNull cannot be cast to byte[];
                             // the catch then shows the message.
                             byte[] x = (byte[])rd.GetValue(0);
-                            // OpenOrCreate does not truncate, so if an existing file is longer
-                            // than the stored bytes its tail stays after them.
+                            // Any old file was deleted above, so OpenOrCreate starts an empty
+                            // file and no stale tail stays after the stored bytes.
                             using (System.IO.FileStream fs = new System.IO.FileStream(xFileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                             {
                                 using (System.IO.BinaryWriter bw = new System.IO.BinaryWriter(fs))
@@ -289,9 +292,8 @@ namespace DaldaDex
                 // Adds one and appends it to xID9, e.g. "ABCDEFGHI" with 123 gives "ABCDEFGHI124";
                 // 999 would give a 4-digit suffix.
                 xID12 = xID9 + (Convert.ToInt32(P.Value) + 1).ToString();
-                // Returns false even after xID12 is set, so callers have to look at xID12 rather
-                // than the result.
-                return false;
+                // Returns true once xID12 is set.
+                return true;
             }
             catch (Exception e)
             {

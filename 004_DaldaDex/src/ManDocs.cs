@@ -372,7 +372,7 @@ public class ManDocs
             xID12 = xID9 + (Convert.ToInt32(xParInt.Value) + 1).ToString();
 
 
-            return false;
+            return true;
 
         }
         catch (Exception ex)
