@@ -682,8 +682,7 @@ namespace DaldaDex
                 xCol.Width = 200;
 
                 // Adds a Remark column at index 4, so V1..V8 occupy indexes 5-12. The leaf arrays
-                // below hold only twelve values, which puts xV1 under Remark and leaves V8
-                // unfilled.
+                // below leave the Remark cell empty.
                 xCol = TL.Columns.Add();
                 xCol.Name = "xRemark";
                 xCol.Caption = "Remark";
@@ -779,7 +778,7 @@ namespace DaldaDex
                                 var xSts_Upd = xLstSts.FindAll(p => p.xDocID12 == xLstDoc12[xItr].xID12);
                                 for (int xIty = 0; xIty < xSts_Upd.Count; xIty++)
                                 {
-                                    TL.AppendNode(new object[] { xLstDoc12[xItr].xFileName, xSts_Upd[xIty].xStatusTypeID, xSts_Upd[xIty].xTimestamp, xSts_Upd[xIty].xDate,
+                                    TL.AppendNode(new object[] { xLstDoc12[xItr].xFileName, xSts_Upd[xIty].xStatusTypeID, xSts_Upd[xIty].xTimestamp, xSts_Upd[xIty].xDate, "",
                                                                             xSts_Upd[xIty].xV1,xSts_Upd[xIty].xV2,xSts_Upd[xIty].xV3,xSts_Upd[xIty].xV4,xSts_Upd[xIty].xV5,
                                                                             xSts_Upd[xIty].xV6,xSts_Upd[xIty].xV7,xSts_Upd[xIty].xV8 }, xTLNode0_3);
                                 }
@@ -1331,7 +1330,7 @@ namespace DaldaDex
                                     var xDoc = xLstDoc9.Find(p => p.xID12 == xSts_Upd[xIty].xDocID12);
                                     if (xDoc != null)
                                     {
-                                        TL.AppendNode(new object[] { xDoc.xFileName, xDoc.xRevisionNo, xSts_Upd[xIty].xTimestamp, xSts_Upd[xIty].xDate,
+                                        TL.AppendNode(new object[] { xDoc.xFileName, xDoc.xRevisionNo, xSts_Upd[xIty].xTimestamp, xSts_Upd[xIty].xDate, "",
                                                                             xSts_Upd[xIty].xV1,xSts_Upd[xIty].xV2,xSts_Upd[xIty].xV3,xSts_Upd[xIty].xV4,xSts_Upd[xIty].xV5,
                                                                             xSts_Upd[xIty].xV6,xSts_Upd[xIty].xV7,xSts_Upd[xIty].xV8 }, xTLNode0_3);
                                     }
@@ -1993,8 +1992,8 @@ namespace DaldaDex
                 xCol.VisibleIndex = 4;
                 xCol.Width = 200;
 
-                // A Remark column at index 5 shifts V1..V8 to indexes 6-13. The thirteen-value
-                // leaves therefore put xV1 under Remark.
+                // A Remark column at index 5 shifts V1..V8 to indexes 6-13. The leaves leave the
+                // Remark cell empty.
                 xCol = TL.Columns.Add();
                 xCol.Name = "xRemark";
                 xCol.Caption = "Remark";
@@ -2089,7 +2088,7 @@ namespace DaldaDex
                                     ManDocStatus xSts = xSts_Upd.First();
                                     if (xSts != null)
                                     {
-                                        TL.AppendNode(new object[] { xLstDoc12[xItr].xFileName, xLstDoc12[xItr].xRevisionNo, xSts.xStatusTypeID, xSts.xTimestamp, xSts.xDate,
+                                        TL.AppendNode(new object[] { xLstDoc12[xItr].xFileName, xLstDoc12[xItr].xRevisionNo, xSts.xStatusTypeID, xSts.xTimestamp, xSts.xDate, "",
                                                                             xSts.xV1,xSts.xV2,xSts.xV3,xSts.xV4,xSts.xV5,
                                                                             xSts.xV6,xSts.xV7,xSts.xV8 }, xTLNode0_3);
                                     }
