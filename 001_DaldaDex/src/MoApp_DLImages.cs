@@ -37,29 +37,35 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces the table with the cache one INSERT per record. Numbers are written through
-        /// default ToString, so their format follows the current culture. Errors are swallowed,
-        /// which can leave the table partly filled after the delete.
+        /// default ToString, so their format follows the current culture. On an error the delete
+        /// and inserts are rolled back and the exception is passed on.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction xTrans = null;
             try
             {
+                xTrans = DBConn.BeginTransaction();
                 string xStr = "DELETE FROM dbo.PTM_MoApp_DLImage";
-                CQSQL.ExeNonQuery(DBConn, xStr, false);
+                new SqlCommand(xStr, DBConn, xTrans).ExecuteNonQuery();
                 foreach (var xItm in mLst)
                 {
                     string xVal = "'" + xEsc(xItm.xWF) + "','" + xEsc(xItm.xItem) + "','" + xEsc(xItm.xRes) + "','" + xEsc(xItm.xProcessor) + "','" + xEsc(xItm.xImageId) + "','" + xEsc(xItm.xSender) +
                         "','" + xEsc(xItm.xKMtr) + "','" + xItm.xL + "','" + xItm.xB + "','" + xItm.xD + "','" + xItm.xV1 + "'";
                     string Str = "INSERT INTO dbo.PTM_MoApp_DLImage (xWF,xItem,xRes,xProcessor,xImageId,xSender,xKMtr,xL,xB,xD,xV1)" +
                         " VALUES (" + xVal + ")";
-                    CQSQL.ExeNonQuery(DBConn, Str, false);
+                    new SqlCommand(Str, DBConn, xTrans).ExecuteNonQuery();
                 }
+                xTrans.Commit();
             }
-            catch { }
+            catch
+            {
+                if (xTrans != null) xTrans.Rollback();
+                throw;
+            }
         }
         /// <summary>
-        /// Writes the given list to the table, then appends it to the cache without clearing it
-        /// first, so the cache can hold the same records twice.
+        /// Writes the given list to the table, then replaces the cache with it.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn, List<MoApp_DLImage> xLst)
         {
@@ -75,6 +81,7 @@ namespace DaldaDex
                         " VALUES (" + xVal + ")";
                     CQSQL.ExeNonQuery(DBConn, Str, false);
                 }
+                mLst.Clear();
                 mLst.AddRange(xLst);
             }
             catch { }
