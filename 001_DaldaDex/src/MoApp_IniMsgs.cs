@@ -58,7 +58,10 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma left by the first appended row
                         // tuple.
                         string xCmd = "INSERT INTO dbo.PTM_MoApp_IniMsg (xProcId,xType,V1,V2,V3,SeqNo,xUserId,xTimeStamp) VALUES" + xBVal.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xCmd, false);
+                        if (CQSQL.ExeNonQuery(DBConn, xCmd, false) == false)
+                        {
+                            return false;
+                        }
                     }
                 } while (iSeqNo < xLst.Count);
 
@@ -176,7 +179,7 @@ namespace DaldaDex
                     // An entry joins the in-memory list only when no cached entry has the same
                     // step, type and V1 to V3, but every built entry is still passed to the upload
                     // below.
-                    if (mLst.Exists(p => (p.xProcId == xLst[i].xProcId &&
+                    if ((mLst.Exists(p => p.xProcId == xLst[i].xProcId &&
                                             p.xType == xLst[i].xType &&
                                             p.V1 == xLst[i].V1 &&
                                             p.V2 == xLst[i].V2 &&
@@ -187,7 +190,11 @@ namespace DaldaDex
 
                 }
 
-                ActualDBUpLoad(DBConn, xLst);
+                if (ActualDBUpLoad(DBConn, xLst) == false)
+                {
+                    mLst.RemoveAll(p => xLst.Contains(p));
+                    return false;
+                }
 
                 return true;
             }

@@ -196,7 +196,11 @@ namespace DaldaDex
                 }
 
                 // Сохраняем данные в базе сервера
-                ActualDBUpLoad(DBConn, xLst);
+                if (!ActualDBUpLoad(DBConn, xLst))
+                {
+                    mLst.RemoveAll(p => xLst.Contains(p));
+                    return false;
+                }
 
                 return true;
             }
