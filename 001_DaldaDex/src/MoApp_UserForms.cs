@@ -37,8 +37,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Inserts the rows in batches of 100 per INSERT statement. Every row in one call gets the
-        /// same timestamp and the login user id. Returns false if any batch throws. Batches that
-        /// ran before the failure stay in the table.
+        /// same timestamp and the login user id. Returns false at the first batch that fails.
+        /// Batches that ran before it stay in the table.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<MoApp_UserForm> xLst)
         {
@@ -84,7 +84,7 @@ namespace DaldaDex
                     if (xIsUpdated == true)
                     {
                         ComStr = "INSERT INTO dbo.PTM_MoApp_UserForm (xUserId,xFormId,xType,xUserName,xUserMobNo,xFormName,xUserType,xLogInUserId,xTimeStamp) VALUES" + cSB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, ComStr, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, ComStr, false)) { return false; }
                     }
                 } while (xRowNum < xLst.Count);
 
@@ -153,17 +153,26 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces the whole table with the cache. Every row of every type is deleted first, then
-        /// mLst is reinserted. If mLst is empty, the table ends up empty.
+        /// mLst is reinserted. If mLst is empty, the table ends up empty. When an insert fails,
+        /// the delete is rolled back and false is returned.
         /// </summary>
-        public static void UpLoad(SqlConnection DBConn)
+        public static bool UpLoad(SqlConnection DBConn)
         {
             try
             {
+                new SqlCommand("BEGIN TRANSACTION", DBConn).ExecuteNonQuery();
+
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_MoApp_UserForm", false);
 
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                new SqlCommand(xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", DBConn).ExecuteNonQuery();
+                return xDone;
             }
-            catch { }
+            catch
+            {
+                try { new SqlCommand("IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION", DBConn).ExecuteNonQuery(); } catch { }
+                return false;
+            }
         }
 
         /// <summary>
@@ -739,9 +748,8 @@ namespace DaldaDex
 
                     xRow1[0].Value = MyBookUsers.xGetNameFromID(xLst[i].xUserId);
                     
-                    // Substring(0, 9) throws when a form id is shorter than 9 characters. The
-                    // catch then ends the report, and the rows already written stay in the sheet.
-                    xLstTask = ResTransfers.DL_Day_Gen(DBConn, xLst[i].xFormId.Substring(0, 9), xDate).FindAll(p=>p.xUserId == xLst[i].xUserId);
+                    // A form id shorter than 9 characters is passed whole.
+                    xLstTask = ResTransfers.DL_Day_Gen(DBConn, xLst[i].xFormId.Substring(0, Math.Min(9, xLst[i].xFormId.Length)), xDate).FindAll(p=>p.xUserId == xLst[i].xUserId);
 
                     xRow1[1].Value = RTFormDef36s.xGetNameFromID(xLst[i].xFormId.Substring(0, 6));
                     xRow1[2].Value = RTFormDef912s.xGetNameFromID(xLst[i].xFormId);
@@ -1541,9 +1549,7 @@ namespace DaldaDex
                 mLst.Clear();
                 mLst.AddRange(xLst);
 
-                UpLoad(DBConn);
-
-                return true;
+                return UpLoad(DBConn);
             }
             catch
             {
@@ -1678,9 +1684,7 @@ namespace DaldaDex
                 mLst.Clear();
                 mLst.AddRange(xLst);
 
-                UpLoad(DBConn);
-
-                return true;
+                return UpLoad(DBConn);
             }
             catch
             {

@@ -514,7 +514,7 @@ namespace DaldaDex
 
                 // Upload deletes the whole table before inserting, so an empty or header-only file
                 // clears every permission.
-                UpLoad(DBConn, xLst);
+                if (!UpLoad(DBConn, xLst)) return false;
 
                 MoApp_UserForms.DownLoad(DBConn);
 
@@ -531,24 +531,27 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Delete-then-insert of the full permission table. Failures of either step are swallowed,
-        /// and the caller is not told.
+        /// Delete-then-insert of the full permission table. When the insert fails, the delete is
+        /// rolled back and false is returned.
         /// </summary>
-        public static void UpLoad(SqlConnection DBConn, List<MoApp_UserForm> xLst)
+        public static bool UpLoad(SqlConnection DBConn, List<MoApp_UserForm> xLst)
         {
             try
             {
+                new SqlCommand("BEGIN TRANSACTION", DBConn).ExecuteNonQuery();
+
                 //Delete existing data
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_MoApp_UserForm", false);
 
                 //Upload data from xLst
-                MoApp_UserForms.ActualDBUpLoad(DBConn, xLst);
-
-
+                bool xDone = MoApp_UserForms.ActualDBUpLoad(DBConn, xLst);
+                new SqlCommand(xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", DBConn).ExecuteNonQuery();
+                return xDone;
             }
             catch
             {
-
+                try { new SqlCommand("IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION", DBConn).ExecuteNonQuery(); } catch { }
+                return false;
             }
 
         }
