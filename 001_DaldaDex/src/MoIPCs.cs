@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -17,12 +18,14 @@ namespace DaldaDex
 
         public static void UpLoadByMonth(SqlConnection DBConn, string xMonth)
         {
+            SqlTransaction xTrans = null;
             try
             {
+                xTrans = DBConn.BeginTransaction();
                 // Deletes only this month's rows before inserting, so rows of other months stay in
                 // the table.
                 var xSQL = "DELETE FROM dbo.PTM_PrjMoIPC WHERE xMonth6 ='" + xSqlStr(xMonth) + "'";
-                CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                new SqlCommand(xSQL, DBConn, xTrans).ExecuteNonQuery();
                 int Idx = 0;
                 int iMultiBy = 0;
                 // One timestamp is taken before the loop, so every row saved in this call carries
@@ -42,11 +45,11 @@ namespace DaldaDex
                         if (Idx < xLst.Count)
                         {
                             // Text values are quoted through xSqlStr, which doubles single quotes;
-                            // numbers go in through ToString() with the current culture.
-                            xCond.Append(",('" + xSqlStr(xLst[Idx].xMonth6) + "','" + xSqlStr(xLst[Idx].xItemCode) + "','" + xSqlStr(xLst[Idx].xItemName) + "','" + xSqlStr(xLst[Idx].xUnit) + "'," + xLst[Idx].xUnitRate.ToString()
-                                + "," + xLst[Idx].xContQty.ToString() + "," + xLst[Idx].xContAmt.ToString()
-                                + "," + xLst[Idx].xPrevQty.ToString() + "," + xLst[Idx].xPrevAmt.ToString()
-                                + "," + xLst[Idx].xIPCQty.ToString() + "," + xLst[Idx].xIPCAmt.ToString() + "," + xLst[Idx].xSeqNo.ToString()
+                            // numbers go in through ToString() with the invariant culture.
+                            xCond.Append(",('" + xSqlStr(xLst[Idx].xMonth6) + "','" + xSqlStr(xLst[Idx].xItemCode) + "','" + xSqlStr(xLst[Idx].xItemName) + "','" + xSqlStr(xLst[Idx].xUnit) + "'," + xLst[Idx].xUnitRate.ToString(CultureInfo.InvariantCulture)
+                                + "," + xLst[Idx].xContQty.ToString(CultureInfo.InvariantCulture) + "," + xLst[Idx].xContAmt.ToString(CultureInfo.InvariantCulture)
+                                + "," + xLst[Idx].xPrevQty.ToString(CultureInfo.InvariantCulture) + "," + xLst[Idx].xPrevAmt.ToString(CultureInfo.InvariantCulture)
+                                + "," + xLst[Idx].xIPCQty.ToString(CultureInfo.InvariantCulture) + "," + xLst[Idx].xIPCAmt.ToString(CultureInfo.InvariantCulture) + "," + xLst[Idx].xSeqNo.ToString(CultureInfo.InvariantCulture)
                                 + ",'" + xSqlStr(GVar.ConnString.UserID) + "'"
                                 + ",'" + xTimeStamp + "')");
                             bContinue = true;
@@ -59,12 +62,15 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma, so this runs only when bContinue
                         // shows at least one row was appended.
                         var xCMDText = "INSERT INTO dbo.PTM_PrjMoIPC (xMonth6,xItemCode,xItemName,xUnit,xUnitRate,xContQty,xContAmt,xPrevQty,xPrevAmt,xIPCQty,xIPCAmt,xSeqNo,xUserId,xTimeStamp) VALUES" + xCond.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xCMDText, false);
+                        new SqlCommand(xCMDText, DBConn, xTrans).ExecuteNonQuery();
                     }
                 } while (Idx < xLst.Count);
+                xTrans.Commit();
             }
-            catch
+            catch (Exception ex)
             {
+                if (xTrans != null) xTrans.Rollback();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -74,12 +80,14 @@ namespace DaldaDex
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction xTrans = null;
             try
             {
+                xTrans = DBConn.BeginTransaction();
                 // Without a WHERE clause this empties the whole table, so mLst must hold every
                 // month before UpLoad is called.
                 var xSQL = "DELETE FROM dbo.PTM_PrjMoIPC ";
-                CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                new SqlCommand(xSQL, DBConn, xTrans).ExecuteNonQuery();
                 int Idx = 0;
                 int iMultiBy = 0;
                 string xTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -92,10 +100,10 @@ namespace DaldaDex
                         Idx = iMultiBy * 100 + L;
                         if (Idx < mLst.Count)
                         {
-                            xCond.Append(",('" + xSqlStr(mLst[Idx].xMonth6) + "','" + xSqlStr(mLst[Idx].xItemCode) + "','" + xSqlStr(mLst[Idx].xItemName) + "','" + xSqlStr(mLst[Idx].xUnit) + "'," + mLst[Idx].xUnitRate.ToString()
-                                + "," + mLst[Idx].xContQty.ToString() + "," + mLst[Idx].xContAmt.ToString()
-                                + "," + mLst[Idx].xPrevQty.ToString() + "," + mLst[Idx].xPrevAmt.ToString()
-                                + "," + mLst[Idx].xIPCQty.ToString() + "," + mLst[Idx].xIPCAmt.ToString() + "," + mLst[Idx].xSeqNo.ToString()
+                            xCond.Append(",('" + xSqlStr(mLst[Idx].xMonth6) + "','" + xSqlStr(mLst[Idx].xItemCode) + "','" + xSqlStr(mLst[Idx].xItemName) + "','" + xSqlStr(mLst[Idx].xUnit) + "'," + mLst[Idx].xUnitRate.ToString(CultureInfo.InvariantCulture)
+                                + "," + mLst[Idx].xContQty.ToString(CultureInfo.InvariantCulture) + "," + mLst[Idx].xContAmt.ToString(CultureInfo.InvariantCulture)
+                                + "," + mLst[Idx].xPrevQty.ToString(CultureInfo.InvariantCulture) + "," + mLst[Idx].xPrevAmt.ToString(CultureInfo.InvariantCulture)
+                                + "," + mLst[Idx].xIPCQty.ToString(CultureInfo.InvariantCulture) + "," + mLst[Idx].xIPCAmt.ToString(CultureInfo.InvariantCulture) + "," + mLst[Idx].xSeqNo.ToString(CultureInfo.InvariantCulture)
                                 + ",'" + xSqlStr(GVar.ConnString.UserID) + "'"
                                 + ",'" + xTimeStamp + "')");
                             bContinue = true;
@@ -105,12 +113,15 @@ namespace DaldaDex
                     if (bContinue)
                     {
                         var xCMDText = "INSERT INTO dbo.PTM_PrjMoIPC (xMonth6,xItemCode,xItemName,xUnit,xUnitRate,xContQty,xContAmt,xPrevQty,xPrevAmt,xIPCQty,xIPCAmt,xSeqNo,xUserId,xTimeStamp) VALUES" + xCond.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xCMDText, false);
+                        new SqlCommand(xCMDText, DBConn, xTrans).ExecuteNonQuery();
                     }
                 } while (Idx < mLst.Count);
+                xTrans.Commit();
             }
-            catch
+            catch (Exception ex)
             {
+                if (xTrans != null) xTrans.Rollback();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -123,7 +134,7 @@ namespace DaldaDex
             try
             {
                 // The list is cleared before the query, so a failed read leaves it empty or partly
-                // filled, and the empty catch hides the failure.
+                // filled, and the failure is shown in a message.
                 mLst.Clear();
                 var xCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjMoIPC", DBConn);
                 xCmd.CommandType = CommandType.Text;
@@ -147,8 +158,9 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -257,9 +269,9 @@ namespace DaldaDex
                 for (int I = 0; I < xLst.Count; I++)
                 {
                     var xName = Units.xGetNameFromID(xLst[I].xUnit);
-                    // Fields are joined with plain commas and no quoting, and the unit is written
-                    // as a name rather than an ID.
-                    xSB.AppendLine(xLst[I].xItemCode + "," + xLst[I].xItemName + "," + xName + "," + xLst[I].xUnitRate.ToString()
+                    // Fields are joined with plain commas and no quoting, commas in the item name
+                    // are written as spaces, and the unit is written as a name rather than an ID.
+                    xSB.AppendLine(xLst[I].xItemCode + "," + xLst[I].xItemName?.Replace(",", " ") + "," + xName + "," + xLst[I].xUnitRate.ToString()
                         + "," + xLst[I].xContQty.ToString() + "," + xLst[I].xContAmt.ToString()
                         + "," + xLst[I].xPrevQty.ToString() + "," + xLst[I].xPrevAmt.ToString()
                         + "," + xLst[I].xIPCQty.ToString() + "," + xLst[I].xIPCAmt.ToString());
