@@ -50,8 +50,8 @@ namespace DaldaDex
                             mStr.Append(",('" + SqlText(xLst[a].xPlanID) + "','" + SqlText(xLst[a].xWFID9) + "','" + SqlText(xLst[a].xItemID)
                                                     + "','" + xLst[a].xItemMajor.ToString()
                                                     + "','" + SqlText(xLst[a].xCompName)
-                                                    + "'," + xLst[a].xQty.ToString()
-                                                    + "," + xLst[a].xRate.ToString()
+                                                    + "'," + xLst[a].xQty.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                                                    + "," + xLst[a].xRate.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                                     + "," + xLst[a].xItemSeqNo.ToString()
                                                     + "," + xLst[a].xWFSeqNo.ToString()
                                                     + ",'" + SqlText(GVar.ConnString.UserID)
@@ -121,14 +121,16 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes every row of the item's plan, not just the matching item, before inserting the
-        /// single item.
+        /// Deletes the stored row with the same plan, work front, item and composition before
+        /// inserting the single item.
         /// </summary>
         public static bool UpLoadSingle(SqlConnection DBConn, MoPlanWFItem xNew)
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjMoPlanWFItem1 WHERE xPlanID = '" + SqlText(xNew.xPlanID) + "'", false))
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjMoPlanWFItem1 WHERE xPlanID = '" + SqlText(xNew.xPlanID) + "'"
+                        + " AND xWFID9 = '" + SqlText(xNew.xWFID9) + "' AND xItemID = '" + SqlText(xNew.xItemID) + "'"
+                        + " AND xCompName = '" + SqlText(xNew.xCompName) + "'", false))
                 { return false; }
 
                 return UpLoadDBActual(DBConn, new List<MoPlanWFItem> { xNew });
@@ -220,7 +222,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<MoPlanWFItem>();
+                throw;
             }
         }
 
@@ -286,15 +288,15 @@ namespace DaldaDex
 
                                 double xRate = ItemRates.xGetDefaultRate(tItem.xID);
                                 List<string> xLstComp = ResCompositions.xGetDistComp(tItem.xID);
-                                // The quantity is divided by the composition count here and again
-                                // per row below. For example, 120 with 2 compositions gives 60,
-                                // then 30 on each of the two rows.
+                                // The quantity is divided once by the composition count and each
+                                // row gets that share. For example, 120 with 2 compositions gives
+                                // 60 on each of the two rows.
                                 xQty = xQty / xLstComp.Count;
                                 // One row is created per distinct composition. An item with no
                                 // compositions produces no rows.
                                 for (int i = 0; i < xLstComp.Count; i++)
                                 {
-                                    double tQty = xQty / xLstComp.Count;
+                                    double tQty = xQty;
                                     // xWFSeqNo stays 0 for every row, while xItemSeqNo keeps
                                     // counting across the whole plan.
                                     mLstNew.Add(new MoPlanWFItem(xxPlanID, xWFID9, xItemID, xLstComp[i], tQty, xRate, xItemSeqNo++, xWFSeqNo));
@@ -360,7 +362,7 @@ namespace DaldaDex
 
                                         for (int i = 0; i < xLstComp.Count; i++)
                                         {
-                                            double tQty = xQty / xLstComp.Count;
+                                            double tQty = xQty;
                                             // Rows built from the tree are stored as major items
                                             // (true).
                                             mLstNew.Add(new MoPlanWFItem(xPlanID, xWFID9, xItemID, xLstComp[i], true, tQty, xRate, xItemSeqNo++, xWFSeqNo));
@@ -392,7 +394,7 @@ namespace DaldaDex
 
                                                 for (int i = 0; i < xLstComp.Count; i++)
                                                 {
-                                                    double tQty = xQty / xLstComp.Count;
+                                                    double tQty = xQty;
                                                     mLstNew.Add(new MoPlanWFItem(xPlanID, xWFID9, xItemID, xLstComp[i], false, tQty, xRate, xItemSeqNo++, xWFSeqNo));
                                                 }
 
@@ -473,7 +475,7 @@ namespace DaldaDex
                 xQty = xQty / xLstComp.Count;
                 for (int i = 0; i < xLstComp.Count; i++)
                 {
-                    double tQty = xQty / xLstComp.Count;
+                    double tQty = xQty;
                     mLstNew.Add(new MoPlanWFItem(xPlanID, xWFID9, xItem.xID,
                                                         xLstComp[i], tQty, xRate, xItemSeqNo++, xWFSeqNo));
                 }
@@ -625,16 +627,14 @@ namespace DaldaDex
                         }
 
                         List<MoPlanWFItem> xLstItemRows = xLstThisPlan.FindAll(p => p.xWFID9 == xWFID9 && p.xItemID == xItemID);
-                        // The quantity is split over the rows sharing this work front and item,
-                        // and then over tC, which counts those same rows again. For example, 90
-                        // over 3 rows gives 30, then 10 per row.
+                        // The quantity is split evenly over the rows sharing this work front and
+                        // item. For example, 90 over 3 rows gives 30 per row.
                         xQty = xQty / xLstItemRows.Count;
                         // Rows of the same item are visited once per row of that item. Each pass
                         // writes the same values.
                         for (int j = 0; j < xLstItemRows.Count; j++)
                         {
-                            int tC = xLstItemRows.FindAll(p => p.xItemID == xLstItemRows[j].xItemID).Count;
-                            xLstItemRows[j].xQty = Math.Round((xQty / tC), 2);
+                            xLstItemRows[j].xQty = Math.Round(xQty, 2);
                         }
                     }
                 }
@@ -1029,8 +1029,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Same renumbering as MoveUpWF, but for the items under one work front. Index 0 gets no
-        /// write, and it takes i when swapped.
+        /// Same renumbering as MoveUpWF, but for the items under one work front. Index 0 is set to
+        /// 0 first, and it takes i when swapped.
         /// </summary>
         public static void MoveUpItem(string xPlanID, TreeView TV)
         {
@@ -1038,6 +1038,7 @@ namespace DaldaDex
             {
                 TreeNode xNodeWF = TV.SelectedNode.Parent;
                 if (TV.SelectedNode.Index == 0) { return; }
+                UpDateSeqNoByItem(xPlanID, xNodeWF.Name, xNodeWF.Nodes[0].Name, 0);
 
                 for (int i = 1; i < xNodeWF.Nodes.Count; i++)
                 {
@@ -1118,15 +1119,17 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Find updates only the first matching row. Other compositions of the same item keep their
-        /// old number. A missing row throws, and the exception is swallowed.
+        /// Every matching row, one per composition of the item, gets the new number. A missing row
+        /// changes nothing.
         /// </summary>
         public static void UpDateSeqNoByItem(string xPlanID, string WFID9, string xItemID9, int SeqNo)
         {
             try
             {
-                MoPlanWFItem xItem = mLst.Find(p => (p.xPlanID == xPlanID) && (p.xWFID9 == WFID9) && (p.xItemID == xItemID9));
-                xItem.xItemSeqNo = SeqNo;
+                foreach (MoPlanWFItem xItem in mLst.FindAll(p => (p.xPlanID == xPlanID) && (p.xWFID9 == WFID9) && (p.xItemID == xItemID9)))
+                {
+                    xItem.xItemSeqNo = SeqNo;
+                }
             }
             catch { }
         }
