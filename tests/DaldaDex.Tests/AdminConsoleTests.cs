@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -346,6 +347,69 @@ namespace DaldaDex.Tests
                 DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjKM1");
             }
             Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjKM1"));
+        }
+
+        // Selective Backup of the lab-test registers: restored, each test keeps the ID that its detail rows
+        // and the ID lookups use.
+        [Fact]
+        public void SelectiveBackupRestoresLabTestsWithTheirIDs()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            string[] xTBs = { "PTM_LabSpGWAforCAgg", "PTM_LabFDT", "PTM_LabFSIFinal", "PTM_LabComFElongation", "PTM_LabGSAFinal", "PTM_LabGSAFinalDetail", "PTM_LabSieveAna", "PTM_LabSoundnessofCement" };
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                LTAggBasketMethod xRec = new LTAggBasketMethod("1", "Km 12", "Quarry A", "Base", "20240301", "20240305", "AB", "CD", new List<LTAggBasketMethodDetail>(), "u1");
+                xRec.xID = "240305101010000001";
+                Assert.True(LTAggBasketMethods.UpLoadLst(xConn, new List<LTAggBasketMethod> { xRec }));
+                Assert.True(LTFDTs.UpLoadLst(xConn, new List<LTFDT> { new LTFDT { xID = "250304101010123401", xSource = "Pit 1", xTestingDate = "20250304" } }));
+                Assert.True(LTFSIFinals.UpLoadLst(xConn, new List<LTFSIFinal> { new LTFSIFinal { xID = "250304101010123402", xSampleNo = "1", xTestingDate = "20250304" } }));
+                Assert.True(LTFIEIFinals.UpLoadLst(xConn, new List<LTFIEIFinal> { new LTFIEIFinal { xID = "250304101010123403", xSource = "Quarry", xTestingDate = "20250304" } }));
+                Assert.True(LTGSAFinals.UpLoadLst(xConn, new List<LTGSAFinal> { new LTGSAFinal("Pit 2", "Quarry", "Soil", "500", "03.03.2025", "20250304", "Lab1", new List<LTGSAFinalDetail>(), "-") { xID = "250304101500123401" } }));
+                Assert.True(LTGSAFinals.UpLoadDetails(xConn, new List<LTGSAFinalDetail> { new LTGSAFinalDetail("250304101500123401", "75", 12.5, 2.5, 2.5, 97.5, "-", "-") }));
+                LTSieveAnlysiss.UpLoadLst(xConn, new List<LTSieveAnlysis> { new LTSieveAnlysis { xID = "240307103045123401", xSourceMaterial = "Quarry", xLocation = "CH 1+200", xTestingDate = "20240307", xSamplingDate = "06-03-2024", xAggType = "20mm" } });
+                LTSoundnessofCements.UpLoadLst(xConn, new List<LTSoundnessofCement> { new LTSoundnessofCement("28", "Brand", "OPC 53", "10", "20240306", "20240307", new List<LTSoundnessofCementDetail>(), "u1") { xID = "240307103045123402" } });
+                BackUpData xBU = new BackUpData();
+                TreeView TVLog = new TreeView();
+                foreach (string xTB in xTBs) Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, xTB, TVLog)));
+                foreach (string xTB in xTBs) Assert.Empty(Answer(() => DB_BUSel.SelBURestorePrj(xConn, xBU, xTB)));
+                LTGSAFinals.DownLoadAll(xConn);
+                LTGSAFinals.DownLoadDetailsAll(xConn);
+            }
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_LabSpGWAforCAgg WHERE xID = @p0", "240305101010000001"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_LabFDT WHERE xID = @p0", "250304101010123401"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_LabFSIFinal WHERE xID = @p0", "250304101010123402"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_LabComFElongation WHERE xID = @p0", "250304101010123403"));
+            Assert.Equal("75", LTGSAFinals.xGetListDetailsByID(LTGSAFinals.xGetList().Single().xID).Single().xSieveSize);
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_LabSieveAna WHERE xID = @p0", "240307103045123401"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_LabSoundnessofCement WHERE xID = @p0", "240307103045123402"));
+        }
+
+        // Selective Backup of PTM_PrjMoIPC on a machine whose culture writes a decimal comma: the IPC
+        // line with fractions is backed up and restored.
+        [Fact]
+        public void SelectiveBackupRestoresIPCLinesUnderADecimalCommaCulture()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            CultureInfo xCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+                {
+                    xConn.Open();
+                    MoIPCs.AddRange(xConn, new List<MoIPC> { new MoIPC("SCW 1.01", "Clearing and grubbing", "102101", 4.5, 100, 450, 20, 90, 12.5, 56.25) { xMonth6 = "202208" } });
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    BackUpData xBU = new BackUpData();
+                    TreeView TVLog = new TreeView();
+                    Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, "PTM_PrjMoIPC", TVLog)));
+                    Assert.Equal("PTM_PrjMoIPC : 1", TVLog.Nodes[0].Text);
+                    Assert.Empty(Answer(() => DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjMoIPC")));
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = xCulture; }
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjMoIPC WHERE xUnitRate = 4.5 AND xIPCAmt = 56.25"));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CQBClasses;
 using DaldaDex;
@@ -59,6 +60,57 @@ namespace DaldaDex.Tests
                 PTM_DashBoard_Gen.Generate(xConn, xID6, xWB, DateTime.Now.AddDays(-7).ToString("yyyyMMdd"), DateTime.Now.ToString("yyyyMMdd"), true);
 
                 Assert.Equal(1250.5, xWB.Worksheets["Items"].Cells["B2"].Value.NumericValue, 6);
+            }
+        }
+
+        // WB-Sheet tab: a sheet's cells listed by the data viewer and saved as .csv are opened back
+        // (btnWBOpen_Click, DashBoardDefs.xReadFile) with their IDs and names.
+        [Fact]
+        public void DataViewerCsvOpensBackWithItsCells()
+        {
+            if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
+            {
+                string xData = Path.Combine(Path.GetTempPath(), "db-data-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Directory.CreateDirectory(xData);
+                Environment.SetEnvironmentVariable("DALDADEX_DATA", xData);
+            }
+            GVar.ConnString.DB_IPAddress = "127.0.0.1";
+            GVar.ConnString.mUserName = "sa";
+            GVar.ConnString.Password = "admin";
+            GVar.ConnString.DBName = "DB" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
+            {
+                xMaster.Open();
+                new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
+            }
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+                DashBoardDefs.AddRange(null, new List<DashBoardDef>(), true);
+                TreeView TV = new TreeView();
+                DashBoardDefs.Add3(xConn, "Progress", TV);
+                DashBoardDefs.Add6(xConn, "Items", TV);
+                string xID6 = TV.SelectedNode.Name;
+
+                // Save Sheet: the text typed in B2 becomes a cell definition.
+                DevExpress.Spreadsheet.Workbook xSheetWB = new DevExpress.Spreadsheet.Workbook();
+                xSheetWB.Worksheets[0].Cells["B2"].Value = "Total";
+                DashBoardDefs.SaveSheet(xID6, xSheetWB.Worksheets[0]);
+                DashBoardDefs.UpLoadBy6(xConn, xID6);
+                DashBoardDef xCell = DashBoardDefs.xGetListAll().Single(p => p.xID.Length == 12);
+
+                DevExpress.Spreadsheet.Workbook xViewWB = new DevExpress.Spreadsheet.Workbook();
+                DashBoardDefs.PopDataViewer(xViewWB, xID6);
+                string xFile = Path.Combine(Path.GetTempPath(), "DashBoardDef-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+                xViewWB.SaveDocument(xFile, DevExpress.Spreadsheet.DocumentFormat.Csv);
+
+                Assert.True(DashBoardDefs.xReadFile(xConn, xFile));
+                DashBoardDefs.DownLoad(xConn);
+                DashBoardDef xRead = Assert.Single(DashBoardDefs.xGetListAll().Where(p => p.xID.Length == 12));
+                Assert.Equal(xCell.xID, xRead.xID);
+                Assert.Equal("Total", xRead.Name);
+                Assert.Equal(xCell.SeqNo, xRead.SeqNo);
             }
         }
     }

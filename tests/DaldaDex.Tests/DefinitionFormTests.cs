@@ -92,6 +92,36 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmDateRanges: a range added again under its name replaces the stored one, so the
+        // report that reads the ranges back has one column for it, with the new dates.
+        [Fact]
+        public void DateRangeAddedAgainUnderItsNameReplacesTheStoredRange()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            using (frmDateRanges xF = new frmDateRanges())
+            {
+                xF.Show();
+                Ctl<TextBox>(xF, "txtName").Text = "Q1-2025";
+                Ctl<TextBox>(xF, "txtFrom").Text = "01.01.2025";
+                Ctl<TextBox>(xF, "txtTo").Text = "31.03.2025";
+                Click(xF, "btnAdd");
+                Ctl<TextBox>(xF, "txtName").Text = "Q2-2025";
+                Ctl<TextBox>(xF, "txtFrom").Text = "01.04.2025";
+                Ctl<TextBox>(xF, "txtTo").Text = "30.06.2025";
+                Click(xF, "btnAdd");
+                Ctl<TextBox>(xF, "txtName").Text = "Q1-2025";
+                Ctl<TextBox>(xF, "txtFrom").Text = "01.01.2025";
+                Ctl<TextBox>(xF, "txtTo").Text = "15.03.2025";
+                Click(xF, "btnAdd");
+
+                DateRanges.DownLoad(xConn);
+                System.Collections.Generic.List<RepInc> xCols;
+                Assert.True(CalenderDays.xFillRptDateTable("20250101", "20251231", "User Range", out xCols));
+                RepInc xQ1 = Assert.Single(xCols, p => p.xTitle == "'Q1-2025");
+                Assert.Equal(20250315d, xQ1.xTo);
+            }
+        }
+
         // frmEmails as the address book: a group and an address added there are offered again,
         // under their group, by the mail dialog a report screen opens with its file.
         [Fact]

@@ -296,5 +296,49 @@ namespace DaldaDex.Tests
                 Assert.Equal(0.5, DwgSetups.xGetNumericValue("XScale", 0.1), 6);
             }
         }
+
+        // Drawing Setup: a Y (time line) scale with a fraction is kept by the save, shown again in
+        // its box and used by the drawings.
+        [Fact]
+        public void DrawingSetupKeepsAFractionalYScale()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                DwgSetups.DownLoad(cnn);
+                LineProps.DownLoad(cnn);
+                using (frmPTMDwgSetup xF = new frmPTMDwgSetup())
+                {
+                    xF.Show();
+                    Tab(xF, "tabDrawingSetup");
+                    TextBox xYScale = Ctl<TextBox>(xF, "txtGenTimeLineScale");
+                    xYScale.Text = "1.5";
+                    Click(xF, "btnDwgSetupSave");
+                    Assert.Equal("1.5", xYScale.Text);
+                }
+                Assert.Equal(1.5, GVar.Misc.YScale, 6);
+            }
+        }
+
+        // Planning > Drawing Setup > Phase Defaults gives a style to each phase that has none and
+        // keeps the style a phase already has.
+        [Fact]
+        public void DrawingSetupPhaseDefaultsKeepAPhaseOwnStyle()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Phases.AddRange(null, new List<Phase> { new Phase("902", "Works", 902, "0"), new Phase("902101", "Road", 101, "1"), new Phase("902102", "Bridge", 102, "1") });
+                LineProps.UpLoadSingle(cnn, new LineProp(103, "902101", "DASH", "LW_100", 1.0, -16776961, 1));
+                LineProps.DownLoad(cnn);
+                using (frmPTMDwgSetup xF = new frmPTMDwgSetup())
+                {
+                    xF.Show();
+                    Tab(xF, "tabPhase");
+                    Click(xF, "btnPhaseDefaults");
+                }
+                LineProps.DownLoad(cnn);
+                Assert.Equal("DASH", LineProps.xGetByPhaseID("902101").xLineType);
+                Assert.Contains(LineProps.xGetList(103), p => p.xEntityID == "902102");
+            }
+        }
     }
 }

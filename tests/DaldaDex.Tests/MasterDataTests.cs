@@ -88,6 +88,23 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmItem, RFI Items > Read: a description written with a comma in it is read back and
+        // saved whole (RFIItems.xReadFile, on the file layout xWriteToFile writes).
+        [Fact]
+        public void RfiItemReadFromFileKeepsTheCommaInItsDescription()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Resources.IAddRange(xConn, PTM_DemoProject_1.ReadItemsLin(), true);
+                string xFile = GVar.Path.DataFile + "226_RFIItems.csv";
+                File.WriteAllText(xFile, "ItemCode,RFIItem\nEW-Earthen Shoulder,Level, camber and compaction checked\n");
+                int xLineNo;
+                Assert.True(RFIItems.xReadFile(xConn, xFile, out xLineNo));
+                Assert.Equal("Level, camber and compaction checked", Assert.Single(RFIItems.GetList12FromID9("111103103")).xRFIItem);
+                Assert.Equal("Level, camber and compaction checked", new SqlCommand("SELECT xRFIItem FROM dbo.PTM_PrjRFIItem", xConn).ExecuteScalar());
+            }
+        }
+
         // frmWF, design quantities: the strip chart draws one lane per item over the chainage the
         // quantities cover, the quantity in the bar's first cell.
         [Fact]

@@ -360,6 +360,26 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > Monthly Planning > WF Items, Reset Qty: an item kept in two composition rows of a
+        // plan gets its work front's quantity split over the two rows, so the rows add up to it.
+        [Fact]
+        public void ResetQtySplitsTheItemsQuantityOverItsCompositionRows()
+        {
+            using (SqlConnection c = Open())
+            {
+                double xQty = ItemQuantitys.xGetQtyWF9("101107101", Resources.xGetByID("111101101"));
+                Assert.True(xQty > 0);
+                try
+                {
+                    MoPlanWFItems.AddRange(c, new List<MoPlanWFItem> { new MoPlanWFItem("101199", "101107101", "111101101", "Default", 0, 0, 0, 0),
+                        new MoPlanWFItem("101199", "101107101", "111101101", "Manual", 0, 0, 1, 0) }, false);
+                    MoPlanWFItems.xResetQty(c, "101199");
+                    Assert.Equal(2 * Math.Round(xQty / 2, 2), MoPlanWFItems.xGetQty("101199", "101107101", "111101101", "All"), 6);
+                }
+                finally { MoPlanWFItems.DeletePlan(c, "101199"); }
+            }
+        }
+
         // Planning > Review Work Done > Lin Qty lists the items of each work-front group; the main
         // window's Generate > Weekly Plan lists the month's targets by work front and item.
         [Fact]

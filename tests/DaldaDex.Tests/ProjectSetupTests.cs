@@ -305,6 +305,30 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmBuildings: Buildings > Write File, then Read File of that file: a name and a description
+        // holding a comma come back whole.
+        [Fact]
+        public void BuildingWithACommaInItsNameIsReadBackFromItsFile()
+        {
+            string xDataFile = GVar.Path.DataFile;
+            GVar.Path.DataFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bld-" + Guid.NewGuid().ToString("N").Substring(0, 8)) + "/";
+            System.IO.Directory.CreateDirectory(GVar.Path.DataFile);
+            try
+            {
+                using (SqlConnection xConn = mDB.Open())
+                {
+                    Buildings.DownLoadAll(xConn);
+                    Buildings.xAddClick(xConn, new TreeView(), ProjectDB.T("B9"), ProjectDB.T("Block C, North"), ProjectDB.T("Tower 2, East wing"));
+                    Assert.True(Buildings.WritetoFile(false));
+                    Assert.True(Buildings.xReadFile(xConn, System.IO.Directory.GetFiles(GVar.Path.DataFile, "351_Building-*.csv").Single()));
+                    Buildings.DownLoadAll(xConn);
+                }
+                Building xT = Buildings.xGetList().Single(p => p.xCode == "B9");
+                Assert.Equal(new[] { "Block C, North", "Tower 2, East wing" }, new[] { xT.xName, xT.xDesc });
+            }
+            finally { GVar.Path.DataFile = xDataFile; }
+        }
+
         // frmResource: Units > Add; Resource > Add (a sub-group under Construction Material, a
         // resource in it); Rates > Save of the rate sheet; Alt Units > Add; Capacity > Save. Read
         // back, the alternate unit's rate is the resource's rate / its factor.

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CQBClasses;
 using DaldaDex;
+using DevExpress.Spreadsheet;
 using DrareRel;
 using Microsoft.Data.SqlClient;
 using Xunit;
@@ -125,6 +126,59 @@ namespace DaldaDex.Tests
             using (SqlConnection xConn = mDB.Open())
                 BaseCHS.DownLoadAll(xConn);
             Assert.Equal(new[] { "0 505 505", "1 250 1250" }, BaseCHS.xGetList("301").Select(p => p.xKM + " " + p.xMTR + " " + p.xRD).OrderBy(p => p));
+        }
+
+        // frmProjectProperty > CHNE > Write, then Read All, on a machine whose decimal separator is
+        // a comma: the coordinates come back as they were.
+        [Fact]
+        public void ChneWrittenAndReadBackUnderACommaDecimalCultureKeepsItsCoordinates()
+        {
+            System.Globalization.CultureInfo xCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            GVar.Path.DataFile = Path.Combine(Path.GetTempPath(), mDB.Name + "_chne") + "/";
+            Directory.CreateDirectory(GVar.Path.DataFile);
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                using (SqlConnection xConn = mDB.Open())
+                {
+                    ChNEs.AddRange(xConn, new List<ChNE> { new ChNE("0+100", 1234567.25, 456789.5) });
+                    Assert.True(ChNEs.xWriteToFile(false));
+                    Assert.True(ChNEs.xReadFile(xConn, Directory.GetFiles(GVar.Path.DataFile, "205_CHNE-*").Single()));
+                    ChNEs.DownLoadAll(xConn);
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = xCulture; }
+            ChNE xT = Assert.Single(ChNEs.xGetList());
+            Assert.Equal(new[] { 1234567.25, 456789.5 }, new[] { xT.N, xT.E });
+        }
+
+        // Items > Rates by phase (frmItem): the sheet shows an item's stored phase rate on its
+        // composition row, and Save with the sheet unchanged keeps the rate in PTM_PrjItemRate.
+        [Fact]
+        public void ItemPhaseRateIsShownAndKeptBySave()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                PTMFunctions.xDownLoadPTMDPRData(xConn);
+                Resources.IAddRange(xConn, new List<Resource> {
+                    new Resource("161", "BR", "Bridges", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("161101", "DK", "Deck", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("161101101", "SL", "Deck Slab", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
+                ResCompositions.AddRange(xConn, new List<ResComposition> { new ResComposition("1", "161101101", "Default", "103101101", "-", 2, 1, 1, "-", 1) });
+                Phases.AddRange(xConn, new List<Phase> { new Phase("102", "D P R", 102, "0"), new Phase("102101", "DPR-Road", 101, "1") });
+                ItemRates.AddRange(xConn, new List<ItemRate> { new ItemRate("161101101", "102101", "-", "-", "Default", 120) });
+
+                IWorkbook xWB = new DevExpress.XtraSpreadsheet.SpreadsheetControl().Document;
+                ItemRates.PopWSByPhase(new TreeView(), xWB, "1");
+                Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
+                int xRow = Enumerable.Range(1, xWS.GetUsedRange().BottomRowIndex).Single(r => xWS.Rows[r][0].DisplayText == "161101101");
+                Assert.Equal("DPR-Road", xWS.Rows[0][5].DisplayText);
+                Assert.Equal("120", xWS.Rows[xRow][5].DisplayText);
+
+                ItemRates.xSaveForPhase(xConn, xWB);
+                ItemRates.DownLoad(xConn);
+                Assert.Equal(new[] { "161101101 102101 Default 120" }, ItemRates.xGetListForPhases().Select(p => p.ItemID + " " + p.PhaseID + " " + p.CompName + " " + p.Rate));
+            }
         }
 
         // Reports with the increment "Inc Minor" (100 m): steps through both KMs, as "Inc Major" does.

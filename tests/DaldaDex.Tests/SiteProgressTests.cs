@@ -208,6 +208,96 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Lab Tests > Client Details: saving new names over saved ones shows the new names, and the
+        // register keeps one row.
+        [Fact]
+        public void LabClientDetailsSavedAgainShowTheNewNames()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            using (frmLabTests xF = new frmLabTests("Cement Cube"))
+            {
+                xF.Show();
+                Ctl<TabControl>(xF, "TC").SelectedTab = Ctl<TabPage>(xF, "TabLTClientDetails");
+                foreach (string xName in new[] { "Client A", "Client B" })
+                {
+                    Ctl<TextBox>(xF, "txtLabClientName").Text = xName;
+                    Ctl<TextBox>(xF, "txtLabAuthorityEngg").Text = "Engineer";
+                    Ctl<TextBox>(xF, "txtEPCContractor").Text = "Contractor";
+                    Assert.Empty(Play(() => Click(xF, "btnLabClientDetailSave")));
+                }
+                Assert.Equal("Client B", Ctl<TextBox>(xF, "txtLabClientName").Text);
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_LabClientDetails", xConn).ExecuteScalar()));
+            }
+        }
+
+        // Lab Tests > Compressive Strength of Concrete, details: a sheet with a blank reading is not
+        // saved, and the readings already stored for the record stay.
+        [Fact]
+        public void ConcreteStrengthDetailsWithABlankReadingKeepTheStoredReadings()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                string xID = "250304101010123405";
+                Assert.True(LTComConcretestrengths.UpLoadDetails(xConn, new List<LTComConcretestrengthDetail> {
+                    new LTComConcretestrengthDetail { xComStrengthCCID = xID, xSlNo = 1, xCubeWt = 8.1, xCubeDimention = 150, xCubeDensity = 2.4, xLoad = 900, xStrength = 40 } }));
+                Workbook xWB = new Workbook();
+                Worksheet xWS = xWB.Worksheets[0];
+                object[] xCells = { 1, 8.2, 150, 2.43, null, 41 };
+                for (int i = 0; i < xCells.Length; i++) { xWS.Rows[0][i + 1].Value = "H" + i; xWS.Rows[1][i + 1].Value = CellValue.FromObject(xCells[i]); }
+                bool xSaved = true;
+                Assert.NotEmpty(Play(() => xSaved = LTComConcretestrengths.xSaveDetails(xWB, xID, xConn)));
+                LTComConcretestrengths.DownLoadDetails(xConn, xID);
+                Assert.Equal(8.1, LTComConcretestrengths.xGetListDetailsByID(xID).Single().xCubeWt);
+                Assert.False(xSaved);
+            }
+        }
+
+        // Lab Tests > Atterberg Limits: of three new rows, one lacks a field; the two full rows are
+        // saved all the same.
+        [Fact]
+        public void AtterbergRowsAreSavedBesideARowMissingAField()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            using (frmLabTests xF = new frmLabTests("Atterberg Limits"))
+            {
+                xF.Show();
+                Worksheet xWS = Ctl<SpreadsheetControl>(xF, "SPSHLLCFinal").Document.Worksheets[0];
+                for (int r = 1; r <= 3; r++)
+                {
+                    object[] xCells = { 700 + r, new DateTime(2025, 3, 4), "Km 12", "Borrow pit", "Clay", "Lab1", "03.03.2025", r == 2 ? "" : "Lab2" };
+                    for (int i = 0; i < xCells.Length; i++) xWS.Rows[r][i + 1].Value = CellValue.FromObject(xCells[i]);
+                }
+                Assert.Empty(Play(() => Click(xF, "btnLLCFinalSave")));
+                Assert.Equal(new[] { "701", "703" }, LTLLCFinals.xGetList().Select(p => p.xSampleNo).Where(p => p.StartsWith("70")).OrderBy(p => p));
+            }
+        }
+
+        // Lab Tests > Modified Proctor's Compaction, Save Details: a detail sheet with a blank test
+        // cell is not saved, the error is shown and the details stored before stay.
+        [Fact]
+        public void CompactionDetailsWithABlankCellKeepTheStoredDetails()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                Workbook xWB = new Workbook();
+                Worksheet xWS = xWB.Worksheets[0];
+                object[] xCells = { "Description", "Unit", "1", "2", "3", "4", "5", "6" };
+                object[] xRow = { "Wet density", "g/cc", 2.01, 2.05, 2.09, 2.11, 2.08, 2.04 };
+                for (int i = 0; i < xCells.Length; i++)
+                {
+                    xWS.Rows[0][i + 1].Value = CellValue.FromObject(xCells[i]);
+                    xWS.Rows[1][i + 1].Value = CellValue.FromObject(xRow[i]);
+                }
+                Assert.True(LTMDDFinals.xSaveDetails(xWB, "250304101500123402", xConn));
+                xWS.Rows[1][5].Value = CellValue.Empty;
+                bool xSaved = true;
+                Assert.Single(Play(() => xSaved = LTMDDFinals.xSaveDetails(xWB, "250304101500123402", xConn)));
+                LTMDDFinals.DownLoadDetails(xConn, "250304101500123402");
+                Assert.Equal(2.11, LTMDDFinals.xGetListDetailsByID("250304101500123402").Single().xTestNo4);
+                Assert.False(xSaved);
+            }
+        }
+
         // Lab Test Forms > Read File: group "Soil" with the forms Moisture (Sample, Water) and
         // Density (Bulk), as LabTestDefs.xWriteToFile writes them.
         static LabTestDef ReadLabTestForms(SqlConnection xConn)
