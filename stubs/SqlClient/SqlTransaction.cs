@@ -18,7 +18,6 @@ namespace Microsoft.Data.SqlClient
             mNative = connection.Native.BeginTransaction();
         }
 
-        public new SqlConnection Connection { get { return mConnection; } }
         protected override DbConnection DbConnection { get { return mConnection; } }
         public override IsolationLevel IsolationLevel { get { return IsolationLevel.Serializable; } }
 

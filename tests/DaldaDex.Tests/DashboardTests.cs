@@ -14,8 +14,8 @@ namespace DaldaDex.Tests
     // put on a cell on the Functions tab, and Generate fills the sheet from the project's items.
     public class DashboardTests
     {
-        [Fact]
-        public void GeneratedSheetShowsProjectFigureInDefinedCell()
+        // A new project database with its tables, as the admin console makes it; the picked drive holds its files.
+        static SqlConnection NewProjectDB()
         {
             if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
             {
@@ -34,10 +34,17 @@ namespace DaldaDex.Tests
                 xMaster.Open();
                 new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
             }
-            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            xConn.Open();
+            TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
+            return xConn;
+        }
+
+        [Fact]
+        public void GeneratedSheetShowsProjectFigureInDefinedCell()
+        {
+            using (SqlConnection xConn = NewProjectDB())
             {
-                xConn.Open();
-                TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
                 Resources.IAddRange(xConn, new List<Resource> { new Resource("201101101", "I1", "Excavation", "Excavation", 1250.5, "m3", 10, 12505, 10, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, true);
 
                 // WB-Sheet tab: Add Work Book, then Add Sheet under it.
@@ -68,25 +75,8 @@ namespace DaldaDex.Tests
         [Fact]
         public void DataViewerCsvOpensBackWithItsCells()
         {
-            if (Environment.GetEnvironmentVariable("DALDADEX_DATA") == null)
+            using (SqlConnection xConn = NewProjectDB())
             {
-                string xData = Path.Combine(Path.GetTempPath(), "db-data-" + Guid.NewGuid().ToString("N").Substring(0, 8));
-                Directory.CreateDirectory(xData);
-                Environment.SetEnvironmentVariable("DALDADEX_DATA", xData);
-            }
-            GVar.ConnString.DB_IPAddress = "127.0.0.1";
-            GVar.ConnString.mUserName = "sa";
-            GVar.ConnString.Password = "admin";
-            GVar.ConnString.DBName = "DB" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (SqlConnection xMaster = new SqlConnection(GVar.ConnString.ServerMaster))
-            {
-                xMaster.Open();
-                new SqlCommand("CREATE DATABASE " + GVar.ConnString.DBName, xMaster).ExecuteNonQuery();
-            }
-            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
-            {
-                xConn.Open();
-                TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());
                 DashBoardDefs.AddRange(null, new List<DashBoardDef>(), true);
                 TreeView TV = new TreeView();
                 DashBoardDefs.Add3(xConn, "Progress", TV);

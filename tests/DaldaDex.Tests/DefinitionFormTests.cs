@@ -89,22 +89,9 @@ namespace DaldaDex.Tests
                 Assert.True(CalenderDays.xFillRptDateTable("20250101", "20251231", "User Range", out xCols));
                 Assert.Equal("'Q1-2025", Assert.Single(xCols).xTitle);
                 Assert.Equal(20250331d, xCols[0].xTo);
-            }
-        }
 
-        // frmDateRanges: a range added again under its name replaces the stored one, so the
-        // report that reads the ranges back has one column for it, with the new dates.
-        [Fact]
-        public void DateRangeAddedAgainUnderItsNameReplacesTheStoredRange()
-        {
-            using (SqlConnection xConn = NewProjectDB())
-            using (frmDateRanges xF = new frmDateRanges())
-            {
-                xF.Show();
-                Ctl<TextBox>(xF, "txtName").Text = "Q1-2025";
-                Ctl<TextBox>(xF, "txtFrom").Text = "01.01.2025";
-                Ctl<TextBox>(xF, "txtTo").Text = "31.03.2025";
-                Click(xF, "btnAdd");
+                // Added again under its name after another range, it replaces the stored one: still one
+                // column for it, with the new end.
                 Ctl<TextBox>(xF, "txtName").Text = "Q2-2025";
                 Ctl<TextBox>(xF, "txtFrom").Text = "01.04.2025";
                 Ctl<TextBox>(xF, "txtTo").Text = "30.06.2025";
@@ -113,12 +100,9 @@ namespace DaldaDex.Tests
                 Ctl<TextBox>(xF, "txtFrom").Text = "01.01.2025";
                 Ctl<TextBox>(xF, "txtTo").Text = "15.03.2025";
                 Click(xF, "btnAdd");
-
                 DateRanges.DownLoad(xConn);
-                System.Collections.Generic.List<RepInc> xCols;
                 Assert.True(CalenderDays.xFillRptDateTable("20250101", "20251231", "User Range", out xCols));
-                RepInc xQ1 = Assert.Single(xCols, p => p.xTitle == "'Q1-2025");
-                Assert.Equal(20250315d, xQ1.xTo);
+                Assert.Equal(20250315d, Assert.Single(xCols, p => p.xTitle == "'Q1-2025").xTo);
             }
         }
 

@@ -274,7 +274,7 @@ namespace DaldaDex.Tests
         }
 
         // Planning > Drawing Setup opens on its first tab, which shows the drawing settings and
-        // saves a changed CH scale.
+        // saves a changed CH scale and a Y (time line) scale with a fraction.
         [Fact]
         public void DrawingSetupFirstTabShowsAndSavesTheSettings()
         {
@@ -290,31 +290,12 @@ namespace DaldaDex.Tests
                     Assert.Same(Ctl<TabPage>(xF, "tabDrawingSetup"), xCHScale.Parent);
                     Assert.Equal("0.1", xCHScale.Text);
                     xCHScale.Text = "0.5";
+                    Ctl<TextBox>(xF, "txtGenTimeLineScale").Text = "1.5";
                     Click(xF, "btnDwgSetupSave");
+                    Assert.Equal("1.5", Ctl<TextBox>(xF, "txtGenTimeLineScale").Text);
                 }
                 DwgSetups.DownLoad(cnn);
                 Assert.Equal(0.5, DwgSetups.xGetNumericValue("XScale", 0.1), 6);
-            }
-        }
-
-        // Drawing Setup: a Y (time line) scale with a fraction is kept by the save, shown again in
-        // its box and used by the drawings.
-        [Fact]
-        public void DrawingSetupKeepsAFractionalYScale()
-        {
-            using (SqlConnection cnn = NewProjectDB())
-            {
-                DwgSetups.DownLoad(cnn);
-                LineProps.DownLoad(cnn);
-                using (frmPTMDwgSetup xF = new frmPTMDwgSetup())
-                {
-                    xF.Show();
-                    Tab(xF, "tabDrawingSetup");
-                    TextBox xYScale = Ctl<TextBox>(xF, "txtGenTimeLineScale");
-                    xYScale.Text = "1.5";
-                    Click(xF, "btnDwgSetupSave");
-                    Assert.Equal("1.5", xYScale.Text);
-                }
                 Assert.Equal(1.5, GVar.Misc.YScale, 6);
             }
         }
