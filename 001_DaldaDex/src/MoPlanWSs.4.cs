@@ -442,8 +442,8 @@ namespace DaldaDex
 
 
         /// <summary>
-        /// Zeroes the planned quantities of the first row matching the item and component, across
-        /// every WF ID, and marks it dirty. A missing row counts as success.
+        /// Zeroes the planned quantities of every row matching the item and component, across
+        /// every WF ID, and marks them dirty. A missing row counts as success.
         /// </summary>
         public static bool PCDistDel(
             MoPlanWS xWS,
@@ -453,12 +453,13 @@ namespace DaldaDex
             try
             {
                 string xPlanID = xWS.xPlanID;
-                MoWFItemRow xWIR = xWS.xLstWFItemRows.Find(p => p.xItemID == xItemID9Or12 && p.xCompName == xCompName);
-                if (xWIR == null)
-                    return true;
-                xWIR.xIsDirty = true;
-                for (int i = 0; i < xWIR.xLstPlanCells.Count; i++)
-                    xWIR.xLstPlanCells[i].xPlanQty = 0;
+                List<MoWFItemRow> xLstWIR = xWS.xLstWFItemRows.FindAll(p => p.xItemID == xItemID9Or12 && p.xCompName == xCompName);
+                foreach (MoWFItemRow xWIR in xLstWIR)
+                {
+                    xWIR.xIsDirty = true;
+                    for (int i = 0; i < xWIR.xLstPlanCells.Count; i++)
+                        xWIR.xLstPlanCells[i].xPlanQty = 0;
+                }
                 return true;
             }
             catch(Exception ex)
@@ -510,12 +511,12 @@ namespace DaldaDex
                     List<Resource> xLstItem4 = xLstMajorItems2.FindAll((Resource p) => p.xID.Substring(0, 3) == xLstItem3[i].xID);
                     for (int j = 0; j < xLstItem4.Count; j++)
                     {
-                        List<Resource> xLstMajorItems3 = xLstMajorItems2.FindAll((Resource p) => p.xID.Substring(0, 6) == xLstItem4[j].xID);
+                        List<Resource> xLstMajorItems3 = xLstMajorItems2.FindAll((Resource p) => p.xID.Length >= 6 && p.xID.Substring(0, 6) == xLstItem4[j].xID);
                         for (int k = 0; k < xLstMajorItems3.Count; k++)
                         {
                             j2++;
                             MoWFItemRow mr = xLstWFIRows.Find((MoWFItemRow p) => p.xItemID == xLstMajorItems3[k].xID);
-                            xPopWBDetailPlanQty_Lin1(xWS, j2, mr, xLstMajorItems3[k], xStyles, xPlan.xID, xShowMinor);
+                            xPopWBDetailPlanQty_Lin1(xWS, j2, mr, xLstMajorItems3[k], xStyles, xPlan.xPlanMonth, xShowMinor);
                             if (xShowMinor)
                             {
                                 xWS.Rows[j2].Fill.BackgroundColor = Color.FromArgb(240, 240, 240);
@@ -526,7 +527,7 @@ namespace DaldaDex
                                 {
                                     MoWFItemRow mr2 = xLstWFIRows.Find((MoWFItemRow p) => p.xItemID == xLstMinorItems[l].xID);
                                     j2++;
-                                    xPopWBDetailPlanQty_Lin1(xWS, j2, mr2, xLstMinorItems[l], xStyles, xPlan.xID, xShowMinor);
+                                    xPopWBDetailPlanQty_Lin1(xWS, j2, mr2, xLstMinorItems[l], xStyles, xPlan.xPlanMonth, xShowMinor);
                                 }
                             }
                         }
