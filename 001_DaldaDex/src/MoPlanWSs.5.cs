@@ -60,7 +60,7 @@ namespace DaldaDex
                         {
 
                             // Planned 
-                            double xOldPlanQty = 0;
+                            double xOldPlanQty = MoPlanWFItems.xGetQty(xPlan.xID, xRow.xWFID9, xRow.xItemID, xRow.xCompName);
 
                             for (int xM = 0; xM < xLstMonthExec.Count; xM++)
                             {
@@ -170,7 +170,7 @@ namespace DaldaDex
                             x++;
                             var xMoRow = xLstMoRows.Find(p => p.xItemID == xLstMajorItem9[xMaj1].xID);
 
-                            xPopWBDetailPlanQty_NonLin1(xWS, x, xMoRow, xLstMajorItem9[xMaj1],xStyles, xPlan.xID, xShowMinor);
+                            xPopWBDetailPlanQty_NonLin1(xWS, x, xMoRow, xLstMajorItem9[xMaj1],xStyles, xPlan.xPlanMonth, xShowMinor);
 
                             //Minor Items
                             if (xShowMinor)
@@ -186,7 +186,7 @@ namespace DaldaDex
                                 {
                                     var xRowMinor = xLstMoRows.Find(p => p.xItemID == xLstMinorItems[xMi].xID);
                                     x++;
-                                    xPopWBDetailPlanQty_NonLin1(xWS, x, xRowMinor, xLstMinorItems[xMi], xStyles,xPlan.xID, xShowMinor);
+                                    xPopWBDetailPlanQty_NonLin1(xWS, x, xRowMinor, xLstMinorItems[xMi], xStyles,xPlan.xPlanMonth, xShowMinor);
                                 }
                             }
                         }
@@ -291,7 +291,7 @@ namespace DaldaDex
                         {
 
                             // Planned 
-                            double xOldPlanQty = 0;
+                            double xOldPlanQty = MoPlanWFItems.xGetQty(xPlan.xID, xRow.xWFID9, xRow.xItemID, xRow.xCompName);
 
                             for (int xM = 0; xM < xLstMonthExec.Count; xM++)
                             {
