@@ -34,9 +34,9 @@ namespace DaldaDex
                         // one; the reader strips quotes with Trim('\'') per field, which copes
                         // with either form.
                         string xLine = rdr["xMonthExec"].ToString().Trim() + "','" + rdr["xPlanID"].ToString().Trim() + "','" + rdr["xWFID9"].ToString().Trim() + "','" + rdr["xItemID"].ToString().Trim() + "'";
-                        // Text values are written without escaping, so a comma inside xCompName or
-                        // any other field changes the field count and the reader will skip that
-                        // line.
+                        // Text values are written without escaping; the reader rejoins extra
+                        // fields into xCompName, but a comma inside any other field changes the
+                        // field count and the reader will skip that line.
                         xLine += "," + rdr["xWDQty"].ToString().Trim() + "," + rdr["xPlanQty"].ToString().Trim() + ",'" + rdr["xCompName"].ToString().Trim() + "'";
                         // The user ID and timestamp are taken from the exporting session, not from
                         // the table, so a round trip through the file replaces the original
@@ -68,9 +68,10 @@ namespace DaldaDex
                     return false;
                 }
 
-                // The table is emptied before the file is read; if reading or inserting fails
-                // later, the rows already deleted are not restored, since no transaction wraps the
-                // delete and the inserts.
+                // The table is emptied before the file is read; the delete and the inserts run in
+                // one transaction, so if reading or inserting fails later the deleted rows are
+                // restored.
+                using (SqlCommand xTranCmd = new SqlCommand("BEGIN TRANSACTION", DBConn)) { xTranCmd.ExecuteNonQuery(); }
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjMonthlyPlanning1", false);
                 StreamReader sr = new StreamReader(xFileName);
                 string xLine = "";
@@ -85,8 +86,12 @@ namespace DaldaDex
                         break;
                     }
                     string[] xFields = xLine.Split(',');
-                    // Only lines with exactly nine comma-separated fields are kept; anything else,
-                    // including a blank line, is dropped silently.
+                    if (xFields.Length > 9)
+                    {
+                        xFields = xFields.Take(6).Concat(new[] { string.Join(",", xFields, 6, xFields.Length - 8) }).Concat(xFields.Skip(xFields.Length - 2)).ToArray();
+                    }
+                    // Extra fields are rejoined into xCompName; lines with fewer than nine fields,
+                    // including a blank line, are dropped silently.
                     if (xFields.Length != 9) continue;
 
                     xRows.Add(xFields);
@@ -112,11 +117,13 @@ namespace DaldaDex
 
                 }
                 sr.Close();
+                using (SqlCommand xTranCmd = new SqlCommand("COMMIT TRANSACTION", DBConn)) { xTranCmd.ExecuteNonQuery(); }
                 return true;
 
             }
             catch (Exception ex)
             {
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
                 return false;
