@@ -698,7 +698,7 @@ namespace DaldaDex
         /// <summary>
         /// Turns the main row's plan quantities into shares that add up to 1. Every calendar month
         /// missing from the row gets a share of "0", and the list is returned in month order. If
-        /// the quantities add up to 0, the division gives NaN shares.
+        /// the quantities add up to 0, every share is "0".
         /// </summary>
         private static List<V1V2V3> xGetMajorFactors(MoWFItemRow xRow)
         {
@@ -715,7 +715,7 @@ namespace DaldaDex
                 var xSum2 = xLstFactors.Select(p => Convert.ToDouble(p.xV2)).Sum();
                 foreach (var xMon in xLstFactors)
                 {
-                    xMon.xV2 = (Convert.ToDouble(xMon.xV2) / xSum2).ToString();
+                    xMon.xV2 = (xSum2 > 0 ? Convert.ToDouble(xMon.xV2) / xSum2 : 0).ToString();
                 }
                 var xMonthsDB = CalenderDays.xGetMonths();
                 {
