@@ -41,6 +41,7 @@ namespace DaldaDex
 				int k = 0;
 				int x = 0;
 				int i = 0;
+				bool xOK = true;
 				// One timestamp is taken before batching so every row written in this call carries
 				// the same xTimeStamp.
 				string xtimeStamp = System.DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -84,13 +85,13 @@ namespace DaldaDex
 						xParams.Add(new SqlParameter("@Ts", xtimeStamp));
 						string DBCmd = "INSERT INTO dbo.PTM_PrjMoPlanWeekDist (xMonth,xPlanID,xWFID9,xItemID,xUnitID,W1,W2,W3,W4,W5,xUserId,xTimeStamp) VALUES"
 							+ xIns.ToString().Substring(1);
-						// The result of each batch insert is not checked, so this method returns
-						// true even when a batch fails.
-						ExeNonQueryParams(DBConn, DBCmd, xParams);
+						// If a batch insert fails the later batches are still written and this
+						// method returns false.
+						if (!ExeNonQueryParams(DBConn, DBCmd, xParams)) xOK = false;
 					}
 				}
 				while (k < xLst.Count);
-				return true;
+				return xOK;
 			}
 			catch
 			{
@@ -202,12 +203,13 @@ namespace DaldaDex
 		{
 			try
 			{
-				// xClear is not consulted here: the cache is always replaced, and is written to
-				// the table only when a connection is given.
-				mLst.Clear();
+				// With xClear the cache and table are replaced, otherwise xLst is appended; the
+				// table is written only when a connection is given.
+				if (xClear) mLst.Clear();
 				mLst.AddRange(xLst);
 				if (DBConn == null) return;
-				UpLoad(DBConn, xLst);
+				if (xClear) UpLoad(DBConn, xLst);
+				else UpLoadDBActual(DBConn, xLst);
 			}
 			catch
 			{
@@ -218,12 +220,11 @@ namespace DaldaDex
 		{
 			try
 			{
-				// The cache removes by xPlanID, while the table delete filters on a column named
-				// xMonthPlan.
+				// The cache and the table both remove by xPlanID.
 				mLst.RemoveAll(p => p.xPlanID ==xMonthPlan);
 				List<SqlParameter> xParams = new List<SqlParameter>();
 				xParams.Add(new SqlParameter("@xMonthPlan", (object)xMonthPlan ?? ""));
-				ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjMoPlanWeekDist WHERE xMonthPlan = @xMonthPlan  ",
+				ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjMoPlanWeekDist WHERE xPlanID = @xMonthPlan  ",
 					xParams);
 			}
 			catch
@@ -488,11 +489,11 @@ namespace DaldaDex
 					if ((xWk1 + xWk2 + xWk3 + xWk4 + xWk5) <= 0) continue;
 					xMLst.Add(new DrareRel.MoPlanWeeklyDist(xMonthExec,xPlanID,WFID9,ItemId912, unitId,xWk1,xWk2,xWk3,xWk4,xWk5));
 				}
-				// The cache for this plan and month is replaced before the table is, so the two
-				// match even if the upload fails.
+				// The table for this plan and month is written first; the cache is replaced only
+				// when that succeeds.
+				if (!UpLoad(DBConn, xMonthExec, xPlanID, xMLst)) return false;
 				mLst.RemoveAll(p => p.xPlanID == xPlanID && p.xMonth == xMonthExec);
 				mLst.AddRange(xMLst);
-				UpLoad(DBConn, xMonthExec, xPlanID, xMLst);
 				return true;
 			}
 			catch (Exception e)
