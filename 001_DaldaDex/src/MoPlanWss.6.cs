@@ -658,6 +658,14 @@ namespace DaldaDex
             try
             {
                 double xWDQty = 0;
+                MoPlanWFItem xPlanItem = MoPlanWFItems.xGetLstByID(xRow.xID).Find(p => p.xWFID9 == xRow.xWFID9 &&
+                    p.xItemID == xRow.xItemID && p.xCompName == xRow.xCompName);
+
+                if (xPlanItem != null)
+                {
+                    xWDQty = xPlanItem.xQty;
+                }
+
                 double xWDQtyBal = xRow.xTWDQty;
                 // The row's xID is used as the planning month and compared numerically with each
                 // cell month.
