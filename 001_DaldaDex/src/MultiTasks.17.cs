@@ -116,10 +116,9 @@ namespace DaldaDex
                         mMT = new CQBClasses.MultiTask(xLstPhase[i]);
                         MultiTasks.mLst.Add(mMT);
                     }
-                    // Here xMonth is compared whole, not by its first six characters. It has to be
-                    // exactly six characters long, or nothing is removed and the new tasks are
-                    // appended next to the old ones.
-                    mMT.xLstTask.RemoveAll(p => p.xDateFrom.Substring(0, 6) == xMonth);
+                    // As in the other month methods, both sides compare only their first six
+                    // characters.
+                    mMT.xLstTask.RemoveAll(p => p.xDateFrom.Substring(0, 6) == xMonth.Substring(0, 6));
                     // Only tasks whose xPhaseID equals the current group's phase ID go into that
                     // group.
                     List<CQBClasses.Task> xLstSel = (from p in xLstNew where p.xPhaseID == xLstPhase[i] select p).ToList();
