@@ -825,13 +825,16 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Rereads the progress rows of one work front for every item and replaces them in the
-        /// cache.
+        /// Saves the progress rows of one work front for every item, then rereads them and replaces
+        /// them in the cache.
         /// </summary>
         private static Boolean UL_DPR_AllI_SWF(SqlConnection DBConn, string xPhaseID, string xWFID9, List<CQBClasses.Task> xLstNew)
         {
             try
             {
+
+                if (!DBUL_DPR_AllI_SWF(DBConn, xPhaseID, xWFID9, xLstNew))
+                { return false; }
 
                 List<CQBClasses.Task> xLst = DL_A_Tasks.AI_SWF_DateAll_CHAll(DBConn, xPhaseID, xWFID9, "");
 
