@@ -437,7 +437,7 @@ namespace DaldaDex
                     if (xREntry)
                     {
                         string xStrMainMain = "INSERT INTO dbo.PTM_PrjTask1 (xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,xApproval,xAppRemark1,xAppRemark2,xAppRemark3,xApproval1,xApproval2,xRefDPRId,xTimeStamp,xIFileName,xLatLong) VALUES" + xStrMain.ToString().Substring(1);
-                        DaldaDex.CQSQL.ExeNonQuery(DBConn, xStrMainMain, false);
+                        if (!DaldaDex.CQSQL.ExeNonQuery(DBConn, xStrMainMain, false)) { return false; }
                     }
                 } while (iCounter < xLstNew.Count);
                 return true;
@@ -455,7 +455,7 @@ namespace DaldaDex
         {
             try
             {
-                string xStrMain = "INSERT INTO dbo.PTM_PrjTask1 (xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2)SELECT xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,V21,V22,V23,V24,V25,V26,V27,V28,V29,V30,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2 FROM dbo.xDel_PTM_PrjTask  WHERE DelTimeStamp = '" + xSqlQuote(xDelTimeStamp) + "'";
+                string xStrMain = "INSERT INTO dbo.PTM_PrjTask1 (xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2)SELECT xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2 FROM dbo.xDel_PTM_PrjTask  WHERE DelTimeStamp = '" + xSqlQuote(xDelTimeStamp) + "'";
                 return DaldaDex.CQSQL.ExeNonQuery(DBConn, xStrMain, false);
             }
             catch
