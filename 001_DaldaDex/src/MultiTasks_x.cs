@@ -593,9 +593,15 @@ namespace DaldaDex
                     List<CQBClasses.Task> LstX = DBDL_DPR_Lst(DBConn, xPhaseID, xLstID);
                     MTUL_Lst(xPhaseID, LstX);
                 }
-                // The fetched tasks only update the cache. This method always returns an empty
-                // list, with or without a connection.
-                return new List<CQBClasses.Task>();
+                // The fetched tasks update the cache, and the result is read back from the cache
+                // by ID, with or without a connection.
+                List<CQBClasses.Task> LstR = new List<CQBClasses.Task>();
+                foreach (string xID in xLstID)
+                {
+                    CQBClasses.Task x = MTDL_Single(xPhaseID, xID);
+                    if (x != null) { LstR.Add(x); }
+                }
+                return LstR;
             }
             catch
             {
