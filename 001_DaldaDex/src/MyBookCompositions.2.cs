@@ -66,9 +66,10 @@ namespace DaldaDex
                 }
 
                 // A failed parse sets the out value to 0, not to the 1.0 default above. So a blank
-                // or invalid coefficient is saved as 0, and blank wastage as 0%, which is a factor
-                // of 1.
-                double.TryParse(txtCoeff.Text, out xCoeff);
+                // or invalid coefficient falls back to 1.0, and blank wastage is saved as 0%, which
+                // is a factor of 1.
+                if (!double.TryParse(txtCoeff.Text, out xCoeff))
+                    xCoeff = 1.0;
                 double.TryParse(txtWastage.Text, out xWastage);
 
                 // The quantity is rounded to 5 decimals before it is stored. Coefficient and
@@ -229,11 +230,11 @@ namespace DaldaDex
                 {
                     // Every existing row for each incoming parent resource and composition pair is
                     // dropped first, so the incoming list replaces those groups instead of merging
-                    // with them. The filter does not include the version ID.
+                    // with them. The filter is limited to this version.
                     List<String> xLstPComp = xLst.FindAll(p => p.xPResID == xLstPRes[i]).Select(p => p.xPCompName).Distinct().ToList();
                     for (int j = 0; j < xLstPComp.Count; j++)
                     {
-                        mLst.RemoveAll(p => p.xPResID == xLstPRes[i] && p.xPCompName == xLstPComp[j]);
+                        mLst.RemoveAll(p => p.xVerID == xVerID && p.xPResID == xLstPRes[i] && p.xPCompName == xLstPComp[j]);
                     }
                 }
 
@@ -297,7 +298,7 @@ namespace DaldaDex
         {
             try
             {
-                if (!xExeNonQueryParam(DBConn, "DELETE FROM dbo.PTM_MyBookComposition WHERE xID = @VerID ",
+                if (!xExeNonQueryParam(DBConn, "DELETE FROM dbo.PTM_MyBookComposition WHERE xVerID = @VerID ",
                     new SqlParameter("@VerID", xVerID ?? "")))
                     return;
 
@@ -329,7 +330,7 @@ namespace DaldaDex
                     return;
 
                 if (!xExeNonQueryParam(DBConn, "DELETE FROM dbo.PTM_MyBookComposition WHERE xVerID = @VerID "
-                    + "AND xPResID = @PResID AND xCCompName = @PComp AND xxID = @ID ",
+                    + "AND xPResID = @PResID AND xPCompName = @PComp AND xxID = @ID ",
                     new SqlParameter("@VerID", xVerID ?? ""), new SqlParameter("@PResID", xPResID ?? ""),
                     new SqlParameter("@PComp", xPComp ?? ""), new SqlParameter("@ID", xID ?? "")))
                     return;
@@ -406,7 +407,7 @@ namespace DaldaDex
                 // afterwards.
                 TreeNode xNode = TV.SelectedNode.Parent;    // To Maintain selection
 
-                if (!xExeNonQueryParam(DBMBConn, "DELETE FROM dbo.PTM_MyBookComposition  WHERE xID = @VerID AND xCompName = @PCompName " +
+                if (!xExeNonQueryParam(DBMBConn, "DELETE FROM dbo.PTM_MyBookComposition  WHERE xVerID = @VerID AND xPCompName = @PCompName " +
                     "AND xPResID = @PResID ",
                     new SqlParameter("@VerID", xVerID ?? ""), new SqlParameter("@PCompName", xPCompName ?? ""),
                     new SqlParameter("@PResID", xPResID ?? "")))
