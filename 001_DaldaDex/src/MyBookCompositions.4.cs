@@ -91,7 +91,7 @@ namespace DaldaDex
                     // cannot tell the two apart by the result.
                     return true;
                 }
-                System.IO.StreamReader SR = new StreamReader(xFileName);
+                using System.IO.StreamReader SR = new StreamReader(xFileName);
                 xLine = "";
                 xLine = SR.ReadLine();
                 List<CQBClasses.ResComposition> xLst = new List<CQBClasses.ResComposition>();
@@ -324,7 +324,7 @@ namespace DaldaDex
                     MessageBox.Show("File Not Found In" + Environment.NewLine + xFileName, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;
                 }
-                System.IO.StreamReader SR = new StreamReader(xFileName);
+                using System.IO.StreamReader SR = new StreamReader(xFileName);
                 xLine = "";
                 string xPResID ="-";
                 string xCResID="-";
@@ -421,7 +421,7 @@ namespace DaldaDex
                     MessageBox.Show("File Not Found In" + Environment.NewLine + xFileName, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;
                 }
-                System.IO.StreamReader SR = new StreamReader(xFileName);
+                using System.IO.StreamReader SR = new StreamReader(xFileName);
                 string xLine;
 
                 xLine = "";
@@ -433,6 +433,7 @@ namespace DaldaDex
                 double xQty;
                 double xCoef;
                 double xMFWastage;
+                List<string> xLstPResUpd = new List<string>();
 
                 xLine = SR.ReadLine();
                 do
@@ -474,13 +475,19 @@ namespace DaldaDex
                                 mLst[xIndex].xMFCoeff = xCoef;
                                 xMFWastage = 1 + (xMFWastage / 100);
                                 mLst[xIndex].xMFWastage = xMFWastage;
+                                if (!xLstPResUpd.Contains(xPResID))
+                                {
+                                    xLstPResUpd.Add(xPResID);
+                                }
                             }
                         }
                     }
                 } while (xLine != null);
-                // Only the parent from the last line read is uploaded. Edits made for other
-                // parents in the same file stay in mLst without being uploaded here.
-                UpLoadByParent(DBConn, xVerID, xPResID);
+                // Every parent that had a row updated from the file is uploaded.
+                foreach (string xUpdResID in xLstPResUpd)
+                {
+                    UpLoadByParent(DBConn, xVerID, xUpdResID);
+                }
                 return true;
             }
             catch
