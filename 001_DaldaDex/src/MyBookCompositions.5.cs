@@ -43,15 +43,12 @@ namespace DaldaDex
                                 // After removal, k steps back by one so that the loop's k++ lands
                                 // on the element that slid into this slot. Three equal neighbours
                                 // therefore collapse to one.
+                                ResComposition xxRemoved = xxLstRC[k];
                                 xxLstRC.RemoveAt(k);
                                 int xxi = k;
                                 k = xxi - 1;
-                                // The cache row is looked up by version, parent, parent
-                                // composition, child and child composition, so the first matching
-                                // row is removed, not necessarily the exact object dropped above.
-                                int xxxi = mLst.FindIndex(p => p.xVerID == xVerID && p.xPResID == xxLstRC[k].xPResID
-                                && p.xPCompName == xxLstRC[k].xPCompName && p.xCResID == xxLstRC[k].xCResID &&
-                                p.xCCompName == xxLstRC[k].xCCompName);
+                                // The cache row removed is the exact object dropped above.
+                                int xxxi = mLst.IndexOf(xxRemoved);
                                 if(xxxi == -1)
                                 {
                                     MessageBox.Show("Abc");
