@@ -433,9 +433,10 @@ namespace DaldaDex
                     // Rows with an empty first cell are skipped.
                     if (((CellRange)wsData[i, 0]).Value == null || ((CellRange)wsData[i, 0]).Value.ToString() == "") continue;
 
-                    // The key stays "0" for every row, so each row updates the one list entry
-                    // whose xxID is "0", if there is one.
-                    string xxID = "0";
+                    // The key is taken from the row's first cell. IDs restart for each parent and
+                    // composition, so the row's parent (column 2, by name) and parent composition
+                    // (column 4) pick the entry of this child resource (PResID) as well.
+                    string xxID = ((CellRange)odr[0]).Value.ToString().Trim();
 
                     //get Variable from Grid
                     if (((CellRange)odr[0]).Value.ToString().Trim() == "") continue;
@@ -452,7 +453,8 @@ namespace DaldaDex
                     dMFWastage = 1 + (dMFWastage / 100);
 
                     //Get from List
-                    ResComposition rMod = mLst.Find(p => p.xxID == xxID);
+                    MyBookResS.xGetIDFromName(((CellRange)odr[2]).Value.ToString(), out string xPResID);
+                    ResComposition rMod = mLst.Find(p => p.xCResID == PResID && p.xPResID == xPResID && p.xPCompName == ((CellRange)odr[4]).Value.ToString() && p.xxID == xxID);
                     // Only the in-memory list changes here; nothing is written to the database.
                     if (rMod != null)
                     {
