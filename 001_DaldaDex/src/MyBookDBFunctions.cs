@@ -87,7 +87,7 @@ namespace DaldaDex
         }
         /// <summary>
         /// Writes one table's backed-up list back through its cache class. Any exception is
-        /// swallowed, so callers cannot tell whether the restore succeeded.
+        /// passed on to the caller, so a failed restore can be detected.
         /// </summary>
         public static void xRestoreMBData(SqlConnection DBMBConn, DrareRel.BackUpDataMB xBUMBData,string xTBName)
         {
@@ -147,7 +147,7 @@ namespace DaldaDex
                 }
                 else { MessageBox.Show(xTBName+" Not Found"); };
             }
-            catch {}
+            catch { throw; }
         }
         
     }
