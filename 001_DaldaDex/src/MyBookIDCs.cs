@@ -44,17 +44,21 @@ namespace DaldaDex
         /// <summary>
         /// Replaces the whole table with mLst: first it deletes every row, then it inserts the list
         /// in batches of 100 rows. Each row takes 18 parameters, so a batch takes 1800, which stays
-        /// under SQL Server's limit of 2100 parameters per command. If an insert fails, the catch
-        /// swallows the error silently, and the rows already deleted stay deleted.
+        /// under SQL Server's limit of 2100 parameters per command. If an insert fails, the whole
+        /// upload is rolled back, so the deleted rows come back, and the error is passed on.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction zTran = null;
             try
             {
-                // The delete runs before any insert, and there is no transaction around the whole
-                // upload. A failure partway through therefore leaves only the batches that were
-                // already written.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_MyBookIDC", false);
+                // The delete runs before any insert, and one transaction covers the whole
+                // upload. A failure partway through therefore undoes the delete and every batch.
+                zTran = DBConn.BeginTransaction();
+                using (SqlCommand zDel = new SqlCommand("DELETE FROM dbo.PTM_MyBookIDC", DBConn, zTran))
+                {
+                    zDel.ExecuteNonQuery();
+                }
                 int Fact = 0;
                 int N = 0;
                 // N counts batches. Batch N covers list positions N*100 to N*100+99. For example,
@@ -156,16 +160,21 @@ namespace DaldaDex
                             " VALUES" + x.ToString().Substring(1);
                         sqlComm.CommandText = SQL2;
                         sqlComm.Connection = DBConn;
+                        sqlComm.Transaction = zTran;
                         sqlComm.ExecuteNonQuery();
                     }
                 } while (Fact < mLst.Count);
 
-
+                zTran.Commit();
                 return;
             }
             catch
             {
-                return;
+                if (zTran != null && zTran.Connection != null)
+                {
+                    zTran.Rollback();
+                }
+                throw;
             }
         }
 
