@@ -11,7 +11,7 @@ namespace DaldaDex
 		/// <summary>
 		/// Applies capacity (column C) and distribution (column D) from the active sheet to each
 		/// resource keyed by column A, then uploads under xID6. Any exception aborts the remaining
-		/// rows and the upload without notice.
+		/// rows and the upload and is passed on to the caller.
 		/// </summary>
 		public static void SaveCapacity(SqlConnection DBMBConn, IWorkbook xWB, string xID6)
 		{
@@ -42,7 +42,7 @@ namespace DaldaDex
 			}
 			catch
 			{
-
+				throw;
 			}
 		}
 
