@@ -31,7 +31,7 @@ namespace DaldaDex
                     if (null != xWS[xR, 0].Value && "" != xWS[xR, 0].Value.ToString() && null != xWS[xR, 4].Value && Double.TryParse("" + xWS[xR, 4].Value, out xRate) && xRate >= 0)
                     {
                         xCode = "" + xWS[xR, 0].Value;
-                        String xSQL = "UPDATE PTM_MyBookResource SET xRate = " + xRate + "  WHERE xID =  '" + xCode.Replace("'", "''") + "'";
+                        String xSQL = "UPDATE PTM_MyBookResource SET xRate = " + xRate.ToString(System.Globalization.CultureInfo.InvariantCulture) + "  WHERE xID =  '" + xCode.Replace("'", "''") + "'";
                         CQSQL.ExeNonQuery(DBConn, xSQL, false);
                     }
                 }
@@ -761,21 +761,21 @@ namespace DaldaDex
                     for (int i = 0; i < xLst6.Count; i++)
                     {
                         String xCode6 = xLst6[i].xID;
-                        xLine = xCode6 + "," + xLst6[i].xCode + "," + xLst6[i].xName + "," + xLst6[i].xDescription + "," + MyBookUnits.xGetNameFromID(xLst6[i].xUnitID) + "," + xLst6[i].xRate;
+                        xLine = xCode6 + "," + xCsv(xLst6[i].xCode) + "," + xCsv(xLst6[i].xName) + "," + xCsv(xLst6[i].xDescription) + "," + xCsv(MyBookUnits.xGetNameFromID(xLst6[i].xUnitID)) + "," + xLst6[i].xRate;
                         xSB.AppendLine(xLine);
                         List<Resource> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xCode6).OrderBy(p => p.xID).ToList();
                         for (int j = 0; j < xLst9.Count; j++)
                         {
                             String xCode9 = xLst9[j].xID;
                             String xUnit = MyBookUnits.xGetNameFromID(xLst9[j].xUnitID);
-                            xLine = xCode9 + "," + xLst9[j].xCode + "," + xLst9[j].xName + "," + xLst9[j].xDescription + "," + xUnit + "," + xLst9[j].xRate;
+                            xLine = xCode9 + "," + xCsv(xLst9[j].xCode) + "," + xCsv(xLst9[j].xName) + "," + xCsv(xLst9[j].xDescription) + "," + xCsv(xUnit) + "," + xLst9[j].xRate;
                             xSB.AppendLine(xLine);
                             List<Resource> xLst12 = mLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xCode9 && p.xAUorBrand == "B").OrderBy(p => p.xID).ToList();
                             for (int l = 0; l < xLst12.Count; l++)
                             {
                                 // Brand rows print the parent's unit name, matching the rule that
                                 // brands share the parent's unit.
-                                xLine = xLst12[l].xID + "," + xLst12[l].xCode + "," + xLst12[l].xName + "," + xLst12[l].xDescription + "," + xUnit + "," + xLst12[l].xRate;
+                                xLine = xLst12[l].xID + "," + xCsv(xLst12[l].xCode) + "," + xCsv(xLst12[l].xName) + "," + xCsv(xLst12[l].xDescription) + "," + xCsv(xUnit) + "," + xLst12[l].xRate;
                                 xSB.AppendLine(xLine);
                             }
                         }
@@ -794,5 +794,17 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
+        }
+        private static String xCsv(String xVal)
+        {
+            if (null == xVal)
+            {
+                return "";
+            }
+            if (xVal.IndexOfAny(new char[] { ',', '\r', '\n' }) < 0)
+            {
+                return xVal;
+            }
+            return "\"" + xVal.Replace("\"", "\"\"") + "\"";
         }
     }}
