@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using System.Windows;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
@@ -56,16 +57,16 @@ namespace DaldaDex
                                                 xSqlQ(xxLst[j].xName) + @"','" +
                                                 xSqlQ(xxLst[j].xDescription) + @"','" +
                                                 xSqlQ(xxLst[j].xUnitID) + @"','" +
-                                                xxLst[j].xSeqNo.ToString() + @"','" +
-                                                xxLst[j].xRate.ToString() + @"','" +
-                                                xxLst[j].xAUMF.ToString() + @"','" +
+                                                xxLst[j].xSeqNo.ToString(CultureInfo.InvariantCulture) + @"','" +
+                                                xxLst[j].xRate.ToString(CultureInfo.InvariantCulture) + @"','" +
+                                                xxLst[j].xAUMF.ToString(CultureInfo.InvariantCulture) + @"','" +
                                                 xxLst[j].xRoundOff.ToString() + @"','" +
-                                                xxLst[j].xMultiTask.ToString() + @"','" +
-                                                xxLst[j].xCapacity.ToString() + @"','" +
-                                                xxLst[j].V1.ToString() + @"','" +
-                                                xxLst[j].xMTDist.ToString() + @"','" +
+                                                xxLst[j].xMultiTask.ToString(CultureInfo.InvariantCulture) + @"','" +
+                                                xxLst[j].xCapacity.ToString(CultureInfo.InvariantCulture) + @"','" +
+                                                xxLst[j].V1.ToString(CultureInfo.InvariantCulture) + @"','" +
+                                                xxLst[j].xMTDist.ToString(CultureInfo.InvariantCulture) + @"','" +
                                                 xSqlQ(xxLst[j].xAUorBrand) + @"','" +
-                                                xxLst[j].xAdvNoticeDays.ToString() + @"'" +
+                                                xxLst[j].xAdvNoticeDays.ToString(CultureInfo.InvariantCulture) + @"'" +
                                                            @")"
                                        );
                             // Marks that this batch holds at least one row.
@@ -363,7 +364,7 @@ namespace DaldaDex
             finally { }
         }
         /// <summary>
-        /// Swaps the cached descendants of a six-character group for the rows read from the table
+        /// Swaps the cached group row and descendants of a six-character group for the rows read from the table
         /// whose first six id characters match.
         /// </summary>
         public static void DownLoadGrp6(SqlConnection DBConn, string xID6)
@@ -371,7 +372,7 @@ namespace DaldaDex
             try
             {
 
-                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Substring(0, 6) == xID6);
+                mLst.RemoveAll(p => p.xID.Length >= 6 && p.xID.Substring(0, 6) == xID6);
 
                 String xSQL = @"SELECT * FROM dbo.PTM_MyBookResource " +
                              @" WHERE LEFT(xID,6) = '" + xSqlQ(xID6) + "' ";
