@@ -65,6 +65,7 @@ namespace DaldaDex
             try
             {
                 int i = 0, j = 0;
+                bool xOK = true;
                 do
                 {
                     bool iok = false;
@@ -94,11 +95,11 @@ namespace DaldaDex
                     if (iok)
                     {
                         string xSQL = "INSERT INTO dbo.PTM_MyBookSS (xID,xName,xSeqNo) VALUES" + sb.ToString().Substring(1);
-                        ExeNonQueryPrm(DBConn, xSQL, xPrms.ToArray());
+                        if (!ExeNonQueryPrm(DBConn, xSQL, xPrms.ToArray())) xOK = false;
                     }
                 }
                 while (i < xLst.Count);
-                return true;
+                return xOK;
             }
             catch
             {
@@ -1086,9 +1087,10 @@ namespace DaldaDex
                     return;
                 }
                 string xID6 = TVSS.SelectedNode.Name.Substring(0, 6);
+                string xSelID6 = TVSel.SelectedNode.Name.Substring(0, 6);
                 List<string> xMemberIDs = new List<string>();
-                if (xType == "Item") xMemberIDs = Resources.xGetChildIDList(xID6);
-                if (xType == "Resource") xMemberIDs = Resources.xGetChildIDList(xID6);
+                if (xType == "Item") xMemberIDs = Resources.xGetChildIDList(xSelID6);
+                if (xType == "Resource") xMemberIDs = Resources.xGetChildIDList(xSelID6);
                 if (xMemberIDs.Count == 0)
                 {
                     MessageBox.Show("No member to add", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1169,6 +1171,11 @@ namespace DaldaDex
                 string xID3 = "999";
                 if (!GetID3(xType, out xID3)) return;
                 string xSSID6 = GetID6(xID3, xSSName);
+                if (xSSID6 == "999")
+                {
+                    List<SS> xLst6 = GetLst6(xID3);
+                    xSSID6 = xLst6.Count == 0 ? xID3 + "101" : (Convert.ToDouble(xLst6.OrderByDescending(p => Convert.ToDouble(p.xID)).First().xID) + 1).ToString();
+                }
                 // The confirmation is asked only if the name already exists within the type.
                 if ((mLst.Exists(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3 && p.xName.Trim().ToLower() == xSSName.Trim().ToLower())) && MessageBox.Show("Name Already Exists ", "PelbeLia", MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
@@ -1329,7 +1336,7 @@ namespace DaldaDex
         /// <summary>
         /// Removes one member ID from every group of the type. SQL SUBSTRING is 1-based, so
         /// position 7 is C# index 6. Its length equals the member ID length, so it also matches IDs
-        /// that only start with it, unlike the exact match used in memory.
+        /// that only start with it (the member's descendants), as the match in memory does.
         /// </summary>
         public static bool xDel_ByMemberID(SqlConnection DBConn, string xType, string xID)
         {
@@ -1337,7 +1344,7 @@ namespace DaldaDex
             {
                 string xID3 = "999";
                 if (!GetID3(xType, out xID3)) return false;
-                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Substring(0, 3) == xID3 && p.xID.Substring(6) == xID);
+                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Substring(0, 3) == xID3 && p.xID.Substring(6).StartsWith(xID));
                 return ExeNonQueryPrm(DBConn, "DELETE FROM dbo.PTM_MyBookSS WHERE LEN(xID) > 6 AND LEFT(xID,3) = @ID3  AND SUBSTRING(xID,7," + xID.Length.ToString() + ") = @ID ", new SqlParameter("@ID3", xID3), new SqlParameter("@ID", xID));
             }
             catch
