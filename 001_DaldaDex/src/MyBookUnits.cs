@@ -66,6 +66,7 @@ namespace DaldaDex
             {
                 int i = 0;
                 int z = 0;
+                bool xOK = true;
                 // Batch z covers list indexes z*100 to z*100+99. After the inner loop i is
                 // z*100+99, so the loop ends once that passes the last index. With 250 rows, the
                 // batches are 0-99, 100-199 and 200-249, and i ends at 299. With an empty list one
@@ -97,12 +98,15 @@ namespace DaldaDex
                     {
                         string xQry = "INSERT INTO dbo.PTM_MyBookUnit (xID,xName,xDescription,xSeqNo) VALUES" +
                             sb.ToString().Substring(1);
-                        // The result of each batch is not checked, so this method returns true
-                        // even if a batch fails.
-                        ExeParamQuery(DBConn, xQry, xParams);
+                        // A failed batch makes this method return false; the other batches are
+                        // still sent.
+                        if (!ExeParamQuery(DBConn, xQry, xParams))
+                        {
+                            xOK = false;
+                        }
                     }
                 } while (i < xLst.Count);
-                return true;
+                return xOK;
             }
             catch (System.Exception)
             {
