@@ -25,12 +25,14 @@ namespace DaldaDex
         //....................
         public static bool UL_All(SqlConnection DBMBConn)
         {
-            // Any failure returns false; the delete has already run by then, and batches inserted
-            // before the failure remain, since no transaction wraps these commands.
+            // Any failure returns false; the delete and any batches already inserted are rolled
+            // back, since one transaction wraps these commands.
+            SqlTransaction xTran = null;
             try
             {
+                xTran = DBMBConn.BeginTransaction();
                 // delete all users from MB
-                CQSQL.ExeNonQuery(DBMBConn, "DELETE FROM dbo.PTM_MyBookUser ");
+                new SqlCommand("DELETE FROM dbo.PTM_MyBookUser ", DBMBConn, xTran).ExecuteNonQuery();
                 
                 int xi = 0;
                 int xFactor = 0;
@@ -46,7 +48,7 @@ namespace DaldaDex
                     StringBuilder sb = new StringBuilder();
                     // A new command per batch keeps the parameter collection from carrying names
                     // over from the previous batch.
-                    SqlCommand xComm = new SqlCommand { Connection = DBMBConn, CommandType = CommandType.Text };
+                    SqlCommand xComm = new SqlCommand { Connection = DBMBConn, Transaction = xTran, CommandType = CommandType.Text };
                     for (int xj = 0; xj < 100; xj++)
                     {
                         // Row index across batches: batch xFactor covers rows xFactor*100 to
@@ -94,10 +96,12 @@ namespace DaldaDex
                     }
                 } while (xi < xc);
 
+                xTran.Commit();
                 return true;
             }
             catch
             {
+                try { xTran?.Rollback(); } catch { }
                 return false;
             }
         }
