@@ -133,6 +133,7 @@ namespace DaldaDex
                     }
                     else
                     {
+                        DummyCell.Value = CellValue.Empty;
                         GenerateCell(xDBConn, DummyCell, mDefT12, DateFrom, DateTo);
                         // DisplayText is read at once because the next cell overwrites DummyCell.
                         tReport.xText = DummyCell.DisplayText;
@@ -232,7 +233,10 @@ namespace DaldaDex
 
                 // Charts are added last because their data ranges refer to cells filled above.
                 List<DashBoardDef> LstT9 = DashBoardDefs.GetList9(xID6);
-                GenerateChart(WS, LstT9);
+                if (GenChart)
+                {
+                    GenerateChart(WS, LstT9);
+                }
             }
             catch (Exception ex)
             {
