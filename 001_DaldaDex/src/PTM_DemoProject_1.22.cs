@@ -240,7 +240,10 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "Delete From dbo.PTM_RTFormDef36", false);
+                // The clearing and the inserts run in one transaction: a failed row shows its
+                // error and the table is rolled back to what it held.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xDone = CQSQL.ExeNonQuery(DBConn, "Delete From dbo.PTM_RTFormDef36", true);
 
                 for (int i = 0; i < xData.Count; i++)
                 {
@@ -254,11 +257,13 @@ namespace DaldaDex
 
                     string xquery = "INSERT INTO dbo.PTM_RTFormDef36 (xId,xName,xProc1,xProc2,xProc3,xResID,xResComp,xQuantity,xItemID,xItemComp,xWFID9,xKmStr,xSTID,xTranResID,xTransQty,xProc11,xProc12,xProc13,xRemark,xSeqNo,xRate,xWBExtention,xVehicleNo,xSecQty,xSrcQty,xGrossWt,xTareWt,xODFrom,xODTo,xTimeFrom,xTimeTo,xBatchNo,xTime,xInvoiceNo,xRoyaltyNo,xChallanNo,xTicketNo,xL,xB,xD,xNo,xRemark1,xRemark2,xAutoCon,V1,V2,V3,V4,V5,V6,V7,V8,xUserId,xTimeStamp) VALUES (" + xQuery.ToString().Substring(1) + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, xquery, false);
+                    xDone = xDone && CQSQL.ExeNonQuery(DBConn, xquery, true);
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch (Exception e)
             {
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
@@ -266,7 +271,10 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "Delete From dbo.PTM_RTFormDef912", false);
+                // The clearing and the inserts run in one transaction: a failed row shows its
+                // error and the table is rolled back to what it held.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xDone = CQSQL.ExeNonQuery(DBConn, "Delete From dbo.PTM_RTFormDef912", true);
 
                 for (int i = 0; i < xData.Count; i++)
                 {
@@ -280,12 +288,14 @@ namespace DaldaDex
 
 
                     string xquery = "INSERT INTO dbo.PTM_RTFormDef912 (xID,xStyleName,xType,xItemID,xItemComp,xResID,xResComp,xProc1,xProc2,xProc3,xProc11,xProc12,xProc13,xRowSeqNo,xStyleSeqNo) VALUES(" + xQuery.ToString().Substring(1) + ")";
-                    CQSQL.ExeNonQuery(DBConn, xquery, false);
+                    xDone = xDone && CQSQL.ExeNonQuery(DBConn, xquery, true);
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
-            catch
+            catch (Exception e)
             {
-                ;
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
+                System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
         public static void ReadResourceTracking(SqlConnection DBConn)
@@ -334,7 +344,7 @@ namespace DaldaDex
             catch (Exception)
             {
 
-                return new List<ResTransfer>();
+                return xLst;
             }
         }
         public static List<ResTransfer> UpdateDPRID(List<ResTransfer> xLst , List<Task> xLstTask)
@@ -347,7 +357,7 @@ namespace DaldaDex
                 {
                     ResTransfer RT = xLst[i];
 
-                    if (xLstStTyp.Contains(RT.xStyleID.Substring(0,3)))
+                    if (RT.xStyleID.Length >= 3 && xLstStTyp.Contains(RT.xStyleID.Substring(0,3)))
                     {
                         RT.xRD = KMs.xGetRD(RT.xWFID9.Substring(0, 3), RT.xKmStr);
 
@@ -365,7 +375,7 @@ namespace DaldaDex
             catch (Exception)
             {
 
-                return new List<ResTransfer>();
+                return xLst;
             }
             
         }
@@ -374,7 +384,10 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "Delete From dbo.PTM_PrjMonthlyPlanning1", false);
+                // The clearing and the inserts run in one transaction: a failed row shows its
+                // error and the table is rolled back to what it held.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xDone = CQSQL.ExeNonQuery(DBConn, "Delete From dbo.PTM_PrjMonthlyPlanning1", true);
 
                 for (int i = 0; i < xData.Count; i++)
                 {
@@ -388,12 +401,14 @@ namespace DaldaDex
 
                     string xquery = "INSERT INTO dbo.PTM_PrjMonthlyPlanning1 (xMonthExec,xPlanID,xWFID9,xItemID,xWDQty,xPlanQty,xCompName,xUserId,xTimeStamp) VALUES(" + xQuery.ToString().Substring(1) + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, xquery, false);
+                    xDone = xDone && CQSQL.ExeNonQuery(DBConn, xquery, true);
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
-            catch
+            catch (Exception e)
             {
-                ;
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
+                System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
         public static void UpDateStKms(SqlConnection DBConn)
