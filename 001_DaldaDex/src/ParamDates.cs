@@ -265,13 +265,16 @@ namespace DaldaDex
                 int xIndx = mLst.FindIndex(p => p.xName == xTVName);
                 if (xIndx == -1) { return false; };
 
+                string xOldDesc = mLst[xIndx].xDesc;
+                string xOldDate = mLst[xIndx].xDate;
                 mLst[xIndx].xDesc = xDesc;
                 mLst[xIndx].xDate = xDate;
 
                 if (!CalTaskDates.xReCalculatePhase1())
                 {
-                    // Only the task data is restored here. The cached milestone keeps its new
-                    // description and date, and nothing is written to the database.
+                    // The task data and the cached milestone's description and date are restored
+                    // here, and nothing is written to the database.
+                    mLst[xIndx].xDesc = xOldDesc; mLst[xIndx].xDate = xOldDate;
                     TasksP.xXMLDeserialize(); PTMFunctions.ReCalFailMsg(); return false;
                 };
                 UpLoadByName(DBConn, xTVName);
