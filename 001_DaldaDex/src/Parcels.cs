@@ -43,8 +43,9 @@ namespace DaldaDex
             {
                 PTMFunctions.xBinSerialize<Parcel>(mLst, mFileName);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Unable to save data: " + ex.Message);
             }
         }
 
