@@ -253,27 +253,27 @@ namespace DaldaDex
                     // Otherwise both cells stay blank, since the range was cleared above.
                     if (Lst[i].xProc1.xIsAlive)
                     {
-                        TmpRow[4].Value = Lst[i].xProc1.xName;
-                        TmpRow[5].Value = Processors.xGetNameFromID(Lst[i].xProc1.xName);
+                        TmpRow[2].Value = Lst[i].xProc1.xName;
+                        TmpRow[3].Value = Processors.xGetNameFromID(Lst[i].xProc1.xName);
                     }
                     if (Lst[i].xProc2.xIsAlive)
                     {
-                        TmpRow[6].Value = Lst[i].xProc2.xName;
-                        TmpRow[7].Value = Processors.xGetNameFromID(Lst[i].xProc2.xName);
+                        TmpRow[4].Value = Lst[i].xProc2.xName;
+                        TmpRow[5].Value = Processors.xGetNameFromID(Lst[i].xProc2.xName);
                     }
                     if (Lst[i].xResID.xIsAlive)
                     {
-                        TmpRow[12].Value = Lst[i].xResID.xName;
-                        TmpRow[13].Value = Resources.xGetNameFromID(Lst[i].xResID.xName);
+                        TmpRow[10].Value = Lst[i].xResID.xName;
+                        TmpRow[11].Value = Resources.xGetNameFromID(Lst[i].xResID.xName);
                     }
                     if (Lst[i].xItemID.xIsAlive)
                     {
-                        TmpRow[14].Value = Lst[i].xItemID.xName;
-                        TmpRow[15].Value = Resources.xGetNameFromID(Lst[i].xItemID.xName);
+                        TmpRow[12].Value = Lst[i].xItemID.xName;
+                        TmpRow[13].Value = Resources.xGetNameFromID(Lst[i].xItemID.xName);
                     }
-                    TmpRow[16].Value = Lst[i].xResComp.xName;
-                    TmpRow[17].Value = Lst[i].xRowSeqNo;
-                    TmpRow[18].Value = Lst[i].xStyleSeqNo;
+                    TmpRow[14].Value = Lst[i].xResComp.xName;
+                    TmpRow[15].Value = Lst[i].xRowSeqNo;
+                    TmpRow[16].Value = Lst[i].xStyleSeqNo;
 
 
 
