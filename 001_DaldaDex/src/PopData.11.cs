@@ -187,12 +187,12 @@ namespace DaldaDex
                 {
                     counter++;
                     var xRow = ws.Rows[counter];
-                    xRow[0].Value = xList[i].xSeqNo;
-                    xRow[1].Value = xList[i].xId;
-                    xRow[2].Value = xList[i].xWFID9;
+                    xRow[0].Value = xList[i].xId;
+                    xRow[1].Value = xList[i].xWFID9;
                     // An ID with no matching work front gives whatever xGetNameFromID returns for
                     // an unknown ID. The row is still written.
-                    xRow[3].Value = WorkFronts.xGetNameFromID(xList[i].xWFID9);
+                    xRow[2].Value = WorkFronts.xGetNameFromID(xList[i].xWFID9);
+                    xRow[3].Value = xList[i].xSeqNo;
                     xRow[4].Value = xList[i].xParId;
                     xRow[5].Value = xList[i].Style;
                     xRow[6].Value = STParams.GetNameByID(xList[i].xParId);
@@ -237,8 +237,8 @@ namespace DaldaDex
                 {
                     counter++;
                     var xRow = ws.Rows[counter];
-                    xRow[0].Value = xList[i].xSeqNo;
-                    xRow[1].Value = xList[i].xId;
+                    xRow[0].Value = xList[i].xId;
+                    xRow[1].Value = xList[i].xSeqNo;
                     xRow[2].Value = xList[i].xParId;
                     xRow[3].Value = xList[i].Style;
                     xRow[4].Value = STParams.GetNameByID(xList[i].xParId);
