@@ -426,10 +426,10 @@ namespace DaldaDex
                     Row xRow = xWS.Rows[xIDx];
 
                     xRow[0].Value = theLst[i].xSTID9;
-                    // Column 1 receives the work front name looked up from xWFID9, and column 2
-                    // receives the xWFID9 value itself.
-                    xRow[1].Value = WorkFronts.xGetNameFromID(theLst[i].xWFID9);
-                    xRow[2].Value = theLst[i].xWFID9;
+                    // Column 1 receives the xWFID9 value itself, and column 2 receives the work
+                    // front name looked up from xWFID9.
+                    xRow[1].Value = theLst[i].xWFID9;
+                    xRow[2].Value = WorkFronts.xGetNameFromID(theLst[i].xWFID9);
                     xRow[3].Value = theLst[i].xSeqNo;
                 }
 
