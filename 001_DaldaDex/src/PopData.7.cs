@@ -173,7 +173,7 @@ namespace DaldaDex
                     xRow1[4].Value = xList[i].xCResID;
                     xRow1[5].Value = Resources.xGetNameFromID(xList[i].xCResID);
                     xRow1[6].Value = xList[i].xCCompName;
-                    xRow1[7].Value = xList[i].xQuantity;
+                    xRow1[8].Value = xList[i].xQuantity;
                     xRow1[9].Value = xList[i].xMFCoeff;
                     xRow1[10].Value = xList[i].xMFWastage;
                     xRow1[11].Value = xList[i].xSeqNo;
