@@ -159,10 +159,11 @@ namespace DaldaDex
         {
             try
             {
-                // The loop looks up names for items and phases, so Resources and Phases are
-                // downloaded before ItemRates.
+                // The loop looks up names for items, phases and processors, so Resources, Phases
+                // and Processors are downloaded before ItemRates.
                 Resources.DownLoad(DBConn);
                 Phases.DownLoad(DBConn);
+                Processors.DownLoad(DBConn);
                 ItemRates.DownLoad(DBConn);
 
                 int i = 0;
