@@ -41,19 +41,19 @@ public partial class PopDataViewer
                 {
                     LinkTask linkTask = new LinkTask();
                     if (Rdr["TaskID"] != null) linkTask.TaskID = Rdr["TaskID"].ToString();
-                    if (Rdr["xID"] != null) linkTask.xID = Convert.ToInt16(Rdr["xID"].ToString()!);
+                    if (Rdr["xID"] != DBNull.Value) linkTask.xID = Convert.ToInt16(Rdr["xID"].ToString()!);
                     if (Rdr["xParentTaskID"] != null) linkTask.xParentTaskID = Rdr["xParentTaskID"].ToString();
                     if (Rdr["xLinkStyle"] != null) linkTask.xLinkStyle = Rdr["xLinkStyle"].ToString();
-                    if (Rdr["xDelayDays"] != null) linkTask.xDelayDays = Convert.ToInt32(Rdr["xDelayDays"].ToString()!);
-                    if (Rdr["xPerDelayDays"] != null) linkTask.xPerDelayDays = Convert.ToInt32(Rdr["xPerDelayDays"].ToString()!);
+                    if (Rdr["xDelayDays"] != DBNull.Value) linkTask.xDelayDays = Convert.ToInt32(Rdr["xDelayDays"].ToString()!);
+                    if (Rdr["xPerDelayDays"] != DBNull.Value) linkTask.xPerDelayDays = Convert.ToInt32(Rdr["xPerDelayDays"].ToString()!);
                     if (Rdr["xReqdStartDate"] != null) linkTask.xReqdStartDate = Rdr["xReqdStartDate"].ToString();
                     if (Rdr["xReqdEndDate"] != null) linkTask.xReqdEndDate = Rdr["xReqdEndDate"].ToString();
-                    if (Rdr["xReady"] != null) linkTask.xReady = Convert.ToBoolean(Rdr["xReady"].ToString()!);
-                    if (Rdr["xLayerLinkCH"] != null) linkTask.xLayerLinkCH = Convert.ToDouble(Rdr["xLayerLinkCH"].ToString()!);
-                    if (Rdr["ExtLink"] != null) linkTask.ExtLink = Convert.ToBoolean(Rdr["ExtLink"].ToString()!);
-                    if (Rdr["ParentType"] != null) linkTask.ParentType = Convert.ToChar(Rdr["ParentType"].ToString()!);
-                    if (Rdr["xReqdStartWDNo"] != null) linkTask.xReqdStartWDNo = Convert.ToInt32(Rdr["xReqdStartWDNo"].ToString()!);
-                    if (Rdr["xReqdEndWDNo"] != null) linkTask.xReqdEndWDNo = Convert.ToInt32(Rdr["xReqdEndWDNo"].ToString()!);
+                    if (Rdr["xReady"] != DBNull.Value) linkTask.xReady = Convert.ToBoolean(Rdr["xReady"].ToString()!);
+                    if (Rdr["xLayerLinkCH"] != DBNull.Value) linkTask.xLayerLinkCH = Convert.ToDouble(Rdr["xLayerLinkCH"].ToString()!);
+                    if (Rdr["ExtLink"] != DBNull.Value) linkTask.ExtLink = Convert.ToBoolean(Rdr["ExtLink"].ToString()!);
+                    if (Rdr["ParentType"] != DBNull.Value) linkTask.ParentType = Convert.ToChar(Rdr["ParentType"].ToString()!);
+                    if (Rdr["xReqdStartWDNo"] != DBNull.Value) linkTask.xReqdStartWDNo = Convert.ToInt32(Rdr["xReqdStartWDNo"].ToString()!);
+                    if (Rdr["xReqdEndWDNo"] != DBNull.Value) linkTask.xReqdEndWDNo = Convert.ToInt32(Rdr["xReqdEndWDNo"].ToString()!);
 
 
                     mLinkTasks.Add(linkTask);
@@ -209,8 +209,8 @@ public partial class PopDataViewer
                     if (Rdr["xMonthExec"] != null) cell.xMonthExec = Rdr["xMonthExec"].ToString();
                     if (Rdr["xMonthPlan"] != null) cell.xPlanID = Rdr["xMonthPlan"].ToString();
                     if (Rdr["xItemID"] != null) cell.xItemID = Rdr["xItemID"].ToString();
-                    if (Rdr["xWDQuantity"] != null) cell.xWDQty = Convert.ToDouble(Rdr["xWDQuantity"].ToString()!);
-                    if (Rdr["xPercent"] != null) cell.xPlanQty = Convert.ToDouble(Rdr["xPercent"].ToString()!);
+                    if (Rdr["xWDQuantity"] != DBNull.Value) cell.xWDQty = Convert.ToDouble(Rdr["xWDQuantity"].ToString()!);
+                    if (Rdr["xPercent"] != DBNull.Value) cell.xPlanQty = Convert.ToDouble(Rdr["xPercent"].ToString()!);
                     if (Rdr["xCompName"] != null) cell.xCompName = Rdr["xCompName"].ToString();
                     mCells.Add(cell);
                 }
@@ -304,9 +304,9 @@ public partial class PopDataViewer
                     string xMoPlan = r[0].Value.ToString();
                     string xItemID = r[1].Value.ToString();
                     string xComp = r[4].Value.ToString();
-                    // The match uses plan, item and component name, and Find returns the first
+                    // The match uses plan, item, component name and execution month, and Find returns the first
                     // such cell in read order. Rows with no match leave that month's column empty.
-                    MoPlanCell cell = mCells.Find(p => p.xPlanID == xMoPlan && p.xItemID == xItemID && p.xCompName == xComp);
+                    MoPlanCell cell = mCells.Find(p => p.xPlanID == xMoPlan && p.xItemID == xItemID && p.xCompName == xComp && p.xMonthExec == xLstMoExec[x]);
 
                     if (cell != null)
                     {
