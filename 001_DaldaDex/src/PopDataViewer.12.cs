@@ -62,11 +62,11 @@ namespace DaldaDex
                         {
                             ta.xDateTo = dbRead["xDateTo"].ToString();
                         }
-                        if (dbRead["xRDFrom"] != null)
+                        if (dbRead["xRDFrom"] != DBNull.Value)
                         {
                             ta.xRDFrom = Convert.ToDouble(dbRead["xRDFrom"].ToString());
                         }
-                        if (dbRead["xRDTo"] != null)
+                        if (dbRead["xRDTo"] != DBNull.Value)
                         {
                             ta.xRDTo = Convert.ToDouble(dbRead["xRDTo"].ToString());
                         }
@@ -78,11 +78,11 @@ namespace DaldaDex
                         {
                             ta.xKMtrTo = dbRead["xKMtrTo"].ToString();
                         }
-                        if (dbRead["xQuantity"] != null)
+                        if (dbRead["xQuantity"] != DBNull.Value)
                         {
                             ta.xQuantity = Convert.ToDouble(dbRead["xQuantity"].ToString());
                         }
-                        if (dbRead["xAQuantity"] != null)
+                        if (dbRead["xAQuantity"] != DBNull.Value)
                         {
                             ta.xAQuantity = Convert.ToDouble(dbRead["xAQuantity"].ToString());
                         }
@@ -94,19 +94,19 @@ namespace DaldaDex
                         {
                             ta.xSTId = dbRead["xSTId"].ToString();
                         }
-                        if (dbRead["xL"] != null)
+                        if (dbRead["xL"] != DBNull.Value)
                         {
                             ta.xL = Convert.ToDouble(dbRead["xL"].ToString());
                         }
-                        if (dbRead["xW"] != null)
+                        if (dbRead["xW"] != DBNull.Value)
                         {
                             ta.xW = Convert.ToDouble(dbRead["xW"].ToString());
                         }
-                        if (dbRead["xD"] != null)
+                        if (dbRead["xD"] != DBNull.Value)
                         {
                             ta.xD = Convert.ToDouble(dbRead["xD"].ToString());
                         }
-                        if (dbRead["xNo"] != null)
+                        if (dbRead["xNo"] != DBNull.Value)
                         {
                             ta.xNo = Convert.ToDouble(dbRead["xNo"].ToString());
                         }
@@ -118,7 +118,7 @@ namespace DaldaDex
                         {
                             ta.xRemark = dbRead["xRemark"].ToString();
                         }
-                        if (dbRead["xIsComplete"] != null)
+                        if (dbRead["xIsComplete"] != DBNull.Value)
                         {
                             // Convert.ToBoolean on the string accepts only "True" or "False" in
                             // any letter case. Any other text throws, and the catch below ends the
@@ -360,11 +360,11 @@ namespace DaldaDex
                         {
                             wc.xItemID = dbRead["xItemID"].ToString();
                         }
-                        if (dbRead["xRDFrom"] != null)
+                        if (dbRead["xRDFrom"] != DBNull.Value)
                         {
                             wc.xRDFrom = Convert.ToDouble(dbRead["xRDFrom"].ToString());
                         }
-                        if (dbRead["xRDTo"] != null)
+                        if (dbRead["xRDTo"] != DBNull.Value)
                         {
                             wc.xRDTo = Convert.ToDouble(dbRead["xRDTo"].ToString());
                         }
@@ -376,7 +376,7 @@ namespace DaldaDex
                         {
                             wc.xKMtrTo = dbRead["xKMtrTo"].ToString();
                         }
-                        if (dbRead["xPCComplete"] != null)
+                        if (dbRead["xPCComplete"] != DBNull.Value)
                         {
                             // xPCComplete is parsed the same way as the other doubles. Its text
                             // must parse as a number, or the whole fill stops in the catch.
