@@ -38,8 +38,8 @@ namespace DaldaDex
                         // The value is converted from its text form. "True" or "False" in any
                         // letter case parses. Any other text throws FormatException and ends the
                         // fill through the catch.
-                        if (rd["xShow"] != null) xAnnoContent.xShow = Convert.ToBoolean(rd["xShow"].ToString());
-                        if (rd["xSeqNo"] != null) xAnnoContent.xSeqNo = Convert.ToInt32(rd["xSeqNo"].ToString());
+                        if (rd["xShow"] != DBNull.Value) xAnnoContent.xShow = Convert.ToBoolean(rd["xShow"].ToString());
+                        if (rd["xSeqNo"] != DBNull.Value) xAnnoContent.xSeqNo = Convert.ToInt32(rd["xSeqNo"].ToString());
 
                         xList.Add(xAnnoContent);
                     }
@@ -134,7 +134,7 @@ namespace DaldaDex
 
                         if (rd["xItemID"] != null) xAnno.xItemID = rd["xItemID"].ToString();
                         if (rd["xPhaseID"] != null) xAnno.xPhaseID = rd["xPhaseID"].ToString();
-                        if (rd["xShow"] != null) xAnno.xShow = Convert.ToBoolean(rd["xShow"].ToString());
+                        if (rd["xShow"] != DBNull.Value) xAnno.xShow = Convert.ToBoolean(rd["xShow"].ToString());
 
                         xList.Add(xAnno);
                     }
@@ -143,6 +143,8 @@ namespace DaldaDex
                 int i = 0;
 
                 SpSh.Document.BeginUpdate();
+
+                mWS.GetUsedRange().Clear();
 
                 Row xRow = mWS.Rows[i];
 
@@ -225,7 +227,7 @@ namespace DaldaDex
 
                         // Integer text is parsed with Convert.ToInt32. Empty or non-numeric text
                         // throws and ends the fill through the catch.
-                        if (rd["xTypeID"] != null) xLine.xTypeID = Convert.ToInt32(rd["xTypeID"].ToString());
+                        if (rd["xTypeID"] != DBNull.Value) xLine.xTypeID = Convert.ToInt32(rd["xTypeID"].ToString());
 
                         if (rd["xEntityID"] != null) xLine.xEntityID = rd["xEntityID"].ToString();
                         if (rd["xLineType"] != null) xLine.xLineType = rd["xLineType"].ToString();
@@ -233,10 +235,10 @@ namespace DaldaDex
 
                         // Parsing uses the current culture, so the decimal separator expected
                         // depends on the machine's regional settings.
-                        if (rd["xTextSize"] != null) xLine.xTextSize = Convert.ToDouble(rd["xTextSize"].ToString());
+                        if (rd["xTextSize"] != DBNull.Value) xLine.xTextSize = Convert.ToDouble(rd["xTextSize"].ToString());
 
-                        if (rd["xColor"] != null) xLine.xColor = Convert.ToInt32(rd["xColor"].ToString());
-                        if (rd["xSeqNo"] != null) xLine.xSeqNo = Convert.ToInt32(rd["xSeqNo"].ToString());
+                        if (rd["xColor"] != DBNull.Value) xLine.xColor = Convert.ToInt32(rd["xColor"].ToString());
+                        if (rd["xSeqNo"] != DBNull.Value) xLine.xSeqNo = Convert.ToInt32(rd["xSeqNo"].ToString());
 
                         xList.Add(xLine);
                     }
@@ -374,9 +376,9 @@ namespace DaldaDex
                         if (rd["xRemark"] != null) xItem.xRemark = rd["xRemark"].ToString();
                         // The text is trimmed before integer parsing. A value that is still empty
                         // or non-numeric throws and ends the fill.
-                        if (rd["xSeqNo"] != null) xItem.xSeqNo = Convert.ToInt32(rd["xSeqNo"].ToString().Trim());
-                        if (rd["xMinorSeqNo"] != null) xItem.xMinorSeqNo = Convert.ToInt32(rd["xMinorSeqNo"].ToString().Trim());
-                        if (rd["xLeadLag"] != null) xItem.xLeadLag = Convert.ToInt32(rd["xLeadLag"].ToString().Trim());
+                        if (rd["xSeqNo"] != DBNull.Value) xItem.xSeqNo = Convert.ToInt32(rd["xSeqNo"].ToString().Trim());
+                        if (rd["xMinorSeqNo"] != DBNull.Value) xItem.xMinorSeqNo = Convert.ToInt32(rd["xMinorSeqNo"].ToString().Trim());
+                        if (rd["xLeadLag"] != DBNull.Value) xItem.xLeadLag = Convert.ToInt32(rd["xLeadLag"].ToString().Trim());
 
                         xList.Add(xItem);
                     }
