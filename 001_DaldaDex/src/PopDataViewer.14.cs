@@ -46,7 +46,7 @@ namespace DaldaDex
                         {
                             xDataI.xName = MyDR0["xName"].ToString();
                         }
-                        if (MyDR0["xSeqNo"] != null)
+                        if (MyDR0["xSeqNo"] != DBNull.Value)
                         {
                             // The value goes through its string form. An integer column gives text
                             // such as "12", which parses back to 12. An empty string throws a
@@ -54,7 +54,7 @@ namespace DaldaDex
                             xDataI.xSeqNo = Convert.ToInt32(MyDR0["xSeqNo"].ToString());
                         }
 
-                        if (MyDR0["xShowStructure"] != null)
+                        if (MyDR0["xShowStructure"] != DBNull.Value)
                         {
                             // A bit column turns into "True" or "False", which Convert.ToBoolean
                             // accepts. Any other text, including an empty string, throws and
@@ -66,7 +66,7 @@ namespace DaldaDex
                             xDataI.xPattentStyle = MyDR0["xPattentStyle"].ToString();
                         }
 
-                        if (MyDR0["xShowFromEntity"] != null)
+                        if (MyDR0["xShowFromEntity"] != DBNull.Value)
                         {
                             xDataI.xShowFromEntity = Convert.ToBoolean(MyDR0["xShowFromEntity"].ToString());
                         }
@@ -79,7 +79,7 @@ namespace DaldaDex
                             xDataI.xSuffixFromEntity = MyDR0["xSuffixFromEntity"].ToString();
                         }
 
-                        if (MyDR0["xShowToEntity"] != null)
+                        if (MyDR0["xShowToEntity"] != DBNull.Value)
                         {
                             xDataI.xShowToEntity = Convert.ToBoolean(MyDR0["xShowToEntity"].ToString());
                         }
@@ -92,7 +92,7 @@ namespace DaldaDex
                             xDataI.xSuffixToEntity = MyDR0["xSuffixToEntity"].ToString();
                         }
 
-                        if (MyDR0["xShowQty"] != null)
+                        if (MyDR0["xShowQty"] != DBNull.Value)
                         {
                             xDataI.xShowQty = Convert.ToBoolean(MyDR0["xShowQty"].ToString());
                         }
@@ -105,7 +105,7 @@ namespace DaldaDex
                             xDataI.xSuffixQty = MyDR0["xSuffixQty"].ToString();
                         }
 
-                        if (MyDR0["xShowDateFrom"] != null)
+                        if (MyDR0["xShowDateFrom"] != DBNull.Value)
                         {
                             xDataI.xShowDateFrom = Convert.ToBoolean(MyDR0["xShowDateFrom"].ToString());
                         }
@@ -118,7 +118,7 @@ namespace DaldaDex
                             xDataI.xSuffixDateFrom = MyDR0["xSuffixDateFrom"].ToString();
                         }
 
-                        if (MyDR0["xShowDateTo"] != null)
+                        if (MyDR0["xShowDateTo"] != DBNull.Value)
                         {
                             xDataI.xShowDateTo = Convert.ToBoolean(MyDR0["xShowDateTo"].ToString());
                         }
@@ -131,7 +131,7 @@ namespace DaldaDex
                             xDataI.xSuffixDateTo = MyDR0["xSuffixDateTo"].ToString();
                         }
 
-                        if (MyDR0["xShowRefNo"] != null)
+                        if (MyDR0["xShowRefNo"] != DBNull.Value)
                         {
                             xDataI.xShowRefNo = Convert.ToBoolean(MyDR0["xShowRefNo"].ToString());
                         }
@@ -144,7 +144,7 @@ namespace DaldaDex
                             xDataI.xSuffixRefNo = MyDR0["xSuffixRefNo"].ToString();
                         }
 
-                        if (MyDR0["xShowRemark"] != null)
+                        if (MyDR0["xShowRemark"] != DBNull.Value)
                         {
                             xDataI.xShowRemark = Convert.ToBoolean(MyDR0["xShowRemark"].ToString());
                         }
@@ -159,7 +159,7 @@ namespace DaldaDex
 
                         // V1 and V2 carry a display name (xV1Name, xV2Name) besides the show flag,
                         // prefix and suffix, so their groups have four columns instead of three.
-                        if (MyDR0["xShowV1"] != null)
+                        if (MyDR0["xShowV1"] != DBNull.Value)
                         {
                             xDataI.xShowV1 = Convert.ToBoolean(MyDR0["xShowV1"].ToString());
                         }
@@ -176,7 +176,7 @@ namespace DaldaDex
                             xDataI.xV1Name = MyDR0["xV1Name"].ToString();
                         }
 
-                        if (MyDR0["xShowV2"] != null)
+                        if (MyDR0["xShowV2"] != DBNull.Value)
                         {
                             xDataI.xShowV2 = Convert.ToBoolean(MyDR0["xShowV2"].ToString());
                         }
@@ -193,7 +193,7 @@ namespace DaldaDex
                             xDataI.xV2Name = MyDR0["xV2Name"].ToString();
                         }
 
-                        if (MyDR0["xShowPhase"] != null)
+                        if (MyDR0["xShowPhase"] != DBNull.Value)
                         {
                             xDataI.xShowPhase = Convert.ToBoolean(MyDR0["xShowPhase"].ToString());
                         }
@@ -206,7 +206,7 @@ namespace DaldaDex
                             xDataI.xSuffixPhase = MyDR0["xSuffixPhase"].ToString();
                         }
 
-                        if (MyDR0["xShowWF"] != null)
+                        if (MyDR0["xShowWF"] != DBNull.Value)
                         {
                             xDataI.xShowWF = Convert.ToBoolean(MyDR0["xShowWF"].ToString());
                         }
@@ -219,7 +219,7 @@ namespace DaldaDex
                             xDataI.xSuffixWF = MyDR0["xSuffixWF"].ToString();
                         }
 
-                        if (MyDR0["xShowItem"] != null)
+                        if (MyDR0["xShowItem"] != DBNull.Value)
                         {
                             xDataI.xShowItem = Convert.ToBoolean(MyDR0["xShowItem"].ToString());
                         }
