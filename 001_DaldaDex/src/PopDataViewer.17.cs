@@ -48,7 +48,7 @@ namespace DaldaDex
                         {
                             mL.xPhaseId = reader["xPhaseId"].ToString();
                         }
-                        if (reader["xStatus"] != null)
+                        if (reader["xStatus"] != null && !(reader["xStatus"] is System.DBNull))
                         {
                             // xStatus is parsed from its text form, so the value must convert to a
                             // whole number for the row to load.
@@ -231,7 +231,7 @@ namespace DaldaDex
                     while (reader.Read())
                     {
                         CQBClasses.KX3DBuildDef mL = new CQBClasses.KX3DBuildDef();
-                        if (reader["xStrType"] != null)
+                        if (reader["xStrType"] != null && !(reader["xStrType"] is System.DBNull))
                         {
                             // xStrType, xBDKey and xSeqNo are parsed from text and must convert to
                             // whole numbers for the row to load.
@@ -241,7 +241,7 @@ namespace DaldaDex
                         {
                             mL.xBDName = reader["xBDName"].ToString();
                         }
-                        if (reader["xBDKey"] != null)
+                        if (reader["xBDKey"] != null && !(reader["xBDKey"] is System.DBNull))
                         {
                             mL.xBDKey = System.Convert.ToInt32(reader["xBDKey"].ToString());
                         }
@@ -249,7 +249,7 @@ namespace DaldaDex
                         {
                             mL.xCMDType = reader["xCMDType"].ToString();
                         }
-                        if (reader["xSeqNo"] != null)
+                        if (reader["xSeqNo"] != null && !(reader["xSeqNo"] is System.DBNull))
                         {
                             mL.xSeqNo = System.Convert.ToInt32(reader["xSeqNo"].ToString());
                         }
