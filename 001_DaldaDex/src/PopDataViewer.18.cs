@@ -18,8 +18,8 @@ namespace DaldaDex
         /// </summary>
         public static void PopRepSchG(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            // Any exception ends the method with no message. The finally block still ends the
-            // spreadsheet batch update.
+            // Any exception ends the method after showing its message. The finally block still
+            // ends the spreadsheet batch update.
             try
             {
                 // This runs before any xGetNameFromID call below, so the name lookups in the row
@@ -55,13 +55,13 @@ namespace DaldaDex
                         // Numeric columns go through a string and Convert, so the text must parse
                         // in the current culture. An empty or non-numeric value throws and ends
                         // the whole load.
-                        if (reader["xTotalQty"] != null) mHead.xTotalQty = Convert.ToDouble(reader["xTotalQty"].ToString());
-                        if (reader["xTotalAmt"] != null) mHead.xTotalAmt = Convert.ToDouble(reader["xTotalAmt"].ToString());
-                        if (reader["xWeightage"] != null) mHead.xWeightage = Convert.ToDouble(reader["xWeightage"].ToString());
-                        if (reader["xUnitRate"] != null) mHead.xUnitRate = Convert.ToDouble(reader["xUnitRate"].ToString().Trim());
+                        if (reader["xTotalQty"] != DBNull.Value) mHead.xTotalQty = Convert.ToDouble(reader["xTotalQty"].ToString());
+                        if (reader["xTotalAmt"] != DBNull.Value) mHead.xTotalAmt = Convert.ToDouble(reader["xTotalAmt"].ToString());
+                        if (reader["xWeightage"] != DBNull.Value) mHead.xWeightage = Convert.ToDouble(reader["xWeightage"].ToString());
+                        if (reader["xUnitRate"] != DBNull.Value) mHead.xUnitRate = Convert.ToDouble(reader["xUnitRate"].ToString().Trim());
                         // xSeqNo must parse as a whole number within Int32 range, or the load
                         // stops here.
-                        if (reader["xSeqNo"] != null) mHead.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString().Trim());
+                        if (reader["xSeqNo"] != DBNull.Value) mHead.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString().Trim());
                         if (reader["xQtyBy"] != null) mHead.xQtyBy = reader["xQtyBy"].ToString();
                         SchGList.Add(mHead);
                     }
@@ -165,8 +165,9 @@ namespace DaldaDex
                     mRCell[17].Value = SchGList[i].xQtyBy;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -181,7 +182,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopReportDefs(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            // Any exception ends the method with no message. EndUpdate still runs in finally.
+            // Any exception ends the method after showing its message. EndUpdate still runs in finally.
             try
             {
                 // Rows are read fully before the sheet is cleared, so a read failure leaves the
@@ -215,11 +216,11 @@ namespace DaldaDex
                         // xStructure, xClubWF and ApplyRPFilter go through Convert.ToBoolean on
                         // their text. Only "True" or "False", in any case and with surrounding
                         // spaces allowed, are accepted. Any other text throws.
-                        if (reader["xStructure"] != null) mHead.xStructure = Convert.ToBoolean(reader["xStructure"].ToString());
+                        if (reader["xStructure"] != DBNull.Value) mHead.xStructure = Convert.ToBoolean(reader["xStructure"].ToString());
                         if (reader["xChOrTime"] != null) mHead.xChOrTime = reader["xChOrTime"].ToString();
-                        if (reader["xClubWF"] != null) mHead.xClubWF = Convert.ToBoolean(reader["xClubWF"].ToString());
+                        if (reader["xClubWF"] != DBNull.Value) mHead.xClubWF = Convert.ToBoolean(reader["xClubWF"].ToString());
                         if (reader["xLorQorAmt"] != null) mHead.xLorQorAmt = reader["xLorQorAmt"].ToString();
-                        if (reader["ApplyRPFilter"] != null) mHead.ApplyRPFilter = Convert.ToBoolean(reader["ApplyRPFilter"].ToString());
+                        if (reader["ApplyRPFilter"] != DBNull.Value) mHead.ApplyRPFilter = Convert.ToBoolean(reader["ApplyRPFilter"].ToString());
                         if (reader["RPFieldName"] != null) mHead.RPFieldName = reader["RPFieldName"].ToString();
                         if (reader["RPFieldValue"] != null) mHead.RPFieldValue = reader["RPFieldValue"].ToString();
                         RepDefList.Add(mHead);
@@ -289,8 +290,9 @@ namespace DaldaDex
                     mRCell[19].Value = RepDefList[i].RPFieldValue;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
