@@ -90,11 +90,10 @@ namespace DaldaDex
                         {
                             m.xV10 = reader["xV10"].ToString();
                         }
-                        if (reader["xSeqNo"] != null)
+                        if (reader["xSeqNo"] != DBNull.Value)
                         {
                             // The value goes through a string before conversion, so it must hold
-                            // digits. A NULL column becomes an empty string, which throws
-                            // FormatException and ends the fill.
+                            // digits. A NULL column is skipped and leaves xSeqNo at its default.
                             m.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString());
                         }
 
@@ -161,9 +160,9 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -204,11 +203,11 @@ namespace DaldaDex
                         {
                             m.xDesc = reader["xDesc"].ToString();
                         }
-                        if (reader["xIsAlive"] != null)
+                        if (reader["xIsAlive"] != DBNull.Value)
                         {
                             // Convert.ToBoolean on a string accepts only "True" or "False", in any
-                            // case. A SQL bit gives one of these through ToString. A NULL gives an
-                            // empty string, which throws and ends the fill.
+                            // case. A SQL bit gives one of these through ToString. A NULL is
+                            // skipped and leaves xIsAlive at its default.
                             m.xIsAlive = Convert.ToBoolean(reader["xIsAlive"].ToString());
                         }
 
@@ -244,9 +243,9 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -305,11 +304,11 @@ namespace DaldaDex
                         {
                             m.xUnit = reader["xUnit"].ToString();
                         }
-                        if (reader["xRate"] != null)
+                        if (reader["xRate"] != DBNull.Value)
                         {
                             m.xRate = Convert.ToDouble(reader["xRate"]);
                         }
-                        if (reader["xQty"] != null)
+                        if (reader["xQty"] != DBNull.Value)
                         {
                             m.xQty = Convert.ToDouble(reader["xQty"]);
                         }
@@ -333,7 +332,7 @@ namespace DaldaDex
                         {
                             m.xPurchaseBy = reader["xPurchaseBy"].ToString();
                         }
-                        if (reader["xAmount"] != null)
+                        if (reader["xAmount"] != DBNull.Value)
                         {
                             m.xAmount = Convert.ToDouble(reader["xAmount"]);
                         }
@@ -445,9 +444,9 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
