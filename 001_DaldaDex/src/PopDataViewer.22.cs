@@ -22,6 +22,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopResTransfer(SqlConnection DBConn, TreeView TV, SpreadsheetControl   SpSh, Worksheet mWS)
         {
+            bool mBegun = false;
             try
             {
                 // The lookup lists have to be loaded before the rows are written, because every
@@ -67,18 +68,18 @@ namespace DaldaDex
                                 if (mDr1["xResID"]        != null) { mObj1.xResID          = mDr1["xResID"].ToString(); }
                                 if (mDr1["xResComp"]      != null) { mObj1.xResComp        = mDr1["xResComp"].ToString(); }
 
-                                if (mDr1["xQuantity"]     != null) { mObj1.xQuantity       = Convert.ToDouble(mDr1["xQuantity"].ToString()); } 
+                                if (mDr1["xQuantity"]     != DBNull.Value) { mObj1.xQuantity       = Convert.ToDouble(mDr1["xQuantity"].ToString()); } 
 
                                 // Convert.ToBoolean on the text accepts only "True" or "False" in
                                 // any casing. Anything else throws a FormatException.
-                                if (mDr1["xItemOA"]       != null) { mObj1.xItemOA         = Convert.ToBoolean(mDr1["xItemOA"].ToString()); }
+                                if (mDr1["xItemOA"]       != DBNull.Value) { mObj1.xItemOA         = Convert.ToBoolean(mDr1["xItemOA"].ToString()); }
                                 if (mDr1["xItemID"]       != null) { mObj1.xItemID         = mDr1["xItemID"].ToString(); }
                                 if (mDr1["xItemComp"]     != null) { mObj1.xItemComp       = mDr1["xItemComp"].ToString(); }
 
                                 if (mDr1["xWFID9"]        != null) { mObj1.xWFID9          = mDr1["xWFID9"].ToString(); }
 
                                 if (mDr1["xKmStr"]        != null) { mObj1.xKmStr          = mDr1["xKmStr"].ToString(); }
-                                if (mDr1["xRD"]           != null) { mObj1.xRD             = Convert.ToDouble(mDr1["xRD"].ToString()); }
+                                if (mDr1["xRD"]           != DBNull.Value) { mObj1.xRD             = Convert.ToDouble(mDr1["xRD"].ToString()); }
 
                                 if (mDr1["xSTID"]         != null) { mObj1.xSTID           = mDr1["xSTID"].ToString(); }
 
@@ -87,9 +88,9 @@ namespace DaldaDex
                                 if (mDr1["xWFID0"]        != null) { mObj1.xWFID0          = mDr1["xWFID0"].ToString(); }
 
                                 if (mDr1["xKmStr0"]       != null) { mObj1.xKmStr0         = mDr1["xKmStr0"].ToString(); }
-                                if (mDr1["xRD0"]          != null) { mObj1.xRD0            = Convert.ToDouble(mDr1["xRD0"].ToString()); }
+                                if (mDr1["xRD0"]          != DBNull.Value) { mObj1.xRD0            = Convert.ToDouble(mDr1["xRD0"].ToString()); }
 
-                                if (mDr1["xRate"]         != null) { mObj1.xRate           = Convert.ToDouble(mDr1["xRate"].ToString()); } 
+                                if (mDr1["xRate"]         != DBNull.Value) { mObj1.xRate           = Convert.ToDouble(mDr1["xRate"].ToString()); } 
 
                                 if (mDr1["xRoyaltyNo"]    != null) { mObj1.xRoyaltyNo      = mDr1["xRoyaltyNo"].ToString(); }
                                 if (mDr1["xInvoiceNo"]    != null) { mObj1.xInvoiceNo      = mDr1["xInvoiceNo"].ToString(); }
@@ -105,29 +106,29 @@ namespace DaldaDex
 
                                 if (mDr1["xVehicleNo"]    != null) { mObj1.xVehicleNo      = mDr1["xVehicleNo"].ToString(); }
 
-                                if (mDr1["xL"]            != null) { mObj1.xL              = Convert.ToDouble(mDr1["xL"].ToString()); }
-                                if (mDr1["xB"]            != null) { mObj1.xB              = Convert.ToDouble(mDr1["xB"].ToString()); }
-                                if (mDr1["xD"]            != null) { mObj1.xD              = Convert.ToDouble(mDr1["xD"].ToString()); }
-                                if (mDr1["xNo"]           != null) { mObj1.xNo             = Convert.ToDouble(mDr1["xNo"].ToString()); }
+                                if (mDr1["xL"]            != DBNull.Value) { mObj1.xL              = Convert.ToDouble(mDr1["xL"].ToString()); }
+                                if (mDr1["xB"]            != DBNull.Value) { mObj1.xB              = Convert.ToDouble(mDr1["xB"].ToString()); }
+                                if (mDr1["xD"]            != DBNull.Value) { mObj1.xD              = Convert.ToDouble(mDr1["xD"].ToString()); }
+                                if (mDr1["xNo"]           != DBNull.Value) { mObj1.xNo             = Convert.ToDouble(mDr1["xNo"].ToString()); }
 
-                                if (mDr1["xSrcQty"]       != null) { mObj1.xSrcQty         = Convert.ToDouble(mDr1["xSrcQty"].ToString()); }
-                                if (mDr1["xSecQty"]       != null) { mObj1.xSecQty         = Convert.ToDouble(mDr1["xSecQty"].ToString()); }
-                                if (mDr1["xTransQty"]     != null) { mObj1.xTransQty       = Convert.ToDouble(mDr1["xTransQty"].ToString()); }
+                                if (mDr1["xSrcQty"]       != DBNull.Value) { mObj1.xSrcQty         = Convert.ToDouble(mDr1["xSrcQty"].ToString()); }
+                                if (mDr1["xSecQty"]       != DBNull.Value) { mObj1.xSecQty         = Convert.ToDouble(mDr1["xSecQty"].ToString()); }
+                                if (mDr1["xTransQty"]     != DBNull.Value) { mObj1.xTransQty       = Convert.ToDouble(mDr1["xTransQty"].ToString()); }
 
-                                if (mDr1["xODFrom"]       != null) { mObj1.xODFrom         = Convert.ToDouble(mDr1["xODFrom"].ToString()); }
-                                if (mDr1["xODTo"]         != null) { mObj1.xODTo           = Convert.ToDouble(mDr1["xODTo"].ToString()); }
-                                if (mDr1["xTimeFrom"]     != null) { mObj1.xTimeFrom       = Convert.ToDouble(mDr1["xTimeFrom"].ToString()); }
-                                if (mDr1["xTimeTo"]       != null) { mObj1.xTimeTo         = Convert.ToDouble(mDr1["xTimeTo"].ToString()); }
-                                if (mDr1["xWBExtention"]  != null) { mObj1.xWBExtention    = Convert.ToDouble(mDr1["xWBExtention"].ToString()); }
+                                if (mDr1["xODFrom"]       != DBNull.Value) { mObj1.xODFrom         = Convert.ToDouble(mDr1["xODFrom"].ToString()); }
+                                if (mDr1["xODTo"]         != DBNull.Value) { mObj1.xODTo           = Convert.ToDouble(mDr1["xODTo"].ToString()); }
+                                if (mDr1["xTimeFrom"]     != DBNull.Value) { mObj1.xTimeFrom       = Convert.ToDouble(mDr1["xTimeFrom"].ToString()); }
+                                if (mDr1["xTimeTo"]       != DBNull.Value) { mObj1.xTimeTo         = Convert.ToDouble(mDr1["xTimeTo"].ToString()); }
+                                if (mDr1["xWBExtention"]  != DBNull.Value) { mObj1.xWBExtention    = Convert.ToDouble(mDr1["xWBExtention"].ToString()); }
 
-                                if (mDr1["xTareWt"]       != null) { mObj1.xTareWt         = Convert.ToDouble(mDr1["xTareWt"].ToString()); }
-                                if (mDr1["xGrossWt"]      != null) { mObj1.xGrossWt        = Convert.ToDouble(mDr1["xGrossWt"].ToString()); }
+                                if (mDr1["xTareWt"]       != DBNull.Value) { mObj1.xTareWt         = Convert.ToDouble(mDr1["xTareWt"].ToString()); }
+                                if (mDr1["xGrossWt"]      != DBNull.Value) { mObj1.xGrossWt        = Convert.ToDouble(mDr1["xGrossWt"].ToString()); }
 
                                 if (mDr1["xChallanNo"]    != null) { mObj1.xChallanNo      = mDr1["xChallanNo"].ToString(); }
                                 if (mDr1["xTicketNo"]     != null) { mObj1.xTicketNo       = mDr1["xTicketNo"].ToString(); }
                                 if (mDr1["xMRNNo"]        != null) { mObj1.xMRNNo          = mDr1["xMRNNo"].ToString(); }
 
-                                if (mDr1["xV1"]           != null) { mObj1.xV1             = Convert.ToDouble(mDr1["xV1"].ToString()); }
+                                if (mDr1["xV1"]           != DBNull.Value) { mObj1.xV1             = Convert.ToDouble(mDr1["xV1"].ToString()); }
                                 if (mDr1["xV2"]           != null) { mObj1.xV2             = mDr1["xV2"].ToString(); }
                                 if (mDr1["xV3"]           != null) { mObj1.xV3             = mDr1["xV3"].ToString(); }
 
@@ -153,6 +154,7 @@ namespace DaldaDex
                 // Suspends redrawing while the sheet is rebuilt. The matching EndUpdate is in
                 // finally, so it runs on every exit path, including the catch.
                 SpSh.Document.BeginUpdate();
+                mBegun = true;
 
                 // Clears the previous listing so that rows and red fonts from an earlier, longer
                 // result do not remain below the new data.
@@ -391,7 +393,7 @@ namespace DaldaDex
             catch
             { return; }
             finally
-            { SpSh.Document.EndUpdate(); }
+            { if (mBegun) SpSh.Document.EndUpdate(); }
         }
 
         
