@@ -51,9 +51,9 @@ namespace DaldaDex
                         {
                             Cs.xResID = rd["xResID"].ToString();
                         }
-                        // A quantity that is not a number throws here. The catch then silently
-                        // abandons the entire load, not just this row.
-                        if (rd["xQty"] != null)
+                        // A quantity that is not a number throws here. The catch then shows the
+                        // error and abandons the entire load, not just this row.
+                        if (rd["xQty"] != DBNull.Value)
                         {
                             Cs.xQty = Convert.ToDouble(rd["xQty"].ToString());
                         }
@@ -173,8 +173,9 @@ namespace DaldaDex
                     RowS[13].Value = List[i].xUserId;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 
             }
             finally
@@ -217,12 +218,12 @@ namespace DaldaDex
                             Cs.xResID = rd["xResID"].ToString();
                         }
                         // Both quantities go through text to double conversion. A value that does
-                        // not parse throws and abandons the whole load through the empty catch.
-                        if (rd["xQtyA"] != null)
+                        // not parse throws and abandons the whole load through the catch.
+                        if (rd["xQtyA"] != DBNull.Value)
                         {
                             Cs.xQtyA = Convert.ToDouble(rd["xQtyA"].ToString());
                         }
-                        if (rd["xQtyReCon"] != null)
+                        if (rd["xQtyReCon"] != DBNull.Value)
                         {
                             Cs.xQtyReCon = Convert.ToDouble(rd["xQtyReCon"].ToString());
                         }
@@ -307,8 +308,9 @@ namespace DaldaDex
                     RowS[9].Value = List[i].xV3;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 
             }
             finally
@@ -412,8 +414,9 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 
             }
             finally
@@ -473,21 +476,21 @@ namespace DaldaDex
                         {
                             Cs.xKMtr = rd["xKMtr"].ToString();
                         }
-                        if (rd["xL"] != null)
+                        if (rd["xL"] != DBNull.Value)
                         {
                             // The xL, xB and xD values are parsed as doubles. A non-numeric value
                             // throws, and the catch ends the load with nothing written.
                             Cs.xL = Convert.ToDouble(rd["xL"].ToString());
                         }
-                        if (rd["xB"] != null)
+                        if (rd["xB"] != DBNull.Value)
                         {
                             Cs.xB = Convert.ToDouble(rd["xB"].ToString());
                         }
-                        if (rd["xD"] != null)
+                        if (rd["xD"] != DBNull.Value)
                         {
                             Cs.xD = Convert.ToDouble(rd["xD"].ToString());
                         }
-                        if (rd["xV1"] != null)
+                        if (rd["xV1"] != DBNull.Value)
                         {
                             // xV1 must fit a 16-bit integer, from -32768 to 32767. A larger value
                             // overflows and throws, which ends the load like any other conversion
@@ -599,8 +602,9 @@ namespace DaldaDex
                     RowS[14].Value = List[i].xV1;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 
             }
             finally
