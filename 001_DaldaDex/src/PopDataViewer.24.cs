@@ -93,9 +93,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
             finally
@@ -172,9 +172,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
             finally
@@ -270,9 +270,9 @@ namespace DaldaDex
                     excelRow[6].Value = lstLTAIVFinal[i].xTestedBy;
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -306,18 +306,18 @@ namespace DaldaDex
                         {
                             l.xDescription = reader["xDescription"].ToString();
                         }
-                        if (reader["xTrial1"] != null)
+                        if (reader["xTrial1"] != DBNull.Value)
                         {
                             // The trial values are parsed as doubles from their string form using
                             // the current culture's decimal separator. Text that does not parse
                             // throws FormatException.
                             l.xTrial1 =Convert.ToDouble(reader["xTrial1"].ToString());
                         }
-                        if (reader["xTrial2"] != null)
+                        if (reader["xTrial2"] != DBNull.Value)
                         {
                             l.xTrial2 =Convert.ToDouble(reader["xTrial2"].ToString());
                         }
-                        if (reader["xTrial3"] != null)
+                        if (reader["xTrial3"] != DBNull.Value)
                         {
                             l.xTrial3 =Convert.ToDouble(reader["xTrial3"].ToString());
                         }
@@ -355,9 +355,9 @@ namespace DaldaDex
                     excelRow[4].Value = lstLTAIVFinalDetail[i].xTrial3;
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -450,9 +450,9 @@ namespace DaldaDex
                     excelRow[6].Value = lstLTFIEIFinal[i].xProposedUse;
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -483,30 +483,30 @@ namespace DaldaDex
                         {
                             l.xComFEID = reader["xComFEID"].ToString();
                         }
-                        if (reader["xseivePassingSize"] != null)
+                        if (reader["xseivePassingSize"] != DBNull.Value)
                         {
                             // The sieve sizes and weights are parsed as doubles through their
                             // string form using the current culture. A value that is not numeric
                             // throws before the sheet is changed.
                             l.xseivePassingSize = Convert.ToDouble(reader["xseivePassingSize"].ToString());
                         }
-                        if (reader["xseiveRetainedSize"] != null)
+                        if (reader["xseiveRetainedSize"] != DBNull.Value)
                         {
                             l.xseiveRetainedSize =Convert.ToDouble(reader["xseiveRetainedSize"].ToString());
                         }
-                        if (reader["xTotalWt"] != null)
+                        if (reader["xTotalWt"] != DBNull.Value)
                         {
                             l.xTotalWt =Convert.ToDouble(reader["xTotalWt"].ToString());
                         }
-                        if (reader["xWtAggPassingOnTk"] != null)
+                        if (reader["xWtAggPassingOnTk"] != DBNull.Value)
                         {
                             l.xWtAggPassingOnTk =Convert.ToDouble(reader["xWtAggPassingOnTk"].ToString());
                         }
-                        if (reader["xWtAggRetainedOnTk"] != null)
+                        if (reader["xWtAggRetainedOnTk"] != DBNull.Value)
                         {
                             l.xWtAggRetainedOnTk =Convert.ToDouble(reader["xWtAggRetainedOnTk"].ToString());
                         }
-                        if (reader["xWtAggRetainedOnLen"] != null)
+                        if (reader["xWtAggRetainedOnLen"] != DBNull.Value)
                         {
                             l.xWtAggRetainedOnLen =Convert.ToDouble(reader["xWtAggRetainedOnLen"].ToString());
                         }
@@ -548,9 +548,9 @@ namespace DaldaDex
                     excelRow[6].Value = lstLTFIEIFinalDetail[i].xWtAggRetainedOnLen;
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
