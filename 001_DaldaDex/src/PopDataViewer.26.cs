@@ -165,27 +165,27 @@ namespace DaldaDex
                         {
                             ss.xCubeTestID = (reader["xCubeTestID"]).ToString();
                         }
-                        if (reader["xSrNo"] != null)
+                        if (reader["xSrNo"] != DBNull.Value)
                         {
                             ss.xSrNo = Convert.ToDouble((reader["xSrNo"]).ToString());
                         }
-                        if (reader["xWeight"] != null)
+                        if (reader["xWeight"] != DBNull.Value)
                         {
                             ss.xWeight = Convert.ToDouble((reader["xWeight"]).ToString());
                         }
-                        if (reader["xCubeDensity"] != null)
+                        if (reader["xCubeDensity"] != DBNull.Value)
                         {
                             ss.xCubeDensity = Convert.ToDouble((reader["xCubeDensity"]).ToString());
                         }
-                        if (reader["xMaxLoad"] != null)
+                        if (reader["xMaxLoad"] != DBNull.Value)
                         {
                             ss.xMaxLoad = Convert.ToDouble((reader["xMaxLoad"]).ToString());
                         }
-                        if (reader["xStrength"] != null)
+                        if (reader["xStrength"] != DBNull.Value)
                         {
                             ss.xStrength = Convert.ToDouble((reader["xStrength"]).ToString());
                         }
-                        if (reader["xAvgStrength"] != null)
+                        if (reader["xAvgStrength"] != DBNull.Value)
                         {
                             ss.xAvgStrength = Convert.ToDouble((reader["xAvgStrength"]).ToString());
                         }
@@ -387,23 +387,23 @@ namespace DaldaDex
                         }
                         // The five test columns are parsed to doubles and written as numbers,
                         // while the ID, count and unit columns stay text.
-                        if (reader["xTestNo1"] != null)
+                        if (reader["xTestNo1"] != DBNull.Value)
                         {
                             ss.xTestNo1 = Convert.ToDouble((reader["xTestNo1"]).ToString());
                         }
-                        if (reader["xTestNo2"] != null)
+                        if (reader["xTestNo2"] != DBNull.Value)
                         {
                             ss.xTestNo2 = Convert.ToDouble((reader["xTestNo2"]).ToString());
                         }
-                        if (reader["xTestNo3"] != null)
+                        if (reader["xTestNo3"] != DBNull.Value)
                         {
                             ss.xTestNo3 = Convert.ToDouble((reader["xTestNo3"]).ToString());
                         }
-                        if (reader["xTestNo4"] != null)
+                        if (reader["xTestNo4"] != DBNull.Value)
                         {
                             ss.xTestNo4 = Convert.ToDouble((reader["xTestNo4"]).ToString());
                         }
-                        if (reader["xTestNo5"] != null)
+                        if (reader["xTestNo5"] != DBNull.Value)
                         {
                             ss.xTestNo5 = Convert.ToDouble((reader["xTestNo5"]).ToString());
                         }
