@@ -83,6 +83,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabFSIFinal(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updateBegun = false;
             try
             {
                 var PTMLabSQL = new List<CQBClasses.LTFSIFinal>();
@@ -111,6 +112,7 @@ namespace DaldaDex
                 // BeginUpdate runs only after the reader is closed, so no database work happens
                 // while updates are suspended.
                 SpSh.Document.BeginUpdate();
+                updateBegun = true;
                 mWS.GetUsedRange().Clear();
                 Row mRow = mWS.Rows[0];
                 mRow[0].Value = "xID";
@@ -141,7 +143,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updateBegun) SpSh.Document.EndUpdate();
             }
         }
         /// <summary>
@@ -150,6 +152,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabFSIFinalDetail(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updateBegun = false;
             try
             {
                 var PTMLabSQL = new List<CQBClasses.LTFSIFinalDetail>();
@@ -169,6 +172,7 @@ namespace DaldaDex
                 }
                 var loopCnt = 0;
                 SpSh.Document.BeginUpdate();
+                updateBegun = true;
                 mWS.GetUsedRange().Clear();
                 Row mRow = mWS.Rows[0];
                 mRow[0].Value = "xFSIFinalID";
@@ -194,7 +198,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updateBegun) SpSh.Document.EndUpdate();
             }
         }
         /// <summary>
@@ -203,6 +207,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabGSAFinal(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updateBegun = false;
             try
             {
                 var PTMLabSQL = new List<CQBClasses.LTGSAFinal>();
@@ -226,6 +231,7 @@ namespace DaldaDex
                 }
                 var loopCnt = 0;
                 SpSh.Document.BeginUpdate();
+                updateBegun = true;
                 mWS.GetUsedRange().Clear();
                 Row mRow = mWS.Rows[0];
                 mRow[0].Value = "xID";
@@ -260,7 +266,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updateBegun) SpSh.Document.EndUpdate();
             }
         }
         /// <summary>
@@ -269,6 +275,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabGSAFinalDetail(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updateBegun = false;
             try
             {
                 var PTMLabSQL = new List<CQBClasses.LTGSAFinalDetail>();
@@ -293,6 +300,7 @@ namespace DaldaDex
                 }
                 var loopCnt = 0;
                 SpSh.Document.BeginUpdate();
+                updateBegun = true;
                 mWS.GetUsedRange().Clear();
                 Row mRow = mWS.Rows[0];
                 mRow[0].Value = "xGSAFinalID";
@@ -325,7 +333,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updateBegun) SpSh.Document.EndUpdate();
             }
         }
 
@@ -337,6 +345,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabLLCFinal(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updateBegun = false;
             try
             {
                 var PTMLabSQL = new List<CQBClasses.LTLLCFinal>();
@@ -363,6 +372,7 @@ namespace DaldaDex
                 }
                 var loopCnt = 0;
                 SpSh.Document.BeginUpdate();
+                updateBegun = true;
                 // Clearing happens only after every row has been read successfully.
                 mWS.GetUsedRange().Clear();
                 Row mRow = mWS.Rows[0];
@@ -399,7 +409,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updateBegun) SpSh.Document.EndUpdate();
             }
         }
     }
