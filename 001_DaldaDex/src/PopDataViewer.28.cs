@@ -19,6 +19,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabLLCFinalDetail(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<LTLLCFinalDetail> Items = new List<LTLLCFinalDetail>();
@@ -56,6 +57,7 @@ namespace DaldaDex
                 // The update batch covers the clear and all cell writes, so the control redraws
                 // once rather than per cell.
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 // Clearing the used range first drops rows left over from a longer earlier load.
                 // Without it, old records would trail below a shorter result.
@@ -105,7 +107,7 @@ namespace DaldaDex
             finally
             {
                 // Runs on every exit path, so the control is not left inside an update batch.
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
 
