@@ -17,6 +17,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabSandGradetionDetail(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<LTSandGradationDetail> YY = new List<LTSandGradationDetail>();
@@ -43,19 +44,19 @@ namespace DaldaDex
                         {
                             Y1.xSieveSize = rr["xSieveSize"].ToString();
                         }
-                        if (rr["xWtRet"] != null)
+                        if (rr["xWtRet"] != DBNull.Value)
                         {
                             Y1.xWtRet = Convert.ToDouble(rr["xWtRet"].ToString());
                         }
-                        if (rr["xCumWtRet"] != null)
+                        if (rr["xCumWtRet"] != DBNull.Value)
                         {
                             Y1.xCumWtRet = Convert.ToDouble(rr["xCumWtRet"].ToString());
                         }
-                        if (rr["xPerRet"] != null)
+                        if (rr["xPerRet"] != DBNull.Value)
                         {
                             Y1.xPerRet = Convert.ToDouble(rr["xPerRet"].ToString());
                         }
-                        if (rr["xPerPassing"] != null)
+                        if (rr["xPerPassing"] != DBNull.Value)
                         {
                             Y1.xPerPassing = Convert.ToDouble(rr["xPerPassing"].ToString());
                         }
@@ -78,6 +79,7 @@ namespace DaldaDex
                 // The update is batched so the control redraws once after all cells are set. It
                 // must stay paired with EndUpdate in the finally block.
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 // Clearing first removes leftover rows when the previous table shown on this sheet
                 // had more records or columns.
                 mWS.GetUsedRange().Clear();
@@ -119,7 +121,7 @@ namespace DaldaDex
             {
                 // This runs even if writing the rows threw, so the document is not left inside an
                 // open update.
-                SpSh.Document.EndUpdate();
+                if (updating) SpSh.Document.EndUpdate();
             }
         }
 
@@ -213,6 +215,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabSieveAnaDetail(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<LTSieveAnlysisDetail> YY = new List<LTSieveAnlysisDetail>();
@@ -231,21 +234,21 @@ namespace DaldaDex
                         {
                             Y1.xSieveSize = rr["xSieveSize"].ToString();
                         }
-                        if (rr["xWtRet"] != null)
+                        if (rr["xWtRet"] != DBNull.Value)
                         {
                             // Text-to-number parsing follows the current culture. Numbers go into
                             // the sheet as numeric cells, not as text.
                             Y1.xWtRet = Convert.ToDouble(rr["xWtRet"].ToString());
                         }
-                        if (rr["xCumWt"] != null)
+                        if (rr["xCumWt"] != DBNull.Value)
                         {
                             Y1.xCumWt = Convert.ToDouble(rr["xCumWt"].ToString());
                         }
-                        if (rr["xCumWtRet"] != null)
+                        if (rr["xCumWtRet"] != DBNull.Value)
                         {
                             Y1.xCumWtRet = Convert.ToDouble(rr["xCumWtRet"].ToString());
                         }
-                        if (rr["xCumPerPassing"] != null)
+                        if (rr["xCumPerPassing"] != DBNull.Value)
                         {
                             Y1.xCumPerPassing = Convert.ToDouble(rr["xCumPerPassing"].ToString());
                         }
@@ -253,7 +256,7 @@ namespace DaldaDex
                         {
                             Y1.xSpecLimit = rr["xSpecLimit"].ToString();
                         }
-                        if (rr["xSeqNo"] != null)
+                        if (rr["xSeqNo"] != DBNull.Value)
                         {
                             // xSeqNo is parsed as Int32, so the stored text must be a whole number
                             // in Int32 range.
@@ -264,6 +267,7 @@ namespace DaldaDex
                 }
                 int k = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 // Clearing first removes leftover rows when a wider or longer table was shown on
                 // this sheet before.
                 mWS.GetUsedRange().Clear();
@@ -294,12 +298,13 @@ namespace DaldaDex
             }
             catch (Exception er)
             {
+                MessageBox.Show(er.Message);
             }
             finally
             {
                 // This closes the update opened before the header was written, including when a
                 // row write fails.
-                SpSh.Document.EndUpdate();
+                if (updating) SpSh.Document.EndUpdate();
             }
         }
 
@@ -396,6 +401,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopLabSoundnessofCementDetail(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<LTSoundnessofCementDetail> YY = new List<LTSoundnessofCementDetail>();
@@ -410,19 +416,19 @@ namespace DaldaDex
                         {
                             Y1.xSoundCementID = rr["xSoundCementID"].ToString();
                         }
-                        if (rr["xMouldNumber"] != null)
+                        if (rr["xMouldNumber"] != DBNull.Value)
                         {
                             Y1.xMouldNumber = Convert.ToDouble(rr["xMouldNumber"].ToString());
                         }
-                        if (rr["xInitialReading"] != null)
+                        if (rr["xInitialReading"] != DBNull.Value)
                         {
                             Y1.xInitialReading = Convert.ToDouble(rr["xInitialReading"].ToString());
                         }
-                        if (rr["xFinalReading"] != null)
+                        if (rr["xFinalReading"] != DBNull.Value)
                         {
                             Y1.xFinalReading = Convert.ToDouble(rr["xFinalReading"].ToString());
                         }
-                        if (rr["xDifference"] != null)
+                        if (rr["xDifference"] != DBNull.Value)
                         {
                             // xDifference is read as stored and is not recomputed from the initial
                             // and final readings.
@@ -433,6 +439,7 @@ namespace DaldaDex
                 }
                 int k = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 // Clearing first removes leftover rows when a wider or longer table was shown on
                 // this sheet before.
                 mWS.GetUsedRange().Clear();
@@ -457,12 +464,13 @@ namespace DaldaDex
             }
             catch (Exception er)
             {
+                MessageBox.Show(er.Message);
             }
             finally
             {
                 // This closes the update opened before the header was written, including when a
                 // row write fails.
-                SpSh.Document.EndUpdate();
+                if (updating) SpSh.Document.EndUpdate();
             }
         }
     }
