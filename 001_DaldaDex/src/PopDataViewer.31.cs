@@ -103,7 +103,7 @@ namespace DaldaDex
                         CQBClasses.ManDocType M = new CQBClasses.ManDocType();
                         // A value that fails the Int32 conversion aborts the load. No rows are
                         // written and the old sheet remains.
-                        if (dr["xSeqNo"] != null)
+                        if (dr["xSeqNo"] != null && dr["xSeqNo"] != DBNull.Value)
                         {
                             M.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString());
                         }
@@ -231,7 +231,7 @@ namespace DaldaDex
                         }
                         // Convert.ToInt32 runs on the text form of the value. A value that is not
                         // an integer throws and ends the whole load through the catch below.
-                        if (dr["xSeqNo"] != null)
+                        if (dr["xSeqNo"] != null && dr["xSeqNo"] != DBNull.Value)
                         {
                             M.xSeqNo = Convert.ToInt32(dr["xSeqNo"].ToString());
                         }
