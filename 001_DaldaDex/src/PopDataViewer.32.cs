@@ -191,7 +191,7 @@ namespace DaldaDex
                         {
                             rate.xValue = reader["xValue"].ToString();
                         }
-                        if (reader["xSeqNo"] != null)
+                        if (reader["xSeqNo"] != DBNull.Value)
                         {
                             // A value that does not parse as an int throws here and ends the whole
                             // load through the catch below.
@@ -420,13 +420,13 @@ namespace DaldaDex
                         {
                             rate.xCCompName = reader["xCCompName"].ToString();
                         }
-                        if (reader["xQuantity"] != null)
+                        if (reader["xQuantity"] != DBNull.Value)
                         {
                             // xQuantity is parsed from text into a double, and xSeqNo below into
                             // an int; a value that does not parse ends the load.
                             rate.xQuantity = Convert.ToDouble(reader["xQuantity"].ToString());
                         }
-                        if (reader["xSeqNo"] != null)
+                        if (reader["xSeqNo"] != DBNull.Value)
                         {
                             rate.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString());
                         }
