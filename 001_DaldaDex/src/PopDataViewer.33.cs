@@ -105,10 +105,9 @@ namespace DaldaDex
                         if (rdr["xID"] != null) xItem.xID = rdr["xID"].ToString();
                         if (rdr["xName"] != null) xItem.xName = rdr["xName"].ToString();
                         if (rdr["xDescription"] != null) xItem.xDescription = rdr["xDescription"].ToString();
-                        // xSeqNo goes through its string form. An empty string from a NULL makes
-                        // Convert.ToInt32 throw, which ends the fill at this row, and no data rows
-                        // are written.
-                        if (rdr["xSeqNo"] != null) xItem.xSeqNo = Convert.ToInt32(rdr["xSeqNo"].ToString());
+                        // xSeqNo goes through its string form. A NULL is skipped, leaving the
+                        // default value, so the fill continues.
+                        if (rdr["xSeqNo"] != DBNull.Value) xItem.xSeqNo = Convert.ToInt32(rdr["xSeqNo"].ToString());
                         xLst.Add(xItem);
                     } //while (rdr.Read())
                 }
@@ -215,20 +214,20 @@ namespace DaldaDex
                         if (rdr["xDescription"] != null) xRes.xDescription = rdr["xDescription"].ToString();
                         if (rdr["xUnitID"] != null) xRes.xUnitID = rdr["xUnitID"].ToString();
                         // The numeric and boolean columns are parsed from their string form. A
-                        // NULL or unparseable value throws, and the empty catch stops the whole
-                        // fill.
-                        if (rdr["xSeqNo"] != null) xRes.xSeqNo = Convert.ToInt32(rdr["xSeqNo"].ToString());
-                        if (rdr["xRate"] != null) xRes.xRate = Convert.ToDouble(rdr["xRate"].ToString());
-                        if (rdr["xAUMF"] != null) xRes.xAUMF = Convert.ToDouble(rdr["xAUMF"].ToString());
+                        // NULL is skipped; an unparseable value throws, and the empty catch stops
+                        // the whole fill.
+                        if (rdr["xSeqNo"] != DBNull.Value) xRes.xSeqNo = Convert.ToInt32(rdr["xSeqNo"].ToString());
+                        if (rdr["xRate"] != DBNull.Value) xRes.xRate = Convert.ToDouble(rdr["xRate"].ToString());
+                        if (rdr["xAUMF"] != DBNull.Value) xRes.xAUMF = Convert.ToDouble(rdr["xAUMF"].ToString());
                         // The xTimeDependent column is stored in xRoundOff, and xClubDist below is
                         // stored in xMTDist.
-                        if (rdr["xTimeDependent"] != null) xRes.xRoundOff = Convert.ToBoolean(rdr["xTimeDependent"].ToString());
-                        if (rdr["xMultiTask"] != null) xRes.xMultiTask = Convert.ToInt16(rdr["xMultiTask"].ToString());
-                        if (rdr["xCapacity"] != null) xRes.xCapacity = Convert.ToDouble(rdr["xCapacity"].ToString());
-                        if (rdr["xClubDist"] != null) xRes.xMTDist = Convert.ToDouble(rdr["xClubDist"].ToString());
-                        if (rdr["V1"] != null) xRes.V1 = Convert.ToInt32(rdr["V1"].ToString());
+                        if (rdr["xTimeDependent"] != DBNull.Value) xRes.xRoundOff = Convert.ToBoolean(rdr["xTimeDependent"].ToString());
+                        if (rdr["xMultiTask"] != DBNull.Value) xRes.xMultiTask = Convert.ToInt16(rdr["xMultiTask"].ToString());
+                        if (rdr["xCapacity"] != DBNull.Value) xRes.xCapacity = Convert.ToDouble(rdr["xCapacity"].ToString());
+                        if (rdr["xClubDist"] != DBNull.Value) xRes.xMTDist = Convert.ToDouble(rdr["xClubDist"].ToString());
+                        if (rdr["V1"] != DBNull.Value) xRes.V1 = Convert.ToInt32(rdr["V1"].ToString());
                         if (rdr["xAUorBrand"] != null) xRes.xAUorBrand = rdr["xAUorBrand"].ToString();
-                        if (rdr["xAdvNoticeDays"] != null) xRes.xAdvNoticeDays = Convert.ToDouble(rdr["xAdvNoticeDays"].ToString());
+                        if (rdr["xAdvNoticeDays"] != DBNull.Value) xRes.xAdvNoticeDays = Convert.ToDouble(rdr["xAdvNoticeDays"].ToString());
                         xLst.Add(xRes);
                     } //while (rdr.Read())
                 }
@@ -246,14 +245,14 @@ namespace DaldaDex
                 xRow[3].Value = "xDescription";
                 xRow[4].Value = "xUnitID";
                 xRow[5].Value = "xUnitName";
-                xRow[6].Value = "xSeqNo";
-                xRow[7].Value = "xRate";
-                xRow[8].Value = "xAUMF";
-                xRow[9].Value = "xTimeDependent";
-                xRow[10].Value = "xMultiTask";
-                xRow[11].Value = "xCapacity";
+                xRow[6].Value = "xRate";
+                xRow[7].Value = "xTimeDependent";
+                xRow[8].Value = "xMultiTask";
+                xRow[9].Value = "xCapacity";
+                xRow[10].Value = "xSeqNo";
+                xRow[11].Value = "V1";
                 xRow[12].Value = "xClubDist";
-                xRow[13].Value = "V1";
+                xRow[13].Value = "xAUMF";
                 xRow[14].Value = "xAUorBrand";
                 xRow[15].Value = "xAdvNoticeDays";
                 mWS.FreezeRows(0);
