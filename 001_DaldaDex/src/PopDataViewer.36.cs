@@ -139,7 +139,7 @@ namespace DaldaDex
                         if (reader["xName"] != null)
                             d.xName = reader["xName"].ToString();
 
-                        if (reader["xSeqNo"] != null)
+                        if (reader["xSeqNo"] != null && !(reader["xSeqNo"] is DBNull))
                             d.xSeqNo = Convert.ToInt32(reader["xSeqNo"].ToString());
 
                         Datas.Add(d);
@@ -195,7 +195,7 @@ namespace DaldaDex
                             d.xType = reader["xType"].ToString();
                         if (reader["xDate"] != null)
                             d.xDate = reader["xDate"].ToString();
-                        if (reader["xSeqNo"] != null)
+                        if (reader["xSeqNo"] != null && !(reader["xSeqNo"] is DBNull))
                             d.xSeqNo =Convert.ToInt32( reader["xSeqNo"].ToString());
                         if (reader["xV1"] != null)
                             d.xV1 = reader["xV1"].ToString();
