@@ -35,13 +35,13 @@ namespace DaldaDex
                         if (Reader["xID"] != null)
                             xTmp.xID = Reader["xID"].ToString();
 
-                        if (Reader["xRD"] != null)
+                        if (Reader["xRD"] != DBNull.Value)
                             xTmp.xRD = Convert.ToDouble(Reader["xRD"].ToString());
 
                         if (Reader["xCH"] != null)
                             xTmp.xCH = Reader["xCH"].ToString();
 
-                        if (Reader["xColor"] != null)
+                        if (Reader["xColor"] != DBNull.Value)
                             xTmp.xColor = Convert.ToInt32(Reader["xColor"].ToString());
 
                         if (Reader["xLineType"] != null)
@@ -52,7 +52,7 @@ namespace DaldaDex
 
                         // Convert.ToBoolean accepts only "True" or "False" text, ignoring case.
                         // Any other text throws, and the method exits through the catch.
-                        if (Reader["xShow"] != null)
+                        if (Reader["xShow"] != DBNull.Value)
                             xTmp.xShow = Convert.ToBoolean(Reader["xShow"].ToString());
 
                         xLst.Add(xTmp);
@@ -140,10 +140,10 @@ namespace DaldaDex
                         if (Reader["xID"] != null)
                             xTmp.xID = Reader["xID"].ToString();
 
-                        if (Reader["xRDFrom"] != null)
+                        if (Reader["xRDFrom"] != DBNull.Value)
                             xTmp.xRDFrom = Convert.ToDouble(Reader["xRDFrom"].ToString());
 
-                        if (Reader["xRDTo"] != null)
+                        if (Reader["xRDTo"] != DBNull.Value)
                             xTmp.xRDTo = Convert.ToDouble(Reader["xRDTo"].ToString());
 
                         if (Reader["xKMtrFrom"] != null)
@@ -207,8 +207,9 @@ namespace DaldaDex
 
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -249,38 +250,38 @@ namespace DaldaDex
                         if (Reader["xUnitID"] != null)
                             xTmp.xUnitID = Reader["xUnitID"].ToString();
 
-                        if (Reader["xRate"] != null)
+                        if (Reader["xRate"] != DBNull.Value)
                             xTmp.xRate = Convert.ToDouble(Reader["xRate"].ToString());
 
                         // The xTimeDependent column is stored in xRoundOff, and xRoundOff is what
                         // fills the "xTimeDependent" sheet column.
-                        if (Reader["xTimeDependent"] != null)
+                        if (Reader["xTimeDependent"] != DBNull.Value)
                             xTmp.xRoundOff = Convert.ToBoolean(Reader["xTimeDependent"].ToString());
 
-                        if (Reader["xMultiTask"] != null)
+                        if (Reader["xMultiTask"] != DBNull.Value)
                             xTmp.xMultiTask = Convert.ToInt16(Reader["xMultiTask"].ToString());
 
-                        if (Reader["xCapacity"] != null)
+                        if (Reader["xCapacity"] != DBNull.Value)
                             xTmp.xCapacity = Convert.ToDouble(Reader["xCapacity"].ToString());
 
-                        if (Reader["xSeqNo"] != null)
+                        if (Reader["xSeqNo"] != DBNull.Value)
                             xTmp.xSeqNo = Convert.ToInt32(Reader["xSeqNo"].ToString());
 
-                        if (Reader["V1"] != null)
+                        if (Reader["V1"] != DBNull.Value)
                             xTmp.V1 = Convert.ToInt32(Reader["V1"].ToString());
 
                         // The xClubDist column is stored in xMTDist, which fills the "xClubDist"
                         // sheet column.
-                        if (Reader["xClubDist"] != null)
+                        if (Reader["xClubDist"] != DBNull.Value)
                             xTmp.xMTDist = Convert.ToDouble(Reader["xClubDist"].ToString());
 
-                        if (Reader["xAUMF"] != null)
+                        if (Reader["xAUMF"] != DBNull.Value)
                             xTmp.xAUMF = Convert.ToDouble(Reader["xAUMF"].ToString());
 
                         if (Reader["xAUorBrand"] != null)
                             xTmp.xAUorBrand = Reader["xAUorBrand"].ToString();
 
-                        if (Reader["xAdvNoticeDays"] != null)
+                        if (Reader["xAdvNoticeDays"] != DBNull.Value)
                             xTmp.xAdvNoticeDays = Convert.ToDouble(Reader["xAdvNoticeDays"].ToString());
 
                         xLst.Add(xTmp);
@@ -434,8 +435,9 @@ namespace DaldaDex
 
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
