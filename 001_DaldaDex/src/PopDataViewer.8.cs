@@ -48,7 +48,7 @@ namespace DaldaDex
                     if (re["xItemId"] != null) nStFD.xItemId = re["xItemId"].ToString();
                     // Convert.ToInt16 takes the value through its text form, so a duration must be
                     // a whole number from -32768 to 32767. Anything else throws and ends the load.
-                    if (re["xDuration"] != null) nStFD.xDuration = Convert.ToInt16(re["xDuration"].ToString());
+                    if (re["xDuration"] != DBNull.Value) nStFD.xDuration = Convert.ToInt16(re["xDuration"].ToString());
 
                     lStFD.Add(nStFD);
                     }
@@ -165,8 +165,8 @@ namespace DaldaDex
 
                         if (re["xChildParId"] != null) mSTDef.xChildParId = re["xChildParId"].ToString();
                         if (re["xMasterParId"] != null) mSTDef.xMasterParId = re["xMasterParId"].ToString();
-                        if (re["xChildValue"] != null) mSTDef.xChildValue = Convert.ToDouble(re["xChildValue"].ToString());
-                        if (re["xMasterValue"] != null) mSTDef.xMasterValue = Convert.ToDouble(re["xMasterValue"].ToString());
+                        if (re["xChildValue"] != DBNull.Value) mSTDef.xChildValue = Convert.ToDouble(re["xChildValue"].ToString());
+                        if (re["xMasterValue"] != DBNull.Value) mSTDef.xMasterValue = Convert.ToDouble(re["xMasterValue"].ToString());
 
                         lstLookUpDef.Add(mSTDef);
                         }
@@ -236,7 +236,7 @@ namespace DaldaDex
                         if (re["xId"] != null) mPreProDef.xId = re["xId"].ToString();
                         // The sequence number is parsed with Convert.ToInt32, so it must be a
                         // whole number within the Int32 range.
-                        if (re["xSeqNo"] != null) mPreProDef.xSeqNo = Convert.ToInt32(re["xSeqNo"].ToString());
+                        if (re["xSeqNo"] != DBNull.Value) mPreProDef.xSeqNo = Convert.ToInt32(re["xSeqNo"].ToString());
                         if (re["xArg1"] != null) mPreProDef.xArg1 = re["xArg1"].ToString();
                         if (re["xStItemId"] != null) mPreProDef.xStItemId = re["xStItemId"].ToString();
                         if (re["xCmdType"] != null) mPreProDef.xCmdType = re["xCmdType"].ToString();                        
@@ -312,10 +312,10 @@ namespace DaldaDex
 
                         if (re["xSTId"] != null) mPreProDef.xSTId = re["xSTId"].ToString();
                         if (re["xParamID"] != null) mPreProDef.xParamID = re["xParamID"].ToString();
-                        if (re["xParamVal"] != null) mPreProDef.xParamVal = Convert.ToDouble(re["xParamVal"].ToString());
+                        if (re["xParamVal"] != DBNull.Value) mPreProDef.xParamVal = Convert.ToDouble(re["xParamVal"].ToString());
                         // Convert.ToBoolean on the text accepts only "True" or "False", in any
                         // case. Other text throws and ends the load.
-                        if (re["IsCalc"] != null) mPreProDef.IsCalc = Convert.ToBoolean(re["IsCalc"].ToString());
+                        if (re["IsCalc"] != DBNull.Value) mPreProDef.IsCalc = Convert.ToBoolean(re["IsCalc"].ToString());
 
                         lstData.Add(mPreProDef);
                         }
