@@ -177,7 +177,7 @@ namespace DaldaDex
 
                 else if (s == "PTM_PrjFileReadFormat")
                     PopReadFileFormats(dbCon, TV, SPSC, xWS);
-                else if (s == " PTM_PrjFileReadFormatMap")
+                else if (s == "PTM_PrjFileReadFormatMap")
                     PopFileReadFormatMap(dbCon, TV, SPSC, xWS);
                 else if (s == "PTM_PrjRepScheduleG")
                     PopRepSchG(dbCon, TV, SPSC, xWS);
@@ -392,9 +392,8 @@ namespace DaldaDex
                     xWSRow = mWS.Rows[R];
                     xWSRow[0].Value = xLst3[j].xID;
                     xWSRow[1].Value = xLst3[j].xName;
-                    xWSRow[3].Value = "-";
-                    xWSRow[4].Value = xLst3[j].xType;
-                    xWSRow[5].Value = xLst3[j].xSeqNo;
+                    xWSRow[2].Value = xLst3[j].xType;
+                    xWSRow[3].Value = xLst3[j].xSeqNo;
                     // A child is a six-character xID whose first three characters equal the
                     // parent's xID. For example, parent "P01" collects "P01A02" but not "P02A01".
                     // A six-character xID with no matching parent is never shown. The list is
