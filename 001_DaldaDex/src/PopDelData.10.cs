@@ -199,9 +199,9 @@ namespace DaldaDex
                         r[2].Value = dr["xArg1"].ToString();
                         r[3].Value = dr["xStItemId"].ToString();
                         r[4].Value = dr["xCmdType"].ToString();
-                        // The column is headed xSTType but is filled from xWFID3, so this select
-                        // relies on the table having an xWFID3 column.
-                        r[5].Value = dr["xWFID3"].ToString();
+                        // The column is headed xSTType but is filled from xWFID9, as the live
+                        // viewer does; the table has no xSTType column and no longer an xWFID3 one.
+                        r[5].Value = dr["xWFID9"].ToString();
                         r[6].Value = dr["MCName"].ToString();
                         r[7].Value = dr["ServerName"].ToString();
                         r[8].Value = dr["DelTimeStamp"].ToString();
