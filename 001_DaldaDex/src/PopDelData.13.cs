@@ -100,9 +100,10 @@ namespace DaldaDex
             {
                 int ltRowCount = 0;
 
-                // This method does not clear the used range. Cells beyond the new rows or columns
-                // keep whatever the sheet held before.
+                // This method clears the used range first, so cells beyond the new rows or columns
+                // do not keep whatever the sheet held before.
                 SpSh.Document.BeginUpdate();
+                mWS.GetUsedRange().Clear();
                 Row HeaderRow = mWS.Rows[0];
                 HeaderRow[0].Value = "xItemID";
                 HeaderRow[1].Value = "xItemName";
