@@ -192,11 +192,10 @@ namespace DaldaDex
                 mrow[10].Value = "DelUserID";
 
                 mWS.FreezeRows(mrow.Index);
-                // Unlike the other two methods, this query reads dbo.PTM_PrjDPRFormat rather than
-                // an xDel_ archive table, so it only returns rows if that table carries
-                // DelTimeStamp, MCName, ServerName and DelUserID columns; a missing column ends in
-                // the silent catch.
-                SqlCommand mCMD = new SqlCommand("SELECT * FROM dbo.PTM_PrjDPRFormat WHERE DelTimeStamp = @DelTimeStamp", DBConn);
+                // Like the other two methods, this query reads the xDel_ archive table,
+                // dbo.xDel_PTM_PrjDPRFormat, which carries DelTimeStamp, MCName, ServerName and
+                // DelUserID columns; a missing column ends in the silent catch.
+                SqlCommand mCMD = new SqlCommand("SELECT * FROM dbo.xDel_PTM_PrjDPRFormat WHERE DelTimeStamp = @DelTimeStamp", DBConn);
                 mCMD.CommandType = CommandType.Text;
                 // Same 23-character timestamp prefix rule as the strip chart query.
                 mCMD.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
