@@ -370,8 +370,9 @@ namespace DaldaDex
                 }
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
