@@ -65,7 +65,7 @@ namespace DaldaDex
                     cmd.CommandType = CommandType.Text;
                     // The first 23 characters of the selected node's text are taken as the
                     // deletion timestamp; Substring throws if the text is shorter, and that
-                    // exception is swallowed by the catch below, leaving only the header row on
+                    // exception is reported by the catch below, leaving only the header row on
                     // the sheet.
                     cmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
@@ -117,16 +117,17 @@ namespace DaldaDex
 
                 return;
             }
-            catch
+            catch (Exception ex)
             {
                 // Any failure, whether a missing node, a conversion error or a SQL error, ends the
-                // method silently; rows already written stay on the sheet, so a partial listing
-                // gives no sign that it stopped early.
+                // method with a message; rows already written stay on the sheet, so a partial listing
+                // is shown together with the error.
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
             {
-                // EndUpdate runs on every path, including the early return and the swallowed
+                // EndUpdate runs on every path, including the early return and the reported
                 // exception, so that it pairs with the BeginUpdate above and the control repaints.
                 SpSh.Document.EndUpdate();
             }
@@ -191,8 +192,9 @@ namespace DaldaDex
 
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
