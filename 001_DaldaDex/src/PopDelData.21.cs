@@ -18,7 +18,8 @@ namespace DaldaDex
         {
             try
             {
-                // The lookup cache must be loaded before the name lookups in the loop use it.
+                // The lookup caches must be loaded before the name lookups in the loop use them.
+                Resources.DownLoad(DBConn);
                 Processors.DownLoad(DBConn);
 
                 Int32 lRow = 0;
@@ -209,7 +210,7 @@ namespace DaldaDex
                         RwItem[16].Value = reader["xTimeStamp"].ToString();
                         RwItem[17].Value = reader["MCName"].ToString();
                         RwItem[18].Value = reader["ServerName"].ToString();
-                        RwItem[19].Value = reader["xDelTimeStamp"].ToString();
+                        RwItem[19].Value = reader["DelTimeStamp"].ToString();
                         RwItem[20].Value = reader["DelUserID"].ToString();
                     }
                 }
