@@ -95,9 +95,9 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
             SpSh.Document.EndUpdate();
