@@ -97,6 +97,7 @@ namespace DaldaDex
                 int iRowno = 0;
 
                 SpSh.Document.BeginUpdate();
+                mWS.GetUsedRange().Clear();
 
                 Row r;
 
@@ -139,8 +140,9 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -376,8 +378,9 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
