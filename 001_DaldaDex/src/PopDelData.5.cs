@@ -8,8 +8,8 @@ namespace DaldaDex
     {
         /// <summary>
         /// Writes the header into row 0 of mWS, then one row per deleted calendar-day record whose
-        /// DelTimeStamp matches the selected tree node. Unlike the other methods here, it does not
-        /// clear the sheet first, so cells from an earlier, longer result stay below the new rows.
+        /// DelTimeStamp matches the selected tree node. Like the other methods here, it clears the
+        /// used range first, so no cells from an earlier, longer result stay below the new rows.
         /// </summary>
         public static void PopCalenderDays(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
@@ -23,6 +23,7 @@ namespace DaldaDex
                 // BeginUpdate is paired with EndUpdate in finally, so the control is released even
                 // when the query or a conversion fails.
                 SpSh.Document.BeginUpdate();
+                mWS.GetUsedRange().Clear();
 
                 Row r0 = mWS.Rows[0];
                 r0[0].Value = "xID";
@@ -46,8 +47,8 @@ namespace DaldaDex
                 // Only the first 23 characters of the selected node's text are used as the
                 // deletion time, so the node text must start with the timestamp in exactly the
                 // form stored in DelTimeStamp. Shorter text makes Substring throw, and a null
-                // SelectedNode throws too; either way the empty catch leaves the sheet with only
-                // the header.
+                // SelectedNode throws too; either way the catch reports the error and the sheet
+                // keeps only the header.
                 cmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
                 using (SqlDataReader dr = cmd.ExecuteReader())
                 {
@@ -73,8 +74,8 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
-            {;}
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -133,8 +134,8 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
-            {; }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -245,11 +246,11 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
-            {; }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
 
             // This EndUpdate sits after the try/catch rather than in a finally block. Because the
-            // catch swallows every exception, it is still reached after a failure.
+            // catch handles every exception, it is still reached after a failure.
             SpSh.Document.EndUpdate();
         }
 
@@ -302,8 +303,8 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
-            {; }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -369,8 +370,8 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
-            {; }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
