@@ -42,8 +42,8 @@ namespace DaldaDex
                     {
                         CQBClasses.Task oItem = new CQBClasses.Task();
                         // For SQL NULL the reader indexer returns DBNull.Value, never null, so
-                        // these checks always pass. DBNull's ToString gives an empty string, so a
-                        // NULL text column is stored as "".
+                        // the null checks on text columns always pass. DBNull's ToString gives an
+                        // empty string, so a NULL text column is stored as "".
                         if (DBReader["xID"] != null) { oItem.xID = (string)DBReader["xID"].ToString(); }
                         if (DBReader["xPhaseID"] != null) { oItem.xPhaseID = (string)DBReader["xPhaseID"].ToString(); }
                         if (DBReader["xWFID9"] != null) { oItem.xWFID9 = (string)DBReader["xWFID9"].ToString(); }
@@ -94,7 +94,7 @@ namespace DaldaDex
                         if (DBReader["V9"] != null) { oItem.V9 = (string)DBReader["V9"].ToString(); }
 
                         if (DBReader["xWDFrom"] != DBNull.Value) { oItem.xWDFrom = Convert.ToInt32(DBReader["xWDFrom"].ToString()); }
-                        if (DBReader["xWDTo"] != null ) { oItem.xWDTo =Convert.ToInt32(DBReader["xWDTo"].ToString()); }
+                        if (DBReader["xWDTo"] != DBNull.Value ) { oItem.xWDTo =Convert.ToInt32(DBReader["xWDTo"].ToString()); }
                         if (DBReader["xMajor"] != DBNull.Value) { oItem.xMajor =Convert.ToBoolean(DBReader["xMajor"].ToString()); }
                         oData.Add(oItem);
 
