@@ -125,11 +125,11 @@ namespace DaldaDex
             }
             catch (Exception EE)
             {
-
+                MessageBox.Show(EE.Message);
             }
             finally
             {
-                // Runs on every path, including when an exception has been swallowed above, so the
+                // Runs on every path, including when an exception has been caught above, so the
                 // control leaves update mode.
                 SpSh.Document.EndUpdate();//for fast  process
             }
@@ -240,7 +240,7 @@ namespace DaldaDex
             }
             catch (Exception EE)
             {
-
+                MessageBox.Show(EE.Message);
             }
             finally
             {
@@ -311,7 +311,7 @@ namespace DaldaDex
             }
             catch (Exception EE)
             {
-
+                MessageBox.Show(EE.Message);
             }
             finally
             {
@@ -411,7 +411,7 @@ namespace DaldaDex
             }
             catch (Exception EE)
             {
-
+                MessageBox.Show(EE.Message);
             }
             finally
             {
