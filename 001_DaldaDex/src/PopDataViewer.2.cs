@@ -64,7 +64,7 @@ namespace DaldaDex
                         if (rdrd["xShow"] != DBNull.Value) { aRs.xShow = Convert.ToBoolean(rdrd["xShow"].ToString()); } else { }
                         if (rdrd["xForPlanning"] != DBNull.Value) { aRs.xForPlanning = Convert.ToBoolean(rdrd["xForPlanning"].ToString()); } else { }
                         // Convert.ToChar needs a string of exactly one character.
-                        if (rdrd["xCompletionBy"] != null) { aRs.xCompletionBy = Convert.ToChar(rdrd["xCompletionBy"].ToString()); } else { }
+                        if (rdrd["xCompletionBy"] != DBNull.Value) { aRs.xCompletionBy = Convert.ToChar(rdrd["xCompletionBy"].ToString()); } else { }
                         if (rdrd["xDepth"] != DBNull.Value) { aRs.xDepth = Convert.ToDouble(rdrd["xDepth"].ToString()); } else { }
                         if (rdrd["xWidth"] != DBNull.Value) { aRs.xWidth = Convert.ToDouble(rdrd["xWidth"].ToString()); } else { }
                         if (rdrd["xFixedDuration"] != DBNull.Value) { aRs.xFixedDuration = Convert.ToInt16(rdrd["xFixedDuration"].ToString()); } else { }
@@ -287,7 +287,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { SpSh.Document.EndUpdate(); }
         }
     }
