@@ -34,9 +34,8 @@ namespace DaldaDex
                         CQBClasses.SS xItem = new CQBClasses.SS();
                         if (r["xID"] != null) { xItem.xID = r["xID"].ToString(); }
                         if (r["xName"] != null) { xItem.xName = r["xName"].ToString(); }
-                        // A database NULL arrives as DBNull.Value, not null, so this check always
-                        // passes. Its ToString() is empty, which Convert.ToInt32 rejects, and the
-                        // resulting exception ends the whole fill at the catch below.
+                        // A database NULL arrives as DBNull.Value, not null, so it is compared
+                        // against that. A NULL leaves xSeqNo at its default value.
                         if (r["xSeqNo"] != DBNull.Value) { xItem.xSeqNo = Convert.ToInt32(r["xSeqNo"].ToString()); }
                         xItems.Add(xItem);
                     }
@@ -48,6 +47,7 @@ namespace DaldaDex
                 // when a read or conversion throws.
                 SpSh.Document.BeginUpdate();
                 Row mRow;
+                mWS.GetUsedRange().Clear();
                 mRow = mWS.Rows[0];
                 mRow[0].Value = "xID";
                 mRow[1].Value = "xName";
@@ -216,11 +216,11 @@ namespace DaldaDex
                     while (r.Read())
                     {
                         CQBClasses.PrjIDC xItem = new CQBClasses.PrjIDC();
-                        if (r["xPlanID"] != null) { xItem.xPlanID = r["xPlanMonth"].ToString(); }
+                        if (r["xPlanID"] != null) { xItem.xPlanID = r["xPlanID"].ToString(); }
                         if (r["xItemID"] != null) { xItem.xItemID = r["xItemID"].ToString(); }
                         if (r["xType"] != null) { xItem.xType = r["xType"].ToString(); }
-                        // An empty or non-numeric value throws here and stops the fill. The catch
-                        // discards the error without any message.
+                        // A non-numeric value throws here and stops the fill. The catch shows the
+                        // error message.
                         if (r["xTypeValue"] != DBNull.Value) { xItem.xTypeValue = Convert.ToDouble(r["xTypeValue"].ToString()); }
                         if (r["xCode"] != null) { xItem.xCode = r["xCode"].ToString(); }
                         if (r["xDesc"] != null) { xItem.xDesc = r["xDesc"].ToString(); }
@@ -295,7 +295,7 @@ namespace DaldaDex
                     mRow[19].Value = xItems[i].xRate;
                 }
             }
-            catch { return; }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { SpSh.Document.EndUpdate(); }
         }
         /// <summary>
@@ -320,7 +320,7 @@ namespace DaldaDex
                         // The column xMonth is stored in xExecMonth and written under the "xMonth"
                         // header.
                         if (r["xMonth"] != null) { xItem.xExecMonth = r["xMonth"].ToString(); }
-                        if (r["xPlanID"] != null) { xItem.xPlanID = r["xPlanMonth"].ToString(); }
+                        if (r["xPlanID"] != null) { xItem.xPlanID = r["xPlanID"].ToString(); }
                         if (r["xAmount"] != DBNull.Value) { xItem.xAmount = Convert.ToDouble(r["xAmount"].ToString()); }
                         xItems.Add(xItem);
                     }
@@ -358,7 +358,7 @@ namespace DaldaDex
                     mRow[4].Value = xItems[i].xAmount;
                 }
             }
-            catch { return; }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { SpSh.Document.EndUpdate(); }
         }
 
@@ -389,7 +389,7 @@ namespace DaldaDex
                         CQBClasses.SelList xItem = new CQBClasses.SelList();
                         if (r["xType"] != null) { xItem.xType = r["xType"].ToString(); }
                         if (r["xID"] != null) { xItem.xID = r["xID"].ToString(); }
-                        // A NULL or non-numeric xSeqNo throws here. The rows read so far are
+                        // A non-numeric xSeqNo throws here. The rows read so far are
                         // discarded, because writing starts only after the reader is finished.
                         if (r["xSeqNo"] != DBNull.Value) { xItem.xSeqNo = Convert.ToInt32(r["xSeqNo"].ToString()); }
                         SelLists.Add(xItem);
