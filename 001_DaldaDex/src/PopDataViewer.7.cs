@@ -267,6 +267,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -381,6 +382,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -569,6 +571,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
