@@ -425,7 +425,7 @@ namespace DaldaDex
                     mRow[3].Value = xRecs[j].xItemID;
                     CQBClasses.Resource xRecbase2 = new CQBClasses.Resource();
                     // If this lookup fails, column 4 shows a red dash instead of a name.
-                    if (Resources.xGetByID(xRecs[j].xWFID9, out xRecbase2))
+                    if (Resources.xGetByID(xRecs[j].xItemID, out xRecbase2))
                     { mRow[4].Value = xRecbase2.xName; }
                     else
                     {
