@@ -22,9 +22,9 @@ namespace DaldaDex
             {
                 PTMFunctions.xBinSerialize(mLst, mFileName);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Unable to save data: " + ex.Message);
             }
         }
         public static void xBinDeserialize()

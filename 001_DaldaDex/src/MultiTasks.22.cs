@@ -355,9 +355,8 @@ namespace DaldaDex
                         // above.
                         string Query = "INSERT INTO dbo.PTM_PrjTaskPlanning (xID, xPhaseID, xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xCompositionName,xDir,xSeqNo,xRateOfExec,xSTId,xL,xW,xD,xNo,xActive,xTReady,xADateFrom,xADateTo,xAQuantity,xALength,xFixedDuration,\r\n                   xIsComplete,xHasStarted,xUserId,xRemark,V1,V2,V3,V4,V5,V6,V7,V8,V9,xWDFrom,xWDTo,xMajor,xTimeStamp) VALUES" + Sb.ToString().Substring(1);
 
-                        // The ExeNonQuery result is ignored. A false here still ends in return
-                        // true.
-                        CQSQL.ExeNonQuery(DBConn, Query, false);
+                        // A failed insert returns false at once; the links are then not rewritten.
+                        if (!CQSQL.ExeNonQuery(DBConn, Query, false)) { return false; }
                     }
                 } while (ii < xLstNew.Count);
                 // Links come after the tasks because they need the task ids. Passing only a subset

@@ -433,9 +433,8 @@ namespace DaldaDex
 
                         Row[0].Value = OPhases[j].xID;
                         Row[1].Value = OPhases[j].xName;
-                        Row[3].Value = "-";
-                        Row[4].Value = OPhases[j].xType;
-                        Row[5].Value = OPhases[j].xSeqNo;
+                        Row[2].Value = OPhases[j].xType;
+                        Row[3].Value = OPhases[j].xSeqNo;
 
                         // Tasks are fetched per phase by its xID and written straight after their
                         // phase row, so the sheet reads as phase, then its tasks, then the next

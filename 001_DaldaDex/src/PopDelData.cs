@@ -113,7 +113,7 @@ namespace DaldaDex
                 if (checkClick == "PTM_MRNRes") { PopMRNRes(dbCon, TV, SPSC, xWS); return; }
                 if (checkClick == "PTM_PrjKX3DBuildDef") { PopKX3DBuildDef(dbCon, TV, SPSC, xWS); return; }
                 if (checkClick == "PTM_PrjFileReadFormat") { PopReadFileFormats(dbCon, TV, SPSC, xWS); return; }
-                if (checkClick == " PTM_PrjFileReadFormatMap") { PopFileReadFormatMap(dbCon, TV, SPSC, xWS); return; }
+                if (checkClick == "PTM_PrjFileReadFormatMap") { PopFileReadFormatMap(dbCon, TV, SPSC, xWS); return; }
 
 
                 if (checkClick == "PTM_PrjRepScheduleG") { PopRepSchG(dbCon, TV, SPSC, xWS); return; }

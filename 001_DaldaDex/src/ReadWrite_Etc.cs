@@ -440,8 +440,13 @@ namespace DaldaDex
                         xLine = objReader.ReadLine();
                         if (xLine == null) { break; }
                         List<string> L1 = xLine.Split(',').ToList();
-                        // Only lines that split into exactly 9 fields are kept. A comma inside a
-                        // quoted value adds a field, so that row is dropped without notice.
+                        if (L1.Count > 9)
+                        {
+                            L1 = L1.Take(6).Concat(new[] { String.Join(",", L1.Skip(6).Take(L1.Count - 8)) }).Concat(L1.Skip(L1.Count - 2)).ToList();
+                        }
+                        // Extra fields from commas inside xCompName are joined back into it. Only
+                        // lines that then hold exactly 9 fields are kept; a comma inside any other
+                        // quoted value drops that row without notice.
                         if (L1.Count == 9)
                         {
                             xRows.Add(L1);

@@ -20,12 +20,11 @@ namespace DaldaDex
         {
             try
             {
-                // Save failures are swallowed, so the file can silently lag behind the in-memory
-                // list.
                 PTMFunctions.xBinSerialize<CQBClasses.ResQty>(mLst, mFileName);
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("Unable to save data: " + ex.Message);
             }
         }
         public static void xBinDeserialize()

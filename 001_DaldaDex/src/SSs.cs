@@ -36,8 +36,8 @@ namespace DaldaDex
         /// <summary>
         /// Inserts the given rows into dbo.PTM_PrjSS in batches of 100 VALUES tuples. The caller
         /// must already have deleted the rows being replaced, or they will be inserted twice.
-        /// Returns false if any step throws, but rows inserted by earlier batches stay in the
-        /// table.
+        /// Returns false if any step throws or a batch fails, but rows inserted by other batches
+        /// stay in the table.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<SS> xLst)
         {
@@ -46,6 +46,7 @@ namespace DaldaDex
                 int i;
                 int k;
                 int c;
+                bool xOK = true;
                 // This edits the caller's list. When UpLoad passes mLst, the type rows disappear
                 // from the cache as well as from the table. Rows with a three-character ID are
                 // never inserted by this method, and every call also deletes all type rows from
@@ -98,12 +99,12 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma that each tuple carries.
                         strSQL = "INSERT INTO dbo.PTM_PrjSS (xID,xName,xSeqNo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, strSQL);
+                        if (!CQSQL.ExeNonQuery(DBConn, strSQL)) xOK = false;
                     }
                 }
                 while (i < xLst.Count);
 
-                return true;
+                return xOK;
             }
             catch
             {
@@ -991,7 +992,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Substring(0, 3) == xID3 && p.xID.Substring(6) == xID);
+                mLst.RemoveAll(p => p.xID.Length > 6 && p.xID.Substring(0, 3) == xID3 && p.xID.Substring(6).StartsWith(xID));
                 string strSQL1 = "DELETE FROM dbo.PTM_PrjSS WHERE LEN(xID) > 6 AND LEFT(xID,3) = '" + xSqlStr(xID3) + "'  " +
                                  "AND SUBSTRING(xID,7," + xID.Length.ToString() + ") = '" + xSqlStr(xID) + "' ";
                 return CQSQL.ExeNonQuery(DBConn, strSQL1);
@@ -1903,14 +1904,15 @@ namespace DaldaDex
                     return;
                 }
                 string xIDX6 = TVSS.SelectedNode.Name.Substring(0, 6);
+                string xSelID6 = TVSel.SelectedNode.Name.Substring(0, 6);
                 List<string> xLstID = new List<string>();
                 if (xType == "Item")
                 {
-                    xLstID = Resources.xGetChildIDList(xIDX6);
+                    xLstID = Resources.xGetChildIDList(xSelID6);
                 }
                 else if (xType == "Resource")
                 {
-                    xLstID = Resources.xGetChildIDList(xIDX6);
+                    xLstID = Resources.xGetChildIDList(xSelID6);
                 }
                 if (xLstID.Count == 0)
                 {

@@ -206,8 +206,9 @@ namespace DaldaDex
             {
                 PTMFunctions.xBinSerialize(mLst, mFileName);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Unable to save data: " + ex.Message);
             }
         }
 

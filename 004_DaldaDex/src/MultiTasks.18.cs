@@ -83,10 +83,9 @@ namespace DaldaDex
                         mLst.Add(xTemp);
                     }
 
-                    // Here xMonth is compared whole, not cut to six characters. Only a
-                    // six-character xMonth can match anything; a longer one removes nothing, and
-                    // the new tasks are added beside the old ones.
-                    xTemp.xLstTask.RemoveAll(p => p.xDateFrom.Substring(0, 6) == xMonth);
+                    // As in the other month methods, both sides compare only their first six
+                    // characters.
+                    xTemp.xLstTask.RemoveAll(p => p.xDateFrom.Substring(0, 6) == xMonth.Substring(0, 6));
                     xTemp.xLstTask.AddRange(xLstNew.FindAll(p => p.xPhaseID == xLstPhase[i]));
                 }
                 return true;

@@ -459,9 +459,15 @@ namespace DaldaDex
                     List<DaldaDex.CQBClasses.Task> xLst = DBDL_DPR_Lst(DBConn, xPhaseID, xLstID);
                     MTUL_Lst(xPhaseID, xLst);
                 }
-                // The fetched tasks go into the cache, but this method always returns an empty
-                // list whether or not rows were found.
-                return new List<DaldaDex.CQBClasses.Task>();
+                // The fetched tasks update the cache, and the result is read back from the cache
+                // by ID, with or without a connection.
+                List<DaldaDex.CQBClasses.Task> LstR = new List<DaldaDex.CQBClasses.Task>();
+                foreach (string xID in xLstID)
+                {
+                    DaldaDex.CQBClasses.Task x = MTDL_Single(xPhaseID, xID);
+                    if (x != null) { LstR.Add(x); }
+                }
+                return LstR;
             }
             catch { return new List<DaldaDex.CQBClasses.Task>(); }
         }

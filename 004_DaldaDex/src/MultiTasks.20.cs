@@ -871,9 +871,12 @@ namespace DaldaDex
         {
             try
             {
+                #region DB Update
+                if (!DBUL_DPR_AllI_SWF(DBConn, xPhaseID, xWFID9, xLstNew))
+                    return false;
+                #endregion
+
                 #region Query Down
-                // This variant does no database write; xLstNew is not used and the cache is only
-                // refreshed from what the database already holds.
                 List<Task> xLstTask = DL_A_Tasks.AI_SWF_DateAll_CHAll(DBConn, xPhaseID, xWFID9);
                 #endregion
 

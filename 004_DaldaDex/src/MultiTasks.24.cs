@@ -255,7 +255,7 @@ namespace DaldaDex
                                                    ",xRefDPRId" +
                                                    ",xTimeStamp,xIFileName,xLatLong)" +
                                              " VALUES" + builder.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xQry, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xQry, false)) { return false; }
                     }
                 } while (count < xLstNew.Count);
                 return true;
@@ -274,7 +274,7 @@ namespace DaldaDex
         {
             try
             {
-                string xQry = "INSERT INTO dbo.PTM_PrjTask1 (xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2)SELECT xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,V21,V22,V23,V24,V25,V26,V27,V28,V29,V30,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2 FROM dbo.xDel_PTM_PrjTask" +
+                string xQry = "INSERT INTO dbo.PTM_PrjTask1 (xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2)SELECT xPhaseID,xWFID9,xItemID,xDateFrom,xDateTo,xRDFrom,xRDTo,xKMtrFrom,xKMtrTo,xQuantity,xAQuantity,xCompositionName,xCTId,xSTId,xL,xW,xD,xNo,xUserId,xRemark,xRFIRemark,xIsComplete,V1,V2,V3,V4,V5,V6,V7,V8,V9,V10,V11,V12,V13,V14,V15,V16,V17,V18,V19,V20,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2 FROM dbo.xDel_PTM_PrjTask" +
                                  "  WHERE DelTimeStamp = '" + xSqlStr(xDelTimeStamp) + "'";
                 return CQSQL.ExeNonQuery(DBConn, xQry, false);
             }
