@@ -363,6 +363,7 @@ namespace DaldaDex
 
                 // Begin on Excel
                 SpSh.Document.BeginUpdate();
+                mWS.GetUsedRange().Clear();
 
                 // Header
                 Row HRow = mWS.Rows[0];
