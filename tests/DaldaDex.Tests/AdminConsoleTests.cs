@@ -327,6 +327,77 @@ namespace DaldaDex.Tests
             Assert.Equal("0", xCounts["PTM_PrjShift"]);
         }
 
+        // Deleted Data Viewer: a deleted preprocessing step (PTM_PrjSTPreProcDef) is listed whole under its deletion
+        // time, its work front under the xSTType header as in the live viewer.
+        [Fact]
+        public void DeletedDataViewerListsADeletedPreprocessingStep()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            string xID = NewName("PP");
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                foreach (string xSql in new[] { "INSERT INTO dbo.PTM_PrjSTPreProcDef (xSeqNo,xId,xArg1,xStItemId,xCmdType,xWFID9,xUserId,xTimeStamp) VALUES ('1',@p0,'A1','ST1','CMD','101101101','u','t')", "DELETE FROM dbo.PTM_PrjSTPreProcDef WHERE xId = @p0" })
+                {
+                    SqlCommand xCmd = new SqlCommand(xSql, xConn);
+                    xCmd.Parameters.AddWithValue("@p0", xID);
+                    xCmd.ExecuteNonQuery();
+                }
+            }
+            frmAdmin1 xF = new frmAdmin1();
+            var xSp = C<DevExpress.XtraSpreadsheet.SpreadsheetControl>(xF, "SPSCDelDataViewer");
+            xF.GetType().GetField("mWS", Any).SetValue(xF, xSp.ActiveWorksheet);
+            TreeView xPrjs = C<TreeView>(xF, "TVDelDataViewerProjects"), xTBs = C<TreeView>(xF, "TVDelDataViewerTables");
+            xPrjs.SelectedNode = xPrjs.Nodes.Add("101", "Projects").Nodes.Add(xPrj.xID, xPrj.xName);
+            xTBs.SelectedNode = xTBs.Nodes.Add("PTM_PrjSTPreProcDef", "PTM_PrjSTPreProcDef");
+            typeof(frmAdmin1).GetMethod("TVDelData_AfterSelect", Any).Invoke(xF, new object[] { null, null });
+            xTBs.SelectedNode = xTBs.Nodes["PTM_PrjSTPreProcDef"].Nodes.Cast<TreeNode>().Last();
+            Click(xF, "btnDelDataViewerView");
+            var xRow = xSp.Document.Worksheets.ActiveWorksheet.Rows[1];
+            Assert.Equal(xID, xRow[0].Value.ToString());
+            Assert.Equal("101101101", xRow[5].Value.ToString());
+            Assert.Equal("-", xRow[6].Value.ToString());
+        }
+
+        // DataViewer1 > View fills the sheet with the table of the selected node, as the table list names it.
+        static void View(SqlConnection xConn, DevExpress.XtraSpreadsheet.SpreadsheetControl xSS, string xTBName)
+        {
+            TreeView TV = new TreeView();
+            TV.SelectedNode = TV.Nodes.Add(xTBName, xTBName);
+            PopDataViewer.xLoad(xConn, TV, xSS, xSS.ActiveWorksheet);
+        }
+
+        // DataViewer1 > View shows each table whole on the one sheet: the file-read-format map, a cube test row with a
+        // reading left empty (NULL), a bar chart row's item name; subsets shown after a wider table keep none of its cells.
+        [Fact]
+        public void ViewShowsEachTableWhole()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                new SqlCommand("INSERT INTO dbo.PTM_PrjFileReadFormatMap (xPhFormatID, xItemID) VALUES ('101', '101001')", xConn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO dbo.PTM_LabCubeTestDetail (xCubeTestID, xSrNo, xWeight, xCubeDensity, xMaxLoad, xStrength, xAvgStrength) VALUES (1, 1, NULL, 2.4, 540, 24, 24)", xConn).ExecuteNonQuery();
+                Resources.IAddRange(xConn, new List<Resource> { new Resource("111101101", "Embankment") }, true);
+                BarChartDefs.AddRange(new List<BarChartDef> { new BarChartDef("Earthwork", "101101101", "111101101", "L", 1) }, xConn);
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                var xWS = xSS.ActiveWorksheet;
+                View(xConn, xSS, "PTM_PrjFileReadFormatMap");
+                Assert.Equal("xPhFormatID", xWS.Rows[0][0].Value.ToString());
+                Assert.Equal("101001", xWS.Rows[1][1].Value.ToString());
+                View(xConn, xSS, "PTM_LabCubeTestDetail");
+                Assert.Equal("xCubeTestID", xWS.Rows[0][0].Value.ToString());
+                Assert.Equal("540", xWS.Rows[1][4].Value.ToString());
+                View(xConn, xSS, "PTM_PrjBarChartDef1");
+                Assert.Equal("Embankment", xWS.Rows[1][4].Value.ToString());
+                View(xConn, xSS, "PTM_PrjSS");
+                Assert.Equal("xSeqNo", xWS.Rows[0][2].Value.ToString());
+                Assert.True(xWS.Rows[0][3].Value.IsEmpty);
+            }
+        }
+
         // Selective Backup of a project table listed under its own name (PTM_PrjKM1): backed up and restored.
         [Fact]
         public void SelectiveBackupTakesAndRestoresATableOfTheProjectList()

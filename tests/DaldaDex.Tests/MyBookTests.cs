@@ -104,7 +104,63 @@ namespace DaldaDex.Tests
                 Assert.Equal("Item Rate : ", xTotal[9].DisplayText);
                 Assert.Equal("2,245.00", xTotal[10].DisplayText);
                 Assert.Equal(0.22 * 7000 + 0.47 * 1500, MyBookCompositions.xGetResRate("101", "109101101", "Std Mix"), 6);
+
+                // Delete (composition tree) removes the composition's rows from the database too.
+                TVPRes.SelectedNode = TVPRes.Nodes.Find("109101101", true)[0].Nodes[0];
+                MyBookCompositions.xDeleteCompNameClick(xMB, "101", TVPRes);
+                MyBookCompositions.DownLoad(xMB, "101");
+                Assert.Empty(MyBookCompositions.xGetList("101"));
             }
+        }
+
+        // frmMyBookRes, Composition tab: a child added with the Coeff box left blank counts with
+        // coefficient 1, so it still adds quantity x rate to the composition's rate.
+        [Fact]
+        public void ChildAddedWithBlankCoefficientCountsOnce()
+        {
+            using (SqlConnection xMB = mDB.OpenMB())
+            {
+                MyBookResS.AddRange(xMB, new List<Resource> { Res("101", "Materials", "-", 0), Res("101101", "Binders", "-", 0),
+                    Res("101101101", "Cement", "-", 7000), Res("101102", "Aggregates", "-", 0), Res("101102101", "Sand", "-", 1500),
+                    Res("109", "Works", "-", 0), Res("109101", "Concrete", "-", 0), Res("109101101", "PCC M15", "-", 0) });
+                MyBookCompositions.DownLoad(xMB, "102");
+                TreeView TVPRes = new TreeView(), TVCRes = new TreeView();
+                MyBookResS.xPopTVAll(TVPRes, "102", true);
+                MyBookResS.xPopTVAll(TVCRes, "102", true);
+                TVPRes.SelectedNode = TVPRes.Nodes.Find("109101101", true)[0];
+                MyBookCompositions.xNewCompNameClick(TVPRes, "Lean Mix");
+                TVCRes.SelectedNode = TVCRes.Nodes.Find("101101101", true)[0];
+                Assert.True(MyBookCompositions.xAddClick(xMB, "102", TVPRes, TVCRes, ProjectDB.T("0.2"), ProjectDB.T(""), ProjectDB.T(""), ProjectDB.T("")));
+
+                MyBookCompositions.DownLoad(xMB, "102");
+                Assert.Equal(0.2 * 7000, MyBookCompositions.xGetResRate("102", "109101101", "Lean Mix"), 6);
+            }
+        }
+
+        // frmMyBookRes > Save (rates typed in the sheet's Rate column), on a machine whose decimal
+        // separator is a comma: a fractional rate is stored and shown again.
+        [Fact]
+        public void FractionalRateSavedFromTheSheetUnderACommaDecimalCultureIsStored()
+        {
+            System.Globalization.CultureInfo xCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (SqlConnection xMB = mDB.OpenMB())
+            {
+                MyBookResS.AddRange(xMB, new List<Resource> { Res("101", "Materials", "-", 0), Res("101101", "Binders", "-", 0),
+                    Res("101101101", "Cement", "-", 7000) });
+                IWorkbook xWB = new SpreadsheetControl().Document;
+                Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
+                xWS.Cells["A1"].Value = "xID";
+                xWS.Cells["A2"].Value = "101101101";
+                xWS.Cells["E2"].Value = 7250.5;
+                try
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    MyBookResS.xSaveDirectClick(xMB, xWB);
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = xCulture; }
+                MyBookResS.DownLoadGrp(xMB, "", true);
+            }
+            Assert.Equal(7250.5, MyBookResS.xGetByID("101101101", "-").xRate);
         }
 
         // frmMyBookIDC: the screen lists MyBook's indirect-cost items; an item's Details sheet

@@ -333,6 +333,22 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Load Demo Project 1 > Monthly Plan > Percent: a row that cannot be written leaves the
+        // plan table as it was, not cleared and part filled.
+        [Fact]
+        public void MonthlyPlanPercentWithARowThatFailsKeepsThePlanTable()
+        {
+            using (SqlConnection c = Open())
+            {
+                Func<long> Count = () => Convert.ToInt64(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjMonthlyPlanning1", c).ExecuteScalar());
+                long xBefore = Count();
+                List<List<string>> xData = PTM_DemoProject_1.Read_MoPlanPercent();
+                xData[1].RemoveAt(xData[1].Count - 1);
+                PTM_DemoProject_1.UpLoadMoPlan(c, xData);
+                Assert.Equal(xBefore, Count());
+            }
+        }
+
         // Planning > Processor Assign: the month picked lists its resources, and a resource's
         // quantities by month come from the plan's resource calculation.
         [Fact]
@@ -406,6 +422,29 @@ namespace DaldaDex.Tests
                 Assert.True(HGReps.GenRepWeeklyPlan(c, WS, cmbRefPlan, "102101", "102102", new DateTime(2022, 9, 15)));
                 Assert.Equal(new[] { "101107101", "111101101", "111102101", "111103101" }, Enumerable.Range(1, 4).Select(r => WS.Rows[r][0].DisplayText));
                 Assert.Equal(69569.125, WS.Rows[2][4].Value.NumericValue, 6);
+            }
+        }
+
+        // Planning > Read / Write Project Data: the monthly planning file written is read back with
+        // every row, one whose part name holds a comma too.
+        [Fact]
+        public void MonthlyPlanningWrittenIsReadBack()
+        {
+            using (SqlConnection c = Open())
+            {
+                try
+                {
+                    new SqlCommand("INSERT INTO dbo.PTM_PrjMonthlyPlanning1 (xMonthExec,xPlanID,xWFID9,xItemID,xWDQty,xPlanQty,xCompName,xUserId,xTimeStamp)"
+                        + " VALUES ('202208','101199','101107101','111101101',0,0.5,'Top, Left','-','-')", c).ExecuteNonQuery();
+                    Func<string, string> Get = x => new SqlCommand(x, c).ExecuteScalar().ToString();
+                    string xRows = Get("SELECT COUNT(*) FROM dbo.PTM_PrjMonthlyPlanning1");
+                    Assert.True(MoPlanWSs.xWriteTableToFile(c));
+                    Assert.True(MoPlanWSs.xReadFileToTable(c, Directory.GetFiles(GVar.Path.DataFile).Single(p => Path.GetFileName(p).StartsWith("301_"))));
+                    Assert.Equal(xRows, Get("SELECT COUNT(*) FROM dbo.PTM_PrjMonthlyPlanning1"));
+                    Assert.Equal("Top, Left", Get("SELECT xCompName FROM dbo.PTM_PrjMonthlyPlanning1 WHERE xPlanID = '101199'"));
+                    Assert.Empty(mMsgs);
+                }
+                finally { PTM_DemoProject_1.UpLoadMoPlan(c, PTM_DemoProject_1.Read_MoPlanPercent()); }
             }
         }
 
