@@ -110,30 +110,14 @@ namespace DaldaDex.Tests
                 MyBookCompositions.xDeleteCompNameClick(xMB, "101", TVPRes);
                 MyBookCompositions.DownLoad(xMB, "101");
                 Assert.Empty(MyBookCompositions.xGetList("101"));
-            }
-        }
 
-        // frmMyBookRes, Composition tab: a child added with the Coeff box left blank counts with
-        // coefficient 1, so it still adds quantity x rate to the composition's rate.
-        [Fact]
-        public void ChildAddedWithBlankCoefficientCountsOnce()
-        {
-            using (SqlConnection xMB = mDB.OpenMB())
-            {
-                MyBookResS.AddRange(xMB, new List<Resource> { Res("101", "Materials", "-", 0), Res("101101", "Binders", "-", 0),
-                    Res("101101101", "Cement", "-", 7000), Res("101102", "Aggregates", "-", 0), Res("101102101", "Sand", "-", 1500),
-                    Res("109", "Works", "-", 0), Res("109101", "Concrete", "-", 0), Res("109101101", "PCC M15", "-", 0) });
-                MyBookCompositions.DownLoad(xMB, "102");
-                TreeView TVPRes = new TreeView(), TVCRes = new TreeView();
-                MyBookResS.xPopTVAll(TVPRes, "102", true);
-                MyBookResS.xPopTVAll(TVCRes, "102", true);
+                // A child added with the Coeff box left blank counts with coefficient 1.
                 TVPRes.SelectedNode = TVPRes.Nodes.Find("109101101", true)[0];
                 MyBookCompositions.xNewCompNameClick(TVPRes, "Lean Mix");
                 TVCRes.SelectedNode = TVCRes.Nodes.Find("101101101", true)[0];
-                Assert.True(MyBookCompositions.xAddClick(xMB, "102", TVPRes, TVCRes, ProjectDB.T("0.2"), ProjectDB.T(""), ProjectDB.T(""), ProjectDB.T("")));
-
-                MyBookCompositions.DownLoad(xMB, "102");
-                Assert.Equal(0.2 * 7000, MyBookCompositions.xGetResRate("102", "109101101", "Lean Mix"), 6);
+                Assert.True(MyBookCompositions.xAddClick(xMB, "101", TVPRes, TVCRes, ProjectDB.T("0.2"), ProjectDB.T(""), ProjectDB.T(""), ProjectDB.T("")));
+                MyBookCompositions.DownLoad(xMB, "101");
+                Assert.Equal(0.2 * 7000, MyBookCompositions.xGetResRate("101", "109101101", "Lean Mix"), 6);
             }
         }
 
