@@ -74,7 +74,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -136,7 +136,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -205,7 +205,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -258,7 +258,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
@@ -316,7 +316,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();
