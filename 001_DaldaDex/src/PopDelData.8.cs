@@ -8,7 +8,8 @@ namespace DaldaDex
     /// <summary>
     /// Each method fills one worksheet with the deleted audit rows that share the deletion time
     /// picked in the tree. Row 0 holds the headers and data starts at row 1. Any exception ends
-    /// filling quietly and leaves the rows written so far.
+    /// filling and leaves the rows written so far; the item quantity and item rate sheets also
+    /// report it to the user.
     /// </summary>
     public partial class PopDelData
     {
@@ -277,9 +278,9 @@ namespace DaldaDex
                     xRow[17].Value = reader["DelUserID"].ToString();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("The listing is incomplete: " + ex.Message);
             }
             finally
             {
@@ -353,9 +354,9 @@ namespace DaldaDex
                     xRow[13].Value = reader["DelUserID"].ToString();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("The listing is incomplete: " + ex.Message);
             }
             finally
             {
