@@ -24,6 +24,11 @@ namespace DaldaDex
         private static List<PrjIDCMonthly> mLst = new List<PrjIDCMonthly>();
 
         /// <summary>
+        /// True only after the last DownLoadAll read every row of the table.
+        /// </summary>
+        private static bool mAllLoaded = false;
+
+        /// <summary>
         /// Doubles each single quote so the value can sit inside a quoted SQL literal. For example,
         /// O'Neil becomes O''Neil. Null gives an empty string.
         /// </summary>
@@ -102,12 +107,13 @@ namespace DaldaDex
         /// <summary>
         /// Inserts the list in pages of 100 rows, one multi-row INSERT per page. For example, 250
         /// rows go as pages 0, 1 and 2 with 100, 100 and 50 rows. All rows get the same user ID and
-        /// the same timestamp.
+        /// the same timestamp. Every page is sent; false is returned if any page failed.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<PrjIDCMonthly> xLst)
         {
             try
             {
+                bool bOK = true;
                 int i = 0;
                 int iPage = 0;
                 string xTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -145,12 +151,12 @@ namespace DaldaDex
                         string msSQL = "INSERT INTO dbo.PTM_PrjIDCMonthly (xItemID,xMonth,xAmount,xPlanID,xUserId,xTimeStamp) VALUES"
                         + xStr.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, msSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, msSQL, false)) { bOK = false; }
                     }
                 }
                 while (i < xLst.Count);
 
-                return true;
+                return bOK;
             }
             catch { return false; }
         }
@@ -163,6 +169,7 @@ namespace DaldaDex
         {
             try
             {
+                mAllLoaded = false;
                 mLst.Clear();
 
                 SqlCommand cmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjIDCMonthly", DBConn);
@@ -190,6 +197,7 @@ namespace DaldaDex
                         mLst.Add(xE);
                     }
                 }
+                mAllLoaded = true;
             }
             catch { }
         }
@@ -1384,6 +1392,11 @@ namespace DaldaDex
                 // not a stale cache.
                 Resources.DownLoad(dbConn);
                 DownLoadAll(dbConn);
+                if (!mAllLoaded)
+                {
+                    MessageBox.Show("Error Load");
+                    return;
+                }
 
                 List<string> xLstITem9 = Resources.xGetList9or12().FindAll(p=>p.xID.Substring(0,1) == "9").Select(p => p.xID).ToList();
 
