@@ -27,6 +27,11 @@ namespace DaldaDex
         private static List<PrjIDC> mLst = new List<PrjIDC>();
 
         /// <summary>
+        /// True only when the last DownLoad read every row of the table.
+        /// </summary>
+        private static bool mDownLoadOk = false;
+
+        /// <summary>
         /// Runs one parameterised statement and reports success as true or false instead of
         /// throwing. It opens the connection if needed and leaves it open afterwards.
         /// </summary>
@@ -135,12 +140,14 @@ namespace DaldaDex
         }
         /// <summary>
         /// Inserts the given items in batches of 100 rows. Each row takes 11 parameters, so a batch
-        /// uses 1100, which stays under SQL Server's limit of 2100 parameters per command.
+        /// uses 1100, which stays under SQL Server's limit of 2100 parameters per command. Every
+        /// batch is sent; false is returned if any batch failed.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<PrjIDC> xLst)
         {
             try
             {
+                bool bOK = true;
                 // x is the list index and xC the batch number.
                 int x = 0, xC = 0;
                 // All rows written in one call share this one timestamp.
@@ -176,11 +183,11 @@ namespace DaldaDex
                         // The column order must match the order of xVals above.
                         string xStr = "INSERT INTO dbo.PTM_PrjIDC (xItemID,xType,xTypeValue,xCode,xDesc,xName,xUnitID,xPlanID,xRate,xUserId,xTimeStamp) VALUES" +
                              sBld.ToString().Substring(1);
-                        ExeNonQueryParams(DBConn, xStr, xLstParams);
+                        if (!ExeNonQueryParams(DBConn, xStr, xLstParams)) { bOK = false; }
                     }
                 } while (x < xLst.Count);
 
-                return true;
+                return bOK;
             }
             catch { return false; }
         }
@@ -236,6 +243,7 @@ namespace DaldaDex
         {
             try
             {
+                mDownLoadOk = false;
                 mLst.Clear();
                 SqlCommand sqlComm = new SqlCommand("SELECT * FROM dbo.PTM_PrjIDC", DBConn);
                 sqlComm.CommandType = CommandType.Text;
@@ -268,6 +276,7 @@ namespace DaldaDex
                         mLst.Add(xI);
                     }
                 }
+                mDownLoadOk = true;
 
 
             }
@@ -605,6 +614,7 @@ namespace DaldaDex
                 xR[10].Value = "Remark";
                 Resources.DownLoad(dbConn);
                 PrjIDCs.DownLoad(dbConn);
+                if (!mDownLoadOk) { return; }
                 var xLstIC = Resources.xGetList9or12().FindAll(p => p.xID.Substring(0, 1) == "9").Select(p => p.xID).ToList<string>();
                 var xLstEx = mLst.FindAll(p => !(xLstIC.Contains(p.xItemID)));
                 // The invalid items are written out before RemoveAll so the report still has them.
@@ -1183,7 +1193,8 @@ namespace DaldaDex
                             xR[5].Value = xType;
                         }
                         // The Total row goes just below the last item of the subgroup.
-                        xR = xWS.Rows[xRwCnt + 1];
+                        xRwCnt++;
+                        xR = xWS.Rows[xRwCnt];
                         xR[5].Value = "Total";
                         xR[6].Value = xTotDeg;
                         xR.Style = xWB.Styles["BOLD"];
@@ -1375,6 +1386,7 @@ namespace DaldaDex
                 }
 
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjIDC", false);
+                bool bOK = true;
                 StreamReader sR = new StreamReader(xFileName);
                 string sLine = "";
                 var x = 0;
@@ -1407,7 +1419,7 @@ namespace DaldaDex
                             string xStr = "INSERT INTO dbo.PTM_PrjIDC(xItemID,xType,xTypeValue,xCode,xDesc,xName,xUnitID,xPlanID,xRate,xUserId,xTimeStamp) VALUES" +
                                 sBuilder.ToString().Substring(1);
 
-                            ExeNonQueryParams(DBConn, xStr, xLstParams);
+                            if (!ExeNonQueryParams(DBConn, xStr, xLstParams)) { bOK = false; }
 
                             xFlgIns = false;
                             sBuilder.Clear();
@@ -1421,10 +1433,10 @@ namespace DaldaDex
                 {
                     string xStr = "INSERT INTO dbo.PTM_PrjIDC (xItemID,xType,xTypeValue,xCode,xDesc,xName,xUnitID,xPlanID,xRate,xUserId,xTimeStamp) VALUES" +
              sBuilder.ToString().Substring(1);
-                    ExeNonQueryParams(DBConn, xStr, xLstParams);
+                    if (!ExeNonQueryParams(DBConn, xStr, xLstParams)) { bOK = false; }
                 }
                 sR.Close();
-                return true;
+                return bOK;
 
             }
             catch (Exception x)
