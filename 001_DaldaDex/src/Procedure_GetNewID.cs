@@ -489,7 +489,7 @@ namespace DaldaDex {
                 StringBuilder xSQL = new StringBuilder();
                 xSQL.AppendLine(" CREATE  PROC dbo.GetPhaseMaxID6  @xID3 varchar(20),@xxID6 INT OUTPUT ");
                 xSQL.AppendLine(" AS BEGIN ");
-                xSQL.AppendLine(" SELECT @xxID6 =  MAX(CAST(SUBSTRING( xID6,4,3) AS INT)) FROM [PTM_PrjPhase] WHERE LEFT(xID,3) = @xID3  ");
+                xSQL.AppendLine(" SELECT @xxID6 =  MAX(CAST(SUBSTRING( xID,4,3) AS INT)) FROM [PTM_PrjPhase] WHERE LEFT(xID,3) = @xID3  ");
                 xSQL.AppendLine(" IF @xxID6 IS NULL ");
                 xSQL.AppendLine(" SET @xxID6 =  100 ");
                 xSQL.AppendLine(" END ");
@@ -619,7 +619,7 @@ namespace DaldaDex {
                 StringBuilder xSQL = new StringBuilder();
                 xSQL.AppendLine(" CREATE  PROC dbo.GetRepDefCustomMaxID6  @xID3 varchar(20),@xxID6 INT OUTPUT ");
                 xSQL.AppendLine(" AS BEGIN ");
-                xSQL.AppendLine(" SELECT @xxID6 =  MAX(CAST(SUBSTRING( xID6,4,3) AS INT)) FROM [PTM_PrjRepDefCustom] WHERE LEFT(xID,3) = @xID3 ");
+                xSQL.AppendLine(" SELECT @xxID6 =  MAX(CAST(SUBSTRING( xID,4,3) AS INT)) FROM [PTM_PrjRepDefCustom] WHERE LEFT(xID,3) = @xID3 ");
                 xSQL.AppendLine(" IF @xxID6 IS NULL ");
                 xSQL.AppendLine(" SET @xxID6 =  100 ");
                 xSQL.AppendLine(" END ");
@@ -774,7 +774,7 @@ namespace DaldaDex {
                 StringBuilder xSQL = new StringBuilder();
                 xSQL.AppendLine(" CREATE  PROC dbo.GetProcessorMaxID9  @xID6 varchar(20),@xxID9 INT OUTPUT ");
                 xSQL.AppendLine(" AS BEGIN ");
-                xSQL.AppendLine(" SELECT @xxID9 =  MAX(CAST(SUBSTRING( xID9,7,3) AS INT)) FROM [PTM_PrjProcessor] WHERE LEFT(xID,6) = @xID6  ");
+                xSQL.AppendLine(" SELECT @xxID9 =  MAX(CAST(SUBSTRING( xID,7,3) AS INT)) FROM [PTM_PrjProcessor] WHERE LEFT(xID,6) = @xID6  ");
                 xSQL.AppendLine(" IF @xxID9 IS NULL ");
                 xSQL.AppendLine(" SET @xxID9 =  100 ");
                 xSQL.AppendLine(" END ");
