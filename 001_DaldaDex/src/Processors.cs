@@ -1976,7 +1976,7 @@ namespace DaldaDex
         /// <summary>
         /// Keeps one arbitrary row per distinct xID and rewrites the table with one row per ID.
         /// DoEvents lets the counter label repaint during the loop. xRndKey and the reference codes
-        /// are not read, so they are not carried over.
+        /// are read and carried over.
         /// </summary>
         public static void DeleteDuplicate(System.Windows.Forms.Label lbl)
         {
@@ -2014,6 +2014,9 @@ namespace DaldaDex
                             xRes.xEMailID = oReader["xEMailID"].ToString().Trim();
                             xRes.xMobNo = oReader["xMobNo"].ToString().Trim();
                             xRes.xPrjID = oReader["xPrjID"].ToString().Trim();
+                            xRes.xRndKey = oReader["xRndKey"].ToString().Trim();
+                            xRes.xRefCode1 = oReader["xRefCode1"].ToString().Trim();
+                            xRes.xRefCode2 = oReader["xRefCode2"].ToString().Trim();
                             xLstRes.Add(xRes);
                         }
                     }
