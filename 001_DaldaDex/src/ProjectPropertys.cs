@@ -125,14 +125,14 @@ namespace DaldaDex
 
         /// <summary>
         /// Inserts in batches of 100 rows as in ParamDates.UpLoad. Every row in one call gets the
-        /// same user id and timestamp. Returns true even when an insert reports failure, because
-        /// ExeNonQuery results are ignored.
+        /// same user id and timestamp. Every batch is sent; false is returned if any insert failed.
         /// </summary>
         public static bool  ActualDBUpLoad(SqlConnection DBConn, List<ProjectProperty> xLst )
         {
 
             try
             {
+                bool xOK = true;
                 int xStrt = 0;
                 int xCt = 0;
                 // Fixed-width yyyyMMddHHmmss text, so the stored timestamps sort in time order.
@@ -155,12 +155,12 @@ namespace DaldaDex
                     if (xValid)
                     {
                         string xCmd = "INSERT INTO dbo.PTM_PrjProperty (xName,xValue,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        _ = CQSQL.ExeNonQuery(DBConn, xCmd.ToString(), false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xCmd.ToString(), false)) { xOK = false; };
                     };
 
                 } while (xStrt < xLst.Count);
 
-                return true; 
+                return xOK; 
 
 
             }
