@@ -83,11 +83,10 @@ namespace DaldaDex
         }
         public static string xGetNewID()
         {
-            // Only 6-character IDs count; sorting numerically gives the highest, e.g. "100105"
+            // Only 3- to 6-character IDs count; sorting numerically gives the highest, e.g. "100105"
             // yields "100106".
-            List<QCResTest> xLst = mLst.FindAll(p => p.xID.Length == 6).OrderBy(p => p.xID).ToList();
-            // With no 6-character ID the result is "101", which is 3 characters long and so not
-            // counted by later calls.
+            List<QCResTest> xLst = mLst.FindAll(p => p.xID.Length >= 3 && p.xID.Length <= 6).OrderBy(p => p.xID).ToList();
+            // With no counted ID the result is "101", which later calls count.
             if (xLst.Count == 0) return "101";
             xLst = xLst.OrderBy(p => Convert.ToInt32(p.xID)).ToList();
             int id = Convert.ToInt32(xLst[xLst.Count - 1].xID) + 1;
@@ -114,7 +113,7 @@ namespace DaldaDex
             {
                 // Tests can be linked only to a level-2 (9-character) resource.
                 if (TVQCRes.SelectedNode == null || TVQCRes.SelectedNode.Level < 2) return;
-                if (TVQCTest.SelectedNode == null || TVQCRes.SelectedNode.Level == 0) return;
+                if (TVQCTest.SelectedNode == null || TVQCTest.SelectedNode.Level == 0) return;
                 string xResID = TVQCRes.SelectedNode.Name;
                 string xTestID = TVQCTest.SelectedNode.Name;
                 xAdd(xResID, xTestID);
