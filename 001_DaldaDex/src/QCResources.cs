@@ -37,11 +37,13 @@ namespace DaldaDex
         }
         public static void UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction aTr = null;
             try
             {
                 // The table is emptied before reinserting, so it always mirrors mLst; an empty
                 // list leaves it empty.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_QCResource", false);
+                aTr = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_QCResource", DBConn, aTr).ExecuteNonQuery();
                 int index = 0;
                 int I = 0;
                 do
@@ -50,6 +52,7 @@ namespace DaldaDex
                     StringBuilder sb = new StringBuilder(); ;
                     SqlCommand aCmd = new SqlCommand();
                     aCmd.Connection = DBConn;
+                    aCmd.Transaction = aTr;
                     for (int k = 0; k < 100; k++)
                     {
                         // Row number in mLst for slot k of batch I; with 250 resources, batch 2
@@ -84,8 +87,14 @@ namespace DaldaDex
                         aCmd.ExecuteNonQuery();
                     }
                 } while (index < mLst.Count);
+                aTr.Commit();
             }
-            catch { }
+            catch (Exception Ex)
+            {
+                try { if (aTr != null) aTr.Rollback(); } catch { }
+                // Nothing is lost when there was nothing to save (e.g. the table was never created).
+                if (mLst.Count > 0) System.Windows.Forms.MessageBox.Show(Ex.Message);
+            }
         }
         public static void DownLoad(SqlConnection DBConn, bool xOptinal)
         {
