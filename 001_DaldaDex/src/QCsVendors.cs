@@ -17,6 +17,8 @@ namespace DaldaDex
         /// 9-character xID is the leaf. Each prefix names the parent.
         /// </summary>
         private static List<Processor> mLst = new List<Processor>();
+        // Set while a read of the table stopped part-way; UpLoad then keeps the stored vendors.
+        private static bool mReadBroken = false;
 
         public static void AddRange(List<Processor> xLst, bool xClear)
         {
@@ -57,9 +59,14 @@ namespace DaldaDex
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
+            if (mReadBroken) return;
+            SqlTransaction xTran = DBConn.BeginTransaction();
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_QCVendor");
+                using (SqlCommand xDel = new SqlCommand("DELETE FROM dbo.PTM_QCVendor", DBConn, xTran))
+                {
+                    xDel.ExecuteNonQuery();
+                }
                 int i = 0;
                 int xBatch = 0;
 
@@ -103,16 +110,26 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma placed before the first tuple.
                         string xSql = "INSERT INTO dbo.PTM_QCVendor (xID,xCode,xName,xDescription,xSeqNo,xEMailID,xMobNo,xTemp) VALUES" + xStr.ToString().Substring(1);
                         xCmd.Connection = DBConn;
+                        xCmd.Transaction = xTran;
                         xCmd.CommandText = xSql;
                         xCmd.ExecuteNonQuery();
                     }
                     xCmd.Dispose();
 
                 } while (i < mLst.Count);
+                xTran.Commit();
             }
-            catch
+            catch (Exception Ex)
             {
-
+                try
+                {
+                    xTran.Rollback();
+                }
+                catch
+                {
+                }
+                // Nothing is lost when there was nothing to save (e.g. the table was never created).
+                if (mLst.Count > 0) MessageBox.Show(Ex.Message);
             }
 
         }
@@ -122,11 +139,13 @@ namespace DaldaDex
             try
             {
                 mLst.Clear();
+                mReadBroken = false;
 
                 SqlCommand cmd = new SqlCommand("SELECT * FROM dbo.PTM_QCVendor", DBConn);
                 cmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader sdr = cmd.ExecuteReader())
                 {
+                    mReadBroken = true;
                     while (sdr.Read())
                     {
                         Processor temp = new Processor();
@@ -141,6 +160,7 @@ namespace DaldaDex
 
                         mLst.Add(temp);
                     }
+                    mReadBroken = false;
                 }
 
             }
