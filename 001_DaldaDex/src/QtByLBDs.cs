@@ -53,6 +53,7 @@ namespace DaldaDex
             {
                 int k = 0;
                 int k9 = 0;
+                bool xOk = true;
                 do
                 {
                     bool xSave = false;
@@ -100,12 +101,13 @@ namespace DaldaDex
                     {
                         string sql = "INSERT INTO dbo.PTM_PrjQtByLBD (xItemID,xWFID9,KMtrFrom,KMtrTo,RDFrom,RDTo,xWFrom,xDFrom,xWTo,xDTo) VALUES"
                                         + sb.ToString().Substring(1);
-                        ExeNonQuery(DBConn, sql, xParams.ToArray());
+                        // Every batch is sent; a failed one makes the result false.
+                        if (ExeNonQuery(DBConn, sql, xParams.ToArray()) == false) { xOk = false; }
                     }
                 }
                 while (k < mLst.Count);
 
-                return true;
+                return xOk;
             }
             catch
             {
