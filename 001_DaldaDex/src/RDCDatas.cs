@@ -365,7 +365,7 @@ namespace DaldaDex
                         xPos = xLoop * 100 + i;
                         if (xPos < xLst.Count)
                         {
-                            xSQL.Append(",('" + xQuoteLiteral(xLst[xPos].xFBName) + "'," + xLst[xPos].xFBFile + ",'" + xQuoteLiteral(xLst[xPos].xUserID) + "','" + xQuoteLiteral(xLst[xPos].xTimeStamp) + "')");
+                            xSQL.Append(",('" + xQuoteLiteral(xLst[xPos].xFBName) + "','" + xQuoteLiteral(xLst[xPos].xFBFile) + "','" + xQuoteLiteral(xLst[xPos].xUserID) + "','" + xQuoteLiteral(xLst[xPos].xTimeStamp) + "')");
                             xRet = true;
                         }
 
