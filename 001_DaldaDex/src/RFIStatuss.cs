@@ -279,11 +279,11 @@ namespace DaldaDex
                 if (!xResult) { return; }
 
                 if (!KMs.xCheckKM(gCur.WFID3, xKM)) { return; }
-                mLst.RemoveAll(p => p.xID == xTaskID && p.xPhaseId == xPhaseId);
+                mLst.RemoveAll(p => p.xTaskID == xTaskID && p.xPhaseId == xPhaseId);
                 string xID = xGetNewID3();
                 xDate = CalenderDays.DotToDBDate(xDate);
                 mLst.Add(new RFIStatus(xID, xTaskID, xPhaseId, xstatus, xDate, xRemark, xTime, xKM, xKM, xValue));
-                UpLoadSingle(DBConn, xTaskID, xPhaseId);
+                UpLoad_TaskID(DBConn, xTaskID, xPhaseId);
             }
             catch { }
         }
@@ -296,6 +296,9 @@ namespace DaldaDex
                 if (!xResult) { return; }
                 if (!KMs.xCheckKM(gCur.WFID3, xKMFrom)) { return; }
                 if (!KMs.xCheckKM(gCur.WFID3, xKMTo)) { xKMTo = xKMFrom; }
+                string xID = xGetNewID3();
+                xDate = CalenderDays.DotToDBDate(xDate);
+                mLst.Add(new RFIStatus(xID, xTaskID, xPhaseId, xstatus, xDate, xRemark, xTime, xKMFrom, xKMTo, xValue));
                 UpLoad(DBConn);
             }
             catch { }
@@ -306,7 +309,7 @@ namespace DaldaDex
         {
             try
             {
-                RFIStatuss.mLst.RemoveAll(p => p.xID == xTaskID && p.xPhaseId == xPhaseId);
+                RFIStatuss.mLst.RemoveAll(p => p.xTaskID == xTaskID && p.xPhaseId == xPhaseId);
             }
             catch { }
         }
