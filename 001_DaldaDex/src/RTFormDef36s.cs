@@ -27,6 +27,7 @@ namespace DaldaDex
             {
                 int i = 0;
                 int iIni = 0;
+                bool xOk = true;
                 // One timestamp is taken per call, so every batch written by the same upload
                 // shares the same xTimeStamp value.
                 string xTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -117,12 +118,11 @@ namespace DaldaDex
                         + "xRemark1,xRemark2,xAutoCon,V1,V2,V3,V4,V5,V6,V7,V8,"
                         + "xUserId,xTimeStamp"
                         + ") VALUES" + xQry.ToString().Substring(1);
-                        // The result of each batch insert is not checked. Once the loop finishes,
-                        // the method returns true.
-                        CQSQL.ExeNonQuery(DBConn, xQry1, false);
+                        // Every batch is sent; a failed one makes the method return false.
+                        if (!CQSQL.ExeNonQuery(DBConn, xQry1, false)) xOk = false;
                     }
                 } while (i < xLst.Count);
-                return true;
+                return xOk;
             }
             catch { return false; }
         } 
@@ -136,6 +136,7 @@ namespace DaldaDex
             try
             {
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTFormDef36 WHERE LEN(xId) > 3", false)) { return false; }
+                bool xOk = true;
 
                 for (int k = 0; k < xxLst.Count; k++)
                 {
@@ -175,25 +176,24 @@ namespace DaldaDex
                         + "xSeqNo,xRate,xWBExtention,xVehicleNo,xSecQty,xSrcQty,xGrossWt,xTareWt,xODFrom,xODTo,xTimeFrom,xTimeTo,xBatchNo,xTime,xInvoiceNo,xRoyaltyNo,xChallanNo,xTicketNo,xL,xB,xD,xNo,"
                         + "xRemark1,xRemark2,xAutoCon,V1,V2,V3,V4,V5,V6,V7,V8) "
                         + "VALUES" + xStr.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xQry1, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xQry1, false)) xOk = false;
                     }       
                 }
-                return true;
+                return xOk;
             }
             catch { return false; }
         }
 
         /// <summary>
-        /// Replaces the whole table with the in-memory list. It returns true once the delete
-        /// succeeds, whatever the inserts do.
+        /// Replaces the whole table with the in-memory list. It returns true only if the delete
+        /// and every insert succeed.
         /// </summary>
         static public bool UpLoad(SqlConnection DBConn)
         {
             try
             {
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_RTFormDef36", false)) { return false; }
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                return ActualDBUpLoad(DBConn, mLst);
             }
             catch { return false; }
         }
@@ -246,7 +246,7 @@ namespace DaldaDex
         /// <summary>
         /// Maps every row of the reader to a form. Text fields are trimmed, so the id length tests
         /// (3 for a group, 6 for a child) work on the stored values. Any failure while reading
-        /// returns an empty list, which looks the same as an empty table to callers.
+        /// is passed on to the caller.
         /// </summary>
         static public List<RTFormDef36> ActualDBDownLoad(SqlDataReader oReader)
         {
@@ -318,7 +318,7 @@ namespace DaldaDex
                 }
                 return xLst;
             }
-            catch { return new List<RTFormDef36>(); }
+            catch { throw; }
         }
 
         static public void DownLoad(SqlConnection DBConn)
@@ -681,11 +681,6 @@ namespace DaldaDex
                 xMsg += "Existing styles for this type will be deleted.\n";
                 xMsg += "Are you sure ?";
 
-                if (xRTNew.xProc1.xName.Length != xRTOld.xProc1.xName.Length || xRTNew.xProc2.xName.Length != xRTOld.xProc2.xName.Length || xRTNew.xProc3.xName.Length != xRTOld.xProc3.xName.Length)
-                {
-                    if (MessageBox.Show(xMsg, "Delete", MessageBoxButtons.YesNo) == DialogResult.No) return false;
-                    ResTransfers.xUpDateStyleID6(DBConn, xRTNew.xId6);
-                }
                 if (xRTNew.xProc1.xName.Length != xRTOld.xProc1.xName.Length || xRTNew.xProc2.xName.Length != xRTOld.xProc2.xName.Length || xRTNew.xProc3.xName.Length != xRTOld.xProc3.xName.Length)
                 {
                     if (MessageBox.Show(xMsg, "Delete", MessageBoxButtons.YesNo) == DialogResult.No) return false;
