@@ -1294,6 +1294,7 @@ namespace DaldaDex
                     mLst.RemoveAll(p => (p.xID == xID9));
                 }
                 xT.xType = "Gen";
+                xT.xStyleName = xName;
                 xT.xProc1.xName = xProc1;
                 xT.xProc2.xName = xProc2;
                 xT.xProc3.xName = xProc3;
@@ -1348,6 +1349,7 @@ namespace DaldaDex
 
                 }
                 xT.xType = "DPR";
+                xT.xStyleName = xName;
                 xT.xProc1.xName = xProc1;
                 xT.xProc3.xName = xProc3;
                 xT.xProc11.xName = xProc11;
@@ -1402,6 +1404,7 @@ namespace DaldaDex
                     mLst.RemoveAll(p => (p.xID == xID9));
                 }
                 xT.xType = "Gen";
+                xT.xStyleName = xName;
                 xT.xProc1.xName = xProc1;
                 xT.xProc3.xName = xProc3;
                 xT.xItemID.xName = xItem;
