@@ -262,7 +262,7 @@ namespace DaldaDex
                     RowNo++;
                     xShowColoumns(xWS);
                     // This title row has four cells instead of six, so the unit lands in column 3
-                    // and the header flag columns begin at 5 rather than 7.
+                    // and the header flag columns begin at 4 rather than 6.
                     xAddHeaderRow(xWS, xStyles, new List<string>() { xProc.xName, xRes.xName, "", xUnit }, RowNo, xQtyFlag);
                     RowNo++;
                     xAddHeaderRow(xWS, xStyles, new List<string>() { "Date", "Vendor", "Item", "Quantity", "WF","CH"}, RowNo, xQtyFlag);
@@ -352,10 +352,10 @@ namespace DaldaDex
                 {
                     vRow[i].Value = xLst[i];
                 }
-                // Flag headers start at Count+1, one column past the last label, and not at Count.
-                // For a six-label header that is column 7, while the detail values start at 6, so
-                // a flag value sits one column left of its header in most sections.
-                xPopRowHeaderQtyByFlag(vRow, xLst.Count+1, xQtyFlag);
+                // Flag headers start at Count, directly after the last label.
+                // For a six-label header that is column 6, where the detail values also start, so
+                // each flag value sits under its header.
+                xPopRowHeaderQtyByFlag(vRow, xLst.Count, xQtyFlag);
             }
             catch
             {
