@@ -192,7 +192,7 @@ namespace DaldaDex
                     {
                         //Qty..
                         List<ResTransfer> xLstRT = RTCalc.xGetRT_Prod(DBConn, xProc.xID, xLstResProd[i1].xID, "All", xApplyDateRange);
-                        double xQty = xLstRT.Select(p => p.xQuantity).Sum();
+                        double xQty = RTCalc.xGetRT_Prod_Qty(DBConn, xProc.xID, xLstResProd[i1].xID, "All", xApplyDateRange, xProdQtyFlag);
                         xRow[xCol].Value = System.Math.Round(xQty, 2);
                         xLstRTProd.AddRange(xLstRT);
                     }
