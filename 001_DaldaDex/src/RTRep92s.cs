@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using CQBClasses;
 using Microsoft.Data.SqlClient;
@@ -34,11 +35,20 @@ namespace DaldaDex
                 }
 
                 List<Processor> xLstProc = Processors.xGetByLstID(lProcs);
+                HashSet<string> xUsedSheets = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 for (int i = 0; i < xLstProc.Count; i++) {
                     string xSheetName = xLstProc[i].xName;
-                    // Worksheet names are limited to 31 characters. Longer names are cut to 30, so
-                    // two sites sharing that prefix end up writing to the same sheet.
+                    // Worksheet names are limited to 31 characters. Longer names are cut to 30, and
+                    // a name already used in this run gets a numbered suffix.
                     if (xSheetName.Length > 31) xSheetName = xSheetName.Substring(0, 30);
+                    string xBaseName = xSheetName;
+                    int xSuffixNo = 1;
+                    while (xUsedSheets.Contains(xSheetName)) {
+                        xSuffixNo++;
+                        string xSuffix = "(" + xSuffixNo.ToString() + ")";
+                        xSheetName = xBaseName.Substring(0, Math.Min(xBaseName.Length, 31 - xSuffix.Length)) + xSuffix;
+                    }
+                    xUsedSheets.Add(xSheetName);
                     DevExp.CheckWSExists(xWB, xSheetName);
                     Worksheet xWS = xWB.Worksheets[xSheetName];
                     // An existing sheet with the same name is reused, so old content is cleared
@@ -126,8 +136,8 @@ namespace DaldaDex
                 xWS.Columns[iCount][2].Value = "Quantity";
                 for (int i = 0; i < xLstResProd.Count; i++) {
                     // IDs starting with "105" get one column with a transfer quantity and no
-                    // composition, marked "-". xGenRep_Row has no such branch, so for these
-                    // resources its columns can drift out of line with the headers.
+                    // composition, marked "-". xGenRep_Row also advances one column for these
+                    // resources, so its columns stay in line with the headers.
                     if (xLstResProd[i].xID.Substring(0, 3) == "105") {
                         iCount++;
                         xR1[iCount].Value = xLstResProd[i].xName;
@@ -180,10 +190,13 @@ namespace DaldaDex
                     // This loop walks every composition of every produced resource, and so does
                     // the loop in xAddCols. Here iCount starts at 10 and moves in step with the
                     // header columns only while both loops visit the same pairs in the same order.
+                    // IDs starting with "105" take exactly one column, as in xAddCols.
+                    bool xIsTran = xLstResProd[i].xID.Substring(0, 3) == "105";
+                    if (xIsTran) iCount++;
                     for (int j = 0; j < xLstResProd[i].xxLstComp.Count; j++) {
                         double xTProdQty = RTCalc.xGetRT_Prod_Qty(DBConn, xProc.xID, xLstResProd[i].xID,
                         xLstResProd[i].xxLstComp[j], xApplyDateRange, "101");
-                        iCount++;
+                        if (!xIsTran) iCount++;
                         double xFactor = ResCompositions.xGetChildFactor(xLstResProd[i].xID,
                         xLstResProd[i].xxLstComp[j], ResCon.xID);
                         double xCalc = xTProdQty * xFactor;
