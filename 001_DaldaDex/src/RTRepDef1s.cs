@@ -53,6 +53,7 @@ namespace DaldaDex
 
                 int xIdx = 0;
                 int k = 0;
+                bool xOk = true;
                 // Not used anywhere below.
                 String xNow = DateTime.Now.ToString("yyyyMMddHHmmss");
 
@@ -102,14 +103,16 @@ namespace DaldaDex
                         string qry = "INSERT INTO dbo.PTM_RTRepDef1" + 
                                     " (xID,xName,xProcSS,xRes1SS,xRes2SS,xItemSS,xSeqNo) VALUES" 
                                   + sbVal.ToString().Substring(1);
-                        // The result is ignored, so a failed batch does not change the true
-                        // returned below.
-                        ExeNonQueryPrms(DBConn, qry, xPrms);
+                        // Every batch is sent; a failed one makes the method return false.
+                        if (!ExeNonQueryPrms(DBConn, qry, xPrms))
+                        {
+                            xOk = false;
+                        }
                     }
 
                 } while (xIdx < xLst.Count);
 
-                return true;
+                return xOk;
             }
             catch
             {
@@ -118,9 +121,9 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with mLst: delete everything first, then insert. If the insert
-        /// fails after the delete, the table is left empty. The result of ActualDBUpLoad is
-        /// ignored, so this returns true once the delete has succeeded.
+        /// Replaces the whole table with mLst: delete everything first, then insert. If an insert
+        /// fails after the delete, its rows are missing from the table. The result of
+        /// ActualDBUpLoad is returned, so this returns false when an insert fails.
         /// </summary>
         public static Boolean UpLoad(SqlConnection DBConn)
         {
@@ -132,9 +135,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                ActualDBUpLoad(DBConn, mLst);
-
-                return true;
+                return ActualDBUpLoad(DBConn, mLst);
             }
             catch
             {
@@ -1235,7 +1236,8 @@ namespace DaldaDex
         
         /// <summary>
         /// Writes every 6-character definition to a CSV file with a timestamp in its name, sorted
-        /// by SeqNo. Fields are not quoted, so a comma in a name breaks xReadFile.
+        /// by SeqNo. Fields are not quoted; xReadFile takes the name as everything between the ID
+        /// and the last five fields.
         /// </summary>
         public static Boolean WritetoFile(Boolean xOpen)
         {
@@ -1292,7 +1294,7 @@ namespace DaldaDex
             try
             {
 
-                var sr = new StreamReader(xFileName);
+                using var sr = new StreamReader(xFileName);
                 string? xLine = "";
                 string[] xRecord;
 
@@ -1320,22 +1322,21 @@ namespace DaldaDex
 
                     xRecord = xLine.Split(',');
 
-                    // The line must have at least 7 fields. With 4 to 6 fields, indexing past the
-                    // end throws and the catch stops the whole import.
-                    if (xRecord.Count() > 3)
+                    // The line must have at least 7 fields. Shorter lines are skipped.
+                    if (xRecord.Count() > 6)
                     {
                         xID = xRecord[0];
 
                         if (xID.Length == 6)
                         {
 
-                            xName = xRecord[1];
-                            xProcSS = xRecord[2];
-                            xRes1SS = xRecord[3];
-                            xRes2SS = xRecord[4];
-                            xItemSS = xRecord[5];
+                            xName = String.Join(",", xRecord, 1, xRecord.Length - 6);
+                            xProcSS = xRecord[xRecord.Length - 5];
+                            xRes1SS = xRecord[xRecord.Length - 4];
+                            xRes2SS = xRecord[xRecord.Length - 3];
+                            xItemSS = xRecord[xRecord.Length - 2];
 
-                            xSeqNo = Convert.ToInt32(xRecord[6]);
+                            xSeqNo = Convert.ToInt32(xRecord[xRecord.Length - 1]);
 
                             var xnew = new RTRepDef1();
                             xnew.xID = xID;
