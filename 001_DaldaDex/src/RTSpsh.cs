@@ -902,6 +902,11 @@ namespace DaldaDex
             }
         }
 
+        private static string xGetWF3(string xWFID)
+        {
+            return (xWFID != null && xWFID.Length >= 3) ? xWFID.Substring(0, 3) : gCur.WFID3;
+        }
+
         public static int GetHeaderCount()
         {
             try
@@ -1059,10 +1064,10 @@ namespace DaldaDex
                                 string xKMStr = mColCH[i].Value.ToString();
                                 double xRD = 0d;
                                 // The first three characters of the work front ID are passed to
-                                // the chainage check, so the ID must be at least three characters
-                                // long. The check may rewrite xKMStr into its normal form, which
+                                // the chainage check, or the current WFID3 when the ID is shorter.
+                                // The check may rewrite xKMStr into its normal form, which
                                 // is then written back into the cell.
-                                if (!KMs.xCheckKM(xWF.xID.Substring(0, 3), ref xKMStr, out xRD))
+                                if (!KMs.xCheckKM(xGetWF3(xWF.xID), ref xKMStr, out xRD))
                                 { continue; }
                                 mColCH[i].Value = xKMStr;
                                 xT.xKmStr = mColCH[i].Value.ToString();
@@ -1091,14 +1096,14 @@ namespace DaldaDex
                                 {
                                     double.TryParse(mColTransQty[i].Value.ToString(), out xT.xTransQty);
                                 }
+                                xQty = 0d;
                                 if (xRTForm.xRate.xIsAlive)
                                 {
                                     double.TryParse(mColRate[i].Value.ToString(), out xQty);
                                 }
                                 // xQty is reused for the rate. When the rate column is alive,
                                 // TryParse overwrites it, and a failed parse leaves 0. When the
-                                // rate column is not alive, it still holds the quantity read
-                                // above.
+                                // rate column is not alive, it holds the 0 set just above.
                                 xT.xRate = Math.Abs(xQty);
                                 if (xRTForm.xRoyaltyNo.xIsAlive)
                                 {
@@ -1302,7 +1307,7 @@ namespace DaldaDex
                     {
                         mColItem[xCounter].Value = Resources.xGetNameFromID(xLstDERows[i].xItemID.xName);
                     }
-                    if (xRTForm.xItemID.xIsAlive)
+                    if (xRTForm.xItemComp.xIsAlive)
                     {
                         mColItemComp[xCounter].Value = xLstDERows[i].xItemComp.xName;
                     }
@@ -1366,7 +1371,7 @@ namespace DaldaDex
                         {
                             mColItem[i].Value = Resources.xGetNameFromID(xT.xItemID);
                         }
-                        if (xRTForm.xItemID.xIsAlive)
+                        if (xRTForm.xItemComp.xIsAlive)
                         {
                             mColItemComp[i].Value = xT.xItemComp;
                         }
@@ -1796,7 +1801,7 @@ namespace DaldaDex
                 mWB.BeginUpdate();
 
                 int xCounter = mRowCount;
-                int j = 0;
+                int j = -1;
                 // The search stops at the first row whose trimmed ID equals xID.
                 for (int i = 0; i <= xCounter; i++)
                 {
@@ -1811,7 +1816,8 @@ namespace DaldaDex
                 }
 
 
-                // If no row matched, j is still 0, so the values below are read from row 0.
+                // If no row matched, no values are read and false is returned.
+                if (j < 0) { return false; }
                 xT.xID = xID;
                 xT.xStyleID = xRTForm.xId6;
 
@@ -1907,8 +1913,8 @@ namespace DaldaDex
                     string xKMStr = mColCH[j].Value.ToString();
                     double xKm = 0d;
                     // The first three characters of the work front ID are passed to the chainage
-                    // check, so the work front column must have been read first.
-                    if (!KMs.xCheckKM(xT.xWFID9.Substring(0, 3), ref xKMStr, out xKm)) { return false; }
+                    // check, or the current WFID3 when no work front ID was read.
+                    if (!KMs.xCheckKM(xGetWF3(xT.xWFID9), ref xKMStr, out xKm)) { return false; }
                     xT.xKmStr = xKMStr;
                     xT.xRD = xKm;
                 }
@@ -2404,9 +2410,9 @@ namespace DaldaDex
                         string xCH = mColCH[i].Value.ToString();
                         double xRD = 0d;
                         // The chainage check reads the work front ID filled in above. When the
-                        // work front column is not alive, that ID is "-", which is shorter than
-                        // the three characters Substring takes.
-                        if (!KMs.xCheckKM(xT.xWFID9.Substring(0, 3), ref xCH, out xRD))
+                        // work front column is not alive, that ID is "-", so the current WFID3
+                        // is used instead.
+                        if (!KMs.xCheckKM(xGetWF3(xT.xWFID9), ref xCH, out xRD))
                         {
                             mColCH[i].Font.Color = System.Drawing.Color.Red;
                             xIsOK = false;
@@ -2652,7 +2658,8 @@ namespace DaldaDex
                 // run's errors stay marked.
                 mWB.Worksheets.ActiveWorksheet.GetUsedRange().ClearFormats();
 
-                // Row 0 is not checked, because the loop starts at 1.
+                // Row 0 holds the header row that the Read sheet inserts above the rows, so the
+                // rows run from 1 to mRowCount.
                 for (int i = 1; i <= xCounter; i++)
                 {
                     // The scan stops once more than 10 errors have been counted, that is, at the
@@ -2757,7 +2764,7 @@ namespace DaldaDex
                     {
                         // When the work front is unknown or its column is not alive, xWFID12 is
                         // still the new, empty WorkFront.
-                        if (!KMs.xCheckKM(xWFID12.xID.Substring(0, 3), mColCH[i].Value.ToString()))
+                        if (!KMs.xCheckKM(xGetWF3(xWFID12.xID), mColCH[i].Value.ToString()))
                         {
                             mColCH[i].Font.Color = System.Drawing.Color.Red;
                             xIsOK = false;
