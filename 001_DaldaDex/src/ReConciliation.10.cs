@@ -418,10 +418,10 @@ namespace DaldaDex
 
                 Row_4[0].Value = Conts.cTotal;
                 Row_4[1].Value = mTotQty.ToString();
-                // The actual total also goes into the summary cell beside the "Est. Qty" label.
-                // Row 1 then gets the estimate and row 2 the deviation, so each value sits next to
+                // The actual total also goes into the summary cell beside the "Actual Qty" label.
+                // Row 0 then gets the estimate and row 2 the deviation, so each value sits next to
                 // its label in column 3.
-                xWS.Rows[0][4].Value = mTotQty.ToString();
+                xWS.Rows[1][4].Value = mTotQty.ToString();
                 
 
                 Row_4.Font.Color = System.Drawing.Color.DarkRed;
@@ -517,9 +517,9 @@ namespace DaldaDex
                 Row_8[5].Value = mTotQtyEst.ToString();
                 Row_8.Font.Color = System.Drawing.Color.DarkRed;
 
-                // The estimated total is written to row 1, column 4, beside the "Actual Qty"
+                // The estimated total is written to row 0, column 4, beside the "Est. Qty"
                 // label.
-                xWS.Rows[1][4].Value = mTotQtyEst.ToString();
+                xWS.Rows[0][4].Value = mTotQtyEst.ToString();
 
 
                 // Ratio of actual to estimated consumption. For example, actual 120 against
