@@ -201,7 +201,7 @@ namespace DaldaDex
 
                         for (int i = 0; i < xLstSTRID1.Count; i++)
                         {
-                            List<string> xLstSTWF9 = STWFs.xGetListByStID9(xLstWF3[a].xID, xLstSTRID1[i]).Select(p => p.xWFID9).Distinct().ToList();
+                            List<string> xLstSTWF9 = STWFs.xGetListByStID9(xLstWF3[a].xID, xLstSTRID1[i]).Select(p => p.xWFID9.Substring(0, 3)).Distinct().ToList();
 
                             List<Task> xLstTask1 = d1.FindAll(delegate (Task p) { return p.xSTId == xLstSTRID1[i]; });
 
@@ -236,6 +236,8 @@ namespace DaldaDex
                     List<Task> xTasks1 = xLstTasks.FindAll(delegate (Task p) { return p.xSTId == xLstStr[i].xId9; });
 
                     List<STWF> xLstSTRW = STWFs.xGetListByStID9(gCur.WFID3, xLstStr[i].xId9);
+                    List<Task> xTasksAll = new List<Task>();
+                    List<string> xLstItemsAll = new List<string>();
 
                     for (int j = 0; j < xLstSTRW.Count; j++)
                     {
@@ -244,10 +246,13 @@ namespace DaldaDex
                         List<Task> xTasks = xTasks1.FindAll(delegate (Task p) { return p.xWFID9 == xLstSTRW[j].xWFID9.Substring(0, 3); });
                         List<string> xLstItems = WFItems.GetLstItemIDForWFID9(xLstSTRW[j].xWFID9);
 
-                        //---For All Task
-                        xTaskQty += xTasks.FindAll(delegate (Task p) { return xLstItems.Contains(p.xItemID.Substring(0, 9)) == false; })
-                            .Select(p => p.xQuantity).Sum();
+                        xTasksAll.AddRange(xTasks.FindAll(delegate (Task p) { return xTasksAll.Contains(p) == false; }));
+                        xLstItemsAll.AddRange(xLstItems);
                     }
+
+                    //---For All Task
+                    xTaskQty += xTasksAll.FindAll(delegate (Task p) { return xLstItemsAll.Contains(p.xItemID.Substring(0, 9)) == false; })
+                        .Select(p => p.xQuantity).Sum();
                 }
 
                 return xTaskQty;
@@ -287,10 +292,9 @@ namespace DaldaDex
                         {
                             if (WFItems.GetDefaultArea(xLstSTRW[j].xWFID9, xLstItems[k]) == 0)
                             {
-                                // A task can be added once for each linked work front that shares
-                                // its three-character prefix, so its quantity may be counted more
-                                // than once.
-                                xTasks1.AddRange(xTasks.FindAll(delegate (Task p) { return p.xItemID.Substring(0, 9) == xLstItems[k]; }));    //Add Additional quantity with Barcode Reconciliation
+                                // A task matched through several linked work fronts that share
+                                // its three-character prefix is added only once.
+                                xTasks1.AddRange(xTasks.FindAll(delegate (Task p) { return p.xItemID.Substring(0, 9) == xLstItems[k] && xTasks1.Contains(p) == false; }));    //Add Additional quantity with Barcode Reconciliation
                             }
                         }
                     }
