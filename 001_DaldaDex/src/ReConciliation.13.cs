@@ -195,8 +195,9 @@ namespace DaldaDex
                     // Pieces are matched by exact equality of their start with the breakpoint.
                     // Segments are then totalled across all overlapping tasks.
                     double xSum = mLst_SplitTasks.FindAll(p => p.xRDFrom == mLstRD[i]).Select(p => p.xQuantity).Sum();
+                    if (xSum == 0) { continue; }
                     // The designed quantity for the segment is divided by the summed piece
-                    // quantity. A zero sum makes the factor infinite or NaN.
+                    // quantity. A segment whose pieces sum to zero adds nothing.
                     double xFactor = ItemQuantitys.xCalcDesQty(mTask, mLstRD[i], mLstRD[i + 1]) / xSum;
                     xTotalActual += (xFactor * (mLstRD[i + 1] - mLstRD[i]) * xEff1);
                 }
