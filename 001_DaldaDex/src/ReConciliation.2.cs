@@ -67,7 +67,7 @@ namespace DaldaDex
                     var xT = mReConData.mLst_NonLin_Tasks[iNLT];
                     var xDPRlstt=xT.xLst_DPR.ToList();
                     var xLstSTWF6 = STWFs.xGetListByStID9(gCur.WFID3, xSTID).Select(p => p.xWFID9).Distinct().ToList();
-                    for (int iDPArr = 0; iDPArr < xDPRlstt.Count; iDPArr++)
+                    for (int iDPArr = 0; iDPArr < Math.Min(1, xDPRlstt.Count); iDPArr++)
                     {
                         // Entries whose work front is not in the phase list are flagged; those not
                         // belonging to the stretch task are then removed before the item checks.
@@ -269,7 +269,7 @@ namespace DaldaDex
                     var xlstT = xLstSplit.FindAll(p => p.xxPId == xT1.xID);
                     if (xlstT.Count>0)
                     {
-                        var xQty = xlstT.Sum(p => p.xQuantity);
+                        var xQty = xlstT.Sum(p => p.xAQuantity);
                         xT1.xAQuantity = xQty;
                     }    
                     
