@@ -457,13 +457,13 @@ namespace DaldaDex
                 {
                     var xMoRT = mReConData.mLst_MoRT[i];
                     // Only item IDs that start with "1" are grouped, in three levels: the first 3
-                    // characters, then 6, then 9. Any item ID shorter than the prefix being taken
-                    // throws, and the rest of the pass stops.
-                    List<string> xLstItem6 = xMoRT.xLstRT456.Select(P=>P.xItemID).Distinct().ToList().FindAll(p=>p.Substring(0,1)=="1");
+                    // characters, then 6, then 9. Item IDs shorter than nine characters cannot
+                    // match at the last level and are left out.
+                    List<string> xLstItem6 = xMoRT.xLstRT456.Select(P=>P.xItemID).Distinct().ToList().FindAll(p=>p.Length >= 9 && p.Substring(0,1)=="1");
                     List<string> xLstItemID3 = xLstItem6.Select(p=>p.Substring(0,3)).Distinct().ToList();
                     for (int j=0;j<xLstItemID3.Count;j++)
                     {
-                        var xLstRT = xMoRT.xLstRT456.FindAll(p=>p.xItemID.Substring(0,3)== xLstItemID3[j]);
+                        var xLstRT = xMoRT.xLstRT456.FindAll(p=>p.xItemID.StartsWith(xLstItemID3[j], StringComparison.Ordinal));
                         if (xLstRT.Count==0)
                         {
                             continue;
@@ -471,7 +471,7 @@ namespace DaldaDex
                         List<string> xLstItemID6 = xLstItem6.FindAll(p=>p.Substring(0,3)==xLstItemID3[j]).Select(p=>p.Substring(0,6)).Distinct().ToList();
                         for (int k = 0; k < xLstItemID6.Count; k++)
                         {
-                            var xLstRT1 = xLstRT.FindAll(p => p.xItemID.Substring(0, 6) == xLstItemID6[k]);
+                            var xLstRT1 = xLstRT.FindAll(p => p.xItemID.StartsWith(xLstItemID6[k], StringComparison.Ordinal));
                             if (xLstRT1.Count == 0)
                             {
                                 continue;
@@ -479,7 +479,7 @@ namespace DaldaDex
                             List<string> xLstItemID = xLstItem6.FindAll(p=>p.Substring(0,6)==xLstItemID6[k]).Distinct().ToList();
                             for (int l = 0; l < xLstItemID.Count; l++)
                             {
-                                var xLstRT2 = xLstRT1.FindAll(p => p.xItemID.Substring(0, 9) == xLstItemID[l]);
+                                var xLstRT2 = xLstRT1.FindAll(p => p.xItemID.Length >= 9 && p.xItemID.Substring(0, 9) == xLstItemID[l]);
                                 if (xLstRT2.Count == 0)
                                 {
                                     continue;
