@@ -312,9 +312,9 @@ namespace DaldaDex
         {
             try
             {
-                // The header names ten columns, but each row writes only five values: processor,
-                // resource, component, quantity and reconciled quantity.
-                string xSTR = "Processor,Date,Res,ResComp,Qty,ReConQty,KMtr,Item,WF,ItemComp";
+                // The header names the five values each row writes: processor, resource,
+                // component, quantity and reconciled quantity.
+                string xSTR = "Processor,Res,ResComp,Qty,ReConQty";
                 StringBuilder xSTRLine = new StringBuilder();
                 xSTRLine.AppendLine(xSTR);
                 // All Recon
