@@ -182,8 +182,8 @@ namespace DaldaDex
                 for (int i = 0; i < mLstWf.Count; i++)
                 {
                     List<Structure> mLstSt = Structures.GetListForItem(mLstWf[i].xID, xItem.xID);
-                    // This list is created empty for each work front and nothing is added to it,
-                    // so the loop at 186 writes no rows.
+                    // This list is created empty for each work front and is filled per NonLinTasks
+                    // entry with its rejected entries of this item and phase.
                     List<Task> mLstIVTasks = new List<Task>();
 
                     for (int m = 0; m < mLstSt.Count; m++)
@@ -195,6 +195,7 @@ namespace DaldaDex
                             // Only the entries of this item are kept, sorted by date within one
                             // NonLinTasks entry.
                             List<Task> mLstTasks = Lst_NTs[j].xLst_ReCon.FindAll(p => p.xItemID == xItem.xID).OrderBy(p => p.xDateFrom).ToList();
+                            mLstIVTasks = Lst_NTs[j].xLst_IV.FindAll(p => p.xItemID == xItem.xID && p.xPhaseID == xPhId);
                             for (int k = 0; k < mLstTasks.Count; k++)
                             {
                                 mRow = mWs_ReCon.Rows[++mrN];
