@@ -75,9 +75,7 @@ namespace DaldaDex
 
                                         double xTskQty = Math.Round(xLstAch_Temp.Select(p => p.xQuantity).Sum(), 2);
                                         // Design quantity here sums xAQuantity of the reconciled
-                                        // tasks, while the summary method sums xQuantity of the
-                                        // same list, so the two sheets can show different Des. Qty
-                                        // for the same data.
+                                        // tasks, as the summary method does for the same list.
                                         double xTskDTQty = Math.Round(xLstRC_Temp.Select(p => p.xAQuantity).Sum(), 2);
                                         // The IV total is computed but not written to the sheet.
                                         double xTskAQty = Math.Round(xLstIV_Temp.Select(p => p.xAQuantity).Sum(), 2);
@@ -157,9 +155,9 @@ namespace DaldaDex
                     mRow[2].Value = xLstDistComp[xComp];
 
                     double xTskQty = Math.Round(xLstAch_Temp.Select(p => p.xQuantity).Sum(), 2);
-                    // Design quantity sums xQuantity of reconciled entries, unlike the non-linear
-                    // sheet, which sums xAQuantity.
-                    double xTskDTQty = Math.Round(xLstRC_Temp.Select(p => p.xQuantity).Sum(), 2);
+                    // Design quantity sums xAQuantity of reconciled entries, as the non-linear
+                    // sheet does.
+                    double xTskDTQty = Math.Round(xLstRC_Temp.Select(p => p.xAQuantity).Sum(), 2);
                     double xTskAQty = Math.Round(xLstIV_Temp.Select(p => p.xAQuantity).Sum(), 2);
                     mRow[3].Value = xTskQty;
                     mRow[4].Value = xTskDTQty;
