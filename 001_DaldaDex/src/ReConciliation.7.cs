@@ -183,7 +183,7 @@ namespace DaldaDex
         /// Writes the linear phase sheet as a hierarchy: items are walked by three-, six- and
         /// nine-character resource IDs, and for each nine-character item that has linear tasks, one
         /// bold header row per item component is followed by one row per resource and resource
-        /// component. Any error is swallowed, leaving the sheet partly filled.
+        /// component. Any error is passed on to the caller, leaving the sheet partly filled.
         /// </summary>
         private static void xPop_RT_456_Lin(IWorkbook xWB, Phase xPh, ref int xSheetNo)
         {
@@ -345,6 +345,7 @@ namespace DaldaDex
             }
             catch
             {
+                throw;
             }
         }
     }
