@@ -38,8 +38,11 @@ namespace DaldaDex
                 mReConData = new ReConData(mReConData, xPhase.xType);
                 // The caller passes true, so the load fills only xLst_DPR and leaves xLst_ReCon to
                 // be built by the reconcile step that follows. A failed load returns false, and
-                // that result is ignored here.
-                xLoadDPRData_All(DBConn, xPhase, xMonth, true);
+                // this method then returns false too.
+                if (!xLoadDPRData_All(DBConn, xPhase, xMonth, true))
+                {
+                    return false;
+                }
                 // Phase type "1" is linear and "2" is non-linear. Any other type is still
                 // serialised, with no reconcile step run.
                 if (xPhase.xType == "1")
@@ -124,7 +127,10 @@ namespace DaldaDex
         {
             try
             {
-                xLoadDPRData_SISWFLin(DBConn, xPhID, WFID9, ItemID9, xMonth);
+                if (!xLoadDPRData_SISWFLin(DBConn, xPhID, WFID9, ItemID9, xMonth))
+                {
+                    return false;
+                }
                 return ReCon_SI_SW9_Lin(xPhID, WFID9, ItemID9, xMonth);
             }
             catch (Exception eX)
@@ -303,11 +309,17 @@ namespace DaldaDex
             {
                 if (xPhase.xType == "1")
                 {
-                    xLoadDPRData_Lin_All(DBConn, xPhase, xMonth, xReConDPR);
+                    if (!xLoadDPRData_Lin_All(DBConn, xPhase, xMonth, xReConDPR))
+                    {
+                        return false;
+                    }
                 }
                 else if (xPhase.xType == "2")
                 {
-                    xLoadDPRData_NonLin_All(DBConn, xPhase, xMonth, xReConDPR);
+                    if (!xLoadDPRData_NonLin_All(DBConn, xPhase, xMonth, xReConDPR))
+                    {
+                        return false;
+                    }
                 }
                 return true;
             }
@@ -419,11 +431,11 @@ namespace DaldaDex
                                             x.xDesSTQty = xLstStQ.Find((p) => { return p.xStId9 == xLstST[k]; });
                                             x.xWorkComplete = xWC.Find((p) => { return p.xSTId == xLstST[k]; });
                                             mReConData.mLst_NonLin_Tasks.Add(x);
+                                            continue;
                                         }
-                                        // This runs for every structure, matched or not, so rows
-                                        // of a structure that was just accepted into a task are
-                                        // also copied into the invalid list as "InValid Str-WF".
-                                        // Any count of invalid rows includes these.
+                                        // This runs only for a structure not set up on the work
+                                        // front, whose rows are copied into the invalid list as
+                                        // "InValid Str-WF".
                                         var lstItemsNotValid = lstItems.FindAll((p) => { return p.xSTId == xLstST[k]; });
                                         for (int m = 0; m < lstItemsNotValid.Count; m++)
                                         {
