@@ -481,18 +481,18 @@ namespace DaldaDex
         {
             try
             {
-                 // The load result is not checked, so validation runs on whatever data was loaded.
-                 xLoadDPRData_All(DBConn, xPhase, xMonth, xReConDPR);
+                 // Validation runs only when the data loads.
+                 if (!xLoadDPRData_All(DBConn, xPhase, xMonth, xReConDPR)) { return false; }
 
                 // xType "1" is linear and "2" is non-linear. Any other value loads the data and
                 // still returns true without validating.
                 if (xPhase.xType == "1")
                 {
-                    xValidateDPR_Lin();
+                    if (!xValidateDPR_Lin()) { return false; }
                 }
                 if (xPhase.xType == "2")
                 {
-                    xValidateDPR_NonLin(xPhase.xID);
+                    if (!xValidateDPR_NonLin(xPhase.xID)) { return false; }
                 }
 
                 return true;
