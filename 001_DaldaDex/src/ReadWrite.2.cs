@@ -217,7 +217,7 @@ namespace DaldaDex
 
                     if (xLinOrNonLin == "2")
                     {
-                        cPercentOrCount = "1";
+                        cPercentOrCount = aLine.Length > 18 ? aLine[18].Trim() : "1";
                     }
 
                     cExt = false;
@@ -324,8 +324,8 @@ namespace DaldaDex
                     else if (xID.Length == 9)
                     {
                         // Only 9-character items take the Count column value, and percent is
-                        // forced to 0 here. The count comes from cPercentOrCount, not from a file
-                        // column.
+                        // forced to 0 here. The count comes from cPercentOrCount, read from the
+                        // Count column.
                         xItem.xID = xID;
                         xItem.xCode = xItemCode;
                         xItem.xRefCode1 = xRefCode1;
@@ -408,7 +408,11 @@ namespace DaldaDex
 
                 // The upload happens only after the whole file has parsed. It replaces every item
                 // of this category in the database, then reloads the in-memory resources from it.
-                IUpLoad(DBCQConn, xLinOrNonLin, xLst);
+                if (IUpLoad(DBCQConn, xLinOrNonLin, xLst) == false)
+                {
+                    Resources.DownLoad(DBCQConn);
+                    return false;
+                }
                 Resources.DownLoad(DBCQConn);
 
                 return true;
@@ -729,6 +733,8 @@ namespace DaldaDex
         }
         public static bool xMajorMinorReadFileToTable(SqlConnection DBConn, string xFileName)
         {
+            SqlTransaction xTran = null;
+
             try
             {
                 List<Resource> xLstItems = new List<Resource>();
@@ -738,15 +744,16 @@ namespace DaldaDex
                     return false;
                 }
 
-                // The table is emptied before the file is read. A row that later fails to insert
-                // leaves the table partly reloaded.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjItemMajorMinor", false);
-
+                // The file is opened first, then the table is emptied and reloaded in one
+                // transaction, so a failure leaves the existing rows in place.
                 StreamReader sr = new StreamReader(xFileName);
                 string xLine = "";
 
+                xTran = DBConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_PrjItemMajorMinor", DBConn, xTran).ExecuteNonQuery();
+
                 SqlCommand DBCommand = new SqlCommand("INSERT INTO dbo.PTM_PrjItemMajorMinor(xID,xItemIDMajor,xItemIDMinor,xRemark,xSeqNo,xMinorSeqNo,xLeadLag) " +
-                    "VALUES(@xID,@xItemIDMajor,@xItemIDMinor,@xRemark,@xSeqNo,@xMinorSeqNo,@xLeadLag)", DBConn);
+                    "VALUES(@xID,@xItemIDMajor,@xItemIDMinor,@xRemark,@xSeqNo,@xMinorSeqNo,@xLeadLag)", DBConn, xTran);
                 DBCommand.CommandType = CommandType.Text;
 
                 string[] xColumns = { "@xID", "@xItemIDMajor", "@xItemIDMinor", "@xRemark", "@xSeqNo", "@xMinorSeqNo", "@xLeadLag" };
@@ -784,12 +791,16 @@ namespace DaldaDex
 
                 sr.Close();
 
+                xTran.Commit();
+                xTran = null;
+
                 ItemMajorMinors.DownLoad(DBConn);
 
                 return true;
             }
             catch (Exception ex)
             {
+                xTran?.Rollback();
                 MessageBox.Show(ex.Message);
                 return false;
             }
@@ -1042,13 +1053,18 @@ namespace DaldaDex
                 string[] aLine;
 
                 // Rows are read in this fixed order: name, description, start date, end date,
-                // cost. Each row needs at least two fields, or the import stops with false.
-                for (int i = 0; i < 5; i++)
+                // cost, then an optional minor interval. Each row needs at least two fields, or
+                // the import stops with false.
+                for (int i = 0; i < 6; i++)
                 {
                     sLine = sr.ReadLine();
 
                     if (sLine == null)
+                    {
+                        if (i == 5)
+                            break;
                         return false;
+                    }
 
                     aLine = sLine.Split(',');
 
