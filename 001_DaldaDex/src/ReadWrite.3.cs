@@ -22,7 +22,7 @@ namespace DaldaDex
             {
                 List<CQBClasses.PhaseDetail> xLstPhDtl = DaldaDex.PhaseDetails.xGetList(xPhID);
                 List<CQBClasses.Task> xLstValid = new List<CQBClasses.Task>();
-                StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 // On an empty file ReadLine returns null, so Trim throws and the catch shows the
                 // message and returns false.
                 string xLine = objReader.ReadLine().Trim(); // Skip Header Line
@@ -303,7 +303,7 @@ namespace DaldaDex
             {
                 List<CQBClasses.Task> xLstValid = new List<CQBClasses.Task>();
                 List<CQBClasses.PhaseDetail> xLstPhDtl = DaldaDex.PhaseDetails.xGetList(xPhID);
-                StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string xLine = objReader.ReadLine().Trim(); // Skip Header Line
                 List<CQBClasses.Task> xLstInValid = new List<CQBClasses.Task>();
                 while (!objReader.EndOfStream)
@@ -463,7 +463,7 @@ namespace DaldaDex
                 List<CQBClasses.PhaseDetail> xLstPhDtl = DaldaDex.PhaseDetails.xGetList(xPhID);
                 List<CQBClasses.Task> xLstValid = new List<CQBClasses.Task>();
 
-                StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string xLine = objReader.ReadLine().Trim(); // Skip Header Line
                 List<CQBClasses.Task> xLstInValid = new List<CQBClasses.Task>();
                 while (!objReader.EndOfStream)
@@ -513,7 +513,8 @@ namespace DaldaDex
                 if (!double.TryParse(xLst[3], out xValue)) { return false; }
                 xT.xQuantity = Math.Abs(xValue);
                 xT.xRemark = xLst[4];
-                if (!xReadPhDtlValues(xLst, xLstPhDtl, ref xT)) { return false; }
+                // Phase-detail values start at column 5 here; pad so they line up with column 13.
+                if (!xReadPhDtlValues(Enumerable.Repeat("", 13 - 5).Concat(xLst).ToList(), xLstPhDtl, ref xT)) { return false; }
                 return true;
             }
             catch (Exception)
@@ -581,7 +582,7 @@ namespace DaldaDex
             StringBuilder sbLog = new StringBuilder();
             try
             { 
-                StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string xLine = objReader.ReadLine().Trim(); // Skip Header Line
                 while (!objReader.EndOfStream)
                 {
