@@ -296,10 +296,10 @@ namespace DaldaDex
                     // all remaining forms.
                     String ls_No = lRTFormDef36[i].xId6.Substring(2, 1);
 
-                    // The form's name is added after the writer returns whether or not it saved,
+                    // The form's name is added only when the writer has produced its file,
                     // because both writers catch their own exceptions.
-                    if (ls_No == "1" || ls_No == "2" || ls_No == "3") { WriteResTracking123(DBCQConn, ls_ID, lRTFormDef36[i], SpShReadWrite); xNode.Nodes.Add(lRTFormDef36[i].xName); }
-                    else if (ls_No == "4" || ls_No == "5" || ls_No == "6" || ls_No == "7" || ls_No == "8" || ls_No == "9") { WriteResTracking456(DBCQConn, ls_ID, lRTFormDef36[i], SpShReadWrite); xNode.Nodes.Add(lRTFormDef36[i].xName); }
+                    if (ls_No == "1" || ls_No == "2" || ls_No == "3") { WriteResTracking123(DBCQConn, ls_ID, lRTFormDef36[i], SpShReadWrite); AddResTrackingNode(xNode, ls_ID, lRTFormDef36[i].xName); }
+                    else if (ls_No == "4" || ls_No == "5" || ls_No == "6" || ls_No == "7" || ls_No == "8" || ls_No == "9") { WriteResTracking456(DBCQConn, ls_ID, lRTFormDef36[i], SpShReadWrite); AddResTrackingNode(xNode, ls_ID, lRTFormDef36[i].xName); }
                     else { xNode.Nodes.Add("Error Writing " + lRTFormDef36[i].xName).ForeColor = System.Drawing.Color.Red; xNode.Expand(); }
                 }
 
@@ -307,6 +307,11 @@ namespace DaldaDex
             catch
             {
             }
+        }
+        private static void AddResTrackingNode(TreeNode xNode, String xFileName, String xName)
+        {
+            if (File.Exists(xFileName)) { xNode.Nodes.Add(xName); }
+            else { xNode.Nodes.Add("Error Writing " + xName).ForeColor = System.Drawing.Color.Red; xNode.Expand(); }
         }
         static void WriteResTracking123(SqlConnection DBCQConn, String xFileName, RTFormDef36 xRTForm36, IWorkbook SpShReadWrite)
         {
@@ -445,9 +450,9 @@ namespace DaldaDex
         {
             try
             {
-                // A fixed month string is passed to the processor-assign writer, so the export
-                // does not depend on the current date.
-                String xMonth = "202009";
+                // The current month string is passed to the processor-assign writer, so the export
+                // follows the current date.
+                String xMonth = System.DateTime.Now.ToString("yyyyMM");
                 if (xProcAssignWriteFile(DBCQConn, xMonth, false))
                 {
                     xTV.Nodes.Add("Processor Assign");
