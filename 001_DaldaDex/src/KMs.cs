@@ -34,10 +34,11 @@ namespace DaldaDex
             catch { }
         }
 
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<KM> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<KM> xLst)
         {
             try
             {
+                bool xOK = true;
                 int iCnt = 0;
                 int iPos = 0;
                 // Every row in one upload gets the same timestamp.
@@ -76,15 +77,16 @@ namespace DaldaDex
                         if(xExec)
                         {
                             cmd.CommandText = "INSERT INTO dbo.PTM_PrjKM1 (xWFID3,xKMNo,xStartMtr,xEndMtr,xStartRD,xEndRD,xUserId,xTimeStamp) VALUES" + xStr.ToString().Substring(1) ;
-                            // A failed batch is skipped and the next batch still runs, so a
-                            // partial upload can leave some rows missing from the table.
+                            // A failed batch is skipped and the next batch still runs; the
+                            // upload then returns false, as rows are missing from the table.
                             try { cmd.ExecuteNonQuery(); }
-                            catch { }
+                            catch { xOK = false; }
                         }
                     }
                 } while (iCnt < xLst.Count);
+                return xOK;
             }
-            catch { }
+            catch { return false; }
         }
 
         public static void UpLoadAll(SqlConnection DBConn)

@@ -274,8 +274,8 @@ namespace DaldaDex
                     // change.
                     if (WorkFronts.xGetByName(xText[0], out WF))
                     {
-                        // "'-0" skips parsing, so xKM keeps the value from the previous row. That
-                        // stale value is what the duplicate check on the next lines compares
+                        // "'-0" skips parsing. xKM is then set to KM number -1 for "-0" rows, and
+                        // that is the value the duplicate check on the next lines compares
                         // against.
                         if ((xText[1] != "'-0" && !double.TryParse(xText[1], out xKM)))
                         {
@@ -286,6 +286,10 @@ namespace DaldaDex
                         {
                             MessageBox.Show("InValid Mtr");
                             return false;
+                        }
+                        if (xText[1] == "-0" || xText[1] == "'-0")
+                        {
+                            xKM = -1;
                         }
                         if (!xLst.Exists(p => p.xWFID3 == WF.xID && p.xKMNo == xKM))
                         {
@@ -316,11 +320,11 @@ namespace DaldaDex
                 // The order is fixed: recompute RDs, replace the table, reload, then set the
                 // project start and end RD from the reloaded KMs for the current work front.
                 KMs.xUpdateRDAll();
-                UpLoadAll(DBConn, xLst);
+                bool xOK = UpLoadAll(DBConn, xLst);
                 KMs.DownLoadAll(DBConn);
                 GVar.PTM.Prj.StartRD = KMs.xGetPrjStartRD(gCur.WFID3);
                 GVar.PTM.Prj.EndRD = KMs.xGetPrjEndRD(gCur.WFID3);
-                return true;
+                return xOK;
             }
             catch
             {
@@ -328,7 +332,7 @@ namespace DaldaDex
             }
         }
 
-        public static void UpLoadAll(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Collections.Generic.List<DrareRel.KM> xLst)
+        public static bool UpLoadAll(Microsoft.Data.SqlClient.SqlConnection DBConn, System.Collections.Generic.List<DrareRel.KM> xLst)
         {
             try
             {
@@ -336,13 +340,13 @@ namespace DaldaDex
                 // place.
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjKM1 ", false))
                 {
-                    return;
+                    return false;
                 }
-                KMs.ActualDBUpLoad(DBConn, xLst);
+                return KMs.ActualDBUpLoad(DBConn, xLst);
             }
             catch
             {
-
+                return false;
             }
         }
         internal static bool ValidateKMLen(KM T)
@@ -814,9 +818,9 @@ namespace DaldaDex
                     }
                 } while (strMaintext != null);
                 xFileReader.Close();
-                UpLoad(DBConn, xDBLst);
+                bool xOK = UpLoad(DBConn, xDBLst);
                 Units.DownLoad(DBConn);
-                return true;
+                return xOK;
             }
             catch (Exception ex)
             {
@@ -824,15 +828,16 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static void UpLoad(SqlConnection DBConn, List<Unit> xLst)
+        public static bool UpLoad(SqlConnection DBConn, List<Unit> xLst)
         {
             try
             {
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjUnit", false);
-                Units.ActualDBUpLoad(DBConn, xLst);
+                return Units.ActualDBUpLoad(DBConn, xLst);
             }
             catch
             {
+                return false;
             }
         }
         internal static bool ValidateUnit(Unit T)

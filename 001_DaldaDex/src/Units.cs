@@ -74,10 +74,11 @@ namespace DaldaDex
             catch { }
         }
 
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<Unit> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<Unit> xLst)
         {
             try
             {
+                bool xOK = true;
                 int I = 0, J = 0;
                 // Every row in one upload gets the same timestamp string, taken once before any
                 // batch is built.
@@ -118,13 +119,14 @@ namespace DaldaDex
                         xParams.Add(new SqlParameter("@t", xTimeSTamp));
                         // Substring(1) drops the comma that comes before the first row tuple.
                         string cmdinsert = "INSERT INTO dbo.PTM_PrjUnit (xID,xName,xDescription,xSeqNo,xUserId,xTimeStamp) VALUES" + csbr.ToString().Substring(1);
-                        // A batch that fails is not reported, and the batches after it are still
-                        // sent.
-                        ExeNonQuery(DBConn, cmdinsert, xParams.ToArray());
+                        // A batch that fails makes the upload return false, and the batches
+                        // after it are still sent.
+                        if (!ExeNonQuery(DBConn, cmdinsert, xParams.ToArray())) { xOK = false; }
                     }
                 } while (I < xLst.Count);
+                return xOK;
             }
-            catch { }
+            catch { return false; }
         }
 
         #endregion
