@@ -435,6 +435,7 @@ namespace DaldaDex
                     StreamReader objReader = new StreamReader(xFileName);
                     String xLine = "";
                     List<List<string>> xRows = new List<List<string>>();
+                    bool xOK = true;
                     do
                     {
                         xLine = objReader.ReadLine();
@@ -454,7 +455,7 @@ namespace DaldaDex
                             // parameter limit. The remainder is sent after the loop.
                             if (xRows.Count >= 200)
                             {
-                                xMoPlanPerInsertRows(DBConn, xRows);
+                                xOK &= xMoPlanPerInsertRows(DBConn, xRows);
                                 xRows.Clear();
                             }
                         }
@@ -462,10 +463,10 @@ namespace DaldaDex
                     while (xLine != null);
                     if (xRows.Count > 0)
                     {
-                        xMoPlanPerInsertRows(DBConn, xRows);
+                        xOK &= xMoPlanPerInsertRows(DBConn, xRows);
                     }
                     objReader.Close();
-                    return true;
+                    return xOK;
                 }
             }
             catch (Exception Ex)
@@ -475,7 +476,7 @@ namespace DaldaDex
             }
         }
 
-        private static void xMoPlanPerInsertRows(SqlConnection DBConn, List<List<string>> xRows)
+        private static bool xMoPlanPerInsertRows(SqlConnection DBConn, List<List<string>> xRows)
         {
             // Each batch becomes one multi-row INSERT with a parameter per cell, named
             // @p<row>_<col>. With at most 200 rows of 9 columns that is 1800 parameters, under the
@@ -500,13 +501,14 @@ namespace DaldaDex
                     xSB.Append(")");
                 }
                 xCmd.CommandText = xSB.ToString();
-                // A failing batch is swallowed, so its rows are lost while earlier and later
-                // batches still commit. The caller returns true either way.
+                // A failing batch returns false. Its rows are lost, while earlier and later
+                // batches still commit.
                 try
                 {
                     xCmd.ExecuteNonQuery();
+                    return true;
                 }
-                catch { }
+                catch { return false; }
             }
         }
 
@@ -775,8 +777,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Deletes the rows of one plan month, then inserts the list. Any failure is swallowed,
-        /// which can leave the month deleted but not refilled. A null month is bound as an empty
+        /// Deletes the rows of one plan month, then inserts the list. Any failure is passed to the
+        /// caller, and can leave the month deleted but not refilled. A null month is bound as an empty
         /// string.
         /// </summary>
         public static void UpLoad_Month(SqlConnection DBConn, String xMonthPlan, List<ResProcMap> xLst)
@@ -788,7 +790,7 @@ namespace DaldaDex
                 xCmd.ExecuteNonQuery();
                 ResProcessors.ActualDBUpLoad(DBConn, xLst);
             }
-            catch { }
+            catch { throw; }
         }
 
         #endregion
