@@ -12,6 +12,7 @@ namespace DaldaDex
     public class RepCustDefs
     {
         static private List<RepCustDef> mLst = new List<RepCustDef>();
+        static private bool mUpLoadFailed = false;
 
         private static string xSql(string xValue)
         {
@@ -22,8 +23,11 @@ namespace DaldaDex
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRepCustDef", false);
+                mUpLoadFailed = false;
                 ActualUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, mUpLoadFailed ? "ROLLBACK TRANSACTION" : "COMMIT TRANSACTION", false);
             }
             catch
             {
@@ -68,13 +72,14 @@ namespace DaldaDex
                         "(xID12,xCustName,xRepType,xRepName,xV1,xV2,xV3,xV4," +
                         "xV5,xV6,xV7,xV8,xV9,xV10,xSeqNo,xUserId,xTimeStamp) VALUES" + xSB.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, xSqlString, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSqlString, false)) { mUpLoadFailed = true; }
                     }
                 }
                 while (xCnt < xLst.Count);
             }
             catch
             {
+                mUpLoadFailed = true;
             }
         }
 
