@@ -42,10 +42,12 @@ namespace DaldaDex
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction xTrans = null;
             try
             {
+                xTrans = DBConn.BeginTransaction();
                 string xSQLText = "DELETE FROM dbo.PTM_RepCustomGrpName";
-                CQSQL.ExeNonQuery(DBConn, xSQLText, false);
+                new SqlCommand(xSQLText, DBConn, xTrans).ExecuteNonQuery();
                 int xCounter = 0;
                 int xBatch = 0;
                 while (xCounter < mLst.Count)
@@ -74,13 +76,19 @@ namespace DaldaDex
                         xSQLText = "INSERT INTO dbo.PTM_RepCustomGrpName (xID, xOName,xGName) VALUES" + xStr.ToString().Substring(1);
                         sCmd.CommandText = xSQLText;
                         sCmd.Connection = DBConn;
+                        sCmd.Transaction = xTrans;
                         sCmd.ExecuteNonQuery();
                     }
                 }
+                xTrans.Commit();
             }
             catch
             {
-
+                try { xTrans?.Rollback(); } catch { }
+            }
+            finally
+            {
+                xTrans?.Dispose();
             }
         }
 
