@@ -13,6 +13,7 @@ namespace DaldaDex
     public class RepDefCustoms
     {
         private static List<RepDefCustom> mLst = new List<RepDefCustom>();
+        private static bool mLoadOK = false;
         // To get New ID from 3 ID
 
         public static string xGetNewID6(string xID3)
@@ -104,6 +105,7 @@ namespace DaldaDex
             try
             {
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRepDefCustom", false)) { return false; }
+                bool xOK = true;
                 int xCount = 0;
                 int xLoop = 0;
                 do
@@ -132,10 +134,10 @@ namespace DaldaDex
                         // SQL1 begins with a comma, and Substring(1) removes it before the VALUES
                         // clause.
                         string xSQL = "INSERT INTO dbo.PTM_PrjRepDefCustom (xID,xName,xType,xV1,xV2,xV3,xSeqNo) VALUES" + SQL1.ToString().Substring(1);
-                        xExeNonQuery(DBConn, xSQL, xParams);
+                        if (!xExeNonQuery(DBConn, xSQL, xParams)) { xOK = false; }
                     }
                 } while (xCount < mLst.Count);
-                return true;
+                return xOK;
             }
             catch
             {
@@ -152,6 +154,7 @@ namespace DaldaDex
         {
             try
             {
+                bool xOK = true;
                 int xCount = 0;
                 int xLoop = 0;
                 do
@@ -173,10 +176,10 @@ namespace DaldaDex
                     if (xContinue)
                     {
                         string xSQL = "INSERT INTO dbo.PTM_PrjRepDefCustom (xID,xName,xType,xV1,xV2,xV3,xSeqNo) VALUES" + SQL1.ToString().Substring(1);
-                        xExeNonQuery(DBConn, xSQL, xParams);
+                        if (!xExeNonQuery(DBConn, xSQL, xParams)) { xOK = false; }
                     }
                 } while (xCount < xLst.Count);
-                return true;
+                return xOK;
             }
             catch
             {
@@ -202,7 +205,7 @@ namespace DaldaDex
                 string SQL1 =
                     " " + xRowValues(xItem, xParams);
                 string xSQL = "INSERT INTO dbo.PTM_PrjRepDefCustom (xID,xName,xType,xV1,xV2,xV3,xSeqNo) VALUES" + SQL1;
-                xExeNonQuery(DBConn, xSQL, xParams);
+                if (!xExeNonQuery(DBConn, xSQL, xParams)) { return false; }
 
                 return true;
             }
@@ -249,7 +252,8 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
+                mLoadOK = false;
+                List<RepDefCustom> xLoaded = new List<RepDefCustom>();
                 SqlCommand DBCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjRepDefCustom", DBConn);
                 DBCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader oReader22 = DBCmd.ExecuteReader())
@@ -265,9 +269,12 @@ namespace DaldaDex
                         xR.xV3 = oReader22["xV3"].ToString().Trim();
                         xR.xSeqNo = Convert.ToInt32(oReader22["xSeqNo"].ToString());
 
-                        mLst.Add(xR);
+                        xLoaded.Add(xR);
                     }
                 }
+                mLst.Clear();
+                mLst.AddRange(xLoaded);
+                mLoadOK = true;
                 if (mLst.Count == 0) { xAddDefaultGroup(DBConn); }
             }
             catch
@@ -318,8 +325,7 @@ namespace DaldaDex
                 string xID;
                 int xSeq;
                 string xGrp = "";
-                // If a node deeper than level 1 is selected, xGrp stays empty and no valid ID can
-                // be built.
+                // A selected column or detail node resolves to its group.
                 if (TV.SelectedNode.Level == 0)
                 {
                     xGrp = TV.SelectedNode.Name;
@@ -327,6 +333,10 @@ namespace DaldaDex
                 else if (TV.SelectedNode.Level == 1)
                 {
                     xGrp = TV.SelectedNode.Parent.Name;
+                }
+                else if (TV.SelectedNode.Level == 2)
+                {
+                    xGrp = TV.SelectedNode.Parent.Parent.Name;
                 }
 
                 xID = xGetNewID6(xGrp);
@@ -468,6 +478,7 @@ namespace DaldaDex
 
                 // Starts from a fresh copy of the table, so only stored rows are checked.
                 DownLoad(dbConn);
+                if (!mLoadOK) { return; }
 
 
                 List<string> xLst3 = xGetList3().Select(p => p.xID).ToList();
