@@ -23,7 +23,7 @@ namespace DaldaDex
                 int RowIndex;
                 RowIndex = -1;
                 List<string> lstWF3;
-                lstWF3 = mLstWF9.Select(p => p).Distinct().ToList();
+                lstWF3 = mLstWF9.Select(p => p.Substring(0, 3)).Distinct().ToList();
                 List<WorkFront> lstWFs;
 
                 lstWFs = WorkFronts.xGetList3();
@@ -95,7 +95,7 @@ namespace DaldaDex
                                     // This changes the shared mLstItem in place. The removal
                                     // carries over to every later processor and work front, and to
                                     // any later report that reads mLstItem.
-                                    mLstItem.RemoveAll(p => p.Length != 12);
+                                    mLstItem.RemoveAll(p => p.Length == 12);
                                 }
 
                                 for (int item = 0; item < mLstItem.Count; item++)
