@@ -51,7 +51,7 @@ namespace DaldaDex
 
             //4
             if (xDef.xRes == "All") { mLstRes = Resources.xGetListAll().Select(p => p.xID).ToList(); }
-            else if (xRes.Substring(0, 2) == "SI") { mLstRes.Add(xRes); Resources.xGetNameFromID(xRes.Substring(2)); }
+            else if (xRes.Substring(0, 2) == "SI") { mLstRes.Add(xRes.Substring(2)); Resources.xGetNameFromID(xRes.Substring(2)); }
             else { mLstRes = SSs.xGetLstSSMemberID_BySSID(xRes.Substring(2)); }
 
 
@@ -320,7 +320,7 @@ namespace DaldaDex
                         // A composition is kept only if the lookup succeeds and returns a positive
                         // factor. Otherwise the column's cell stays blank.
                         if (ResCompositions.xGetFactors(xPResID, xPTaskCompName, xLstCRes[i].xV2, xLstCRes[i].xV3, out xFactor) && xFactor > 0d)
-                        { xRC.Add(new ResComposition(xPrj, "1", xPTaskCompName, xPResID, xLstCRes[i].xV2, xFactor, xLstCRes[i].xV3, i)); }
+                        { xRC.Add(new ResComposition(xPrj, "1", xPResID, xPTaskCompName, xLstCRes[i].xV2, xFactor, xLstCRes[i].xV3, i)); }
                     }
                 }
                 return xRC;
