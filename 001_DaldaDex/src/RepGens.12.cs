@@ -62,6 +62,7 @@ namespace DaldaDex
                                 // resource. The ID is then cut to its first 9 characters, because
                                 // quantities are matched on the 9-character ID. For example, a
                                 // factor of 2.5 turns a stored quantity of 4 into 10.
+                                _AUMF = 1;
                                 if (xResId9.Length == 12)
                                 {
                                     _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9);
@@ -263,6 +264,7 @@ namespace DaldaDex
                             for (int j = 0; j < mLstRes.Count; j++)
                             {
                                 var xResId9 = mLstRes[j];
+                                _AUMF = 1;
                                 if (xResId9.Length == 12) { _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 var _LstQty = _LstResQty.FindAll(p => p.xResID == xResId9);
                                 if (_LstQty.Count > 0)
