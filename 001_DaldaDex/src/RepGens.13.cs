@@ -50,10 +50,11 @@ namespace DaldaDex
                             for (int rs = 0; rs < mLstRes.Count; rs++)
                             {
                                 string xResId9 = mLstRes[rs];
+                                AUMF = 1;
                                 // A 12-character resource ID carries its own unit conversion
                                 // factor. The factor is read using the full ID, and only the first
                                 // 9 characters are then used to match quantities. A 9-character ID
-                                // does not change the factor.
+                                // uses a factor of 1.
                                 if (xResId9.Length == 12)
                                 {
                                     AUMF = Resources.xGetByID(xResId9).xAUMF;
@@ -198,12 +199,13 @@ namespace DaldaDex
                         List<ResQty> xResQty = xLin_CH_CalcResQty(xDef, gCur.WFID3, lstInc);
                         if (xResQty.Count != 0)
                         {
-                            // The factor starts at 1 once per front, not once per resource.
+                            // The factor is reset to 1 for each resource.
                             double xAumf = 1;
                             lstInc = lstInc.OrderBy(p => p.xSeqNo).ToList();
                             for (int res = 0; res < mLstRes.Count; res++)
                             {
                                 string xResId9 = mLstRes[res];
+                                xAumf = 1;
                                 if (xResId9.Length == 12) { xAumf = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 Resource xResource = Resources.xGetByID(xResId9);
                                 if (xResource != null)
@@ -319,6 +321,7 @@ namespace DaldaDex
                             for (int res = 0; res < mLstRes.Count; res++)
                             {
                                 string xResId9 = mLstRes[res];
+                                xAumf = 1;
                                 if (xResId9.Length == 12) { xAumf = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                            
                                 Resource xResource = Resources.xGetByID(xResId9);
@@ -420,6 +423,7 @@ namespace DaldaDex
                             for (int res = 0; res < mLstRes.Count; res++)
                             {
                                 string xResId9 = mLstRes[res];
+                                xAumf = 1;
                                 if (xResId9.Length == 12)
                                 {
                                     xAumf = Resources.xGetByID(xResId9).xAUMF;
