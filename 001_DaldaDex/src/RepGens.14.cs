@@ -12,9 +12,9 @@ namespace DaldaDex
             try
             {
                 var xLstTimeInc = new List<RepInc>();
-                // The factor starts at 1 and is only reset when a twelve-character ID is met, so
-                // it stays in force for the resources that follow. For example, a factor of 0.5
-                // set by one resource also halves the figures of a later nine-character resource.
+                // The factor starts at 1 and is reset for each resource, so a twelve-character
+                // ID's factor applies only to that resource. For example, a factor of 0.5
+                // set by one resource halves only that resource's figures.
                 double xCon = 1;
 
                 // I. SET THE COLUMN RANGE BASED ON INCREMENT
@@ -53,8 +53,9 @@ namespace DaldaDex
                             for (int iRes = 0; iRes < mLstRes.Count; iRes++)
                             {
                                 var xResId9 = mLstRes[iRes];
+                                xCon = 1;
                                 // A twelve-character resource ID carries an alternate unit: its
-                                // AUMF becomes the factor applied to every later value, and the ID
+                                // AUMF becomes the factor applied to that resource's values, and the ID
                                 // is cut back to nine characters so it matches the calculated
                                 // records and the resource lookup.
                                 if (xResId9.Length == 12)
@@ -91,8 +92,8 @@ namespace DaldaDex
 
                                         for (int iWF = 0; iWF < xLstWF9.Count; iWF++)
                                         {
-                                            var xLstResAmountWF = xLstCalcValFromTable.FindAll(sut => sut.xWFID9.Substring(0, 3)
-                                                                                            == xLstWF9[iWF].Substring(0, 3));
+                                            var xLstResAmountWF = xLstCalcValFromTable.FindAll(sut => sut.xWFID9
+                                                                                            == xLstWF9[iWF]);
                                             if (xLstResAmountWF.Count > 0)
                                             {
                                                 for (int iItem = 0; iItem < mLstItem.Count; iItem++)
@@ -345,7 +346,7 @@ namespace DaldaDex
 
                     for (int iWF = 0; iWF < mLstWF9.Count; iWF++)
                     {
-                        var xLstResWF = xLstCalcValFromTable.FindAll(sut => sut.xWFID9.Substring(0, 3) == mLstWF9[iWF].Substring(0, 3));
+                        var xLstResWF = xLstCalcValFromTable.FindAll(sut => sut.xWFID9 == mLstWF9[iWF]);
                         double TotalResByWF = 0, TotalRepValByWF = 0;
                         for (int iItem = 0; iItem < mLstItem.Count; iItem++)
                         {
