@@ -115,10 +115,11 @@ namespace DaldaDex
                             }
                         }
                     }
-                    // The Total row is written over the last item row r, not on a new row, so the
-                    // final item line is overwritten. The column sum runs from xStartRow to r - 1.
+                    // The Total row is written on a new row below the last item row. The column
+                    // sum runs from xStartRow to r - 1.
                     if (mLstWF9.Count > 1)
                     {
+                        r++;
                         WS.Rows[r][0].Value = "Total";
                         for (int k = 0; k < xLstTimeInc.Count; k++)
                         {
@@ -229,18 +230,17 @@ namespace DaldaDex
                     {
                         if (xDef.xLorQorAmt == "Q")
                         {
-                            // Both ends are inclusive. A transfer whose xRD equals the xTo of one
-                            // increment and the xFrom of the next is summed into both columns.
-                            double xQty = xLstRTT1.FindAll(p => p.xRD >= xLstInc[i].xFrom && p.xRD <= xLstInc[i].xTo).Select(p => p.xQuantity).Sum();
+                            // From is inclusive and To is exclusive. A transfer whose xRD equals the
+                            // xTo of one increment and the xFrom of the next is summed only into the next.
+                            double xQty = xLstRTT1.FindAll(p => p.xRD >= xLstInc[i].xFrom && p.xRD < xLstInc[i].xTo).Select(p => p.xQuantity).Sum();
                             xTotQty = xTotQty + xQty;
                             WriteRepValue(WS, r, i, xQty, xColorCode);
                         }
                         else
                         {
-                            // The amount branch keeps transfers with xRD below xTo, while the
-                            // quantity branch above keeps xRD up to and including xTo. A transfer
-                            // at exactly xTo is therefore counted in the quantity view but left
-                            // out of the amount view.
+                            // The amount branch keeps transfers with xRD below xTo, the same
+                            // range as the quantity branch above, so both views count the same
+                            // transfers.
                             List<ResTransfer> xLstRTTTT1 = xLstRTT1.FindAll(p => p.xRD >= xLstInc[i].xFrom && p.xRD < xLstInc[i].xTo);
                             double xAmt = 0;
                             for (int k = 0; k < xLstRTTTT1.Count; k++)
