@@ -228,8 +228,8 @@ namespace DaldaDex
                     WS.Rows[i].Visible = true;
                 }
                 // Row ids start above one million and go up for every record, so they cannot clash
-                // with small numbers. Each id is unique per record, so every task group in
-                // xTrasferToDGV ends up holding a single record.
+                // with small numbers. Records matched to the same task share one id, so they are
+                // grouped together in xTrasferToDGV.
                 int TaskId = 1000000;
                 string xResName = Resources.xGetNameFromID(mLstRes[0]);
                 for (int resId = 0; resId < mLstItem.Count; resId++)
@@ -248,6 +248,7 @@ namespace DaldaDex
 
                         List<ResConAndTask> xLstCON = new List<ResConAndTask>();
                         List<ResConAndTask> xLstNotCON = new List<ResConAndTask>();
+                        Dictionary<string, int> xTaskNos = new Dictionary<string, int>();
 
                         for (int j = 0; j < xLstCD.Count; j++)
                         {
@@ -261,11 +262,16 @@ namespace DaldaDex
                                                 && System.Convert.ToDouble(p.xDateFrom) <= System.Convert.ToDouble(xRC.xDate)
                                                 && System.Convert.ToDouble(p.xDateTo) >= System.Convert.ToDouble(xRC.xDate));
                             // Only a record matching exactly one task is scored against it. A
-                            // record that falls inside two or more overlapping tasks matches
-                            // neither branch and is left out of the report entirely.
+                            // record that falls inside two or more overlapping tasks is listed
+                            // with the unmatched records.
                             if (xLstTask.Count == 1)
                             {
-                                TaskId++;
+                                if (!xTaskNos.TryGetValue(xLstTask[0].xID, out int xTaskNo))
+                                {
+                                    TaskId++;
+                                    xTaskNo = TaskId;
+                                    xTaskNos[xLstTask[0].xID] = xTaskNo;
+                                }
                                 // Only mLstRes[0] is costed, so this report follows the first
                                 // selected resource. xResName above is taken from that same
                                 // resource.
@@ -274,7 +280,7 @@ namespace DaldaDex
                                 // composition factor for the first resource. For example, a factor
                                 // of 0.4 on a task quantity of 250 gives 100.
                                 double therotConWrtComp = CompFactor * xLstTask[0].xQuantity;
-                                xLstCON.Add(new ResConAndTask(TaskId.ToString(), xResName, xWF, xItem, ((CalenderDays.DBToDashDate(xRC.xDate))),
+                                xLstCON.Add(new ResConAndTask(xTaskNo.ToString(), xResName, xWF, xItem, ((CalenderDays.DBToDashDate(xRC.xDate))),
                                         KMs.xGetKMtrFromRD(mLstWF9[i].Substring(0, 3), xRC.xRD), xRC.xRD,
                                         xRC.xQuantity, therotConWrtComp,
                                         xLstTask[0].xQuantity, xRC.xRate, xLstTask[0].xID,
@@ -284,7 +290,7 @@ namespace DaldaDex
                                         (1)
                                         ));
                             }
-                            else if (xLstTask.Count == 0)
+                            else
                             {
                                 TaskId++;
                                 xLstNotCON.Add(new ResConAndTask(TaskId.ToString(), xResName, xWF, xItem, ((CalenderDays.DBToDashDate(xRC.xDate))),
@@ -302,11 +308,10 @@ namespace DaldaDex
                         // and stay distinct.
                         var xLstDstIds = xLstCON.Select(p => System.Convert.ToDouble(p.xTaskId)).ToList();
                         // When no record in this item and WF matches a task, the unmatched records
-                        // are never written either. That whole item and WF combination is silently
-                        // left off the sheet.
-                        if (xLstDstIds.Count != 0)
+                        // are numbered after the last id given out.
+                        if (xLstCON.Count + xLstNotCON.Count != 0)
                         {
-                            double MaxTaskId = xLstDstIds.Max();
+                            double MaxTaskId = xLstDstIds.Count != 0 ? xLstDstIds.Max() : TaskId;
                             for (int j = 0; j < xLstNotCON.Count; j++)
                             {
                                 MaxTaskId++;
@@ -365,10 +370,9 @@ namespace DaldaDex
                 // order of first appearance of the tasks, follow chainage.
                 xRC = xRC.OrderBy(p => p.xRD).ToList();
                 List<string> xDistTask = xRC.Select(p => p.xTaskId).Distinct().ToList();
-                // Writing starts at row 1 because row 0 holds the heading written by
-                // xResconDetails. Every call starts again at row 1, so a later item and WF
-                // combination writes over the rows of an earlier one.
-                int rowId = 1;
+                // Writing starts below the last used row, so row 0 keeps the heading written by
+                // xResconDetails and each item and WF combination follows the earlier ones.
+                int rowId = xWS.GetUsedRange().BottomRowIndex + 1;
                 for (int j = 0; j < xDistTask.Count; j++)
                 {
                     //..Get all workdone for the current unique task..
@@ -433,7 +437,8 @@ namespace DaldaDex
                         // Reversing the list makes index 0 the last record of the group. That
                         // record carries the task summary row.
                         xLstCurTaskResCon.Reverse();
-                        xLstCurTaskResCon[0].xRCVariation = Math.Round(100 * xRCActual / xLstCurTaskResCon[0].xRCTherotical, 2);
+                        if (xLstCurTaskResCon[0].xRCTherotical > 0)
+                            xLstCurTaskResCon[0].xRCVariation = Math.Round(100 * xRCActual / xLstCurTaskResCon[0].xRCTherotical, 2);
                         PopWBRow(xWS.Rows[rowId++], "1", xLstCurTaskResCon[0].xResName, xLstCurTaskResCon[0].xWFName,
                                 xLstCurTaskResCon[0].xItemName, xLstCurTaskResCon[0].xDate,
                                 xLstCurTaskResCon[0].xKmStr, xLstCurTaskResCon[0].xRCActual.ToString("#0.##"),
