@@ -60,9 +60,8 @@ namespace DaldaDex
                     //Get tasks for mlstitems in mlstphase // Exclude EM
                     List<Task> xTasks = xGetTasksInRangeMP_MI_MW(xDef.xClubActivity, xWF3[iWF].xID);
                     xApplyCHRange(xTasks);
-                    // Only the first selected phase is used here. mLstPhase must hold at least one
-                    // entry, or this line throws.
-                    List<Task> phTasks = xTasks.FindAll(p => p.xPhaseID == mLstPhase[0]);
+                    // Tasks of every selected phase are used here.
+                    List<Task> phTasks = xTasks.FindAll(p => mLstPhase.Contains(p.xPhaseID));
                     for (int iItem = 0; iItem < mLstItem.Count; iItem++)
                     {
                         List<Task> itemTasks = phTasks.FindAll(p => p.xItemID == mLstItem[iItem]);
