@@ -230,9 +230,8 @@ namespace DaldaDex
                 {
                     double RD = 0;
                     double Quantity = 0;
-                    // The return value is not checked. RD and Quantity are written back whatever
-                    // xGetIntRD reports.
-                    xGetIntRD(xFTask[i], 1/*1=TrimFrom,-1=TrimTo*/, gCur.DateFrom, out RD, out Quantity);
+                    // RD and Quantity are written back only when xGetIntRD succeeds.
+                    if (!xGetIntRD(xFTask[i], 1/*1=TrimFrom,-1=TrimTo*/, gCur.DateFrom, out RD, out Quantity)) continue;
                     xFTask[i].xDateFrom = gCur.DateFrom;
                     xFTask[i].xRDFrom = RD;
                     xFTask[i].xQuantity = Quantity;
@@ -242,7 +241,7 @@ namespace DaldaDex
                 {
                     double RD = 0;
                     double Quantity = 0;
-                    xGetIntRD(xFTask[i], -1/*1=TrimFrom,-1=TrimTo*/, gCur.DateTo, out RD, out Quantity);
+                    if (!xGetIntRD(xFTask[i], -1/*1=TrimFrom,-1=TrimTo*/, gCur.DateTo, out RD, out Quantity)) continue;
                     xFTask[i].xRDTo = RD;
                     xFTask[i].xDateTo = gCur.DateTo;
                     xFTask[i].xQuantity = Quantity;
