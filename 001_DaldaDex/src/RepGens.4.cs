@@ -275,6 +275,7 @@ namespace DaldaDex
                     if (!xLstWF9.Contains(xWF3[i].xID)) { continue; }
                     gCur.WFID3 = xWF3[i].xID;
                     List<Task> xTasks = xGetTasksInRangeSP_MI_MW(xDef.xClubActivity, xPWFID3);
+                    xApplyCHRange(xTasks);
                     string sPhaseName = Phases.xGetNameFromID(mLstPhase[0]);
                     List<string> xLstItems = mLstItem.ToList();
                     if (xDef.xClubActivity) { xLstItems.RemoveAll(p => p.Length == 12); }
@@ -404,7 +405,7 @@ namespace DaldaDex
                         {
                             Resource xItem = Resources.xGetByID(xLstItems[k]);
 
-                            List<Task> xItemTask = xTasks.FindAll(p => p.xItemID == xLstItems[k]).ToList();
+                            List<Task> xItemTask = xTasks.FindAll(p => p.xItemID == xLstItems[k] && p.xSTId.Substring(0, 3) == xLstSTWF9[j]).ToList();
                             List<string> xLstCompNames = xItemTask.Select(p => p.xCompositionName).ToList().Distinct().ToList();
                             // When an item has no tasks, "Default" is used as a placeholder name.
                             // WriteRow then finds no tasks for it and writes nothing.
