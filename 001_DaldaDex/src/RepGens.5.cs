@@ -394,9 +394,9 @@ namespace DaldaDex
                 mLstItemCompVer.Clear();
                 PreProcRep(xDef);
 
-                // This selects with "1", the same code the linear reports use, while WC_CH_NonLin
-                // uses "2".
-                List<string> xLstWF3 = WorkCompletes.GetWF3("1");
+                // This selects with "2", the same code WC_CH_NonLin uses, while the linear reports
+                // use "1".
+                List<string> xLstWF3 = WorkCompletes.GetWF3("2");
                 List<WorkFront> xLstWF = WorkFronts.xGetList3();
                 for (int j0 = 0; j0 < xLstWF.Count; j0++)
                 {
