@@ -437,8 +437,8 @@ namespace DaldaDex
 
                 xHeaderRow[3].Value = "KMTo";
                 xHeaderRow[4].Value = "Date";
-                xHeaderRow[5].Value = "Des Qty";
-                xHeaderRow[6].Value = "DPR Qty";
+                xHeaderRow[5].Value = "DPR Qty";
+                xHeaderRow[6].Value = "Des Qty";
                 xHeaderRow[7].Value = "Is Complete";
 
                 // This always uses the linear lookup, whatever the phase type.
