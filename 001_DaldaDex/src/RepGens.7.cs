@@ -515,19 +515,17 @@ namespace DaldaDex
                         }
                     }
 
-                    // After the reverse, index 0 is the task with the greatest start, not
-                    // necessarily the greatest end, so the trailing gap is measured from that task
-                    // end rather than from the cursor.
-                    _lstOrdDPRTasks.Reverse();
+                    // The trailing gap is measured from the cursor, which holds the furthest
+                    // covered end.
 
-                    if (_lstOrdDPRTasks[0].xRDTo < _RDTo)
+                    if (_RDFrom < _RDTo)
                     {
 
-                        double _Length = _RDTo - _lstOrdDPRTasks[0].xRDTo;
+                        double _Length = _RDTo - _RDFrom;
                         double _Qty = xIntQty(Math.Abs(xBPSelTasks[i].xRDTo - xBPSelTasks[i].xRDFrom), _Length, xBPSelTasks[i].xQuantity);
 
                         //pop ws
-                        xPopWSRow(xWS.Rows[y++], "0", xWF.xName, xItem.xName, "-", "-", KMs.xGetKMtrFromRD(WF3, _lstOrdDPRTasks[0].xRDTo), KMs.xGetKMtrFromRD(WF3, _RDTo), _Length.ToString(), Math.Round(_Qty, 2).ToString());
+                        xPopWSRow(xWS.Rows[y++], "0", xWF.xName, xItem.xName, "-", "-", KMs.xGetKMtrFromRD(WF3, _RDFrom), KMs.xGetKMtrFromRD(WF3, _RDTo), _Length.ToString(), Math.Round(_Qty, 2).ToString());
                     }
                 }
 
