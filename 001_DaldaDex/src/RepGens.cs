@@ -156,11 +156,11 @@ namespace DaldaDex
                 }
                 if (PhaseId.Substring(0, 3) == "101")
                 {
-                    DLTaskPlanningByPhAndItem(PhaseId, xItemID);
+                    DLTaskPlanningByPhAndItem(PhaseId, xItemID, xClrList);
                 }
                 else
                 {
-                    DLTaskByPhANDItem(PhaseId, xItemID);
+                    DLTaskByPhANDItem(PhaseId, xItemID, xClrList);
                 }
                 return mLst.ToList();
             }
