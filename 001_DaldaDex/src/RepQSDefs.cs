@@ -26,7 +26,7 @@ namespace DaldaDex
         {
             try
             {
-                int j = 0; int i2 = 0;
+                int j = 0; int i2 = 0; bool xOK = true;
                 string xTS;
 
                 // One timestamp is shared by every row in this upload.
@@ -54,11 +54,11 @@ namespace DaldaDex
                     if (xFlagData)
                     {
                         string Q1 = "INSERT INTO dbo.PTM_PrjRepQSDef (xRepName,xRowName,xRowNo,xUnitID,xRowtype,xUserId,xTimeStamp) VALUES" + xSB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, Q1);
+                        if (!CQSQL.ExeNonQuery(DBConn, Q1)) xOK = false;
                     }
                 } while (j < xLst.Count);
 
-                return true;
+                return xOK;
             }
             catch
             {
@@ -67,16 +67,17 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with the in-memory list. If the delete succeeds but an insert
-        /// fails, rows are left missing.
+        /// Replaces the whole table with the in-memory list. The delete and the inserts run in one
+        /// transaction, so a failed insert keeps the stored rows.
         /// </summary>
         public static bool UpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRepQSDef"))
-                    return false;
-                return UpLoadDBActual(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xOK = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjRepQSDef") && UpLoadDBActual(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xOK ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xOK;
             }
             catch
             { return false; }
@@ -291,7 +292,12 @@ namespace DaldaDex
                 Rep.xRepName = xRepName;
                 mLst.Add(Rep);
                 // Rewrites the entire table just to add one row.
-                UpLoad(DBConn);
+                if (!UpLoad(DBConn))
+                {
+                    mLst.Remove(Rep);
+                    MessageBox.Show("Save failed");
+                    return;
+                }
                 PopTV(TV);
                 // Reselects the new row; this relies on PopTV using names as node keys.
                 TV.SelectedNode = TV.Nodes[xRepName].Nodes[xRowName];
