@@ -142,6 +142,7 @@ namespace DaldaDex
 
 
                 if (!FoundChainages) { return false; }
+                xChainages.Sort();
 
                 // Second pass queries again and writes the cells against the chainage list
                 // enlarged by the first pass.
