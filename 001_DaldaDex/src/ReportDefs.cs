@@ -67,10 +67,10 @@ namespace DaldaDex
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjReportDef", false)) return false;
-
-                ActualDBUpLoad(DBConn, mLst.ToList());
-                return true;
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xOK = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjReportDef", false) && ActualDBUpLoad(DBConn, mLst.ToList());
+                CQSQL.ExeNonQuery(DBConn, xOK ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xOK;
             }
             catch
             {
@@ -83,6 +83,7 @@ namespace DaldaDex
             {
                 int i = 0;
                 int j = 0;
+                bool xOK = true;
                 string xTimeStamp = System.DateTime.Now.ToString("yyyyMMddHHmmss");
                 do
                 {
@@ -107,12 +108,12 @@ namespace DaldaDex
                     {
                         string str = "INSERT INTO dbo.PTM_PrjReportDef (xID,xName,xPhase,xWF,xItem,xRes,xChOrTime,xInc,xV1,xV2,xSeqNo,xMonth,xStructure,xClubWF,xLorQorAmt" +
                             ",ApplyRPFilter,RPFieldName,RPFieldValue,xProcessor,xStrSS,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, str, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, str, false)) xOK = false;
                     }
                     
 
                 } while (i < xLst.Count);
-                return true;
+                return xOK;
             }
             catch
             {
@@ -156,12 +157,16 @@ namespace DaldaDex
                         x.xV1 = oReader["xV1"].ToString().Trim();
                     }
                     x.xV2 = oReader["xV2"].ToString().Trim();
-                    x.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString());
-                    x.xStructure = Convert.ToBoolean(oReader["xStructure"].ToString());
-                    x.xClubWF = Convert.ToBoolean(oReader["xClubWF"].ToString());
+                    int.TryParse(oReader["xSeqNo"].ToString(), out int xSeqNo);
+                    x.xSeqNo = xSeqNo;
+                    bool.TryParse(oReader["xStructure"].ToString(), out bool xStructure);
+                    x.xStructure = xStructure;
+                    bool.TryParse(oReader["xClubWF"].ToString(), out bool xClubWF);
+                    x.xClubWF = xClubWF;
                     x.xLorQorAmt = oReader["xLorQorAmt"].ToString().Trim();
 
-                    x.ApplyRPFilter = Convert.ToBoolean(oReader["ApplyRPFilter"].ToString());
+                    bool.TryParse(oReader["ApplyRPFilter"].ToString(), out bool xApplyRPFilter);
+                    x.ApplyRPFilter = xApplyRPFilter;
                     x.RPFieldName = oReader["RPFieldName"].ToString().Trim();
                     x.RPFieldValue = oReader["RPFieldValue"].ToString().Trim();
 
@@ -1982,7 +1987,6 @@ namespace DaldaDex
                 List<CQBClasses.ReportDef> xLstTmp = new List<CQBClasses.ReportDef>();
 
                 line = file.ReadLine();
-                mLst.RemoveAll(p => p.xID.Length > 3);
 
                 do
                 {
@@ -2046,6 +2050,7 @@ namespace DaldaDex
                     }
                 } while (line != null);
 
+                mLst.RemoveAll(p => p.xID.Length > 3);
                 mLst.AddRange(xLstTmp);
                 UpLoad(DBConn);
                 return true;
