@@ -55,7 +55,7 @@ namespace DaldaDex
                             // concatenation turns it into an empty literal. The quantity is
                             // written unquoted as a number.
                             xSBuilder.Append(",('" + xSqlStr(xLst[xIdx].xID) + "','" + xSqlStr(xLst[xIdx].xMonthPlan) + "','" + xSqlStr(xLst[xIdx].xMonthExec) + "','" + xSqlStr(xLst[xIdx].xProcessorID) + "','" + xSqlStr(xLst[xIdx].xResID) +
-                                                        "','" + xSqlStr(xLst[xIdx].xComp) + "'," + xLst[xIdx].xQty.ToString() + ",'" + xSqlStr(xLst[xIdx].xRemark) + "','" + GVar.ConnString.UserID + "','" + tRtS + "')");
+                                                        "','" + xSqlStr(xLst[xIdx].xComp) + "'," + xLst[xIdx].xQty.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + xSqlStr(xLst[xIdx].xRemark) + "','" + GVar.ConnString.UserID + "','" + tRtS + "')");
                             Go_xStrSql = true;
                         }
                     }
@@ -1282,6 +1282,8 @@ xSBuilder.ToString().Substring(1);
                             List<ResProcMap> xLst1 = xxLst.FindAll(p => p.xProcessorID == xzLst9[k].xID);
                             for (int Idx = 0; Idx < xLst1.Count; Idx++)
                             {
+                                if (xLst1.FindIndex(p => p.xResID == xLst1[Idx].xResID) != Idx)
+                                    continue;
                                 Resource xRes = new();
                                 if (Resources.xGetByID(xLst1[Idx].xResID, out xRes))
                                 {
