@@ -2,6 +2,7 @@ using CQBClasses;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -51,8 +52,8 @@ namespace DaldaDex
                             sb.Append(",('" + SqlText(q.PlanMonth) + "','" + SqlText(q.MonthExec) + "','" +
                                 SqlText(q.WFID9) + "','" + SqlText(q.ItemID) + "','" + SqlText(q.MResID) + "','" + SqlText(q.MComp) + "','" +
                                 SqlText(q.PResID) + "','" + SqlText(q.PComp) + "','" + SqlText(q.CResID) + "','" + SqlText(q.CComp) + "','" + SqlText(q.Unit) + "'," +
-                                q.CCoeff.ToString() + "," + q.CQty.ToString() + "," + q.Rate.ToString() + "," +
-                                q.Amount.ToString() + "," + q.RowNo.ToString() + ",'" + SqlText(GVar.ConnString.UserID) + "','" + xTimeStamp + "')");
+                                q.CCoeff.ToString(CultureInfo.InvariantCulture) + "," + q.CQty.ToString(CultureInfo.InvariantCulture) + "," + q.Rate.ToString(CultureInfo.InvariantCulture) + "," +
+                                q.Amount.ToString(CultureInfo.InvariantCulture) + "," + q.RowNo.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(GVar.ConnString.UserID) + "','" + xTimeStamp + "')");
                             xRecordsFound = true;
                         }
                     }
