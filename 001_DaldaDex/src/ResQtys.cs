@@ -40,13 +40,12 @@ namespace DaldaDex
             try
             {
                 CQBClasses.ResQty xResQty = new CQBClasses.ResQty();
-                // The workflow ID likewise comes from the static mWFID.
+                // The workflow ID comes from the static mWFID.
                 xResQty.xWFID9 = mWFID;
                 xResQty.xItemID = xItemID;
                 xResQty.xTaskID = xTaskID;
-                // The resource ID is taken from the static mResID, not from the xResID argument,
-                // so mResID must be set before adding.
-                xResQty.xResID = mResID;
+                // The resource ID is taken from the xResID argument.
+                xResQty.xResID = xResID;
                 xResQty.xQuantity = xQuantity;
                 xResQty.xV1 = xV1;
                 // Adding only changes the in-memory list; the file is written by the delete
