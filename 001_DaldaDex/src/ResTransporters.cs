@@ -30,8 +30,8 @@ namespace DaldaDex
         //'''''''''''''''''''''''''''''''''''''''''''''''''ACTUAL DB METHOD''''''''''''''''''''''''''
         public static void ActualDBUpLoad(SqlConnection DBConn, List<ResTransporter> xLst)
         {
-            // Any failure is swallowed, so a batch that fails leaves earlier batches inserted and
-            // later ones not sent.
+            // Any failure is passed to the caller, so a batch that fails leaves earlier batches
+            // inserted and later ones not sent.
             try
             {
                 int xCount = 0;
@@ -78,7 +78,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
         public static List<ResTransporter> ActualDBDownLoad(SqlDataReader oReader)
@@ -111,11 +111,21 @@ namespace DaldaDex
             {
                 // Full replace: every stored row is deleted, then the whole in-memory list is
                 // inserted.
-                var xSQL = "DELETE FROM dbo.PTM_PrjResTransporter";
-                CQSQL.ExeNonQuery(DBConn, xSQL);
-                ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                try
+                {
+                    var xSQL = "DELETE FROM dbo.PTM_PrjResTransporter";
+                    CQSQL.ExeNonQuery(DBConn, xSQL);
+                    ActualDBUpLoad(DBConn, mLst);
+                    CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
+                }
+                catch
+                {
+                    CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
+                    throw;
+                }
             }
-            catch { }
+            catch { throw; }
         }
 
         public static void UL_By_ResTr(SqlConnection DBConn, string xResTrId)
