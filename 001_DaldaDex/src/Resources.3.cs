@@ -154,11 +154,11 @@ namespace DaldaDex
                         // Lines with fewer than three fields are ignored without an error.
                         if (arr.Length >= 3)
                         {
-                            xItemId = xGetIDFromName(arr[0].Trim());
+                            xItemId = xGetIDFromName(string.Join(",", arr, 0, arr.Length - 2).Trim());
                             // A value that fails to parse becomes 0, so a blank or non-numeric ROE
                             // counts as zero rather than stopping the import.
-                            double.TryParse(arr[1].Trim(), out xROE);
-                            Int16.TryParse(arr[2].Trim(), out xFD);
+                            double.TryParse(arr[arr.Length - 2].Trim(), out xROE);
+                            Int16.TryParse(arr[arr.Length - 1].Trim(), out xFD);
 
                             CQBClasses.Resource p = xGetByID(xItemId);
                             // An item holds either a fixed duration or a rate of execution, never
@@ -230,8 +230,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Only the fourth column (xQtyE) is read back; the name and xQtyT columns are there for
-        /// the user to see and are ignored on import.
+        /// Only the last column (xQtyE) is read back, so a name holding a comma does not shift it;
+        /// the name and xQtyT columns are there for the user to see and are ignored on import.
         /// </summary>
         public static bool IReadFileItemDesQty(SqlConnection DBCQConn, string xFileName)
         {
@@ -252,7 +252,7 @@ namespace DaldaDex
                         {
                             xItemId = arr[0].Trim();
                             // An unparsable quantity becomes 0 and is still written to the item.
-                            double.TryParse(arr[3].Trim(), out xQE);
+                            double.TryParse(arr[arr.Length - 1].Trim(), out xQE);
 
                             int xIndex = mLst.FindIndex(p => p.xID == xItemId);
                             // Rows whose ID is not in the list are skipped.
