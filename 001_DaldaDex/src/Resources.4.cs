@@ -1,5 +1,6 @@
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
@@ -18,10 +19,11 @@
             {
                 return xValue == null ? "" : xValue.Replace("'", "''");
             }
-            public static void ActualDBUpLoad(SqlConnection DBConn,List<Resource> xLst)
+            public static bool ActualDBUpLoad(SqlConnection DBConn,List<Resource> xLst)
             {
                 try
                 {
+                    bool xOk = true;
                     int xIndex = 0;
                     int xCount = 0;
                     // One timestamp is taken before the loop, so every row written by this call,
@@ -45,30 +47,30 @@
                                 // Each row is a leading comma plus a parenthesised tuple. The
                                 // leading comma of the first tuple is removed with Substring(1)
                                 // when the query is built. String fields go through xSqlText,
-                                // which doubles single quotes. Numeric and boolean fields are
-                                // written through their default ToString inside quotes and rely on
-                                // SQL Server converting the text.
+                                // which doubles single quotes. Numbers are written in the invariant
+                                // culture and boolean fields through their default ToString, inside
+                                // quotes, and rely on SQL Server converting the text.
                                 sb.Append(",('" + xSqlText(xLst[xIndex].xID) + "','" + xSqlText(xLst[xIndex].xCode) + "','" + xSqlText(xLst[xIndex].xName) + "','" + xSqlText(xLst[xIndex].xDescription) + "','"
-                                            + xSqlText(xLst[xIndex].xUnitID) + "','" + xLst[xIndex].xRate + "','" + xLst[xIndex].xAdvNoticeDays + "','" + xLst[xIndex].xRoundOff + "','" + xLst[xIndex].xMultiTask + "','" + xLst[xIndex].xCapacity + "','" + xLst[xIndex].xMTDist + "','"
-                                            + xLst[xIndex].xAUMF + "','" + xLst[xIndex].xSeqNo + "','" + xLst[xIndex].V1 + "','"
+                                            + xSqlText(xLst[xIndex].xUnitID) + "','" + xLst[xIndex].xRate.ToString(CultureInfo.InvariantCulture) + "','" + xLst[xIndex].xAdvNoticeDays.ToString(CultureInfo.InvariantCulture) + "','" + xLst[xIndex].xRoundOff + "','" + xLst[xIndex].xMultiTask + "','" + xLst[xIndex].xCapacity.ToString(CultureInfo.InvariantCulture) + "','" + xLst[xIndex].xMTDist.ToString(CultureInfo.InvariantCulture) + "','"
+                                            + xLst[xIndex].xAUMF.ToString(CultureInfo.InvariantCulture) + "','" + xLst[xIndex].xSeqNo + "','" + xLst[xIndex].V1 + "','"
                                             + xSqlText(xLst[xIndex].xAUorBrand) + "','" + xSqlText(xLst[xIndex].xRefCode1) + "','"
                                             + xSqlText(xLst[xIndex].xRefCode2) + "','" +
-                                              xLst[xIndex].xQuantityT + "','" +
-                                              xLst[xIndex].xQuantityE + "','" +
-                                            xLst[xIndex].xAmount + "','" +
-                                            xLst[xIndex].xRateExec + "','" +
+                                              xLst[xIndex].xQuantityT.ToString(CultureInfo.InvariantCulture) + "','" +
+                                              xLst[xIndex].xQuantityE.ToString(CultureInfo.InvariantCulture) + "','" +
+                                            xLst[xIndex].xAmount.ToString(CultureInfo.InvariantCulture) + "','" +
+                                            xLst[xIndex].xRateExec.ToString(CultureInfo.InvariantCulture) + "','" +
                                             xLst[xIndex].xShow + "','" +
                                             xLst[xIndex].xIsItem + "','" +
                                             xLst[xIndex].xForPlanning + "','" +
                                             xLst[xIndex].xCompletionBy + "','" +
-                                            xLst[xIndex].xDepth + "','" +
-                                            xLst[xIndex].xWidth + "','" +
+                                            xLst[xIndex].xDepth.ToString(CultureInfo.InvariantCulture) + "','" +
+                                            xLst[xIndex].xWidth.ToString(CultureInfo.InvariantCulture) + "','" +
                                             xLst[xIndex].xFixedDuration + "','" +
                                             xLst[xIndex].xLayerLag + "','" +
-                                            xLst[xIndex].xPercent + "','" +
+                                            xLst[xIndex].xPercent.ToString(CultureInfo.InvariantCulture) + "','" +
                                             xSqlText(xLst[xIndex].xWBSLevel) + "','" +
                                             xLst[xIndex].xSumActivity + "','" +
-                                            xLst[xIndex].xCount + "','" +
+                                            xLst[xIndex].xCount.ToString(CultureInfo.InvariantCulture) + "','" +
                                             xSqlText(xLst[xIndex].xType) + "','" +
                                             xSqlText(xLst[xIndex].xV) + "','" +
                                             xSqlText(GVar.ConnString.UserID) + "','" +
@@ -88,11 +90,14 @@
                             // same position.
                             string xQry = "INSERT INTO dbo.PTM_PrjResource (xID,xCode,xName,xDescription,xUnitID,xRate,xAdvNoticeDays,xRoundOff,xMultiTask,xCapacity,xMTDist,xAUMF,xSeqNo,V1,xAUorBrand,xRefCode1,xRefCode2," +
                             "xQuantityT,xQuantityE,xAmount,xRateExec,xShow,xIsItem,xForPlanning,xCompletionBy,xDepth,xWidth,xFixedDuration,xLayerLag,xPercent,xWBSLevel,xSumActivity,xCount,xType,xV,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                            CQSQL.ExeNonQuery(DBConn, xQry, false);
+                            // A failed batch makes the result false; the later batches are
+                            // still sent.
+                            if (!CQSQL.ExeNonQuery(DBConn, xQry, false)) xOk = false;
                         }
                     } while (xIndex < xLst.Count);
+                    return xOk;
                 }
-                catch { }
+                catch { return false; }
             }
             public static bool UpLoad3(SqlConnection DBConn)
             {
