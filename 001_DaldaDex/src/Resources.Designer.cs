@@ -413,7 +413,7 @@ namespace DaldaDex
         {
             try
             {
-                if (TV.SelectedNode == null || TV.SelectedNode.Level != 2) { return; }
+                if (TV.SelectedNode == null || TV.SelectedNode.Level != 3) { return; }
                 string xID12 = TV.SelectedNode.Name;
                 List<Resource> xLst = new List<Resource>();
                 if (xID12.Length != 12) { return; }
