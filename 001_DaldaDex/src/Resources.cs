@@ -157,8 +157,7 @@ namespace DaldaDex
                 // still gets inserted; the delete-then-insert pair acts as an upsert keyed on xID.
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE xID = '" + SqlLiteral(xNew.xID) + "'", false);
                 List<CQBClasses.Resource> Lst = new List<Resource>() { xNew };
-                ActualDBUpLoad(DBConn, Lst);
-                return true;
+                return ActualDBUpLoad(DBConn, Lst);
             }
             catch
             {
@@ -455,19 +454,19 @@ namespace DaldaDex
 
                 xRes.xDepth = xLength;
                 xRes.xWidth = xWidth;
-                // Convert.ToInt16 throws on empty or non-numeric text and on values outside
-                // -32768..32767; the catch then returns the failure ID before anything is added to
-                // mLst.
-                xRes.xFixedDuration = Convert.ToInt16(xFixedDuration);
+                // An empty box stores 0; Convert.ToInt16 throws on non-numeric text and on values
+                // outside -32768..32767, and the catch then returns the failure ID before anything
+                // is added to mLst.
+                xRes.xFixedDuration = string.IsNullOrWhiteSpace(xFixedDuration) ? (short)0 : Convert.ToInt16(xFixedDuration);
                 xRes.xLayerLag = xLayerLag;
                 xRes.xPercent = xPercent;
                 xRes.xSumActivity = xSumActivity;
                 xRes.xCount = xCount;
                 
-                // The entry is added to mLst before the database write, and the result of
-                // IUpLoadSingle is not checked, so a failed write leaves the entry only in memory.
+                // The entry is added to mLst before the database write and is taken out again
+                // if IUpLoadSingle fails, so a failed write leaves nothing in memory.
                 mLst.Add(xRes);
-                IUpLoadSingle(DBCQConn, xRes);
+                if (!IUpLoadSingle(DBCQConn, xRes)) { mLst.Remove(xRes); return "-999999999"; }
                 return xRetVal;
             }
             catch
@@ -600,11 +599,11 @@ namespace DaldaDex
                 string xUnitID = TVUnit.SelectedNode.Name;
                 
                 if (!IValidationUpdate9(TVItem, txtItemCode, txtShortName, txtDesc, TVUnit, txtQuantity, txtRate, txtRateExec, "Item",  txtLayerLag, txtPercent, txtItemCount)) { return; }
-                // Length, width, fixed duration and count are converted without their own checks;
-                // text that does not parse throws, and the catch drops the whole update without a
-                // message.
+                // An empty length or width is taken as 0; otherwise length, width, fixed duration
+                // and count are converted without their own checks; text that does not parse
+                // throws, and the catch drops the whole update without a message.
                 IUpdate9(DBCQConn, TVItem.SelectedNode.Name, txtItemCode.Text, xRefCode1, xRefCode2, txtDesc.Text, txtShortName.Text, xUnitID, Convert.ToDouble(txtRate.Text), Convert.ToDouble(txtQuantity.Text),
-                    Convert.ToDouble(txtRateExec.Text), xCompletionBy, Convert.ToDouble(txtLength.Text), Convert.ToDouble(txtWidth.Text), txtFixedDuration.Text, Convert.ToInt16(txtLayerLag.Text),
+                    Convert.ToDouble(txtRateExec.Text), xCompletionBy, txtLength.Text.Trim() == "" ? 0 : Convert.ToDouble(txtLength.Text), txtWidth.Text.Trim() == "" ? 0 : Convert.ToDouble(txtWidth.Text), txtFixedDuration.Text, Convert.ToInt16(txtLayerLag.Text),
                     Convert.ToDouble(txtPercent.Text), chkSumActivity.Checked, Convert.ToDouble(txtItemCount.Text));
                 Resources.IPopTV(TVItem, xFlagLinOrNonLin, true);
                 PTMFunctions.SelectNode(TVItem, xID, true);
