@@ -342,6 +342,7 @@ namespace DaldaDex
                         MessageBox.Show("InValid Units, Line No : " + LineNo.ToString());
                         return false;
                     }
+                    xRate = 0;
                     if (xData.Length > 5)
                     {
                         double.TryParse(xData[5], out xRate);
@@ -479,7 +480,7 @@ namespace DaldaDex
             try
             {
                 // A missing file throws, and the empty catch leaves the data unchanged.
-                StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string sLine = "";
                 double xCapacity = 1;
                 sLine = objReader.ReadLine().Trim();
@@ -562,7 +563,7 @@ namespace DaldaDex
         {
             try
             {
-                StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string sLine = "";
                 string xStr = "";
                 double xRate = 0;
