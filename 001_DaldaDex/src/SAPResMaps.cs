@@ -345,7 +345,7 @@ namespace DaldaDex
             {
                 {
                     mLst.Clear();
-                    var Stream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
+                    using var Stream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                     Stream.ReadLine();
                     while (!Stream.EndOfStream)
                     {
