@@ -46,6 +46,7 @@ namespace DaldaDex
             {
                 int i1 = 0;
                 int i2 = 0;
+                bool xOk = true;
                 // All rows written by one call share this timestamp.
                 string xTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
                 do
@@ -78,12 +79,13 @@ namespace DaldaDex
                     if (blnItemSel)
                     {
                         string SQL = "INSERT INTO dbo.PTM_PrjSTDefaultLink (xItemID9,xItemID9P,xStyle,xLag,xSeqNo,xUserId,xTimeStamp) VALUES" + SQL1.ToString().Substring(1);
-                        // The result of the insert is not checked, so this method returns true
-                        // once the loop finishes.
-                        xExeNonQuery(DBConn, SQL, xParams.ToArray());
+                        // A failed insert makes the method return false; the later batches
+                        // are still sent.
+                        if (!xExeNonQuery(DBConn, SQL, xParams.ToArray()))
+                            xOk = false;
                     }
                 } while (i1 < xLst.Count());
-                return true;
+                return xOk;
             }
             catch
             {
@@ -355,8 +357,9 @@ namespace DaldaDex
 
                 // Item names are written instead of IDs, and the sequence number is not written.
                 // On import, the row order of the file sets the order.
-                for (int i = 0; i < mLst.Count(); i++)
-                    data.AppendLine(Resources.xGetNameFromID(mLst[i].xItemID9) + "," + Resources.xGetNameFromID(mLst[i].xItemID9P) + "," + mLst[i].xStyle + "," + mLst[i].xLag.ToString());
+                List<STDefaultLink> xLst = mLst.OrderBy(p => p.xSeqNo).ToList();
+                for (int i = 0; i < xLst.Count(); i++)
+                    data.AppendLine(Resources.xGetNameFromID(xLst[i].xItemID9) + "," + Resources.xGetNameFromID(xLst[i].xItemID9P) + "," + xLst[i].xStyle + "," + xLst[i].xLag.ToString());
                 StreamWriter sw = new StreamWriter(strFileName);
                 sw.Write(data);
                 sw.Close();
