@@ -495,9 +495,9 @@ namespace DaldaDex
                 {
                     return;
                 }
-                // The database row is removed first; if that fails the in-memory list stays as it
-                // is.
-                if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo." + "PTM_PrjSTItemDef" + " WHERE xID = '" + SqlText(xidLess7) + "' ") == false)
+                // The database rows, including descendants, are removed first; if that fails the
+                // in-memory list stays as it is.
+                if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo." + "PTM_PrjSTItemDef" + " WHERE LEFT(xID, " + xidLess7.Length.ToString() + ") = '" + SqlText(xidLess7) + "' ") == false)
                 {
                     return;
                 }
