@@ -16,7 +16,7 @@ namespace DaldaDex
         {
             try
             {
-                int iPos = 0; int iLastPos = 0;
+                int iPos = 0; int iLastPos = 0; bool xOk = true;
                 // All rows written in one call share this timestamp, formatted as yyyyMMddHHmmss.
                 // Each batch reuses it.
                 string xst = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -51,13 +51,14 @@ namespace DaldaDex
                         // most 402 parameters: four per row plus the shared @u and @t.
                         // Substring(1) drops the leading comma of the first VALUES tuple.
                         string xSql = "INSERT INTO dbo.PTM_PrjSTParamEqDef (xSeqNo,xId,xParId,Style,xUserId,xTimeStamp) VALUES" + xSBFields.ToString().Substring(1);
-                        ExeNonQueryParams(DBConn, xSql, xParams);
+                        // A failed batch makes the result false; the later batches are still sent.
+                        if (!ExeNonQueryParams(DBConn, xSql, xParams)) xOk = false;
 
                     }
 
                 } while (iPos < xLst.Count);
 
-                return true;
+                return xOk;
             }
             catch
             {
@@ -342,9 +343,9 @@ namespace DaldaDex
                 if (MessageBox.Show("Do You Want To Delete The Equation Member ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
 
 
-                if (!ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjSTParamEqDef WHERE xId = @xId ", new List<SqlParameter>() { new SqlParameter("@xId", (object)xEquId ?? string.Empty) })) return;
-                // The selected equation node and all its members are removed from memory. Only the
-                // row with the exact id is deleted in the table.
+                if (!ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjSTParamEqDef WHERE xId LIKE @xId + '%' ", new List<SqlParameter>() { new SqlParameter("@xId", (object)xEquId ?? string.Empty) })) return;
+                // The selected equation node and all its members are removed from memory. The
+                // same rows are deleted in the table.
                 xDelete(xEquId);
                 // The tree is rebuilt from the selected parameter node's id, which must be the
                 // 9-digit parameter id.
