@@ -454,13 +454,13 @@ namespace DaldaDex
                 // The passes run in order on the already pruned list, so an entry is reported
                 // under the first pass that catches it.
                 xLstInValid = new List<STParam>();
-                List<string> xLst6 = mLst.FindAll(p => p.xId.Length == 9).Select(p => p.xId).ToList();
+                List<string> xLst6 = mLst.FindAll(p => p.xId.Length == 6).Select(p => p.xId).ToList();
                 xLstInValid = mLst.FindAll(p => p.xId.Length == 9 && !xLst6.Contains(p.xId.Substring(0, 6)));
                 PopInValidSTParam(xWS, xLstInValid, "Invalid STParam");
                 mLst.RemoveAll(p => p.xId.Length == 9 && !xLst6.Contains(p.xId.Substring(0, 6)));
 
                 xLstInValid = new List<STParam>();
-                List<string> xLst9 = mLst.FindAll(p => p.xId.Length == 12).Select(p => p.xId).ToList();
+                List<string> xLst9 = mLst.FindAll(p => p.xId.Length == 9).Select(p => p.xId).ToList();
                 xLstInValid = mLst.FindAll(p => p.xId.Length == 12 && !xLst9.Contains(p.xId.Substring(0, 9)));
                 PopInValidSTParam(xWS, xLstInValid, "Invalid STParam");
                 mLst.RemoveAll(p => p.xId.Length == 12 && !xLst9.Contains(p.xId.Substring(0, 9)));
