@@ -235,7 +235,7 @@ namespace DaldaDex
                 string xArg1 = TVBDCommands.SelectedNode.Name;
                 STPreProcDef xBDTempEmpty = new STPreProcDef() { xCmdType = xCmdType, xArg1 = xArg1, xStItemId = "-", xWFID9 = xWFID9 };
                 string xRetID = xAdd(xBDTempEmpty);
-                STPreProcDefs.UpLoadSingle(DBConn, xRetID);
+                ActualUpLoad(DBConn, mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xId == xRetID));
                 PopTV(TVWF, TVBDSelCommands);
             }
             catch (Exception e) { }
