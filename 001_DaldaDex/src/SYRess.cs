@@ -50,7 +50,7 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma that comes before the first row
                         // tuple.
                         String str = "INSERT INTO dbo.PTM_PrjSYRes (SeqNo,ResId,SYId,xUserId,xTimeStamp) VALUES" + SB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, str, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, str, false)) return false;
                     }
                 } while (index < xLst.Count);
                 return true;
@@ -65,10 +65,13 @@ namespace DaldaDex
             try
             {
                 // The whole table is replaced on each save: everything is deleted, then all of
-                // mLst is inserted again. A failure in either step is swallowed, so a failed
-                // insert can leave the table empty while mLst still holds the data.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjSYRes", false);
-                SYRess.ActualDBUpLoad(DBConn, mLst);
+                // mLst is inserted again. Both steps run in one transaction, so a failure in
+                // either step rolls back and leaves the table as it was.
+                if (!CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false)) return;
+                if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjSYRes", false) && SYRess.ActualDBUpLoad(DBConn, mLst))
+                    CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
+                else
+                    CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -98,7 +101,7 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
+                List<CQBClasses.SYRes> xLst = new List<CQBClasses.SYRes>();
                 SqlCommand DBCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjSYRes", DBConn);
                 DBCmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader oReader = DBCmd.ExecuteReader())
@@ -109,9 +112,11 @@ namespace DaldaDex
                         xRes.SeqNo = Convert.ToInt32(oReader["SeqNo"].ToString());
                         xRes.ResId = oReader["ResId"].ToString().Trim();
                         xRes.SYId = oReader["SYId"].ToString().Trim();
-                        mLst.Add(xRes);
+                        xLst.Add(xRes);
                     }
                 }
+                mLst.Clear();
+                mLst.AddRange(xLst);
             }
             catch
             {
