@@ -26,6 +26,7 @@ namespace DaldaDex
             {
                 int I = 0;
                 int BN = 0;
+                bool xOK = true;
                 // One timestamp taken before the loop, so every batch of this upload carries the
                 // same xTimeStamp.
                 string xDateTime=System.DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -61,11 +62,12 @@ namespace DaldaDex
                         }
                         catch
                         {
+                            xOK = false;
                         }
                     }
                     
                 } while (I < xLst.Count);
-                return true;
+                return xOK;
             }
             catch
             {
