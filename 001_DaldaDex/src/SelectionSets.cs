@@ -820,11 +820,13 @@ namespace DaldaDex
             {
                 if (File.Exists(strPath)) File.Delete(strPath);
                 StringBuilder sb = new StringBuilder();
-                sb.AppendLine(@"xID,xStyleName,xPhPSS,xPhAss,xWFSS,xItemSS, xPh,xWF,xItem,xRes,xRPro,xV1,xV2");
+                sb.AppendLine(@"xID,xValue,xSeqNo");
 
                 // This sort is assigned back to mLst, so the cache itself stays ordered by ID
                 // afterwards.
                 mLst = mLst.OrderBy(p => p.xID).ToList();
+                foreach (CQBClasses.SelectionSet xItem in mLst)
+                    sb.AppendLine(xItem.xID + "," + xItem.xValue + "," + xItem.xSeqNo);
 
                 System.IO.StreamWriter oWrite = new System.IO.StreamWriter(strPath);
                 oWrite.Write(sb);
