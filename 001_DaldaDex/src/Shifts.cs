@@ -66,6 +66,7 @@ namespace DaldaDex
             {
                 int C = 0;
                 int C1 = 0;
+                bool xOK = true;
                 // Every row written in one call gets the same timestamp and the current user id,
                 // neither of which is kept in mLst.
                 string xTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -105,12 +106,12 @@ namespace DaldaDex
                         // Each row is prefixed with a comma, so the first character is dropped to
                         // form a valid VALUES list.
                         string Str = "INSERT INTO dbo.PTM_PrjShift (xID,xName,xFromTime,xToTime,xQty,xRemark,xUserId,xTimeStamp) VALUES" + Sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, Str, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, Str, false)) xOK = false;
                     }
                 }
                 while (C < xLst.Count);
 
-                return true;
+                return xOK;
             }
             catch
             {
@@ -124,7 +125,7 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
+                List<DrareRel.Shift> xNew = new List<DrareRel.Shift>();
                 SqlCommand Cmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjShift", DBConn);
                 Cmd.CommandType = System.Data.CommandType.Text;
                 using (SqlDataReader oReader = Cmd.ExecuteReader())
@@ -138,9 +139,11 @@ namespace DaldaDex
                         p.xToTime = oReader["xToTime"].ToString().Trim();
                         p.xQty = oReader["xQty"].ToString().Trim();
                         p.xRemark = oReader["xRemark"].ToString().Trim();
-                        mLst.Add(p);
+                        xNew.Add(p);
                     }
                 }
+                mLst.Clear();
+                mLst.AddRange(xNew);
             }
             catch
             {
