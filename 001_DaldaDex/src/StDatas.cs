@@ -18,8 +18,8 @@ namespace DaldaDex
         static List<DrareRel.STData> mLst = new List<DrareRel.STData>();
 
         /// <summary>
-        /// Inserts rows in batches of 100 multi-row VALUES tuples. A batch that fails is dropped
-        /// without reporting, and the rest carry on. All rows share one timestamp.
+        /// Inserts rows in batches of 100 multi-row VALUES tuples. A batch that fails is reported
+        /// to the user, and the rest carry on. All rows share one timestamp.
         /// </summary>
         public static void ActualUpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn, List<DrareRel.STData> xLst)
         {
@@ -71,9 +71,9 @@ namespace DaldaDex
                         {
                             xSqlCmd.ExecuteNonQuery();
                         }
-                        catch
+                        catch (Exception xE)
                         {
-
+                            MessageBox.Show(xE.Message);
                         }
                     }
                 } while (i < xLst.Count);
@@ -155,11 +155,13 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the in-memory list with the table contents. If a row fails to convert, the list
-        /// keeps only the rows read before it.
+        /// Replaces the in-memory list with the table contents. If the read fails, the previous
+        /// list is kept and the error is shown.
         /// </summary>
         public static void DownLoad(Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
+            List<DrareRel.STData> xPrev = mLst.ToList();
+
             try
             {
                 mLst.Clear();
@@ -184,9 +186,11 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
+            catch (Exception xE)
             {
-
+                mLst.Clear();
+                mLst.AddRange(xPrev);
+                MessageBox.Show(xE.Message);
             }
         }
 
@@ -324,9 +328,18 @@ namespace DaldaDex
                     return;
                 }
 
-                // The selected node's name itself is used as the group prefix, with no climb to
-                // the root as in SaveDGV.
+                // The group prefix is taken from the root of the selected tree node, as in SaveDGV.
                 string xSPrjId = TV.SelectedNode.Name;
+
+                if (TV.SelectedNode.Level == 1)
+                {
+                    xSPrjId = TV.SelectedNode.Parent.Name;
+                }
+
+                if (TV.SelectedNode.Level == 2)
+                {
+                    xSPrjId = TV.SelectedNode.Parent.Parent.Name;
+                }
 
                 foreach (DataGridViewCell xCell in DGV.SelectedCells)
                 {
