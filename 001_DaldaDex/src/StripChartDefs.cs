@@ -151,9 +151,12 @@ namespace DaldaDex
                     }
                    
                     oData.xV2 = oReader["xV2"].ToString().Trim();
-                    // A non-numeric xSeqNo or a non-boolean ApplyRPFilter throws here. The catch
-                    // then returns an empty list, which drops every row read so far.
-                    oData.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString());
+                    // A missing or non-numeric xSeqNo is read as 0. A non-boolean ApplyRPFilter
+                    // throws here; the catch then returns an empty list, which drops every row
+                    // read so far.
+                    int xSeqNo;
+                    int.TryParse(oReader["xSeqNo"].ToString(), out xSeqNo);
+                    oData.xSeqNo = xSeqNo;
                     oData.ApplyRPFilter = Convert.ToBoolean(oReader["ApplyRPFilter"].ToString());
                     oData.RPFieldName = oReader["RPFieldName"].ToString().Trim();
                     oData.RPFieldValue = oReader["RPFieldValue"].ToString().Trim();
@@ -187,8 +190,7 @@ namespace DaldaDex
 
                if (mLst.Count == 0)
                {
-                   // With the cache empty, this reaches UpLoad, which clears the table and inserts
-                   // no rows.
+                   // With the cache empty, this writes nothing and leaves the table as it is.
                    xAddDefaultGroup(DBConn);
                }
             }
@@ -699,7 +701,7 @@ namespace DaldaDex
                 if (mLst.Count > 0) { return true; }
 
                 if (DBConn == null) { return true; }
-                UpLoad(DBConn);
+                ActualDBUpLoad(DBConn, mLst.ToList());
                 return true;
             }
             catch { return false; }
@@ -958,6 +960,7 @@ namespace DaldaDex
                 mLst[xIndex].xPhase = xPhase;
                 mLst[xIndex].xWF = xWF;
                 mLst[xIndex].xItem = xItem;
+                mLst[xIndex].xSetting = xSetting;
                 // Every update resets xV1 and xV2 to "-" whatever they held before.
                 mLst[xIndex].xV1 = "-";
                 mLst[xIndex].xV2 = "-";
@@ -1295,10 +1298,10 @@ namespace DaldaDex
                 }
                 while (line != null);
 
-                // The whole cache is replaced, so 3- and 9-character entries that are not in the
-                // file are dropped. UpLoad then clears the table and writes only the imported
-                // rows.
-                mLst = xLst;
+                // The 6-character entries in the cache are replaced by those in the file; 3- and
+                // 9-character entries are kept. UpLoad then clears the table and writes the
+                // resulting cache.
+                mLst = mLst.Where(p => p.xID.Length != 6).Concat(xLst).ToList();
 
                 UpLoad(DBConn);
 
