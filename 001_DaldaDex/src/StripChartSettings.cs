@@ -83,6 +83,7 @@ namespace DaldaDex
             try
             {
                 int rFound = 0, rxxx = 0;
+                bool xOK = true;
                 // All rows written by one call share this 14-digit year-to-second stamp, so a
                 // batch can be identified by xTimeStamp.
                 string sTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -112,11 +113,12 @@ namespace DaldaDex
                         // Every row fragment starts with a comma, so the first character is
                         // dropped to leave a valid VALUES list.
                         string sqlstr = GetColNameString() + sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, sqlstr);
+                        if (!CQSQL.ExeNonQuery(DBConn, sqlstr))
+                            xOK = false;
                     }
                 } while (rFound < xLst.Count);
 
-                return true;
+                return xOK;
             }
             catch
             {
