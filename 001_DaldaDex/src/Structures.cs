@@ -9,6 +9,7 @@ using CQBClasses;
 using DevExpress.Spreadsheet;
 using System.IO;
 using System.Diagnostics;
+using System.Globalization;
 using static DaldaDex.BaseCHS;
 
 namespace DaldaDex
@@ -82,6 +83,7 @@ namespace DaldaDex
            {
                int iCount = 0;
                int k = 0;
+               bool xOK = true;
                // The timestamp is stored as text in the form yyyyMMddHHmmss, the same form Recover
                // compares against.
                string DT_Banco = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -108,10 +110,10 @@ namespace DaldaDex
                            xParams.Add(new SqlParameter("@Id" + n, xLst[iCount].xId9 ?? ""));
                            xParams.Add(new SqlParameter("@WF" + n, xLst[iCount].xWFID3 ?? ""));
                            xParams.Add(new SqlParameter("@Name" + n, xLst[iCount].xName ?? ""));
-                           // The chainage values are sent as strings from double.ToString(), so
-                           // the result depends on the current culture's decimal separator.
-                           xParams.Add(new SqlParameter("@From" + n, xLst[iCount].xRD0From.ToString()));
-                           xParams.Add(new SqlParameter("@To" + n, xLst[iCount].xRD0To.ToString()));
+                           // The chainage values are sent as strings formatted with the invariant
+                           // culture, so the decimal separator does not depend on the client.
+                           xParams.Add(new SqlParameter("@From" + n, xLst[iCount].xRD0From.ToString(CultureInfo.InvariantCulture)));
+                           xParams.Add(new SqlParameter("@To" + n, xLst[iCount].xRD0To.ToString(CultureInfo.InvariantCulture)));
                            xParams.Add(new SqlParameter("@KM" + n, xLst[iCount].xKMtr ?? ""));
                            xParams.Add(new SqlParameter("@Desc" + n, xLst[iCount].xDesc ?? ""));
                            xParams.Add(new SqlParameter("@User" + n, GVar.ConnString.UserID ?? ""));
@@ -125,12 +127,11 @@ namespace DaldaDex
                    {
                        // Substring(1) drops the leading comma in front of the first row tuple.
                        string xCMD = "INSERT INTO dbo.PTM_PrjStructure1 (xId,xWFID3,xName,xRD0From,xRD0To,xKMtr,xDesc,xUserId,xTimeStamp) VALUES" + st.ToString().Substring(1);
-                       // The result is ignored, so a failed batch still leads to a return value of
-                       // true.
-                       xExeNonQuery(DBConn, xCMD, xParams.ToArray());
+                       // A failed batch makes the method return false; later batches still go.
+                       if (!xExeNonQuery(DBConn, xCMD, xParams.ToArray())) xOK = false;
                    }
                } while (iCount < xLst.Count);
-               return true;
+               return xOK;
            }
            catch
            {
@@ -237,10 +238,10 @@ namespace DaldaDex
                    xTemp.xId9 = oReader["xId"].ToString().Trim();
                    xTemp.xWFID3 = oReader["xWFID3"].ToString().Trim();
                    xTemp.xName = oReader["xName"].ToString().Trim();
-                   // The chainage is parsed from its text form with the current culture, to match
-                   // how ActualDBUpLoad writes it.
-                   xTemp.xRD0From = Convert.ToDouble(oReader["xRD0From"].ToString());
-                   xTemp.xRD0To = Convert.ToDouble(oReader["xRD0To"].ToString());
+                   // The chainage is parsed from its text form with the invariant culture, to
+                   // match how ActualDBUpLoad writes it, or else with the current culture.
+                   xTemp.xRD0From = xParseCH(oReader["xRD0From"]);
+                   xTemp.xRD0To = xParseCH(oReader["xRD0To"]);
                    xTemp.xKMtr = oReader["xKMtr"].ToString().Trim();
                    xTemp.xDesc = oReader["xDesc"].ToString().Trim();
                    Temp.Add(xTemp);
@@ -251,6 +252,16 @@ namespace DaldaDex
            {
                return new List<Structure>();
            }
+       }
+       /// <summary>
+       /// Reads a chainage written with the invariant culture, or with the current culture.
+       /// </summary>
+       private static double xParseCH(object xVal)
+       {
+           double d;
+           string s = xVal.ToString();
+           if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
+           return Convert.ToDouble(s);
        }
        /// <summary>
        /// Reloads the cache from the database. The cache is cleared first, so if the read fails the
