@@ -542,7 +542,7 @@ namespace DaldaDex
                 xSB.AppendLine(" IF @xUserIsAlive = 0 ");
                 // UserOut is the user named by whichever log-out closed the session. After
                 // xForceLogOut this can be a different user from UserIn.
-                xSB.AppendLine(" SELECT @xUserOut = UserOut  FROM [PTM_PlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
+                xSB.AppendLine(" SELECT TOP 1 @xUserOut = UserOut  FROM [PTM_PlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
                 xSB.AppendLine(" END ");
 
                 DBFunctions.ExeNonQuery(DBConn, xSB.ToString(), false);
@@ -570,7 +570,7 @@ namespace DaldaDex
                 xSB.AppendLine(" AS BEGIN ");
                 xSB.AppendLine(" SELECT @xUserIsAlive = COUNT(UserIn)  FROM [PTM_MyBookPlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID AND  UserOut = '-'");
                 xSB.AppendLine(" IF @xUserIsAlive = 0 ");
-                xSB.AppendLine(" SELECT @xUserOut = UserOut  FROM [PTM_MyBookPlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
+                xSB.AppendLine(" SELECT TOP 1 @xUserOut = UserOut  FROM [PTM_MyBookPlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
                 xSB.AppendLine(" END ");
 
                 DBFunctions.ExeNonQuery(MBConn, xSB.ToString(), false);
