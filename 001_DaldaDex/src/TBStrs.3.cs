@@ -46,9 +46,9 @@ namespace DaldaDex
                 xSB.AppendLine("SELECT	TOP 1 xKMtr");
                 xSB.AppendLine("FROM	[dbo].[PTM_PrjBaseCH]");
                 // Nearest match turns the stored "km+m" text into a decimal and compares it with
-                // "km.m" built from the inputs. For example, '12+340' becomes 12.340, and inputs
+                // km + m/1000 built from the inputs. For example, '12+340' becomes 12.340, and inputs
                 // 12 and 345 give 12.345, a distance of 0.005.
-                xSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -CAST(cast(@ChFromKm as varchar) + '.' + cast(@ChFromMtr as varchar) AS float))");
+                xSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -(@ChFromKm + @ChFromMtr / 1000.0))");
                 xSB.AppendLine("END");
                 xSB.AppendLine("END");
                 xSB.AppendLine("ELSE");
@@ -64,7 +64,7 @@ namespace DaldaDex
                 xSB.AppendLine("SELECT	TOP 1 xKMtr");
                 xSB.AppendLine("FROM	[dbo].[PTM_PrjBaseCH]");
                 // Same nearest-match rule as the start branch, applied to the end chainage.
-                xSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -CAST(cast(@ChToKm as varchar) + '.' + cast(@ChToMtr as varchar) AS float))");
+                xSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -(@ChToKm + @ChToMtr / 1000.0))");
                 xSB.AppendLine("END");
                 xSB.AppendLine("END");
 
