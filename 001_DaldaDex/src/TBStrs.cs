@@ -83,7 +83,9 @@ namespace DaldaDex
                     else
                         CQLog.xAddLine("Table Created : " + xTBNames[I]);
 
-                    if (!CheckDelTBColumns(dbMBConn, "xDel_" + xTBNames[I]))
+                    // The archive table was rebuilt just above, so it has none of the add-on
+                    // columns that mLst_Schema_MB may still list for it.
+                    if (!CheckDelTBColumns(dbMBConn, "xDel_" + xTBNames[I], new List<TBSchema>()))
                     {
                         CQLog.xAddLine("Error Checking AddOn Coloumns in MB Table xDel_" + xTBNames[I]);
                         MessageBox.Show("Error Checking AddOn Coloumns in MB Table xDel_" + xTBNames[I]);
@@ -168,7 +170,7 @@ namespace DaldaDex
                             return false;
                         }
                     }
-                    if (!CheckDelTBColumns(dbCQMasterConn, "xDel_" + xTBNames[I]))
+                    if (!CheckDelTBColumns(dbCQMasterConn, "xDel_" + xTBNames[I], mLst_Schema_Master))
                     {
                         MessageBox.Show("Error Checking AddOn Coloumns in MB Table xDel_" + xTBNames[I]);
                         return false;
@@ -253,7 +255,7 @@ namespace DaldaDex
                         }
                     }
 
-                    if (!CheckDelTBColumns(dbMoAppConn, "xDel_" + xTBNames[I]))
+                    if (!CheckDelTBColumns(dbMoAppConn, "xDel_" + xTBNames[I], mLst_Schema_MoApp))
                     {
                         MessageBox.Show("Error Checking AddOn Coloumns in MoApp Table Del_" + xTBNames[I]);
                         return false;
@@ -352,7 +354,7 @@ namespace DaldaDex
                         CheckColumns(dbConn, "xDel_", T1[I], mLst_Schema_Prj);
                     }
 
-                    CheckDelTBColumns(dbConn, "xDel_" + T1[I]);
+                    CheckDelTBColumns(dbConn, "xDel_" + T1[I], mLst_Schema_Prj);
                 }
 
                 // The delete triggers are checked only after every live table and archive table
@@ -568,10 +570,9 @@ namespace DaldaDex
             try
             {
                 xLstCQTBColumns = xGetTBColumns(xTBName);
-                // Columns on the SQL side always come from mLst_Schema_Prj, not from the
-                // xLst_Schema argument, so the cached project schema must already be loaded when
-                // this runs, even when called for the MB, Master or MoApp databases.
-                List<TBSchema> SQLColumns = mLst_Schema_Prj.FindAll(p => p.TABLE_NAME == xPrefix + xTBName);
+                // Columns on the SQL side come from the xLst_Schema argument, which the caller
+                // loads for the database being checked.
+                List<TBSchema> SQLColumns = xLst_Schema.FindAll(p => p.TABLE_NAME == xPrefix + xTBName);
                 for (i = 0; i < xLstCQTBColumns.Count; i++)
                 {
                     TBSchema xSQLcol = SQLColumns.Find(p => p.COLUMN_NAME == xLstCQTBColumns[i].xColName);
@@ -662,16 +663,16 @@ namespace DaldaDex
             }
         }
 
-        public static bool CheckDelTBColumns(SqlConnection dbConn, string xTBName)
+        public static bool CheckDelTBColumns(SqlConnection dbConn, string xTBName, List<TBSchema> xLst_Schema)
         {
             int i = 0;
             List<TBStr> xLstCQTBColumns = new List<TBStr>();
             try
             {
-                // Reads from mLst_Schema_Prj whatever database the connection points at, so the
-                // four archive columns are matched against that cached list; a column missing from
-                // it is added with ALTER TABLE ADD.
-                List<TBSchema> SQLColumns = mLst_Schema_Prj.FindAll(p => p.TABLE_NAME == xTBName);
+                // Reads the schema list the caller loaded for the database the connection points
+                // at, so the four archive columns are matched against that list; a column missing
+                // from it is added with ALTER TABLE ADD.
+                List<TBSchema> SQLColumns = xLst_Schema.FindAll(p => p.TABLE_NAME == xTBName);
 
                 xLstCQTBColumns.Add(new TBStr("-", "MCName", "varchar", "20", "-"));
                 xLstCQTBColumns.Add(new TBStr("-", "ServerName", "varchar", "20", "-"));
