@@ -52,6 +52,7 @@ namespace DaldaDex
             try
             {
                 int jj = 0, kk = 0;                
+                bool xOK = true;
                 string TimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
                 do
                 {
@@ -89,12 +90,11 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma of the first value tuple.
                         string q99 = "INSERT INTO dbo.PTM_PrjTargetDate (xID,xPlanID,xWFID9,xItemID,xComp,xStartDate,xEndDate,xSeqNo,xUserId,xTimeStamp) VALUES" + q66.ToString().Substring(1);
-                        // The result is ignored, so a failed batch still lets the method return
-                        // true.
-                        ExeNonQueryParams(DBConn, q99, q77);
+                        // A failed batch makes the method return false; later batches still go.
+                        if (!ExeNonQueryParams(DBConn, q99, q77)) xOK = false;
                     }
                 } while (jj < xLst.Count);
-                return true;
+                return xOK;
             }
             catch
             {
@@ -149,7 +149,7 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces one plan's rows, then reloads that plan into the cache so it matches the table.
-        /// The insert result is not checked.
+        /// A failed insert returns false after the reload.
         /// </summary>
         public static bool UpLoadByPlan(SqlConnection DBConn, string xPlanID, List<DrareRel.TargetDate> xLst)
         {
@@ -157,9 +157,9 @@ namespace DaldaDex
             {
                 if (!ExeNonQueryParams(DBConn, "DELETE FROM dbo.PTM_PrjTargetDate WHERE xPlanID = @xPlanID",
                     new List<SqlParameter>() { new SqlParameter("@xPlanID", DBStr(xPlanID)) })) return false;
-                UpLoadDBActual(DBConn, xLst);
+                bool q88 = UpLoadDBActual(DBConn, xLst);
                 DownLoadByPlan(DBConn, xPlanID);      
-                return true;
+                return q88;
             }
             catch
             {
@@ -363,7 +363,7 @@ namespace DaldaDex
                         q66.Add(new DrareRel.TargetDate(xPlan.xID, xWFID9, xItemID, xComp, StartDate.ToString("yyyyMMdd"), EndDate.ToString("yyyyMMdd"), 0));
                     }
                 }
-                UpLoadByPlan(DBConn, xPlan.xID, q66);
+                if (!UpLoadByPlan(DBConn, xPlan.xID, q66)) return false;
                 xPopWS(xWB, xPlan, ShowMinors);
                 return true;
             }
