@@ -54,7 +54,7 @@ namespace DaldaDex
             // and RD equal to B gives NB. Example: A=1000, B=2000, NA=10, NB=20, RD=1500 gives 10
             // + 500*10/1000 = 15. Convert.ToInt32 rounds to the nearest integer, with halves going
             // to the even value.
-            var xWD = Convert.ToInt32(NA + (RD - A) * (NB - NA) / (B - A));
+            var xWD = (B == A) ? NA : Convert.ToInt32(NA + (RD - A) * (NB - NA) / (B - A));
             if (!CalenderDays.xGetDateFromWD(xWD, out xDate))
             {
                 return false;
@@ -283,10 +283,10 @@ namespace DaldaDex
             xLst.AddRange(xLstTask1);
             xLst.RemoveAll(p => p.xRDFrom < xCHFrom && p.xRDTo < xCHFrom);
             xLst.RemoveAll(p => p.xRDFrom > xCHTo && p.xRDTo > xCHTo);
-            // Sorting by xRDFrom is required for the merge. Each stretch is closed only when a
+            // Sorting by the lower end is required for the merge. Each stretch is closed only when a
             // task starts after z2, and this only works when tasks come in increasing order of
             // start.
-            var xLstTask = xLst.ToList().OrderBy(p => p.xRDFrom).ToList().ToList();
+            var xLstTask = xLst.ToList().OrderBy(p => Math.Min(p.xRDFrom, p.xRDTo)).ToList().ToList();
 
             for (int i = 0; i < xLstTask.Count; i++)
             {
@@ -328,7 +328,7 @@ namespace DaldaDex
                 }
                 else
                 {
-                    if (a1 > xCHFrom && a2 > xCHTo)
+                    if (a1 >= xCHFrom && a2 > xCHTo)
                     {
                         if (a1 > z2)
                         {
@@ -341,7 +341,7 @@ namespace DaldaDex
                             z2 = xCHTo;
                         }
                     }
-                    else if (a1 < xCHFrom && a2 < xCHTo)
+                    else if (a1 < xCHFrom && a2 <= xCHTo)
                     {
                         z1 = xCHFrom;
                         if (z2 < a2)
