@@ -164,10 +164,9 @@ namespace DaldaDex
             try
             {
                 mLst.RemoveAll(p => p.xPhaseID == xPhaseID && p.xDateFrom == xDate);
-                // The RemoveAll is followed by replacing mLst outright with the loaded day list,
-                // so every cached task from other phases and days is dropped; callers end up with
-                // only this phase and day in the cache.
-                mLst = MultiTasks.DL_Day_Phase(DBConn, xPhaseID, xDate);
+                // The RemoveAll is followed by appending the loaded day list, so cached tasks
+                // from other phases and days are kept.
+                mLst.AddRange(MultiTasks.DL_Day_Phase(DBConn, xPhaseID, xDate));
             }
             catch { }
         }
@@ -281,9 +280,9 @@ namespace DaldaDex
                 // be stored year first, as yyyyMMdd; a shorter or null xDateFrom makes Substring
                 // throw, the empty catch swallows it, and the reload below is skipped.
                 mLst.RemoveAll(p => p.xPhaseID == xPhaseID  && p.xDateFrom.Substring(0, 6) == xMonth);
-                // As in Refresh_Day_Phase, the whole cache is replaced by the loaded month list,
-                // so tasks from other phases and months do not survive this call.
-                mLst = MultiTasks.DL_Month_Phase(DBConn, xPhaseID, xMonth);
+                // As in Refresh_Day_Phase, the loaded month list is appended, so tasks from other
+                // phases and months survive this call.
+                mLst.AddRange(MultiTasks.DL_Month_Phase(DBConn, xPhaseID, xMonth));
             }
             catch { }
         }
@@ -667,11 +666,11 @@ namespace DaldaDex
                     return;
                 }
 
-                // The result of this load is discarded, and the whole cache is then cleared,
-                // non-linear tasks included.
-                MultiTasks.DL_Phase(DBConn, xPhaseId);
+                // The cached tasks of this phase are replaced by a fresh load of the phase; other
+                // phases stay in the cache.
+                mLst.RemoveAll(p => p.xPhaseID == xPhaseId);
 
-                mLst.Clear();
+                mLst.AddRange(MultiTasks.DL_Phase(DBConn, xPhaseId));
             }
             catch
             {
