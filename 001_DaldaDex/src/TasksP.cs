@@ -1003,16 +1003,16 @@ namespace DaldaDex
                     {
                         xSD = 1;
                         pDateFrom = GVar.PTM.Prj.StartDate;
-                        // This rate change is made on the Resource object returned by the lookup
-                        // and passed on to the new task.
-                        xRItem.xRateExec = pQuantity / (pDateWDTo - xSD + 1);
+                        // The rate is recomputed for this task only, over the span from the
+                        // project start to the end.
+                        pRateOfExec = pQuantity / (pDateWDTo - xSD + 1);
                     }
                     List<CQBClasses.LinkTask> xLstLinks1 = new List<CQBClasses.LinkTask>();
                     pNewID++;
                     string pTaskID = pNewID.ToString();
 
-                    pLstInsert.Add(xCreateSingle(pNewID, gCur.PhID, WFID3, xRItem.xID, pDateFrom, pDateTo, 1, xSD, pStr[2], pStr[3], pCHRDFrom, pCHRDTo,
-                        pQuantity, xRItem.xRateExec, "-9999", xRItem.xFixedDuration, 0, 0, xLstLinks1));
+                    pLstInsert.Add(xCreateSingle(pNewID, gCur.PhID, WFID3, xRItem.xID, pDateFrom, pDateTo, xSD, pDateWDTo, pStr[2], pStr[3], pCHRDFrom, pCHRDTo,
+                        pQuantity, pRateOfExec, "-9999", xRItem.xFixedDuration, 0, 0, xLstLinks1));
                     if (AddEndDateLink)
                     {
                         // With AddEndDateLink the task is pinned to its imported end date by a
@@ -1876,10 +1876,8 @@ namespace DaldaDex
                             {
                                 xT.xDateFrom = xNewFrom;
                                 xT.xWDFrom = xWD;
-                                // The rate here is divided by the offset, not the inclusive day
-                                // count, so it is one day short of the span; an offset of 0 gives
-                                // an infinite rate.
-                                xT.xRateOfExec = Math.Abs(xT.xQuantity / xDays);
+                                // The rate is spread over the inclusive day count of the span.
+                                xT.xRateOfExec = Math.Abs(xT.xQuantity / (xT.xWDTo - xWD + 1));
                             }
                         }
                         else
@@ -2112,6 +2110,14 @@ namespace DaldaDex
                             xCHRDMin = xLstItRes[i].xxRD2;
                     }
                 }
+                xRD2 = xCHRDMin;
+                ItemQuantitys.xCalculateQty(xWFID3, xItem, xRD1, xRD2, out xQuantity);
+                xCalculateDates(xPrjEndWD, xItem, xQuantity, out xDateTo, out xDateWD1, out xRateOfExec);
+                string xKMEnd1 = "";
+                string xKMEnd2 = "";
+                if (KMs.xGetKMtrFromRD(xWFID3, xRD1, out xKMEnd1) && KMs.xGetKMtrFromRD(xWFID3, xRD2, out xKMEnd2))
+                    pLstInsert.Add(xCreateSingle(++pNewID, xPhID, xWFID3, xItemID9, pStartDate, xDateTo,
+                        1, xDateWD1, xKMEnd1, xKMEnd2, xRD1, xRD2, xQuantity, xRateOfExec, "-9999", xItem.xFixedDuration, 0, 0, new List<CQBClasses.LinkTask>()));
                 MultiTasks.UL_SI_SWF(DBConn, xPhID, xItemID9, xWFID3, pLstInsert);
                 GVar.Misc.IsDirty = true;
                 return true;
@@ -2450,10 +2456,10 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Keeps a task's end and works its start back from its fixed duration, or from quantity
-        /// over rate rounded up when none is fixed. Links are dropped. The start and working day
-        /// fields are written only when the computed start falls before working day 1 or has no
-        /// date; then the task starts at the project start and the rate is spread over its span.
+        /// Sets a task's end to the given date, resolved backward to a working day, and works its
+        /// start back from its fixed duration, or from quantity over rate rounded up when none is
+        /// fixed. Links are dropped. When the computed start falls before working day 1 or has no
+        /// date, the task starts at the project start and the rate is spread over its span.
         /// </summary>
         public static void xSetTaskEndDate(string xTaskID, string xPhaseId, string xEndDate)
         {
@@ -2464,11 +2470,16 @@ namespace DaldaDex
                     gCur.PhSelID = xPhaseId;
                 int pIndex = mLst.FindIndex(p => p.xID == xTaskID);
                 if (pIndex == -1) return;
+                int xWDTo = 0;
+                string xDateTo = "";
+                if (!CalenderDays.xGetWDNoFromDate(xEndDate, -1, out xWDTo) || !CalenderDays.xGetDateFromWD(xWDTo, out xDateTo))
+                    return;
                 mLst[pIndex].xParents.Clear();
+                mLst[pIndex].xDateTo = xDateTo;
+                mLst[pIndex].xWDTo = xWDTo;
                 int xFD = mLst[pIndex].xFixedDuration;
                 if (xFD == 0)
                     xFD = Convert.ToInt32(Math.Ceiling(mLst[pIndex].xQuantity / mLst[pIndex].xRateOfExec));
-                string xDateTo = mLst[pIndex].xDateTo;
                 string xDateFrom;
                 int xDateWD1 = mLst[pIndex].xWDTo - xFD + 1;
                 if (xDateWD1 < 1 || !CalenderDays.xGetDateFromWD(xDateWD1, out xDateFrom))
@@ -2476,6 +2487,11 @@ namespace DaldaDex
                     mLst[pIndex].xDateFrom = GVar.PTM.Prj.StartDate;
                     mLst[pIndex].xWDFrom = 1;
                     mLst[pIndex].xRateOfExec = mLst[pIndex].xQuantity / ((mLst[pIndex].xWDTo - mLst[pIndex].xWDFrom) + 1);
+                }
+                else
+                {
+                    mLst[pIndex].xDateFrom = xDateFrom;
+                    mLst[pIndex].xWDFrom = xDateWD1;
                 }
                 if (!CalTaskDates.xReCalculatePhase1())
                 {
@@ -3103,7 +3119,7 @@ namespace DaldaDex
                     MessageBox.Show("Link already defined", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                string xDate = xCalender.SelectionStart.ToString();
+                string xDate = xCalender.SelectionStart.ToString("dd.MM.yyyy");
                 if (!PTMFunctions.xIsddMMyyyyDotDate(xDate))
                 {
                     MessageBox.Show("Invalid Date.", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -3247,14 +3263,14 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Works on tasks freshly read from the database for the item and work front, not on the
-        /// plan in memory, and does not save them or restore on failure.
+        /// Works on the listed tasks of the item and work front in the plan in memory, and does
+        /// not save them or restore on failure.
         /// </summary>
         public static void xSaveFD_Lst(SqlConnection DBConn, string ItemID, string WFID, List<string> xLstTaskId, Int16 xDuration)
         {
             try
             {
-                List<CQBClasses.Task> xLstTasks1 = MultiTasks.DL_SI_SWF(null, gCur.PhID, ItemID, WFID).FindAll(p => xLstTaskId.Contains(p.xID));
+                List<CQBClasses.Task> xLstTasks1 = mLst.FindAll(p => p.xItemID == ItemID && p.xWFID9 == WFID && xLstTaskId.Contains(p.xID));
                 for (int i = 0; i < xLstTasks1.Count; i++)
                     xLstTasks1[i].xFixedDuration = xDuration;
                 if (!CalTaskDates.xReCalculatePhase1())
