@@ -128,7 +128,7 @@ namespace DaldaDex
 
 
                 // "Direct" and "Default" are accepted even when no composition of that name exists
-                // for the activity. The by-workfront reader accepts only "Direct".
+                // for the activity. The by-workfront reader accepts the same names.
                 if ((ResCompositions.xCompExists(mRes.xID, xLst[6], false)) || (xLst[6] == "Direct")  || (xLst[6] == "Default"))
                 {
                     xT.xCompositionName = xLst[6];
@@ -276,9 +276,9 @@ namespace DaldaDex
                 xT.xItemID = mRes.xID;
 
 
-                // "Default" is not accepted here, so a "Default" row exported from the CH layout
-                // fails on re-import in this layout.
-                if ((ResCompositions.xCompExists(mRes.xID, xLst[6], false)) || (xLst[6] == "Direct"))
+                // "Direct" and "Default" are accepted even when no composition of that name exists
+                // for the activity, as in the CH layout.
+                if ((ResCompositions.xCompExists(mRes.xID, xLst[6], false)) || (xLst[6] == "Direct") || (xLst[6] == "Default"))
                 {
                     xT.xCompositionName = xLst[6];
                 }
@@ -513,8 +513,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Walks every used row of the active sheet, starting at row 0, so a header row there is
-        /// also checked. Bad cells are coloured red, and most bad cells do not stop the walk. All
+        /// Walks every used row of the active sheet, starting at row 0; a row 0 whose date is
+        /// unknown is taken as a header and skipped. Bad cells are coloured red, and most bad cells do not stop the walk. All
         /// rows write into the same xT, so on return it holds the last row's values, or a mix of
         /// values where later rows skipped a field. Only an unknown date, a phase-detail failure or
         /// an exception stops the walk with false.
@@ -534,7 +534,11 @@ namespace DaldaDex
                     //1. Date
                     string date = xRow[0].Value.ToString();
                     if (!CalenderDays.xDateExists(date))
+                    {
+                        if (i == 0)
+                            continue;
                         return false;
+                    }
                     xT.xDateFrom = date;
                     xT.xDateTo = date;
 
