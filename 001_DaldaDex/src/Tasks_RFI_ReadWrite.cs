@@ -26,7 +26,7 @@ namespace DaldaDex
             {
                 List<PhaseDetail> xLstPhDtl = PhaseDetails.xGetList(xPhID);
                 List<Task> xLstT = new List<Task>();
-                System.IO.StreamReader mStream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
+                using System.IO.StreamReader mStream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string xHeader = mStream.ReadLine().Trim();
 
                 List<Task> xLstInValid = new List<Task>();
@@ -133,7 +133,7 @@ namespace DaldaDex
             {
                 List<Task> xLstT = new List<Task>();
                 List<PhaseDetail> xLstPhDtl = PhaseDetails.xGetList(xPhID);
-                System.IO.StreamReader mStream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
+                using System.IO.StreamReader mStream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string xHeader = mStream.ReadLine().Trim();
 
                 List<Task> xLstInValid = new List<Task>();
@@ -349,7 +349,7 @@ namespace DaldaDex
             {
                 List<PhaseDetail> xLstPhDtl = PhaseDetails.xGetList(xPhID);
                 List<Task> xLstT = new List<Task>();
-                System.IO.StreamReader mStream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
+                using System.IO.StreamReader mStream = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string xHeader = mStream.ReadLine().Trim();
 
                 List<Task> xLstInValid = new List<Task>();
