@@ -135,10 +135,14 @@ namespace DaldaDex
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+
                 //delete all
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjThreeDStr ", false);
 
-                return ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
