@@ -95,9 +95,9 @@ namespace DaldaDex
 
                 for (int i = 0; i < xLstDPR.Count; i++)
                 {
-                    // Passes the plan range as stored, not the swapped RDStart and RDEnd, so the
-                    // quantity split assumes xRDFrom is at most xRDTo.
-                    xQty += xGetQtyInRange(xPlanTask.xRDFrom, xPlanTask.xRDTo, xLstDPR[i]);
+                    // Passes the ordered RDStart and RDEnd, since the quantity split assumes
+                    // xRDFrom is at most xRDTo.
+                    xQty += xGetQtyInRange(RDStart, RDEnd, xLstDPR[i]);
 
                     // Dates are compared as whole numbers, so they must be numeric strings in a
                     // form where a larger number means a later date. A value that does not parse
@@ -114,19 +114,18 @@ namespace DaldaDex
                     {
                         xStretch += xLstDPR[i].xRDFrom - xLastRDEnd;
                     }
-                    xLastRDEnd = xLstDPR[i].xRDTo;
+                    xLastRDEnd = Math.Max(xLastRDEnd, xLstDPR[i].xRDTo);
                 }
-                // After reversing, index 0 is the report with the largest xRDFrom, and the tail
-                // gap is measured from its xRDTo.
+                // After reversing, index 0 is the report with the largest xRDFrom; the tail gap
+                // is measured from the furthest reported end.
                 xLstDPR.Reverse();
-                if (xPlanTask.xRDTo > xLstDPR[0].xRDFrom)
+                if (RDEnd > xLastRDEnd)
                 {
-                    xStretch += xPlanTask.xRDTo - xLstDPR[0].xRDTo;
+                    xStretch += RDEnd - xLastRDEnd;
                 }
                 xPlanTask.xAQuantity = xQty;
-                // Uses the stored range without Math.Abs, so a reversed plan task gets a negative
-                // length.
-                xPlanTask.xALength = xPlanTask.xRDTo - xPlanTask.xRDFrom - xStretch;
+                // Uses the ordered range, so a reversed plan task gets a non-negative span.
+                xPlanTask.xALength = RDEnd - RDStart - xStretch;
 
                 xPlanTask.xADateFrom = Convert.ToDouble(xMinSDate);
                 xPlanTask.xADateTo = Convert.ToDouble(xMaxEDate);
