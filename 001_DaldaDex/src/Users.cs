@@ -151,6 +151,7 @@ namespace DaldaDex
         {
             try
             {
+                ExeNonQueryP(DBCQMasterConn, "BEGIN TRANSACTION");
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookUser", false);
 
                 int k = 0;
@@ -184,10 +185,12 @@ namespace DaldaDex
 
                 } while (k < mLst.Count);
 
+                ExeNonQueryP(DBCQMasterConn, "COMMIT TRANSACTION");
                 return true;
             }
             catch
             {
+                CQSQL.ExeNonQuery(DBCQMasterConn, "ROLLBACK TRANSACTION", false);
                 return false;
             }
         }
@@ -840,13 +843,13 @@ namespace DaldaDex
 
                 string xMsg = "Your Login Username = " + xT.xName + " And Password =" + xT.xPassword + "   \n      Reset Password As Soon As Possible";
 
-                if ((mobileNo_.Length != 10) || (mobileNo__.Length != 10))
+                if ((mobileNo_.Length != 10) && (mobileNo__.Length != 10))
                 {
                     xNodeLog.Nodes.Add("Invalid Mobile No");
                     return;
                 }
 
-                List<string> xMobiles = new List<string>() { mobileNo_, mobileNo__ };
+                List<string> xMobiles = new List<string>() { mobileNo_, mobileNo__ }.FindAll(p => p.Length == 10);
 
                 for (var i = 0; i < xMobiles.Count; ++i)
                 {
