@@ -116,8 +116,8 @@ namespace DaldaDex
                     while (xDBReader.Read())
                     {
                         DrareRel.WFItem xObj = new DrareRel.WFItem();
-                        // The same DBNull rule applies. An empty SeqNo, L, B, D or LayerLag aborts
-                        // the whole fill through the catch.
+                        // The same DBNull rule applies to the text columns. A NULL SeqNo, L, B, D or
+                        // LayerLag is skipped and keeps its default value.
                         if (xDBReader["SeqNo"] != DBNull.Value) { xObj.SeqNo = Convert.ToInt32(xDBReader["SeqNo"].ToString()); }
                         if (xDBReader["ItemId"] != null) { xObj.ItemId = xDBReader["ItemId"].ToString(); }
                         if (xDBReader["WFId"] != null) { xObj.WFId9 = xDBReader["WFId"].ToString(); }
@@ -369,7 +369,7 @@ namespace DaldaDex
                         if (xDBReader["xName"] != null) { xObj.xName = xDBReader["xName"].ToString(); }
                         if (xDBReader["xDescription"] != null) { xObj.xDescription = xDBReader["xDescription"].ToString(); }
                         // The value is converted directly rather than through ToString(). A DBNull
-                        // here still throws, and the catch ends the fill.
+                        // here is skipped and keeps the default value.
                         if (xDBReader["xSeqNo"] != DBNull.Value) { xObj.xSeqNo = Convert.ToInt32(xDBReader["xSeqNo"]); }
                         xLstCL.Add(xObj);
                     }
