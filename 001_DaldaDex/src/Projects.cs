@@ -96,6 +96,7 @@ namespace DaldaDex
                 // false is returned.
                 CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookProject", false);
 
+                bool xOK = true;
                 int i = 0;
                 int j = 0;
                 while (true)
@@ -116,7 +117,7 @@ namespace DaldaDex
                     if (xAdd)
                     {
                         String sSQL = "INSERT INTO dbo.PTM_MyBookProject (xID,xName,xDesc,xCode,xSeqNo) VALUES" + strB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, sSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBCQMasterConn, sSQL, false)) { xOK = false; }
                     }
 
                     if (!(i < mLst.Count))
@@ -124,7 +125,7 @@ namespace DaldaDex
                         break;
                     }
                 }
-                return true;
+                return xOK;
             }
             catch
             {
@@ -138,6 +139,7 @@ namespace DaldaDex
                 // Only the 6-character children of the given group are uploaded. The caller is
                 // expected to have deleted those rows first.
                 List<MBProject> xLst = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3);
+                bool xOK = true;
                 int i = 0;
                 int j = 0;
                 while (true)
@@ -158,7 +160,7 @@ namespace DaldaDex
                     if (xAdd)
                     {
                         String sSQL = "INSERT INTO dbo.PTM_MyBookProject (xID,xName,xDesc,xCode,xSeqNo) VALUES" + strB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, sSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBCQMasterConn, sSQL, false)) { xOK = false; }
                     }
 
                     if (!(i < xLst.Count))
@@ -166,7 +168,7 @@ namespace DaldaDex
                         break;
                     }
                 }
-                return true;
+                return xOK;
             }
             catch
             {
@@ -583,7 +585,11 @@ namespace DaldaDex
                     xPrj = new MBProject(xID6, xName, txtDesc.Text, txtCode.Text, xGetNewSeqNo());
                     // The new project is written to the database only. The cache is not updated
                     // here, so callers must reload before the next ID or seq number is generated.
-                    UpLoadSingle(DBCQMasterConn, xPrj);
+                    if (!UpLoadSingle(DBCQMasterConn, xPrj))
+                    {
+                        xID6 = "";
+                        return false;
+                    }
                 }
                 xID6 = xPrj.xID;
                 return true;
@@ -1064,7 +1070,10 @@ namespace DaldaDex
 
                 // Only the children of this one group are re-inserted. Other groups' rows are
                 // never touched by a reorder.
-                UpLoad6By3(DBConn, xID6.Substring(0, 3));
+                if (!UpLoad6By3(DBConn, xID6.Substring(0, 3)))
+                {
+                    MessageBox.Show("Project order could not be saved");
+                }
                 xPopTV(TV,false);
 
                 // The tree is rebuilt, so node lookup goes by key: the group's 3-character ID,
