@@ -772,10 +772,10 @@ namespace DaldaDex
                 } while (xLine != null);
 
                 // Runs only after every row parsed, so a parse failure leaves the table untouched.
-                UpLoad(DBConn, xLst);
+                bool xUploaded = UpLoad(DBConn, xLst);
 
                 ReportDefs.DownLoad(DBConn);
-                return true;
+                return xUploaded;
 
             }
             catch
@@ -798,9 +798,7 @@ namespace DaldaDex
                 }
 
                 //Upload data from xLst
-                ReportDefs.ActualDBUpLoad(DBConn, xLst);
-
-                return true;
+                return ReportDefs.ActualDBUpLoad(DBConn, xLst);
             }
             catch
             {
@@ -1035,10 +1033,10 @@ namespace DaldaDex
 
                 } while (xLine != null);
 
-                UpLoad(DBConn, xLst);
+                bool xUploaded = UpLoad(DBConn, xLst);
 
                 RTRepDef1s.DownLoad(DBConn);
-                return true;
+                return xUploaded;
 
             }
             catch
@@ -1062,11 +1060,7 @@ namespace DaldaDex
                 }
 
                 //Upload data from xLst
-                RTRepDef1s.ActualDBUpLoad(DBConn, xLst);
-
-
-
-                return true;
+                return RTRepDef1s.ActualDBUpLoad(DBConn, xLst);
             }
             catch
             {
