@@ -2466,8 +2466,8 @@ namespace DaldaDex
         {
             try
             {
-                // Processor assignments are written from the fixed month "202009" onward.
-                string FromMonth = "202009";
+                // Processor assignments of the current plan month are written.
+                string FromMonth = System.DateTime.Now.ToString("yyyyMM");
                 if (ResProcessors.WriteFile(DBCQConn,FromMonth,false))
                 {
                     xTV.Nodes.Add("Processor Assign");

@@ -384,7 +384,7 @@ namespace DaldaDex
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SpSh.Document.EndUpdate();

@@ -1072,6 +1072,7 @@ namespace DaldaDex
                 }
 
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjIDCMonthly",false);
+                bool bOK = true;
 
                 StreamReader xSR = new StreamReader(xFileName);
                 string xLine = "";
@@ -1099,7 +1100,7 @@ namespace DaldaDex
                             string msSQL = "INSERT INTO dbo.PTM_PrjIDCMonthly (xItemID,xMonth,xAmount,xPlanID) VALUES"
                                 + xStr.ToString().Substring(1);
 
-                            CQSQL.ExeNonQuery(DBConn, msSQL, false);
+                            if (!CQSQL.ExeNonQuery(DBConn, msSQL, false)) { bOK = false; }
                             bValidData = false;
                             xStr.Clear();
                         }
@@ -1111,11 +1112,11 @@ namespace DaldaDex
                     string msSQL = "INSERT INTO dbo.PTM_PrjIDCMonthly (xItemID,xMonth,xAmount,xPlanID) VALUES"
                         + xStr.ToString().Substring(1);
 
-                    CQSQL.ExeNonQuery(DBConn, msSQL, false); 
+                    if (!CQSQL.ExeNonQuery(DBConn, msSQL, false)) { bOK = false; }
                 }
 
                 xSR.Close();
-                return true;
+                return bOK;
             }
             catch(Exception Ex)
             {

@@ -29,7 +29,8 @@ namespace DaldaDex
             try
             {
                 // Every row is deleted and reinserted one by one; returns false if any statement
-                // throws, which may leave only part of the list saved.
+                // throws, and the delete is then taken back.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_QCResTest", false);
                 foreach (QCResTest qct in mLst)
                 {
@@ -41,10 +42,12 @@ namespace DaldaDex
                     aCmd.Parameters.AddWithValue("@xSeqNo", qct.xSeqNo);
                     aCmd.ExecuteNonQuery();
                 }
+                CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
                 return true;
             }
             catch
             {
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                 return false;
             }
         }

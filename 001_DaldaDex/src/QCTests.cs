@@ -49,6 +49,7 @@ namespace DaldaDex
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_QCTest");
 
                 foreach (var p in mLst)
@@ -66,10 +67,13 @@ namespace DaldaDex
                         cmd.ExecuteNonQuery();
                     }
                 }
+                CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
                 return true;
             }
             catch
             {
+                // A failed insert takes back the delete, so the stored tests stay.
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                 return false;
             }
         }

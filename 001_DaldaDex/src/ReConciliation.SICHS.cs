@@ -216,8 +216,10 @@ namespace DaldaDex
                 // The RT invalid list is cleared first so results from an earlier run are not
                 // mixed in.
                 xReSetInValid_RT_List();
-                xLoadDPRData_All(DBConn, xPhaseLin, xMonth, true);
-                xLoadDPRData_All(DBConn, xPhaseNonLin, xMonth, true);
+                if (!xLoadDPRData_All(DBConn, xPhaseLin, xMonth, true) || !xLoadDPRData_All(DBConn, xPhaseNonLin, xMonth, true))
+                {
+                    return false;
+                }
                 ReCon_Ph_Lin_All(xPhaseLin.xID, xMonth);
                 ReCon_Ph_NonLin(xPhaseNonLin.xID, xMonth);
                 // Monthly RT data is loaded only after both phases have been reconciled. The

@@ -437,8 +437,8 @@ namespace DaldaDex
                 FirstPath = xLst.Find(p => Path.GetFileName(p).Length > 6 && Path.GetFileName(p).Substring(0, 4) == "401_");
                 if (FirstPath != null)
                 {
-                    xRepDefReadFile(DBCQConn, FirstPath);
-                    xTV.Nodes.Add("Report Defination Uploaded");
+                    if (xRepDefReadFile(DBCQConn, FirstPath)) { xTV.Nodes.Add("Report Defination Uploaded"); }
+                    else { xTV.Nodes.Add("Error Loading Report Defination").ForeColor = System.Drawing.Color.Red; }
                 }
                 else
                 {
@@ -473,8 +473,8 @@ namespace DaldaDex
                 FirstPath = xLst.Find(p => Path.GetFileName(p).Length > 6 && Path.GetFileName(p).Substring(0, 4) == "403_");
                 if (FirstPath != null)
                 {
-                    xxRTRepDefReadFile(DBCQConn, FirstPath);
-                    xNode.Nodes.Add("Report-RT Defination Uploaded");
+                    if (xxRTRepDefReadFile(DBCQConn, FirstPath)) { xNode.Nodes.Add("Report-RT Defination Uploaded"); }
+                    else { xNode.Nodes.Add("Error Loading Report-RT Defination").ForeColor = System.Drawing.Color.Red; }
                 }
                 else
                 {

@@ -355,9 +355,7 @@ namespace DaldaDex
                         // rows whose xResID matches it in full.
                         xLstResR1.RemoveAll(p => !mLstRes.Contains(p.xResID) );
 
-                        // Declared once per parent, outside the resource loop. After a
-                        // 12-character resource sets the factor, later 9-character resources in
-                        // the same parent reuse it rather than going back to 1.
+                        // Declared once per parent and reset to 1 for each resource below.
                         double xUMF = 1;
                         // Columns follow xSeqNo, and the per-interval loop below uses this same
                         // order when writing values.
@@ -373,6 +371,7 @@ namespace DaldaDex
                             // A 12-character ID carries its own unit conversion factor. Its first
                             // nine characters are the base resource ID used to match quantities,
                             // colours and rates.
+                            xUMF = 1;
                             if (xResId9.Length == 12)
                             {
                                 xUMF = Resources.xGetByID(xResId9).xAUMF;
@@ -512,9 +511,9 @@ namespace DaldaDex
 
                             for (int k = 0; k <= mLstRes.Count - 1; k++)
                             {
-                                // xUMF is not reset for each resource. A 12-character ID sets it,
-                                // and later 9-character IDs in the same parent keep that value.
+                                // xUMF is reset for each resource; a 12-character ID sets its own.
                                 string xResId9 = mLstRes[k];
+                                xUMF = 1;
                                 if (xResId9.Length == 12)
                                 {
                                     xUMF = Resources.xGetByID(xResId9).xAUMF;
@@ -630,6 +629,7 @@ namespace DaldaDex
                             for (int k = 0; k <= xLstResIDs.Count - 1; k++)
                             {
                                 string xResId9 = xLstResIDs[k];
+                                xUMF = 1;
                                 if (xResId9.Length == 12)
                                 {
                                     xUMF = Resources.xGetByID(xResId9).xAUMF;

@@ -191,6 +191,7 @@ namespace DaldaDex
                                 // A 12-character ID supplies the factor and is then cut to 9
                                 // characters. The name and unit come from the cut ID, and unknown
                                 // resources are skipped.
+                                _AUMF = 1;
                                 if (xResId9.Length == 12) { _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 var _Res = Resources.xGetByID(xResId9);
                                 if (_Res is not null)
@@ -385,6 +386,7 @@ namespace DaldaDex
                                 var xResId9 = _LstRes[ix];
                                 // A 12-character ID supplies the factor and is then cut to 9
                                 // characters for matching, name and unit lookup.
+                                _AUMF = 1;
                                 if (xResId9.Length == 12) { _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 var _Res = Resources.xGetByID(xResId9);
                                 if (_Res is not null)

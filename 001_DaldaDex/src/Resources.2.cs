@@ -396,10 +396,10 @@ namespace DaldaDex
                 xResource.xCompletionBy = CompletionBy;
                 xResource.xDepth = xLength;
                 xResource.xWidth = xWidth;
-                // An invalid duration string throws here, after code, name, unit, rate and amount
-                // are already changed in memory; the remaining fields keep their old values and
-                // nothing is uploaded.
-                xResource.xFixedDuration = Convert.ToInt16(xFixedDuration);
+                // An empty duration stores 0; an invalid duration string throws here, after code,
+                // name, unit, rate and amount are already changed in memory; the remaining fields
+                // keep their old values and nothing is uploaded.
+                xResource.xFixedDuration = string.IsNullOrWhiteSpace(xFixedDuration) ? (short)0 : Convert.ToInt16(xFixedDuration);
                 xResource.xLayerLag = xLayerLag;
                 xResource.xPercent = xPercent;
                 xResource.xSumActivity = xSumActivity;

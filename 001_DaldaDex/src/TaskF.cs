@@ -153,7 +153,7 @@ namespace DaldaDex
                 }
                 // This uses the same interpolation as xGetDateForRD but returns the working-day
                 // number without converting it to a date.
-                xWD = Convert.ToInt32(NA + (RD - A) * (NB - NA) / (B - A));
+                xWD = (B == A) ? NA : Convert.ToInt32(NA + (RD - A) * (NB - NA) / (B - A));
                 return true;
             }
             catch { return false; }

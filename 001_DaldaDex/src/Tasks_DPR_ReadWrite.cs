@@ -25,7 +25,7 @@ namespace DaldaDex
             {
                 List<PhaseDetail> LstPhDtl = PhaseDetails.xGetList(xPhID);
                 List<Task> LstTask = new List<Task>();
-                StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string Header = sr.ReadLine().Trim();
 
                 List<Task> LstInValid = new List<Task>();
@@ -188,7 +188,7 @@ namespace DaldaDex
                 List<PhaseDetail> LstPhDtl = PhaseDetails.xGetList(xPhID);
                 List<Task> LstTask = new List<Task>();
                 List<Task> LstInValid = new List<Task>();
-                StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string Header = sr.ReadLine().Trim();
 
                 while (!sr.EndOfStream)
@@ -332,7 +332,7 @@ namespace DaldaDex
                 List<Task> LstTask = new List<Task>();
                 List<PhaseDetail> LstPhDtl = PhaseDetails.xGetList(xPhID);
 
-                StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string Header = sr.ReadLine().Trim();
                 List<Task> LstInValid = new List<Task>();
                 while (!sr.EndOfStream)
@@ -370,7 +370,7 @@ namespace DaldaDex
                 List<Task> LstTask = new List<Task>();
                 List<PhaseDetail> LstPhDtl = PhaseDetails.xGetList(xPhID);
 
-                StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string Header = sr.ReadLine().Trim();
                 List<Task> LstInValid = new List<Task>();
                 while (!sr.EndOfStream)
@@ -715,7 +715,7 @@ namespace DaldaDex
             {
                 List<PhaseDetail> LstPhDtl = PhaseDetails.xGetList(xPhID);
                 List<Task> LstTask = new List<Task>();
-                StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
+                using StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string Header = sr.ReadLine().Trim();
                 List<Task> LstInValid = new List<Task>();
                 while (!sr.EndOfStream)

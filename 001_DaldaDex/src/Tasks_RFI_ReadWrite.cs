@@ -222,7 +222,7 @@ namespace DaldaDex
         }
         /// <summary>
         /// Checks the active worksheet in place. Most bad cells are coloured red instead of
-        /// stopping the check. Only a bad date, or an exception, returns false. The sheet layout
+        /// stopping the check. Only a bad date past a header row 0, or an exception, returns false. The sheet layout
         /// has 13 fixed columns, because Item and Composition take separate columns 5 and 6, so
         /// phase details start at column 13.
         /// </summary>
@@ -237,7 +237,7 @@ namespace DaldaDex
                     Row Row = mWB.Worksheets.ActiveWorksheet.Rows[i];
                     string xName = ""; double mV = 0;
                     string xDate = Row[0].Value.ToString();
-                    if (!CalenderDays.xDateExists(xDate)) { return false; }
+                    if (!CalenderDays.xDateExists(xDate)) { if (i == 0) continue; return false; }
                     xT.xDateFrom = xDate; xT.xDateTo = xDate;
                     xName = Row[1].Value.ToString();
                     if (!STTypes.xExists(xName)) { Row[1].Font.Color = Color.Red; }

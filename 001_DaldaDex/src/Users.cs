@@ -199,6 +199,7 @@ namespace DaldaDex
         {
             try
             {
+                ExeNonQueryP(DBMBConn, "BEGIN TRANSACTION");
                 CQSQL.ExeNonQuery(DBMBConn, "DELETE FROM dbo.PTM_MyBookUser ", false);
 
                 int k = 0;
@@ -234,10 +235,12 @@ namespace DaldaDex
 
                 } while (k < xLst.Count);
 
+                ExeNonQueryP(DBMBConn, "COMMIT TRANSACTION");
                 return true;
             }
             catch
             {
+                CQSQL.ExeNonQuery(DBMBConn, "ROLLBACK TRANSACTION", false);
                 return false;
             }
         }

@@ -162,9 +162,7 @@ namespace DaldaDex
             try
             {
                 mLst.RemoveAll(p => p.xPhaseID == xPhaseID && p.xDateFrom == xDate);
-                // This assigns the loaded list to the cache instead of appending to it. After this
-                // call the cache holds only this phase's tasks for that day.
-                mLst = MultiTasks.DL_Day_Phase(DBConn, xPhaseID, xDate);
+                mLst.AddRange(MultiTasks.DL_Day_Phase(DBConn, xPhaseID, xDate));
             }
             catch { }
         }
@@ -277,9 +275,7 @@ namespace DaldaDex
                 // date therefore has to start with the month key in the same format the caller
                 // passes.
                 mLst.RemoveAll(p => p.xPhaseID == xPhaseID && p.xDateFrom.Substring(0, 6) == xMonth);
-                // As in the daily variant, this replaces the whole cache with the month's rows for
-                // the phase.
-                mLst = MultiTasks.DL_Month_Phase(DBConn, xPhaseID, xMonth);
+                mLst.AddRange(MultiTasks.DL_Month_Phase(DBConn, xPhaseID, xMonth));
             }
             catch { }
         }
@@ -537,12 +533,10 @@ namespace DaldaDex
                 // Quotes in the phase ID are doubled before it is placed into the SQL text. The
                 // filter uses gCur.PhID, not the xPhaseId parameter.
                 string xQry = "DELETE FROM dbo.PTM_PrjTask1 WHERE xPhaseID = '" + (gCur.PhID ?? "").Replace("'", "''") + "' AND LEFT(xItemID,1) = '1'  ";
-                // If the delete fails, the method stops, and both the reload and the cache clear
-                // are skipped.
+                // If the delete fails, the method stops and the cache is left as it was.
                 if (CQSQL.ExeNonQuery(DBConn, xQry, false) == false) { return; }
-                MultiTasks.DL_Phase(DBConn, xPhaseId);
-                // The whole cache is cleared, not just the linear tasks of this phase.
-                mLst.Clear();
+                mLst.RemoveAll(p => p.xPhaseID == xPhaseId);
+                mLst.AddRange(MultiTasks.DL_Phase(DBConn, xPhaseId));
             }
             catch { }
         }
