@@ -132,6 +132,14 @@ namespace DaldaDex.Tests
                 Assert.True(CheckPlannerLogIns.LogInIsAlive(xConn, out xUser));
                 Assert.True(CheckPlannerLogIns.RegisterLogOut(xConn));
                 Assert.False(CheckPlannerLogIns.LogInIsAlive(xConn, out xUser));
+                // With two closed sessions, the one closed last names who logged out.
+                SqlCommand xCmd = new SqlCommand("INSERT INTO dbo.PTM_PlannerLogIns (UserIn, DateTimeIn, UserOut, DateTimeOut, MachineID) VALUES (@U, @T, 'Admin2', @T, @M)", xConn);
+                xCmd.Parameters.AddWithValue("@U", GVar.ConnString.mUserName);
+                xCmd.Parameters.AddWithValue("@T", DateTime.Now.AddDays(1).ToString("yyyyMMddHHmmss"));
+                xCmd.Parameters.AddWithValue("@M", Environment.MachineName);
+                xCmd.ExecuteNonQuery();
+                Assert.False(CheckPlannerLogIns.LogInIsAlive(xConn, out xUser));
+                Assert.Equal("Admin2", xUser);
             }
         }
 

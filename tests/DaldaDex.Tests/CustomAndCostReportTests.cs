@@ -61,6 +61,11 @@ namespace DaldaDex.Tests
                         ProjectDB.Ctl<Button>(xF, "btnSave9").PerformClick();
                     }
                     ProjectDB.Ctl<Button>(xF, "btnMakeReport").PerformClick();
+                    // Add Column with a column's detail selected adds the column to that group.
+                    TVDef.SelectedNode = TVDef.Nodes["102"].Nodes[0].Nodes[0];
+                    ProjectDB.Ctl<TextBox>(xF, "txtName").Text = "Embankment Totals";
+                    ProjectDB.Ctl<Button>(xF, "btnSave6").PerformClick();
+                    Assert.Equal(new[] { "Embankment Rows", "Embankment Totals" }, TVDef.Nodes["102"].Nodes.Cast<TreeNode>().Select(p => p.Text));
                 }
                 Assert.Equal(new[] { "EmbItem,Quantity,From", "Embankment,80,0+000", "Embankment,50,0+400" },
                     File.ReadAllLines(GVar.Path.DataFile + "EmbItem.csv"));

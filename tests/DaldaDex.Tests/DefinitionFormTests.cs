@@ -388,6 +388,28 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Report definitions, Write File then Read File (BatchReadWrite's 401_ file): a report named
+        // with a comma does not read back, and the definitions held stay.
+        [Fact]
+        public void ReportDefinitionsStayWhenTheirFileDoesNotReadBack()
+        {
+            string xDataFile = GVar.Path.DataFile;
+            GVar.Path.DataFile = Path.Combine(Path.GetTempPath(), "rep-" + Guid.NewGuid().ToString("N").Substring(0, 8)) + "/";
+            Directory.CreateDirectory(GVar.Path.DataFile);
+            try
+            {
+                using (SqlConnection xConn = NewProjectDB())
+                {
+                    ReportDefs.DownLoad(xConn);
+                    ReportDefs.xSave(xConn, "101", new ReportDef("000", "IQ, Monthly", 0, false));
+                    Assert.True(ReportDefs.WritetoFile(false));
+                    Assert.False(ReportDefs.xReadFile(xConn, Directory.GetFiles(GVar.Path.DataFile, "401_*.csv").Single()));
+                    Assert.Equal("IQ, Monthly", Assert.Single(ReportDefs.xGetList6("101")).xName);
+                }
+            }
+            finally { GVar.Path.DataFile = xDataFile; }
+        }
+
         // frmSTDefaultLinks: a link set between two structure items, with its style and lag, is
         // the link the structure tasks planned for those items get (STDefaultLinks.GetLinksForItemID,
         // read by TasksP), on the links read back.

@@ -136,5 +136,22 @@ namespace DaldaDex.Tests
                 Assert.Equal(new[] { "Ravi Traders" }, Processors.xGetByLstID(SSs.GetLst6PId(xPD.xValue)).Select(p => p.xName));
             }
         }
+
+        // Batch Read's Delete Duplicate (frmPTMPrj_BatchRead) keeps one row per processor ID, with the
+        // processor's reference codes and access key.
+        [Fact]
+        public void ProcessorDuplicateRemovalKeepsTheRefCodes()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Processor xP = new Processor("403101101", "Bharat Vendors", "-", 1) { xRefCode1 = "SAP-7", xRefCode2 = "GST-9", xRndKey = "K7" };
+                Processors.ActualDBUpLoad(xConn, new List<Processor> { xP, xP });
+                Processors.DeleteDuplicate(new Label());
+                Processors.DownLoad(xConn);
+                Assert.Single(Processors.xGetListAll(), p => p.xID == "403101101");
+                Processor xR = Processors.xGetByID("403101101");
+                Assert.Equal(new[] { "SAP-7", "GST-9", "K7" }, new[] { xR.xRefCode1, xR.xRefCode2, xR.xRndKey });
+            }
+        }
     }
 }

@@ -57,6 +57,12 @@ namespace DaldaDex.Tests
                 foreach (string xLabel in new[] { "lblMLSIMPPhase", "lblMLSIMPWF", "lblMLSIMPItem" }) ProjectDB.Ctl<Label>(xForm, xLabel).Text = "";
                 TV.SelectedNode = TV.Nodes.Cast<TreeNode>().Single(n => n.Text == "Embankment CW-LHS");
                 Assert.Equal(new[] { "DPR-Road", "CW-LHS", "Embankment" }, new[] { "lblMLSIMPPhase", "lblMLSIMPWF", "lblMLSIMPItem" }.Select(l => ProjectDB.Ctl<Label>(xForm, l).Text));
+                // Update keeps a changed setting.
+                ProjectDB.Ctl<Label>(xForm, "lblMLSIMPSettings").Text = "Wide";
+                ProjectDB.Click(xForm, "btnMLSIMPUpdate_Click");
+                using (SqlConnection xConn = mDB.Open())
+                    StripChartDefs.DownLoad(xConn);
+                Assert.Equal("Wide", StripChartDefs.xGetList().Single(p => p.xName == "Embankment CW-LHS").xSetting);
                 ProjectDB.Answer(ProjectDB.IsMessageBox, f => f.DialogResult = DialogResult.Yes);
                 ProjectDB.Click(xForm, "btnDelete_Click");
             }
@@ -205,6 +211,11 @@ namespace DaldaDex.Tests
             Assert.True(UpdateActualDates.xUpdate("101101", DPR, 'D', 0.95));
             Task xActual = Assert.Single(TasksP.GetList("101101"));
             Assert.Equal(new object[] { 20240304.0, 20240311.0, 100.0, true }, new object[] { xActual.xADateFrom, xActual.xADateTo, xActual.xAQuantity, xActual.xIsComplete });
+            // a later report over part of the first leaves no gap: the stretch is done by length too
+            using (SqlConnection xConn = mDB.Open())
+                DayRows(xConn, "20240318", DPRApprovalTests.Row("20240318", "0+100", 100, "0+200", 200, 10));
+            Assert.True(UpdateActualDates.xUpdate("101101", DPR, 'L', 0.95));
+            Assert.Equal(new object[] { 500.0, true }, new object[] { xActual.xALength, xActual.xIsComplete });
             gCur.PhSelID = DPR;
         }
     }

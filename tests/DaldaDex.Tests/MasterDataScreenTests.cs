@@ -212,6 +212,10 @@ namespace DaldaDex.Tests
                     xF.Show();
                     Tab(xF, "tabTests");
                     Assert.Equal("Concrete | -Cube 28 days", Dump(Ctl<TreeView>(xF, "TVQCTests")));
+                    // Resource-test links: each new link gets its own ID.
+                    QCResTests.xAdd("101101101", "101101101");
+                    QCResTests.xAdd("101101101", "101101102");
+                    Assert.Equal("103", QCResTests.xGetNewID());
                 }
             }
         }
@@ -234,6 +238,10 @@ namespace DaldaDex.Tests
                 TVUnit.SelectedNode = TVUnit.Nodes[0];
                 Units.xAddClick6(cnn, TVUnit, T("Man-Month"), T("Man-Month"));
                 Resources.xIDCAdd9(cnn, TVItem, T("IDC111"), T("Site Engineer"), T("Site Engineer"), TVUnit, "Monthly");
+                // A second sub-group: the list shows a Total row under each sub-group.
+                TVItem.SelectedNode = TVItem.Nodes[0];
+                Resources.xIDCAdd6(cnn, TVItem, T("IDC12"), T("Plant"), T("Plant"));
+                Resources.xIDCAdd9(cnn, TVItem, T("IDC121"), T("Generator"), T("Generator"), TVUnit, "Monthly");
 
                 Resources.DownLoad(cnn);
                 PrjIDCs.xUpDateItems(cnn, new List<string> { "101101" });
@@ -242,6 +250,8 @@ namespace DaldaDex.Tests
                 DevExpress.Spreadsheet.Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 int r = Enumerable.Range(1, 20).First(i => xWS.Rows[i][1].DisplayText == "IDC111");
                 Assert.Equal("Monthly", xWS.Rows[r][5].DisplayText);
+                Assert.Equal(new[] { "IDC11", "IDC111", "", "IDC12", "IDC121", "" }, Enumerable.Range(1, 6).Select(i => xWS.Rows[i][1].DisplayText));
+                Assert.Equal(2, Enumerable.Range(1, 20).Count(i => xWS.Rows[i][5].DisplayText == "Total"));
             }
         }
 

@@ -235,6 +235,9 @@ namespace DaldaDex.Tests
                 xCmd.Parameters.AddWithValue("@N", "Levels KM 3");
                 xCmd.Parameters.AddWithValue("@F", "CH,RL\n3+020,101.25\n3+040,101.40");
                 xCmd.ExecuteNonQuery();
+                // A selective backup's restore writes the field books back (DB_BUSel.cs:512).
+                FieldBooks.DownLoad(xPrj);
+                FieldBooks.UpLoadAll(xPrj);
             }
             using (frmFieldBook xForm = new frmFieldBook())
             {

@@ -133,6 +133,17 @@ namespace DaldaDex.Tests
                 TreeNode xItem = TVAgain.Nodes[0].Nodes[0].Nodes[0];
                 Assert.Contains("Subgrade", xItem.Text);
                 Assert.Equal(120, Resources.xGetByID(xItem.Name).xQuantityT, 6);
+
+                // Items > quantities written to a file and read back: an item named with a comma
+                // gets its executed quantity, not its total one.
+                Resource xRes = Resources.xGetByID(xItem.Name);
+                xRes.xName = "Subgrade, Layer 1";
+                xRes.xQuantityE = 7;
+                string xFile = Path.Combine(Path.GetTempPath(), "PLAND_ItemDesQty.csv");
+                Resources.IWriteToFileItemDesQty(xFile);
+                xRes.xQuantityE = 0;
+                Assert.True(Resources.IReadFileItemDesQty(cnn, xFile));
+                Assert.Equal(7, xRes.xQuantityE, 6);
             }
         }
     }

@@ -241,6 +241,13 @@ namespace DaldaDex.Tests
                     Assert.Equal(new[] { "SCW-CnG : 200+000 : 220+000" }, Ctl<TreeView>(xF, "TVTask").Nodes.Cast<TreeNode>().Select(p => p.Text));
                     TreeNode xWF = Ctl<TreeView>(xF, "TVPTasks").Nodes["101107101"];
                     Assert.Equal("200+000 : 220+000", xWF.Nodes["111101101"].Nodes[0].Text);
+                    // Add with Date-Start pins the task to the date picked in the calendar
+                    TreeView TVTask = Ctl<TreeView>(xF, "TVTask");
+                    TVTask.SelectedNode = TVTask.Nodes[0];
+                    Ctl<ListBox>(xF, "lstStyle").SelectedItem = "Date-Start";
+                    Ctl<MonthCalendar>(xF, "xCalender").SetDate(new DateTime(2022, 9, 1));
+                    Click(xF, "btnAdd");
+                    Assert.Equal("20220901", TasksP.xGetByIDP(TVTask.Nodes[0].Name).xParents.Single(p => p.xLinkStyle == "Date-Start").xReqdStartDate);
                 }
             }
         }
@@ -373,6 +380,18 @@ namespace DaldaDex.Tests
                     Assert.EndsWith("-2022", Cell(SpSh, 1, 1));
                     Assert.True(double.Parse(Cell(SpSh, 1, 2)) > 0);
                 }
+
+                // the same calculation on a machine whose decimal separator is a comma stores the
+                // same quantities
+                List<ResQtyMo> xRows = ResQtyMos.xGetList().FindAll(p => p.PlanMonth == xPlan.xPlanMonth);
+                System.Globalization.CultureInfo xCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try { Assert.True(ResQtyMos.Recalculate(c, xPlan)); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = xCulture; }
+                ResQtyMos.DownLoad(c);
+                List<ResQtyMo> xBack = ResQtyMos.xGetList().FindAll(p => p.PlanMonth == xPlan.xPlanMonth);
+                Assert.Equal(xRows.Count, xBack.Count);
+                Assert.Equal(xRows.Sum(p => p.CQty), xBack.Sum(p => p.CQty), 6);
             }
         }
 

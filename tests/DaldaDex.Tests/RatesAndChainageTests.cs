@@ -128,6 +128,21 @@ namespace DaldaDex.Tests
             Assert.Equal(new[] { "0 505 505", "1 250 1250" }, BaseCHS.xGetList("301").Select(p => p.xKM + " " + p.xMTR + " " + p.xRD).OrderBy(p => p));
         }
 
+        // Read / Write Project Data > Read All, the KM file: a -0 KM row after KM 0 of the same
+        // alignment is kept as KM No -1.
+        [Fact]
+        public void KMFileKeepsTheMinusZeroKM()
+        {
+            string xFile = Path.Combine(Path.GetTempPath(), "232_KM_" + mDB.Name + ".csv");
+            File.WriteAllText(xFile, "WF,KMNo,Mtr\nAln302,0,1000\nAln302,-0,250\n");
+            using (SqlConnection xConn = mDB.Open())
+            {
+                NewAlignment(xConn, "302");
+                Assert.True(ReadWrite.xKMReadFile(xConn, xFile));
+            }
+            Assert.Equal(new[] { "-1 -250 0", "0 0 1000" }, KMs.xGetListForAln("302").Select(p => p.xKMNo + " " + p.xStartMtr + " " + p.xEndMtr));
+        }
+
         // frmProjectProperty > CHNE > Write, then Read All, on a machine whose decimal separator is
         // a comma: the coordinates come back as they were.
         [Fact]

@@ -143,6 +143,7 @@ namespace DaldaDex.Tests
                     }
                     ResTransfer xSaved = Assert.Single(ResTransfers.DL_ALL(xConn));
                     Assert.Equal(30, xSaved.xQuantity, 6);
+                    Assert.Equal(0, xSaved.xRate, 6);   // the form has no rate column
                     Assert.Equal(S, xSaved.xProc2);
                     Assert.Equal("30", Field<SpreadsheetControl>(xFrm, "SpShDE").Document.Worksheets.ActiveWorksheet.Rows[0][5].DisplayText);
                 }
@@ -171,6 +172,9 @@ namespace DaldaDex.Tests
                 Assert.True(RTSpSh.GetValidData(Today, xForm, "u1", "t1", true, out List<ResTransfer> xRead, out StringBuilder xErr), xErr.ToString());
                 Assert.Equal(new[] { 40d, 12 }, xRead.Select(p => p.xQuantity));
                 Assert.All(xRead, p => Assert.Equal(Today, p.xDate));
+                // An ID that no row of the sheet holds reads no row.
+                RTSpSh.PopRows(xForm, xRead);
+                Assert.False(RTSpSh.GetRowDataById("NoSuchID", xForm, "u1", "t1", out ResTransfer xNone));
             }
         }
 
