@@ -62,6 +62,7 @@ namespace DaldaDex
                                 // resource. The ID is then cut to its first 9 characters, because
                                 // quantities are matched on the 9-character ID. For example, a
                                 // factor of 2.5 turns a stored quantity of 4 into 10.
+                                _AUMF = 1;
                                 if (xResId9.Length == 12)
                                 {
                                     _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9);
@@ -190,6 +191,7 @@ namespace DaldaDex
                                 // A 12-character ID supplies the factor and is then cut to 9
                                 // characters. The name and unit come from the cut ID, and unknown
                                 // resources are skipped.
+                                _AUMF = 1;
                                 if (xResId9.Length == 12) { _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 var _Res = Resources.xGetByID(xResId9);
                                 if (_Res is not null)
@@ -263,6 +265,7 @@ namespace DaldaDex
                             for (int j = 0; j < mLstRes.Count; j++)
                             {
                                 var xResId9 = mLstRes[j];
+                                _AUMF = 1;
                                 if (xResId9.Length == 12) { _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 var _LstQty = _LstResQty.FindAll(p => p.xResID == xResId9);
                                 if (_LstQty.Count > 0)
@@ -383,6 +386,7 @@ namespace DaldaDex
                                 var xResId9 = _LstRes[ix];
                                 // A 12-character ID supplies the factor and is then cut to 9
                                 // characters for matching, name and unit lookup.
+                                _AUMF = 1;
                                 if (xResId9.Length == 12) { _AUMF = Resources.xGetByID(xResId9).xAUMF; xResId9 = xResId9.Substring(0, 9); }
                                 var _Res = Resources.xGetByID(xResId9);
                                 if (_Res is not null)
