@@ -117,6 +117,7 @@ namespace DaldaDex
             {
                 int i = 0;
                 int j = 0;
+                bool xOK = true;
 
                 // Every row in one upload shares this timestamp string. It goes into the
                 // xTimeStamp column through @t, despite the variable's name.
@@ -163,15 +164,14 @@ namespace DaldaDex
                         // above.
                         string tempstr = "INSERT INTO dbo.PTM_PrjWFCH1 (xId,KMtrFrom,KMtrTo,RDFrom,RDTo,xWFId9,xTCSId,xUserId,xTimeStamp) VALUES" + str.ToString().Substring(1);
 
-                        // A failed batch is not reported. ExeNonQueryParams returns false, but the
-                        // result is ignored here, so the method still returns true even when some
-                        // rows were not inserted.
-                        ExeNonQueryParams(DBConn, tempstr, xParams.ToArray());
+                        // A failed batch is reported. ExeNonQueryParams returns false, the
+                        // remaining batches are still sent, and the method then returns false.
+                        if (!ExeNonQueryParams(DBConn, tempstr, xParams.ToArray())) xOK = false;
                     }
 
                 } while (i < xLst.Count);
 
-                return true;
+                return xOK;
             }
             catch (Exception)
             {
@@ -194,7 +194,7 @@ namespace DaldaDex
                     // Every value, including the RDFrom and RDTo doubles, is bound as a string.
                     // SQL Server converts it to the column type, so the text form of the number
                     // has to be one the server can parse.
-                    oCmdSQL.Parameters.AddWithValue(p.Name, Convert.ToString(p.Value));
+                    oCmdSQL.Parameters.AddWithValue(p.Name, Convert.ToString(p.Value, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 oCmdSQL.ExecuteNonQuery();
                 return true;
@@ -507,12 +507,15 @@ namespace DaldaDex
                     xLst[i].xWFId9 = xWFIDTemp;
 
                     // Sorted ranges that touch or overlap are joined into one. [0,10], [10,20],
-                    // [25,30] become [0,20], [25,30]. The earlier record takes the later record's
-                    // end even if that end is smaller: [0,50] followed by [10,20] becomes [0,20].
+                    // [25,30] become [0,20], [25,30]. The earlier record keeps the larger of the
+                    // two ends: [0,50] followed by [10,20] stays [0,50].
                     if (xLst[i - 1].RDTo >= xLst[i].RDFrom)
                     {
-                        xLst[i - 1].RDTo = xLst[i].RDTo;
-                        xLst[i - 1].KMtrTo = xLst[i].KMtrTo;
+                        if (xLst[i].RDTo > xLst[i - 1].RDTo)
+                        {
+                            xLst[i - 1].RDTo = xLst[i].RDTo;
+                            xLst[i - 1].KMtrTo = xLst[i].KMtrTo;
+                        }
                         xLst.RemoveAt(i);
 
                         // The same index is checked again, because the next record has moved down
@@ -751,13 +754,13 @@ namespace DaldaDex
 
         public static void xPopWBForWFSS6(IWorkbook xWB, string xWFSSID, bool xShowQty)
         {
+            xWB.BeginUpdate();
             try
             {
                 Worksheet WS = xWB.Worksheets.ActiveWorksheet;
-                // The sheet is cleared before BeginUpdate. EndUpdate only runs on success, so an
-                // exception leaves the workbook still in update mode.
+                // The sheet is cleared inside the update. EndUpdate runs in the finally, so an
+                // exception never leaves the workbook in update mode.
                 WS.Clear(WS.GetUsedRange());
-                xWB.BeginUpdate();
 
                 DevExp.CheckWBStyle(xWB, "BOLD");
                 WS.Rows[0].Style = xWB.Styles["BOLD"];
@@ -828,12 +831,14 @@ namespace DaldaDex
                     // The id column stays in the sheet but is hidden from view.
                     xCol1.Visible = false;
                 }
-
-                xWB.EndUpdate();
             }
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                xWB.EndUpdate();
             }
         }
 
@@ -904,9 +909,9 @@ namespace DaldaDex
                     for (var j = 0; j < xLst1.Count; j++)
                     {
                         DrareRel.WFCH tmp = new DrareRel.WFCH(xLst1[j]);
-                        // xWFId9 now holds the work front's display name, which column 0 shows.
-                        // The same name is then passed as the id to xCalCHQtyByRD.
-                        tmp.xWFId9 = xTempWF;
+                        // xWFId9 keeps the work front's id, so xCalCHQtyByRD gets a valid id.
+                        // Column 0 shows the display name looked up from it.
+                        tmp.xWFId9 = xLstWFItem[k].WFId9;
 
                         xLst.Add(tmp);
                     }
@@ -923,7 +928,7 @@ namespace DaldaDex
                 {
                     i++;
                     DevExpress.Spreadsheet.Row R = WS.Rows[i];
-                    R[0].Value = xLst[j].xWFId9;
+                    R[0].Value = WorkFronts.xGetNameFromID(xLst[j].xWFId9);
                     R[1].Value = xLst[j].KMtrFrom;
                     R[2].Value = xLst[j].KMtrTo;
                     double xLen1 = xLst[j].RDTo - xLst[j].RDFrom;
@@ -1088,9 +1093,9 @@ namespace DaldaDex
 
                     if (xTCSId == "") xTCSId = "-";
 
-                    // Every row gets the same id, because mLst has not changed during this loop.
-                    // All ranges saved in one call therefore share one xId.
-                    string xTempId = xGetNewId();
+                    // mLst has not changed during this loop, so the row number is added to the
+                    // next free id to give each range its own xId.
+                    string xTempId = (Convert.ToInt64(xGetNewId()) + i - 1).ToString();
 
                     if (!BaseCHS.CheckKMStr(xWFID3, KMFrom))
                     {
@@ -1273,7 +1278,7 @@ namespace DaldaDex
                 using System.IO.StreamReader sr = new System.IO.StreamReader(new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read));
                 string str = "";
 
-                long i = 100001;
+                long i = Convert.ToInt32(xGetNewId());
 
                 while (!sr.EndOfStream)
                 {
@@ -1771,8 +1776,8 @@ namespace DaldaDex
             try
             {
                 xT1 = new DrareRel.BaseCH();
-                // The RD compared here is from a new BaseCH, not from the argument xT.
-                return WorkFronts.xGetLstByLst(mLst.FindAll(p => p.xWFId9.Length == 9 && p.xWFId9.Substring(0, 3) == xT.WFID3 && p.RDFrom <= xT1.xRD && xT1.xRD <= p.RDTo).Select(p => p.xWFId9).ToList());
+                // The RD compared here is from the argument xT.
+                return WorkFronts.xGetLstByLst(mLst.FindAll(p => p.xWFId9.Length == 9 && p.xWFId9.Substring(0, 3) == xT.WFID3 && p.RDFrom <= xT.xRD && xT.xRD <= p.RDTo).Select(p => p.xWFId9).ToList());
             }
             catch (Exception)
             {
