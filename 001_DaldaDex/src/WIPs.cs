@@ -194,7 +194,7 @@ namespace DaldaDex
                 {
                     xLen = xLen + xWFCH.RDTo - xListL2[i].xRDFrom;
                 }
-                List<CQBClasses.Task> xListL3 = xLstTask.FindAll(p => p.xRDFrom < xWFCH.RDFrom && xWFCH.RDTo < p.xRDTo);
+                List<CQBClasses.Task> xListL3 = xLstTask.FindAll(p => p.xRDFrom <= xWFCH.RDFrom && xWFCH.RDTo < p.xRDTo);
                 for (int i = 0; i < xListL3.Count; i++)
                 {
                     xLen = xLen + xWFCH.RDTo - xWFCH.RDFrom;
