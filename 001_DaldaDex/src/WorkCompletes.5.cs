@@ -125,7 +125,7 @@ namespace DaldaDex
                     // removes entries from the list it receives.
                     xLst.AddRange(xAppendMinorToMajor(xLstWCMinor.ToList(), xLstWCMajor[i - 1].xRDTo, xLstWCMajor[i].xRDFrom, xLstWCMajor[i - 1].xKMtrTo, xLstWCMajor[i].xKMtrFrom));
                 }
-                return new List<WorkComplete>();
+                return xLst;
             }
             catch
             {
@@ -261,7 +261,7 @@ namespace DaldaDex
             {
                 xLstMergedWC = xLstMergedWC.OrderBy(p => p.xRDFrom).ToList();
 
-                List<string> xWFID3WC = xLstMergedWC.Select(p => p.xWFID9).Distinct().ToList();
+                List<string> xWFID3WC = xLstMergedWC.Select(p => p.xWFID9.Substring(0, 3)).Distinct().ToList();
 
                 List<string> xTemp = xLstMergedWFCH.Select(p => p.xWFID3).Distinct().ToList();
                 List<string> xLstWFID3 = xTemp.FindAll(p => xWFID3WC.Contains(p)).Distinct().ToList();
@@ -321,7 +321,7 @@ namespace DaldaDex
             try
             {
 
-                List<string> xWFWorkComp = xLst_WC.Select(p => p.xWFID9).Distinct().ToList();
+                List<string> xWFWorkComp = xLst_WC.Select(p => p.xWFID9.Substring(0, 3)).Distinct().ToList();
 
                 List<string> xAllWF = xLst_WFCH.Select(p => p.xWFID3).Distinct().ToList();
                 List<string> xLstWF3 = xAllWF.FindAll(p => xWFWorkComp.Contains(p));
