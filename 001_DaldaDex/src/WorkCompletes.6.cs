@@ -599,6 +599,10 @@ namespace DaldaDex
                             xLstTasks.AddRange(xAllTasks.FindAll(p => p.xWFID9 == xLstWFId[j] && xLstLowerItems.Contains(p.xItemID)));
                         }
                         xApplyWCLinSI(xRes, xLstTasks, xMonth);
+                        if (xLowerLayers && xRes.Count > 0)
+                        {
+                            xLstTasks.FindAll(p => xLstLowerItems.Contains(p.xItemID)).ForEach(p => p.xPCComplete = 100);
+                        }
                     }
                 }
             }
