@@ -187,14 +187,14 @@ namespace DaldaDex
             catch { return false; }
         }
         /// <summary>
-        /// Deletes the current alignment's rows but re-inserts entries chosen by their first ID
-        /// character, so the two sets match only when that character picks out the same entries.
+        /// Deletes and re-inserts every row whose first ID character is the given one, in all
+        /// alignments, so the deleted and re-inserted sets are the same.
         /// </summary>
         public static bool UpLoadByAln(SqlConnection DBConn, string xFlagLinOrNonLin)
         {
             try
             {
-                if (ExeNonQueryWithParams(DBConn, "DELETE FROM dbo.PTM_PrjWorkFront1 WHERE LEFT(xID,3) = @ID3", xParam("@ID3", gCur.WFID3)) == false) return false;
+                if (ExeNonQueryWithParams(DBConn, "DELETE FROM dbo.PTM_PrjWorkFront1 WHERE LEFT(xID,1) = @ID1", xParam("@ID1", xFlagLinOrNonLin)) == false) return false;
                 List<WorkFront> xLst = mLst.FindAll(p => p.xID.Substring(0, 1) == xFlagLinOrNonLin);
                 return ActualDBUpLoad(DBConn, xLst);
             }
@@ -257,9 +257,9 @@ namespace DaldaDex
             catch { return false; }
         }
         /// <summary>
-        /// Reads every row into WorkFront objects. Any conversion error, such as a non-boolean
-        /// xLeft, discards the whole result and returns an empty list, not the rows read before the
-        /// error.
+        /// Reads every row into WorkFront objects. A value that does not convert, such as a blank
+        /// xType, is read as false or 0 and the row is kept. Any other error discards the whole
+        /// result and returns an empty list, not the rows read before the error.
         /// </summary>
         public static List<WorkFront> ActualDBDownLoad(SqlDataReader oReader)
         {
@@ -273,9 +273,14 @@ namespace DaldaDex
                     xWF.xID = oReader["xID"].ToString().Trim();
                     xWF.xName = oReader["xName"].ToString().Trim();
                     xWF.xDesc = oReader["xDesc"].ToString().Trim();
-                    xWF.xLeft = Convert.ToBoolean(oReader["xLeft"].ToString());
-                    xWF.xType = Convert.ToInt32(oReader["xType"].ToString().Trim());
-                    xWF.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString());
+                    bool xLeft;
+                    bool.TryParse(oReader["xLeft"].ToString(), out xLeft);
+                    xWF.xLeft = xLeft;
+                    int xType, xSeqNo;
+                    int.TryParse(oReader["xType"].ToString().Trim(), out xType);
+                    xWF.xType = xType;
+                    int.TryParse(oReader["xSeqNo"].ToString(), out xSeqNo);
+                    xWF.xSeqNo = xSeqNo;
                     xLst.Add(xWF);
                 }
                 return xLst;
@@ -922,8 +927,8 @@ namespace DaldaDex
             catch { }
         }
         /// <summary>
-        /// Type 1 groups first, then type 2 groups, each in xSeqNo order. Other types are not
-        /// shown.
+        /// Groups with type digit 1 in the ID first, then type digit 2, each in xSeqNo order. Other
+        /// types are not shown.
         /// </summary>
         public static void xPopWF6TV(System.Windows.Forms.TreeView xTV)
         {
@@ -931,12 +936,12 @@ namespace DaldaDex
             try
             {
                 xTV.Nodes.Clear();
-                lstWF = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == gCur.WFID3 && p.xType == 1).OrderBy(p => p.xSeqNo).ToList();
+                lstWF = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == gCur.WFID3 && p.xID.Substring(3, 1) == "1").OrderBy(p => p.xSeqNo).ToList();
                 for (int i = 0; i < lstWF.Count; i++)
                 {
                     xTV.Nodes.Add(lstWF[i].xID, lstWF[i].xName);
                 }
-                lstWF = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == gCur.WFID3 && p.xType == 2).OrderBy(p => p.xSeqNo).ToList();
+                lstWF = mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == gCur.WFID3 && p.xID.Substring(3, 1) == "2").OrderBy(p => p.xSeqNo).ToList();
                 for (int i = 0; i < lstWF.Count; i++)
                 {
                     xTV.Nodes.Add(lstWF[i].xID, lstWF[i].xName);
@@ -1539,7 +1544,7 @@ namespace DaldaDex
                 if (xWF != null) return xWF.xID;
                 xWF = new WorkFront();
                 xWF = new WorkFront();
-                xWF.xID = xGetNewID9(xID3).ToString();
+                xWF.xID = xGetNewID6(xID3).ToString();
                 xWF.xName = txtName.Text;
                 xWF.xDesc = txtDesc.Text;
                 xWF.xLeft = xLeft;
@@ -1551,13 +1556,13 @@ namespace DaldaDex
             catch { return "101101"; }
         }
         /// <summary>
-        /// Uses "901" as the parent prefix of a 9-digit ID.
+        /// Uses the current alignment's "901" group as the parent of a 9-digit ID.
         /// </summary>
         public static string xAddIDC(SqlConnection DBConn, System.Windows.Forms.TextBox txtName, System.Windows.Forms.TextBox txtDesc, bool xLeft)
         {
             try
             {
-                string xID3 = "901";
+                string xID3 = gCur.WFID3 + "901";
                 WorkFront xWF = mLst.Find(p => p.xName.ToLower() == txtName.Text.ToLower());
                 if (xWF != null) return xWF.xID;
                 xWF = new WorkFront();
