@@ -192,12 +192,11 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Must be called between AddRow and CloseRow. Data is written as a String type without
-        /// escaping.
+        /// Must be called between AddRow and CloseRow. Data is written as an escaped String type.
         /// </summary>
         public static void WriteCell(int xColIndex, string xStyleId, string xData)
         {
-            mSB.Append("<Cell  ss:Index=\"" + xColIndex.ToString() + "\" ss:StyleID=\"" + xStyleId + "\"><Data ss:Type=\"String\">" + xData + "</Data></Cell>");
+            mSB.Append("<Cell  ss:Index=\"" + xColIndex.ToString() + "\" ss:StyleID=\"" + xStyleId + "\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(xData) + "</Data></Cell>");
         }
 
         /// <summary>
@@ -208,11 +207,11 @@ namespace DaldaDex
         {
             if (xMergeColCount > 0)
             {
-                mSB.Append("<Cell  ss:Index=\"" + xColIndex.ToString() + "\" ss:MergeAcross=\"" + xMergeColCount.ToString() + "\" ss:StyleID=\"" + xStyleId + "\"><Data ss:Type=\"String\">" + xData + "</Data></Cell>");
+                mSB.Append("<Cell  ss:Index=\"" + xColIndex.ToString() + "\" ss:MergeAcross=\"" + xMergeColCount.ToString() + "\" ss:StyleID=\"" + xStyleId + "\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(xData) + "</Data></Cell>");
             }
             else
             {
-                mSB.Append("<Cell  ss:Index=\"" + xColIndex.ToString() + "\" ss:StyleID=\"" + xStyleId + "\"><Data ss:Type=\"String\">" + xData + "</Data></Cell>");
+                mSB.Append("<Cell  ss:Index=\"" + xColIndex.ToString() + "\" ss:StyleID=\"" + xStyleId + "\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(xData) + "</Data></Cell>");
             }
         }
 
@@ -223,7 +222,7 @@ namespace DaldaDex
         {
             for (int i = 0; i < xLstData.Count; i++)
             {
-                mSB.Append("<Cell  ss:Index=\"" + (i + xColIndex).ToString() + "\" ><Data ss:Type=\"String\">" + xLstData[i] + "</Data></Cell>");
+                mSB.Append("<Cell  ss:Index=\"" + (i + xColIndex).ToString() + "\" ><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(xLstData[i]) + "</Data></Cell>");
             }
         }
 
