@@ -329,9 +329,11 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                TVPrjLog.Nodes.Add("Error Creating Project").Nodes.Add(ex.Message);
+                CQLog.xAddLine("Error Creating Project : " + ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
