@@ -31,8 +31,8 @@ namespace DaldaDex
                 if (sID == "999") {
                     var p1 = TBStrs.GetTables_Master();
                     // Keeps only master entries whose code starts with "999". Substring(0, 3)
-                    // throws if an xV1 is shorter than three characters, and the empty catch below
-                    // would end the backup silently.
+                    // throws if an xV1 is shorter than three characters, and the catch below
+                    // would end the backup with an error message.
                     p1 = p1.FindAll(p => p.xV1.Substring(0, 3) == "999");
                     BackUpDataCQMaster xBackUpDataCQMaster = new BackUpDataCQMaster();
                     SqlConnection DBConn = new Microsoft.Data.SqlClient.SqlConnection(GVar.ConnString.CQMaster);
@@ -89,7 +89,7 @@ namespace DaldaDex
                 SqlConnection DBConn1 = new Microsoft.Data.SqlClient.SqlConnection(GVar.ConnString.CQPrj);
                 BackUpPrjData(sID, sType, DBConn1);
                 DBConn1.Close();
-            } catch { } 
+            } catch (Exception ex) { MessageBox.Show("Error : " + ex.Message); } 
             finally {
                 this.Cursor = Cursors.Default;
             }
@@ -136,7 +136,7 @@ namespace DaldaDex
                 xBinSerializeWithPath(xBackUpData, xProjectBackUpPath + "\\" + GVar.ConnString.DBName + "-" + TVSelBUSelBU.SelectedNode.Text +
                     "-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".CQD");
                 PopTVBackUpFilesProject(xProjectBackUpPath);
-            } catch { }
+            } catch (Exception ex) { MessageBox.Show("Error : " + ex.Message); }
         }
         /// <summary>
         /// Writes the selected backup file back into its database. Each branch must use the same
@@ -224,7 +224,7 @@ namespace DaldaDex
                     }
                     RestoreDBConn.Close();
                 }
-            } catch { }
+            } catch (Exception ex) { MessageBox.Show("Error : " + ex.Message); }
             finally {
                 this.Cursor = Cursors.Default;
             }
