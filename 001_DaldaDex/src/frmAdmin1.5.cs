@@ -17,8 +17,8 @@ namespace DaldaDex
                               TreeView TVLog)
         //----------------------------------------------------
         {
-            // Every download, list read and log write sits inside this try. Any exception ends the
-            // routine quietly: no node is added for the table, and fields of xBUData assigned
+            // Every download, list read and log write sits inside this try. Any exception is passed
+            // on to the caller: no node is added for the table, and fields of xBUData assigned
             // before the failure keep their new values. Each call fills at most one field of
             // xBUData, so a full backup means calling this once per table name.
             try
@@ -724,6 +724,7 @@ namespace DaldaDex
             }
             catch
             {
+                throw;
             }
             finally
             {
