@@ -445,12 +445,19 @@ namespace DaldaDex
                     return;
                 }
 
+                if (TVSerBUFiles.SelectedNode == null)
+                {
+                    MessageBox.Show("Select BackUp File");
+                    return;
+                }
+
                 // DB.Restore takes the file from the backup file tree and the drive from the
                 // combo, not from this method.
                 DB.Restore(TVSerBUPrj.SelectedNode.Text.Trim(), TVSerBUFiles, cmbSerBUServerDrive);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
