@@ -604,9 +604,9 @@ namespace DaldaDex
                 mOpenFile.Filter = "CSV Files (*.CSV) | *.CSV";
                 if (mOpenFile.ShowDialog() == DialogResult.Cancel) return;
 
-                // The reader is never disposed, so the file handle stays open until the reader is
-                // garbage-collected.
-                var sr = new StreamReader(new FileStream(mOpenFile.FileName, FileMode.Open, FileAccess.Read));
+                // The reader is disposed when the try block is left, which releases the file
+                // handle.
+                using var sr = new StreamReader(new FileStream(mOpenFile.FileName, FileMode.Open, FileAccess.Read));
                 TreeNode tvL = TVUserLog.Nodes.Add("Add User");
                 if (TVUser.SelectedNode == null) { MessageBox.Show("Select Group"); return; }
 
