@@ -666,9 +666,9 @@ namespace DaldaDex
                 Floors.SaveWS(Cnn, lWorkSheet, TVFloors);
                 Floors.xPopWS(SPSHSFloors.Document, TVFloors.SelectedNode.Name);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Floor Rows Not Saved : " + ex.Message);
             }
             finally
             {
