@@ -140,7 +140,7 @@ namespace DaldaDex
                 TVUDDate.SelectedNode = TVUDDate.Nodes[txtUDName.Text.Trim()];
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "CalQuan"); }
             finally
             {
                 conn.Close();
@@ -167,7 +167,7 @@ namespace DaldaDex
                 TVUDDate.SelectedNode = TVUDDate.Nodes[ID];
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "CalQuan"); }
             finally
             {
                 conn.Close();
@@ -189,7 +189,7 @@ namespace DaldaDex
                 ParamDates.xPopTV(TVUDDate, false);
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "CalQuan"); }
             finally
             {
                 conn.Close();
