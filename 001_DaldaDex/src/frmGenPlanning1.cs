@@ -777,7 +777,7 @@ namespace DaldaDex
         {
             try
             {
-                List<DXTask> xDXTasks = mLstDXTasks.ToList().FindAll(p => p.Id.ToString().Substring(0, 3) == xID3).ToList();
+                List<DXTask> xDXTasks = mLstDXTasks.ToList().FindAll(p => p.Id.ToString().StartsWith(xID3, StringComparison.Ordinal)).ToList();
                 // Drops the master and any other Id ending "000", so only leaves remain.
                 xDXTasks.RemoveAll(p => p.Id.ToString().EndsWith("000"));
                 List<CQXML.Task> xLstXMLTasks = new List<CQXML.Task>();
@@ -844,7 +844,7 @@ namespace DaldaDex
                 // Second-level rows share the two-character prefix and end with "000", e.g.
                 // 3121000.
                 List<DXTask> xDXTasks = mLstDXTasks.ToList().FindAll(p => 
-                p.Id.ToString().Substring(0, 2) == xID2 &&
+                p.Id.ToString().StartsWith(xID2, StringComparison.Ordinal) &&
                 p.Id.ToString().EndsWith("000")).ToList();
                 // Removes the masters, whose Ids end "0000", from the second level.
                 xDXTasks.RemoveAll(p => p.Id.ToString().EndsWith("0000"));
@@ -872,7 +872,7 @@ namespace DaldaDex
         {
             try
             {
-                List<DXTask> xDXTasks = mLstDXTasks.ToList().FindAll(p => p.Id.ToString().Substring(0, 3) == xID3).ToList();
+                List<DXTask> xDXTasks = mLstDXTasks.ToList().FindAll(p => p.Id.ToString().StartsWith(xID3, StringComparison.Ordinal)).ToList();
                 // Ids ending "000" belong to the two levels above and are dropped. The rest are
                 // passed "4" where those levels pass "2" and "3".
                 xDXTasks.RemoveAll(p => p.Id.ToString().EndsWith("000"));
