@@ -1216,7 +1216,10 @@ namespace DaldaDex
                 WorkFronts.xPopTV69(TVWFItem, "9");
                 TVWFItemsSelItems.Nodes.Clear();
             }
-            catch { }
+            catch (Exception eR)
+            {
+                MessageBox.Show(eR.Message);
+            }
             finally
             {
                 CompConn.Close();
@@ -1488,8 +1491,8 @@ namespace DaldaDex
             }
             catch (Exception eR)
             {
-                // Update is the only handler on this form that shows an exception's message. Every
-                // other handler swallows errors.
+                // Update, the Read handlers and Delete All show an exception's message. The other
+                // handlers swallow errors.
                 MessageBox.Show(eR.Message);
                 return;
             }
@@ -1620,8 +1623,9 @@ namespace DaldaDex
                 Resources.Activity.xPopTV12(TVItem, "9", true);
                 return;
             }
-            catch
+            catch (Exception eR)
             {
+                MessageBox.Show(eR.Message);
                 return;
             }
             finally
@@ -1694,14 +1698,17 @@ namespace DaldaDex
                 }
                 // Deletion runs in this order on one connection: IDC resources, then the tree
                 // refresh, then PrjIDCs, then the monthly rows. An exception stops the remaining
-                // steps, and the empty catch shows nothing.
+                // steps, and its message is shown.
                 CompConn.Open();
                 Resources.IDBDeleteIDC(CompConn);
                 Resources.IPopTV(TVItem, "9", false);
                 PrjIDCs.xDelAll(CompConn);
                 PrjIDCMonthlys.xDBDelAll(CompConn);
             }
-            catch { }
+            catch (Exception eR)
+            {
+                MessageBox.Show(eR.Message);
+            }
             finally
             {
                 CompConn.Close();
