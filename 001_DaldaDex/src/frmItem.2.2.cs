@@ -413,9 +413,10 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (System.Exception ex)
             {
 
+                MessageBox.Show(ex.Message);
 
             }
             finally
@@ -538,6 +539,10 @@ namespace DaldaDex
             }
             catch
             { }
+            finally
+            {
+                PrjConnection.Close();
+            }
         }
         private void btnDesQtyLoadEQty_Click(object sender, EventArgs e)
         {
@@ -989,7 +994,7 @@ namespace DaldaDex
                 PrjConnection.Open();
                 Compliences.xSave(PrjConnection, xItemID, SpShComplience.ActiveWorksheet);
             }
-            catch { }
+            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 this.UseWaitCursor = false;
