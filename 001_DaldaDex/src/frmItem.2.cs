@@ -32,7 +32,7 @@ namespace DaldaDex
                 // leaves the flag unchanged.
                 CQBClasses.GVar.Misc.IsDirty = true;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 conPlan.Close();
@@ -59,7 +59,7 @@ namespace DaldaDex
                     mType, txtItemCount);
                 CQBClasses.GVar.Misc.IsDirty = true;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 conPlan.Close();
@@ -157,7 +157,7 @@ namespace DaldaDex
                 Resources.IPopTV(TVBOQItem, mType, true);
                 CQBClasses.GVar.Misc.IsDirty = true;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 conPlan.Close();
@@ -408,7 +408,7 @@ namespace DaldaDex
                 Units.xReadFromFile(conPlan, xFileName);
                 Units.xPopTV(TVUnitUnit);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 conPlan.Close();
