@@ -159,9 +159,9 @@ namespace DaldaDex
                 ItemMajorMinors.xUpDateLeadLag(PrjConnection, TVMajor, TVMajorMajorItem, TVMajorMinorItem, txtMajorLeadLag);
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -417,10 +417,9 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -543,6 +542,10 @@ namespace DaldaDex
             }
             catch
             { }
+            finally
+            {
+                PrjConnection.Close();
+            }
         }
         private void btnDesQtyLoadEQty_Click(object sender, EventArgs e)
         {
@@ -1000,7 +1003,7 @@ namespace DaldaDex
                 PrjConnection.Open();
                 Compliences.xSave(PrjConnection, xItemID, SpShComplience.ActiveWorksheet);
             }
-            catch { }
+            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 this.UseWaitCursor = false;
