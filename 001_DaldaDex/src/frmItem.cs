@@ -527,7 +527,7 @@ namespace DaldaDex
 					this.Cursor = Cursors.WaitCursor;
 					THConn.Open();
           
-					int mRowInserted; RFIItems.xReadFile(Conn,PFilePath,out mRowInserted);
+					int mRowInserted; RFIItems.xReadFile(THConn,PFilePath,out mRowInserted);
 					// The project is flagged as dirty so its changed state is known elsewhere.
 					GVar.Misc.IsDirty = true;
       
