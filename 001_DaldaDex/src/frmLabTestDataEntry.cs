@@ -137,6 +137,7 @@ namespace DaldaDex
                 if(cmbDEForm.SelectedItem == null) return;
                 string getCmb = ((KeyValuePair<string, string>)cmbDEForm.SelectedItem).Key;
                 mDCDef6 = LabTestDefs.GetByID(getCmb);
+                mLstDCDef9 = LabTestDefs.GetList9(mDCDef6.xID);
                 // -----------------------------------------------------
                 DBConn.Open();
                 List<LabTestData> xLstData = LabTestDatas.DownLoadBy6_Day(DBConn, mLstDCDef9.Select(p => p.xName).ToList(), mDCDef6.xName, mDate.ToString("yyyyMMdd"));
@@ -398,9 +399,9 @@ namespace DaldaDex
                     {
                         if (!ChkReqD(xLstDef9[i], xCellVal))
                         {
-                            xRow[xLstDef9[i].xSeqNo].Font.Color = Color.Red;
-                            xRow[xLstDef9[i].xSeqNo].Value = "ReqD";
-                            continue;
+                            xRow[xLstDef9[i].xSeqNo + 1].Font.Color = Color.Red;
+                            xRow[xLstDef9[i].xSeqNo + 1].Value = "ReqD";
+                            return false;
                         }
                     }
                     // -------------
@@ -448,7 +449,7 @@ namespace DaldaDex
                 else if (xDef.xType == "103")
                 {
                     DateTime xVal2 = DateTime.Now;
-                    if (!DateTime.TryParseExact(xVal, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out xVal2))
+                    if (!DateTime.TryParseExact(xVal, new[] { "yyyyMMdd", "dd-MMM-yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out xVal2))
                     {
                         return false;
                     }
