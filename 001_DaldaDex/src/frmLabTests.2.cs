@@ -353,7 +353,7 @@ namespace DaldaDex
                 LTCubes.DownLoadAll(mcon); 
                 LTCubes.xPopWS(SPSHCubeTest.Document);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
             mcon.Close();
         }
@@ -509,7 +509,7 @@ namespace DaldaDex
                 LTCubes.DownLoadAll(mcon);
                 LTCubes.xPopWS(SPSHCubeTest.Document);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
             mcon.Close();
         }
