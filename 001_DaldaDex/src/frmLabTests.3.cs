@@ -146,7 +146,10 @@ namespace DaldaDex
                 LTFDTs.DownLoadAll(Conn);
                 LTFDTs.xPopWS(SPSHFDT.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -342,7 +345,10 @@ namespace DaldaDex
                 LTComConcretestrengths.DownLoadAll(Conn);
                 LTComConcretestrengths.xPopWS(SPSHComStrCC.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -442,6 +448,7 @@ namespace DaldaDex
                 LTComConcretestrengths.xPopWS(SPSHComStrCC.Document);
             }
             catch { }
+            Conn.Close();
             
         }
         /// <summary>
@@ -613,7 +620,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         private void txtComStrCCTestingDate_DoubleClick(object sender, EventArgs e)
@@ -666,7 +676,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         /// <summary>
@@ -727,7 +740,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         /// <summary>
