@@ -196,7 +196,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            tmpConn.Close();
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEISave_Click(object sender, EventArgs e)
@@ -210,8 +213,10 @@ namespace DaldaDex
                 LTFIEIFinals.DownLoadAll(tmpConn);
                 LTFIEIFinals.xPopWS(SPSHCombinedFIEI.Document);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -262,7 +267,10 @@ namespace DaldaDex
                 LTFIEIFinals.DownLoadAll(tmpConn);
                 LTFIEIFinals.xPopWS(SPSHCombinedFIEI.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -292,7 +300,10 @@ namespace DaldaDex
                 SPSHCombinedFIEIDetails.ActiveWorksheet.Cells.Clear();
                 tmpConn.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnCombinedFIEIDeleteDetails_Click(object sender, EventArgs e)
@@ -446,7 +457,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            tmpConn.Close();
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnAVISave_Click(object sender, EventArgs e)
@@ -460,8 +474,10 @@ namespace DaldaDex
                 LTAIVFinals.DownLoadAll(tmpConn);
                 LTAIVFinals.xPopWS(SPSHAVI.Document);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -564,7 +580,10 @@ namespace DaldaDex
                 LTAIVFinals.DownLoadAll(tmpConn);
                 LTAIVFinals.xPopWS(SPSHAVI.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -677,7 +696,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            tmpConn.Close();
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void txtAggBasketMethoadTestingDate_DoubleClick(object sender, EventArgs e)
