@@ -314,7 +314,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(SqlEx.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         private void txtAggByPicoTestingDate_DoubleClick(object sender, EventArgs e)
@@ -424,6 +427,10 @@ namespace DaldaDex
             }
             catch 
             {
+            }
+            finally
+            {
+                Conn.Close();
             }
         }
         private void btnAggByPicometerDelete_Click(System.Object sender, System.EventArgs e)
@@ -606,7 +613,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(SqlEx.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
 
 
 
@@ -646,7 +656,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(SqlEx.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
 
 
 
