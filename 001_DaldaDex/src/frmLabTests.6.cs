@@ -44,6 +44,10 @@ namespace DaldaDex
             catch
             {
             }
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         /// <summary>
@@ -76,6 +80,10 @@ namespace DaldaDex
             }
             catch
             {
+            }
+            finally
+            {
+                sqlConnection.Close();
             }
         }
 
@@ -221,8 +229,9 @@ namespace DaldaDex
                 LTGSAFinals.DownLoadAll(sqlConnection);
                 LTGSAFinals.xPopWS(SPSHGSAFinal.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             sqlConnection.Close();
         }
@@ -254,8 +263,9 @@ namespace DaldaDex
                 LTGSAFinals.DownLoadAll(sqlConnection);
                 LTGSAFinals.xPopWS(SPSHGSAFinal.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             sqlConnection.Close();
         }
@@ -290,6 +300,10 @@ namespace DaldaDex
             catch
             {
             }
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         /// <summary>
@@ -318,6 +332,10 @@ namespace DaldaDex
             }
             catch
             {
+            }
+            finally
+            {
+                sqlConnection.Close();
             }
         }
 
@@ -349,6 +367,10 @@ namespace DaldaDex
             }
             catch
             {
+            }
+            finally
+            {
+                sqlConnection.Close();
             }
         }
 
@@ -442,11 +464,14 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                // Unlike the other handlers, errors here are shown to the user rather than
+                // Errors here are shown to the user rather than
                 // ignored.
                 MessageBox.Show(ex.Message);
             }
-            sqlConnection.Close();
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         /// <summary>
@@ -546,8 +571,9 @@ namespace DaldaDex
                 LTLLCFinals.DownLoadAll(sqlConnection);
                 LTLLCFinals.xPopWS(SPSHLLCFinal.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             sqlConnection.Close();
         }
@@ -614,7 +640,10 @@ namespace DaldaDex
             catch
             {
             }
-            sqlConnection.Close();
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         /// <summary>
@@ -643,6 +672,10 @@ namespace DaldaDex
             }
             catch
             {
+            }
+            finally
+            {
+                sqlConnection.Close();
             }
         }
 
@@ -697,6 +730,10 @@ namespace DaldaDex
             catch
             {
             }
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         private void btnLLCFinalExit_Click(object sender, EventArgs e)
@@ -742,7 +779,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            sqlConnection.Close();
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         private void txtMDDFinalTestingDate_DoubleClick(object sender, EventArgs e)
