@@ -45,7 +45,10 @@ namespace DaldaDex
                 LTMDDFinals.DownLoadAll(oConn);
                 LTMDDFinals.xPopWS(SPSHMDDFinal.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -258,7 +261,10 @@ namespace DaldaDex
                 LTSandGradations.DownLoadAll(oConn);
                 LTSandGradations.xPopWS(SPSHSandGradation.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -327,7 +333,10 @@ namespace DaldaDex
                 LTSandGradations.DownLoadAll(oConn);
                 LTSandGradations.xPopWS(SPSHSandGradation.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
