@@ -49,8 +49,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(myerror.Message);
             }
-
-            con.Close();
+            finally
+            {
+                con.Close();
+            }
         }
         private void txtsoundnessTestingDate_DoubleClick(object sender, EventArgs e)
         {
@@ -153,7 +155,7 @@ namespace DaldaDex
                 LTSoundnessofCements.DownLoadAll(con);
                 LTSoundnessofCements.xPopWS(SPSHSoundnessofCement.Document);
             }
-            catch { }
+            catch (Exception myerror) { MessageBox.Show(myerror.Message); }
             con.Close();
         }
         private void btnSoundnessUpdate_Click(object sender, EventArgs e)
@@ -182,7 +184,7 @@ namespace DaldaDex
                 LTSoundnessofCements.xPopWS(SPSHSoundnessofCement.Document);
 
             }
-            catch { }
+            catch (Exception myerror) { MessageBox.Show(myerror.Message); }
             con.Close();
         }
         private void btnSoundnessDelete_Click(object sender, EventArgs e)
@@ -242,7 +244,7 @@ namespace DaldaDex
                 con.Close();
 
             }
-            catch { }
+            catch (Exception myerror) { MessageBox.Show(myerror.Message); }
         }
         private void btnSoundnessDeleteDetails_Click(object sender, EventArgs e)
         {
