@@ -303,7 +303,7 @@ namespace DaldaDex
         {
             try 
             {
-                if ( lstStyle.Text == "Date-Start" || lstStyle.Text == "Date-End")
+                if ( !(lstStyle.Text == "Date-Start" || lstStyle.Text == "Date-End"))
                 {
                     xCalender.Visible = false;
                 }
