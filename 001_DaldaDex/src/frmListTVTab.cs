@@ -1044,6 +1044,7 @@ namespace DaldaDex
 
                     SSs.xAddTempSubSet(new List<string> { mSel }, mPopListOf);
                     mSSSel = "Temp";
+                    gCur.WFID9 = mSel;
                     gCur.WFSSID9 = "105000";
                 }
             }
@@ -1306,12 +1307,12 @@ namespace DaldaDex
                 List<string> m6 = new List<string>();
                 List<string> m3 = new List<string>();
                 mSel = "-";
-                // Here checked 6-character nodes are stored as they are, and checked 3-character
+                // Here checked 9-character nodes are stored as they are, and checked 6-character
                 // nodes are expanded through xGetList9By6.
+                m9 = TVDyna.Nodes.Descendants().Where(n => n.Checked && n.Name.ToString().Length == 9).Select(n => n.Name).ToList();
                 m6 = TVDyna.Nodes.Descendants().Where(n => n.Checked && n.Name.ToString().Length == 6).Select(n => n.Name).ToList();
-                m3 = TVDyna.Nodes.Descendants().Where(n => n.Checked && n.Name.ToString().Length == 3).Select(n => n.Name).ToList();
-                mLstt.AddRange(m6);
-                foreach (string mQ in m3)
+                mLstt.AddRange(m9);
+                foreach (string mQ in m6)
                 {
                     mLstt.AddRange(WorkFronts.xGetList9By6(mQ).Select(p => p.xID).ToList());
                 }
