@@ -40,8 +40,9 @@ namespace DaldaDex
                 MoApp_UserForms.xPopTVUserForm(TVDocUsers, TVDocUserFormSS, "DocFolder");
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -82,8 +83,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -160,8 +162,9 @@ namespace DaldaDex
                     TVUsers_AfterSelect(sender, new TreeViewEventArgs(TVUsers.SelectedNode));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -188,8 +191,9 @@ namespace DaldaDex
                 TVUsers_AfterSelect(sender, new TreeViewEventArgs(TVUsers.SelectedNode));
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
