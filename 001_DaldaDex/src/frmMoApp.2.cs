@@ -21,6 +21,10 @@ namespace DaldaDex
                 }
             }
             catch { }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
         }
 
         private void TVDPRAllocatedForms_AfterSelect(object sender, TreeViewEventArgs e)
