@@ -171,7 +171,7 @@ namespace DaldaDex
 
         /// <summary>
         /// The definition caches are downloaded before PopTV, because the trees are built from
-        /// them. The first exception skips every step after it without any message.
+        /// them. The first exception skips every step after it and its message is shown.
         /// </summary>
         private void frmMoApp_Load(object sender, EventArgs e)
         {
@@ -201,9 +201,9 @@ namespace DaldaDex
                 this.txtDPRSubDate.Text = mDate.ToString("dd.MM.yyyy");
                 this.WindowState = FormWindowState.Maximized;
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -301,8 +301,9 @@ namespace DaldaDex
                 Processors.DownLoad(xCSt);
                 this.TVRndKeys_AfterSelect(sender, new TreeViewEventArgs(this.TVRndKeys.SelectedNode));
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -487,7 +488,7 @@ namespace DaldaDex
             try
             {
                 // The tree is collapsed first so that, at the end, only the branches containing an
-                // assigned user are open. Department and group check boxes are not reset here.
+                // assigned user are open. Department and group check boxes are cleared as well.
                 this.TVDPRUsers.CollapseAll();
                 this.TVDPRUsers.SelectedNode = null;
                 if (this.TVDPRPhase.SelectedNode == null || this.TVDPRPhase.SelectedNode.Level < 1)
@@ -516,9 +517,11 @@ namespace DaldaDex
                 foreach (TreeNode aDepCode in TVDPRUsers.Nodes)
                 {
                     bool isPer = false;
+                    aDepCode.Checked = false;
                     foreach (TreeNode xNode8 in aDepCode.Nodes)
                     {
                         bool isPer1 = false;
+                        xNode8.Checked = false;
                         foreach (TreeNode xNode9 in xNode8.Nodes)
                         {
                             if (xLstMoUserForm.Exists(p => p.xUserId == xNode9.Name))
