@@ -235,7 +235,7 @@ namespace DaldaDex
                 PrjIDCMonthlys.xPopWSAll(SPSCIDCMon.Document, mPlan.xID);
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Save Failed : " + ex.Message); }
             finally
             {
                 Cursor = Cursors.Default;
@@ -299,7 +299,7 @@ namespace DaldaDex
                 cmbMonthly_SelectedIndexChanged(sender, e);
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Import Failed : " + ex.Message); }
             finally
             {
                 SQLCon.Close();
