@@ -234,6 +234,8 @@ namespace DaldaDex
                     return;
                 }
 
+                Phases.xGetByID(((KeyValuePair<string, string>)cmbWDonePlan.SelectedItem).Key, out mPlan);
+
                 if (mPlan == null) return;
 
                 Cursor = Cursors.WaitCursor;
@@ -370,8 +372,9 @@ namespace DaldaDex
 
                 MoPlanWSs.xPopWB_WorkDist(SpShWorkDist.Document, mPlan, mFlagPorQ);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
 
@@ -980,16 +983,16 @@ namespace DaldaDex
 
                 myConnection.Open();
                 SpShWeeklyDis.CloseCellEditor(DevExpress.XtraSpreadsheet.CellEditorEnterValueMode.Default);
-                // Both combo boxes must have a selection. A null cast throws, and the empty catch
-                // drops the save without any message.
+                // Both combo boxes must have a selection. A null cast throws, and the catch
+                // reports the error to the user.
                 string planId = ((KeyValuePair<string, string>)cmbWeeekDistPlan.SelectedItem).Key;
                 string mthId = ((KeyValuePair<string, string>)cmbWeekDistMonth.SelectedItem).Key;
                 MoPlanWeeklyDists.SaveWS(myConnection, SpShWeeklyDis.Document, mthId, planId);
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
 
