@@ -609,8 +609,10 @@ namespace DaldaDex
                 MoPlanWFItems.xSaveQty(Con, SpShQty.Document, mPlan.xID);
                 MoPlanWFItems.PopWSDetails(SpShQty.Document, mPlan, mShowMinor);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             { Con.Close(); Cursor = Cursors.Default; }
         }
