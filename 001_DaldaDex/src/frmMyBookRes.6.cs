@@ -125,8 +125,9 @@ namespace DaldaDex
                 MyBookResS.SaveCapacity(conn, SpScResCapacity.Document, ResID);
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("Capacity Could Not Be Saved : " + ex.Message);
             }
             finally
             {
@@ -273,10 +274,11 @@ namespace DaldaDex
                 }
                 return;
             }
-            catch
+            catch (Exception ex)
             {
                 conn.Close();
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                System.Windows.Forms.MessageBox.Show("Restore Did Not Complete. Some Tables May Not Be Restored : " + ex.Message);
             }
             finally
             {
@@ -835,8 +837,9 @@ namespace DaldaDex
                 MyBookIDCs.UpLoad(conn);
                 System.Windows.Forms.MessageBox.Show("Default Data is Loaded Successfully");
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("Default Data Could Not Be Loaded Completely : " + ex.Message);
             }
         }
 
@@ -925,8 +928,9 @@ namespace DaldaDex
                 // The sheet is reloaded after saving so it shows what was stored.
                 MyBookCompositions.xPopSPSHWithCombo(SpShCompModify.Document, mVerID, mResId9, mComp);
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("Composition Could Not Be Saved : " + ex.Message);
             }
             finally
             {
