@@ -71,9 +71,10 @@ namespace DaldaDex
                 MyBookUnits.xPopTV(TVNewUnits);
                 MyBookResS.xPopTVAll(TVNewRes, "B");
                 PTMFunctions.PopLocalDrives(CmbVerDrive);
-                // The backup drive also comes from the registry, with "C" as the default. It is
-                // shown in the combo box and used when building the backup folder path.
-                GVar.Path.Drive = Application.UserAppDataRegistry.GetValue("Drive", "C").ToString();
+                // The backup drive also comes from the registry, with the configured project drive
+                // as the default. It is shown in the combo box and used when building the backup
+                // folder path.
+                GVar.Path.Drive = Application.UserAppDataRegistry.GetValue("Drive", GVar.Path.Drive).ToString();
                 CmbVerDrive.Text = GVar.Path.Drive;
                 CheckAndCreateFolderStr();
                 MyBookResMerges.xDeserialize();
@@ -145,8 +146,8 @@ namespace DaldaDex
         }
         private void DownLoadData(SqlConnection DBMBConn)
         {
-            // Each download runs in order on the one open connection. The empty catch means a
-            // failure stops the later downloads without any message.
+            // Each download runs in order on the one open connection. A failure stops the later
+            // downloads and is passed on to the caller, which reports it.
             try
             {
                 MyBookResS.DownLoadGrp(DBMBConn, "-", true);
@@ -156,7 +157,7 @@ namespace DaldaDex
                 MyBookProcessors.DownLoad(DBMBConn);
                 MBProjects.DownLoad(DBMBConn);
             }
-            catch { }
+            catch { throw; }
         }
         private void btnBUMB_Click(object sender, EventArgs e)
         {
@@ -167,7 +168,7 @@ namespace DaldaDex
                 DrareRel.BackUpDataMB BUData = new DrareRel.BackUpDataMB();
                 DBMB.Open();
                 // Every table named by TBStrs.GetTables_MB is copied into the one BUData object
-                // before anything touches the disk. A failure partway through is swallowed, and
+                // before anything touches the disk. A failure partway through is reported, and
                 // then no file is written.
                 List<string> xBackUpStrs = (from p in TBStrs.GetTables_MB() select p.xV2).ToList<string>();
               
@@ -187,14 +188,17 @@ namespace DaldaDex
                 // The file name is built from the current time, for example "MyBook-" plus the
                 // formatted stamp plus ".CQD". Two backups that format to the same stamp write to
                 // the same path.
-                PTMFunctions.xXmlSerialize(BUData, xBackUpPath + "\\" + "MyBook-" + DateTime.Now.ToString("yyyyMMddhhss") + ".CQD");
+                PTMFunctions.xXmlSerialize(BUData, xBackUpPath + "\\" + "MyBook-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".CQD");
                 PopTVBackUpFilesProject(xBackUpPath);
 
             }
 
 
 
-            catch { }
+            catch (Exception O_Error)
+            {
+                MessageBox.Show(O_Error.Message);
+            }
 
             finally
             {
@@ -333,12 +337,12 @@ namespace DaldaDex
             {
                 string xValue = "";
                 // Root nodes name tables, not timestamps, so there is nothing to load for them.
-                // The table name is taken from the parent's Name (its key), not its Text.
+                // The table name is taken from the table node's Name (its key), not its Text.
                 if (TV.SelectedNode == null || TV.SelectedNode.Level == 0) return;
 
                 // Names that match none of the branches below load nothing and leave the sheet as
                 // it was.
-                xValue = TV.SelectedNode.Parent.Name;
+                xValue = TV.SelectedNode.Parent.Parent != null ? TV.SelectedNode.Parent.Parent.Name : TV.SelectedNode.Parent.Name;
                 if (xValue == "PTM_MinorUser")
                     PopMinorUser(dbCon, TV);
                 else if (xValue == "PTM_MyBookComposition")
