@@ -292,6 +292,7 @@ namespace DaldaDex
             {
                 if (cmbPhDPR.SelectedItem == null) { return; }
                 if (Phases.xGetByID(((KeyValuePair<string, string>)(cmbPhDPR.SelectedItem)).Key, out mPhDPR) == false) { return; }
+                mLstDPRPhDtl = PhaseDetails.xGetList(mPhDPR.xID);
                 // The compliance phase of a DPR phase is the one of its type (Linear, NonLinear, IDC).
                 mPhCompliance = Phases.xGetList6("108").Find(p => p.xType == mPhDPR.xType) ?? new Phase();
                 this.Text = mPhCompliance.xName;
