@@ -374,7 +374,7 @@ namespace DaldaDex
             {
                 cmbLinkLineTypeLine.Text = DwgSetups.xGetValue("LinkLineType", "SOLID");
                 cmbLinkLineTypeCircle.Text = DwgSetups.xGetValue("LinkCircleType", "SOLID");
-                txtLinkColor.Text = DwgSetups.xGetValue("LinkColor", "8");
+                txtLinkColor.Text = DwgSetups.xGetValue("LinkColor", PTMFunctions.xGetARGBColor(8).ToString());
                 // The stored colour is an ARGB integer. A value that is not a number throws, and
                 // the empty catch then leaves every later field on this tab unfilled. Field order
                 // therefore matters here.
@@ -427,11 +427,10 @@ namespace DaldaDex
             {
                 myConnection.Open();
 
-                // mColor is shared by every colour label on the form, so this saves whichever
-                // colour was picked or loaded last. That can be a colour from another tab, such as
-                // the structure border colour loaded on form load.
+                // The colour saved is the one shown on the item colour label, which holds either
+                // the node's stored colour or the colour picked for it.
                 LineProps.xSave(myConnection, TVItems, txtAnnoTextSize,
-                                mColor.ToArgb(), cmbAnnoLineType, cmbAnnoLineWeight, 101);
+                                lblAnnoColor.BackColor.ToArgb(), cmbAnnoLineType, cmbAnnoLineWeight, 101);
 
                 // The dirty flag is set only after a successful save. Other parts of the program
                 // can use it to decide when to redraw.
@@ -765,10 +764,9 @@ namespace DaldaDex
             {
                 myConnection.Open();
 
-                // The same shared mColor applies here. Picking a colour on the phase or work front
-                // tab before saving here stores that colour for resources.
+                // The colour saved is the one shown on the resource colour label.
                 LineProps.xSave(myConnection, TVResAnnotation, txtResTxtSize,
-                                mColor.ToArgb(), cmbResLineType, cmbResLineWt, 102);
+                                lblResAnno.BackColor.ToArgb(), cmbResLineType, cmbResLineWt, 102);
 
                 string xConnRT = "Circle";
                 if (rbtLine.Checked == true) xConnRT = "Line";
