@@ -223,8 +223,8 @@ namespace DaldaDex
                 {
                     xLay = mDocument.Layers.Add("Parcel-" + xS);
                 }
-                // Clears entities already tagged with this name before the group is drawn again.
-                EraseByName("Parcel-" + xS);
+                // Clears entities already tagged with this group's parcel names before the group is drawn again.
+                foreach (Parcel xOld in Parcels.xGetList9(xID3)) EraseByName("Parcel-" + xOld.xName);
                 // Made active before drawing so the new polylines land on this group's layer.
                 mDocument.ActiveLayer = xLay;
 
