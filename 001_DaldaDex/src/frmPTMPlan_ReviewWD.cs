@@ -608,13 +608,13 @@ namespace DaldaDex
                 
                 // Four task buckets are set against the chosen day. Bucket 0 holds tasks on the
                 // day, bucket 1 tasks in the same month up to and including the day, bucket 2
-                // tasks in any earlier month, and bucket 3 tasks strictly before the day.
+                // tasks in any earlier month, and bucket 3 tasks up to and including the day.
                 Double mQtyTotAch = 0; Double mQtyFTD = 0, mQtyFTM = 0, mQtyBal = 0;
                 //Tasks
                 List<Task> mLCPlan0 = xLstAllTasks.FindAll(p => p.xDateFrom == xDate);
                 List<Task> mLCPlan1 = xLstAllTasks.FindAll(p => p.xDateFrom.Substring(0, 6) == xDate.Substring(0, 6) && Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 List<Task> mLCPlan2 = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) < Convert.ToDouble(xDate.Substring(0, 6)));
-                List<Task> mLCPlan3 = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xDate));
+                List<Task> mLCPlan3 = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 {
                     List<WorkFront> xLst6 = WorkFronts.xGetList9By6(xWF.xID);
 
@@ -690,7 +690,7 @@ namespace DaldaDex
                 List<Task> mLCPlan0 = xLstAllTasks.FindAll(p => p.xDateFrom == xDate);
                 List<Task> mLCPlan1 = xLstAllTasks.FindAll(p => p.xDateFrom.Substring(0, 6) == xDate.Substring(0, 6) && Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 List<Task> mLCPlan2 = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) < Convert.ToDouble(xDate.Substring(0, 6)));
-                List<Task> mLCPlan3 = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xDate));
+                List<Task> mLCPlan3 = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 {
                     List<WorkFront> xLst6 = WorkFronts.xGetList9By6(xWFID3);
 
