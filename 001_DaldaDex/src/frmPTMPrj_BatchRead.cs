@@ -106,7 +106,7 @@ namespace DaldaDex
                 TBStrs.DeleteTableDataAll(DBConn);
                 BatchReadWrite.ReadAll(xFileSource, DBConn, TVReadWriteReport, SpShReadWrite);
             }
-            catch { return; }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             finally { DBConn.Close(); Cursor = Cursors.Default; }
         }
         private void btnReadWriteWriteAll_Click(object sender, EventArgs e)
