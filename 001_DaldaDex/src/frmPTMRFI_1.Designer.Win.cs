@@ -112,8 +112,9 @@ namespace DaldaDex
                 xPopDPRApp32(mDBConn,xID);
 
             }
-            catch
+            catch (Exception xE)
             {
+                MessageBox.Show(xE.Message);
             }
             finally
             {
