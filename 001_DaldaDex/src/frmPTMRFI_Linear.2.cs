@@ -148,7 +148,7 @@ namespace DaldaDex
 
                 List<CQBClasses.Task> mLstInValid = new  List<CQBClasses.Task>();
 
-                Tasks_RFI_ReadWrite.xReadRFILinByWF(DBConn, gCur.PhID1, xFileName, true, out mLstInValid);
+                if (!Tasks_RFI_ReadWrite.xReadRFILinByWF(DBConn, gCur.PhID1, xFileName, true, out mLstInValid)) { System.Windows.Forms.MessageBox.Show("Read Failed"); }
 
                 xPopSPSHDay(DBConn, SpShDPR.Document, "DPR");
 
@@ -156,9 +156,10 @@ namespace DaldaDex
                 // data.
                 xPopSPSHInValid(SpShDPR.Document, mLstInValid, "DPR");
             }
-            catch
+            catch (Exception ex)
             {
                 DBConn.Close();
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -828,11 +829,27 @@ namespace DaldaDex
                 xTaskNew.xQuantity =xQty2New;
                 xTaskNew.xL = xL2New;
 
-                MultiTasks.UL_Single(DBConn,gCur.PhID1,xTaskNew);
+                if (!MultiTasks.UL_Single(DBConn,gCur.PhID1,xTaskNew))
+                {
+                    // The second half could not be saved, so the original row gets back its full range, quantity and length.
+                    using (SqlCommand xCmd = new SqlCommand("UPDATE PTM_PrjTask1 SET xKMtrTo = @KmTo ,xRDTo = @RDTo, xQuantity = @Qty ,xL = @L WHERE xID = @ID", DBConn))
+                    {
+                        xCmd.Parameters.AddWithValue("@KmTo", xTask.xKMtrTo ?? "");
+                        xCmd.Parameters.AddWithValue("@RDTo", Convert.ToDouble(xTask.xRDTo));
+                        xCmd.Parameters.AddWithValue("@Qty", xQty1);
+                        xCmd.Parameters.AddWithValue("@L", xL1);
+                        xCmd.Parameters.AddWithValue("@ID", xID ?? "");
+                        xCmd.ExecuteNonQuery();
+                    }
+                    System.Windows.Forms.MessageBox.Show("Split Failed");
+                }
 
                 xPopSPSHDay(DBConn,SpShApp12.Document,"App12");
             }
-            catch { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
             finally
             {
 
