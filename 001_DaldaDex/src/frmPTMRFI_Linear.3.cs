@@ -408,7 +408,7 @@ namespace DaldaDex
                 // .xlsx, goes to ReadXlsFile.
                 if (ext.ToLower() == ".csv")
                 {
-                    WorkCompletes.ReadCsvFile(DBConn, xfilename, mMonth, true);
+                    if (!WorkCompletes.ReadCsvFile(DBConn, xfilename, mMonth, true)) { MessageBox.Show("Error File Imported From" + Environment.NewLine + xfilename); }
 
                 }
                 else
@@ -422,8 +422,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception f)
             {
+                MessageBox.Show(f.Message);
                 DBConn.Close(); return;
             }
             finally
@@ -591,15 +592,20 @@ namespace DaldaDex
                 BCFunctions.BackUpFiles(mMonth + "-" + xItemName + "-WorkComplete");
                 String siOutput = GVar.Path.DataFile + mMonth + "-" + xItemName + "-WorkComplete" + DateTime.Now.ToString("yyyyMMddHHmm") + ".xls";
 
-                SPSCWC.BeginUpdate();
-                // Column 0 is removed from the live sheet before saving, and the column that moves
-                // into its place is made visible. The sheet on screen keeps that change after the
-                // export.
-                SPSCWC.ActiveWorksheet.Columns[0].Delete();
-                SPSCWC.ActiveWorksheet.Columns[0].Visible = true;
-                SPSCWC.EndUpdate();
+                using (var xState = new MemoryStream())
+                {
+                    SPSCWC.Document.SaveDocument(xState, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
+                    SPSCWC.BeginUpdate();
+                    // Column 0 is removed from the live sheet before saving, and the column that moves
+                    // into its place is made visible. The sheet on screen is restored after the
+                    // export.
+                    SPSCWC.ActiveWorksheet.Columns[0].Delete();
+                    SPSCWC.ActiveWorksheet.Columns[0].Visible = true;
+                    SPSCWC.EndUpdate();
 
-                SPSCWC.Document.SaveDocument(siOutput);
+                    try { SPSCWC.Document.SaveDocument(siOutput); }
+                    finally { xState.Position = 0; SPSCWC.Document.LoadDocument(xState, DevExpress.Spreadsheet.DocumentFormat.OpenXml); }
+                }
                 Process.Start(siOutput);
 
             }
