@@ -255,37 +255,36 @@ namespace DaldaDex
                 // catch leaves the rest of the row unfilled.
                 if (xT.xApproval1.Length == 9)
                 {
-                    xRow[13 + iCount].Value = Processors.xGetNameFromID(xT.xApproval1);
+                    xRow[14 + iCount].Value = Processors.xGetNameFromID(xT.xApproval1);
                 }
                 else if (xT.xApproval1.Length == 6)
                 {
-                    xRow[13 + iCount].Value = MyBookUsers.xGetNameFromID(xT.xApproval1);
+                    xRow[14 + iCount].Value = MyBookUsers.xGetNameFromID(xT.xApproval1);
                 }
 
                 if (xT.xApproval2.Length == 9)
                 {
-                    xRow[14 + iCount].Value = Processors.xGetNameFromID(xT.xApproval2);
+                    xRow[15 + iCount].Value = Processors.xGetNameFromID(xT.xApproval2);
                 }
                 else if (xT.xApproval2.Length == 6)
                 {
-                    xRow[14 + iCount].Value = MyBookUsers.xGetNameFromID(xT.xApproval2);
+                    xRow[15 + iCount].Value = MyBookUsers.xGetNameFromID(xT.xApproval2);
                 }
 
-                xRow[15 + iCount].Value = PTMFunctions.GetApprovalNameFromId(xT.xApproval);
-                xRow[16 + iCount].Value = xT.xAppRemark1;
-                xRow[17 + iCount].Value = xT.xAppRemark2;
-                xRow[18 + iCount].Value = xT.xAppRemark3;
-                xRow[19 + iCount].Value = xT.xTimeStamp;
+                xRow[16 + iCount].Value = PTMFunctions.GetApprovalNameFromId(xT.xApproval);
+                xRow[17 + iCount].Value = xT.xAppRemark1;
+                xRow[18 + iCount].Value = xT.xAppRemark2;
+                xRow[19 + iCount].Value = xT.xAppRemark3;
+                xRow[20 + iCount].Value = xT.xTimeStamp;
 
                 if (xT.xUserId.Length == 9)
                 {
-                    xRow[20 + iCount].Value = Processors.xGetNameFromID(xT.xUserId);
+                    xRow[21 + iCount].Value = Processors.xGetNameFromID(xT.xUserId);
                 }
                 else if (xT.xUserId.Length == 6)
                 {
-                    xRow[20 + iCount].Value = MyBookUsers.xGetNameFromID(xT.xUserId);
+                    xRow[21 + iCount].Value = MyBookUsers.xGetNameFromID(xT.xUserId);
                 }
-                xRow[21 + iCount].Value = xT.xLatLong;
                 xRow[22 + iCount].Value = xT.xLatLong;
             }
             catch
@@ -403,6 +402,7 @@ namespace DaldaDex
                 frmListTV f = new frmListTV("RFIRemark", xItemID);
                 f.ShowDialog();
                 f.Dispose();
+                if (GVar.Misc.Cancel) { return; }
                 // The picked remark is written into the active cell, whichever column it is in.
                 xCell.Value = RFIItems.xGetNameFromID(GVar.PTM.Sel.Item);
             }
