@@ -91,8 +91,9 @@ namespace DaldaDex
 				LoadBarManager();
 				this.WindowState = FormWindowState.Maximized;
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
@@ -195,7 +196,7 @@ namespace DaldaDex
 					}
 				}
 				// Sends every valid new row for the selected day in one call.
-				MultiTasks.UL_Day_Phase(PrjConn, gCur.PhID1, mDate1.ToString("yyyyMMdd"), xAfterDelL, false);
+				if (!MultiTasks.UL_Day_Phase(PrjConn, gCur.PhID1, mDate1.ToString("yyyyMMdd"), xAfterDelL, false)) { MessageBox.Show("Save Failed"); }
 				// The sheet is reloaded from the database before the rejected rows are appended.
 				// The reload must come first, or it would overwrite the appended rows.
 				xPopSPSHDay(PrjConn, SpShDPR.Document, "DPR");
@@ -212,8 +213,9 @@ namespace DaldaDex
 				}
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
@@ -438,7 +440,7 @@ namespace DaldaDex
 			{
 				// Marks the DPR date box as the caller of the shared calendar.
 				mCalCaller = 1;
-				mDate1 = xDPRCalenderWF.SelectionStart;
+				xDPRCalenderWF.SelectionStart = mDate1;
 				xDPRCalenderWF.Visible = true;
 			}
 			catch
@@ -493,11 +495,12 @@ namespace DaldaDex
 				if (!xGetRow(PrjConn, xR, xT)) { return; }
 				xT.xID = xID;
 
-				DPRFunctions.DPRUpdate(PrjConn, xT);
+				if (!DPRFunctions.DPRUpdate(PrjConn, xT)) { MessageBox.Show("Update Failed"); }
 				xPopSPSHDay(PrjConn, SpShDPR.Document, "DPR");
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 			finally
 			{

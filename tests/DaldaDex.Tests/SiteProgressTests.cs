@@ -134,6 +134,13 @@ namespace DaldaDex.Tests
         [Fact]
         public void DPRLinearMenuItemOpensOnThePickedDPRPhase()
         {
+            // The form's load reads the MyBook users, as in a program the admin console set up.
+            ProjectDB().Close();
+            using (SqlConnection xSer = new SqlConnection(GVar.ConnString.ServerMaster))
+            {
+                xSer.Open();
+                if (!TBStrs.CheckDBExists(xSer, GVar.mDBName_MyBook)) new SqlCommand("CREATE DATABASE " + GVar.mDBName_MyBook, xSer).ExecuteNonQuery();
+            }
             using (SqlConnection xConn = ProjectDB())
             using (frmCQMainPTM xMain = new frmCQMainPTM("DPR"))
             {
