@@ -54,18 +54,18 @@ namespace DaldaDex
 							if (TVFilter.Nodes["ST"].Text.Contains("Single")) {
 								// Day mode passes only xDateFrom, and xDateTo is ignored.
 								return DL_A_Tasks.NonLin_SI_SWF_Date_STId 
-									(DBConn, gCur.PhID2, item, sWF, xDateFrom, mSTID39, "");
+									(DBConn, gCur.PhID2, item, sWF, xDateFrom, mSTID39, xSQL_Suffix);
 								
 							}
 							if (TVFilter.Nodes["ST"].Text.Contains("Type")) {
 								return DL_A_Tasks.NonLin_SI_SWF_Date_STType
-									(DBConn, gCur.PhID2, item, sWF, xDateFrom, mSTID39, "");
+									(DBConn, gCur.PhID2, item, sWF, xDateFrom, mSTID39.Substring(0, 3), xSQL_Suffix);
 								 
 							}
 
 							if (TVFilter.Nodes["ST"].Text.Contains("All")) {
 								return DL_A_Tasks.NonLin_SI_SWF_Date_STAll
-									(DBConn, gCur.PhID2, item, sWF, xDateFrom, "");
+									(DBConn, gCur.PhID2, item, sWF, xDateFrom, xSQL_Suffix);
 								
 							}
 						}
@@ -185,38 +185,38 @@ namespace DaldaDex
 							if (TVFilter.Nodes["ST"].Text.Contains("Single")) {
 								return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STId
 									(DBConn, gCur.PhID2, item, lstWFID,
-                                                 xDateFrom, xDateTo, mSTID39, "");
+                                                 xDateFrom, xDateTo, mSTID39, xSQL_Suffix);
 								 
 							}
 							if (TVFilter.Nodes["ST"].Text.Contains("Type")) {
 								return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STType
 									(DBConn, gCur.PhID2, item, lstWFID,
-									             xDateFrom, xDateTo, mSTID39.Substring(0, 3), "");
+									             xDateFrom, xDateTo, mSTID39.Substring(0, 3), xSQL_Suffix);
 								 
 							}
 
 							if (TVFilter.Nodes["ST"].Text.Contains("All")) {
 								return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STAll
-									(DBConn, gCur.PhID2, item, lstWFID, xDateFrom, xDateTo, "");
+									(DBConn, gCur.PhID2, item, lstWFID, xDateFrom, xDateTo, xSQL_Suffix);
 								
 							}
 						}
 						else if (mDateRange == "All") {
 							if (TVFilter.Nodes["ST"].Text.Contains("Single")) {
 								return DL_A_Tasks.NonLin_SI_MWF_DateAll_STId
-									(DBConn, gCur.PhID2, item, lstWFID, mSTID39, "");
+									(DBConn, gCur.PhID2, item, lstWFID, mSTID39, xSQL_Suffix);
 
 							}
 
 							if (TVFilter.Nodes["ST"].Text.Contains("Type")) {
 								return DL_A_Tasks.NonLin_SI_MWF_DateAll_STType
-									(DBConn, gCur.PhID2, item, lstWFID, mSTID39.Substring(0, 3), "");
+									(DBConn, gCur.PhID2, item, lstWFID, mSTID39.Substring(0, 3), xSQL_Suffix);
 								
 							}
 
 							if (TVFilter.Nodes["ST"].Text.Contains("All")) {
 								return DL_A_Tasks.NonLin_SI_MWF_DateAll_STAll
-									(DBConn, gCur.PhID2, item, lstWFID, "");
+									(DBConn, gCur.PhID2, item, lstWFID, xSQL_Suffix);
 								
 							}
 						}
