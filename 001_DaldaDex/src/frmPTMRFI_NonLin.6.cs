@@ -696,6 +696,7 @@ namespace DaldaDex
                     // Choosing an approval state also clears the field filter back to "All".
                     TVFilter.Nodes["App"].Text = "Approval : " + TVFilter.SelectedNode.Text;
                     mFilterField = "All";
+                    TVFilter.Nodes["Field"].Text = "Field : All";
                 }
                 else if (TVFilter.SelectedNode.Name == "FieldAll")
                 {
