@@ -86,8 +86,9 @@ namespace DaldaDex
         this.LoadBarManager();
         this.WindowState = FormWindowState.Maximized;
       }
-      catch
+      catch (Exception ex)
       {
+        MessageBox.Show(ex.Message);
       }
       finally
       {
@@ -240,7 +241,7 @@ namespace DaldaDex
       try
       {
         // Fill slots 0..30 with empty lists first so that every V column number from 1 to 30 has a
-        // position that Insert can target without going out of range.
+        // position that can be assigned without going out of range.
         for (int index = 0; index <= 30; ++index)
           this.mLstV130.Add(new List<Processor>());
         for (int index = 0; index < this.mLstPhDtl.Count; ++index)
@@ -257,7 +258,7 @@ namespace DaldaDex
               // Only column names of the form V1..V30 are accepted. "V0", "V31", "V" alone, or a
               // suffix that is not a number are skipped without any error.
               if (short.TryParse(s, out result) && result >= (short) 1 && result <= (short) 30)
-                this.mLstV130.Insert((int) result, Processors.xGetByLstID(SSs.GetLst6PId(phaseDetail.xValue)));
+                this.mLstV130[(int) result] = Processors.xGetByLstID(SSs.GetLst6PId(phaseDetail.xValue));
             }
           }
         }
