@@ -177,12 +177,16 @@ namespace DaldaDex
                 List<ResTransfer> aLstRT = RTSpSh.GetData_DE(aDate, mRTForm36, aStyleID, GVar.ConnString.mUserName, aFileID);
 
                 con.Open();
-                ResTransfers.UL_Date_DEStyleID9(con, aStyleID, aDate, aLstRT);
+                // A failed save keeps the entered rows on the sheet instead of reloading it.
+                if (!ResTransfers.UL_Date_DEStyleID9(con, aStyleID, aDate, aLstRT)) { con.Close(); MessageBox.Show("Save Failed"); return; }
 
                 PopShDE();
 
             }
-            catch { }
+            catch (Exception aEx)
+            {
+                MessageBox.Show(aEx.Message);
+            }
             con.Close();
         }
 
