@@ -27,7 +27,10 @@ namespace DaldaDex
                     TVDEStyleProc11, TVDEStyleProc12, TVDEStyleProc13,
                     TVDEStyleStyle);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally { con.Close(); this.Cursor = Cursors.Default; }
         }
 
