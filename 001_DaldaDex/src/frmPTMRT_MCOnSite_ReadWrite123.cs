@@ -129,12 +129,18 @@ namespace DaldaDex
                 List<ResTransfer> aLstRT = new List<ResTransfer>();
                 StringBuilder aStr = new StringBuilder();
                 // Each row carries the user name and the per-second file ID.
-                RTSpSh.GetValidData(aDate, mRTForm36, GVar.ConnString.mUserName, aFileID, false, out aLstRT, out aStr);
-                aConGr.Open();
-                ResTransfers.UL_Date_StyleID6(aConGr, mRTForm36.xId6, aDate, aLstRT);
-                PopShDE();
+                if (RTSpSh.GetValidData(aDate, mRTForm36, GVar.ConnString.mUserName, aFileID, false, out aLstRT, out aStr))
+                {
+                    aConGr.Open();
+                    if (!ResTransfers.UL_Date_StyleID6(aConGr, mRTForm36.xId6, aDate, aLstRT)) { MessageBox.Show("Save Failed"); }
+                    PopShDE();
+                }
+                else
+                {
+                    MessageBox.Show(aStr.ToString());
+                }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             aConGr.Close();
         }
 
@@ -289,7 +295,7 @@ namespace DaldaDex
                 if (RTSpSh.GetValidData(aDate, mRTForm36, GVar.ConnString.mUserName, aFileID, true, out aLstRT, out aStr))
                 {
                     aConGr.Open();
-                    ResTransfers.UL_StyleID6(aConGr, mRTForm36.xId6, aLstRT);
+                    if (!ResTransfers.UL_StyleID6(aConGr, mRTForm36.xId6, aLstRT)) { MessageBox.Show("Save Failed"); }
                     // Reloads the Daily sheet so it reflects the new data.
                     PopShDE();
                 }
@@ -298,7 +304,7 @@ namespace DaldaDex
                     MessageBox.Show(aStr.ToString());
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { aConGr.Close(); this.Cursor = Cursors.Default; }
         }
 
