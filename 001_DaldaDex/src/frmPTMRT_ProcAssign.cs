@@ -154,7 +154,10 @@ namespace DaldaDex
                 lblProcessor.BackColor = Color.FromArgb(255, 200, 200);
                 ProcProcAssigns.xHighLiteAssigned(Conn, TVMachAllocateMach);
             }
-            catch {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 Conn.Close();
@@ -202,7 +205,10 @@ namespace DaldaDex
                 lblProcessor.BackColor = Color.FromArgb(255, 200, 200);
                 ProcProcAssigns.xHighLiteAssigned(Conn, TVMachAllocateMach);
             }
-            catch {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 Conn.Close();
