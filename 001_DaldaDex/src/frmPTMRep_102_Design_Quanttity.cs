@@ -301,9 +301,9 @@ namespace DaldaDex
                 mSqlConnection.Open();
                 ReportDefs.xUpDate(mSqlConnection, mRepTypeID, mRpt);
             }
-            catch
+            catch (Exception Ex)
             {
-
+                MessageBox.Show(Ex.Message);
             }
             finally
             {
@@ -361,9 +361,9 @@ namespace DaldaDex
                 // The menu is rebuilt so that the new definition appears under Reports.
                 this.xPopReportMenu();
             }
-            catch
+            catch (Exception Ex)
             {
-
+                MessageBox.Show(Ex.Message);
             }
             finally
             {
