@@ -1261,10 +1261,8 @@ namespace DaldaDex
                 for (int i = 0; i < mLstPhDtl.Count; i++)
                 {
                     int xColIndex = i + 12;
-                    // The Task field is chosen by position, not by xColName: entry 0 goes to V1,
-                    // entry 1 to V2 and so on. This agrees with xPopPhDtlsValues only while the
-                    // sorted entries are exactly V1, V2, V3 and onward without gaps.
-                    if (i == 0)
+                    // The Task field is chosen by xColName, as in xPopPhDtlsValues.
+                    if (mLstPhDtl[i].xColName == "V1")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V1) == false)
                         {
@@ -1272,7 +1270,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 1)
+                    else if (mLstPhDtl[i].xColName == "V2")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V2) == false)
                         {
@@ -1280,7 +1278,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 2)
+                    else if (mLstPhDtl[i].xColName == "V3")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V3) == false)
                         {
@@ -1288,7 +1286,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 3)
+                    else if (mLstPhDtl[i].xColName == "V4")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V4) == false)
                         {
@@ -1296,7 +1294,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 4)
+                    else if (mLstPhDtl[i].xColName == "V5")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V5) == false)
                         {
@@ -1304,7 +1302,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 5)
+                    else if (mLstPhDtl[i].xColName == "V6")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V6) == false)
                         {
@@ -1312,7 +1310,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 6)
+                    else if (mLstPhDtl[i].xColName == "V7")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V7) == false)
                         {
@@ -1320,7 +1318,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 7)
+                    else if (mLstPhDtl[i].xColName == "V8")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V8) == false)
                         {
@@ -1328,7 +1326,7 @@ namespace DaldaDex
                             xGoodFlag = false;
                         }
                     }
-                    else if (i == 8)
+                    else if (mLstPhDtl[i].xColName == "V9")
                     {
                         if (xGetPhDtlValue(xRow[xColIndex].Value.ToString(), mLstPhDtl[i], out xT.V9) == false)
                         {
@@ -1594,7 +1592,7 @@ namespace DaldaDex
                 // Replaces the phase's code "2" tasks with the valid rows from the file, as the
                 // prompt above warns.
                 MultiTasks.UL_LinOrNonLin(Conn, gCur.PhID, "2", xLst);
-                xPopRFI(Conn, xLst);
+                xPopRFI(Conn, new List<Task>());
             }
             catch
             {
@@ -1613,8 +1611,8 @@ namespace DaldaDex
                 List<Task> xValidRows = new List<Task>();
                 StreamReader sr = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 // The first line is the header and is discarded. With an empty file ReadLine
-                // returns null and Trim throws. The catch then returns an empty list without
-                // showing the count message.
+                // returns null and Trim throws. The catch then shows the error and rethrows
+                // without showing the count message.
                 string XHead = sr.ReadLine().Trim();
                 List<Task> xInValidRows = new List<Task>();
 
@@ -1637,7 +1635,8 @@ namespace DaldaDex
             }
             catch (Exception pE)
             {
-                return new List<Task>();
+                MessageBox.Show(pE.Message);
+                throw;
             }
         }
         /// <summary>
@@ -1943,6 +1942,7 @@ namespace DaldaDex
                 Phase xPh = Phases.xGetByID(gCur.PhID);
                 if (xPh == null)
                 {
+                    iWorkBook.EndUpdate();
                     return new List<Task>();
                 }
                 List<string> xItemSS = gCur.lstSSItems();
@@ -1958,7 +1958,7 @@ namespace DaldaDex
                 else
                 {
                     List<string> xLstRFIStatusIds = new List<string>();
-                    xLstRFIStatusIds = RFIStatuss.xGetList(xStatus).Select(p => p.xID).ToList();
+                    xLstRFIStatusIds = RFIStatuss.xGetList(xStatus).Select(p => p.xTaskID).ToList();
                     xLst.RemoveAll(p => xLstRFIStatusIds.Contains(p.xID) == false);
                 }
 
@@ -1976,26 +1976,26 @@ namespace DaldaDex
 
                     if (xStatus == 0)
                     {
-                        RFIStatus xC = xLstRFIStatus.Find(p => p.xID == xLst[i].xID && p.xPhaseId == gCur.PhID);
+                        RFIStatus xC = xLstRFIStatus.Find(p => p.xTaskID == xLst[i].xID && p.xPhaseId == gCur.PhID);
                         if (xC != null)
                         {
                             // Background by status: 1 light green, 2 red, 3 yellow, 4 pink. Other
                             // codes get no fill.
                             if (xC.xStatus == 1)
                             {
-                                xCR[i + 1].Fill.BackgroundColor = System.Drawing.Color.LightGreen;
+                                xCR.Fill.BackgroundColor = System.Drawing.Color.LightGreen;
                             }
                             else if (xC.xStatus == 2)
                             {
-                                xCR[i + 1].Fill.BackgroundColor = System.Drawing.Color.Red;
+                                xCR.Fill.BackgroundColor = System.Drawing.Color.Red;
                             }
                             else if (xC.xStatus == 3)
                             {
-                                xCR[i + 1].Fill.BackgroundColor = System.Drawing.Color.Yellow;
+                                xCR.Fill.BackgroundColor = System.Drawing.Color.Yellow;
                             }
                             else if (xC.xStatus == 4)
                             {
-                                xCR[i + 1].Fill.BackgroundColor = System.Drawing.Color.Pink;
+                                xCR.Fill.BackgroundColor = System.Drawing.Color.Pink;
                             }
                         }
                     }
@@ -2005,6 +2005,7 @@ namespace DaldaDex
             }
             catch (Exception pE)
             {
+                SpShRFI.Document.EndUpdate();
                 MessageBox.Show(pE.Message);
                 return new List<Task>();
             }
@@ -2032,6 +2033,7 @@ namespace DaldaDex
                 Phase xPh = Phases.xGetByID(gCur.PhID);
                 if (xPh == null)
                 {
+                    iWorkBook.EndUpdate();
                     return new List<Task>();
                 }
                 List<string> xItemSS = gCur.lstSSItems();
@@ -2044,17 +2046,19 @@ namespace DaldaDex
                 // Status 4 records. A task can have several, each with its own chainage, quantity
                 // and remark.
                 List<RFIStatus> xLstRFIStatus = RFIStatuss.xGetList(4);
-                List<string> xLstDistIds = xLstRFIStatus.Select(p => p.xID).Distinct().ToList();
+                List<string> xLstDistIds = xLstRFIStatus.Select(p => p.xTaskID).Distinct().ToList();
 
+                int xRowNo = 0;
                 for (int i = 0; i < xLstDistIds.Count; i++)
                 {
                     Task xT = xLst.Find(p => p.xID == xLstDistIds[i]);
                     if (xT != null)
                     {
-                        List<RFIStatus> xLstSel = xLstRFIStatus.FindAll(p => p.xID == xLstDistIds[i]);
+                        List<RFIStatus> xLstSel = xLstRFIStatus.FindAll(p => p.xTaskID == xLstDistIds[i]);
                         for (int j = 0; j < xLstSel.Count; j++)
                         {
-                            xCR = iWsOld.Range.FromLTRB(0, 0, 8, 0);
+                            xRowNo = xRowNo + 1;
+                            xCR = iWsOld.Range.FromLTRB(0, xRowNo, 8, xRowNo);
                             xCR[0].Value = xT.xID;
                             xCR[1].Value = WorkFronts.xGetNameFromID(xT.xWFID9);
                             xCR[2].Value = Resources.xGetNameFromID(xT.xItemID);
@@ -2066,10 +2070,12 @@ namespace DaldaDex
                         }
                     }
                 }
+                iWorkBook.EndUpdate();
                 return xLst;
             }
             catch (Exception pE)
             {
+                SpShRFI.Document.EndUpdate();
                 MessageBox.Show(pE.Message);
                 return new List<Task>();
             }
@@ -2099,11 +2105,11 @@ namespace DaldaDex
                     }
                     else if (mShowByType == "Item")
                     {
-                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 6) == gCur.ItemID9);
+                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 9) == gCur.ItemID9);
                     }
                     else if (mShowByType == "ItemAndWF")
                     {
-                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 6) == gCur.ItemID9 && p.xWFID9 == gCur.WFID9);
+                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 9) == gCur.ItemID9 && p.xWFID9 == gCur.WFID9);
                     }
                     else if (mShowByType == "WF")
                     {
@@ -2119,11 +2125,11 @@ namespace DaldaDex
                     }
                     else if (mShowByType == "Item")
                     {
-                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 6) == gCur.ItemID9);
+                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 9) == gCur.ItemID9);
                     }
                     else if (mShowByType == "ItemAndWF")
                     {
-                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 6) == gCur.ItemID9 && p.xWFID9 == gCur.WFID9);
+                        xLst = xLstT.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) == Convert.ToDouble(xDate) && p.xItemID.Substring(0, 9) == gCur.ItemID9 && p.xWFID9 == gCur.WFID9);
                     }
                     else if (mShowByType == "WF")
                     {
@@ -2138,11 +2144,11 @@ namespace DaldaDex
                     }
                     else if (mShowByType == "Item")
                     {
-                        xLst = xLstT.FindAll(p => p.xItemID.Substring(0, 6) == gCur.ItemID9);
+                        xLst = xLstT.FindAll(p => p.xItemID.Substring(0, 9) == gCur.ItemID9);
                     }
                     else if (mShowByType == "ItemAndWF")
                     {
-                        xLst = xLstT.FindAll(p => p.xItemID.Substring(0, 6) == gCur.ItemID9 && p.xWFID9 == gCur.WFID9);
+                        xLst = xLstT.FindAll(p => p.xItemID.Substring(0, 9) == gCur.ItemID9 && p.xWFID9 == gCur.WFID9);
                     }
                     else if (mShowByType == "WF")
                     {
