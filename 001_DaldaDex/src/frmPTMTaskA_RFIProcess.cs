@@ -138,25 +138,31 @@ namespace DaldaDex
             {
                 // The combo text maps to status codes 1–5. These strings must match xPopCmb, and
                 // the codes must match the decoding in xPopWSRFIRoad.
+                bool tSaved = true;
                 if (cmbRFI.Text == "Approved")
                 {
-                    SaveStatus(1);
+                    tSaved = SaveStatus(1);
                 }
                 else if (cmbRFI.Text == "Rejected")
                 {
-                    SaveStatus(2);
+                    tSaved = SaveStatus(2);
                 }
                 else if (cmbRFI.Text == "On Hold")
                 {
-                    SaveStatus(3);
+                    tSaved = SaveStatus(3);
                 }
                 else if (cmbRFI.Text == "Part App Bal Rej")
                 {
-                    SaveStatus(4);
+                    tSaved = SaveStatus(4);
                 }
                 else if (cmbRFI.Text == "Part App Bal On Hold")
                 {
-                    SaveStatus(5);
+                    tSaved = SaveStatus(5);
+                }
+
+                if (!tSaved)
+                {
+                    MessageBox.Show("The status was not saved.");
                 }
 
                 DBConn.Open();
@@ -194,19 +200,13 @@ namespace DaldaDex
                     if (RFIStatuss.xAddRoad(gCur.PhID, mTask.xID, txtDate.Text, xStatus, txtRemark.Text, "-", tInd, tOld, txtQty.Text))
                     {
                         RFIStatuss.UpLoad_TaskID(DBConn, mTask.xID, gCur.PhID);
+                        return true;
                     }
 
                     return false;
                 }
                 else
                 {
-                    // The whole task's chainage gets the partial status before it is split. This
-                    // record is already written if any later check below returns false.
-                    if (RFIStatuss.xAddRoad(gCur.PhID, mTask.xID, txtDate.Text, xStatus, txtRemark.Text, "-", mTask.xKMtrFrom, mTask.xKMtrTo, txtQty.Text))
-                    {
-                        RFIStatuss.UpLoad_TaskID(DBConn, mTask.xID, gCur.PhID);
-                    }
-
                     // Maps the partial status onto the status of the sections left over: 4 (Part
                     // App Bal Rej) becomes 2 (Rejected) and 5 (Part App Bal On Hold) becomes 3 (On
                     // Hold). The approved section is always recorded as 1.
@@ -250,6 +250,14 @@ namespace DaldaDex
                     if (!double.TryParse(txtQty.Text, out xTApp.xQuantity))
                     {
                         return false;
+                    }
+
+                    // The whole task's chainage gets the partial status before it is split. This
+                    // record is written only after the chainage and quantity checks pass; xStatus
+                    // was lowered by two above, so the partial code is restored here.
+                    if (RFIStatuss.xAddRoad(gCur.PhID, mTask.xID, txtDate.Text, xStatus + 2, txtRemark.Text, "-", mTask.xKMtrFrom, mTask.xKMtrTo, txtQty.Text))
+                    {
+                        RFIStatuss.UpLoad_TaskID(DBConn, mTask.xID, gCur.PhID);
                     }
 
                     MultiTasks.UL_Single(DBConn, gCur.PhID, xTApp);
