@@ -262,13 +262,19 @@ public partial class frmPTM_DPR_Bld : Form
             // Only rows that passed xGetRow are uploaded for the phase and day. Invalid rows are
             // collected but not saved, and they keep their red cells on screen until the grid is
             // reloaded.
-            MultiTasks.UL_Day_Phase(DBConn, gCur.PhID3, mDate1.ToString("yyyyMMdd"), lstValidData, false);
+            if (!MultiTasks.UL_Day_Phase(DBConn, gCur.PhID3, mDate1.ToString("yyyyMMdd"), lstValidData, false))
+            {
+                _ = MessageBox.Show("The day's rows were not saved.");
+            }
 
             // Reloading the day redraws the grid from the database, so the green and red colouring
             // set during validation is replaced by stored data.
             xPopSpShDay(DBConn, SpShDPR.Document, "DPR");
         }
-        catch { }
+        catch (Exception Ex)
+        {
+            _ = MessageBox.Show(Ex.Message);
+        }
         finally
         {
             DBConn.Close();
