@@ -410,9 +410,9 @@ namespace DaldaDex
         {
             try
             {
-                // The calendar's current selection is copied before the calendar is shown. The
+                // The working date is copied into the calendar before it is shown. The
                 // date then stays in step even if no new day is picked.
-                mDate1 = xCalImages.SelectionStart;
+                xCalImages.SetDate(mDate1);
                 this.xCalImages.Visible = true;
             }
             catch
