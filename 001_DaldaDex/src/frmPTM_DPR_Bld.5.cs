@@ -51,9 +51,9 @@ namespace DaldaDex
                             // Type, All, and the first match returns. If the ST label matches none
                             // of them, control leaves this block and the empty list at the end is
                             // returned.
-                            if (TVFilter.Nodes["ST"].Text.Contains("Single")) return DL_A_Tasks.NonLin_SI_SWF_Date_STId(DBConn, gCur.BldID3, xItemID9, xWFID, xDateFrom, mSTID39, "");
-                            if (TVFilter.Nodes["ST"].Text.Contains("Type")) return DL_A_Tasks.NonLin_SI_SWF_Date_STType(DBConn, gCur.BldID3, xItemID9, xWFID, xDateFrom, mSTID39, "");
-                            if (TVFilter.Nodes["ST"].Text.Contains("All")) return DL_A_Tasks.NonLin_SI_SWF_Date_STAll(DBConn, gCur.BldID3, xItemID9, xWFID, xDateFrom, "");
+                            if (TVFilter.Nodes["ST"].Text.Contains("Single")) return DL_A_Tasks.NonLin_SI_SWF_Date_STId(DBConn, gCur.BldID3, xItemID9, xWFID, xDateFrom, mSTID39, xSQL_Suffix);
+                            if (TVFilter.Nodes["ST"].Text.Contains("Type")) return DL_A_Tasks.NonLin_SI_SWF_Date_STType(DBConn, gCur.BldID3, xItemID9, xWFID, xDateFrom, mSTID39, xSQL_Suffix);
+                            if (TVFilter.Nodes["ST"].Text.Contains("All")) return DL_A_Tasks.NonLin_SI_SWF_Date_STAll(DBConn, gCur.BldID3, xItemID9, xWFID, xDateFrom, xSQL_Suffix);
                         }
                         else if (mDateRange == "Month")
                         {
@@ -108,15 +108,15 @@ namespace DaldaDex
                         }
                         else if (mDateRange == "Range")
                         {
-                            if (TVFilter.Nodes["ST"].Text.Contains("Single")) return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STId(DBConn, gCur.BldID3, xItemID9, xWFIDs, xDateFrom, xDateTo, mSTID39, "");
-                            if (TVFilter.Nodes["ST"].Text.Contains("Type")) return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STType(DBConn, gCur.BldID3, xItemID9, xWFIDs, xDateFrom, xDateTo, mSTID39.Substring(0, 3), "");
-                            if (TVFilter.Nodes["ST"].Text.Contains("All")) return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STAll(DBConn, gCur.BldID3, xItemID9, xWFIDs, xDateFrom, xDateTo, "");
+                            if (TVFilter.Nodes["ST"].Text.Contains("Single")) return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STId(DBConn, gCur.BldID3, xItemID9, xWFIDs, xDateFrom, xDateTo, mSTID39, xSQL_Suffix);
+                            if (TVFilter.Nodes["ST"].Text.Contains("Type")) return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STType(DBConn, gCur.BldID3, xItemID9, xWFIDs, xDateFrom, xDateTo, mSTID39.Substring(0, 3), xSQL_Suffix);
+                            if (TVFilter.Nodes["ST"].Text.Contains("All")) return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STAll(DBConn, gCur.BldID3, xItemID9, xWFIDs, xDateFrom, xDateTo, xSQL_Suffix);
                         }
                         else if (mDateRange == "All")
                         {
-                            if (TVFilter.Nodes["ST"].Text.Contains("Single")) return DL_A_Tasks.NonLin_SI_MWF_DateAll_STId(DBConn, gCur.BldID3, xItemID9, xWFIDs, mSTID39, "");
-                            if (TVFilter.Nodes["ST"].Text.Contains("Type")) return DL_A_Tasks.NonLin_SI_MWF_DateAll_STType(DBConn, gCur.BldID3, xItemID9, xWFIDs, mSTID39.Substring(0, 3), "");
-                            if (TVFilter.Nodes["ST"].Text.Contains("All")) return DL_A_Tasks.NonLin_SI_MWF_DateAll_STAll(DBConn, gCur.BldID3, xItemID9, xWFIDs, "");
+                            if (TVFilter.Nodes["ST"].Text.Contains("Single")) return DL_A_Tasks.NonLin_SI_MWF_DateAll_STId(DBConn, gCur.BldID3, xItemID9, xWFIDs, mSTID39, xSQL_Suffix);
+                            if (TVFilter.Nodes["ST"].Text.Contains("Type")) return DL_A_Tasks.NonLin_SI_MWF_DateAll_STType(DBConn, gCur.BldID3, xItemID9, xWFIDs, mSTID39.Substring(0, 3), xSQL_Suffix);
+                            if (TVFilter.Nodes["ST"].Text.Contains("All")) return DL_A_Tasks.NonLin_SI_MWF_DateAll_STAll(DBConn, gCur.BldID3, xItemID9, xWFIDs, xSQL_Suffix);
                         }
 
                     }
