@@ -774,9 +774,9 @@ namespace DaldaDex
             // their new state at once.
             xPopSpShDay(xCnn, SpShApp12.Document, "App12");
          }
-         catch
+         catch (Exception ex)
          {
-
+            MessageBox.Show(ex.Message);
          }
          finally
          {
