@@ -40,7 +40,7 @@ namespace DaldaDex
         xTask.xID = "-1";
         xTask.xDateFrom = mDate2.ToString("yyyyMMdd");
         xTask.xDateTo = mDate2.ToString("yyyyMMdd");
-        // With no phase selected this cast throws, and the empty catch ends the handler with no
+        // With no phase selected this cast throws, and the catch ends the handler with the error
         // message.
         string xPh = ((KeyValuePair<string, string>)(cmbApp3NewPhase.SelectedItem)).Key;
         // A move to the same phase or to an unknown phase is refused before anything is written.
@@ -63,7 +63,7 @@ namespace DaldaDex
 
         xTask.xUserId = GVar.ConnString.UserID;
         // The new entry is written before the source is marked with approval '6'. If the write
-        // throws, the update is skipped and the catch hides the error.
+        // throws, the update is skipped and the catch shows the error.
         MultiTasks.UL_Single(DBConn, gCur.BldID3, xTask);
 
         string xS =
@@ -77,8 +77,9 @@ namespace DaldaDex
         }
         xPopDPRApp32(DBConn, xID);
       }
-      catch
+      catch (Exception ex)
       {
+        MessageBox.Show(ex.Message);
       }
       finally
       {
