@@ -172,14 +172,15 @@ namespace DaldaDex
                 if (xConfirmation == GVar.PTM.Sel.Confirmation) { MessageBox.Show("All Existing Data Will Be Deleted"); }
                 else { return; }
                         
-                // An unreadable file gives an empty list. Rejected rows are dropped after their
+                // An unreadable file throws before the upload. Rejected rows are dropped after their
                 // count is shown, so only valid rows reach the upload.
                 List<Task> xLst = xReadFile(xFileName);
                 MultiTasks.UL_LinOrNonLin(DBConn, gCur.PhID9, "9", xLst);
             }
-            catch
+            catch (Exception ex)
             {
                 DBConn.Close();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -217,7 +218,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-                return new List<Task>();
+                throw;
             }
         }
         /// <summary>
@@ -398,10 +399,14 @@ namespace DaldaDex
                 // The ID is set after xGetRow so that the row's own task ID is the one used for
                 // the update.
                 xT.xID = xTaskID;
-                DPRFunctions.DPRUpdate(DBConn, xT);
+                if (!DPRFunctions.DPRUpdate(DBConn, xT))
+                {
+                    MessageBox.Show("The row was not saved.");
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
