@@ -154,7 +154,10 @@ namespace DaldaDex
                 xPopSPSHDay(DBConn, SpShApp12.Document, "App12");
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 DBConn.Close();
@@ -392,6 +395,7 @@ namespace DaldaDex
                 {
                     TVFilter.Nodes["App"].Text = "Approval : " + TVFilter.SelectedNode.Text;
                     mFilterField = "All";
+                    TVFilter.Nodes["Field"].Text = "Field : All";
                 }
                 else if (TVFilter.SelectedNode.Name == "FieldAll")
                 {
@@ -722,9 +726,9 @@ namespace DaldaDex
 
                         if (mDateRange == "Day")
                         {
-                            // The Single Item, Single WF branch passes an empty suffix, so the
-                            // approval and field filters are ignored only in this combination.
-                            return DL_A_Tasks.SI_SWF_Date_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xDateFrom, "");
+                            // The Single Item, Single WF branch passes the same suffix as the
+                            // other branches, so the approval and field filters apply here too.
+                            return DL_A_Tasks.SI_SWF_Date_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xDateFrom, xSQL_Suffix);
                         }
                         else if (mDateRange == "Month")
                         {
@@ -732,15 +736,15 @@ namespace DaldaDex
                             // characters, for example "202403". Substring(0, 6) would throw for
                             // the empty xDateFrom that an unset date mode produces, and the catch
                             // would return an empty list.
-                            return DL_A_Tasks.SI_SWF_Month_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xDateFrom.Substring(0, 6), "");
+                            return DL_A_Tasks.SI_SWF_Month_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xDateFrom.Substring(0, 6), xSQL_Suffix);
                         }
                         else if (mDateRange == "Range")
                         {
-                            return DL_A_Tasks.SI_SWF_DateFromTo_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xDateFrom, xDateTo, "");
+                            return DL_A_Tasks.SI_SWF_DateFromTo_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xDateFrom, xDateTo, xSQL_Suffix);
                         }
                         else if (mDateRange == "All")
                         {
-                            return DL_A_Tasks.SI_SWF_DateAll_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, "");
+                            return DL_A_Tasks.SI_SWF_DateAll_CHAll(DBConn, gCur.PhID9, xItemID, xWFID, xSQL_Suffix);
                         }
                     }
                     else if (TVFilter.Nodes["WF"].Text.Contains("SS"))
