@@ -693,7 +693,10 @@ namespace DaldaDex
                 }
                 // The upload runs before the reload so the refreshed sheet shows the rows just
                 // saved.
-                MultiTasks.UL_Day_Phase(DBConn, gCur.PhID9, mDate1.ToString("yyyyMMdd"), xLstQ, false);
+                if (!MultiTasks.UL_Day_Phase(DBConn, gCur.PhID9, mDate1.ToString("yyyyMMdd"), xLstQ, false))
+                {
+                    MessageBox.Show("Saving the day's entries failed.");
+                }
                 // Reloading the day replaces the sheet contents, so failed rows are appended only
                 // after this call.
                 xPopSPSHDay(DBConn, SpShDPR.Document, "DPR");
@@ -711,9 +714,9 @@ namespace DaldaDex
                     xPopRow(xRow, xLstA[i]);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Saving the day's entries failed: " + ex.Message);
             }
             finally
             {
