@@ -985,7 +985,11 @@ namespace DaldaDex
                 xTask.xUserId = GVar.ConnString.UserID;
 
                 // do a Update and insert together
-                MultiTasks.UL_Single(DBConn, gCur.PhID1, xTask);
+                if (!MultiTasks.UL_Single(DBConn, gCur.PhID1, xTask))
+                {
+                    MessageBox.Show("Save failed");
+                    return;
+                }
 
                 // The source entry is marked with approval 6 only after the new row has been
                 // written, so a failure during insert leaves the source unmarked.
