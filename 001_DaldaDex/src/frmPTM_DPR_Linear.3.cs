@@ -279,8 +279,9 @@ namespace DaldaDex
                 DBConn.Open();
                 WorkCompletes.xSaveByWF9Item9(DBConn, TVWCMonth, TVWCItem, SPSCWC.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             finally
@@ -338,8 +339,9 @@ namespace DaldaDex
                 WorkCompletes.xPopWCLinAll(SPSCWC.Document, mMonth);
             }
 
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 // The connection is also closed in finally; closing an already closed
                 // SqlConnection raises no error, so the double call does no harm.
                 DBConn.Close();
