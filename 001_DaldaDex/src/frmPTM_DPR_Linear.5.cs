@@ -102,6 +102,7 @@ namespace DaldaDex
                     }
                     else if (e.Node.Name == "DateRange")
                     {
+                        mDateRange = "Range";
                         SelectDate();
                         // The range comes from gCur.DateFrom and gCur.DateTo, not from mDate1.
                         e.Node.Parent.Text = "Date : Range : " + CalenderDays.DBToDashDate(gCur.DateFrom) + " : " + CalenderDays.DBToDashDate(gCur.DateTo);
