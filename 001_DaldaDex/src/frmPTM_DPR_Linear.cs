@@ -369,7 +369,10 @@ namespace DaldaDex
 
                 // Only the rows that passed are uploaded for this phase and day; failed rows never
                 // reach this call.
-                MultiTasks.UL_Day_Phase(DBConn, gCur.PhID1, mDate1.ToString("yyyyMMdd"), xTaskToSave, false);
+                if (!MultiTasks.UL_Day_Phase(DBConn, gCur.PhID1, mDate1.ToString("yyyyMMdd"), xTaskToSave, false))
+                {
+                    MessageBox.Show("Entries could not be saved", "DPR Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 // The sheet is refilled from the database for the day, which replaces what was
                 // typed, so failed rows have to be written back afterwards.
                 xPopSPSHDay(DBConn,SpShDPR.Document, "DPR");
@@ -390,7 +393,11 @@ namespace DaldaDex
 
                 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Entries could not be saved or failed rows could not be restored: " + ex.Message,
+                    "DPR Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 // EndUpdate is in finally so the sheet is released even when an exception skips
