@@ -166,11 +166,12 @@ namespace DaldaDex
                         xLstNewError.Add(xT);
                     }
                 }
-                MultiTasks.UL_Day_Phase(DBCon, gCur.PhID2, mDate1.ToString("yyyyMMdd"), xLstNew, false);
+                if (!MultiTasks.UL_Day_Phase(DBCon, gCur.PhID2, mDate1.ToString("yyyyMMdd"), xLstNew, false))
+                { MessageBox.Show("Error Saving"); }
                 this.xPopSpShDay(DBCon, SpShDPR.Document, "DPR");
             }
-            catch (Exception)
-            { return; }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); return; }
             finally
             {
                 DBCon.Close();
@@ -302,8 +303,9 @@ namespace DaldaDex
                 MultiTasks.DL_Day_Phase(DBCon, gCur.PhID2, mDate1.ToString("yyyyMMdd"));
                 xPopSpShDay(DBCon, SpShDPR.Document, "DPR");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
