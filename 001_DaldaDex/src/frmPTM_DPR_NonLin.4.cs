@@ -54,21 +54,20 @@ namespace DaldaDex
                             // argument.
                             if (TVFilter.Nodes["ST"].Text.Contains("Single"))
                             {
-                                // In this item-Single, WF-Single, Day branch, an empty string is
-                                // passed in place of xSQL_Suffix. The caller's suffix therefore
-                                // does not reach this query, unlike most of the other branches.
-                                return DL_A_Tasks.NonLin_SI_SWF_Date_STId(DBConn, gCur.PhID2, Item, WF, xDateFrom, mSTID39, "");
+                                // In this item-Single, WF-Single, Day branch, the caller's suffix
+                                // reaches the query, as in the other branches.
+                                return DL_A_Tasks.NonLin_SI_SWF_Date_STId(DBConn, gCur.PhID2, Item, WF, xDateFrom, mSTID39, xSQL_Suffix);
                             }
                             else if (TVFilter.Nodes["ST"].Text.Contains("Type"))
                             {
-                                // This branch passes the full mSTID39 to the STType query, whereas
-                                // every other STType call passes mSTID39.Substring(0, 3).
-                                return DL_A_Tasks.NonLin_SI_SWF_Date_STType(DBConn, gCur.PhID2, Item, WF, xDateFrom, mSTID39, "");
+                                // Like every other STType call, this branch passes
+                                // mSTID39.Substring(0, 3).
+                                return DL_A_Tasks.NonLin_SI_SWF_Date_STType(DBConn, gCur.PhID2, Item, WF, xDateFrom, mSTID39.Substring(0, 3), xSQL_Suffix);
                             }
                             else if (TVFilter.Nodes["ST"].Text.Contains("All"))
                             {
-                                // The empty string is again passed in place of xSQL_Suffix.
-                                return DL_A_Tasks.NonLin_SI_SWF_Date_STAll(DBConn, gCur.PhID2, Item, WF, xDateFrom, "");
+                                // The caller's suffix is passed here as well.
+                                return DL_A_Tasks.NonLin_SI_SWF_Date_STAll(DBConn, gCur.PhID2, Item, WF, xDateFrom, xSQL_Suffix);
                             }
                         }
                         else if (mDateRange == "Month")
@@ -175,31 +174,31 @@ namespace DaldaDex
                             if (TVFilter.Nodes["ST"].Text.Contains("Single"))
                             {
                                 // In the item-Single, WF-SS, Range and Date-All branches, the
-                                // empty string is passed in place of xSQL_Suffix.
-                                return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STId(DBConn, gCur.PhID2, Item, WFs, xDateFrom, xDateTo, mSTID39, "");
+                                // caller's xSQL_Suffix is passed on.
+                                return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STId(DBConn, gCur.PhID2, Item, WFs, xDateFrom, xDateTo, mSTID39, xSQL_Suffix);
                             }
                             else if (TVFilter.Nodes["ST"].Text.Contains("Type"))
                             {
-                                return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STType(DBConn, gCur.PhID2, Item, WFs, xDateFrom, xDateTo, mSTID39.Substring(0, 3), "");
+                                return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STType(DBConn, gCur.PhID2, Item, WFs, xDateFrom, xDateTo, mSTID39.Substring(0, 3), xSQL_Suffix);
                             }
                             else if (TVFilter.Nodes["ST"].Text.Contains("All"))
                             {
-                                return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STAll(DBConn, gCur.PhID2, Item, WFs, xDateFrom, xDateTo, "");
+                                return DL_A_Tasks.NonLin_SI_MWF_DateFromTo_STAll(DBConn, gCur.PhID2, Item, WFs, xDateFrom, xDateTo, xSQL_Suffix);
                             }
                         }
                         else if (mDateRange == "All")
                         {
                             if (TVFilter.Nodes["ST"].Text.Contains("Single"))
                             {
-                                return DL_A_Tasks.NonLin_SI_MWF_DateAll_STId(DBConn, gCur.PhID2, Item, WFs, mSTID39, "");
+                                return DL_A_Tasks.NonLin_SI_MWF_DateAll_STId(DBConn, gCur.PhID2, Item, WFs, mSTID39, xSQL_Suffix);
                             }
                             else if (TVFilter.Nodes["ST"].Text.Contains("Type"))
                             {
-                                return DL_A_Tasks.NonLin_SI_MWF_DateAll_STType(DBConn, gCur.PhID2, Item, WFs, mSTID39.Substring(0, 3), "");
+                                return DL_A_Tasks.NonLin_SI_MWF_DateAll_STType(DBConn, gCur.PhID2, Item, WFs, mSTID39.Substring(0, 3), xSQL_Suffix);
                             }
                             else if (TVFilter.Nodes["ST"].Text.Contains("All"))
                             {
-                                return DL_A_Tasks.NonLin_SI_MWF_DateAll_STAll(DBConn, gCur.PhID2, Item, WFs, "");
+                                return DL_A_Tasks.NonLin_SI_MWF_DateAll_STAll(DBConn, gCur.PhID2, Item, WFs, xSQL_Suffix);
                             }
                         }
                         
