@@ -430,7 +430,8 @@ namespace DaldaDex
                 xPopSpShDay(Conn, SpShApp12.Document, "App12");
 
             }
-            catch { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
             finally { Conn.Close(); Cursor = Cursors.Default; }
         }
 
