@@ -66,10 +66,14 @@ namespace DaldaDex
                 double.TryParse(txtApp3No.Text, out T.xNo);
                 double.TryParse(txtApp3Qty.Text, out T.xQuantity);
                 T.xUserId = GVar.ConnString.UserID;
-                MultiTasks.UL_Single(PrjDb, gCur.PhID2, T);
+                if (!MultiTasks.UL_Single(PrjDb, gCur.PhID2, T))
+                {
+                    MessageBox.Show("Save failed");
+                    return;
+                }
 
-                // The original row is marked only after UL_Single has returned. If the upload
-                // throws, the empty catch skips this step and the original stays unmarked.
+                // The original row is marked only after UL_Single has succeeded. If the upload
+                // fails, this step is skipped and the original stays unmarked.
                 string str77 = "UPDATE dbo.PTM_PrjTask1  SET xApproval = '6' WHERE xID = @xID";
                 using (SqlCommand cmd77 = new SqlCommand(str77, PrjDb))
                 {
@@ -80,7 +84,10 @@ namespace DaldaDex
                 xPopDPRApp32(PrjDb, TaskID);
                 return;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Save failed: " + ex.Message);
+            }
             finally
             {
                 PrjDb.Close();
