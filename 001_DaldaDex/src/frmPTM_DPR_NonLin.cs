@@ -243,8 +243,9 @@ namespace DaldaDex
                 this.WindowState = FormWindowState.Maximized;
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
