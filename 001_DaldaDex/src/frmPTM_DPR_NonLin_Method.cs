@@ -28,7 +28,7 @@ namespace DaldaDex
                 {
                     MessageBox.Show("Select User"); return;
                 }
-                string sTargetFile = Phases.xGetNameFromID(gCur.PhID2 + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls");
+                string sTargetFile = Phases.xGetNameFromID(gCur.PhID2) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls";
                 // The earlier copy is backed up before the save overwrites the file at that path.
                 BCFunctions.BackUpFiles(sTargetFile);
                 string xPath = GVar.Path.DataFile + Phases.xGetNameFromID(gCur.PhID2) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls"; ;
