@@ -525,7 +525,7 @@ namespace DaldaDex
         {
             try
             {
-                mDate = xCalShow.SelectionStart;
+                xCalShow.SetDate(mDate);
                 xCalShow.Visible = true;
             }
             catch
@@ -962,7 +962,7 @@ namespace DaldaDex
             try
             {
                 mCalCaller = 1;
-                mDate = xRFICalender.SelectionStart;
+                xRFICalender.SetDate(mDate);
                 xRFICalender.Visible = true;
             }
             catch
@@ -1479,7 +1479,7 @@ namespace DaldaDex
                 }
                 else if (xWF.xID.Length == 3)
                 {
-                    xLstT = WFItems.GetListByWFID9(WFCHs.GetLstWFID9ForRD(gCur.WFID3, xRDFrom, xRDTo).FindAll(p => p.xWFId9.Substring(0, 6) == xWF.xID).First().xWFId9).Select(p => p.ItemId).Distinct().ToList();
+                    xLstT = WFItems.GetListByWFID9(WFCHs.GetLstWFID9ForRD(gCur.WFID3, xRDFrom, xRDTo).FindAll(p => p.xWFId9.Substring(0, 3) == xWF.xID).First().xWFId9).Select(p => p.ItemId).Distinct().ToList();
                 }
 
                 CellRange xCRTemp = xWSTemp.Range.FromLTRB(0, 0, 0, xLstT.Count + 2);
@@ -1939,6 +1939,7 @@ namespace DaldaDex
             }
             catch (Exception xE)
             {
+                SpShRFI?.Document?.EndUpdate();
                 MessageBox.Show(xE.Message);
 
                 return new List<Task>();
@@ -2013,6 +2014,7 @@ namespace DaldaDex
             }
             catch (Exception xE)
             {
+                SpShRFI?.Document?.EndUpdate();
                 MessageBox.Show(xE.Message);
                 return new List<Task>();
             }
