@@ -127,6 +127,8 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                throw;
             }
         }
 
@@ -371,8 +373,9 @@ namespace DaldaDex
                 }
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
