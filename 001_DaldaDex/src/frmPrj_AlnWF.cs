@@ -410,8 +410,9 @@ namespace DaldaDex
                 // fronts.
                 WorkFronts.xPopTV369(this.TVWF, 0);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Error Reading File... " + ex.Message, "CalQuan", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -582,8 +583,9 @@ namespace DaldaDex
                 // has been saved. Keep this order.
                 BaseCHS.xAddForWF3KMNos(currentConnection, gCur.WFID3);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Error Saving KM Data... " + ex.Message, "CalQuan", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
