@@ -176,7 +176,7 @@ namespace DaldaDex
                     // Nodes[key] finds a node by its Name and yields null when none matches, which
                     // leaves the tree with no selection.
                     TVProcAssignMonths.SelectedNode = TVProcAssignMonths.Nodes[mMonthPlan];
-                    ResQtyMos.xPopResTV(TVProcAssignRes, 1);
+                    ResQtyMos.xPopResTV(TVProcAssignRes, rbtProcAssignDirect.Checked ? 2 : (rbtProcAssignAll.Checked ? 0 : 1));
                 }
                 else if (TC.SelectedTab == tabProcCalender)
                 {
@@ -236,9 +236,9 @@ namespace DaldaDex
                 DBConn.Open();
                 ResProcessors.xSave(DBConn, TVProcAssignMonths, TVProcAssignRes, SpScProcAssign.ActiveWorksheet);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -537,6 +537,7 @@ namespace DaldaDex
                         wbook.Worksheets.Add(mSheetName);
                     }
                     Worksheet mWS = wbook.Worksheets[mSheetName];
+                    mWS.GetUsedRange().Clear();
                     // Starting at -2 puts the first header on row 0. Each later header lands two
                     // rows past the last data row, leaving one blank row between blocks: a block
                     // with header 0 and data rows 1 to 3 puts the next header on row 5.
@@ -668,9 +669,9 @@ namespace DaldaDex
                 BCFunctions.BackUpFiles("302" + "_" + mMonthPlan + "_ProcAssign-");
                 ResProcessors.WriteFile(DBConn, mMonthPlan, true);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -716,9 +717,9 @@ namespace DaldaDex
                 }
                 ResProcessors.xReadFile(DBConn, _SpSheet.Document, mMonthPlan);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
