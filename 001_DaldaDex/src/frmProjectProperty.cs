@@ -204,8 +204,9 @@ namespace DaldaDex
                     Holidays.UpLoad(xCon);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -223,7 +224,7 @@ namespace DaldaDex
                 string? XDate = txtPrjPropertyStartDate.Text;
                 if (PTMFunctions.xIsddMMyyyyDotDate(XDate))
                 {
-                    CQBClasses.GVar.PTM.Sel.DBDate = XDate;
+                    CQBClasses.GVar.PTM.Sel.DBDate = CalenderDays.DotToDBDate(XDate);
                 }
                 frmCalender f = new frmCalender();
                 f.ShowDialog();
@@ -247,7 +248,7 @@ namespace DaldaDex
                 string? XDate = txtPrjPropertyEndDate.Text;
                 if (PTMFunctions.xIsddMMyyyyDotDate(XDate))
                 {
-                    CQBClasses.GVar.PTM.Sel.DBDate = XDate;
+                    CQBClasses.GVar.PTM.Sel.DBDate = CalenderDays.DotToDBDate(XDate);
                 }
                 frmCalender f = new frmCalender();
                 f.ShowDialog();
@@ -774,8 +775,9 @@ namespace DaldaDex
                 //---
                 ProjectPropertys.xInitialiseGlobalVariable(gCur.WFID3);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -852,8 +854,8 @@ namespace DaldaDex
             finally
             {
                 xCon.Close();
+                this.Cursor = Cursors.Default;
             }
-            this.Cursor = Cursors.Default;
         }
 
         private void TVShift_MouseDoubleClick(object sender, MouseEventArgs e)
