@@ -91,7 +91,7 @@ namespace DaldaDex
                 }
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SP.EndUpdate();
@@ -155,10 +155,16 @@ namespace DaldaDex
                 // Deleting runs only after every row has been read, and it clears all stored
                 // transfers for mStyleID9. The list built from this sheet then replaces them, so a
                 // sheet with no matching rows leaves the style empty.
-                ResTransfers.Del_StyleID9(Conn, mStyleID9);
-                ResTransfers.ActualDBUpLoad(Conn, mLstRT);
+                CQSQL.ExeNonQuery(Conn, "BEGIN TRANSACTION", false);
+                if (ResTransfers.Del_StyleID9(Conn, mStyleID9) && ResTransfers.ActualDBUpLoad(Conn, mLstRT))
+                    CQSQL.ExeNonQuery(Conn, "COMMIT TRANSACTION", false);
+                else
+                {
+                    CQSQL.ExeNonQuery(Conn, "ROLLBACK TRANSACTION", false);
+                    MessageBox.Show("Error Saving", GVar.PTM.Prj.Caption);
+                }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 SP.EndUpdate();
