@@ -334,7 +334,7 @@ namespace DaldaDex {
             try {
                 Con1.Open();
                 RTFormDef36s.xAdd(Con1, TVFormForms, txtName, txtProc1, txtProc2, txtProc3, txtQty, chkAutoCon, txtRemark, chkTransporter, DGV);
-            } catch { } finally { Con1.Close(); this.Cursor = Cursors.Default; }
+            } catch (Exception L_Err) { MessageBox.Show(L_Err.Message); } finally { Con1.Close(); this.Cursor = Cursors.Default; }
         }
 
         private void btnFormUpdate_Click(object sender, EventArgs e) {
@@ -343,7 +343,7 @@ namespace DaldaDex {
             try {
                 Con1.Open();
                 RTFormDef36s.xUpdateClick(Con1, TVFormForms, txtName, txtProc1, txtProc2, txtProc3, txtQty, chkAutoCon, txtRemark, chkTransporter, DGV);
-            } catch { } finally { Con1.Close(); this.Cursor = Cursors.Default; }
+            } catch (Exception L_Err) { MessageBox.Show(L_Err.Message); } finally { Con1.Close(); this.Cursor = Cursors.Default; }
         }
 
         private void btnFormDelete_Click(object sender, EventArgs e) {
@@ -355,7 +355,7 @@ namespace DaldaDex {
                 if (MessageBox.Show("Are you sure ? You Want To Delete.", GVar.PTM.Prj.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) { return; }
                 Con1.Open();
                 RTFormDef36s.xDeleteClick(Con1, TVFormForms);
-            } catch { } finally { Con1.Close(); this.Cursor = Cursors.Default; }
+            } catch (Exception L_Err) { MessageBox.Show(L_Err.Message); } finally { Con1.Close(); this.Cursor = Cursors.Default; }
         }
 
 
@@ -415,6 +415,7 @@ namespace DaldaDex {
 
                 // These checks come after both branches so they override the Enabled = true set
                 // for group nodes. They apply to a group and to its children alike.
+                chkTransporter.Enabled = true; txtProc3.Enabled = true; txtProc2.Enabled = true;
                 if (mFormID3 == "171" || mFormID3 == "191") { chkTransporter.Enabled = false; txtProc3.Enabled = false; }
                 if (mFormID3 == "171") { txtProc2.Enabled = false; }
 
