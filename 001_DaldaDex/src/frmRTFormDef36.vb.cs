@@ -22,7 +22,7 @@ namespace DaldaDex
             this.TVGenStyleProc1_123.Size = new System.Drawing.Size(306, 270);
             this.TVGenStyleProc1_123.TabIndex = 241;
             this.TVGenStyleProc1_123.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.TV_DrawNode);
-            this.TVGenStyleProc1_123.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TVGenStyleProc1_123_NodeMouseDoubleClick);
+            this.TVGenStyleProc1_123.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TVGenStyleProc1_123_NodeMouseDoubleClick);
             //
             // lblGenStyleProc1_123
             //
