@@ -51,9 +51,9 @@ namespace DaldaDex
                 cn.Open();
                 RTFormDef912s.xAddUpdateGenClick123(cn, mRTForm36, true, TVGenStyleStyle123, TVGenStyleProc1_123, TVGenStyleProc2_123, TVGenStyleProc3_123, TVGenStyleRes123, TVGenStyleProc11_123, TVGenStyleProc12_123, TVGenStyleProc13_123, txtGenStyleName123);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -99,9 +99,9 @@ namespace DaldaDex
                 // false selects update mode in the shared add/update routine.
                 RTFormDef912s.xAddUpdateGenClick123(cn, mRTForm36, false, TVGenStyleStyle123, TVGenStyleProc1_123, TVGenStyleProc2_123, TVGenStyleProc3_123, TVGenStyleRes123, TVGenStyleProc11_123, TVGenStyleProc12_123, TVGenStyleProc13_123, txtGenStyleName123);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -235,9 +235,9 @@ namespace DaldaDex
                 txtDEStyle123.Text = txtDEStyle123.Text.Trim();
                 RTFormDef912s.xAddDE123(cn, mRTForm36, txtDEStyle123, TVDEStyleProc1_123, TVDEStyleProc2_123, TVDEStyleProc3_123, TVDEStyleRes_123, TVDEStyleProc11_123, TVDEStyleProc12_123, TVDEStyleProc13_123, TVDEStyleStyle123);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
