@@ -574,9 +574,9 @@ namespace DaldaDex
                     RTRepDef1s.xAddClick_Item(Conn, TVDef, txtDefName, lblDefItem);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -661,9 +661,10 @@ namespace DaldaDex
                 RTRep11s.xGenRep(mDef6, Conn, WS, Styles, chkSupVDateRange.Checked, mQtyFlag);
                 SpShSupV.Document.Worksheets.ActiveWorksheet = WS;
             }
-            catch
+            catch (Exception ex)
             {
                 Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -709,9 +710,10 @@ namespace DaldaDex
                 RTRep11s.xGenRep_Monthly(Conn, ProcID, WS, Styles, chkSupVDateRange.Checked, mQtyFlag);
                 SpShSupV.Document.Worksheets.ActiveWorksheet = WS;
             }
-            catch
+            catch (Exception ex)
             {
                 Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -842,9 +844,10 @@ namespace DaldaDex
                 RTRep12s.xGenRep(mDef6, Conn, WS, Styles, chkSupResDateRange.Checked, mQtyFlag);
                 SpShSupRes.Document.Worksheets.ActiveWorksheet = WS;
             }
-            catch
+            catch (Exception ex)
             {
                 Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
             finally
             {
