@@ -628,6 +628,7 @@ namespace DaldaDex
         private void btnConMCDetail_Click(object sender, EventArgs e)
         {
             SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj);
+            bool xUpdating = false;
 
             try
             {
@@ -687,23 +688,25 @@ namespace DaldaDex
                 SpShConMC.Document.Worksheets.ActiveWorksheet = SpShConMC.Document.Worksheets[xWBName];
 
                 xConn.Open();
-                // From here on an exception skips EndUpdate, which is called only at the end of
-                // the try block. Errors are swallowed with no message.
+                // From here on an exception still reaches EndUpdate, which runs in finally.
+                // Errors are shown in a message.
                 SpShConMC.Document.BeginUpdate();
+                xUpdating = true;
 
                 Worksheet SpWP1 = SpShConMC.Document.Worksheets[xWBName];
                 StyleCollection xStyles = SpShConMC.Document.Styles;
 
                 RTRep32s.xGenRep_Details_Con(xConn, SpWP1, xStyles, xProc1, xRes, chkConMCDateRange.Checked);
-                SpShConMC.Document.EndUpdate();
             }
-            catch
+            catch (Exception ex)
             {
+                _ = MessageBox.Show(ex.Message);
             }
             finally
             {
                 xConn.Close();
                 this.Cursor = Cursors.Default;
+                if (xUpdating) SpShConMC.Document.EndUpdate();
             }
         }
 
@@ -815,6 +818,7 @@ namespace DaldaDex
         private void btnConResDetails_Click(object sender, EventArgs e)
         {
             SqlConnection xConn = new(GVar.ConnString.CQPrj);
+            bool xUpdating = false;
 
             try
             {
@@ -881,21 +885,23 @@ namespace DaldaDex
 
                 xConn.Open();
                 SpShConRes.Document.BeginUpdate();
+                xUpdating = true;
 
                 Worksheet SpWP1 = SpShConRes.Document.Worksheets[xWBName];
                 StyleCollection xStyles = SpShConRes.Document.Styles;
 
                 RTRep91s.xGenRep_Details_Con(xConn, SpWP1, xStyles, xProc1, xRes, chkConResDateRange.Checked);
-                SpShConRes.Document.EndUpdate();
 
             }
-            catch
+            catch (Exception ex)
             {
+                _ = MessageBox.Show(ex.Message);
             }
             finally
             {
                 xConn.Close();
                 this.Cursor = Cursors.Default;
+                if (xUpdating) SpShConRes.Document.EndUpdate();
             }
         }
 
