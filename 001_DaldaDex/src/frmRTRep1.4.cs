@@ -127,7 +127,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpShStockStore.Document.EndUpdate();
+                SpShStockRes.Document.EndUpdate();
                 conn.Close();
                 Cursor = Cursors.Default;
             }
@@ -178,7 +178,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpShStockStore.Document.EndUpdate();
+                SpShStockRes.Document.EndUpdate();
                 conn.Close();
                 Cursor = Cursors.Default;
             }
@@ -250,6 +250,7 @@ namespace DaldaDex
                 Cursor = Cursors.WaitCursor;
                 if (cmbConProd.SelectedItem == null) return;
                 string xDefName = mDef6.xName;
+                if (xDefName.Length > 31) xDefName = xDefName[..30];
                 if (!SpShConVsProd.Document.Worksheets.Contains(xDefName)) return;
                 Worksheet xWs = SpShConVsProd.Document.Worksheets[xDefName];
                 CellRange xRange = xWs.SelectedCell;
@@ -314,6 +315,7 @@ namespace DaldaDex
                 Cursor = Cursors.WaitCursor;
                 if (cmbConProd.SelectedItem == null) return;
                 string xDefName = mDef6.xName;
+                if (xDefName.Length > 31) xDefName = xDefName[..30];
                 if (!SpShConVsProd.Document.Worksheets.Contains(xDefName)) return;
                 Worksheet xWs = SpShConVsProd.Document.Worksheets[xDefName];
                 CellRange xRange = xWs.SelectedCell;
@@ -372,6 +374,7 @@ namespace DaldaDex
                 Cursor = Cursors.WaitCursor;
                 if (cmbConProd.SelectedItem == null) return;
                 string rtWSName = mDef6.xName;
+                if (rtWSName.Length > 31) rtWSName = rtWSName[..30];
                 Cursor = Cursors.WaitCursor;
                 if (!SpShConVsProd.Document.Worksheets.Contains(rtWSName)) return;
                 Worksheet rtWS = SpShConVsProd.Document.Worksheets[rtWSName];
