@@ -682,6 +682,7 @@ namespace DaldaDex
 		private void btnTransferInStoreDetails_Click(object sender, EventArgs e)
 		{
 			var cn = new Microsoft.Data.SqlClient.SqlConnection(GVar.ConnString.CQPrj);
+			var vUpdating = false;
 			try
 			{
 				if (cmbTransferInStore.SelectedItem == null) return;
@@ -742,6 +743,7 @@ namespace DaldaDex
 				// selection never opens one.
 				cn.Open();
 				SpShTransferInStore.Document.BeginUpdate();
+				vUpdating = true;
 				// vWorksheet is pointed again at the detail sheet. From here on it no longer
 				// refers to the summary sheet.
 				vWorksheet = SpShTransferInStore.Document.Worksheets[vWsName];
@@ -763,7 +765,7 @@ namespace DaldaDex
 				// above.
 				cn.Close();
 				Cursor = Cursors.Default;
-				SpShTransferInStore.Document.EndUpdate();
+				if (vUpdating) SpShTransferInStore.Document.EndUpdate();
 			}
 		}
 
