@@ -260,7 +260,7 @@ public partial class frmRTRep1 : Form
         {
             cnTmp.Open();
             // Definitions are downloaded before the tabs are chosen. Any exception here skips tab
-            // selection, quantity type loading and maximizing, because the empty catch covers the
+            // selection, quantity type loading and maximizing, because the catch covers the
             // whole block.
             RTRepDef1s.DownLoad(cnTmp);
             // mID3 picks both the tab group and the first visible tab. The first digit matches the
@@ -375,8 +375,9 @@ public partial class frmRTRep1 : Form
             // The window is maximized last, once the tab layout is final.
             this.WindowState = FormWindowState.Maximized;
         }
-        catch
+        catch (Exception ex)
         {
+            _ = MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         finally
         {
