@@ -364,7 +364,11 @@ namespace DaldaDex
                     xShowDailySingleSheetAllForms(xWB, xLstProcSS, xLstDay);
                 return;
             }
-            catch { return; }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message);
+                return;
+            }
             finally
             {
                 this.Cursor = Cursors.Default;
