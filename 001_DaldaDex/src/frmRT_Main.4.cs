@@ -191,6 +191,7 @@ namespace DaldaDex
         private void btnMDSave9_Click(object sender, EventArgs e)
         {
             SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
+            SqlTransaction xTran = null;
             this.Cursor = Cursors.WaitCursor;
             try
             {
@@ -198,6 +199,7 @@ namespace DaldaDex
 
                 DBConn.Open(); 
                 string xStyleID = TVMD.SelectedNode.Name;
+                xTran = DBConn.BeginTransaction();
 
                 CellRange mR = SpShMD.ActiveWorksheet.Selection;
                 // The loop starts at row 0 rather than the top of the selection. The selection
@@ -213,11 +215,15 @@ namespace DaldaDex
                     // node's style id.
                     using (SqlCommand cmd = new SqlCommand("UpDate PTM_ResTransfer1 SET xStyleID = @StyleID WHERE xID = @ID", DBConn))
                     {
+                        cmd.Transaction = xTran;
                         cmd.Parameters.AddWithValue("@StyleID", xStyleID);
                         cmd.Parameters.AddWithValue("@ID", xRow[0].Value?.ToString());
                         cmd.ExecuteNonQuery();
                     }
                 }
+
+                xTran.Commit();
+                xTran = null;
 
                 // If more than one option is checked, the last matching check wins. With none
                 // checked the order is an empty string.
@@ -229,7 +235,12 @@ namespace DaldaDex
                 PopWS_All6(DBConn, mOrder);
                 return;
             }
-            catch { return; }
+            catch (Exception ex)
+            {
+                try { xTran?.Rollback(); } catch { }
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             finally
             {
@@ -270,6 +281,7 @@ namespace DaldaDex
         private void btnMDSave6_Click(object sender, EventArgs e)
         {
             SqlConnection DBConn = new SqlConnection(GVar.ConnString.CQPrj);
+            SqlTransaction xTran = null;
             this.Cursor = Cursors.WaitCursor;
             try
             {
@@ -277,6 +289,7 @@ namespace DaldaDex
 
                 DBConn.Open();
                 string mName = TVMD.SelectedNode.Name;
+                xTran = DBConn.BeginTransaction();
 
                 CellRange mR = SpShMD.ActiveWorksheet.Selection;
                 for (int i = 0; i <= mR.BottomRowIndex; i++)
@@ -288,11 +301,15 @@ namespace DaldaDex
                     // takes the entry out of any sub-style and puts it back at form level.
                     using (SqlCommand cmd = new SqlCommand("UpDate PTM_ResTransfer1 SET xStyleID = @StyleID WHERE xID = @ID", DBConn))
                     {
+                        cmd.Transaction = xTran;
                         cmd.Parameters.AddWithValue("@StyleID", mForm36.xId6);
                         cmd.Parameters.AddWithValue("@ID", xRow[0].Value?.ToString());
                         cmd.ExecuteNonQuery();
                     }
                 }
+
+                xTran.Commit();
+                xTran = null;
 
                 string mOrder = "";
                 if (rbtMDOrderByItem.Checked) { mOrder = "Item"; }
@@ -303,7 +320,12 @@ namespace DaldaDex
                 PopWS_9(DBConn, TVMD.SelectedNode.Name, mOrder);
                 return;
             }
-            catch { return; }
+            catch (Exception ex)
+            {
+                try { xTran?.Rollback(); } catch { }
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             finally
             {
