@@ -66,12 +66,14 @@ namespace DaldaDex
                     // failure the user's rows stay on screen.
                     if (ResTransfers.UL_LstNew(DBConn, mList))
                         xPopGenWS();
+                    else
+                        MessageBox.Show("Entries Not Saved");
                 }
                 else
                 { MessageBox.Show(mErrStr.ToString()); }
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 DBConn.Close();
@@ -113,7 +115,7 @@ namespace DaldaDex
                 ResTransfers.xDelByListID(DBConn, mLstRowNums);
                 xPopMEWS();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 DBConn.Close();
@@ -284,7 +286,11 @@ namespace DaldaDex
                 }
                 xPopWS(cmbApproval1GenStyle, SpShApproval1.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                xPopWS(cmbApproval1GenStyle, SpShApproval1.Document);
+            }
             finally
             {
                 DBConn.Close();
@@ -487,7 +493,11 @@ namespace DaldaDex
                 }
                 xPopWSApproval2(cmbApproval2GenStyle, SpShApproval2.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                xPopWSApproval2(cmbApproval2GenStyle, SpShApproval2.Document);
+            }
             finally
             {
                 DBConn.Close();
