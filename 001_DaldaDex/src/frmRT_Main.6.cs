@@ -291,6 +291,10 @@ namespace DaldaDex
 
             }
             catch { }
+            finally
+            {
+                xSqlC_Prj.Close();
+            }
         }
 
         private void xPopWSDPR(string DPRID)
@@ -632,6 +636,10 @@ namespace DaldaDex
 
             }
             catch { }
+            finally
+            {
+                xSqlC_Prj.Close();
+            }
         }
 
         private void btnDPRReadFile_Click(object sender, EventArgs e)
