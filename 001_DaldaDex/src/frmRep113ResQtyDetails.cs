@@ -82,8 +82,9 @@ namespace DaldaDex
                 GConnection.Open();
                 ReportDefs.xUpDate(GConnection, mRepTypeID, xRepDef);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -143,8 +144,9 @@ namespace DaldaDex
                 // The menu is rebuilt so the new definition appears in it.
                 xPopReportMenu();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
