@@ -299,8 +299,9 @@ namespace DaldaDex
                 xPopReportMenu();
 
             }
-            catch
+            catch (Exception exi)
             {
+                MessageBox.Show(exi.Message);
             }
             finally
             {
@@ -395,8 +396,9 @@ namespace DaldaDex
                 ReportDefs.xUpDate(myConn, mRepTypeID, aRD);
                
             }
-            catch
+            catch (Exception exi)
             {
+                MessageBox.Show(exi.Message);
             }
             finally
             {
