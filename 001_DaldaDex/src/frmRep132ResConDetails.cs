@@ -119,8 +119,9 @@ namespace DaldaDex
                 ReportDefs.xSave(SqlConn, mRepTypeID, TmpRepDef);
                 xPopReportMenu();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -236,7 +237,10 @@ namespace DaldaDex
                 SqlConn.Open();
                 ReportDefs.xUpDate(SqlConn, mRepTypeID, TmpRepDef);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 SqlConn.Close();
