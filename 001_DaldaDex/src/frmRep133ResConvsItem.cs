@@ -80,8 +80,9 @@ namespace DaldaDex
                 PrjConn.Open();
                 ReportDefs.xUpDate(PrjConn, mRepTypeID, fRepDef);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -169,8 +170,9 @@ namespace DaldaDex
 
                 this.xPopReportMenu();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -376,9 +378,9 @@ namespace DaldaDex
                 // through its associated program.
                 Process.Start(new ProcessStartInfo(newFileName) { UseShellExecute = true });
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
