@@ -223,7 +223,7 @@ namespace DaldaDex
                 sqlConn.Open();
                 ReportDefs.xUpDate(sqlConn, mRepTypeID, xRepDef);
             }
-            catch { return; }
+            catch (Exception er) { MessageBox.Show(er.Message); return; }
             finally
             {
                 // Close is allowed on a connection that never opened, so this also runs after the
@@ -277,7 +277,7 @@ namespace DaldaDex
                 ReportDefs.xSave(sqlConn, mRepTypeID, xRepDef);
                 xPopReportMenu();
             }
-            catch { return; }
+            catch (Exception er) { MessageBox.Show(er.Message); return; }
             finally
             {
                 sqlConn.Close();
