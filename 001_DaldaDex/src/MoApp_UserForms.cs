@@ -1747,9 +1747,11 @@ namespace DaldaDex
                 foreach (TreeNode xNode8 in TVUsers.Nodes)
                 {
                     bool xIsChecked8 = false;
+                    xNode8.Checked = false;
                     foreach (TreeNode xNode6 in xNode8.Nodes)
                     {
                         bool ischecked6 = false;
+                        xNode6.Checked = false;
 
                         foreach (TreeNode xNode9 in xNode6.Nodes)
                         {

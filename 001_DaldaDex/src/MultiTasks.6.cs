@@ -1094,9 +1094,10 @@ namespace DaldaDex
             // successful write, the method returns false even though the data was saved.
             try
             {
+                bool xSt;
                 if (xPhaseID.Substring(0, 3) == "101")
                 {
-                    UL_Plan_Single(DBConn, xPhaseID, xNew);
+                    xSt = UL_Plan_Single(DBConn, xPhaseID, xNew);
                     // A planning upload refreshes only the one cached task with this xID. A
                     // progress report upload (below) refreshes every workflow of the task's item
                     // instead.
@@ -1104,13 +1105,13 @@ namespace DaldaDex
                 }
                 else
                 {
-                    UL_DPR_Single(DBConn, xPhaseID, xNew);
+                    xSt = UL_DPR_Single(DBConn, xPhaseID, xNew);
                     // Progress report rows are refreshed by xItemID across all workflows, not by
                     // the task's own ID. As a result, sibling rows of the same item are reloaded
                     // as well.
                     Tasks.Refresh_SI_AllWF(null, xPhaseID, xNew.xItemID);
                 }
-                return true;
+                return xSt;
             }
             catch
             {

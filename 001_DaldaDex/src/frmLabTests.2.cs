@@ -231,7 +231,10 @@ namespace DaldaDex
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
 
-            mcon.Close();
+            finally
+            {
+                mcon.Close();
+            }
         }
 
         /// <summary>
@@ -388,6 +391,10 @@ namespace DaldaDex
                 mcon.Close();
             }
             catch { }
+            finally
+            {
+                mcon.Close();
+            }
         }
 
         //Click
@@ -434,6 +441,10 @@ namespace DaldaDex
                 mcon.Close();
             }
             catch { }
+            finally
+            {
+                mcon.Close();
+            }
 
         }
         //Click
@@ -470,6 +481,10 @@ namespace DaldaDex
                 mcon.Close();
             }
             catch { }
+            finally
+            {
+                mcon.Close();
+            }
 
         }
 
@@ -616,7 +631,7 @@ namespace DaldaDex
                 LTFlexuralBeams.DownLoadAll(mcon);
                 LTFlexuralBeams.xPopWS(SPSHFlexBeam.Document);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
             mcon.Close();
         }
@@ -652,6 +667,10 @@ namespace DaldaDex
                 mcon.Close();
             }
             catch { }
+            finally
+            {
+                mcon.Close();
+            }
 
         }
 
@@ -693,6 +712,10 @@ namespace DaldaDex
                 mcon.Close();
             }
             catch { }
+            finally
+            {
+                mcon.Close();
+            }
 
         }
         //Click
@@ -730,6 +753,10 @@ namespace DaldaDex
                 mcon.Close();
             }
             catch { }
+            finally
+            {
+                mcon.Close();
+            }
 
         }
 
@@ -765,7 +792,10 @@ namespace DaldaDex
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
 
-            mcon.Close();
+            finally
+            {
+                mcon.Close();
+            }
         }
 
         /// <summary>
@@ -866,7 +896,7 @@ namespace DaldaDex
 
                 LTFlexuralBeams.xPopWS(SPSHFlexBeam.Document);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
             mcon.Close();
         }

@@ -185,7 +185,10 @@ namespace DaldaDex
                 LTFDTs.DownLoadAll(Conn);
                 LTFDTs.xPopWS(SPSHFDT.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
         /// <summary>
@@ -223,6 +226,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Saves the details grid under the ID of the record selected in the main grid. Details are
@@ -255,6 +262,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Removes all details of the selected record, then redraws the details grid for that ID
@@ -290,6 +301,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Prints the field density record selected in the main grid.
@@ -447,7 +462,10 @@ namespace DaldaDex
                 LTComConcretestrengths.DownLoadAll(Conn);
                 LTComConcretestrengths.xPopWS(SPSHComStrCC.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
             
         }
@@ -486,6 +504,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Saves the details grid under the ID in column 0 of the active main row.
@@ -514,6 +536,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Removes all details stored for the selected compressive strength record.
@@ -546,6 +572,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Prints the compressive strength record selected in the main grid.
@@ -767,7 +797,10 @@ namespace DaldaDex
                 LTSieveAnlysiss.DownLoadAll(Conn);
                 LTSieveAnlysiss.xPopWS(SPSHSieveAnalysis.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -806,7 +839,10 @@ namespace DaldaDex
                 LTSieveAnlysiss.DownLoadAll(Conn);
                 LTSieveAnlysiss.xPopWS(SPSHSieveAnalysis.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -851,6 +887,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Saves the sieve detail rows under the selected record's ID. The aggregate grade is not
@@ -881,6 +921,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
     }
 }

@@ -55,6 +55,10 @@ namespace DaldaDex
             }
             catch
             { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnSieveAnalysisPrint_Click(object sender, EventArgs e)
@@ -241,6 +245,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEIUpdate_Click(object sender, EventArgs e)
@@ -304,6 +312,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEIDeleteDetails_Click(object sender, EventArgs e)
@@ -329,6 +341,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEIPrint_Click(object sender, EventArgs e)
@@ -502,6 +518,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void AVICalender_DateSelected(object sender, DateRangeEventArgs e)
@@ -614,6 +634,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnAVIDeleteDetails_Click(object sender, EventArgs e)
@@ -639,6 +663,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnAVIPrint_Click(object sender, EventArgs e)

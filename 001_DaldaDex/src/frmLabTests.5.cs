@@ -77,8 +77,9 @@ namespace DaldaDex
                 LTAggBasketMethods.DownLoadAll(Conn);
                 LTAggBasketMethods.xPopWS(SPSHAggBasketMethod.Document);
             }
-            catch 
+            catch (Exception SqlEx)
             {
+                MessageBox.Show(SqlEx.Message);
             }
             Conn.Close();
         }
@@ -111,8 +112,9 @@ namespace DaldaDex
                 LTAggBasketMethods.DownLoadAll(Conn);
                 LTAggBasketMethods.xPopWS(SPSHAggBasketMethod.Document);
             }
-            catch 
+            catch (Exception SqlEx)
             {
+                MessageBox.Show(SqlEx.Message);
             }
             Conn.Close();
         }
@@ -150,6 +152,10 @@ namespace DaldaDex
             catch 
             {
             }
+            finally
+            {
+                Conn.Close();
+            }
         }
         private void btnAggBasketMethoadSaveDetails_Click(System.Object sender, System.EventArgs e)
         {
@@ -178,6 +184,10 @@ namespace DaldaDex
             }
             catch
             {
+            }
+            finally
+            {
+                Conn.Close();
             }
         }
         private void btnAggBasketMethoadDeleteDetails_Click(System.Object sender, System.EventArgs e)
@@ -209,6 +219,10 @@ namespace DaldaDex
             }
             catch 
             {
+            }
+            finally
+            {
+                Conn.Close();
             }
         }
         private void btnAggBasketMethoadPrint_Click(System.Object sender, System.EventArgs e)
@@ -394,8 +408,9 @@ namespace DaldaDex
                 LTAggPyconometers.DownLoadAll(Conn);
                 LTAggPyconometers.xPopWS(SPSHAggByPicometer.Document);
             }
-            catch 
+            catch (Exception SqlEx)
             {
+                MessageBox.Show(SqlEx.Message);
             }
             Conn.Close();
         }
@@ -425,8 +440,9 @@ namespace DaldaDex
                 LTAggPyconometers.DownLoadAll(Conn);
                 LTAggPyconometers.xPopWS(SPSHAggByPicometer.Document);
             }
-            catch 
+            catch (Exception SqlEx)
             {
+                MessageBox.Show(SqlEx.Message);
             }
             finally
             {
@@ -463,6 +479,10 @@ namespace DaldaDex
             catch
             {
             }
+            finally
+            {
+                Conn.Close();
+            }
         }
         private void btnAggByPicometerSaveDetails_Click(System.Object sender, System.EventArgs e)
         {
@@ -487,6 +507,10 @@ namespace DaldaDex
             }
             catch
             {
+            }
+            finally
+            {
+                Conn.Close();
             }
         }
         private void btnAggByPicometerDeleteDetails_Click(System.Object sender, System.EventArgs e)
@@ -515,6 +539,10 @@ namespace DaldaDex
             }
             catch 
             {
+            }
+            finally
+            {
+                Conn.Close();
             }
         }
         private void btnAggByPicometerPrint_Click(System.Object sender, System.EventArgs e)
@@ -742,8 +770,9 @@ namespace DaldaDex
                 LTFSIFinals.DownLoadAll(Conn);
                 LTFSIFinals.xPopWS(SPSHFSIFinalTest.Document);
             }
-            catch 
+            catch (Exception SqlEx)
             {
+                MessageBox.Show(SqlEx.Message);
             }
             Conn.Close();
         }
@@ -772,8 +801,9 @@ namespace DaldaDex
                 LTFSIFinals.DownLoadAll(Conn);
                 LTFSIFinals.xPopWS(SPSHFSIFinalTest.Document);
             }
-            catch 
+            catch (Exception SqlEx)
             {
+                MessageBox.Show(SqlEx.Message);
             }
             Conn.Close();
         }
@@ -807,6 +837,10 @@ namespace DaldaDex
             }
             catch 
             {
+            }
+            finally
+            {
+                Conn.Close();
             }
         }
 

@@ -604,8 +604,9 @@ namespace DaldaDex
                 LTLLCFinals.DownLoadAll(sqlConnection);
                 LTLLCFinals.xPopWS(SPSHLLCFinal.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             sqlConnection.Close();
         }

@@ -74,7 +74,10 @@ namespace DaldaDex
                 LTMDDFinals.DownLoadAll(oConn);
                 LTMDDFinals.xPopWS(SPSHMDDFinal.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -100,7 +103,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnMDDFinalSaveDetails_Click(object sender, EventArgs e)
@@ -124,6 +130,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnMDDFinalDeleteDetails_Click(object sender, EventArgs e)
@@ -144,6 +154,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnMDDFinalPrint_Click(object sender, EventArgs e)
@@ -291,7 +305,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnSandGradation1Delete_Click(object sender, EventArgs e)
@@ -314,7 +331,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
         private void btnSandGradationUpdate_Click(object sender, EventArgs e)
         {
@@ -357,6 +377,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnSandGradationDeleteDetails_Click(object sender, EventArgs e)
@@ -375,6 +399,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnSandGradationPrint_Click(object sender, EventArgs e)
@@ -424,7 +452,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         /// <summary>
@@ -511,7 +542,10 @@ namespace DaldaDex
                 LTConcreteDeliverys.DownLoadAll(oConn);
                 LTConcreteDeliverys.xPopWS(SPSHConPourCard.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -530,7 +564,10 @@ namespace DaldaDex
                 LTConcreteDeliverys.DownLoadAll(oConn);
                 LTConcreteDeliverys.xPopWS(SPSHConPourCard.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -554,7 +591,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnConPourCardSaveDetails_Click(object sender, EventArgs e)
@@ -575,6 +615,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnConPourCardDeleteDetails_Click(object sender, EventArgs e)
@@ -593,6 +637,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnConPourCardPrint_Click(object sender, EventArgs e)

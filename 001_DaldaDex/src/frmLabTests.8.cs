@@ -217,7 +217,10 @@ namespace DaldaDex
                 con.Close();
             }
             catch { }
-            con.Close();
+            finally
+            {
+                con.Close();
+            }
         }
         private void btnSoundnessSaveDetails_Click(object sender, EventArgs e)
         {
@@ -245,6 +248,10 @@ namespace DaldaDex
 
             }
             catch (Exception myerror) { MessageBox.Show(myerror.Message); }
+            finally
+            {
+                con.Close();
+            }
         }
         private void btnSoundnessDeleteDetails_Click(object sender, EventArgs e)
         {
@@ -274,6 +281,10 @@ namespace DaldaDex
 
             }
             catch { }
+            finally
+            {
+                con.Close();
+            }
         }
         private void btnSoundnessPrint_Click(object sender, EventArgs e)
         {

@@ -72,7 +72,7 @@ namespace DaldaDex
                 // The structure border style is kept in group 105 under key "100500". The defaults
                 // button writes the same group and key, and the highlighted-location save also
                 // uses group 105.
-                LineProps.xSave6(xCon, 105, "100500", "SOLID", xLineWt, xVal, mColor.ToArgb());
+                LineProps.xSave6(xCon, 105, "100500", "SOLID", xLineWt, xVal, lblBorderColor.BackColor.ToArgb());
                 // The xSetValue calls take no connection; UpLoad is the step that gets the open
                 // connection. It comes after every value has been set and before the structure
                 // data is shown again.
@@ -94,8 +94,7 @@ namespace DaldaDex
         }
         /// <summary>
         /// All colour pickers share mColor. The last colour picked anywhere on the form is the one
-        /// the structure and highlighted-location saves use, and the one passed when a tree node is
-        /// selected.
+        /// passed when a tree node is selected; the saves use the colour their own label shows.
         /// </summary>
         private void txtGenTaskLinkColor_Click(object sender, System.EventArgs e)
         {
@@ -761,8 +760,8 @@ namespace DaldaDex
                             // a parent applies the style to all its direct children. Deeper nodes
                             // and the top-level nodes themselves are never saved by this loop.
                             // Each saved node goes to group 105 under its Name, with a value of 1
-                            // and the last picked colour.
-                            LineProps.xSave6(xCon, Convert.ToInt16(105), xNode1.Name, CmbHLLineType.Text, CmbHLLineWt.Text, 1, mColor.ToArgb());
+                            // and the colour shown on lblHLColor.
+                            LineProps.xSave6(xCon, Convert.ToInt16(105), xNode1.Name, CmbHLLineType.Text, CmbHLLineWt.Text, 1, lblHLColor.BackColor.ToArgb());
                         }
                     }
                 }

@@ -388,7 +388,7 @@ namespace DaldaDex
                 txtResConRadius.Text = DwgSetups.xGetValue("ResConRadius", "1");
                 cmbExtLinkTypeLine.Text = DwgSetups.xGetValue("ExtLinkType", "SOLID");
                 txtExtLinkRadius.Text = DwgSetups.xGetValue("ExtLinkRadius", "1");
-                txtExtColor.Text = DwgSetups.xGetValue("ExtLinkColor", "8");
+                txtExtColor.Text = DwgSetups.xGetValue("ExtLinkColor", PTMFunctions.xGetARGBColor(8).ToString());
                 txtExtColor.BackColor = Color.FromArgb(Convert.ToInt32(txtExtColor.Text));
                 
             }
@@ -828,7 +828,7 @@ namespace DaldaDex
                 myConnection.Open();
 
                 LineProps.xSave(myConnection, TVPhaseAnno, txtPhaseTxtSize,
-                                mColor.ToArgb(), cmbPhaseLineType, cmbPhaseLineWt, 103);
+                                lblPhaseAno.BackColor.ToArgb(), cmbPhaseLineType, cmbPhaseLineWt, 103);
 
                 CQBClasses.GVar.Misc.IsDirty = true;
             }
@@ -855,7 +855,7 @@ namespace DaldaDex
                 myConnection.Open();
 
                 LineProps.xSave(myConnection, TVWFAnno, txtWFTxtSize,
-                                mColor.ToArgb(), cmbWFLineType, cmbWFLineWt, 104);
+                                lblWFAnno.BackColor.ToArgb(), cmbWFLineType, cmbWFLineWt, 104);
 
                 CQBClasses.GVar.Misc.IsDirty = true;
             }

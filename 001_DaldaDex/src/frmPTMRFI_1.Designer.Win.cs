@@ -682,6 +682,7 @@ namespace DaldaDex
                 frmListTV xFrm = new frmListTV("RFIRemark", xItemID);
                 xFrm.ShowDialog();
                 xFrm.Dispose();
+                if (GVar.Misc.Cancel) { return; }
 
                 // The picker returns its choice through GVar.PTM.Sel.Item. The chosen name is
                 // written into the double-clicked cell.

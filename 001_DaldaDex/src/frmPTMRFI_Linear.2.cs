@@ -511,7 +511,7 @@ namespace DaldaDex
             {
                 // mCalCaller records which text box opened the shared calendar.
                 mCalCaller = 1;
-                mDate1 = xCalApp12Date.SelectionStart;
+                xCalApp12Date.SelectionStart = mDate1;
                 xCalApp12Date.Visible = true;
             }
             catch

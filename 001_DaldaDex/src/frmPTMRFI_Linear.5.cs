@@ -673,15 +673,15 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// mCalCaller = 1 records that the user-data date box opened the calendar. The current date
-        /// is taken from the calendar before it is shown.
+        /// mCalCaller = 1 records that the user-data date box opened the calendar. The calendar opens
+        /// at the current date.
         /// </summary>
         private void txtUserDataDate_DoubleClick(object sender, EventArgs e)
         {
             try
             {
                 this.mCalCaller = 1;
-                this.mDate1 = this.xUserDataCalender.SelectionStart;
+                this.xUserDataCalender.SelectionStart = this.mDate1;
                 this.xUserDataCalender.Visible = true;
             }
             catch

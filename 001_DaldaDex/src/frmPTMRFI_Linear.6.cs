@@ -335,9 +335,9 @@ namespace DaldaDex
 		{
 			try
 			{
-				// Takes the calendar's current value before showing it. The real choice arrives in
+				// The calendar opens at the current date. The real choice arrives in
 				// xCalImages_DateSelected.
-				this.mDate1 = this.xCalImages.SelectionStart;
+				this.xCalImages.SelectionStart = this.mDate1;
 				this.xCalImages.Visible = true;
 			}
 			catch

@@ -434,7 +434,7 @@ namespace DaldaDex
                 // mCalCaller tells the shared calendar which field opened it. A value of 1 means
                 // the DPR date.
                 mCalCaller = 1;
-                mDate1 = xDPRCalender.SelectionStart;
+                xDPRCalender.SelectionStart = mDate1;
                 xDPRCalender.Visible = true;
             }
             catch { }

@@ -1020,8 +1020,8 @@ namespace DaldaDex
             {
                 mCalCaller = 1;
 
-                // Takes the calendar's current selection as the date before showing the calendar.
-                mDate1 = xUserDataCalender.SelectionStart;
+                // The calendar opens at the current date.
+                xUserDataCalender.SelectionStart = mDate1;
 
                 xUserDataCalender.Visible = true;
             }
@@ -1088,7 +1088,7 @@ namespace DaldaDex
                     return;
                 }
 
-                BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID2 + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls"));
+                BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID2) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls");
 
                 string xFileName = GVar.Path.DataFile + Phases.xGetNameFromID(gCur.PhID2) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls";
 

@@ -463,7 +463,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				mDate1 = xCalImages.SelectionStart;
+				xCalImages.SelectionStart = mDate1;
 				xCalImages.Visible = true;
 			}
 			catch

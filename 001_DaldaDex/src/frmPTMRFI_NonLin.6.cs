@@ -307,7 +307,7 @@ namespace DaldaDex
             {
                 // Records that the shared calendar was opened for the approval date.
                 mCalCaller = 1;
-                mDate1 = xCalApprovalDate.SelectionStart;
+                xCalApprovalDate.SelectionStart = mDate1;
                 xCalApprovalDate.Visible = true;
             }
             catch { }

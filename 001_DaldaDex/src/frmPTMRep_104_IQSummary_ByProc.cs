@@ -223,8 +223,9 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 			ReportDefs.xSave(sqlConnection, mRepTypeID, xRepDef);
 			xPopReportMenu();
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show(ex.Message);
 		}
 		finally
 		{

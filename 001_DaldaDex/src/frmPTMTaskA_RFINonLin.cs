@@ -152,7 +152,7 @@ namespace DaldaDex
         {
             try
             {
-                mDate = xCalShow.SelectionStart;
+                xCalShow.SetDate(mDate);
                 xCalShow.Visible = true;
             }
             catch { }
@@ -1876,9 +1876,8 @@ namespace DaldaDex
             try
             {
                 mCalCaller = 1;
-                // Opening the calendar sets mDate to its current selection before any date is
-                // picked.
-                mDate = xRFICalender.SelectionStart;
+                // Opening the calendar shows mDate, so mDate stays in step if no date is picked.
+                xRFICalender.SetDate(mDate);
                 xRFICalender.Visible = true;
             }
             catch { }

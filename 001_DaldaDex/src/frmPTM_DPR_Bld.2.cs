@@ -654,7 +654,7 @@ public partial class frmPTM_DPR_Bld : Form
             // mCalCaller records which date box opened the shared calendar, so its selection is
             // routed back here.
             mCalCaller = 1;
-            mDate1 = xDPRCalender.SelectionStart;
+            xDPRCalender.SetDate(mDate1);
 
             xDPRCalender.Visible = true;
         }

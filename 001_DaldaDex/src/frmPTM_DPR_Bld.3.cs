@@ -761,7 +761,7 @@ namespace DaldaDex
             try
             {
                 mCalCaller = 1;
-                mDate1 = xUserDataCalender.SelectionStart;
+                xUserDataCalender.SetDate(mDate1);
                 xUserDataCalender.Visible = true;
             }
             catch { }
@@ -810,7 +810,7 @@ namespace DaldaDex
                     MessageBox.Show("Select User");
                     return;
                 }
-                string xBkFile = Phases.xGetNameFromID(gCur.PhID3 + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls");
+                string xBkFile = Phases.xGetNameFromID(gCur.PhID3) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls";
                 CQBClasses.BCFunctions.BackUpFiles(xBkFile);
                 // The file name is fixed per phase and user, so each save overwrites the last one.
                 // The backup call runs first for that reason.

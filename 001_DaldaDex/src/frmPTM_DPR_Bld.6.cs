@@ -512,6 +512,7 @@ namespace DaldaDex
                TVFilter.Nodes["App"].Text = "Approval : " + TVFilter.SelectedNode.Text;
                // Picking an approval state resets the field filter to "All".
                mFilterField = "All";
+               TVFilter.Nodes["Field"].Text = "Field : All";
             }
             else if (TVFilter.SelectedNode.Name == "FieldAll")
             {
@@ -628,7 +629,7 @@ namespace DaldaDex
          {
             mCalCaller = 1;
             // mCalCaller records that the calendar was opened from the approval date box.
-            mDate1 = xCalApprovalDate.SelectionStart;
+            xCalApprovalDate.SetDate(mDate1);
             xCalApprovalDate.Visible = true;
          }
          catch

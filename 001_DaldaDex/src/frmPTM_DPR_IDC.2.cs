@@ -288,7 +288,7 @@ namespace DaldaDex
         }
         private void txtDPRDate_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            try {mDate1 = xDPRCalender.SelectionStart; xDPRCalender.Visible = true;} catch { } 
+            try {xDPRCalender.SetDate(mDate1); xDPRCalender.Visible = true;} catch { } 
         }
         /// <summary>
         /// Deletes every selected row whose first cell parses as an integer task ID. Header or
@@ -605,7 +605,7 @@ namespace DaldaDex
         }
         private void txtUserDataDate_DoubleClick(object sender, EventArgs e)
         {
-            try { mDate1 = xUserDataCalender.SelectionStart; xUserDataCalender.Visible = true; } catch { }
+            try { xUserDataCalender.SetDate(mDate1); xUserDataCalender.Visible = true; } catch { }
         }
         private void xUserDataCalender_DateSelected(object sender, DateRangeEventArgs e)
         {
@@ -660,7 +660,7 @@ namespace DaldaDex
                 // Any node below the root level is accepted here, unlike Show, which needs level
                 // 2.
                 if (TVUserData.SelectedNode == null || TVUserData.SelectedNode.Level == 0) { MessageBox.Show("Select User"); return; }
-                BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID9 + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls"));
+                BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID9) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls");
                 string xFileName = GVar.Path.DataFile + Phases.xGetNameFromID(gCur.PhID9) + "_" + TVUserData.SelectedNode.Text + "_ShowBy.xls";
                 SpShUserData.Document.SaveDocument(xFileName);
                 Process.Start(new ProcessStartInfo(xFileName) { UseShellExecute = true });
@@ -783,7 +783,7 @@ namespace DaldaDex
         
         private void txtApprovalDate_DoubleClick(object sender, EventArgs e)
         {
-            try { mDate1 = xCalApp12Date.SelectionStart; xCalApp12Date.Visible = true; } catch { }
+            try { xCalApp12Date.SetDate(mDate1); xCalApp12Date.Visible = true; } catch { }
         }
         /// <summary>
         /// Picking a date hides the calendar and moves the shared date mDate1, which the other tabs

@@ -97,7 +97,7 @@ namespace DaldaDex
                 ReportDefs.xUpDate(xConn, mRepTypeID, xRepDef);
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 xConn.Close();
@@ -135,7 +135,7 @@ namespace DaldaDex
                 this.xPopReportMenu();
                 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 xConn.Close();

@@ -167,8 +167,9 @@ namespace DaldaDex
                 ReportDefs.xSave(conn, mRepTypeID, xRepDef);
                 xPopReportMenu();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -361,8 +362,9 @@ namespace DaldaDex
                 ReportDefs.xUpDate(conn, mRepTypeID, xRepDef);
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
