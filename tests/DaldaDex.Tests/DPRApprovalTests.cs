@@ -153,6 +153,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // RFI Process (frmPTMTaskA_RFIProcess), Part App Bal Rej on a road task with a From chainage
+        // off the alignment: Save records no status for the task, since it cannot be split there.
+        [Fact]
+        public void RFIPartApprovalOffTheAlignmentRecordsNoStatus()
+        {
+            Task xTask = Row(DateTime.Now.ToString("yyyyMMdd"), "0+000", 0, "0+400", 400, 80);
+            xTask.xID = "99001";
+            using (frmPTMTaskA_RFIProcess xForm = new frmPTMTaskA_RFIProcess(xTask, "1"))
+            {
+                xForm.Show();
+                ProjectDB.Ctl<ComboBox>(xForm, "cmbRFI").SelectedItem = "Part App Bal Rej";
+                ProjectDB.Ctl<TextBox>(xForm, "txtChFrom").Text = "9+000";
+                ProjectDB.Answer(ProjectDB.IsMessageBox);
+                ProjectDB.Click(xForm, "btnSave_Click");
+                Assert.Empty(RFIStatuss.xGetList().FindAll(p => p.xTaskID == "99001"));
+            }
+        }
+
         // frmRepReConDPR > PROCESS for the DPR-Road phase and a month: the phase's sheet lists the
         // month's DPR quantity of each item (two rows of 60 and 45), and the summary its DPR and
         // work-in-progress quantities.
@@ -180,6 +198,42 @@ namespace DaldaDex.Tests
                 Worksheet xSum = xWB.Worksheets["Summary_Lin"];
                 Row xItem = Enumerable.Range(0, xSum.GetUsedRange().BottomRowIndex + 1).Select(r => xSum.Rows[r]).Single(r => r[1].DisplayText == "Embankment");
                 Assert.Equal(new[] { "105", "105" }, new[] { xItem[7].DisplayText, xItem[11].DisplayText });
+            }
+        }
+
+        // DPR / RFI > RFI Linear (frmPTMRFI_Linear): a saved row's approval status and location sit
+        // under the DPR sheet's Status and LatLong headers.
+        [Fact]
+        public void RFILinearSheetShowsStatusAndLatLongUnderTheirHeaders()
+        {
+            string xToday = DateTime.Now.ToString("yyyyMMdd");
+            using (SqlConnection xConn = mDB.OpenPrj())
+            {
+                MultiTasks.Del_All(xConn);
+                Task xT = Row(xToday, "0+000", 0, "0+100", 100, 10);
+                xT.xApproval = "2"; xT.xLatLong = "12.5,77.5";
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, xToday, new List<Task> { xT }, false));
+            }
+            using (frmPTMRFI_Linear xForm = new frmPTMRFI_Linear())
+            {
+                xForm.Show();
+                Worksheet xWS = ProjectDB.Ctl<SpreadsheetControl>(xForm, "SpShDPR").Document.Worksheets.ActiveWorksheet;
+                Func<string, string> Under = h => xWS.Rows[1][Enumerable.Range(0, 40).Single(c => xWS.Rows[0][c].DisplayText == h)].DisplayText;
+                Assert.Equal(new[] { "Approved 1", "12.5,77.5" }, new[] { Under("Status"), Under("LatLong") });
+            }
+        }
+
+        // RFI Linear: after Next steps the DPR date, double-clicking the date box keeps that date.
+        [Fact]
+        public void RFILinearDateBoxKeepsTheSteppedDate()
+        {
+            using (frmPTMRFI_Linear xForm = new frmPTMRFI_Linear())
+            {
+                xForm.Show();
+                ProjectDB.Click(xForm, "btnDPRDateNext_Click");
+                ProjectDB.Click(xForm, "txtDPRDate_DoubleClick");
+                DateTime xDate = (DateTime)xForm.GetType().GetField("mDate1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(xForm);
+                Assert.Equal(ProjectDB.Ctl<TextBox>(xForm, "txtDPRDate").Text, xDate.ToString("dd.MM.yyyy"));
             }
         }
     }

@@ -121,6 +121,48 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Items > RFI Heads > RFIRead: the CSV file picked in the open-file dialog, the typed code
+        // confirmed; the file's RFI heads of an item are stored in the project.
+        [Fact]
+        public void RFIReadStoresTheFilesRFIHeads()
+        {
+            string xFile = Path.Combine(Path.GetTempPath(), "RFIHeads_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".CSV");
+            File.WriteAllText(xFile, "Item,RFI\nRFI Wall,Check line and level\n");
+            using (SqlConnection cnn = NewProjectDB())
+                Resources.IAddRange(cnn, new List<Resource> { new Resource("391101101", "RW", "RFI Wall", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
+            Func<object, string, object> xField = (o, n) => { for (Type t = o.GetType(); t != null; t = t.BaseType) { var f = t.GetField(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic); if (f != null) return f.GetValue(o); } return null; };
+            using (frmItem xF = new frmItem())
+            using (Timer xTimer = new Timer { Interval = 50 })
+            {
+                xF.Show();
+                Tab(xF, "tabRFIHeads");
+                OpenFileDialog xOpenFile = (OpenFileDialog)xField(xF, "mOpenFile");
+                xTimer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p.Visible).ToList())
+                    {
+                        if (f is frmPTMSel_Confirmation)
+                        {
+                            ProjectDB.Ctl<TextBox>(f, "txtCode").Text = ProjectDB.Ctl<Label>(f, "lblCode").Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
+                            ProjectDB.Ctl<Button>(f, "btnOK").PerformClick();
+                        }
+                        else if (f == xField(xOpenFile, "form"))
+                        {
+                            ((ComboBox)xField(xOpenFile, "fileNameComboBox")).Text = xFile;
+                            ((Button)xField(xOpenFile, "openSaveButton")).PerformClick();
+                        }
+                        else if (ProjectDB.IsMessageBox(f))
+                            f.DialogResult = DialogResult.OK;
+                    }
+                };
+                xTimer.Start();
+                Click(xF, "btnRFIRead");
+            }
+            using (SqlConnection cnn = NewProjectDB())
+                RFIItems.DownLoad(cnn);
+            Assert.Contains("Check line and level", RFIItems.xGetList().Select(p => p.xRFIItem));
+        }
+
         // Items > Major/Minor on a project opened as the picker opens it, after another project's
         // lists were loaded: a new group takes the ID after the project's saved groups, which stay.
         [Fact]
@@ -329,6 +371,34 @@ namespace DaldaDex.Tests
                 LineProps.DownLoad(cnn);
                 Assert.Equal("DASH", LineProps.xGetByPhaseID("902101").xLineType);
                 Assert.Contains(LineProps.xGetList(103), p => p.xEntityID == "902102");
+            }
+        }
+
+        // Planning > Drawing Setup > Item: an item picked and saved with only a new text size keeps
+        // its own colour.
+        [Fact]
+        public void DrawingSetupItemSavedWithANewTextSizeKeepsItsColour()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Resources.IAddRange(cnn, new List<Resource> {
+                    new Resource("911", "RW", "Road Works", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("911101", "EW", "Earthwork", "-", 0, "-", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true),
+                    new Resource("911101101", "EMB", "Embankment", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
+                LineProps.UpLoadSingle(cnn, new LineProp(101, "911101101", "DASH", "LW_100", 1.0, -16776961, 1));
+                LineProps.DownLoad(cnn);
+                using (frmPTMDwgSetup xF = new frmPTMDwgSetup())
+                {
+                    xF.Show();
+                    Tab(xF, "tabItem");
+                    TreeView TV = Ctl<TreeView>(xF, "TVItems");
+                    TV.SelectedNode = TV.Nodes.Find("911101101", true)[0];
+                    Type(xF, "txtAnnoTextSize", "2");
+                    Click(xF, "btnTaskSave");
+                }
+                LineProps.DownLoad(cnn);
+                Assert.Equal(2, LineProps.xGetByItemID("911101101").xTextSize);
+                Assert.Equal(-16776961, LineProps.xGetByItemID("911101101").xColor);
             }
         }
     }

@@ -52,6 +52,13 @@ namespace DaldaDex.Tests
                 ProjectDB.Click(xF, "btnRevWDLinQty_Click");
                 DevExpress.Spreadsheet.Row xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
                 Assert.Equal(new[] { Item, "500", "25", "5" }, new[] { 0, 5, 9, 10 }.Select(c => xRow[c].DisplayText));
+                // On the very day of the work, WD Total and WD % take that day's work, as WD FTD and WD FTM do.
+                xDay = new DateTime(2024, 3, 10);
+                ProjectDB.Ctl<MonthCalendar>(xF, "xCalReviewWD").SetDate(xDay);
+                typeof(frmPTMPlan_ReviewWD).GetMethod("xCalReviewWD_DateSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(xF, new object[] { null, new DateRangeEventArgs(xDay, xDay) });
+                ProjectDB.Click(xF, "btnRevWDLinQty_Click");
+                xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
+                Assert.Equal(new[] { Item, "25", "25", "25", "5" }, new[] { 0, 7, 8, 9, 10 }.Select(c => xRow[c].DisplayText));
             }
         }
 

@@ -252,6 +252,25 @@ namespace DaldaDex.Tests
             }
         }
 
+        // The work-front picker (frmListTVTab), New : SS with work front EW-BHS ticked: the subset
+        // saved holds EW-BHS.
+        [Fact]
+        public void WorkFrontPickerNewSubsetHoldsTheTickedWorkFront()
+        {
+            using (SqlConnection c = Open())
+            {
+                using (frmListTVTab xF = new frmListTVTab("WF", "0", "Dyna"))
+                {
+                    xF.Show();
+                    Ctl<TreeView>(xF, "TVDyna").Nodes.Find("101107101", true)[0].Checked = true;
+                    ProjectDB.Answer(f => f is frmKXInputBox, f => { ProjectDB.Ctl<TextBox>(f, "txtInput").Text = "EW-BHS Only"; ProjectDB.Click(f, "btnOK_Click"); });
+                    Click(xF, "btnDynaNewSS");
+                }
+                SSs.DownLoad(c);
+                Assert.Equal(new[] { "101107101" }, SSs.xGetLstSSMemberID_Name1("EW-BHS Only", "WF"));
+            }
+        }
+
         // Planning > General Planning: Load Defaults, Generate Chart. The road stretches are the
         // template's From/To, and each link's successor starts after its predecessor, lag added.
         [Fact]
@@ -379,6 +398,14 @@ namespace DaldaDex.Tests
                     Control SpSh = Ctl<Control>(xF, "SpScProcAssign");
                     Assert.EndsWith("-2022", Cell(SpSh, 1, 1));
                     Assert.True(double.Parse(Cell(SpSh, 1, 2)) > 0);
+
+                    // Create Sheets run again: a resource sheet holds only the new rows, none left below them.
+                    Click(xF, "btnProcAssignCreateSheets");
+                    IWorkbook xWB = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)SpSh).Document;
+                    Worksheet xResWS = xWB.Worksheets[Resources.xGetList3().First(p => xWB.Worksheets.Contains(p.xName)).xName];
+                    xResWS.Rows[900][4].Value = 99;
+                    Click(xF, "btnProcAssignCreateSheets");
+                    Assert.Equal("", xResWS.Rows[900][4].DisplayText);
                 }
 
                 // the same calculation on a machine whose decimal separator is a comma stores the

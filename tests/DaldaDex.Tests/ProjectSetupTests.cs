@@ -232,6 +232,48 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmWF: WF Chainages > Save of two ranges: each range gets its own id.
+        [Fact]
+        public void WorkFrontChainageRangesSavedTogetherGetTheirOwnIds()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                WorkFronts.DownLoadAllAln(xConn);
+                WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("303", "Aln303", "-", 9, true, 0),
+                    new WorkFront("303101", "Grp303", "-", 9, true, 0), new WorkFront("303101101", "WF303", "-", 9, true, 1) }, false);
+                KMs.AddRange(xConn, "303", new List<KM> { new KM("303", 0, 0, 1000), new KM("303", 1, 0, 1000) });
+                string xWF9 = "303101101";
+                gCur.WFID3 = "303";
+                WFCHs.DownLoadByAln(xConn, gCur.WFID3);
+                IWorkbook xCHWB = new SpreadsheetControl().Document;
+                WFCHs.xPopWB_By(xCHWB, xWF9);
+                Worksheet xWS = xCHWB.Worksheets.ActiveWorksheet;
+                xWS.Rows[1][0].Value = "0+000"; xWS.Rows[1][1].Value = "0+400"; xWS.Rows[1][3].Value = "-";
+                xWS.Rows[2][0].Value = "0+600"; xWS.Rows[2][1].Value = "1+000"; xWS.Rows[2][3].Value = "-";
+                Assert.True(WFCHs.xSave(xConn, xWF9, xCHWB));
+                WFCHs.DownLoadByAln(xConn, gCur.WFID3);
+                Assert.Equal(2, WFCHs.xGetListByWFId9(xWF9).Select(p => p.xId).Distinct().Count());
+            }
+        }
+
+        // Start: a stored work front row with a blank type is read as type 0; the alignment's rows stay.
+        [Fact]
+        public void WorkFrontRowWithBlankTypeKeepsTheAlignmentOnLoad()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                WorkFronts.DownLoadAllAln(xConn);
+                WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("305", "Aln305", "-", 9, true, 0),
+                    new WorkFront("305101", "Grp305", "-", 9, true, 0), new WorkFront("305101101", "WF305", "-", 9, true, 1) }, false);
+                KMs.AddRange(xConn, "305", new List<KM> { new KM("305", 0, 0, 1000), new KM("305", 1, 0, 1000) });
+                string xWF9 = "305101101";
+                gCur.WFID3 = "305";
+                new SqlCommand("UPDATE dbo.PTM_PrjWorkFront1 SET xType = '' WHERE xID = '305101'", xConn).ExecuteNonQuery();
+                WorkFronts.DownLoadAllAln(xConn);
+                Assert.Equal("WF305", WorkFronts.xGetNameByID(xWF9));
+            }
+        }
+
         // frmBuildings: Buildings > Add; Floor Type > Add Sub Group, Add (type 3 under the screen's
         // alignment 101); Floors > Save Row of the building's floor sheet; Floor Type-Items > Add;
         // Item Quantities: the building > floor > item node's sheet takes No x L x B x D rows, and

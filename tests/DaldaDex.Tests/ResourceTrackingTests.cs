@@ -215,5 +215,32 @@ namespace DaldaDex.Tests
                 Assert.Contains(Enumerable.Range(0, 8).Select(r => xCon.Rows[r]), r => r[0].DisplayText == "Main Store" && r[4].DisplayText == "100");
             }
         }
+
+        // RT Reports > Consumption Vs Production: a definition whose name is longer than a sheet name
+        // gets its summary on the cut name, and Details (Consumption) from a processor's row of it
+        // builds that processor's consumption sheet.
+        [Fact]
+        public void ConVsProdDetailsWorkFromTheSummaryOfALongNamedDefinition()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                SSs.UL_Single(xConn, new SS("103101", "Cements", 3));
+                SSs.UL_Single(xConn, new SS("103101" + R, "-", 1));
+                SSs.DownLoad(xConn);
+                RTRepDef1s.AddRange(xConn, new List<RTRepDef1> { new RTRepDef1("301101", "Vendor Consumption Against Production", "104101", "103101", "-", "-", 1) });
+            }
+            using (frmRTRep1 xFrm = new frmRTRep1())
+            {
+                xFrm.Show();
+                ComboBox xCmb = Field<ComboBox>(xFrm, "cmbConProd");
+                xCmb.SelectedItem = xCmb.Items.Cast<KeyValuePair<string, string>>().Single(p => p.Key == "301101");
+                Call(xFrm, "btnConVsProdGenerate_Click", null, EventArgs.Empty);
+                IWorkbook xWB = Field<SpreadsheetControl>(xFrm, "SpShConVsProd").Document;
+                Worksheet xWS = xWB.Worksheets["Vendor Consumption Against Pro"];
+                xWS.Selection = xWS.Rows[1][2];
+                Call(xFrm, "btnConVsProdDetailsCon_Click", null, EventArgs.Empty);
+                Assert.True(xWB.Worksheets.Contains("Con_Cement Vendor_OPC Cement"));
+            }
+        }
     }
 }

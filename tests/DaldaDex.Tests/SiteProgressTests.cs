@@ -338,6 +338,11 @@ namespace DaldaDex.Tests
                     Assert.Empty(Play(() => Click(xF, "btnSave")));
                     Assert.NotEqual("", xWS.Rows[0][0].DisplayText);
                     Assert.Contains("S1;12.5", LabTestDatas.DownLoadBy6_Day(xConn, new List<string> { "Sample", "Water" }, "Moisture", DateTime.Now.ToString("yyyyMMdd")).Select(p => p.xValue));
+                    // Picking another form and back shows the day's rows read with each form's own columns.
+                    ComboBox xCmb = Ctl<ComboBox>(xF, "cmbDEForm");
+                    xCmb.SelectedItem = new KeyValuePair<string, string>("101102", "Density");
+                    xCmb.SelectedItem = new KeyValuePair<string, string>("101101", "Moisture");
+                    Assert.Equal("S1", xWS.Rows[0][2].DisplayText);
                 }
             }
         }
@@ -368,7 +373,58 @@ namespace DaldaDex.Tests
                     xWS.Rows[1][3].Value = "6.5";
                     Assert.Empty(Play(() => Click(xF, "btnSave")));
                     Assert.Equal(new[] { "CUL-0+600;5.5" }, LabTestDatas.DownLoadBy6_Day(xConn, new List<string> { "Structure", "Reading" }, "StrCheck", DateTime.Now.ToString("yyyyMMdd")).Select(p => p.xValue));
+                    // Update Row with the saved row's structure changed to one of another alignment:
+                    // refused, the stored row stays and the refused cell is marked.
+                    xWS.Rows[0][2].Value = "CUL-0+800";
+                    List<string> xMsgs = Play(() => Click(xF, "btnDEUpDateRow"));
+                    Assert.Equal(new[] { "CUL-0+600;5.5" }, LabTestDatas.DownLoadBy6_Day(xConn, new List<string> { "Structure", "Reading" }, "StrCheck", DateTime.Now.ToString("yyyyMMdd")).Select(p => p.xValue));
+                    Assert.Single(xMsgs);
+                    Assert.Equal("ReqD", xWS.Rows[0][2].DisplayText);
                 }
+            }
+        }
+
+        // Data Entry on a form with a required Date (103) column: a date set through the column's
+        // date editor (shown dd-MMM-yyyy) is saved.
+        [Fact]
+        public void LabTestRequiredDateColumnTakesADateFromTheDateEditor()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                string xFile = Path.Combine(Path.GetTempPath(), GVar.ConnString.DBName + "-LabTestDefDate.csv");
+                File.WriteAllLines(xFile, new[] { "xID,xSeqNo,xColNo,xType,xColSize,xName,xSS,xShowSCAll,xIsReqD",
+                    "103,1,0,101,20,D7Grp,-,0,0", "103101,1,0,101,20,CastCheck,-,0,0",
+                    "103101101,1,1,103,20,Cast,-,0,1", "103101102,2,2,102,20,Slump,-,0,0" });
+                Assert.True(LabTestDefs.xReadFile(xConn, xFile));
+                using (frmLabTestDataEntry xF = new frmLabTestDataEntry(LabTestDefs.GetByID("103101")))
+                {
+                    xF.Show();
+                    SpreadsheetControl xSpSh = Ctl<SpreadsheetControl>(xF, "SpSh");
+                    Worksheet xWS = xSpSh.ActiveWorksheet;
+                    Assert.Empty(Play(() => xF.xPopComboForDate(xSpSh.Document, 0, 2)));
+                    xWS.Rows[0][2].Value = new DateTime(2025, 3, 4);
+                    xWS.Rows[0][3].Value = "75";
+                    Assert.Empty(Play(() => Click(xF, "btnSave")));
+                    Assert.Equal(new[] { "20250304;75" }, LabTestDatas.DownLoadBy6_Day(xConn, new List<string> { "Cast", "Slump" }, "CastCheck", DateTime.Now.ToString("yyyyMMdd")).Select(p => p.xValue));
+                }
+            }
+        }
+
+        // RFI Non-Linear, Save: on a phase whose detail columns are V2 and V5, each detail cell of
+        // the sheet row (columns 12 on, in xColName order) goes to its own Task field.
+        [Fact]
+        public void RFINonLinearRowKeepsEachPhaseDetailInItsOwnField()
+        {
+            using (frmPTMTaskA_RFINonLin xF = new frmPTMTaskA_RFINonLin())
+            {
+                typeof(frmPTMTaskA_RFINonLin).GetField("mLstPhDtl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(xF, new List<PhaseDetail> {
+                    new PhaseDetail("102102", 1, "Grade", "Text", "-", "V2"), new PhaseDetail("102102", 2, "Pour", "Text", "-", "V5") });
+                Row xRow = new Workbook().Worksheets[0].Rows[1];
+                xRow[12].Value = "M25";
+                xRow[13].Value = "Slab";
+                CQBClasses.Task xT = new CQBClasses.Task();
+                Assert.True((bool)typeof(frmPTMTaskA_RFINonLin).GetMethod("xSaveRowPhDtls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(xF, new object[] { xRow, xT }));
+                Assert.Equal(new[] { "M25", "Slab" }, new[] { xT.V2, xT.V5 });
             }
         }
 
