@@ -146,7 +146,10 @@ namespace DaldaDex
                 LTFDTs.DownLoadAll(Conn);
                 LTFDTs.xPopWS(SPSHFDT.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -182,7 +185,10 @@ namespace DaldaDex
                 LTFDTs.DownLoadAll(Conn);
                 LTFDTs.xPopWS(SPSHFDT.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
         /// <summary>
@@ -220,6 +226,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Saves the details grid under the ID of the record selected in the main grid. Details are
@@ -252,6 +262,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Removes all details of the selected record, then redraws the details grid for that ID
@@ -287,6 +301,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Prints the field density record selected in the main grid.
@@ -342,7 +360,10 @@ namespace DaldaDex
                 LTComConcretestrengths.DownLoadAll(Conn);
                 LTComConcretestrengths.xPopWS(SPSHComStrCC.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -441,7 +462,11 @@ namespace DaldaDex
                 LTComConcretestrengths.DownLoadAll(Conn);
                 LTComConcretestrengths.xPopWS(SPSHComStrCC.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            Conn.Close();
             
         }
         /// <summary>
@@ -479,6 +504,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Saves the details grid under the ID in column 0 of the active main row.
@@ -507,6 +536,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Removes all details stored for the selected compressive strength record.
@@ -539,6 +572,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Prints the compressive strength record selected in the main grid.
@@ -613,7 +650,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         private void txtComStrCCTestingDate_DoubleClick(object sender, EventArgs e)
@@ -666,7 +706,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         /// <summary>
@@ -727,7 +770,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            Conn.Close();
+            finally
+            {
+                Conn.Close();
+            }
         }
 
         /// <summary>
@@ -751,7 +797,10 @@ namespace DaldaDex
                 LTSieveAnlysiss.DownLoadAll(Conn);
                 LTSieveAnlysiss.xPopWS(SPSHSieveAnalysis.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -790,7 +839,10 @@ namespace DaldaDex
                 LTSieveAnlysiss.DownLoadAll(Conn);
                 LTSieveAnlysiss.xPopWS(SPSHSieveAnalysis.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             Conn.Close();
         }
 
@@ -835,6 +887,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
         /// <summary>
         /// Saves the sieve detail rows under the selected record's ID. The aggregate grade is not
@@ -865,6 +921,10 @@ namespace DaldaDex
                 Conn.Close();
             }
             catch { }
+            finally
+            {
+                Conn.Close();
+            }
         }
     }
 }

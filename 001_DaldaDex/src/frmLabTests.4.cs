@@ -55,6 +55,10 @@ namespace DaldaDex
             }
             catch
             { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnSieveAnalysisPrint_Click(object sender, EventArgs e)
@@ -196,7 +200,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            tmpConn.Close();
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEISave_Click(object sender, EventArgs e)
@@ -210,8 +217,10 @@ namespace DaldaDex
                 LTFIEIFinals.DownLoadAll(tmpConn);
                 LTFIEIFinals.xPopWS(SPSHCombinedFIEI.Document);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -236,6 +245,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEIUpdate_Click(object sender, EventArgs e)
@@ -262,7 +275,10 @@ namespace DaldaDex
                 LTFIEIFinals.DownLoadAll(tmpConn);
                 LTFIEIFinals.xPopWS(SPSHCombinedFIEI.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -292,7 +308,14 @@ namespace DaldaDex
                 SPSHCombinedFIEIDetails.ActiveWorksheet.Cells.Clear();
                 tmpConn.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEIDeleteDetails_Click(object sender, EventArgs e)
@@ -318,6 +341,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnCombinedFIEIPrint_Click(object sender, EventArgs e)
@@ -446,7 +473,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            tmpConn.Close();
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnAVISave_Click(object sender, EventArgs e)
@@ -460,8 +490,10 @@ namespace DaldaDex
                 LTAIVFinals.DownLoadAll(tmpConn);
                 LTAIVFinals.xPopWS(SPSHAVI.Document);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -486,6 +518,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void AVICalender_DateSelected(object sender, DateRangeEventArgs e)
@@ -564,7 +600,10 @@ namespace DaldaDex
                 LTAIVFinals.DownLoadAll(tmpConn);
                 LTAIVFinals.xPopWS(SPSHAVI.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             tmpConn.Close();
         }
 
@@ -595,6 +634,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnAVIDeleteDetails_Click(object sender, EventArgs e)
@@ -620,6 +663,10 @@ namespace DaldaDex
                 tmpConn.Close();
             }
             catch { }
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void btnAVIPrint_Click(object sender, EventArgs e)
@@ -677,7 +724,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            tmpConn.Close();
+            finally
+            {
+                tmpConn.Close();
+            }
         }
 
         private void txtAggBasketMethoadTestingDate_DoubleClick(object sender, EventArgs e)

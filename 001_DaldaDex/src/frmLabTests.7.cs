@@ -45,7 +45,10 @@ namespace DaldaDex
                 LTMDDFinals.DownLoadAll(oConn);
                 LTMDDFinals.xPopWS(SPSHMDDFinal.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -71,7 +74,10 @@ namespace DaldaDex
                 LTMDDFinals.DownLoadAll(oConn);
                 LTMDDFinals.xPopWS(SPSHMDDFinal.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -97,7 +103,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnMDDFinalSaveDetails_Click(object sender, EventArgs e)
@@ -121,6 +130,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnMDDFinalDeleteDetails_Click(object sender, EventArgs e)
@@ -141,6 +154,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnMDDFinalPrint_Click(object sender, EventArgs e)
@@ -258,7 +275,10 @@ namespace DaldaDex
                 LTSandGradations.DownLoadAll(oConn);
                 LTSandGradations.xPopWS(SPSHSandGradation.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -285,7 +305,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnSandGradation1Delete_Click(object sender, EventArgs e)
@@ -308,7 +331,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
         private void btnSandGradationUpdate_Click(object sender, EventArgs e)
         {
@@ -327,7 +353,10 @@ namespace DaldaDex
                 LTSandGradations.DownLoadAll(oConn);
                 LTSandGradations.xPopWS(SPSHSandGradation.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -348,6 +377,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnSandGradationDeleteDetails_Click(object sender, EventArgs e)
@@ -366,6 +399,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnSandGradationPrint_Click(object sender, EventArgs e)
@@ -415,7 +452,10 @@ namespace DaldaDex
             {
                 MessageBox.Show(ex.Message);
             }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         /// <summary>
@@ -502,7 +542,10 @@ namespace DaldaDex
                 LTConcreteDeliverys.DownLoadAll(oConn);
                 LTConcreteDeliverys.xPopWS(SPSHConPourCard.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -521,7 +564,10 @@ namespace DaldaDex
                 LTConcreteDeliverys.DownLoadAll(oConn);
                 LTConcreteDeliverys.xPopWS(SPSHConPourCard.Document);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             oConn.Close();
         }
 
@@ -545,7 +591,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
-            oConn.Close();
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnConPourCardSaveDetails_Click(object sender, EventArgs e)
@@ -566,6 +615,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnConPourCardDeleteDetails_Click(object sender, EventArgs e)
@@ -584,6 +637,10 @@ namespace DaldaDex
                 oConn.Close();
             }
             catch { }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private void btnConPourCardPrint_Click(object sender, EventArgs e)

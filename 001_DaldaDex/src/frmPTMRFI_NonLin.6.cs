@@ -307,7 +307,7 @@ namespace DaldaDex
             {
                 // Records that the shared calendar was opened for the approval date.
                 mCalCaller = 1;
-                mDate1 = xCalApprovalDate.SelectionStart;
+                xCalApprovalDate.SelectionStart = mDate1;
                 xCalApprovalDate.Visible = true;
             }
             catch { }
@@ -696,6 +696,7 @@ namespace DaldaDex
                     // Choosing an approval state also clears the field filter back to "All".
                     TVFilter.Nodes["App"].Text = "Approval : " + TVFilter.SelectedNode.Text;
                     mFilterField = "All";
+                    TVFilter.Nodes["Field"].Text = "Field : All";
                 }
                 else if (TVFilter.SelectedNode.Name == "FieldAll")
                 {

@@ -512,6 +512,7 @@ namespace DaldaDex
                TVFilter.Nodes["App"].Text = "Approval : " + TVFilter.SelectedNode.Text;
                // Picking an approval state resets the field filter to "All".
                mFilterField = "All";
+               TVFilter.Nodes["Field"].Text = "Field : All";
             }
             else if (TVFilter.SelectedNode.Name == "FieldAll")
             {
@@ -628,7 +629,7 @@ namespace DaldaDex
          {
             mCalCaller = 1;
             // mCalCaller records that the calendar was opened from the approval date box.
-            mDate1 = xCalApprovalDate.SelectionStart;
+            xCalApprovalDate.SetDate(mDate1);
             xCalApprovalDate.Visible = true;
          }
          catch
@@ -774,9 +775,9 @@ namespace DaldaDex
             // their new state at once.
             xPopSpShDay(xCnn, SpShApp12.Document, "App12");
          }
-         catch
+         catch (Exception ex)
          {
-
+            MessageBox.Show(ex.Message);
          }
          finally
          {
