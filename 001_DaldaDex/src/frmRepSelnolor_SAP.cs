@@ -148,7 +148,11 @@ namespace DaldaDex
                 DBConn.Open();
                 PopSpSh(DBConn);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (SpShDPR.ActiveWorksheet.Name != "ColMap") SpShDPR.ActiveWorksheet.GetUsedRange().Clear();
+                MessageBox.Show("Report could not be loaded: " + ex.Message);
+            }
             finally
             {
                 DBConn.Close(); SpShDPR.EndUpdate();
