@@ -20,7 +20,7 @@ namespace DaldaDex
 
         /// <summary>
         /// Saves the form as a new setup under txtName once xValidateName accepts the name, then
-        /// rebuilds the tree. Exceptions are caught and dropped.
+        /// rebuilds the tree. Exceptions are caught and shown to the user.
         /// </summary>
         private void cmdAdd_Click(object sender, EventArgs e)
         {
@@ -107,18 +107,19 @@ namespace DaldaDex
 
                 // The argument order here is the same as in the xUpdate call. A swapped pair still
                 // compiles, because nearly every argument is a bool or a string.
-                StripChartSettings.xAdd(pCN, xName, xShowStructure, xPatternStyle, xFromEntity, xPreFromEntity, xSuffixFromEntity, xToEntity, xPreToEntity, xSuffixToEntity,xQty, xPreQty, xSuffixQty,
+                if (!StripChartSettings.xAdd(pCN, xName, xShowStructure, xPatternStyle, xFromEntity, xPreFromEntity, xSuffixFromEntity, xToEntity, xPreToEntity, xSuffixToEntity,xQty, xPreQty, xSuffixQty,
                     xReConQty, xPreReConQty, xSuffixReConQty, xDateFrom, xPreDateFrom, xSuffixDateFrom, xDateTo, xPreDateTo, xSuffixDateTo, xRefNo, xPreRefNo, xSuffixRefNo, xRemark, xPreRemark, xSuffixRemark,
-                    xV1, xV1Name, xPreV1, xSuffixV1, xV2, xV2Name, xPreV2, xSuffixV2, xPhase, xPrePhase, xSuffixPhase, xWF, xPreWF, xSuffixWF, xItem, xPreItem, xSuffixItem);
+                    xV1, xV1Name, xPreV1, xSuffixV1, xV2, xV2Name, xPreV2, xSuffixV2, xPhase, xPrePhase, xSuffixPhase, xWF, xPreWF, xSuffixWF, xItem, xPreItem, xSuffixItem))
+                    MessageBox.Show("Setup Not Saved", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 StripChartSettings.xPopTV(pCN, TV);
                 // This reselects the setup last chosen with Select, not the one just added. The
                 // key lookup gives null when no node has that key, which leaves nothing selected.
                 TV.SelectedNode = TV.Nodes[GVar.PTM.Sel.StripchartSettings];
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -409,18 +410,19 @@ namespace DaldaDex
                 // Arguments are positional and nearly all are bool or string, so their order must
                 // match xUpdate's parameter list exactly. A swapped pair still compiles and stores
                 // values under the wrong field.
-                StripChartSettings.xUpdate(pCN, xName, xShowStructure, xPatternStyle, xFromEntity, xPreFromEntity, xSuffixFromEntity, xToEntity, xPreToEntity, xSuffixToEntity, xQty, xPreQty, xSuffixQty,
+                if (!StripChartSettings.xUpdate(pCN, xName, xShowStructure, xPatternStyle, xFromEntity, xPreFromEntity, xSuffixFromEntity, xToEntity, xPreToEntity, xSuffixToEntity, xQty, xPreQty, xSuffixQty,
                     xReConQty, xPreReConQty, xSuffixReConQty, xDateFrom, xPreDateFrom, xSuffixDateFrom, xDateTo, xPreDateTo, xSuffixDateTo, xRefNo, xPreRefNo, xSuffixRefNo, xRemark, xPreRemark, xSuffixRemark,
-                    xV1, xV1Name, xPreV1, xSuffixV1, xV2, xV2Name, xPreV2, xSuffixV2, xPhase, xPrePhase, xSuffixPhase, xWF, xPreWF, xSuffixWF, xItem, xPreItem, xSuffixItem);
+                    xV1, xV1Name, xPreV1, xSuffixV1, xV2, xV2Name, xPreV2, xSuffixV2, xPhase, xPrePhase, xSuffixPhase, xWF, xPreWF, xSuffixWF, xItem, xPreItem, xSuffixItem))
+                    MessageBox.Show("Setup Not Saved", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
                 StripChartSettings.xPopTV(pCN, TV);
                 // The tree has been rebuilt, so the node is looked up again by key. If no node has
                 // key xName, the selection is cleared.
                 TV.SelectedNode = TV.Nodes[xName];
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
