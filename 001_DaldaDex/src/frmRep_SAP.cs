@@ -153,8 +153,9 @@ namespace DaldaDex
                 DBConn.Open();
                 PopSpSh(DBConn);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -218,6 +219,7 @@ namespace DaldaDex
             }
             catch
             {
+                throw;
             }
         }
 
@@ -574,7 +576,7 @@ namespace DaldaDex
         {
             try
             {
-                BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID + "SAPDataTransfer.xls"));
+                BCFunctions.BackUpFiles(Phases.xGetNameFromID(gCur.PhID) + "SAPDataTransfer.xls");
                 string FilePath = GVar.Path.DataFile + Phases.xGetNameFromID(gCur.PhID) + "SAPDataTransfer.xls";
 
                 SpShDPR.Document.SaveDocument(FilePath);
@@ -583,8 +585,11 @@ namespace DaldaDex
                 // .NET 8 it defaults to false.
                 Process.Start(new ProcessStartInfo(FilePath) { UseShellExecute = true });
             }
-            catch
+            // No program opens the saved file: the save itself went through.
+            catch (System.ComponentModel.Win32Exception) { }
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
