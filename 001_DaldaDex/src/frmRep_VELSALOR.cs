@@ -230,8 +230,11 @@ namespace DaldaDex
 
 
             }
-            catch
+            // No program opens the saved file: the save itself went through.
+            catch (System.ComponentModel.Win32Exception) { }
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Save File", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
