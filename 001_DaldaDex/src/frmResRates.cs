@@ -121,16 +121,18 @@ namespace DaldaDex
             base.Cursor = Cursors.WaitCursor;
             try
             {
+                // With no node selected there is nothing to add.
+                if (TVResRate1.SelectedNode == null) return;
                 oConn.Open();
                 // The add reads the date from txtDate1's text, not from mDate, so a hand-typed
-                // date is stored as typed. The grid is then reloaded for the selected node; if no
-                // node is selected, the reload throws and the catch drops it.
+                // date is stored as typed. The grid is then reloaded for the selected node.
                 ResRates.xAdd1(oConn, TVResRate1, txtRate1, txtDate1);
                 string resID = TVResRate1.SelectedNode.Name;
                 ResRates.xPopDGV1(DGVRates1, resID);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -153,11 +155,12 @@ namespace DaldaDex
                 // The lookup key is yyyyMMdd, while the text boxes show dd.MM.yyyy. Only mDate
                 // feeds this lookup, so text typed into txtDate1 has no effect here.
                 ResRate oReRate = ResRates.GetByResAndDate(resID, mDate.ToString("yyyyMMdd"));
-                // With no rate for that day, the grid is emptied and txtRate1 keeps whatever value
-                // it already held.
+                // With no rate for that day, txtRate1 is emptied and the grid still lists the
+                // resource's other dated rates.
                 if (oReRate == null)
                 {
-                    DGVRates1.Rows.Clear();
+                    txtRate1.Text = "";
+                    ResRates.xPopDGV1(DGVRates1, resID);
                     return;
                 }
                 txtRate1.Text = oReRate.xRate.ToString();
@@ -382,14 +385,16 @@ namespace DaldaDex
             base.Cursor = Cursors.WaitCursor;
             try
             {
+                if (TVResRate2.SelectedNode == null || TVRatesRP.SelectedNode == null) return;
                 oConn.Open();
                 ResRates.xAdd2(oConn, TVResRate2, TVRatesRP, txtRate2, txtDate2);
                 string resID = TVResRate2.SelectedNode.Name;
                 string RPID = TVRatesRP.SelectedNode.Name;
                 ResRates.xPopDGV2(DGVRates2, resID, RPID);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
