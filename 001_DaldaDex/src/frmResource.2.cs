@@ -154,7 +154,7 @@ namespace DaldaDex {
                 TreeViewEventArgs VarEvtArgs = new(new TreeNode());
                 TVSY_AfterSelect(sender, VarEvtArgs);
             }
-            catch { }
+            catch (Exception VarEx) { MessageBox.Show(VarEx.Message); }
             finally {
                 VarConnection.Close();
                 Cursor = Cursors.Default;
@@ -299,9 +299,9 @@ namespace DaldaDex {
                     VarOldResources.xMTDist = VarDist;
                 }
                 // All changes go to the database in one call after the loop, not row by row.
-                Resources.RIUpLoadAll(VarConnection);
+                if (!Resources.RIUpLoadAll(VarConnection)) MessageBox.Show("Data Not Saved");
             }
-            catch { }
+            catch (Exception VarEx) { MessageBox.Show(VarEx.Message); }
             finally {
                 VarConnection.Close();
                 Cursor = Cursors.Default;
@@ -364,7 +364,7 @@ namespace DaldaDex {
                     Resources.xPopWSForProdByResID6(SpScResCapacity.Document, VarResID);
                 }
             }
-            catch { }
+            catch (Exception VarEx) { MessageBox.Show(VarEx.Message); }
             finally {
                 VarConnection.Close();
                 Cursor = Cursors.Default;
@@ -569,8 +569,8 @@ namespace DaldaDex {
             SpShRW.BeginUpdate();
             SqlConnection VarConnection = new(GVar.ConnString.CQPrj);
             Cursor = Cursors.WaitCursor;
-            VarConnection.Open();
             try {
+                VarConnection.Open();
                 mOpenFile.InitialDirectory = GVar.Path.DataFile;
                 mOpenFile.Filter = "CSV Files (*.CSV) | *.CSV";
                 if (mOpenFile.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) {
@@ -599,8 +599,8 @@ namespace DaldaDex {
         private void btnResTrSave_Click(object sender, EventArgs e) {
             SqlConnection VarConnection = new(GVar.ConnString.CQPrj);
             Cursor = Cursors.WaitCursor;
-            VarConnection.Open();
             try {
+                VarConnection.Open();
                 ResTransporters.xSave(
                         VarConnection,
                         TVTrTrRes,
@@ -623,7 +623,6 @@ namespace DaldaDex {
         private void btnResTrDelAll_Click(object sender, EventArgs e) {
             SqlConnection VarConnection = new(GVar.ConnString.CQPrj);
             Cursor = Cursors.WaitCursor;
-            VarConnection.Open();
             try {
                 string VarMsg = "All Data Will Be Deleted , Do You Wish To Delete";
                 string mDelete = "DeleteAll";
@@ -637,6 +636,7 @@ namespace DaldaDex {
                 if (mDelete != GVar.PTM.Sel.Confirmation) {
                     return;
                 }
+                VarConnection.Open();
                 ResTransporters.DeleteAll(VarConnection);
                 // After the delete-all, the transporter tree is rebuilt from the ID3 "105"
                 // resources and fully expanded.
@@ -700,7 +700,6 @@ namespace DaldaDex {
         private void btnResTrDel_Click(object sender, EventArgs e) {
             SqlConnection VarConnection = new(GVar.ConnString.CQPrj);
             Cursor = Cursors.WaitCursor;
-            VarConnection.Open();
             try {
                 if (TVTrTrRes.SelectedNode == null) {
                     return;
@@ -716,6 +715,7 @@ namespace DaldaDex {
                 }
                 // The tree is rebuilt after the delete so that removed assignments disappear from
                 // both trees.
+                VarConnection.Open();
                 ResTransporters.DeleteByTraId(VarConnection, VarTraID);
                 ResTransporters.PopTVs(TVTrRes, TVTrTrRes);
             }
