@@ -528,7 +528,7 @@ namespace DaldaDex
             }
             catch (Exception Ex)
             {
-
+                MessageBox.Show(Ex.Message);
             }
 
             finally
@@ -597,8 +597,7 @@ namespace DaldaDex
 
                 string RsID = "-";
 
-                // At level 0 the sheet is filled without clearing first. Cells left over from a
-                // previous, larger selection can therefore stay below the group's rows.
+                // At level 0 xPopWSForRateByResID3 clears the sheet's used range before it fills it.
                 if (TVResRate.SelectedNode.Level == 0)
                 {
                     RsID = TVResRate.SelectedNode.Name;
@@ -717,7 +716,7 @@ namespace DaldaDex
             }
             catch (Exception Ex)
             {
-
+                MessageBox.Show(Ex.Message);
             }
 
             finally
