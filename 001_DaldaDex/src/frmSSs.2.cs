@@ -48,14 +48,18 @@ namespace DaldaDex
                 // The "Item" type string must be the same in the read and in the tree refresh. If
                 // they differ, the tree shows a different category from the one that was just
                 // loaded.
-                SSs.xReadFileByType(mConPrj, _Fname, "Item");
+                if (!SSs.xReadFileByType(mConPrj, _Fname, "Item"))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                // The tree is refilled only after the read returns. If the read throws, the empty
-                // catch skips this line and the tree keeps showing what it held before.
+                // The tree is refilled only after the read returns. If the read throws, the catch
+                // skips this line and the tree keeps showing what it held before.
                 SSs.xPopTV(TVItemSS, "Item");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -311,12 +315,16 @@ namespace DaldaDex
                     return;
 
                 mConPrj.Open();
-                SSs.xReadFileByType(mConPrj, _Fname, "Resource");
+                if (!SSs.xReadFileByType(mConPrj, _Fname, "Resource"))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 SSs.xPopTV(TVResSS, "Resource");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -614,12 +622,16 @@ namespace DaldaDex
                     return;
 
                 mConPrj.Open();
-                SSs.xReadFileByType(mConPrj, _Fname, "Processor");
+                if (!SSs.xReadFileByType(mConPrj, _Fname, "Processor"))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 SSs.xPopTV(TVProcSS, "Processor");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -892,12 +904,16 @@ namespace DaldaDex
                 // path either way.
                 Cursor = Cursors.WaitCursor;
                 mConPrj.Open();
-                SSs.xReadFileByType(mConPrj, _Fname, "WF");
+                if (!SSs.xReadFileByType(mConPrj, _Fname, "WF"))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 SSs.xPopTV(TVWFLinSS, "WF");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
