@@ -586,14 +586,16 @@ namespace DaldaDex
                     return;
                 }
                 Conn.Open();
-                SSs.xReadFileByType(Conn, xSource, "Phase");
+                if (!SSs.xReadFileByType(Conn, xSource, "Phase"))
+                    System.Windows.Forms.MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.", GVar.PTM.Prj.Caption, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The tree is refilled after the import because the read replaces the stored
                 // subsets the tree was built from.
                 SSs.xPopTV(TVPhSS, "Phase");
 
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, GVar.PTM.Prj.Caption, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
