@@ -145,7 +145,9 @@ namespace DaldaDex
                 // program rather than as an executable.
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(xFile) { UseShellExecute = true });
             }
-            catch { }
+            // No program opens the saved file: the save itself went through.
+            catch (System.ComponentModel.Win32Exception) { }
+            catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message); }
         }
 
         protected override void Dispose(bool disposing)
