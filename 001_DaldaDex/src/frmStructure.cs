@@ -1487,9 +1487,9 @@ public class frmStructure : Form
             this.Cursor = Cursors.WaitCursor;
             sqlConnection.Open();
             Phase xPhase = new Phase();
-            // The grid is refilled before the delete below runs.
-            this.PopQty();
+            // The grid is refilled after the delete runs.
             StQuants.xDelForWFID6(sqlConnection, name);
+            this.PopQty();
         }
         catch { }
         sqlConnection.Close();
