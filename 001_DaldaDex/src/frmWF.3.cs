@@ -83,7 +83,7 @@ namespace DaldaDex
                 // The backup runs first, so if the write throws, the previous file has already
                 // been copied.
                 BCFunctions.BackUpFiles("235_WFItems_Lin_");
-                WFItems.WriteToFileLin(true);
+                if (!WFItems.WriteToFileLin(true)) MessageBox.Show("Work front items file could not be written or opened.");
             }
             catch { }
         }
@@ -123,7 +123,7 @@ namespace DaldaDex
                 TreeViewEventArgs tmpTV = new TreeViewEventArgs(new TreeNode());
                 TVWFItemWF_AfterSelect(sender, tmpTV);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 DBConn.Close();
