@@ -127,14 +127,18 @@ namespace DaldaDex
 
                 // This uses mWFID9 as it was last set by a tree selection, not the node checked
                 // above. Selecting the node is what keeps the two in step.
-                ItemQuantitys.xRead_SWF6_ColName(cn, mWFID9, xFName);
+                if (!ItemQuantitys.xRead_SWF6_ColName(cn, mWFID9, xFName))
+                    MessageBox.Show("Quantities could not be imported.");
                 ItemQuantitys.xHighliteTV(TVWFbyCH);
                 
                 // Raising the selection handler again refreshes the sheet with the imported
                 // quantities.
                 TVWFbyCH_AfterSelect(sender, new TreeViewEventArgs(TVWFbyCH.SelectedNode));
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 cn.Close();
@@ -336,6 +340,7 @@ namespace DaldaDex
         private void btnIQCHStripChart_Click(object sender, EventArgs e)
         {
             IWorkbook wb = SpShStripChart.Document;
+            wb.BeginUpdate();
             try
             {
                 if (TVWFbyCH.SelectedNode == null || TVWFbyCH.SelectedNode.Level == 0)
@@ -363,8 +368,6 @@ namespace DaldaDex
                 }
 
                 var xWF = WorkFronts.xGetByID(mWFID9);
-
-                wb.BeginUpdate();
 
                 StripChartDef mChart = new StripChartDef();
                 mChart.xItem = "SI" + mItemID;
@@ -558,12 +561,16 @@ namespace DaldaDex
 
                 cn.Open();
 
-                ItemQuantitys.xSave_WS(cn, SPSCIQCH.Document ,mItemID, mWFID9);
+                if (!ItemQuantitys.xSave_WS(cn, SPSCIQCH.Document ,mItemID, mWFID9))
+                    MessageBox.Show("Quantities could not be saved.");
                 // The sheet is reloaded from the stored data after the save, so what the user sees
                 // is what was persisted.
                 xPopWSSI(mItemID, mWFID9);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 cn.Close();
