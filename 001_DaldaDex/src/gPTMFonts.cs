@@ -691,7 +691,7 @@ namespace DaldaDex
                     mLst.Add(
                         new gPTMFont
                         {
-                            xNo = "300",
+                            xNo = "307",
                             xName = "LDT-HIP CH",
                             Size = (double)1,
                             Oritentation = (double)0,
@@ -738,7 +738,7 @@ namespace DaldaDex
                     mLst.Add(
                     new gPTMFont
                         {
-                            xNo = "100",
+                            xNo = "101",
                             xName = "LDT-Pts Text",
                             Size = (double) 1,
                             Oritentation = (double) 0,
