@@ -62,12 +62,15 @@ namespace DaldaDex
         {
             try
             {
-                // On failure mData stays as this empty list, so a bad undo file empties the page.
-                mData = new List<xRow>();
+                // A missing or unreadable file reads as an empty list; mData then keeps its rows.
+                List<xRow> xLoaded = PTMFunctions.xBinDeSerialize<xRow>(xFileName);
 
-                mData = PTMFunctions.xBinDeSerialize<xRow>(xFileName);
+                if (xLoaded.Count > 0) mData = xLoaded;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -222,14 +225,15 @@ namespace DaldaDex
                     for (int xCol = 0; xCol < xColCount; xCol++)
                     {
                         object xCellVal = DGV.Rows[xR].Cells[xCol].Value;
-                        // Empty cells are dropped rather than written as empty fields, so later
-                        // values shift left and rows can have fewer fields than the header.
+                        // Empty cells are written as empty fields, so later values stay under
+                        // their headers.
                         if (xCellVal != null && xCellVal.ToString().Trim() != "")
                         {
                             // Commas inside values are stripped, so no quoting is needed, but the
                             // text changes.
                             xLine += xCellVal.ToString().Replace(",", "") + ",";
                         }
+                        else xLine += ",";
                     }
                     xWriter.WriteLine(xLine);
                 }
