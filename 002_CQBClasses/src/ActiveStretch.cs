@@ -37,7 +37,7 @@ namespace CQBClasses
         }
 
         /// <summary>
-        /// Copy constructor; it leaves xDate at its default empty string instead of copying it from
+        /// Copy constructor; it copies every field, including xDate, from
         /// xT.
         /// </summary>
         public ActiveStretch(ActiveStretch xT)
@@ -49,6 +49,7 @@ namespace CQBClasses
             xKMtrTo = xT.xKMtrTo;
             xV1 = xT.xV1;
             xRemark = xT.xRemark;
+            xDate = xT.xDate;
         }
         /// <summary>
         /// Builds a stretch covering a single structure: the ID joins xWFId3 and the structure's
