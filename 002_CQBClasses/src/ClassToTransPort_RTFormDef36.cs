@@ -158,7 +158,7 @@ namespace CQBClasses
             xID = xT.xID; xDate = xT.xDate; xProc1 = xT.xProc1; xProc2 = xT.xProc2; xProc3 = xT.xProc3;
             xResID = xT.xResID; xResComp = xT.xResComp; xQuantity = xT.xQuantity;
             xItemID = xT.xItemID; xItemComp = xT.xItemComp; xWFID9 = xT.xWFID9; xKmStr = xT.xKmStr; xSTID = xT.xSTID;
-            xTransQty=xT.xTransQty;
+            xTransQty=xT.xTransQty; xTranResID = xT.xTranResID;
             xProc11 = xT.xProc11; xProc12 = xT.xProc12; xProc13 = xT.xProc13;
             xRemark1 = xT.xRemark1; xRemark2 = xT.xRemark2;
             xBatchNo = xT.xBatchNo; xTime = xT.xTime; xAutoCon = xT.xAutoCon;
