@@ -137,6 +137,13 @@ namespace CQBClasses
             xRemark1 = xT.xRemark1;
             xRemark2 = xT.xRemark2;
             xSTID = xT.xSTID;
+            xTranResID = xT.xTranResID;
+            xIFileName = xT.xIFileName;
+            xLatLong = xT.xLatLong;
+            xxReConQty2 = xT.xxReConQty2;
+            xLeadDist = xT.xLeadDist;
+            xxxLeadDist = xT.xxxLeadDist;
+            xxxMH = xT.xxxMH;
             xItemOA = xT.xItemOA;
             xItemID = xT.xItemID;
             xItemComp = xT.xItemComp;
