@@ -90,6 +90,10 @@ namespace CQBClasses
       AddSub = xT.AddSub;
       SegSS = xT.SegSS;
       TimeRange = xT.TimeRange;
+      Formula = xT.Formula;
+      FontDetails = xT.FontDetails;
+      TopLeft = xT.TopLeft;
+      BotRight = xT.BotRight;
 
     }
 
