@@ -695,7 +695,6 @@ namespace CQBClasses
             this.xKMtrTo = xKMtrTo;
             this.xRDFrom = xRDFrom;
             this.xRDTo = xRDTo;
-            this.xDir = IsZero;
             this.xQuantity = xQuantity;
             this.xSTId = xSTId;
             this.xParents = new List<LinkTask>();
@@ -1050,7 +1049,6 @@ namespace CQBClasses
             this.xKMtrTo = xKMtrTo;
             this.xRDFrom = xRDFrom;
             this.xRDTo = xRDTo;
-            this.xDir = IsZero;
             this.xQuantity = xQuantity;
             this.xSTId = xSTId;
             this.xParents = new List<LinkTask>();
