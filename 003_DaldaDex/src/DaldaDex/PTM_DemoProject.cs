@@ -619,8 +619,6 @@ namespace DaldaDex
                 lstData.Add(new ResCompositionT("150", "101102119", "Default", "107104102", "Direct", 1.000));
                 lstData.Add(new ResCompositionT("151", "104102910", "Default", "107102103", "Direct", 1.000));
                 lstData.Add(new ResCompositionT("152", "104102910", "Default", "101121101", "Direct", 7.000));
-                lstData.Add(new ResCompositionT("153", "104102910", "Default", "107102103", "Direct", 1.000));
-                lstData.Add(new ResCompositionT("154", "104102910", "Default", "101121101", "Direct", 7.000));
                 lstData.Add(new ResCompositionT("155", "104105101", "Grader 80 HP", "101121101", "Direct", 10.000));
                 lstData.Add(new ResCompositionT("156", "104105101", "Grader 80 HP", "107102161", "Direct", 1.000));
                 lstData.Add(new ResCompositionT("157", "104105101", "GR-120K2", "101121101", "Direct", 13.000));
