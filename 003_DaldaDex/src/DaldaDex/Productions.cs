@@ -21,8 +21,9 @@ namespace DaldaDex
 
         internal static void xSerialize()
         {
-            try { BaseFunctions.xXmlSerialize(mLst, mFileName); }
-            catch { }
+            if (!BaseFunctions.xXmlSerialize(mLst, mFileName))
+                MessageBox.Show("Production data could not be saved.",
+                         @"-", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void xDeserialize()
@@ -130,9 +131,10 @@ namespace DaldaDex
 
                 if (xLst.Count > 0)
                     xNewID = "" + ((Convert.ToInt32(xLst.Select(p => p.xID).OrderBy(p => p).Last())) + 1);
-                // The new batch gets its own list, but the ResQty entries in it are the same
-                // objects as in the reference batch.
-                P = new Production(xNewID.ToString(), xNewName, @"-", xRefP.xLstResQty.ToList());
+                // The new batch gets its own list, with ResQty entries copied from the
+                // reference batch.
+                P = new Production(xNewID.ToString(), xNewName, @"-",
+                    xRefP.xLstResQty.Select(r => new ResQty(r.xSeqNo, r.xResID, r.xQuantity)).ToList());
                 mLst.Add(P);
                 xSerialize();
                 return P.xID;
