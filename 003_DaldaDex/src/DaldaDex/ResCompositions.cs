@@ -20,11 +20,8 @@ namespace DaldaDex
 
         internal static void xSerialize()
         {
-            try {
-                BaseFunctions.xXmlSerialize(mLst, mFileName);
-            }
-            catch {
-            }
+            if (!BaseFunctions.xXmlSerialize(mLst, mFileName))
+                MessageBox.Show("Composition could not be saved.", "-", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         /// <summary>
         /// The store is left unchanged if reading fails. A null result becomes an empty list.
