@@ -12,13 +12,11 @@ namespace DaldaDex {
         private static List<ResPCQty> mLst = new List<ResPCQty>();
 
         /// <summary>
-        /// Save failures are swallowed, so a failed write leaves no trace.
+        /// Save failures are reported to the user in a message box.
         /// </summary>
         internal static void xSerialize() {
-            try {
-                BaseFunctions.xXmlSerialize(mLst, mFileName);
-            } catch {
-            }
+            if (!BaseFunctions.xXmlSerialize(mLst, mFileName))
+                MessageBox.Show("Quantities could not be saved.");
         }
 
         public static void xDeserialize() {
