@@ -28,13 +28,21 @@ namespace DaldaDex
             return (xValue ?? "").Replace("'", "''");
         }
 
+        /// <summary>
+        /// Runs the statements as one batch inside a transaction, so either all of them apply or none do.
+        /// </summary>
+        private static void xExeInTran(SqlConnection DBCQMasterConn, string xSQL)
+        {
+            CQSQL.ExeNonQuery(DBCQMasterConn, "BEGIN TRY BEGIN TRAN; " + xSQL + " COMMIT TRAN; END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRAN; THROW; END CATCH;");
+        }
+
         //Added New , Updated, Deleted
         public static void UpLoadSingleUser(SqlConnection DBCQMasterConn, string xUserID)
         {
             try
             {
 
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE  xUserID = '" + xQuoteText(xUserID) + "' ");
+                System.Text.StringBuilder xBatch = new System.Text.StringBuilder("DELETE FROM dbo.PTM_MyBookAssignMBRole WHERE  xUserID = '" + xQuoteText(xUserID) + "' ;");
                 List<MBAssignMBRole> mLstUser = mLst.FindAll(p => p.xUserID == xUserID);
 
                 // This builds one multi-row INSERT per 100 entries, which stays well under SQL
@@ -63,10 +71,11 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma that every appended tuple carries.
                         string xSQL = "INSERT INTO dbo.PTM_MyBookAssignMBRole (xUserID,xRoleID) VALUES" + sXML.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, xSQL);
+                        xBatch.Append(xSQL + ";");
 
                     }
                 } while (xJ < mLstUser.Count);
+                xExeInTran(DBCQMasterConn, xBatch.ToString());
 
             }
             catch
@@ -75,14 +84,14 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Rewrites the whole table from mLst. It deletes every row first, so if a later INSERT
-        /// fails the table is left holding only the batches that succeeded.
+        /// Rewrites the whole table from mLst. The delete and all inserts run in one transaction, so
+        /// if an INSERT fails the table keeps its previous rows.
         /// </summary>
         public static void UpLoad(SqlConnection DBCQMasterConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignMBRole  ");
+                System.Text.StringBuilder xBatch = new System.Text.StringBuilder("DELETE FROM dbo.PTM_MyBookAssignMBRole  ;");
 
                 int xJ = 0;
                 int xI = 0;
@@ -105,10 +114,11 @@ namespace DaldaDex
                     if (RecordsExist)
                     {
                         string xSQL = "INSERT INTO dbo.PTM_MyBookAssignMBRole (xUserID,xRoleID) VALUES" + sXML.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBCQMasterConn, xSQL);
+                        xBatch.Append(xSQL + ";");
 
                     }
                 } while (xJ < mLst.Count);
+                xExeInTran(DBCQMasterConn, xBatch.ToString());
 
             }
             catch
@@ -154,9 +164,9 @@ namespace DaldaDex
             {
                 if (xOptinal && mDataDL) return;
 
-                // mLst is replaced before the read. If the query throws, the list stays empty or
-                // partly filled while mDataDL keeps its previous value.
-                mLst = new List<MBAssignMBRole>();
+                // The rows are read into a new list and mLst is replaced only after the read
+                // succeeds. If the query throws, mLst and mDataDL keep their previous values.
+                List<MBAssignMBRole> xLstNew = new List<MBAssignMBRole>();
 
                 SqlCommand oCMD = new SqlCommand("SELECT * FROM dbo.PTM_MyBookAssignMBRole", DBCQMasterConn);
 
@@ -170,7 +180,7 @@ namespace DaldaDex
                         voL.xUserID = oReader["xUserID"].ToString().Trim();
                         voL.xRoleID = oReader["xRoleID"].ToString().Trim();
 
-                        mLst.Add(voL);
+                        xLstNew.Add(voL);
                     }
                 }
 
@@ -179,7 +189,7 @@ namespace DaldaDex
                 List<string> xLstUserIDs = MyBookUsers.xGetList6All().Select(p => p.xID).ToList();
                 // Drops assignments whose user is not in the MyBookUsers list, so the table can
                 // hold rows that mLst never shows.
-                mLst = mLst.FindAll(p => xLstUserIDs.Contains(p.xUserID));
+                mLst = xLstNew.FindAll(p => xLstUserIDs.Contains(p.xUserID));
 
                 mDataDL = true;
 
