@@ -29,13 +29,25 @@ namespace DaldaDex
             }
         }
 
+        static void xExeNonQueryTran(System.Data.SqlClient.SqlConnection DBConn, System.Data.SqlClient.SqlTransaction xTran, string xCommandText, params System.Data.SqlClient.SqlParameter[] xParams)
+        {
+            using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(xCommandText, DBConn, xTran))
+            {
+                command.CommandType = System.Data.CommandType.Text;
+                command.Parameters.AddRange(xParams);
+                command.ExecuteNonQuery();
+            }
+        }
+
         public static void UpLoadSinglePrjAndUser(System.Data.SqlClient.SqlConnection DBCQMasterConn, string xPrjID, string xUserID)
         {
+            System.Data.SqlClient.SqlTransaction xTran = null;
             try
             {
+                xTran = DBCQMasterConn.BeginTransaction();
                 // Deletes this pair's rows before inserting the cached ones, so the table ends up
                 // matching mLst for this project and user.
-                xExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignRole WHERE xPrjID = @xPrjID AND xUserID = @xUserID ", xParam("@xPrjID", xPrjID), xParam("@xUserID", xUserID));
+                xExeNonQueryTran(DBCQMasterConn, xTran, "DELETE FROM dbo.PTM_MyBookAssignRole WHERE xPrjID = @xPrjID AND xUserID = @xUserID ", xParam("@xPrjID", xPrjID), xParam("@xUserID", xUserID));
 
                 List<CQBClasses.MBAssignPrjRole> mLstPrj = mLst.FindAll(p => p.xPrjID == xPrjID && p.xUserID == xUserID);
                 int xRow = 0;
@@ -72,22 +84,26 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma from the first row group.
                         string CommandTextPush = @"INSERT INTO dbo.PTM_MyBookAssignRole (xPrjID,xUserID,xRoleID) VALUES" + sb.ToString().Substring(1);
-                        xExeNonQuery(DBCQMasterConn, CommandTextPush, xParams.ToArray());
+                        xExeNonQueryTran(DBCQMasterConn, xTran, CommandTextPush, xParams.ToArray());
                     }
 
                 } while (xRow < mLstPrj.Count);
+                xTran.Commit();
             }
             catch
             {
+                if (xTran != null) { try { xTran.Rollback(); } catch { } }
             }
         }
         public static void UpLoad(System.Data.SqlClient.SqlConnection DBCQMasterConn)
         {
+            System.Data.SqlClient.SqlTransaction xTran = null;
             try
             {
+                xTran = DBCQMasterConn.BeginTransaction();
                 // Clears the whole table and then writes all of mLst back in batches of 100, as
                 // UpLoadSinglePrjAndUser does.
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignRole  ", false);
+                xExeNonQueryTran(DBCQMasterConn, xTran, "DELETE FROM dbo.PTM_MyBookAssignRole  ");
                 int xRow = 0;
                 int xCountOfTimes = 0;
                 do
@@ -111,22 +127,24 @@ namespace DaldaDex
                     if (xHadData)
                     {
                         string CommandTextPush = @"INSERT INTO dbo.PTM_MyBookAssignRole (xPrjID,xUserID,xRoleID) VALUES" + sb.ToString().Substring(1);
-                        xExeNonQuery(DBCQMasterConn, CommandTextPush, xParams.ToArray());
+                        xExeNonQueryTran(DBCQMasterConn, xTran, CommandTextPush, xParams.ToArray());
                     }
 
                 } while (xRow < mLst.Count);
+                xTran.Commit();
 
             }
             catch
             {
+                if (xTran != null) { try { xTran.Rollback(); } catch { } }
             }
         }
         public static List<CQBClasses.MBAssignPrjRole> ActualDBDownLoad(System.Data.SqlClient.SqlDataReader oReader)
         {
             try
             {
-                // If any row fails to read, the rows read so far are discarded and an empty list
-                // is returned. IDs are trimmed, so padded column values still match the lookups in
+                // If any row fails to read, the error is passed on to the caller. IDs are trimmed,
+                // so padded column values still match the lookups in
                 // DownLoad.
                 List<CQBClasses.MBAssignPrjRole> xLst = new List<CQBClasses.MBAssignPrjRole>();
                 while (oReader.Read())
@@ -141,7 +159,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.MBAssignPrjRole>();
+                throw;
             }
         }
         public static void DownLoad(System.Data.SqlClient.SqlConnection DBCQMasterConn, bool xOptinal)
@@ -154,6 +172,7 @@ namespace DaldaDex
                 // The cache is reset first, so if the read fails, the cache is left empty rather
                 // than stale.
                 mLst = new List<CQBClasses.MBAssignPrjRole>();
+                mDataDL = false;
 
                 System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("SELECT * FROM dbo.PTM_MyBookAssignRole", DBCQMasterConn);
                 command.CommandType = System.Data.CommandType.Text;
