@@ -45,12 +45,25 @@ namespace DaldaDex
             {
                 // Every row in the table is deleted before the in-memory list is written back, so
                 // the table ends up matching mLst. If the insert fails after the delete, the
-                // errors are swallowed and the table is left empty or partly filled.
+                // delete is rolled back and the error is passed on.
+                using (var xCmd = new SqlCommand(@"BEGIN TRANSACTION", DBConn))
+                {
+                    xCmd.ExecuteNonQuery();
+                }
                 CQSQL.ExeNonQuery(DBConn, @"DELETE FROM dbo.PTM_PrjAutoGenNo");
                 ActualDBUpLoad(DBConn, mLst);
+                using (var xCmd = new SqlCommand(@"COMMIT TRANSACTION", DBConn))
+                {
+                    xCmd.ExecuteNonQuery();
+                }
             }
             catch
             {
+                using (var xCmd = new SqlCommand(@"IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION", DBConn))
+                {
+                    xCmd.ExecuteNonQuery();
+                }
+                throw;
             }
         }
 
@@ -130,6 +143,7 @@ namespace DaldaDex
             }
             catch
             {
+                throw;
             }
         }
 
