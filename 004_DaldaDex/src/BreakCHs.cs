@@ -126,7 +126,10 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma that every VALUES tuple is built
                         // with.
                         string xQry = "INSERT INTO dbo.PTM_PrjBreakCH (xWFId3,xName,xID,xRD,xCH,xColor,xLineType,xLineWt,xShow,xUserId,xTimeStamp) VALUES" + sQry.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xQry);
+                        if (!CQSQL.ExeNonQuery(DBConn, xQry))
+                        {
+                            return false;
+                        }
                     }
                 }
                 while (xIndex < xLst.Count);
@@ -223,7 +226,7 @@ namespace DaldaDex
 
         /// <summary>
         /// Next breakpoint ID inside a set. The first is the set ID followed by "101101", for
-        /// example "103101101". After that it is the last matching row in list order plus one, for
+        /// example "103101101". After that it is the highest matching ID plus one, for
         /// example "103101102". Nine digits stay within Int32.
         /// </summary>
         public static string xGetNewID9(string WFID3, string xID3)
@@ -238,7 +241,7 @@ namespace DaldaDex
                     return xID3 + "101101";
                 }
 
-                return Convert.ToString(Convert.ToInt32(xLst9[xLst9.Count - 1].xID) + 1);
+                return Convert.ToString(xLst9.Max(p => Convert.ToInt32(p.xID)) + 1);
             }
             catch
             {
@@ -699,7 +702,7 @@ namespace DaldaDex
 
                 string xName = txtName.Text.Trim();
 
-                int xIndex = mLst.FindIndex(p => p.xID == xID);
+                int xIndex = mLst.FindIndex(p => p.xWFId3 == WFID3 && p.xID == xID);
                 if (xIndex == -1)
                 {
                     return;
@@ -756,9 +759,8 @@ namespace DaldaDex
 
                 double xRD = KMs.xGetRD(WFID3, xCH);
 
-                // The lookup uses the ID alone, without the alignment, and the first match is
-                // edited.
-                int xIndex = mLst.FindIndex(p => p.xID == xID);
+                // The lookup matches both the alignment and the ID.
+                int xIndex = mLst.FindIndex(p => p.xWFId3 == WFID3 && p.xID == xID);
                 if (xIndex == -1)
                 {
                     return;
@@ -785,8 +787,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deleting a set removes every row whose ID starts with that prefix, in the table and in
-        /// memory. These deletes do not filter by alignment.
+        /// Deleting a set removes every row of this alignment whose ID starts with that prefix, in
+        /// the table and in memory. Deleting a breakpoint removes it from this alignment only.
         /// </summary>
         public static void xDeleteClick(SqlConnection DBConn, string WFID3, System.Windows.Forms.TreeView TV)
         {
@@ -801,21 +803,21 @@ namespace DaldaDex
 
                 if (xID.Length == 3)
                 {
-                    CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBreakCH WHERE LEN(xID) >= 3 AND LEFT(xID,3) = '" + xSql(xID) + "' ");
+                    CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBreakCH WHERE xWFId3 = '" + xSql(WFID3) + "' AND LEN(xID) >= 3 AND LEFT(xID,3) = '" + xSql(xID) + "' ");
 
-                    mLst.RemoveAll(P => P.xID.Length >= 3 && P.xID.Substring(0, 3) == xID);
+                    mLst.RemoveAll(P => P.xWFId3 == WFID3 && P.xID.Length >= 3 && P.xID.Substring(0, 3) == xID);
 
                     xPopTV(WFID3, TV);
                 }
                 else if (xID.Length == 9)
                 {
                     // Memory is changed only after the database delete reports success.
-                    if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBreakCH WHERE xID = '" + xSql(xID) + "' "))
+                    if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBreakCH WHERE xWFId3 = '" + xSql(WFID3) + "' AND xID = '" + xSql(xID) + "' "))
                     {
                         return;
                     }
 
-                    mLst.RemoveAll(p => p.xID == xID);
+                    mLst.RemoveAll(p => p.xWFId3 == WFID3 && p.xID == xID);
 
                     xPopTV(WFID3, TV);
 
@@ -944,6 +946,10 @@ namespace DaldaDex
                 KMs.DownLoadAll(dbConn);
                 BaseCHS.DownLoadAll(dbConn);
                 DownLoad(dbConn);
+                if (mLst.Count == 0)
+                {
+                    return;
+                }
 
                 List<DrareRel.WorkFront> xLstWF3 = WorkFronts.xGetList3();
                 for (int i = 0; i < xLstWF3.Count; i++)
@@ -1309,7 +1315,7 @@ namespace DaldaDex
                         sFileData.AppendLine(xAln + "," + xLst3[j].xID + "," + xLst3[j].xName + "," + xLst3[j].xCH + "," +
                             xLst3[j].xColor.ToString() + "," + xLst3[j].xLineType + "," + xLst3[j].xLineWt + "," + xLst3[j].xShow.ToString());
 
-                        List<CQBClasses.BreakCH> xLst9 = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 3) == xLst3[j].xID).ToList();
+                        List<CQBClasses.BreakCH> xLst9 = mLst.FindAll(p => p.xWFId3 == xLstWF3[i].xID && p.xID.Length == 9 && p.xID.Substring(0, 3) == xLst3[j].xID).ToList();
                         for (int k = 0; k < xLst9.Count; k++)
                         {
                             sFileData.AppendLine(xAln + "," + xLst9[k].xID + "," + xLst9[k].xName + "," + xLst9[k].xCH + "," +
