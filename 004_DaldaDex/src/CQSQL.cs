@@ -134,9 +134,10 @@ namespace DaldaDex
                 using (SqlCommand DBComm = new SqlCommand())
                 {
                     DBComm.Connection = DBConn; DBComm.CommandText = xSQL;
-                    // The direct cast needs the column to be SQL float. A decimal, int or NULL
-                    // result makes the cast throw, and the method then returns 0.
-                    return (Double)DBComm.ExecuteScalar();
+                    // Any numeric result is converted to Double. A NULL or empty result
+                    // returns 0.
+                    object DBObj = DBComm.ExecuteScalar();
+                    return (DBObj == null || DBObj == DBNull.Value) ? 0 : Convert.ToDouble(DBObj);
                 }
             }
             catch (Exception Ex)
