@@ -27,14 +27,19 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes every table row and then inserts the queue one row at a time, with no
-        /// transaction. A failure partway leaves the table partly filled, and errors are swallowed.
+        /// Deletes every table row and then inserts the queue one row at a time, inside one
+        /// transaction. A failure partway rolls the table back and the error is passed on.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
+            SqlTransaction tr = null;
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ComposeMail");
+                tr = DBConn.BeginTransaction();
+                using (SqlCommand DBCommDel = new SqlCommand("DELETE FROM dbo.PTM_ComposeMail", DBConn, tr))
+                {
+                    DBCommDel.ExecuteNonQuery();
+                }
 
                 foreach (var p in mLst)
                 {
@@ -42,17 +47,40 @@ namespace DaldaDex
                         " (xEmailID,xSubject,xBody,xFilePath)" +
                         " VALUES (@xEmailID,@xSubject,@xBody,@xFilePath)";
 
-                    CQSQL.ExeNonQuery(DBConn, strSQLIns, new SqlParameter[]
+                    using (SqlCommand DBCommIns = new SqlCommand(strSQLIns, DBConn, tr))
                     {
-                        new SqlParameter("@xEmailID", (object)p.xEmailID ?? ""),
-                        new SqlParameter("@xSubject", (object)p.xSubject ?? ""),
-                        new SqlParameter("@xBody", (object)p.xBody ?? ""),
-                        new SqlParameter("@xFilePath", (object)p.xFilePath ?? "")
-                    });
+                        DBCommIns.Parameters.AddRange(new SqlParameter[]
+                        {
+                            new SqlParameter("@xEmailID", (object)p.xEmailID ?? ""),
+                            new SqlParameter("@xSubject", (object)p.xSubject ?? ""),
+                            new SqlParameter("@xBody", (object)p.xBody ?? ""),
+                            new SqlParameter("@xFilePath", (object)p.xFilePath ?? "")
+                        });
+                        DBCommIns.ExecuteNonQuery();
+                    }
                 }
+                tr.Commit();
             }
             catch
             {
+                if (tr != null)
+                {
+                    try
+                    {
+                        tr.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                }
+                throw;
+            }
+            finally
+            {
+                if (tr != null)
+                {
+                    tr.Dispose();
+                }
             }
         }
 
