@@ -73,23 +73,22 @@ namespace DaldaDex
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_Email WHERE xID = @xID",
-                    new SqlParameter[] { new SqlParameter("@xID", (object)xID ?? "") }))
-                {
-                    return;
-                }
-
                 // Find returns the first match, so a duplicate xID would upload only that one
                 // entry.
                 var p = mLst.Find(p => p.xID == xID);
                 if (p == null)
                 {
+                    CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_Email WHERE xID = @xID",
+                        new SqlParameter[] { new SqlParameter("@xID", (object)xID ?? "") });
                     return;
                 }
 
-                string strSQLIns = "INSERT INTO dbo.PTM_Email" +
+                string strSQLIns = "SET XACT_ABORT ON; BEGIN TRAN;" +
+                    " DELETE FROM dbo.PTM_Email WHERE xID = @xID;" +
+                    " INSERT INTO dbo.PTM_Email" +
                     " (xID,xEmailID,xName)" +
-                    " VALUES (@xID,@xEmailID,@xName)";
+                    " VALUES (@xID,@xEmailID,@xName);" +
+                    " COMMIT TRAN;";
 
                 CQSQL.ExeNonQuery(DBConn, strSQLIns, new SqlParameter[]
                 {
