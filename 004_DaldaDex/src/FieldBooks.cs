@@ -79,7 +79,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<FieldBook>();
+                throw;
             }
         }
 
