@@ -671,8 +671,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Gives the next id after the highest numeric id under the building prefix, e.g. with
-        /// 007101101 and 007101102 present it returns "7101103". Converting through Int64 drops
-        /// leading zeros, so a prefix starting with 0 loses characters. With no floors yet it
+        /// 007101101 and 007101102 present it returns "007101103". The result is padded with
+        /// leading zeros to the length of the highest id. With no floors yet it
         /// returns prefix + "101101". It returns "" if any id is not numeric.
         /// </summary>
         private static string GetNewID(string xBuildingID3)
@@ -689,7 +689,7 @@ namespace DaldaDex
                 // Sorting ascending and then reversing puts the largest id first.
                 xLst1 = xLst1.OrderBy(p => Convert.ToInt64(p.xId9)).Reverse().ToList();
 
-                return Convert.ToString((Convert.ToInt64(xLst1[0].xId9 )+1));
+                return Convert.ToString((Convert.ToInt64(xLst1[0].xId9 )+1)).PadLeft(xLst1[0].xId9.Length, '0');
             }
             catch
             {
