@@ -401,8 +401,8 @@ namespace DaldaDex
         /// <summary>
         /// Inserts the records in batches of up to 100 rows per INSERT statement, which keeps each
         /// statement under SQL Server's limit of 1000 row constructors in a single VALUES list.
-        /// Returns false only when an exception escapes; the result of each ExeNonQuery call is
-        /// discarded.
+        /// Returns false when an exception escapes or when an ExeNonQuery call reports failure;
+        /// later batches are then not sent, and earlier batches stay stored.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.ManDocStatus> xLst)
         {
@@ -439,7 +439,10 @@ namespace DaldaDex
                         // Substring(1) strips the leading comma of the first row. The column list
                         // must stay in the same order as the values appended above.
                         string s = "INSERT INTO dbo.PTM_ManDocStatus (xStatusTypeID,xDocID12,xDate,xTimestamp,xV1,xV2,xV3,xV4,xV5,xV6,xV7,xV8) VALUES " + t.ToString().Substring(1);
-                        _ = CQSQL.ExeNonQuery(DBConn, s, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, s, false))
+                        {
+                            return false;
+                        }
                     }
                 } while (c < xLst.Count);
                 return true;
