@@ -640,8 +640,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Nothing is removed first. Tasks already cached stay, so passing the same tasks twice
-        /// stores them twice.
+        /// Replaces every cached task of the phase with xLstTask, so passing the same tasks twice
+        /// stores them once.
         /// </summary>
         private static bool MTUL_AllI_AllWF(string xPhaseID, List<CQBClasses.Task> xLstTask)
         {
@@ -654,7 +654,9 @@ namespace DaldaDex
                     mLst.Add(xMT);
                 }
                 // A null xLstTask throws here and returns false, leaving the cache as it was.
-                xMT.xLstTask.AddRange(xLstTask);
+                List<CQBClasses.Task> xNewLst = xLstTask.ToList();
+                xMT.xLstTask.Clear();
+                xMT.xLstTask.AddRange(xNewLst);
                 return true;
             }
             catch
