@@ -477,9 +477,9 @@ namespace DaldaDex
                     xMultiTask = new(xPhaseID);
                     mLst.Add(xMultiTask);
                 }
-                // The removal here uses only the date, so every task of the phase on that day is
-                // replaced whatever its item or line type.
-                xMultiTask.xLstTask.RemoveAll(p => p.xDateFrom == xDate);
+                // The removal uses the date and the line type, so every task of the phase on that
+                // day whose item ID starts with xLinOrNonLin is replaced.
+                xMultiTask.xLstTask.RemoveAll(p => p.xDateFrom == xDate && p.xItemID.Substring(0, 1) == xLinOrNonLin);
                 xMultiTask.xLstTask.AddRange(xLstNew);
                 return true;
             }
@@ -805,9 +805,9 @@ namespace DaldaDex
                     xMultiTask = new(xPhaseID);
                     mLst.Add(xMultiTask);
                 }
-                // The removal here uses only the month, so every task of the phase in that month
-                // is replaced.
-                xMultiTask.xLstTask.RemoveAll(p => p.xDateFrom.Substring(0, 6) == xMonth.Substring(0, 6));
+                // The removal uses the month and the line type, so every task of the phase in that
+                // month whose item ID starts with xLinOrNonLin is replaced.
+                xMultiTask.xLstTask.RemoveAll(p => p.xDateFrom.Substring(0, 6) == xMonth.Substring(0, 6) && p.xItemID.Substring(0, 1) == xLinOrNonLin);
                 // A copy of xLstNew is appended, so later changes to the caller's list do not
                 // reach the store.
                 xMultiTask.xLstTask.AddRange(xLstNew.ToList());
