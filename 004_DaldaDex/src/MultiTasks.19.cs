@@ -418,7 +418,7 @@ namespace DaldaDex
                     mLst.Add(thisMulTsks);
                 }
 
-                thisMulTsks.xLstTask.RemoveAll(p => p.xItemID == xItemId9.Substring(0, 9) && p.xSTId.Substring(0, 3) == xSTID3.Substring(0, 3) && p.xDateFrom == xDate);
+                thisMulTsks.xLstTask.RemoveAll(p => p.xItemID.Substring(0, 9) == xItemId9 && p.xSTId.Substring(0, 3) == xSTID3.Substring(0, 3) && p.xDateFrom == xDate);
                 thisMulTsks.xLstTask.AddRange(xLstTask);
                 return true;
             }
