@@ -343,8 +343,9 @@ namespace DaldaDex
 
                 #region DELETE and Insert
 
-                // Nothing is removed first here, so calling this twice with the same tasks caches
-                // them twice.
+                // Every cached task of the phase is removed first, so the fetched tasks replace
+                // them.
+                PhTask.xLstTask.Clear();
                 PhTask.xLstTask.AddRange(xLstTask);
 
                 #endregion
