@@ -746,8 +746,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Single-task update. Unlike the list methods, the memory step receives the caller's xNew,
-        /// not reloaded data.
+        /// Single-task update. Like the list methods, the memory step receives the reloaded row,
+        /// not the caller's xNew.
         /// </summary>
         private static bool UL_DPR_STID3_Single(
             SqlConnection DBConn, string xPhaseID, Task xNew, string xSTID3)
@@ -757,13 +757,12 @@ namespace DaldaDex
                 if (!DBUL_DPR_STID3_Single(DBConn, xPhaseID, xNew, xSTID3))
                     return false;
 
-                // The return value of this reload is not used, so memory is updated from xNew as
-                // passed in. Only an exception thrown here changes the outcome, and that turns
-                // into false.
-                DBDL_DPR_STID3_Single(DBConn, xPhaseID, xNew.xID, xSTID3);
+                // The reloaded row replaces xNew as passed in, so memory holds the values as
+                // stored in the database. No reloaded row, or an exception, turns into false.
+                List<Task> _New = DBDL_DPR_STID3_Single(DBConn, xPhaseID, xNew.xID, xSTID3);
 
                 return MTUL_STID3_Single(
-                    xPhaseID, xNew, xSTID3);
+                    xPhaseID, _New[0], xSTID3);
             }
             catch
             {
