@@ -39,15 +39,20 @@ namespace DaldaDex
 
 		private static void DBUL_Links(SqlConnection DBConn, string xPhaseID, List<CQBClasses.Task> LstPhTasks)
 		{
+			bool opened = DBConn.State != ConnectionState.Open;
+			SqlTransaction tran = null;
 			try
 			{
+				if (opened) DBConn.Open();
+				tran = DBConn.BeginTransaction();
 				using (SqlCommand delCmd = new SqlCommand())
 				{
 					delCmd.Connection = DBConn;
+					delCmd.Transaction = tran;
 					delCmd.CommandText = "DELETE FROM dbo.PTM_PrjLinkTask Where PhaseID =" + AddParam(delCmd, xPhaseID);
 					ExeParamCommand(delCmd);
 				}
-				if (LstPhTasks.Count == 0) return;
+				if (LstPhTasks.Count == 0) { tran.Commit(); return; }
 				List<CQBClasses.LinkTask> lstLinkTasks = new List<CQBClasses.LinkTask>();
 				foreach (CQBClasses.Task task1 in LstPhTasks)
 				{
@@ -65,6 +70,7 @@ namespace DaldaDex
 					using (SqlCommand cmd = new SqlCommand())
 					{
 						cmd.Connection = DBConn;
+						cmd.Transaction = tran;
 						for (int index1 = 0; index1 < 100; ++index1)
 						{
 							index = num1 * 100 + index1;
@@ -85,9 +91,16 @@ namespace DaldaDex
 					}
 				}
 				while (index < lstLinkTasks.Count);
+				tran.Commit();
 			}
 			catch
 			{
+				throw;
+			}
+			finally
+			{
+				if (tran != null) tran.Dispose();
+				if (opened) DBConn.Close();
 			}
 		}
 
