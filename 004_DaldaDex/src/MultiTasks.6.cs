@@ -117,8 +117,8 @@ namespace DaldaDex
         /// <summary>
         /// Attaches one link row to both ends: the child task (TaskID) gets it in xParents and the
         /// parent task (xParentTaskID) in xTChildren. Both lists hold the same LinkTask instance,
-        /// so a change seen from one side shows on the other. Any parse error is swallowed and the
-        /// row is silently skipped, with no message, unlike CreateTaskPlan.
+        /// so a change seen from one side shows on the other. Any parse error shows a message and
+        /// the row is skipped, as in CreateTaskPlan.
         /// </summary>
         public static void CreateTaskLink(SqlDataReader oReader, List<Task> xLstTasks)
         {
@@ -172,7 +172,10 @@ namespace DaldaDex
                     xLstTasks[indx2].xTChildren.Add(xNew);
                 }
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
         }
         #endregion OBJECT CREATION
 
