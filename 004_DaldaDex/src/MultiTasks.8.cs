@@ -57,7 +57,7 @@ namespace DaldaDex
         { try { for (int i = 0; i < xLst.Count; i++) { if (xLst[i].xPhaseID.Substring(0, 3) == "101") UL_Plan_Phase(dbConn, xLst[i].xPhaseID, xLst[i].xLstTask); else UL_DPR_Phase(dbConn, xLst[i].xPhaseID, xLst[i].xLstTask); } Tasks.Refresh_All(null); return true; } catch { return false; } }//for saving manpower matrix after successfull import
                                                                                                                                                                                                                                                     //DAY LVL
         public static bool UL_Day_SI_SWF(SqlConnection DBConn, string xPhaseID, string xItemId9, string xWFID36, string xDate, List<Task> xLst)
-        { try { if (xPhaseID.Substring(0, 3) == "101") return false; UL_DPR_Day_SI_SWF(DBConn, xPhaseID, xItemId9, xWFID36, xDate, xLst); Tasks.Refresh_Day_SI_SWF(null, xPhaseID, xItemId9, xWFID36, xDate); return true; } catch { return false; } }
+        { try { if (xPhaseID.Substring(0, 3) == "101") return false; if (!UL_DPR_Day_SI_SWF(DBConn, xPhaseID, xItemId9, xWFID36, xDate, xLst)) return false; Tasks.Refresh_Day_SI_SWF(null, xPhaseID, xItemId9, xWFID36, xDate); return true; } catch { return false; } }
         /// <summary>
         /// Day-level saves exist only for DPR phases. A "101" phase returns false before anything
         /// is written. Unlike the whole-phase saves, a false from the DPR writer also skips the
