@@ -15,11 +15,14 @@ namespace DaldaDex
     public class PhDEFormDefs
     {
         private static List<PhDEFormDef> mLst = new List<PhDEFormDef>();
+        private static SqlTransaction mTrans = null;
+        private static bool mUpLoadOk = true;
+        private static bool mLoadFailed = false;
         private static bool ExeParamNonQuery(SqlConnection DBConn, string qry, List<SqlParameter> prms)
         {
             try
             {
-                using (var DBCmd = new SqlCommand(qry, DBConn) { CommandType = CommandType.Text })
+                using (var DBCmd = new SqlCommand(qry, DBConn, mTrans) { CommandType = CommandType.Text })
                 {
                     DBCmd.Parameters.AddRange(prms.ToArray());
                     _ = DBCmd.ExecuteNonQuery();
@@ -58,15 +61,34 @@ namespace DaldaDex
         }
         public static void UpLoad(SqlConnection DBConn)
         {
+            if (mLoadFailed)
+            {
+                return;
+            }
             try
             {
-                // The whole table is cleared and rewritten from mLst, so the database always ends
-                // up holding exactly what is in memory. Errors are swallowed.
-                _ = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjPhDEFormDef", false);
+                // The whole table is cleared and rewritten from mLst in one transaction, so the
+                // database ends up holding exactly what is in memory or is left as it was.
+                mTrans = DBConn.BeginTransaction();
+                mUpLoadOk = ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjPhDEFormDef", new List<SqlParameter>());
                 ActualDBUpLoad(DBConn, mLst);
+                if (mUpLoadOk)
+                {
+                    mTrans.Commit();
+                }
+                else
+                {
+                    _ = MessageBox.Show("Unable to save DPR Data Entry Form definitions", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    mTrans.Rollback();
+                }
             }
             catch
             {
+            }
+            finally
+            {
+                mTrans?.Dispose();
+                mTrans = null;
             }
         }
         public static void UpLoadSingle(SqlConnection DBConn, PhDEFormDef T)
@@ -127,7 +149,10 @@ namespace DaldaDex
                         string qry = "INSERT INTO dbo.PTM_PrjPhDEFormDef (xID9,xName,xSeqNo,xType,xWFSSId,xItemSSId,xShowItemGrp,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
                         // A failed block is not retried and does not stop later blocks, so a
                         // partial upload is possible.
-                        _ = ExeParamNonQuery(DBConn, qry, prms);
+                        if (!ExeParamNonQuery(DBConn, qry, prms))
+                        {
+                            mUpLoadOk = false;
+                        }
                     }
                     // The loop ends once the last slot tried is past the end. With exactly 200
                     // items a third, empty pass runs first. An empty list ends after the first
@@ -140,6 +165,7 @@ namespace DaldaDex
             }
             catch
             {
+                mUpLoadOk = false;
             }
         }
         public static List<PhDEFormDef> ActualDBDownLoad(SqlDataReader oReader)
@@ -166,6 +192,7 @@ namespace DaldaDex
             }
             catch
             {
+                mLoadFailed = true;
                 return new List<PhDEFormDef>();
             }
         }
@@ -175,11 +202,16 @@ namespace DaldaDex
             {
                 // The cache is cleared first, so a failed query leaves it empty rather than stale.
                 mLst.Clear();
+                mLoadFailed = false;
                 string qry = "SELECT * FROM dbo.PTM_PrjPhDEFormDef";
                 SqlCommand DBCmd = new SqlCommand(qry, DBConn) { CommandType = CommandType.Text };
                 using (SqlDataReader DBReader = DBCmd.ExecuteReader())
                 {
                     mLst.AddRange(ActualDBDownLoad(DBReader));
+                }
+                if (mLoadFailed)
+                {
+                    _ = MessageBox.Show("Unable to read DPR Data Entry Form definitions", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch
@@ -339,6 +371,7 @@ namespace DaldaDex
             {
                 mLst.Clear();
                 mLst.AddRange(xLst);
+                mLoadFailed = false;
                 if (DBConn == null)
                 {
                     return;
@@ -730,6 +763,7 @@ namespace DaldaDex
                 // failure leaves both as they were.
                 mLst.Clear();
                 mLst.AddRange(xLst);
+                mLoadFailed = false;
                 UpLoad(DBConn);
                 return true;
             }
