@@ -441,10 +441,12 @@ namespace DaldaDex
                     {
                         string xRPID = XX[0];
                         
-                        // When the name is not found, a message is shown but the row is still
-                        // added with whatever xRPID holds after the call.
+                        // When the name is not found, a message is shown and the row is skipped.
                         if (!Processors.xGetIDFromName(XX[0].Trim(), out xRPID))
+                        {
                             MessageBox.Show("InValid Res Pro");
+                            continue;
+                        }
                         double xL = 0,xB=0,xD=0;
                         // Fields that do not parse become 0 without any warning.
                         double.TryParse(XX[1],out xL);
