@@ -72,10 +72,10 @@ namespace DaldaDex
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ProcProcAssign WHERE xID = '" + xSqlStr(xID) + "' ", false)) return;
-                // If no cached item has this xID, X is null and the upload throws inside the empty
-                // catch. By then the row has already been deleted.
+                // If no cached item has this xID, nothing is deleted or inserted.
                 ProcProcAssign X = mLst.Find(p => p.xID == xID);
+                if (X == null) return;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ProcProcAssign WHERE xID = '" + xSqlStr(xID) + "' ", false)) return;
                 ActualDBUpLoad(DBConn, new List<ProcProcAssign> { X });
             }
             catch { }
@@ -676,6 +676,7 @@ namespace DaldaDex
                 List<string> xLstFormID = RTFormDef36s.xGetFormList("Production");
 
                 List<ResTransfer> xLstRT = ResTransfers.xGetList_ProcProcAssign(DBConn, xPPA, xDate, xLstFormID);
+                string xAll = "";
                 if (xLstRT.Count == 0)
                 {
                     xRow.Font.Color = System.Drawing.Color.Red;
@@ -710,9 +711,9 @@ namespace DaldaDex
                         str = str + " : " + WorkFronts.xGetNameFromID(xLstRT[i].xWFID9);
                     }
 
-                    // Each record overwrites the same cell, so only the last record's text
-                    // remains.
-                    xRow[2].Value = str;
+                    // Each record's text is appended to the same cell, so every record is shown.
+                    xAll = xAll.Length == 0 ? str : xAll + " ; " + str;
+                    xRow[2].Value = xAll;
 
                 }
             }
@@ -924,8 +925,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Unchecks only the machine nodes at level 2. Checks on parent nodes remain, and xSave
-        /// would still treat their machines as selected.
+        /// Unchecks the machine nodes at level 2 and their parent nodes, so xSave treats no
+        /// machine as selected.
         /// </summary>
         public static void xUnSelectAll(TreeView TV)
         {
@@ -933,8 +934,10 @@ namespace DaldaDex
             {
                 foreach (TreeNode t1 in TV.Nodes)
                 {
+                    t1.Checked = false;
                     foreach (TreeNode t2 in t1.Nodes)
                     {
+                        t2.Checked = false;
                         foreach (TreeNode t3 in t2.Nodes)
                         {
                             t3.Checked = false;
