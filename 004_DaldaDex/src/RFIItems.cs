@@ -66,7 +66,7 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma of the first row tuple.
                         string mySQL = "INSERT INTO dbo.PTM_PrjRFIItem (xID,xRFIItem,xSeqNo,xUserId,xTimeStamp) VALUES" + SB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, mySQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, mySQL, false)) { return false; }
                     }
 
                 } while (l < xLst.Count);
@@ -504,7 +504,7 @@ namespace DaldaDex
                  
                     WS.Columns[0].Width = 1000;
                 int r = 1;
-                List<RFIItem> xLstRFIItems = mLst.FindAll(p => p.xID.Substring(0, 9) == xID).ToList();
+                List<RFIItem> xLstRFIItems = mLst.FindAll(p => p.xID.Substring(0, 9) == xID).OrderBy(p => p.xSeqNo).ToList();
                 for (int i = 0; i < xLstRFIItems.Count; i++)
                 {
                     WS.Rows[r++][0].Value = xLstRFIItems[i].xRFIItem;
@@ -624,8 +624,7 @@ namespace DaldaDex
                 SR.Close();
                 mLst.Clear();
                 mLst.AddRange(xLstID);
-                UpLoad(DBConn);
-                return true;
+                return UpLoad(DBConn);
             }
             catch
             {
