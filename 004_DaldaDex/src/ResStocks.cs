@@ -76,7 +76,7 @@ namespace DaldaDex
                     if (xflag)
                     {
                         string sSQL = "INSERT INTO dbo.PTM_ResStock (xDate,xProcID,xResID,xQty,xV1,xV2,xV3,xRemark,xStyleID,xTimeStamp,xUserId) VALUES" + sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, sSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, sSQL, false)) { return false; }
                     }
                 } while (j < xLst.Count);
                 return true;
@@ -137,8 +137,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                return ActualDBUpLoad(DBConn, mLst);
             }
             catch
             {
@@ -158,8 +157,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                return ActualDBUpLoad(DBConn, mLst);
             }
             catch
             {
@@ -178,9 +176,8 @@ namespace DaldaDex
             {
                 mLst.RemoveAll(p => p.xStyleID == xStyleID && p.xDate == xDate);
                 mLst.AddRange(xLst);
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '" + xSqlStr(xStyleID) + "' AND xDate = '" + xSqlStr(xDate) + "'", false);
-                ActualDBUpLoad(DBConn, xLst);
-                return true;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '" + xSqlStr(xStyleID) + "' AND xDate = '" + xSqlStr(xDate) + "'", false)) { return false; }
+                return ActualDBUpLoad(DBConn, xLst);
             }
             catch { return false; }
         }
@@ -269,13 +266,12 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Clears the cache, but the rows read here are only returned and never cached.
+        /// The rows read here are only returned and never cached.
         /// </summary>
         public static List<ResStock> DL_StyleID_Date(SqlConnection DBConn, string xStyleID, string xDate)
         {
             try
             {
-                mLst.Clear();
                 SqlCommand oCommand = new SqlCommand("SELECT * FROM dbo.PTM_ResStock WHERE  xStyleID = @xStyleID AND xDate = @xDate", DBConn);
                 oCommand.CommandType = CommandType.Text;
                 oCommand.Parameters.AddWithValue("@xStyleID", xStyleID ?? "");
@@ -296,7 +292,6 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
                 // Matches on the first six characters of xStyleID, so every style sharing that
                 // prefix is included.
                 SqlCommand oCommand = new SqlCommand("SELECT * FROM dbo.PTM_ResStock WHERE LEFT( xStyleID,6) = @xFormId6 AND xDate = @xDate", DBConn);
@@ -316,13 +311,12 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Like DL_Date, but for all dates. The cache is cleared and not refilled.
+        /// Like DL_Date, but for all dates. The cache is not changed.
         /// </summary>
         public static List<ResStock> DL_FormID(SqlConnection DBConn, string xFormID)
         {
             try
             {
-                mLst.Clear();
                 SqlCommand oCommand = new SqlCommand("SELECT * FROM dbo.PTM_ResStock WHERE LEFT( xStyleID,6) = @xFormID", DBConn);
                 oCommand.CommandType = CommandType.Text;
                 oCommand.Parameters.AddWithValue("@xFormID", xFormID ?? "");
@@ -359,6 +353,7 @@ namespace DaldaDex
                 // xID must parse as a 64-bit integer. If it does not, nothing is deleted and no
                 // error reaches the caller.
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xID = " + Convert.ToInt64(xID).ToString(), false);
+                mLst.RemoveAll(p => p.xID == Convert.ToInt64(xID).ToString());
             }
             catch
             {
@@ -372,8 +367,9 @@ namespace DaldaDex
         /// </summary>
         public static void AddRange(SqlConnection DBConn, List<ResStock> xLst)
         {
+            List<ResStock> xSrc = xLst.ToList();
             mLst.Clear();
-            mLst.AddRange(xLst);
+            mLst.AddRange(xSrc);
             if (DBConn == null) { return; }
             UpLoadAll(DBConn);
         }
@@ -472,8 +468,7 @@ namespace DaldaDex
                         xL.Add(new ResStock(xDate, xR[0].Value.ToString(), xR[1].Value.ToString(), xTotBatch, xStyleID, xR[5].Value.ToString()));
                     }
                 }
-                UL_StyleID_Date(DBConn, xStyleID, xDate, xL);
-                return true;
+                return UL_StyleID_Date(DBConn, xStyleID, xDate, xL);
             }
             catch { return false; }
         }
