@@ -69,7 +69,7 @@ namespace DaldaDex
 
                         // Substring(1) drops the comma in front of the first tuple.
                         string xSQLx = "INSERT INTO dbo.PTM_PrjResTransporter (xResTransID,xResID,xUserId,xTimeStamp) VALUES" + xE.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSQLx, false);
+                        CQSQL.ExeNonQuery(DBConn, xSQLx, true);
                     }
 
                 } while (i < xLst.Count);
@@ -84,7 +84,7 @@ namespace DaldaDex
 
         /// <summary>
         /// Reads every row into a new list, with both IDs trimmed. If anything fails partway, the
-        /// rows read so far are discarded and an empty list is returned.
+        /// error is passed on to the caller.
         /// </summary>
         public static List<CQBClasses.ResTransporter> ActualDBDownLoad(SqlDataReader oReader)
         {
@@ -103,7 +103,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<CQBClasses.ResTransporter>();
+                throw;
             }
         }
 
@@ -178,10 +178,11 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the in-memory list with the table contents. On failure the list stays cleared.
+        /// Replaces the in-memory list with the table contents. On failure the previous list is kept.
         /// </summary>
         public static void DownLoad(SqlConnection DBConn)
         {
+            List<CQBClasses.ResTransporter> xOld = mLst.ToList();
             try
             {
                 mLst.Clear();
@@ -193,8 +194,10 @@ namespace DaldaDex
                     mLst = ActualDBDownLoad(oReader);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                mLst = xOld;
+                MessageBox.Show(ex.Message);
             }
         }
 
