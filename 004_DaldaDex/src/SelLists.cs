@@ -83,9 +83,9 @@ namespace DaldaDex
                     {
                         cmdIns.CommandText = "INSERT INTO dbo.PTM_PrjSelList (xType,xID,xSeqNo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
                         cmdIns.Connection = DBConn;
-                        // A failing batch is ignored, later batches are still sent, and the method
-                        // still returns true.
-                        try { cmdIns.ExecuteNonQuery(); } catch { }
+                        // A failing batch stops the upload, later batches are not sent, and the
+                        // method returns false.
+                        try { cmdIns.ExecuteNonQuery(); } catch { return false; }
                     }  
 
                 } while (sInd < xLst.Count);
