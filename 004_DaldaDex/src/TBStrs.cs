@@ -546,11 +546,10 @@ namespace DaldaDex
                 // Only when no open session exists, UserOut is read, which is the name of whoever
                 // closed it. That can be the user or someone forcing the logout.
                 pSB.AppendLine(" IF @xUserIsAlive = 0 ");
-                // Assigning a variable from a multi-row SELECT leaves it holding the last row
-                // processed, so this ordering decides which row's UserOut is returned. DateTimeOut
+                // TOP 1 keeps the first row of this ordering, the latest DateTimeOut. DateTimeOut
                 // is varchar, so it sorts as text, not as a date. With no rows at all, @xUserOut
                 // stays NULL.
-                pSB.AppendLine(" SELECT @xUserOut = UserOut  FROM [PTM_PlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
+                pSB.AppendLine(" SELECT TOP 1 @xUserOut = UserOut  FROM [PTM_PlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
 
                 pSB.AppendLine(" END ");
 
@@ -584,7 +583,7 @@ namespace DaldaDex
                 pSB.AppendLine(" SELECT @xUserIsAlive = COUNT(UserIn)  FROM [PTM_MyBookPlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID AND  UserOut = '-'");
 
                 pSB.AppendLine(" IF @xUserIsAlive = 0 ");
-                pSB.AppendLine(" SELECT @xUserOut = UserOut  FROM [PTM_MyBookPlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
+                pSB.AppendLine(" SELECT TOP 1 @xUserOut = UserOut  FROM [PTM_MyBookPlannerLogIns]  WHERE UserIn = @xUserIn AND MachineID = @MachineID ORDER BY DateTimeOut DESC ");
 
                 pSB.AppendLine(" END ");
 
@@ -723,7 +722,7 @@ namespace DaldaDex
                 // xKMtr is read as "km+m" with the plus sign replaced by a point, so "12+340"
                 // becomes 12.34. The input is built the same way: 12 and 340 give "12.340", so the
                 // row with the smallest absolute distance wins. An empty table returns no row.
-                pSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -CAST(cast(@ChFromKm as varchar) + '.' + cast(@ChFromMtr as varchar) AS float))");
+                pSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -CAST(cast(@ChFromKm as varchar) + '.' + RIGHT('000' + cast(@ChFromMtr as varchar), 3) AS float))");
 
                 pSB.AppendLine("END");
 
@@ -746,7 +745,7 @@ namespace DaldaDex
 
                 pSB.AppendLine("SELECT\tTOP 1 xKMtr");
                 pSB.AppendLine("FROM\t[dbo].[PTM_PrjBaseCH]");
-                pSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -CAST(cast(@ChToKm as varchar) + '.' + cast(@ChToMtr as varchar) AS float))");
+                pSB.AppendLine("ORDER BY ABS(CAST(REPLACE(xKMtr, '+', '.') AS float) -CAST(cast(@ChToKm as varchar) + '.' + RIGHT('000' + cast(@ChToMtr as varchar), 3) AS float))");
 
                 pSB.AppendLine("END");
 
