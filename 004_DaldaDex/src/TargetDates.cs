@@ -67,7 +67,8 @@ namespace DaldaDex
                         string strSQL = "INSERT INTO dbo.PTM_PrjTargetDate " +
                                         "(xID,xPlanID,xWFID9,xItemID,xComp,xStartDate,xEndDate,xSeqNo,xUserId,xTimeStamp) " +
                                         "VALUES" + xItems.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, strSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, strSQL, false))
+                        { return false; }
                     }
 
                 } while (counter < xLst.Count);
@@ -362,10 +363,10 @@ namespace DaldaDex
                     }
 
                     xComp = xRow[3].Value.ToString();
-                    // Cached entries for this work front, item and xComp are removed for every
-                    // plan, not only this one. This happens before the dates are checked, so a row
+                    // Cached entries of this plan for this work front, item and xComp are removed.
+                    // This happens before the dates are checked, so a row
                     // with blank or bad dates loses its entry.
-                    mLst.RemoveAll(p => p.xWFID9 == xWFID9 && p.xItemID == xItemID && p.xComp == xComp);
+                    mLst.RemoveAll(p => p.xPlanID == xPlan.xID && p.xWFID9 == xWFID9 && p.xItemID == xItemID && p.xComp == xComp);
 
 
                     DateTime xStartDate = DateTime.Now;
