@@ -149,9 +149,8 @@ namespace DaldaDex
                 }
 
 
-                // Every path out of this method returns false, including the path where all steps
-                // succeed.
-                return false;
+                // Returns true only when every step succeeds.
+                return true;
             }
             catch
             {
@@ -353,9 +352,8 @@ namespace DaldaDex
                     aLst[i].RDTo = rdValue2;
                 }
 
-                // This step returns true once conversion succeeds, whatever AddRange reports.
-                QtByLBDs.AddRange(DBConn, aLst);
-                return true;
+                // Once conversion succeeds, this step returns what AddRange reports.
+                return QtByLBDs.AddRange(DBConn, aLst);
             }
             catch
             {
