@@ -73,7 +73,8 @@ public class WFItems
     {
         try
         {
-            CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjWFItem1");
+            if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjWFItem1"))
+                return false;
             return ActualDBUpLoad(DBConn, mLst);
         }
         catch
@@ -181,7 +182,8 @@ public class WFItems
                     // Substring(1) drops the leading comma that the first appended tuple brought
                     // with it.
                     string xSTIns = "INSERT INTO dbo.PTM_PrjWFItem1 (SeqNo,ItemId,WFId9,L,B,D,LayerLag,xKXLevelName,xUserId,xTimeStamp) VALUES" + xSt.ToString().Substring(1);
-                    CQSQL.ExeNonQuery(DBConn, xSTIns);
+                    if (!CQSQL.ExeNonQuery(DBConn, xSTIns))
+                        return false;
                 }
             } while (j < xLst.Count);
             return true;
@@ -1219,6 +1221,7 @@ public class WFItems
             Resources.DownLoad(dbConn);
             WorkFronts.DownLoadAllAln(dbConn);
             DownLoad(dbConn);
+            if (CQSQL.ExeScaler(dbConn, "SELECT COUNT(*) FROM dbo.PTM_PrjWFItem1") != mLst.Count) { return; }
             List<string> xLstItem = Resources.xGetList9or12().Select(p => p.xID).ToList();
             List<DrareRel.WFItem> xLst = mLst.FindAll(p => !xLstItem.Contains(p.ItemId));
             // Invalid rows are written to the sheet before they are removed from mLst, because the
@@ -1420,9 +1423,10 @@ public class WFItems
 
 
 
-            // All type "1" work fronts are cleared from memory, even those missing from the file.
-            // An empty file therefore removes every such row when it is uploaded.
-            mLst.RemoveAll(p => p.WFId9.Substring(0, 1) == "1");
+            // Type "1" items on all type "1" work fronts are cleared from memory, even those
+            // missing from the file. An empty file therefore removes every such row when it is
+            // uploaded.
+            mLst.RemoveAll(p => p.WFId9.Substring(0, 1) == "1" && p.ItemId.Substring(0, 1) == "1");
             List<string> xLstWFIDs = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFIDs.Count; i++)
             {
@@ -1776,10 +1780,9 @@ public class WFItems
 
 
 
-            // Removes "9" items and every row on work fronts whose fourth character is "9",
-            // whatever the item type. Only rows whose ItemId starts with "9" are written back by
-            // UpLoadByFlag.
-            mLst.RemoveAll(p => p.ItemId.Substring(0, 1) == "9" || p.WFId9.Substring(3, 1) == "9");
+            // Removes every "9" item, whatever its work front. Only rows whose ItemId starts with
+            // "9" are written back by UpLoadByFlag.
+            mLst.RemoveAll(p => p.ItemId.Substring(0, 1) == "9");
 
             List<string> xLstWFID6s = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFID6s.Count; i++)
@@ -1794,8 +1797,8 @@ public class WFItems
 
 
 
-            // The database is rewritten only for ItemIds starting with "9", so other item types
-            // removed from memory above remain in the table until the next full upload.
+            // The database is rewritten only for ItemIds starting with "9", which matches what was
+            // removed from memory above.
             UpLoadByFlag(DBConn, "9");
             return true;
         }
