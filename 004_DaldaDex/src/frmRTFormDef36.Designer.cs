@@ -255,7 +255,7 @@ namespace DaldaDex
             TVGenStyleProc1_123.Size = new Size(337, 312);
             TVGenStyleProc1_123.TabIndex = 241;
             TVGenStyleProc1_123.DrawNode += TV_DrawNode;
-            TVGenStyleProc1_123.NodeMouseClick += TVGenStyleProc1_123_NodeMouseDoubleClick;
+            TVGenStyleProc1_123.NodeMouseDoubleClick += TVGenStyleProc1_123_NodeMouseDoubleClick;
             // 
             // lblGenStyleProc1_123
             // 
