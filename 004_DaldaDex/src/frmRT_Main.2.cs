@@ -82,9 +82,9 @@ namespace DaldaDex
                 this.WindowState = FormWindowState.Maximized;
             
             }
-            catch
+            catch (Exception ex)
             {
-            
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -304,6 +304,7 @@ namespace DaldaDex
                     {
                         xPopGenWS();
                     }
+                    else { MessageBox.Show("Entries Not Saved"); }
                 }
                 else 
                 {
@@ -313,9 +314,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -809,13 +810,13 @@ namespace DaldaDex
 
                 // The whole list is written for this style and date in one call, then the sheet is
                 // reloaded from the database.
-                ResTransfers.UL_Date_DEStyleID9(conCQ, xRTStyleID, xDate, xList);
+                if (!ResTransfers.UL_Date_DEStyleID9(conCQ, xRTStyleID, xDate, xList)) { MessageBox.Show("Save Failed"); }
 
                 PopShDE();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
             conCQ.Close();
