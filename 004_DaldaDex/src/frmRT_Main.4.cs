@@ -492,11 +492,12 @@ namespace DaldaDex
                 // The connection is opened only after confirmation and validation, so a declined
                 // or invalid save never reaches the database.
                 DBConn.Open();
-                ResTransfers.UL_Date_StyleID6(DBConn, mForm36.xId6, xDate, xResTransfers);
+                if (!ResTransfers.UL_Date_StyleID6(DBConn, mForm36.xId6, xDate, xResTransfers)) { MessageBox.Show("Save Failed"); }
                 PopShDE();
              }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -698,11 +699,12 @@ namespace DaldaDex
                     return;
                 }
                 DBConn.Open();
-                ResTransfers.UL_StyleID6(DBConn, mForm36.xId6, xResTransfers);
+                if (!ResTransfers.UL_StyleID6(DBConn, mForm36.xId6, xResTransfers)) { MessageBox.Show("Save Failed"); }
                 PopShDE();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
