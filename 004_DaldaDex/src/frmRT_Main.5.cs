@@ -106,7 +106,7 @@ namespace DaldaDex
             {
                 txtApproval1Date.Text = mDate.ToString("dd.MM.yyyy");
                 RTFormDef912s.xPopCmbList(cmbApproval1GenStyle, mForm36.xId6, "Gen");
-                SpShApproval2.ActiveWorksheet.GetUsedRange().Clear();
+                SpShApproval1.ActiveWorksheet.GetUsedRange().Clear();
                 string xStyle = Application.UserAppDataRegistry.GetValue("frmPTMRT_456_StyleGen", "").ToString();
                 // If the saved style is not found, this leaves no style selected.
                 cmbApproval1GenStyle.SelectedIndex = cmbApproval1GenStyle.FindStringExact(xStyle);
