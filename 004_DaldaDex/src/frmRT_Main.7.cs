@@ -283,8 +283,9 @@ namespace DaldaDex
                 // under their new style.
                 PopWS_All6(DBConn, xFlag);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -390,8 +391,9 @@ namespace DaldaDex
 
                 PopWS_9(DBConn, TVMD.SelectedNode.Name, xFlag);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -616,7 +618,7 @@ namespace DaldaDex
                 CalME.Visible = false;
                 mDate = CalME.SelectionStart;
                 txtMEDate.Text = mDate.ToString("dd.MM.yyyy");
-                xPopGenWS();
+                xPopMEWS();
             }
             catch
             {
