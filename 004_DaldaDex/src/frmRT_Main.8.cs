@@ -66,14 +66,17 @@ namespace DaldaDex
                     // The grid is rebuilt only when the insert reports success.
                     if (ResTransfers.UL_LstNew(DBConn, mLst))
                         xPopGenWS();
+                    else
+                        MessageBox.Show("Entries Not Saved");
                 }
                 else
                 {
                     MessageBox.Show(lstr_Message.ToString());
                 };
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -300,12 +303,13 @@ namespace DaldaDex
                     structobj0.xStyleID = xStyleID;
                     // The column name tells UpdateDBEntry which approval is being set. The second
                     // approval passes "xApproval2".
-                    ResTransfers.UpdateDBEntry(DBConn, structobj0, "xApproval1");
+                    if (!ResTransfers.UpdateDBEntry(DBConn, structobj0, "xApproval1")) { MessageBox.Show("Update Failed"); break; }
                 }
                 xPopWS(cmbApproval1GenStyle, SpShApproval1.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -512,12 +516,13 @@ namespace DaldaDex
                 {
                     if (!RTSpSh.GetRowDataById(lstIDs[ii], mForm36, CQBClasses.GVar.ConnString.UserID, xapproval_timestamp, out structobj0)) return;
                     structobj0.xStyleID = xStyleID;
-                    ResTransfers.UpdateDBEntry(DBConn, structobj0, "xApproval2");
+                    if (!ResTransfers.UpdateDBEntry(DBConn, structobj0, "xApproval2")) { MessageBox.Show("Update Failed"); break; }
                 }
                 xPopWSApproval2(cmbApproval2GenStyle, SpShApproval2.Document);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
