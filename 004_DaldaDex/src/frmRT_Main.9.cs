@@ -269,6 +269,7 @@ namespace DaldaDex
                 }
             }
             catch (Exception) { }
+            finally { myConnection.Close(); }
         }
 
         /// <summary>
@@ -590,6 +591,7 @@ namespace DaldaDex
 
             }
             catch (Exception) { }
+            finally { myConnection.Close(); }
         }
 
         private void btnDPRReadFile_Click(object sender, EventArgs e)
