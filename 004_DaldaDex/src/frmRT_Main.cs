@@ -380,7 +380,7 @@ namespace DaldaDex {
             try {
                 List<ResTransfer> xLstRT = mLstForImage.FindAll(p =>
                                                              p.xWFID9 != null
-                                                             && p.xWFID9.Length == 6
+                                                             && p.xWFID9.Length == 9
                                                              && p.xWFID9.Substring(0, 1) == "1");
 
                 List<WorkFront> xLstFolder6 = WorkFronts.xGetList6().FindAll(p => p.xID.Substring(0, 1) == "1");
@@ -388,10 +388,9 @@ namespace DaldaDex {
                     TreeNode xNodeFirst = xNode.Nodes.Add(xLstFolder6[i].xID, xLstFolder6[i].xName);
                     List<WorkFront> xLstFol9 = WorkFronts.xGetList9By6(xLstFolder6[i].xID);
                     for (int j = 0; j < xLstFol9.Count; j++) {
-                        // A level-9 work front is listed when any entry's 6-character xWFID9
-                        // equals its ID, so this relies on xGetList9By6 returning items whose IDs
-                        // are comparable with a 6-character key.
-                        if (xLstRT.FindAll(p => p.xWFID9.Substring(0, 6) == xLstFol9[j].xID).Count > 0) {
+                        // A level-9 work front is listed when any entry's 9-character xWFID9
+                        // equals its ID.
+                        if (xLstRT.FindAll(p => p.xWFID9.Substring(0, 9) == xLstFol9[j].xID).Count > 0) {
                             xNodeFirst.Nodes.Add(xLstFol9[j].xID, xLstFol9[j].xName);
                         }
                     }
@@ -410,7 +409,7 @@ namespace DaldaDex {
             try {
                 List<ResTransfer> xLstRT = mLstForImage.FindAll(p =>
                                                              p.xWFID9 != null
-                                                             && p.xWFID9.Length == 6
+                                                             && p.xWFID9.Length == 9
                                                              && p.xWFID9.Substring(0, 1) == "2");
 
                 List<WorkFront> xLstFolder6 = WorkFronts.xGetList6().FindAll(p => p.xID.Substring(0, 1) == "2");
@@ -418,7 +417,7 @@ namespace DaldaDex {
                     TreeNode xNodeFirst = xNode.Nodes.Add(xLstFolder6[i].xID, xLstFolder6[i].xName);
                     List<WorkFront> xLstFol9 = WorkFronts.xGetList9By6(xLstFolder6[i].xID);
                     for (int j = 0; j < xLstFol9.Count; j++) {
-                        if (xLstRT.FindAll(p => p.xWFID9.Substring(0, 6) == xLstFol9[j].xID).Count > 0) {
+                        if (xLstRT.FindAll(p => p.xWFID9.Substring(0, 9) == xLstFol9[j].xID).Count > 0) {
                             xNodeFirst.Nodes.Add(xLstFol9[j].xID, xLstFol9[j].xName);
                         }
                     }
@@ -437,7 +436,7 @@ namespace DaldaDex {
             try {
                 List<ResTransfer> xLstRT = mLstForImage.FindAll(p =>
                                                              p.xWFID9 != null
-                                                             && p.xWFID9.Length == 6
+                                                             && p.xWFID9.Length == 9
                                                              && p.xWFID9.Substring(0, 1) == "9");
 
                 List<WorkFront> xLstFolder6 = WorkFronts.xGetList6().FindAll(p => p.xID.Substring(0, 1) == "9");
@@ -445,7 +444,7 @@ namespace DaldaDex {
                     TreeNode xNodeFirst = xNode.Nodes.Add(xLstFolder6[i].xID, xLstFolder6[i].xName);
                     List<WorkFront> xLstFol9 = WorkFronts.xGetList9By6(xLstFolder6[i].xID);
                     for (int j = 0; j < xLstFol9.Count; j++) {
-                        if (xLstRT.FindAll(p => p.xWFID9.Substring(0, 6) == xLstFol9[j].xID).Count > 0) {
+                        if (xLstRT.FindAll(p => p.xWFID9.Substring(0, 9) == xLstFol9[j].xID).Count > 0) {
                             xNodeFirst.Nodes.Add(xLstFol9[j].xID, xLstFol9[j].xName);
                         }
                     }
@@ -528,10 +527,9 @@ namespace DaldaDex {
             try {
                 List<Processor> xLstLvl3 = Processors.xGetList3();
                 for (int i = 0; i < xLstLvl3.Count; i++) {
-                    // Only this branch indexes xProc1 without a null or length check, so one entry
-                    // with a null or short xProc1 throws here and the empty catch leaves the
-                    // Processor branch with whatever nodes were already added.
-                    List<ResTransfer> xLstRTLvl3 = mLstForImage.FindAll(p => p.xProc1.Substring(0, 3) == xLstLvl3[i].xID);
+                    // Entries with a null or short xProc1 are skipped so they cannot match a
+                    // processor group.
+                    List<ResTransfer> xLstRTLvl3 = mLstForImage.FindAll(p => p.xProc1 != null && p.xProc1.Length >= 3 && p.xProc1.Substring(0, 3) == xLstLvl3[i].xID);
 
                     //가공구 Level 6
                     if (xLstRTLvl3.Count > 0) {
@@ -540,7 +538,7 @@ namespace DaldaDex {
                             // Filtering from xLstRTLvl3 rather than the whole image list keeps
                             // each level's search inside its parent's matches, so deeper levels
                             // scan fewer entries.
-                            List<ResTransfer> xLstRTLvl6 = xLstRTLvl3.FindAll(p => p.xProc1.Substring(0, 6) == xLstLvl6[j].xID);
+                            List<ResTransfer> xLstRTLvl6 = xLstRTLvl3.FindAll(p => p.xProc1.Length >= 6 && p.xProc1.Substring(0, 6) == xLstLvl6[j].xID);
                             // This repeats the level-3 test, so every level-6 processor under a
                             // matched level-3 group gets a node; the empty-node removal below is
                             // what actually hides groups with no matching entries.
