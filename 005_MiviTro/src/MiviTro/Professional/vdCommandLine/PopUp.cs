@@ -304,8 +304,8 @@ namespace MiviTro.Professional.vdCommandLine
             if (mCommandLine.mcommands.Count == 0) return;
 
             // mIcons can be null here, either because LoadImages returned early or because
-            // Unitialize cleared it, and then this line throws.
-            if (mCommandLine.PopupFormShowIcons == true && mIcons.Images.Count == 0)
+            // Unitialize cleared it, and a null list is treated like an empty one.
+            if (mCommandLine.PopupFormShowIcons == true && (mIcons == null || mIcons.Images.Count == 0))
             {
                 //load images
                 LoadImages();
@@ -423,6 +423,7 @@ namespace MiviTro.Professional.vdCommandLine
 
             if (!Kernel32.IsWindowsPlatform)
             {
+                if (this.list.SelectedItem == null) return;
 
                 this.mCommandLine.PostExecuteCommand(this.list.SelectedItem.ToString());
                 return;
