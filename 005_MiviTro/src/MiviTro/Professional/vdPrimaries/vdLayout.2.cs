@@ -417,7 +417,7 @@ namespace MiviTro.Professional.vdPrimaries
                 // pixels high turns a view size of 100 into 150.
                 this.Render.ViewSize *= ((double)control.Height) / ((double)oldHeight);
             }
-            Document.GlobalRenderProperties.Update();
+            if (Document != null) Document.GlobalRenderProperties.Update();
             Invalidate();
         }
 
@@ -461,11 +461,11 @@ namespace MiviTro.Professional.vdPrimaries
             // In perspective only the event is raised and no axis is drawn.
             if (render.PerspectiveMod == vdRender.VdConstPerspectiveMod.PerspectON)
             {
-                document.RaiseOnDrawOverAll(render);
+                if (document != null) document.RaiseOnDrawOverAll(render);
                 return;
             }
             // The axis is drawn only when RaiseOnDrawOverAll returns false.
-            if (!document.RaiseOnDrawOverAll(render))
+            if (document == null || !document.RaiseOnDrawOverAll(render))
                 if (render.ShowUCSAxis && (document == null || document.ShowUCSAxis))
                     DrawCCSAxis(user2world, render, true, true, true, true, render.Palette.Forground, Color.Red, Color.Green, Color.Blue, true, true, render.GlobalProperties.CSAxisWidthScaled, render.GlobalProperties.CSAxisSizeScaled);
         }
