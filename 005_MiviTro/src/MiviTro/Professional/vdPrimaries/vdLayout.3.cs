@@ -876,7 +876,7 @@ namespace MiviTro.Professional.vdPrimaries
 					// Model space takes the first viewport of this layout that is not null, not
 					// deleted and turned on. If none qualifies, the layout stays in paper space,
 					// but the history entry and after-modify event are still raised.
-					if (mActiveViewPort == null)
+					if (ActiveViewPort == null)
 					{
 						foreach (MiviTro.Professional.vdFigures.vdViewport oVPort in this.GetViewports())
 						{
