@@ -550,7 +550,7 @@ namespace MiviTro.Professional.vdPrimaries
                                                         // taken from the opposite, fixed endpoint rather
                                                         // than LastPoi. The normal per-mode query is then
                                                         // skipped for this segment.
-                                                        if ((mode & MiviTro.Geometry.OsnapMode.TANG) == MiviTro.Geometry.OsnapMode.TANG && obj.segments.Count == 1 && Action is CmdMoveGripPoints)
+                                                        if (tmode == MiviTro.Geometry.OsnapMode.TANG && obj.segments.Count == 1 && Action is CmdMoveGripPoints)
                                                         {
                                                             CmdMoveGripPoints cc = Action as CmdMoveGripPoints;
                                                             if (cc.GripIndexes.Count == 1 && cc.GripIndexes[0].Count == 1 && cc.GripIndexes[0].Count == 1)
@@ -561,10 +561,10 @@ namespace MiviTro.Professional.vdPrimaries
                                                                     {
                                                                         vdLine cc1 = cc.Selection[0] as vdLine;
                                                                         gPoint pickpoi2 = LastPoi ;
-                                                                        if (cc.GripIndexes[0][0] == 1) pickpoi2 = cc1.StartPoint;
-                                                                        else if((cc.GripIndexes[0][0] == 0)) pickpoi2 = cc1.EndPoint;
+                                                                        if (cc.GripIndexes[0][0] == 1) pickpoi2 = Document.World2ViewMatrix.Transform(cc1.StartPoint);
+                                                                        else if((cc.GripIndexes[0][0] == 0)) pickpoi2 = Document.World2ViewMatrix.Transform(cc1.EndPoint);
                                                                         skipFigureGetOsnaps = true;
-                                                                        fig.getOsnapPoints(objMatrix, mode, pickpoi, pickpoi2, obj.segments[ii].segmentIndex, ps );
+                                                                        fig.getOsnapPoints(objMatrix, tmode, pickpoi, pickpoi2, obj.segments[ii].segmentIndex, ps );
                                                                     }
                                                                     else if(cc.Selection[0] is vdPolyline  )
                                                                     {
@@ -572,10 +572,10 @@ namespace MiviTro.Professional.vdPrimaries
                                                                         if (cc1.Flag == enumPolyFlag.Open && cc1.SPlineFlag == enumPolySplineFlag.Both && cc1.VertexList.Count == 2 && cc1.VertexList[0].Bulge == 0 )
                                                                         {
                                                                             gPoint pickpoi2 = LastPoi;
-                                                                            if (cc.GripIndexes[0][0] == 1) pickpoi2 = cc1.VertexList[0];
-                                                                            else if ((cc.GripIndexes[0][0] == 0)) pickpoi2 = cc1.VertexList[1];
+                                                                            if (cc.GripIndexes[0][0] == 1) pickpoi2 = Document.World2ViewMatrix.Transform(cc1.VertexList[0]);
+                                                                            else if ((cc.GripIndexes[0][0] == 0)) pickpoi2 = Document.World2ViewMatrix.Transform(cc1.VertexList[1]);
                                                                             skipFigureGetOsnaps = true;
-                                                                            fig.getOsnapPoints(objMatrix, mode, pickpoi, pickpoi2, obj.segments[ii].segmentIndex, ps);
+                                                                            fig.getOsnapPoints(objMatrix, tmode, pickpoi, pickpoi2, obj.segments[ii].segmentIndex, ps);
                                                                         }
                                                                     }
 
