@@ -58,6 +58,8 @@ namespace MiviTro.Professional.vdPrimaries
                                 break;
 						fig = null;
 					}
+					if (fig != null)
+						break;
 				}
 			}
 			return fig;
