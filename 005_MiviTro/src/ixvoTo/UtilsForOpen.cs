@@ -372,9 +372,12 @@ namespace ixvoTo
                                 clr.MaterialImage = imagedef;
                                 // The inverse of the texture transform is multiplied into the
                                 // material matrix that the colour already has.
-                                Matrix dirMat = GetMatrix(texture.TextureTransform);
-                                Matrix yUp = dirMat.GetInvertion();
-                                clr.MaterialMatrix *= yUp;
+                                if (texture.TextureTransform != null)
+                                {
+                                    Matrix dirMat = GetMatrix(texture.TextureTransform);
+                                    Matrix yUp = dirMat.GetInvertion();
+                                    clr.MaterialMatrix *= yUp;
+                                }
                             }
                         }
                     }
@@ -644,7 +647,7 @@ namespace ixvoTo
                 if (circlecenter != (gPoint)null)
                     startParam = circlecenter.GetAngle(pt1);
                 else
-                    startParam = startPoint.Distance3D(pt1);
+                    startParam = startPoint.Distance3D(pt1) / curve.Length();
             }
             if (!double.IsNaN(trim2.IfcParameterValue)) endParam = CurveParam(curve, tc.Database, trim2.IfcParameterValue);
             else if (trim2.IfcCartesianPoint != 0 && tc.Database[trim2.IfcCartesianPoint] is IfcCartesianPoint)
@@ -654,7 +657,7 @@ namespace ixvoTo
                 if (circlecenter != (gPoint)null)
                     endParam = circlecenter.GetAngle(pt2);
                 else
-                    endParam = startPoint.Distance3D(pt2);
+                    endParam = startPoint.Distance3D(pt2) / curve.Length();
             }
 
             if (curve is vdCircle)
@@ -704,6 +707,7 @@ namespace ixvoTo
                 {
                     IfcLine line = ifccurve.BasisCurve as IfcLine;
                     Vector dir = new Vector(line.Dir.Orientation.DirectionRatioX, line.Dir.Orientation.DirectionRatioY, line.Dir.Orientation.DirectionRatioZ);
+                    dir.Normalize(); dir *= line.Dir.Magnitude;
                     // The basis line becomes a segment from Pnt to Pnt + direction. Break then
                     // places the trimmed ends along it.
                     gPoint startpoint, endpoint = startpoint = new gPoint(line.Pnt.Coordinates.Item1, line.Pnt.Coordinates.Item2, line.Pnt.Coordinates.Item3);
@@ -882,7 +886,7 @@ namespace ixvoTo
             double thk = 0.0;
             if (fig1 is vdSectionPath)
                 thk = (fig1 as vdSectionPath).Path[0].Length();
-            else if (fig1.XProperties["IFC_thick"] != null) thk = (double)fig1.XProperties["IFC_thick"];
+            else if (fig1 != null && fig1.XProperties["IFC_thick"] != null) thk = (double)fig1.XProperties["IFC_thick"];
             // A bounded half-space is a section path. Its height is raised by thk so that it spans
             // the first operand, and it is then meshed and sliced by its base plane.
             if (fig2 != null && fig2.XProperties["IFC_section"] != null)
@@ -903,7 +907,7 @@ namespace ixvoTo
                 p1.XProperties["IFC_thick"] = thk;
             // A plain half-space is applied by slicing p1 in place. p2 then stays null, so the
             // sliced p1 is returned.
-            if (p1 != null && fig2.XProperties["IFC_section_slice"] != null)
+            if (p1 != null && fig2 != null && fig2.XProperties["IFC_section_slice"] != null)
             {
                 Object[] obj = fig2.XProperties["IFC_section_slice"] as Object[];
                 Slice(p1, obj[0] as gPoint, obj[1] as Vector, true, false, product, doc.Document);
@@ -1058,11 +1062,12 @@ namespace ixvoTo
                 IfcRevolvedAreaSolid revolved = ritem as IfcRevolvedAreaSolid;
                 Matrix mat2 = PlaceMentMatrix(revolved.Position);
                 double angle = revolved.Angle;
-                // The angle is converted to radians, normalised, and stored as a fraction of a
-                // full turn. For example, 90 degrees gives EndParam 0.25.
+                // The angle is converted to radians, normalised (a full turn is kept), and stored
+                // as a fraction of a full turn. For example, 90 degrees gives EndParam 0.25.
                 if (!revolved.Database.Factory.Options.AngleUnitsInRadians)
                     angle = Globals.DegreesToRadians(angle);
-                angle = Globals.FixAngle(angle);
+                if (!Globals.AreEqual(angle, 2.0 * Math.PI, Globals.DefaultAngularEquality))
+                    angle = Globals.FixAngle(angle);
                 vdArray<vdArray<vdCurve>> innercurves;
                 vdArray<vdCurve> curves = GetProfilesCurves(revolved.SweptArea, doc, out innercurves);
                 gPoint center = new gPoint(revolved.Axis.Location.Coordinates.Item1, revolved.Axis.Location.Coordinates.Item2, revolved.Axis.Location.Coordinates.Item3);
@@ -1176,7 +1181,8 @@ namespace ixvoTo
                     Matrix wcs2ecs = new Matrix();
                     // Each face is rotated into its own plane before clipping, and its z is
                     // restored afterwards.
-                    wcs2ecs.ApplyWCS2ECS(vdirection);
+                    if (vdirection != (gPoint)null)
+                        wcs2ecs.ApplyWCS2ECS(vdirection);
                     wcs2ecs.Transform(ctrlpts);
                     double currz = ctrlpts[0].z;
                     outctrlpts.AddItem(ctrlpts);
@@ -1462,7 +1468,10 @@ namespace ixvoTo
             {
                 IfcCompositeProfileDef cprofile = profile as IfcCompositeProfileDef;
                 for (int i = 0; i < cprofile.Profiles.Count; i++)
-                    curves.AddRange(GetProfilesCurves(cprofile.Profiles[i], doc, out innercurves));
+                {
+                    curves.AddRange(GetProfilesCurves(cprofile.Profiles[i], doc, out vdArray<vdArray<vdCurve>> partinner));
+                    foreach (vdArray<vdCurve> ic in partinner) innercurves.AddItem(ic);
+                }
             }
             else if (profile is IfcCShapeProfileDef)
             {
@@ -1834,7 +1843,7 @@ namespace ixvoTo
                 IfcCartesianTransformationOperator mat = mapped.MappingTarget;
                 // The scale is uniform unless the operator is non-uniform, in which case Y and Z
                 // take their own factors. Missing factors stay 1.
-                double scaleX = 1.0, scaleY = 1.0, scaleZ = 1.0; if (!double.IsNaN(mat.Scale)) scaleX = mat.Scale;
+                double scaleX = 1.0, scaleY = 1.0, scaleZ = 1.0; if (!double.IsNaN(mat.Scale)) scaleX = scaleY = scaleZ = mat.Scale;
                 Matrix mat1 = new Matrix(); if (mat.Axis1 != null) mat1.Xdir = new Vector(mat.Axis1.DirectionRatioX, mat.Axis1.DirectionRatioY, mat.Axis1.DirectionRatioZ);
                 if (mat.Axis2 != null) mat1.Ydir = new Vector(mat.Axis2.DirectionRatioX, mat.Axis2.DirectionRatioY, mat.Axis2.DirectionRatioZ);
                 mat1.Offset = new gPoint(mat.LocalOrigin.Coordinates.Item1, mat.LocalOrigin.Coordinates.Item2, mat.LocalOrigin.Coordinates.Item3);
