@@ -243,7 +243,12 @@ namespace ixvoTo
         }
         public void RemoveAll()
         {
-            // The items are cleared without resetting their owners or the active building.
+            // The items are detached from this collection, then cleared together with the active building.
+            for (int i = 0; i < Count; i++)
+            {
+                this[i].InternalSetOwner(null);
+            }
+            mActive = null;
             mitems.Clear();
         }
     }
