@@ -14,14 +14,15 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces the stored roles of one project and user with those held in memory. Any failure
-        /// is swallowed, so a delete that succeeded followed by a failed insert leaves that pair
-        /// with no rows in the table.
+        /// is swallowed; the delete and inserts run in one transaction, so a failed insert leaves
+        /// that pair's rows as they were.
         /// </summary>
         public static void UpLoadSinglePrjAndUser(SqlConnection DBCQMasterConn, string xPrjID, string xUserID)
         {
             try
             {
-                using (SqlCommand xDelCmd = new SqlCommand("DELETE FROM dbo.PTM_MyBookAssignRole WHERE xPrjID = @xPrjID AND xUserID = @xUserID ", DBCQMasterConn))
+                using SqlTransaction xTran = DBCQMasterConn.BeginTransaction();
+                using (SqlCommand xDelCmd = new SqlCommand("DELETE FROM dbo.PTM_MyBookAssignRole WHERE xPrjID = @xPrjID AND xUserID = @xUserID ", DBCQMasterConn, xTran))
                 {
                     xDelCmd.Parameters.AddWithValue("@xPrjID", xPrjID ?? "");
                     xDelCmd.Parameters.AddWithValue("@xUserID", xUserID ?? "");
@@ -67,11 +68,13 @@ namespace DaldaDex
                         string xSaveQuery = "INSERT INTO dbo.PTM_MyBookAssignRole (xPrjID,xUserID,xRoleID) VALUES" + xStr.ToString().Substring(1);
                         xCmd.CommandText = xSaveQuery;
                         xCmd.Connection = DBCQMasterConn;
+                        xCmd.Transaction = xTran;
                         xCmd.ExecuteNonQuery();
                     }
                     xCmd.Dispose();
                 }
                 while (i < xLst.Count);
+                xTran.Commit();
             }
             catch
             {
@@ -79,14 +82,15 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Rewrites the whole table from the in-memory list. Everything is deleted first, so a
-        /// failure part way leaves only the batches already inserted.
+        /// Rewrites the whole table from the in-memory list. The delete and inserts run in one
+        /// transaction, so a failure part way leaves the table as it was.
         /// </summary>
         public static void UpLoad(SqlConnection DBCQMasterConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBCQMasterConn, "DELETE FROM dbo.PTM_MyBookAssignRole  ");
+                using SqlTransaction xTran = DBCQMasterConn.BeginTransaction();
+                new SqlCommand("DELETE FROM dbo.PTM_MyBookAssignRole  ", DBCQMasterConn, xTran).ExecuteNonQuery();
                 int i = 0;
                 int j = 0;
                 do
@@ -114,11 +118,13 @@ namespace DaldaDex
                         string xSaveQuery = "INSERT INTO dbo.PTM_MyBookAssignRole (xPrjID,xUserID,xRoleID) VALUES" + xStr.ToString().Substring(1);
                         xCmd.CommandText = xSaveQuery;
                         xCmd.Connection = DBCQMasterConn;
+                        xCmd.Transaction = xTran;
                         xCmd.ExecuteNonQuery();
                     }
                     xCmd.Dispose();
                 }
                 while (i < mLst.Count);
+                xTran.Commit();
             }
             catch
             {
@@ -127,8 +133,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Values are trimmed because fixed-width columns can come back padded, and the in-memory
-        /// matching uses exact string equality. On any read error an empty list is returned, not a
-        /// partial one.
+        /// matching uses exact string equality. A read error is passed on, so DownLoad keeps the
+        /// cache it had and does not count the load as done.
         /// </summary>
         public static List<MBAssignPrjRole> ActualDBDownLoad(SqlDataReader oReader)
         {
@@ -147,7 +153,7 @@ namespace DaldaDex
             }
             catch
             {
-                return new List<MBAssignPrjRole>();
+                throw;
             }
         }
 

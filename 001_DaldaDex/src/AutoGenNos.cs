@@ -38,17 +38,19 @@ namespace DaldaDex
         private static List<AutoGenNo> mLst = new List<AutoGenNo>();
         /// <summary>
         /// Deletes every row and then reinserts the cache, so the table ends up mirroring mLst
-        /// exactly.
+        /// exactly. Both run in one transaction, so a failed insert leaves the table as it was.
         /// </summary>
         private static void UpLoad(SqlConnection DBConn)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjAutoGenNo", false);
 
                 ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
             }
-            catch { throw; }
+            catch { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); throw; }
         }
         /// <summary>
         /// Delete-then-insert acts as an upsert keyed on xID.

@@ -60,6 +60,7 @@ namespace DaldaDex
             catch
             {
                 try { if (xTran != null) xTran.Rollback(); } catch { }
+                throw;
             }
             finally
             {

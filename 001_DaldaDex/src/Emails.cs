@@ -50,18 +50,19 @@ namespace DaldaDex
         {
             try
             {
-                // Delete then re-insert acts as an upsert for one ID; if the ID is not in the list
-                // the row is only removed.
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_Email WHERE xID = @xID ", false, new SqlParameter("@xID", (object)xID ?? ""))) return;
+                // Delete then re-insert acts as an upsert for one ID, in one transaction so a failed
+                // insert keeps the stored row; if the ID is not in the list the row is only removed.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_Email WHERE xID = @xID ", false, new SqlParameter("@xID", (object)xID ?? ""))) { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return; }
 
                 CQBClasses.Email eMail = mLst.Find(p => p.xID == xID);
-                if (eMail == null) return;
 
                 string xSQL  = "INSERT INTO dbo.PTM_Email (xID,xEmailID,xName) VALUES (@xID,@xEmailID,@xName)";
-                CQSQL.ExeNonQuery(DBConn, xSQL, false,
+                if (eMail == null || CQSQL.ExeNonQuery(DBConn, xSQL, false,
                     new SqlParameter("@xID", (object)eMail.xID ?? ""),
                     new SqlParameter("@xEmailID", (object)eMail.xEmailID ?? ""),
-                    new SqlParameter("@xName", (object)eMail.xName ?? ""));
+                    new SqlParameter("@xName", (object)eMail.xName ?? ""))) CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
+                else CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
             }
             catch { }
         }

@@ -203,7 +203,7 @@ namespace DaldaDex
         /// <summary>
         /// Delete From dbo.PTM_PrjItemQuantity1 where xWFID9 & Insert To dbo.PTM_PrjItemQuantity1
         /// </summary>
-        public static void UL_WF6(SqlConnection DBConn, string xWFID9)
+        public static bool UL_WF6(SqlConnection DBConn, string xWFID9)
         {
 
             try
@@ -211,22 +211,22 @@ namespace DaldaDex
                 string xSql = "DELETE FROM dbo.PTM_PrjItemQuantity1 WHERE " +
                               " xWFID9 = @WFID9 ";
 
-                if (!ExeParamNonQuery(DBConn, xSql, new SqlParameter("@WFID9", xWFID9 ?? ""))) { return; }
+                if (!ExeParamNonQuery(DBConn, xSql, new SqlParameter("@WFID9", xWFID9 ?? ""))) { return false; }
 
                 // mLst must already hold the new entries for this work front, because only they
                 // are re-inserted after the delete.
                 List<ItemQuantity> xLstIQ9 = mLst.FindAll(p => p.xWFID9 == xWFID9);
 
-                ActualDBUpLoad(DBConn, xLstIQ9);
+                return ActualDBUpLoad(DBConn, xLstIQ9);
 
             }
-            catch { }
+            catch { return false; }
         }
 
         /// <summary>
         /// Delete From dbo.PTM_PrjItemQuantity1 where xItemId & xWFId9 & Update
         /// </summary>
-        public static void UL_SWF6_SI(SqlConnection DBConn, string xWFID9, string xItemID9)
+        public static bool UL_SWF6_SI(SqlConnection DBConn, string xWFID9, string xItemID9)
         {
 
             try
@@ -235,14 +235,14 @@ namespace DaldaDex
                               " xWFID9 = @WFID9 " +
                               " AND  xItemID  = @ItemID ";
 
-                if (!ExeParamNonQuery(DBConn, xSql, new SqlParameter("@WFID9", xWFID9 ?? ""), new SqlParameter("@ItemID", xItemID9 ?? ""))) { return; }
+                if (!ExeParamNonQuery(DBConn, xSql, new SqlParameter("@WFID9", xWFID9 ?? ""), new SqlParameter("@ItemID", xItemID9 ?? ""))) { return false; }
 
                 List<ItemQuantity> xLstIQ = mLst.FindAll(p => p.xWFID9 == xWFID9 && p.xItemID == xItemID9);
 
-                ActualDBUpLoad(DBConn, xLstIQ);
+                return ActualDBUpLoad(DBConn, xLstIQ);
 
             }
-            catch { }
+            catch { return false; }
         }
 
 
@@ -1004,10 +1004,8 @@ namespace DaldaDex
 
                 mLst.AddRange(xLst);
 
-                UL_WF6(DBConn, xWFID9);
-
                 reader.Close();
-                return true;
+                return UL_WF6(DBConn, xWFID9);
             }
             catch
             {
@@ -1072,9 +1070,7 @@ namespace DaldaDex
 
                 mLst.AddRange(xLst);
 
-                UL_SWF6_SI(DBConn, xWFID9, xItemID);
-
-                return true;
+                return UL_SWF6_SI(DBConn, xWFID9, xItemID);
             }
             catch
             {

@@ -407,8 +407,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Inserts the list in batches of at most 100 rows per INSERT statement, each batch one
-        /// multi-row VALUES clause. Returns false on the first exception; batches already sent stay
-        /// in the table.
+        /// multi-row VALUES clause. Returns false on the first exception or failed insert; batches
+        /// already sent stay in the table.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<ManDocStatus> xLst)
         {
@@ -450,7 +450,10 @@ namespace DaldaDex
                         // Substring(1) drops the comma that leads the first row tuple.
                         string xQry = @"INSERT INTO dbo.ALVORIA_ManDocStatus (xStatusTypeID,xDocID12,xDate,xTimestamp,xV1,xV2,xV3,xV4,xV5,xV6,xV7,xV8) VALUES " + xBuilder.ToString().Substring(1);
 
-                        CQSQL.ExeNonQuery(DBConn, xQry, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xQry, false))
+                        {
+                            return false;
+                        }
                     }
                 }
                 while (i < xLst.Count);

@@ -174,11 +174,11 @@ namespace DaldaDex
                     }
                 }
 
+                List<MoApp_IniMsg> xLstNew = new List<MoApp_IniMsg>();
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    // An entry joins the in-memory list only when no cached entry has the same
-                    // step, type and V1 to V3, but every built entry is still passed to the upload
-                    // below.
+                    // An entry joins the in-memory list, and the upload below, only when no
+                    // cached entry has the same step, type and V1 to V3.
                     if ((mLst.Exists(p => p.xProcId == xLst[i].xProcId &&
                                             p.xType == xLst[i].xType &&
                                             p.V1 == xLst[i].V1 &&
@@ -186,11 +186,12 @@ namespace DaldaDex
                                             p.V3 == xLst[i].V3) ==false))                                                 
                     {
                         mLst.Add(xLst[i]);
+                        xLstNew.Add(xLst[i]);
                     }
 
                 }
 
-                if (ActualDBUpLoad(DBConn, xLst) == false)
+                if (ActualDBUpLoad(DBConn, xLstNew) == false)
                 {
                     mLst.RemoveAll(p => xLst.Contains(p));
                     return false;

@@ -242,18 +242,21 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces every link row of the phase with the parent links carried by LstPhTasks. Links
-        /// of phase tasks that are not in the list are deleted and not written back.
+        /// of phase tasks that are not in the list are deleted and not written back. The delete
+        /// and the inserts run in one transaction: a failed batch keeps the old links and gives
+        /// false.
         /// </summary>
-        private static void DBUL_Links(SqlConnection DBConn, string xPhaseID, List<Task> LstPhTasks)
+        private static bool DBUL_Links(SqlConnection DBConn, string xPhaseID, List<Task> LstPhTasks)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 // The delete runs before the empty check, so an empty list leaves the phase with
                 // no links at all.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjLinkTask Where PhaseID ='" + EscSql(xPhaseID) + "'", false);
+                bool xOK = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjLinkTask Where PhaseID ='" + EscSql(xPhaseID) + "'", false);
                 // Nothing to insert. Stopping here also keeps an INSERT with no VALUES rows from
                 // being built.
-                if (LstPhTasks.Count == 0) return;
+                if (LstPhTasks.Count == 0) { CQSQL.ExeNonQuery(DBConn, xOK ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false); return xOK; }
 
                 List<LinkTask> allLinks = new List<LinkTask>();
 
@@ -305,15 +308,17 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma that each appended row starts with.
                         string Query = "INSERT INTO dbo.PTM_PrjLinkTask (PhaseID, TaskID, xID,xParentTaskID,xLinkStyle,xDelayDays,xPerDelayDays,xReqdStartDate,xReqdEndDate,xReady,xLayerLinkCH,ExtLink,ParentType,xReqdStartWDNo,xReqdEndWDNo,xUserId,xTimeStamp) \r\n                          VALUES" + Sb.ToString().Substring(1);
 
-                        // The return value is not checked, so a failed batch does not stop later
-                        // batches.
-                        CQSQL.ExeNonQuery(DBConn, Query, false);
+                        // A failed batch skips the later batches and rolls the links back.
+                        xOK = xOK && CQSQL.ExeNonQuery(DBConn, Query, false);
                     }
                 } while (ii < allLinks.Count);
+                CQSQL.ExeNonQuery(DBConn, xOK ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xOK;
             }
             catch
             {
-                // doNothing
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
+                return false;
             }
         }
 
@@ -361,9 +366,7 @@ namespace DaldaDex
                 } while (ii < xLstNew.Count);
                 // Links come after the tasks because they need the task ids. Passing only a subset
                 // of the phase's tasks replaces all of the phase's links with that subset's links.
-                DBUL_Links(DBConn, xPhaseID, xLstNew);
-
-                return true;
+                return DBUL_Links(DBConn, xPhaseID, xLstNew);
             }
             catch (Exception ex)
             {

@@ -134,8 +134,8 @@ namespace DaldaDex
             {
                 LinkTask xNew = new LinkTask();
                 xNew.TaskID = oReader["TaskID"].ToString().Trim();
-                // xID is read as Int16, so an ID above 32767 throws. Any error in this row is
-                // swallowed by the empty catch, and the link is lost without a trace.
+                // xID is read as Int16, so an ID above 32767 throws. Any error in this row shows
+                // a message and the link is skipped, as in CreateTaskPlan.
                 xNew.xID = Convert.ToInt16(oReader["xID"].ToString().Trim());
                 xNew.xParentTaskID = oReader["xParentTaskID"].ToString().Trim();
                 xNew.xLinkStyle = oReader["xLinkStyle"].ToString().Trim();
@@ -186,8 +186,9 @@ namespace DaldaDex
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 

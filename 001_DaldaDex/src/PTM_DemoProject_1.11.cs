@@ -38,12 +38,11 @@ namespace DaldaDex
                 // Each row pairs a parent code and its variant with a child code and its variant,
                 // followed by three numeric values, a plant label and an integer. The integer
                 // always repeats the numeric value of the first string argument. That counter
-                // mostly rises by one but has gaps: there are no entries for 232 to 236 or 649 to
-                // 652. Code that uses the counter as a list index therefore does not line up with
+                // mostly rises by one but has gaps: there are no entries for 2, 3, 232 to 236 or
+                // 649 to 652. Code that uses the counter as a list index therefore does not line up with
                 // it past those gaps. Sometimes the same parent and child codes appear together
                 // with different variants, for example several generator variants under one plant
-                // code. Some rows repeat another row's values under a different counter, for
-                // example entries 0 and 2. Several rows use "-" as the parent code. Some rows have
+                // code. Several rows use "-" as the parent code. Some rows have
                 // a first numeric value of 0, for example entries 33, 136 and 518. The plant label
                 // is "-", an empty string or a plant name, so code that tests for "no plant" must
                 // handle both "-" and "".
@@ -51,8 +50,6 @@ namespace DaldaDex
                 {
 new ResComposition("0","104102910","Default","107102103","Direct",1,1,1,"-",0),
 new ResComposition("1","104102910","Default","101121101","Direct",7,1,1,"-",1),
-new ResComposition("2","104102910","Default","107102103","Direct",1,1,1,"-",2),
-new ResComposition("3","104102910","Default","101121101","Direct",7,1,1,"-",3),
 new ResComposition("4","104105101","Grader 80 HP","101121101","Direct",10,1,1,"-",4),
 new ResComposition("5","104105101","Grader 80 HP","107102161","Direct",1,1,1,"-",5),
 new ResComposition("6","105101101","Default","107102103","Direct",0.00514,1,1,"-",6),

@@ -268,8 +268,8 @@ new CQBClasses.Unit("103107","M3","M3",59)
     {
       try
       {
-        // The nine embankment layer rows share the code "EW 1.01.01" and the same sequence value,
-        // 7, as their parent; the two subgrade layers split 106926.8 evenly into 53463.4 each.
+        // The nine embankment layers, "EW 1.01.01" to "EW 1.01.09", keep their parent's sequence
+        // value, 7; layers split their parent's quantity and amount evenly (106926.8 into 53463.4).
         List<CQBClasses.Resource> its = new List<CQBClasses.Resource>()
         {
         new CQBClasses.Resource("111","RW","Road Work","CnG and Excavation", 0, "0",0,0,0,'Q',1,1,0,0,1,false,1,"","-",1,true),
@@ -279,18 +279,18 @@ new CQBClasses.Unit("103107","M3","M3",59)
         new CQBClasses.Resource("111102101","EXC 1.01","EXC-Excavation for Road","EXC-Excavation for Road", 31652, "103104",71,2494656,400,'Q',1,1,0,1,0, false,1,"","-",5,true),
         new CQBClasses.Resource("111103","EW","Earth Work","Earth Work", 0, "103104",0,0,0,'Q',1,1,0,1,1,false,1,"","-",6,true),
         new CQBClasses.Resource("111103101","EW 1.01","EW-Embankment","EW-Embankment", 340315.00, "103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101101","EW 1.01.01","EW-Emb-layer-1","EW-Emb-layer-1",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101102","EW 1.01.01","EW-Emb-layer-2","EW-Emb-layer-2",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101103","EW 1.01.01","EW-Emb-layer-3","EW-Emb-layer-3",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101104","EW 1.01.01","EW-Emb-layer-4","EW-Emb-layer-4",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101105","EW 1.01.01","EW-Emb-layer-5","EW-Emb-layer-5",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101106","EW 1.01.01","EW-Emb-layer-6","EW-Emb-layer-6",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101107","EW 1.01.01","EW-Emb-layer-7","EW-Emb-layer-7",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101108","EW 1.01.01","EW-Emb-layer-8","EW-Emb-layer-8",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
-      	new CQBClasses.Resource("111103101109","EW 1.01.01","EW-Emb-layer-9","EW-Emb-layer-9",37812.7,"103104",471,156416274.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101101","EW 1.01.01","EW-Emb-layer-1","EW-Emb-layer-1",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101102","EW 1.01.02","EW-Emb-layer-2","EW-Emb-layer-2",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101103","EW 1.01.03","EW-Emb-layer-3","EW-Emb-layer-3",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101104","EW 1.01.04","EW-Emb-layer-4","EW-Emb-layer-4",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101105","EW 1.01.05","EW-Emb-layer-5","EW-Emb-layer-5",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101106","EW 1.01.06","EW-Emb-layer-6","EW-Emb-layer-6",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101107","EW 1.01.07","EW-Emb-layer-7","EW-Emb-layer-7",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101108","EW 1.01.08","EW-Emb-layer-8","EW-Emb-layer-8",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
+      	new CQBClasses.Resource("111103101109","EW 1.01.09","EW-Emb-layer-9","EW-Emb-layer-9",37812.7,"103104",471,17379586.00,700,'Q',1,1,0,1,0,false,1,"","-",7,true),
         new CQBClasses.Resource("111103102","EW 1.02","EW-Subgrade","EW-Subgrade", 106926.80, "103104",512,142051840.00,600,'Q',1,1,0,1,0,false,1,"","-",8,true),
-      	new CQBClasses.Resource("111103102101","EW 1.02.01","EW-SG-1","Construction of SG Layer 1 .",53463.4,"103104",512,142051840.00,600,'Q',1,1,0,1,0,false,1,"","-",8,true),
-      	new CQBClasses.Resource("111103102102","EW 1.02.02","EW-SG-2","Construction of SG Layer 2.",53463.4,"103104",512,142051840.00,600,'Q',1,1,0,1,0,false,1,"","-",8,true),
+      	new CQBClasses.Resource("111103102101","EW 1.02.01","EW-SG-1","Construction of SG Layer 1 .",53463.4,"103104",512,71025920.00,600,'Q',1,1,0,1,0,false,1,"","-",8,true),
+      	new CQBClasses.Resource("111103102102","EW 1.02.02","EW-SG-2","Construction of SG Layer 2.",53463.4,"103104",512,71025920.00,600,'Q',1,1,0,1,0,false,1,"","-",8,true),
         new CQBClasses.Resource("111103103","EW 1.03","EW-Earthen Shoulder","Earth Work", 29147.265, "103104",512,21848576.00,500,'Q',1,1,0,1,0, false,1,"","-",9,true),
         new CQBClasses.Resource("111104","SBC","Sub Base and Base Course","Sub Base and Base Course", 0, "103104",0,0,0,'Q',1,1,0,1,1,false,1,"","-",10,true),
         new CQBClasses.Resource("111104101","SBC 1.01","SBC-GSB","SBC-GSB", 39110.4, "103104",1302,130164846,550,'Q',1,1,0,1,0,false,1,"","-",11,true),

@@ -14,6 +14,7 @@ namespace DaldaDex
     public class PhDEFormDefs
     {
         private static List<PhDEFormDef> mLst = new List<PhDEFormDef>();
+        private static bool mLoadFailed = false;
 
         private static string xSqlText(string xValue)
         {
@@ -37,17 +38,20 @@ namespace DaldaDex
             catch { return false; }
         }
 
-        public static void UpLoad(SqlConnection DBConn)
+        public static bool UpLoad(SqlConnection DBConn)
         {
             try
             {
-                // A full upload clears the table first and then writes the in-memory list, so the
-                // table ends up mirroring that list exactly.
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjPhDEFormDef");
-
-                ActualDBUpLoad(DBConn, mLst);
+                // A list left empty by a failed read is not written over the stored forms.
+                if (mLoadFailed) { return false; }
+                // A full upload clears the table and then writes the in-memory list in one
+                // transaction, so the table mirrors that list or keeps its rows if a statement fails.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xOK = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjPhDEFormDef") && ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xOK ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xOK;
             }
-            catch { }
+            catch { return false; }
 
         }
         
@@ -64,7 +68,7 @@ namespace DaldaDex
 
         }
 
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<PhDEFormDef> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<PhDEFormDef> xLst)
         {
             try
             {
@@ -112,13 +116,13 @@ namespace DaldaDex
                     if (flag == true)
                     {
                         string xSql = "INSERT INTO dbo.PTM_PrjPhDEFormDef (xID9,xName,xSeqNo,xType,xWFSSId,xItemSSId,xShowItemGrp,xUserId,xTimeStamp) VALUES" + xSB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSql);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSql)) { return false; }
                     }
 
                 } while (rid < xLst.Count);
-
+                return true;
             }
-            catch { }
+            catch { return false; }
 
         }
 
@@ -148,7 +152,7 @@ namespace DaldaDex
                 return ldb;
 
             }
-            catch { return new List<PhDEFormDef>(); }
+            catch { mLoadFailed = true; return new List<PhDEFormDef>(); }
         }
 
         public static void DownLoad(SqlConnection DBConn)
@@ -158,6 +162,7 @@ namespace DaldaDex
                 // The in-memory list is emptied before reading. If the query fails, the list stays
                 // empty instead of holding stale rows.
                 mLst.Clear();
+                mLoadFailed = false;
 
                 SqlCommand oCmd = new SqlCommand("SELECT * FROM dbo.PTM_PrjPhDEFormDef", DBConn);
 
@@ -167,6 +172,7 @@ namespace DaldaDex
                 {
                     mLst.AddRange(ActualDBDownLoad(rdr));                    
                 }
+                if (mLoadFailed) { MessageBox.Show("Unable to read DPR Data Entry Form definitions", GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             
             }
             catch { }
@@ -305,6 +311,7 @@ namespace DaldaDex
             {
                 mLst.Clear();
                 mLst.AddRange(xLst);
+                mLoadFailed = false;
                 if (DBConn == null) { return; }
                 UpLoad(DBConn);
             }
@@ -693,10 +700,9 @@ namespace DaldaDex
                 // read. Any exception before this point leaves both as they were.
                 mLst.Clear();
                 mLst.AddRange(ldb);
+                mLoadFailed = false;
 
-                UpLoad(DBConn);
-
-                return true;
+                return UpLoad(DBConn);
             }
             catch { return false; }
         }

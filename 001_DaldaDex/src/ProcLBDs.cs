@@ -475,9 +475,8 @@ namespace DaldaDex
                     if (xIds.Count() > 3)
                     {
                         xRPId = xIds[0];
-                        // When the name lookup fails a message is shown but the row is still kept,
-                        // with whatever ID the lookup left in xRPId.
-                        if (!Processors.xGetIDFromName(xIds[0].Trim(), out xRPId)) System.Windows.Forms.MessageBox.Show("InValid Res Pro");
+                        // When the name lookup fails a message is shown and the row is skipped.
+                        if (!Processors.xGetIDFromName(xIds[0].Trim(), out xRPId)) { System.Windows.Forms.MessageBox.Show("InValid Res Pro"); continue; }
                         // A value that does not parse becomes 0 instead of rejecting the row.
                         double.TryParse(xIds[1], out xL); double.TryParse(xIds[2], out xB); double.TryParse(xIds[3], out xD);
                         ProcLBD p = new ProcLBD();

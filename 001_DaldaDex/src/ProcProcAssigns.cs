@@ -85,16 +85,15 @@ namespace DaldaDex
         {
             try
             {
+                // If mLst holds no row with this xID, nothing is deleted or inserted.
+                CQBClasses.ProcProcAssign xPPA = mLst.Find(p => p.xID == xID);
+                if (xPPA == null) return;
                 string xStr = "DELETE FROM dbo.PTM_ProcProcAssign WHERE xID = '" + xSqlEsc(xID) + "' ";
                 if(!CQSQL.ExeNonQuery(DBConn, xStr, false))
                 {
                     return;
                 }
 
-                // If mLst holds no row with this xID, a null goes into the upload list, reading
-                // its fields throws there, and that call's catch swallows it, so the row stays
-                // deleted.
-                CQBClasses.ProcProcAssign xPPA = mLst.Find(p => p.xID == xID);
                 ActualDBUpLoad(DBConn, new List<CQBClasses.ProcProcAssign>() { xPPA });
             }
             catch
@@ -760,6 +759,7 @@ namespace DaldaDex
                 List<string> xLstDef36s = RTFormDef36s.xGetFormList("Production");
 
                 List<CQBClasses.ResTransfer> xResTransfer = ResTransfers.xGetList_ProcProcAssign(DBConn, xPPA, xDate, xLstDef36s);
+                string xAll = "";
 
                 if (xResTransfer.Count == 0)
                 {
@@ -807,9 +807,9 @@ namespace DaldaDex
                         xStr = xStr + " : " + WorkFronts.xGetNameFromID(xResTransfer[i].xWFID9);
                     }
 
-                    // Each transfer overwrites the same cell, so only the last transfer's text is
-                    // kept.
-                    xRow[2].Value = xStr;
+                    // Each transfer's text is appended to the same cell, so every transfer is shown.
+                    xAll = xAll.Length == 0 ? xStr : xAll + " ; " + xStr;
+                    xRow[2].Value = xAll;
                 }
             }
             catch
@@ -1055,8 +1055,10 @@ namespace DaldaDex
             {
                 foreach (var xItemVH in TV.Nodes)
                 {
+                    ((TreeNode)xItemVH).Checked = false;
                     foreach (var xItemWF in ((TreeNode)xItemVH).Nodes)
                     {
+                        ((TreeNode)xItemWF).Checked = false;
                         foreach (var xItemM in ((TreeNode)xItemWF).Nodes)
                         {
                             ((TreeNode)xItemM).Checked = false;

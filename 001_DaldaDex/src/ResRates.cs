@@ -26,6 +26,7 @@ namespace DaldaDex
             {
                 int xSelIndex = 0;
                 int t = 0;
+                bool xOK = true;
                 // One timestamp is shared by every row written in this call, so all rows of one
                 // upload can be told apart from another upload by this value.
                 string xTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -74,14 +75,14 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma added before the first row group.
                         string xQry = "INSERT INTO dbo.PTM_PrjResRate (xVerID,xResID,xRPID,xPResID,xRate,xDate,xStyle,xCompName,xUserId,xTimeStamp) VALUES" + xSB.ToString().Substring(1);
                         xCmd.CommandText = xQry;
-                        // A batch that fails is skipped and later batches still run, and the
-                        // method still returns true.
+                        // A batch that fails is skipped and later batches still run; the
+                        // method then returns false.
                         try { xCmd.ExecuteNonQuery(); }
-                        catch { }
+                        catch { xOK = false; }
                     }
                 }
                 while (xSelIndex < xLst.Count);
-                return true;
+                return xOK;
             }
             catch { return false; }
         }
@@ -309,7 +310,7 @@ namespace DaldaDex
                 if (TVRes.SelectedNode == null || TVRes.SelectedNode.Level == 0 || TVRes.SelectedNode.Level == 1) { return false; }
 
                 double xRate = 0;
-                if (!double.TryParse(txtRate.Text, out xRate)) { return false; }
+                if (!double.TryParse(txtRate.Text, out xRate)) { MessageBox.Show("Invalid Rate"); return false; }
                 if (!PTMFunctions.xIsddMMyyyyDotDate(txtDate.Text)) { MessageBox.Show("Invalid Date"); return false; }
                 return true;
             }
@@ -325,7 +326,7 @@ namespace DaldaDex
                 // rejected.
                 if (TVRP.SelectedNode != null && TVRP.SelectedNode.Level == 0) { return false; }
                 double xRate = 0;
-                if (!double.TryParse(txtRate.Text, out xRate)) { return false; }
+                if (!double.TryParse(txtRate.Text, out xRate)) { MessageBox.Show("Invalid Rate"); return false; }
                 if (!PTMFunctions.xIsddMMyyyyDotDate(txtDate.Text)) { MessageBox.Show("Invalid Date"); return false; }
                 return true;
             }
@@ -350,7 +351,7 @@ namespace DaldaDex
                 if (!double.TryParse(txtRate.Text, out xRate)) { return; }
                 // Every save rewrites the whole table through UpLoad, not just the new row.
                 mLst.Add(new ResRate(GVar.PTM.Prj.ID.Substring(0, 3), xRes, "Date", xSource, "-", xRate, xDate, "Direct"));
-                UpLoad(DBConn);
+                if (!UpLoad(DBConn)) MessageBox.Show("Rate Not Saved");
             }
             catch { }
         }
@@ -371,7 +372,7 @@ namespace DaldaDex
                 double xRate = 0;
                 if (!double.TryParse(txtRate.Text, out xRate)) { return; }
                 mLst.Add(new ResRate(GVar.PTM.Prj.ID.Substring(0, 3), xRes, "RPDate", xRP, "-", xRate, xDate, "Direct"));
-                UpLoad(DBConn);
+                if (!UpLoad(DBConn)) MessageBox.Show("Rate Not Saved");
             }
             catch { }
         }

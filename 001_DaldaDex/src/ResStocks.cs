@@ -23,9 +23,8 @@ namespace DaldaDex
 
         /// <summary>
         /// In-memory cache shared by every caller. DownLoad replaces it, UpLoad and AddRange
-        /// overwrite it, UL_StyleID_Date and Del_StyleID_Date patch it, and the DL_* readers clear
-        /// it without refilling it, so after a DL_* call the cache is empty until the next
-        /// DownLoad.
+        /// overwrite it, UL_StyleID_Date, Del_StyleID_Date and Del_ById patch it, and the DL_*
+        /// readers leave it unchanged.
         /// </summary>
         static List<ResStock> mLst = new List<ResStock>();
 
@@ -80,7 +79,7 @@ namespace DaldaDex
                     if (yNotBlank)
                     {
                         string strInsert = "INSERT INTO dbo.PTM_ResStock (xDate,xProcID,xResID,xQty,xV1,xV2,xV3,xRemark,xStyleID,xTimeStamp,xUserId) VALUES" + sb.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, strInsert);
+                        if (!CQSQL.ExeNonQuery(DBConn, strInsert)) return false;
                     }
                 } while (i < xLst.Count);
                 return true;
@@ -128,8 +127,7 @@ namespace DaldaDex
  
         /// <summary>
         /// Replaces the whole table and the cache with xLst. The delete runs first, so if the
-        /// insert fails the table is left empty. The insert result is ignored, so this returns true
-        /// even then.
+        /// insert fails the table is left empty and false is returned.
         /// </summary>
         public static bool UpLoad(SqlConnection DBConn, List<ResStock> xLst)
         {
@@ -137,8 +135,7 @@ namespace DaldaDex
             {
                 mLst = xLst;
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock")) return false;
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                return ActualDBUpLoad(DBConn, mLst);
             }
             catch
             {
@@ -148,15 +145,14 @@ namespace DaldaDex
  
         /// <summary>
         /// Rewrites the whole table from the cache, with the same delete-then-insert order and
-        /// ignored insert result as UpLoad.
+        /// result as UpLoad.
         /// </summary>
         public static bool UpLoadAll(SqlConnection DBConn)
         {
             try
             {
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock")) return false;
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                return ActualDBUpLoad(DBConn, mLst);
             }
             catch
             {
@@ -166,8 +162,7 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces one style/date slice, first in the cache and then in the table. The cache is
-        /// updated before the database, and both the delete and insert results are ignored, so the
-        /// two can differ after a failure.
+        /// updated before the database, so the two can differ after a failure, which returns false.
         /// </summary>
         public static bool UL_StyleID_Date(SqlConnection DBConn, string xStyleID, string xDate, List<ResStock> xLst)
         {
@@ -175,9 +170,8 @@ namespace DaldaDex
             {
                 mLst.RemoveAll(p => p.xStyleID == xStyleID && p.xDate == xDate);
                 mLst.AddRange(xLst);
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '"+xSqlStr(xStyleID)+"' AND xDate = '"+xSqlStr(xDate)+ "'");
-                ActualDBUpLoad(DBConn, xLst);
-                return true;
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xStyleID = '"+xSqlStr(xStyleID)+"' AND xDate = '"+xSqlStr(xDate)+ "'")) return false;
+                return ActualDBUpLoad(DBConn, xLst);
             }
             catch
             {
@@ -276,14 +270,12 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Reads straight from the table and does not fill the cache; the cache is cleared first
-        /// either way.
+        /// Reads straight from the table and leaves the cache unchanged.
         /// </summary>
         public static List<ResStock> DL_StyleID_Date(SqlConnection DBConn, string xStyleID, string xDate)
         {
             try
             {
-                mLst.Clear();
                 SqlCommand oCommand = new SqlCommand("SELECT * FROM dbo.PTM_ResStock WHERE  xStyleID = @xStyleID AND xDate = @xDate", DBConn);
                 oCommand.CommandType = CommandType.Text;
                 oCommand.Parameters.AddWithValue("@xStyleID", xStyleID ?? "");
@@ -307,7 +299,6 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
                 SqlCommand oCommand = new SqlCommand("SELECT * FROM dbo.PTM_ResStock WHERE LEFT( xStyleID,6) = @xFormId6 AND xDate = @xDate", DBConn);
                 oCommand.CommandType = CommandType.Text;
                 oCommand.Parameters.AddWithValue("@xFormId6", xFormId6 ?? "");
@@ -324,14 +315,13 @@ namespace DaldaDex
         }
  
         /// <summary>
-        /// Same 6-character prefix match as DL_Date without the date filter; the cache is cleared
-        /// and not refilled.
+        /// Same 6-character prefix match as DL_Date without the date filter; the cache is left
+        /// unchanged.
         /// </summary>
         public static List<ResStock> DL_FormID(SqlConnection DBConn, string xFormID)
         {
             try
             {
-                mLst.Clear();
                 SqlCommand oCommand = new SqlCommand("SELECT * FROM dbo.PTM_ResStock WHERE LEFT( xStyleID,6) = @xFormID", DBConn);
                 oCommand.CommandType = CommandType.Text;
                 oCommand.Parameters.AddWithValue("@xFormID", xFormID ?? "");
@@ -367,6 +357,7 @@ namespace DaldaDex
             try
             {
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_ResStock WHERE  xID = " + Convert.ToInt64(xID).ToString());
+                mLst.RemoveAll(p => p.xID == Convert.ToInt64(xID).ToString());
             }
             catch
             {
@@ -379,8 +370,9 @@ namespace DaldaDex
         /// </summary>
         public static void AddRange(SqlConnection DBConn, List<ResStock> xLst)
         {
+            List<ResStock> xSrc = xLst.ToList();
             mLst.Clear();
-            mLst.AddRange(xLst);
+            mLst.AddRange(xSrc);
             if (DBConn == null) return;
             UpLoadAll(DBConn);
         }
@@ -481,8 +473,7 @@ namespace DaldaDex
                         xLst.Add(new ResStock(xDate,xRow[0].Value.ToString(),xRow[1].Value .ToString(), x, xStyleID,xRow[5].Value.ToString()));
                     }
                 }
-                UL_StyleID_Date(DBConn, xStyleID, xDate, xLst);
-                return true;
+                return UL_StyleID_Date(DBConn, xStyleID, xDate, xLst);
             }
             catch 
             {

@@ -97,11 +97,7 @@ namespace DaldaDex
                 }
                 return xTemp;
             }
-            catch
-            {
-                // A read failure yields an empty list rather than a partial one.
-                return new List<ResTransporter>();
-            }
+            catch { throw; }
         }
 
         //'''''''''''''''''''''''''''''''''''''''''''''''''ACTUAL DB METHOD''''''''''''''''''''''''''
@@ -144,7 +140,7 @@ namespace DaldaDex
                 }
                 ActualDBUpLoad(DBConn, xTemp);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         public static void DeleteAll(SqlConnection DBConn)
@@ -183,8 +179,7 @@ namespace DaldaDex
         {
             try
             {
-                // If the query fails the list stays cleared rather than keeping old rows.
-                mLst.Clear();
+                // If the query fails the old rows are kept and the error is shown.
                 var xCommand = new SqlCommand("SELECT * FROM dbo.PTM_PrjResTransporter", DBConn);
                 xCommand.CommandType = System.Data.CommandType.Text;
                 using (var oReader = xCommand.ExecuteReader())
@@ -192,7 +187,7 @@ namespace DaldaDex
                     mLst = ActualDBDownLoad(oReader);
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         public static void AddRange(SqlConnection DBConn, List<ResTransporter> xLst)

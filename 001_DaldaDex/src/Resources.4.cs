@@ -132,7 +132,7 @@
                 }
                 catch { }
             }
-            public static void RIUpLoadAll(SqlConnection DBConn)
+            public static bool RIUpLoadAll(SqlConnection DBConn)
             {
                 try
                 {
@@ -140,9 +140,9 @@
                     // After this the table mirrors mLst exactly.
                     string xQry = "DELETE FROM dbo.PTM_PrjResource ";
                     CQSQL.ExeNonQuery(DBConn, xQry, false);
-                    ActualDBUpLoad(DBConn, mLst);
+                    return ActualDBUpLoad(DBConn, mLst);
                 }
-                catch { }
+                catch { return false; }
             }
             public static void UpLoadSingle(SqlConnection DBConn, string xID)
             {

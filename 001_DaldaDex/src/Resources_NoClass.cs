@@ -479,7 +479,7 @@ namespace DaldaDex
         {
             try
             {
-                // A missing file throws, and the empty catch leaves the data unchanged.
+                // A missing file throws; the catch reports it and leaves the data unchanged.
                 using StreamReader objReader = new StreamReader(new FileStream(xFileName, FileMode.Open, FileAccess.Read));
                 string sLine = "";
                 double xCapacity = 1;
@@ -503,10 +503,11 @@ namespace DaldaDex
                         }
                     }
                 }
-                RIUpLoadAll(DBConn);
+                if (!RIUpLoadAll(DBConn)) MessageBox.Show("Data Not Saved");
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
 
@@ -593,10 +594,11 @@ namespace DaldaDex
                         }
                     }
                 }
-                RIUpLoadAll(DBConn);
+                if (!RIUpLoadAll(DBConn)) MessageBox.Show("Data Not Saved");
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
         /// <summary>

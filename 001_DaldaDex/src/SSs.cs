@@ -1333,9 +1333,8 @@ namespace DaldaDex
 
                 mLst.AddRange(xLstAll);
                 // The cache now holds only the imported subsets for this type, so UL_ByID3 makes
-                // the table match. Its result is not checked, and true is returned regardless.
-                SSs.UL_ByID3(DBConn, xID3);
-                return true;
+                // the table match; its result is returned.
+                return SSs.UL_ByID3(DBConn, xID3);
             }
             catch
             {

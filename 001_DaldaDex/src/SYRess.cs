@@ -60,21 +60,23 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static void UpLoad(SqlConnection DBConn)
+        public static bool UpLoad(SqlConnection DBConn)
         {
             try
             {
                 // The whole table is replaced on each save: everything is deleted, then all of
                 // mLst is inserted again. Both steps run in one transaction, so a failure in
                 // either step rolls back and leaves the table as it was.
-                if (!CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false)) return;
+                if (!CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false)) return false;
                 if (CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjSYRes", false) && SYRess.ActualDBUpLoad(DBConn, mLst))
-                    CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
+                    return CQSQL.ExeNonQuery(DBConn, "COMMIT TRANSACTION", false);
                 else
                     CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
+                return false;
             }
             catch
             {
+                return false;
             }
         }
         public static List<CQBClasses.SYRes> ActualDBDownLoad(SqlDataReader oReader)
@@ -351,7 +353,7 @@ namespace DaldaDex
                     xStr = sr.ReadLine();
                 } while (xStr != null);
                 sr.Close();
-                SYRess.UpLoad(DBConn);
+                if (!SYRess.UpLoad(DBConn)) MessageBox.Show("Data Not Saved");
             }
             catch (Exception)
             {

@@ -161,9 +161,7 @@ namespace DaldaDex
                 if (r == -1) return false;
 
                 string sqlstr = GetColNameString() + GetObjString(mLst[r], sTimeStamp).Substring(1);
-                CQSQL.ExeNonQuery(DBConn, sqlstr);
-
-                return true;
+                return CQSQL.ExeNonQuery(DBConn, sqlstr);
             }
             catch
             {
@@ -378,7 +376,7 @@ namespace DaldaDex
         /// The new preset gets the next sequence number, so it sorts last in the tree views. It is
         /// saved on its own rather than rewriting the whole table.
         /// </summary>
-        public static void xAdd(SqlConnection DBConn, string xName, bool xShowStructure, string xPattentStyle, 
+        public static bool xAdd(SqlConnection DBConn, string xName, bool xShowStructure, string xPattentStyle, 
             bool xShowFromEntity, string xPrefixFromEntity, string xSuffixFromEntity,
             bool xShowToEntity, string xPrefixToEntity, string xSuffixToEntity, 
             bool xShowQty, string xPrefixQty, string xSuffixQty, 
@@ -411,7 +409,7 @@ namespace DaldaDex
                 xShowItem, xPrefixItem, xSuffixItem);
             mLst.Add(xItem);
 
-            UpLoadSingle(DBConn, xItem.xName);
+            return UpLoadSingle(DBConn, xItem.xName);
         }
         /// <summary>
         /// Appends four fixed presets to whatever the list already holds. A null connection keeps
@@ -664,7 +662,7 @@ namespace DaldaDex
         /// The preset is changed in place through the reference from xGetByName, then saved as a
         /// single row under the same name.
         /// </summary>
-        public static void xUpdate(SqlConnection DBConn, string xName, bool xShowStructure, string xPattentStyle,
+        public static bool xUpdate(SqlConnection DBConn, string xName, bool xShowStructure, string xPattentStyle,
             bool xShowFromEntity, string xPrefixFromEntity, string xSuffixFromEntity,
             bool xShowToEntity, string xPrefixToEntity, string xSuffixToEntity,
             bool xShowQty, string xPrefixQty, string xSuffixQty,
@@ -739,7 +737,7 @@ namespace DaldaDex
             xItem.xPrefixItem = xPrefixItem;
             xItem.xSuffixItem = xSuffixItem;
 
-            UpLoadSingle(DBConn, xName);
+            return UpLoadSingle(DBConn, xName);
         }
         /// <summary>
         /// The preset is removed from memory only after the table delete succeeds, so memory and

@@ -350,9 +350,9 @@ namespace DaldaDex
                     if (!Resources.IDExists(xItemID)) continue;
 
                     string xComp = row[3].Value.ToString();
-                    // Removes matches from every plan, not only xPlan; UpLoadByPlan then reloads
-                    // only this plan from the table.
-                    mLst.RemoveAll(p => p.xWFID9 == xWFID9 && p.xItemID == xItemID && p.xComp == xComp);
+                    // Removes the matches of xPlan only; UpLoadByPlan then reloads this plan from
+                    // the table.
+                    mLst.RemoveAll(p => p.xPlanID == xPlan.xID && p.xWFID9 == xWFID9 && p.xItemID == xItemID && p.xComp == xComp);
 
                     DateTime StartDate = new DateTime(), EndDate = new DateTime();
                     //load the dates and check date validity

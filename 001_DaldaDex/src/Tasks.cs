@@ -658,10 +658,10 @@ namespace DaldaDex
         {
             try
             {
-                // The delete uses gCur.PhID and not the xPhaseId argument, and it runs only on
-                // linear items, those whose xItemID starts with "1". Single quotes are doubled to
-                // keep the phase ID inside the string literal.
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjTask1 WHERE xPhaseID = '" + (gCur.PhID ?? "").Replace("'", "''") + "' AND LEFT(xItemID,1) = '1'  ", false))
+                // The delete uses the xPhaseId argument, and it runs only on linear items, those
+                // whose xItemID starts with "1". Single quotes are doubled to keep the phase ID
+                // inside the string literal.
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjTask1 WHERE xPhaseID = '" + (xPhaseId ?? "").Replace("'", "''") + "' AND LEFT(xItemID,1) = '1'  ", false))
                 {
                     return;
                 }

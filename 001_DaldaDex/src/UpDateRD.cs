@@ -267,10 +267,8 @@ namespace DaldaDex
                     xLst[i].RDFrom = xmRDF;
                     xLst[i].RDTo = xmRDT;
                 }
-                // The result of AddRange is not checked, so this step returns true once every
-                // chainage has resolved.
-                QtByLBDs.AddRange(DBConn, xLst);
-                return true;
+                // Once every chainage has resolved, this step returns what AddRange reports.
+                return QtByLBDs.AddRange(DBConn, xLst);
             }
             catch { return false; }
         }

@@ -97,7 +97,7 @@ namespace DaldaDex
             {
                 txtApproval1Date.Text = mDate.ToString("dd.MM.yyyy");
                 RTFormDef912s.xPopCmbList(this.cmbApproval1GenStyle, mForm36.xId6, "Gen");
-                this.SpShApproval2.ActiveWorksheet.GetUsedRange().Clear();
+                this.SpShApproval1.ActiveWorksheet.GetUsedRange().Clear();
 
                 
                 // Both approval tabs read the same saved style key, so they share one remembered

@@ -521,7 +521,7 @@ namespace DaldaDex
                 CalME.Visible = false;
                 mDate = CalME.SelectionStart;
                 txtMEDate.Text = mDate.ToString("dd.MM.yyyy");
-                xPopGenWS();
+                xPopMEWS();
             }
             catch { }
         }

@@ -282,7 +282,7 @@ namespace DaldaDex
                     { return; }
                     mRow.xStyleID = mStyleID;
                     // The third argument names the approval column this update writes.
-                    ResTransfers.UpdateDBEntry(DBConn, mRow, "xApproval1");
+                    if (!ResTransfers.UpdateDBEntry(DBConn, mRow, "xApproval1")) { MessageBox.Show("Update Failed"); break; }
                 }
                 xPopWS(cmbApproval1GenStyle, SpShApproval1.Document);
             }
@@ -489,7 +489,7 @@ namespace DaldaDex
                         out mRow))
                     { return; }
                     mRow.xStyleID = mStyleID;
-                    ResTransfers.UpdateDBEntry(DBConn, mRow, "xApproval2");
+                    if (!ResTransfers.UpdateDBEntry(DBConn, mRow, "xApproval2")) { MessageBox.Show("Update Failed"); break; }
                 }
                 xPopWSApproval2(cmbApproval2GenStyle, SpShApproval2.Document);
             }

@@ -155,6 +155,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                if (SpShDPR.ActiveWorksheet.Name != "ColMap") SpShDPR.ActiveWorksheet.GetUsedRange().Clear();
                 MessageBox.Show(ex.Message);
             }
             finally

@@ -188,8 +188,10 @@ namespace DaldaDex
 
 
             }
-            catch 
+            catch (Exception ex)
             {
+                SpShDPR.ActiveWorksheet.GetUsedRange().Clear();
+                MessageBox.Show("Report could not be loaded: " + ex.Message);
             }
             finally
             {

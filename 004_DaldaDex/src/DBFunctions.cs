@@ -278,7 +278,7 @@ namespace DaldaDex
                     string xSQL = @"CREATE FUNCTION dbo.DLTaskP_SP_MI_SW (@PhaseId VARCHAR(20),@LstItemId VARCHAR(200),@WFId VARCHAR(20),@RDFrom FLOAT,@RDTo FLOAT,@DateFrom FLOAT ,@DateTo FLOAT)
                               RETURNS TABLE  
                             AS  
-                            RETURN (SELECT TP.* FROM dbo.PTM_PrjTaskPlanning AS TP WHERE TP.xPhaseID = @PhaseId AND  TP.xWFID = @WFId  AND LEFT(TP.xItemID,9) IN ( @LstItemId ) ";
+                            RETURN (SELECT TP.* FROM dbo.PTM_PrjTaskPlanning AS TP WHERE TP.xPhaseID = @PhaseId AND  TP.xWFID = @WFId  AND CHARINDEX(',' + LEFT(TP.xItemID,9) + ',', ',' + @LstItemId + ',') > 0 ";
                     // This is the same range-overlap rule as the single-item functions. A row that
                     // only touches @RDFrom or @RDTo is excluded.
                     xSQL += @" AND NOT ( ( TP.xRDFrom <= @RDFrom AND TP.xRDTo <= @RDFrom )  OR ( TP.xRDFrom >= @RDTo AND TP.xRDTo >= @RDTo ) ) ";

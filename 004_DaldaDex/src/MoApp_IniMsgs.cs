@@ -186,17 +186,20 @@ namespace DaldaDex
                     }
                 }
 
+                List<MoApp_IniMsg> xNew = new List<MoApp_IniMsg>();
+
                 // Записываем новые сообщения в локальную базу данных
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    // Only new combinations go into the cache, but the full list, duplicates
-                    // included, is uploaded to the server below.
+                    // Only new combinations go into the cache, and only those are uploaded to
+                    // the server below.
                     if (mLst.Exists(p => p.xProcId == xLst[i].xProcId && p.xType == xLst[i].xType && p.V1 == xLst[i].V1 && p.V2 == xLst[i].V2 && p.V3 == xLst[i].V3)) { continue; }
                     mLst.Add(xLst[i]);
+                    xNew.Add(xLst[i]);
                 }
 
                 // Сохраняем данные в базе сервера
-                if (!ActualDBUpLoad(DBConn, xLst))
+                if (!ActualDBUpLoad(DBConn, xNew))
                 {
                     mLst.RemoveAll(p => xLst.Contains(p));
                     return false;

@@ -531,8 +531,8 @@ namespace DaldaDex
             try
             {
                 // Quotes in the phase ID are doubled before it is placed into the SQL text. The
-                // filter uses gCur.PhID, not the xPhaseId parameter.
-                string xQry = "DELETE FROM dbo.PTM_PrjTask1 WHERE xPhaseID = '" + (gCur.PhID ?? "").Replace("'", "''") + "' AND LEFT(xItemID,1) = '1'  ";
+                // filter uses the xPhaseId parameter.
+                string xQry = "DELETE FROM dbo.PTM_PrjTask1 WHERE xPhaseID = '" + (xPhaseId ?? "").Replace("'", "''") + "' AND LEFT(xItemID,1) = '1'  ";
                 // If the delete fails, the method stops and the cache is left as it was.
                 if (CQSQL.ExeNonQuery(DBConn, xQry, false) == false) { return; }
                 mLst.RemoveAll(p => p.xPhaseID == xPhaseId);

@@ -1442,7 +1442,7 @@ public class WFItems
 
             // The upload is keyed on ItemId starting with "1", which matches what was loaded
             // above.
-            UpLoadByFlag(DBConn, "1");
+            if (!UpLoadByFlag(DBConn, "1")) { MessageBox.Show("Work front items could not be saved."); return false; }
             return true;
         }
         catch (System.Exception xEx)
@@ -1499,8 +1499,9 @@ public class WFItems
             xFile1.Close();
 
             List<string> xLstWF9 = WorkFronts.xGetList9ByType("2").Select(p => p.xID).ToList();
-            // Clears every type 2 work front from memory, not only those named in the file.
-            mLst.RemoveAll(p => xLstWF9.Contains(p.WFId9));
+            // Clears the type 2 items of every type 2 work front from memory, not only those named
+            // in the file.
+            mLst.RemoveAll(p => xLstWF9.Contains(p.WFId9) && p.ItemId.Substring(0, 1) == "2");
             List<string> xLstWFIDs = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFIDs.Count; i++)
             {
@@ -1565,7 +1566,7 @@ public class WFItems
             xFile1.Close();
             
             List<string> xLstWF9 = WorkFronts.xGetList9ByType("3").Select(p => p.xID).ToList();
-            mLst.RemoveAll(p => xLstWF9.Contains(p.WFId9));
+            mLst.RemoveAll(p => xLstWF9.Contains(p.WFId9) && p.ItemId.Substring(0, 1) == "3");
             List<string> xLstWFIDs = xLst.Select(p => p.WFId9).Distinct().ToList();
             for (int i = 0; i < xLstWFIDs.Count; i++)
             {

@@ -29,11 +29,10 @@ namespace CQBClasses
             }
         }
 
-        public static void xXmlSerialize(object xObject, string xFileNameWithPath)
+        public static bool xXmlSerialize(object xObject, string xFileNameWithPath)
         {
-            // Any failure, including a null object or a bad path, is swallowed, so the caller
-            // cannot tell whether the file was written, and a failure after the delete leaves no
-            // file at all.
+            // Any failure, including a null object or a bad path, returns false, and a failure
+            // after the delete leaves no file at all.
             try
             {
                 // The old file is deleted first because FileMode.CreateNew throws if the file
@@ -47,9 +46,11 @@ namespace CQBClasses
                     XmlSerializer x = new XmlSerializer(xObject.GetType());
                     x.Serialize(writer, xObject);
                 }
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 
