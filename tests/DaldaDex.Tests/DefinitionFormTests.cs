@@ -253,6 +253,10 @@ namespace DaldaDex.Tests
                     Ctl<ComboBox>(xF, "CmbHorAln").Text = "Right";
                     Ctl<TextBox>(xF, "txtColor").Text = "4";
                     Click(xF, "btnSave");
+                    // A built-in style saved again leaves the other built-in styles in place.
+                    Ctl<TextBox>(xF, "txtName").Text = "LDT-Pts Text";
+                    Click(xF, "btnSave");
+                    Assert.Contains("LDT-Pt Group", Ctl<TreeView>(xF, "TV").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 }
                 using (frmFonts xF = new frmFonts())
                 {

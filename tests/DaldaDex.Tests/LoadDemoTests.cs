@@ -80,6 +80,10 @@ namespace DaldaDex.Tests
                 Assert.Equal(PTM_DemoProject_1.ReadWF().Count, Count(xConn, "PTM_PrjWorkFront1"));
                 Assert.Equal(PTM_DemoProject_1.ReadPhases().Count, Count(xConn, "PTM_PrjPhase"));
                 Assert.True(Count(xConn, "PTM_PrjTask1") > 0);
+                Assert.Equal(2L, Count(xConn, "PTM_PrjResComposition WHERE xPResID = '104102910'"));
+                // The 20 km earthen shoulder is reported once, and the layers share their parent's amount.
+                Assert.Equal(20000.0, Convert.ToDouble(new SqlCommand("SELECT SUM(xRDTo - xRDFrom) FROM PTM_PrjTask1 WHERE xPhaseID = '102101' AND xItemID = '111103103'", xConn).ExecuteScalar()));
+                Assert.Equal(156416274.0, Convert.ToDouble(new SqlCommand("SELECT SUM(xAmount) FROM PTM_PrjResource WHERE xID LIKE '111103101___'", xConn).ExecuteScalar()), 2);
             }
         }
     }

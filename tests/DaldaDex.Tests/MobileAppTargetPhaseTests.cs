@@ -53,6 +53,9 @@ namespace DaldaDex.Tests
                 ProjectDB.Ctl<TextBox>(xForm, "txt3").Text = "V2";
                 ProjectDB.Ctl<Button>(xForm, "btnSave").PerformClick();
                 Assert.Equal("103101101 102101 102102 V2, 103101102 102101 102102 V2", Rows(xConn));
+                // Saving the same phases for the same users again stores no second row.
+                ProjectDB.Ctl<Button>(xForm, "btnSave").PerformClick();
+                Assert.Equal("103101101 102101 102102 V2, 103101102 102101 102102 V2", Rows(xConn));
                 TreeView xType = ProjectDB.Ctl<TreeView>(xForm, "TVType");
                 Assert.Equal(new[] { "Target : DPR-Road : DPR-Structure : V2" }, xType.Nodes.Cast<TreeNode>().Select(p => p.Text));
 

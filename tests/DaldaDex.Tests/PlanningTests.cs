@@ -359,6 +359,34 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > Monthly Planning > Target Dates: Target Save of one plan keeps the dates of
+        // another plan for the same work front, item and component.
+        [Fact]
+        public void TargetSaveOfOnePlanKeepsAnotherPlansTargets()
+        {
+            using (SqlConnection c = Open())
+            using (frmMonthlyPercentPlanning xF = new frmMonthlyPercentPlanning())
+            {
+                // the project's calendar, whose days the target dates must be
+                CalenderDays.CalCalenderDays(null, "20220815", "20231231");
+                xF.Show();
+                Ctl<TabControl>(xF, "TC").SelectedTab = Ctl<TabPage>(xF, "tabTargetDates");
+                Worksheet WS = ((DevExpress.XtraSpreadsheet.SpreadsheetControl)Ctl<Control>(xF, "SpShTarget")).Document.Worksheets["Targets"];
+                Func<Row> EWRow = () => Enumerable.Range(0, WS.GetUsedRange().BottomRowIndex + 1).Select(r => WS.Rows[r])
+                    .Single(r => r[0].Value.ToString() == "101101101" && r[1].Value.ToString() == "111104102" && r[3].Value.ToString() == "Default");
+                foreach (string[] x in new[] { new[] { "Aug-2022", "30-Sep-2022" }, new[] { "April-2023", "31-May-2023" } })
+                {
+                    Pick(Ctl<ComboBox>(xF, "CmbTargetPlans"), x[0]);
+                    EWRow()[7].Value = "01-Sep-2022";
+                    EWRow()[8].Value = x[1];
+                    Click(xF, "btnTargetSave");
+                }
+                Pick(Ctl<ComboBox>(xF, "CmbTargetPlans"), "Aug-2022");
+                Assert.Equal("30-Sep-2022", EWRow()[8].Value.ToString());
+                Assert.Empty(mMsgs);
+            }
+        }
+
         // Load Demo Project 1 > Monthly Plan > Percent: a row that cannot be written leaves the
         // plan table as it was, not cleared and part filled.
         [Fact]

@@ -232,6 +232,27 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmWF: WF-Items > Read File of the linear items (235_): the file's items replace the
+        // linear items of the work front, and a structure item on it stays.
+        [Fact]
+        public void WorkFrontItemsReadFromFileKeepTheOtherItemsOfTheWorkFront()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                WorkFronts.DownLoadAllAln(xConn);
+                WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("105", "Aln105", "-", 9, true, 0),
+                    new WorkFront("105101", "Grp105", "-", 9, true, 0), new WorkFront("105101101", "WF105", "-", 9, true, 1) }, false);
+                Resources.DownLoad(xConn);
+                Resources.IAddRange(xConn, new List<Resource> { new Resource("199101101", "GSB5", "GSB Grade V", "-", 0, "Cum", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 1, true) }, false);
+                WFItems.DownLoad(xConn);
+                WFItems.xAdd1(xConn, "105101101", "211101101", 1, 0, 0, 0, "-");
+                string xFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), mDB.Name + "-235_WFItems_Lin.csv");
+                System.IO.File.WriteAllLines(xFile, new[] { "WorkFront,Item,B,D,LayerLag", "WF105,GSB Grade V,7,0.2,0" });
+                Assert.True(WFItems.xReadFileLin(xConn, xFile));
+                Assert.Equal(new[] { "199101101", "211101101" }, WFItems.GetLstItemIDForWFID9("105101101").OrderBy(p => p));
+            }
+        }
+
         // frmWF: WF Chainages > Save of two ranges: each range gets its own id.
         [Fact]
         public void WorkFrontChainageRangesSavedTogetherGetTheirOwnIds()

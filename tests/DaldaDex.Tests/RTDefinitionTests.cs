@@ -123,6 +123,12 @@ namespace DaldaDex.Tests
                 xAlloc.Selection = xAlloc.Rows[2];
                 ProjectDB.Click(xForm, "btnMachAllocateReturned_Click");
                 Assert.Equal(new[] { "Ravi:EX-200" }, Tracked());
+
+                // Picking the supervisor again unchecks every machine, a checked group too.
+                TVMach.Nodes.Find("105101", true)[0].Checked = true;
+                typeof(frmPTMRT_ProcAssign).GetMethod("TVMachAllocateSup_AfterSelect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(xForm, new object[] { null, null });
+                ProjectDB.Click(xForm, "btnMachAllocate_Click");
+                Assert.Equal(new[] { "Ravi:EX-200" }, Tracked());
             }
         }
 

@@ -39,5 +39,12 @@ namespace DaldaDex.Tests
             Assert.Equal(20, xLst.Single(p => p.xCResID == xCement).xCQuantity);
             Assert.Equal(30, xLst.Single(p => p.xCResID == xSand).xCQuantity);
         }
+
+        // File > Load Demo Data: the HMP material shifting tipper takes its rent and diesel once.
+        [Fact]
+        public void DemoTipperTakesItsRentAndDieselOnce()
+        {
+            Assert.Equal(new[] { "107102103", "101121101" }, ResCompositions.xGetDemoCompositions().Single(p => p.xPResID == "104102910").xLstResQty.Select(p => p.xResID));
+        }
     }
 }

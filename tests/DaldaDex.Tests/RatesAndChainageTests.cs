@@ -70,6 +70,12 @@ namespace DaldaDex.Tests
                         ProjectDB.Ctl<TextBox>(xForm, "txtDate1").Text = xRate[1];
                         ProjectDB.Click(xForm, "btnRatesAdd_Click");
                     }
+                    // Chosen again on a day without a rate, the resource still lists its dated rates
+                    // and the rate box no longer holds the last rate.
+                    xTV.SelectedNode = xTV.Nodes.Find("103101", true)[0];
+                    xTV.SelectedNode = xTV.Nodes.Find("103101101", true)[0];
+                    Assert.Equal("", ProjectDB.Ctl<TextBox>(xForm, "txtRate1").Text);
+                    Assert.Equal(2, ProjectDB.Ctl<DataGridView>(xForm, "DGVRates1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 }
                 // The program's next start (an empty list) and the project's opening (frmPrjSelPTMPlanner > OK).
                 ((List<ResRate>)typeof(ResRates).GetField("mLst", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();

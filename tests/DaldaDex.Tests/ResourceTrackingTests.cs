@@ -213,6 +213,14 @@ namespace DaldaDex.Tests
                 Assert.Equal(new[] { "Cement Vendor", "OPC Cement", "100" }, new[] { xSupply[0].DisplayText, xSupply[2].DisplayText, xSupply[3].DisplayText });
                 Worksheet xCon = xRT123.Worksheets["RT_Consumption"];
                 Assert.Contains(Enumerable.Range(0, 8).Select(r => xCon.Rows[r]), r => r[0].DisplayText == "Main Store" && r[4].DisplayText == "100");
+
+                // A row a transporter carried (third processor) counts for the transporter as the
+                // transport resource over the row's lead distance.
+                Resources.RAddRange(xConn, new List<Resource> { new Resource(R, "CEM", "OPC Cement", "-", "-"), new Resource("201201002", "TIP", "Tipper", "-", "101101") });
+                var xLst = (List<ResTransfer>)typeof(ReConciliation).GetMethod("xLoadMoResTrans_Transporter", BindingFlags.Static | BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { new List<ResTransfer> { new ResTransfer { xProc1 = V, xProc3 = S, xResID = R, xTranResID = "201201002", xxxLeadDist = 12 } } });
+                ResTransfer xT = Assert.Single(xLst);
+                Assert.Equal(new object[] { S, "201201002", 12d }, new object[] { xT.xProc1, xT.xResID, xT.xQuantity });
             }
         }
 
@@ -240,6 +248,75 @@ namespace DaldaDex.Tests
                 xWS.Selection = xWS.Rows[1][2];
                 Call(xFrm, "btnConVsProdDetailsCon_Click", null, EventArgs.Empty);
                 Assert.True(xWB.Worksheets.Contains("Con_Cement Vendor_OPC Cement"));
+            }
+        }
+
+        // frmRT_Main Images: the day's rows with a photo are listed under their work front and their
+        // processor, also when one of them has no processor.
+        [Fact]
+        public void ImagesTreeListsTheDaysRowsByWorkFrontAndProcessor()
+        {
+            string xWF3 = gCur.WFID3;
+            List<DrareRel.WorkFront> xWFs = WorkFronts.xGetListAll();
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                try
+                {
+                    gCur.WFID3 = "101";
+                    WorkFronts.AddRange(xConn, new List<DrareRel.WorkFront> { new DrareRel.WorkFront("101", "Main Road", "-", 1, true, 0),
+                        new DrareRel.WorkFront("101101", "Carriageway", "-", 1, true, 0), new DrareRel.WorkFront("101101001", "CW-LHS", "-", 1, true, 1) }, true);
+                    Processors.AddRange(null, new List<Processor> { new Processor("101", "Suppliers"), new Processor("101101", "Cement"), new Processor(V, "Cement Vendor") });
+                    Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
+                        new ResTransfer { xStyleID = "142101", xDate = Today, xProc1 = V, xResID = R, xWFID9 = "101101001", xIFileName = "P1" },
+                        new ResTransfer { xStyleID = "142101", xDate = Today, xResID = R, xIFileName = "P2" } }));
+                    using (frmRT_Main xFrm = new frmRT_Main(new RTFormDef36()))
+                    {
+                        Call(xFrm, "popTVImages");
+                        TreeNodeCollection xTV = Field<TreeView>(xFrm, "TVImagesSelection").Nodes;
+                        Func<string, TreeNode> xTop = s => xTV.Cast<TreeNode>().Single(n => n.Text == s);
+                        Assert.NotNull(xTop("Workfront - Linear").Nodes["101101"]?.Nodes["101101001"]);
+                        Assert.NotNull(xTop("Processor").Nodes["101101"]?.Nodes[V]);
+                    }
+                }
+                finally
+                {
+                    gCur.WFID3 = xWF3;
+                    WorkFronts.UpLoadAllAln(xConn, xWFs);
+                    Processors.DownLoad(xConn);
+                }
+            }
+        }
+
+        // frmRT_Main Misc Entry: a day picked on its calendar shows that day's rows of the form.
+        [Fact]
+        public void MiscEntryCalendarShowsThePickedDaysRows()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                RTFormDef36 xForm = NewForm(xConn, "142", "CementMisc");
+                Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
+                    new ResTransfer { xStyleID = xForm.xId6, xDate = "20230110", xProc1 = V, xProc2 = S, xResID = R, xResComp = "Direct", xQuantity = 40 } }));
+                using (frmRT_Main xFrm = new frmRT_Main(xForm))
+                {
+                    MonthCalendar xCal = Field<MonthCalendar>(xFrm, "CalME");
+                    xCal.SetDate(new DateTime(2023, 1, 10));
+                    Call(xFrm, "CalME_DateSelected", xCal, new DateRangeEventArgs(xCal.SelectionStart, xCal.SelectionEnd));
+                    Assert.Equal("40", Field<SpreadsheetControl>(xFrm, "SpShME").ActiveWorksheet.Rows[0][xForm.xQuantity.xSeqNo].DisplayText);
+                }
+            }
+        }
+
+        // frmRT_Main Approval 1: the page picked again starts from an empty sheet, not the rows left on it.
+        [Fact]
+        public void Approval1PageDropsTheRowsLeftOnIt()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            using (frmRT_Main xFrm = new frmRT_Main(NewForm(xConn, "142", "CementApproval")))
+            {
+                Worksheet xWS = Field<SpreadsheetControl>(xFrm, "SpShApproval1").ActiveWorksheet;
+                xWS.Cells["A1"].Value = "Left";
+                Call(xFrm, "TabSelectedApproval1", xConn);
+                Assert.Equal("", xWS.Cells["A1"].DisplayText);
             }
         }
     }
