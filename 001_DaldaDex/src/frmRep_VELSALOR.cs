@@ -188,8 +188,10 @@ namespace DaldaDex
 
 
             }
-            catch 
+            catch (Exception ex)
             {
+                SpShDPR.ActiveWorksheet.GetUsedRange().Clear();
+                MessageBox.Show("Report could not be loaded: " + ex.Message);
             }
             finally
             {
@@ -230,8 +232,11 @@ namespace DaldaDex
 
 
             }
-            catch
+            // No program opens the saved file: the save itself went through.
+            catch (System.ComponentModel.Win32Exception) { }
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Save File", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
