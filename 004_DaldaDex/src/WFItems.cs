@@ -1303,7 +1303,9 @@ public class WFItems
             xFile1.Close();
             if (!xOpenFile) { return true; }
             // Open the File And Get Out
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(xFileName) { UseShellExecute = true });
+            // No program opens the written file: the write itself went through.
+            try { System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(xFileName) { UseShellExecute = true }); }
+            catch (System.ComponentModel.Win32Exception) { }
             return true;
         }
         catch
