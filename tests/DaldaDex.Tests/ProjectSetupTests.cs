@@ -250,6 +250,8 @@ namespace DaldaDex.Tests
                 System.IO.File.WriteAllLines(xFile, new[] { "WorkFront,Item,B,D,LayerLag", "WF105,GSB Grade V,7,0.2,0" });
                 Assert.True(WFItems.xReadFileLin(xConn, xFile));
                 Assert.Equal(new[] { "199101101", "211101101" }, WFItems.GetLstItemIDForWFID9("105101101").OrderBy(p => p));
+                // WF-Items > Write: the file is written, though no program here opens it.
+                Assert.True(WFItems.WriteToFileLin(true));
             }
         }
 
