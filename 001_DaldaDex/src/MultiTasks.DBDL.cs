@@ -6,7 +6,7 @@ using CQBClasses;
 
 namespace DaldaDex
 {
-    // Moved from the 004 copy (004_DaldaDex/src/MultiTasks.23.cs): the DBDL_* downloads that the 001 pieces call.
+    // Moved from the 004 copy (004_DaldaDex/src/MultiTasks.DBReads.cs): the DBDL_* downloads that the 001 pieces call.
     public partial class MultiTasks     //090724
     {
         // PRIVATE METHODS MULTI TASKS //

@@ -1,7 +1,7 @@
 namespace DaldaDex
 {
     /// <summary>
-    /// Column captions of the reconciliation sheets (ReConciliation.10.cs).
+    /// Column captions of the reconciliation sheets (ReConciliation.RT123Details.cs).
     /// </summary>
     internal static class Conts
     {

@@ -601,7 +601,7 @@ namespace DrareRel
          this.xItemMajor = xItemMajor;
       }
       /// <summary>
-      /// Named form used by the demo data (PTM_DemoProject_1.21): the arguments in the order of the constructor
+      /// Named form used by the demo data (PTM_DemoProject_1.MoPlans): the arguments in the order of the constructor
       /// above - plan (RpOrdr), work front (RpItm), item (RpPsnArcWC), composition (RpPsnArcGrp), major item
       /// (RpPrfZrplnTy, true when left out, as with the eight-argument form), quantity, rate, item and work-front order.
       /// </summary>
@@ -787,7 +787,7 @@ namespace DrareRel
          this.xW5 = xxW5;
       }
       /// <summary>
-      /// Named form used by the demo data (PTM_DemoProject_1.21), in the order of the constructor above: exec month
+      /// Named form used by the demo data (PTM_DemoProject_1.MoPlans), in the order of the constructor above: exec month
       /// (RsPrdMnth), plan month (RpOrdr), work front (RpItm), item (RpPsnArcWC), unit (RpPsnArcGrp) and the five
       /// weekly quantities.
       /// </summary>
