@@ -152,7 +152,7 @@ namespace CQBClasses
         {
             // Throws FormatException unless the input is exactly eight digits, for example
             // "20240131".
-            return (DateTime)DateTime.ParseExact(DBDate, "yyyyMMdd", null);
+            return DateTime.ParseExact(DBDate, "yyyyMMdd", null);
         }
         public static string GetDwgName(double xCH)
         {

@@ -443,7 +443,7 @@ namespace CQBClasses
             /// The setter stores the value unchanged, because value is already a short and the cast
             /// does nothing.
             /// </summary>
-            public static short TypeNo { get { return xTypeNo; } set { xTypeNo = (short)value; } }
+            public static short TypeNo { get { return xTypeNo; } set { xTypeNo = value; } }
             public static string MultiSeqLines;
             public static string MultiLRLines;
             public static bool MasterParameters = false;
