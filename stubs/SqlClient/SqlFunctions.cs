@@ -64,7 +64,7 @@ namespace Microsoft.Data.SqlClient
         [SqliteFunction(Name = "LEN", Arguments = 1, FuncType = FunctionType.Scalar)]
         public class LenFn : SqliteFunction
         {
-            public override object Invoke(object[] a) { string s = Str(a[0]); return s == null ? (object)null : (long)s.TrimEnd(' ').Length; }
+            public override object Invoke(object[] a) { string s = Str(a[0]); return s == null ? null : (long)s.TrimEnd(' ').Length; }
         }
 
         [SqliteFunction(Name = "GETDATE", Arguments = 0, FuncType = FunctionType.Scalar)]
@@ -106,8 +106,8 @@ namespace Microsoft.Data.SqlClient
                 if (style == 126 && v is string && DateTime.TryParse((string)v, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
                     return d.ToString(d.Millisecond == 0 ? "yyyy-MM-ddTHH:mm:ss" : "yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
                 if (type.Contains("char") || type.Contains("text")) return Str(v);
-                if (type.Contains("int") || type == "bit") { double x; return double.TryParse(Str(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? (object)(long)Math.Truncate(x) : v; }
-                if (type.Contains("float") || type.Contains("real") || type.Contains("decimal") || type.Contains("numeric")) { double x; return double.TryParse(Str(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? (object)x : v; }
+                if (type.Contains("int") || type == "bit") { double x; return double.TryParse(Str(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? (long)Math.Truncate(x) : v; }
+                if (type.Contains("float") || type.Contains("real") || type.Contains("decimal") || type.Contains("numeric")) { double x; return double.TryParse(Str(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? x : v; }
                 return v;
             }
         }
@@ -119,7 +119,7 @@ namespace Microsoft.Data.SqlClient
             {
                 string s = Str(a[0]); if (s == null || CurrentObjects == null) return null;
                 int id;
-                return CurrentObjects.TryGetValue(BareName(s), out id) ? (object)(long)id : null;
+                return CurrentObjects.TryGetValue(BareName(s), out id) ? (long)id : null;
             }
         }
 
@@ -161,7 +161,7 @@ namespace Microsoft.Data.SqlClient
                 if (s.Trim().Equals("true", StringComparison.OrdinalIgnoreCase)) return 1L;
                 if (s.Trim().Equals("false", StringComparison.OrdinalIgnoreCase)) return 0L;
                 double d;
-                return double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (object)(d != 0 ? 1L : 0L) : v;
+                return double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d != 0 ? 1L : 0L : v;
             }
         }
 

@@ -301,7 +301,7 @@ namespace Microsoft.Data.SqlClient
                     ColumnReferenceExpression cr = (ColumnReferenceExpression)se.Expression;
                     items.Add(row + "[" + cr.MultiPartIdentifier.Identifiers.Last().Value + "]");
                 }
-                else items.Add(TSqlRewriter.Rewrite(TextOf(b, se != null ? (TSqlFragment)se.Expression : e)));
+                else items.Add(TSqlRewriter.Rewrite(TextOf(b, se != null ? se.Expression : e)));
             }
             string target = TSqlRewriter.Rewrite(TextOf(b, ins.InsertSpecification.Target));
             string cols = string.Join(", ", ins.InsertSpecification.Columns.Select(cr => "[" + cr.MultiPartIdentifier.Identifiers.Last().Value + "]"));
@@ -497,8 +497,8 @@ namespace Microsoft.Data.SqlClient
             if (paren >= 0) { int n; if (int.TryParse(decl.Substring(paren + 1).TrimEnd(')', ' ').Split(',')[0], out n)) len = n; }
             bool text = b.Contains("char") || b.Contains("text");
             bool bin = b.Contains("binary");
-            object charLen = text || bin ? (object)(len ?? 1) : null;
-            object octet = text ? (object)(len == -1 ? -1 : (b.StartsWith("n") ? 2 : 1) * (len ?? 1)) : bin ? charLen : null;
+            object charLen = text || bin ? len ?? 1 : null;
+            object octet = text ? len == -1 ? -1 : (b.StartsWith("n") ? 2 : 1) * (len ?? 1) : bin ? charLen : null;
             object prec = null, radix = null, scale = null;
             switch (b)
             {

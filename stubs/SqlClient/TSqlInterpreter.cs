@@ -334,7 +334,7 @@ namespace Microsoft.Data.SqlClient
                 if (pp.Modifier != ParameterModifier.Output) continue;
                 string pn = pp.VariableName.Value.TrimStart('@');
                 SqlParameter arg = args.FirstOrDefault(a => a.BareName.Equals(pn, StringComparison.OrdinalIgnoreCase));
-                if (arg != null && arg.Direction != ParameterDirection.Input) arg.Value = inner.Vars[pn] ?? (object)DBNull.Value;
+                if (arg != null && arg.Direction != ParameterDirection.Input) arg.Value = inner.Vars[pn] ?? DBNull.Value;
             }
             run.Affected = inner.Affected;
         }
