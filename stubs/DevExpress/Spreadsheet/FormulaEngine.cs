@@ -175,8 +175,8 @@ namespace DevExpress.Spreadsheet
         {
             a = Scalar(a); b = Scalar(b);
             ThrowIfError(a); ThrowIfError(b);
-            if (a == null) a = b is string ? (object)string.Empty : b is bool ? (object)false : 0.0;
-            if (b == null) b = a is string ? (object)string.Empty : a is bool ? (object)false : 0.0;
+            if (a == null) a = b is string ? string.Empty : b is bool ? false : 0.0;
+            if (b == null) b = a is string ? string.Empty : a is bool ? false : 0.0;
             if (a is double && b is double) return ((double)a).CompareTo((double)b);
             if (a is string && b is string) return string.Compare((string)a, (string)b, StringComparison.OrdinalIgnoreCase);
             if (a is bool && b is bool) return ((bool)a).CompareTo((bool)b);

@@ -45,7 +45,7 @@ namespace DevExpress.Spreadsheet
         {
             if (format == DocumentFormat.Undefined) format = DocumentFormat.Xlsx;
             if (IsText(format)) { SaveText(book.Worksheets.ActiveWorksheet, stream, format == DocumentFormat.Csv ? ',' : '\t'); return; }
-            NpoiWorkbook wb = IsBiff(format) ? (NpoiWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
+            NpoiWorkbook wb = IsBiff(format) ? new HSSFWorkbook() : new XSSFWorkbook();
             StyleWriter styles = new StyleWriter(wb);
             foreach (Worksheet ws in book.Worksheets) SaveSheet(ws, wb, styles);
             int active = book.Worksheets.IndexOf(book.Worksheets.ActiveWorksheet);
@@ -300,7 +300,7 @@ namespace DevExpress.Spreadsheet
                 if (IsText(format)) { LoadText(book, data, format == DocumentFormat.Csv ? ',' : '\t'); return; }
                 NpoiWorkbook wb;
                 using (MemoryStream ms = new MemoryStream(data))
-                    wb = IsBiff(format) && !IsZip(data) || !IsBiff(format) && !IsZip(data) && IsOle(data) ? (NpoiWorkbook)new HSSFWorkbook(ms) : new XSSFWorkbook(ms);
+                    wb = IsBiff(format) && !IsZip(data) || !IsBiff(format) && !IsZip(data) && IsOle(data) ? new HSSFWorkbook(ms) : new XSSFWorkbook(ms);
                 book.Reset();
                 StyleReader styles = new StyleReader(wb);
                 for (int i = 0; i < wb.NumberOfSheets; i++) LoadSheet(book, wb.GetSheetAt(i), styles);

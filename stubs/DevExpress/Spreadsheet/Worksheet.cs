@@ -61,7 +61,7 @@ namespace DevExpress.Spreadsheet
         public IEnumerable<long> KeysInRow(int row)
         {
             HashSet<long> set;
-            return byRow.TryGetValue(row, out set) ? (IEnumerable<long>)set.ToList() : new long[0];
+            return byRow.TryGetValue(row, out set) ? set.ToList() : new long[0];
         }
 
         public int RowCountUsed { get { return byRow.Count; } }
