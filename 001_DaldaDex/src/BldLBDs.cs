@@ -55,30 +55,30 @@ namespace DaldaDex
                             string n = xCol.ToString();
                             SbInsert.Append(",(@F" + n + ",@W" + n + ",@I" + n + ",@S" + n + ",@N" + n + ",@De" + n + ",@L" + n + ",@B" + n
                                 + ",@D" + n + ",@No" + n + ",@Q" + n + ",@R" + n + ",@V" + n + ",@X" + n + ",@U,@T)");
-                            xParams.Add(new SqlParameter("@F" + n, (object)(xLst[xRow].xFloorId9 ?? "")));
-                            xParams.Add(new SqlParameter("@W" + n, (object)(xLst[xRow].xWFId9 ?? "")));
-                            xParams.Add(new SqlParameter("@I" + n, (object)(xLst[xRow].xItemId9Or12 ?? "")));
-                            xParams.Add(new SqlParameter("@S" + n, (object)xLst[xRow].SeqNo));
-                            xParams.Add(new SqlParameter("@N" + n, (object)(xLst[xRow].xItemNo ?? "")));
-                            xParams.Add(new SqlParameter("@De" + n, (object)(xLst[xRow].xDescription ?? "")));
-                            xParams.Add(new SqlParameter("@L" + n, (object)xLst[xRow].L));
-                            xParams.Add(new SqlParameter("@B" + n, (object)xLst[xRow].B));
-                            xParams.Add(new SqlParameter("@D" + n, (object)xLst[xRow].D));
-                            xParams.Add(new SqlParameter("@No" + n, (object)xLst[xRow].xNo));
-                            xParams.Add(new SqlParameter("@Q" + n, (object)xLst[xRow].Qty));
-                            xParams.Add(new SqlParameter("@R" + n, (object)(xLst[xRow].xRemark ?? "")));
-                            xParams.Add(new SqlParameter("@V" + n, (object)(xLst[xRow].xV ?? "")));
+                            xParams.Add(new SqlParameter("@F" + n, xLst[xRow].xFloorId9 ?? ""));
+                            xParams.Add(new SqlParameter("@W" + n, xLst[xRow].xWFId9 ?? ""));
+                            xParams.Add(new SqlParameter("@I" + n, xLst[xRow].xItemId9Or12 ?? ""));
+                            xParams.Add(new SqlParameter("@S" + n, xLst[xRow].SeqNo));
+                            xParams.Add(new SqlParameter("@N" + n, xLst[xRow].xItemNo ?? ""));
+                            xParams.Add(new SqlParameter("@De" + n, xLst[xRow].xDescription ?? ""));
+                            xParams.Add(new SqlParameter("@L" + n, xLst[xRow].L));
+                            xParams.Add(new SqlParameter("@B" + n, xLst[xRow].B));
+                            xParams.Add(new SqlParameter("@D" + n, xLst[xRow].D));
+                            xParams.Add(new SqlParameter("@No" + n, xLst[xRow].xNo));
+                            xParams.Add(new SqlParameter("@Q" + n, xLst[xRow].Qty));
+                            xParams.Add(new SqlParameter("@R" + n, xLst[xRow].xRemark ?? ""));
+                            xParams.Add(new SqlParameter("@V" + n, xLst[xRow].xV ?? ""));
                             // The flag is written as the text "True" or "False"; the download
                             // parses this same text back with Convert.ToBoolean.
-                            xParams.Add(new SqlParameter("@X" + n, (object)Convert.ToBoolean(xLst[xRow].xTextRow).ToString()));
+                            xParams.Add(new SqlParameter("@X" + n, Convert.ToBoolean(xLst[xRow].xTextRow).ToString()));
                             CanSaveToDB = true;
                         }
                     }
                     i++;
                     if (CanSaveToDB)
                     {
-                        xParams.Add(new SqlParameter("@U", (object)("" + CQBClasses.GVar.ConnString.UserID)));
-                        xParams.Add(new SqlParameter("@T", (object)TimeStamp));
+                        xParams.Add(new SqlParameter("@U", "" + CQBClasses.GVar.ConnString.UserID));
+                        xParams.Add(new SqlParameter("@T", TimeStamp));
                         string sSQL = "INSERT INTO dbo.PTM_PrjBldLBD1 (xFloorId9,xWFId9,xItemId9Or12,SeqNo,xItemNo,xDescription,L,B,D,xNo,Qty,xRemark,xV,xTextRow,xUserId,xTimeStamp) VALUES" + SbInsert.ToString().Substring(1);
                         if (!ExeParamNonQuery(DBConn, sSQL, xParams)) return false;
                     }
@@ -112,9 +112,9 @@ namespace DaldaDex
             try
             {
                 List<SqlParameter> xParams = new List<SqlParameter>();
-                xParams.Add(new SqlParameter("@F", (object)(xFloorID9 ?? "")));
-                xParams.Add(new SqlParameter("@W", (object)(xWFID9 ?? "")));
-                xParams.Add(new SqlParameter("@I", (object)(xItemID9 ?? "")));
+                xParams.Add(new SqlParameter("@F", xFloorID9 ?? ""));
+                xParams.Add(new SqlParameter("@W", xWFID9 ?? ""));
+                xParams.Add(new SqlParameter("@I", xItemID9 ?? ""));
                 ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE "
                     + "xFloorId9 = @F AND xWFId9 = @W AND "
                     + "xItemId9Or12 = @I", xParams);
@@ -260,7 +260,7 @@ namespace DaldaDex
             try
             {
                 List<SqlParameter> xParams = new List<SqlParameter>();
-                xParams.Add(new SqlParameter("@W", (object)(xWFID9 ?? "")));
+                xParams.Add(new SqlParameter("@W", xWFID9 ?? ""));
                 ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE xWFID9 = @W ", xParams);
                 mLst.RemoveAll(p => p.xWFId9 == xWFID9);
             }
@@ -273,7 +273,7 @@ namespace DaldaDex
             try
             {
                 List<SqlParameter> xParams = new List<SqlParameter>();
-                xParams.Add(new SqlParameter("@I", (object)(xItemID ?? "")));
+                xParams.Add(new SqlParameter("@I", xItemID ?? ""));
                 if (!ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE  xItemId9Or12 = @I ", xParams))
                 {
                     return;
@@ -294,7 +294,7 @@ namespace DaldaDex
                     return;
                 }
                 List<SqlParameter> xParams = new List<SqlParameter>();
-                xParams.Add(new SqlParameter("@S", (object)(xSTID ?? "")));
+                xParams.Add(new SqlParameter("@S", xSTID ?? ""));
                 ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldLBD1 WHERE xStId = @S ", xParams);
             }
             catch

@@ -60,17 +60,17 @@ namespace DaldaDex
                         if (xRow < xLst.Count)
                         {
                             SbInsert.Append(",(@F" + xCol + ",@W" + xCol + ",@S" + xCol + ",@U,@T)");
-                            xParams.Add(new SqlParameter("@F" + xCol, (object)(xLst[xRow].xFloorId9 ?? "")));
-                            xParams.Add(new SqlParameter("@W" + xCol, (object)(xLst[xRow].xWFID9 ?? "")));
-                            xParams.Add(new SqlParameter("@S" + xCol, (object)xLst[xRow].xSeqNo));
+                            xParams.Add(new SqlParameter("@F" + xCol, xLst[xRow].xFloorId9 ?? ""));
+                            xParams.Add(new SqlParameter("@W" + xCol, xLst[xRow].xWFID9 ?? ""));
+                            xParams.Add(new SqlParameter("@S" + xCol, xLst[xRow].xSeqNo));
                             CanSaveToDB = true;
                         }
                     }
                     i++;
                     if (CanSaveToDB)
                     {
-                        xParams.Add(new SqlParameter("@U", (object)("" + CQBClasses.GVar.ConnString.UserID)));
-                        xParams.Add(new SqlParameter("@T", (object)TimeStamp));
+                        xParams.Add(new SqlParameter("@U", "" + CQBClasses.GVar.ConnString.UserID));
+                        xParams.Add(new SqlParameter("@T", TimeStamp));
                         // Substring(1) strips the leading comma that each appended row tuple
                         // carries.
                         string sSQL = "INSERT INTO dbo.PTM_PrjBldFloorWF (xFloorId9,xWFID9,xSeqNo,xUserId,xTimeStamp) VALUES" + SbInsert.ToString().Substring(1);
@@ -113,7 +113,7 @@ namespace DaldaDex
             try
             {
                 List<SqlParameter> xParams = new List<SqlParameter>();
-                xParams.Add(new SqlParameter("@Id3", (object)(xxId3 ?? "")));
+                xParams.Add(new SqlParameter("@Id3", xxId3 ?? ""));
                 if (!ExeParamNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBldFloorWF WHERE LEFT (xFloorId9,3) = @Id3", xParams))
                 {
                     return false;

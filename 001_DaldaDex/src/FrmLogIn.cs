@@ -670,33 +670,33 @@ namespace DaldaDex
 
                string xxx = GVar.ConnString.xServerName;
                Application.UserAppDataRegistry.SetValue("AdminServerType",
-                                               (object)xxx);
+                                               xxx);
                if(xxx == "Azure")
                {
-                   Application.UserAppDataRegistry.SetValue("CQMainAZUserName", (object)txtUserName.Text);
+                   Application.UserAppDataRegistry.SetValue("CQMainAZUserName", txtUserName.Text);
                    if (chkSavePW.Checked)
                    {
-                       Application.UserAppDataRegistry.SetValue("CQMainAZChkPW", (object)"true");
-                       Application.UserAppDataRegistry.SetValue("CQMainAZPW", (object)txtPW.Text);
+                       Application.UserAppDataRegistry.SetValue("CQMainAZChkPW", "true");
+                       Application.UserAppDataRegistry.SetValue("CQMainAZPW", txtPW.Text);
                    }
                    else
                    {
-                       Application.UserAppDataRegistry.SetValue("CQMainAZChkPW", (object)"false");
+                       Application.UserAppDataRegistry.SetValue("CQMainAZChkPW", "false");
                    }
                }
                else
                {
-                   Application.UserAppDataRegistry.SetValue("CQMainNonAZIPAddress", (object)txtIPAddress.Text);
-                   Application.UserAppDataRegistry.SetValue("CQMainNonAZPort", (object)txtPort.Text);
-                   Application.UserAppDataRegistry.SetValue("CQMainNonAZUserName", (object)txtUserName.Text);
+                   Application.UserAppDataRegistry.SetValue("CQMainNonAZIPAddress", txtIPAddress.Text);
+                   Application.UserAppDataRegistry.SetValue("CQMainNonAZPort", txtPort.Text);
+                   Application.UserAppDataRegistry.SetValue("CQMainNonAZUserName", txtUserName.Text);
                    if (chkSavePW.Checked)
                    {
-                        Application.UserAppDataRegistry.SetValue("CQMainNonAZChkPW", (object)"true");
-                        Application.UserAppDataRegistry.SetValue("CQMainNonAZPW", (object)txtPW.Text);
+                        Application.UserAppDataRegistry.SetValue("CQMainNonAZChkPW", "true");
+                        Application.UserAppDataRegistry.SetValue("CQMainNonAZPW", txtPW.Text);
                    }
                    else
                    {
-                        Application.UserAppDataRegistry.SetValue("CQMainNonAZChkPW", (object)"false");
+                        Application.UserAppDataRegistry.SetValue("CQMainNonAZChkPW", "false");
                    }
 
                }
@@ -737,31 +737,31 @@ namespace DaldaDex
 
                if (txtIPAddress.Text.Trim() == "")
                {
-                   txtIPAddress.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZIPAddress", (object)"").ToString());
+                   txtIPAddress.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZIPAddress", "").ToString());
                }
 
                if (txtPort.Text.Trim() == "")
                {
-                   txtPort.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZPort", (object)"80").ToString());
+                   txtPort.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZPort", "80").ToString());
                }
 
                if (txtUserName.Text.Trim() == "")
                {
-                   txtUserName.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZUserName", (object)"").ToString());
+                   txtUserName.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZUserName", "").ToString());
                }
 
                chkSavePW.Checked = false;
-               if (Application.UserAppDataRegistry.GetValue("CQMainNonAZChkPW", (object)"").ToString() == "true")
+               if (Application.UserAppDataRegistry.GetValue("CQMainNonAZChkPW", "").ToString() == "true")
                {
                    if (txtPW.Text.Trim() == "")
                    {
-                       txtPW.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZPW", (object)"").ToString());
+                       txtPW.Text = (Application.UserAppDataRegistry.GetValue("CQMainNonAZPW", "").ToString());
                    }
                    chkSavePW.Checked = true;
                }
 
                string xx = Application.UserAppDataRegistry.GetValue("KXRegistration",
-                                               (object)"Demo").ToString();
+                                               "Demo").ToString();
 
                if (txtIPAddress.Text.Trim() != "")
                {
@@ -1002,13 +1002,13 @@ namespace DaldaDex
             // 
             // splitContainer2.Panel1
             // 
-            this.splitContainer2.Panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.splitContainer2.Panel1.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.splitContainer2.Panel1.Controls.Add(this.label9);
             this.splitContainer2.Panel1.Controls.Add(this.label8);
             // 
             // splitContainer2.Panel2
             // 
-            this.splitContainer2.Panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
+            this.splitContainer2.Panel2.BackColor = System.Drawing.Color.FromArgb(255, 255, 225);
             this.splitContainer2.Panel2.Controls.Add(this.panel1);
             this.splitContainer2.Panel2.Controls.Add(this.rbtnAdminLAzure);
             this.splitContainer2.Panel2.Controls.Add(this.rbtnAdminLNonAzure);

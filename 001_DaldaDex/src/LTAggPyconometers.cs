@@ -611,7 +611,7 @@ public class LTAggPyconometers
         try
         {
             xWB.BeginUpdate();
-            Worksheet xWS = (Worksheet)xWB.Worksheets[0];
+            Worksheet xWS = xWB.Worksheets[0];
             //清空Excel文件中的内容
             xWS.Clear(xWS.GetUsedRange());
             int k = 0;
@@ -697,7 +697,7 @@ public class LTAggPyconometers
         try
         {
             xWB.BeginUpdate();
-            Worksheet xWS = (Worksheet)xWB.Worksheets[0];
+            Worksheet xWS = xWB.Worksheets[0];
             xWS.Clear(xWS.GetUsedRange());
             int k = 0;
             Row xRow = xWS.Rows[0];

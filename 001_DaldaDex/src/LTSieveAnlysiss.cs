@@ -356,7 +356,7 @@ namespace DaldaDex
                 {
                     // A row ID made by this method is 16 timestamp characters plus two row digits,
                     // which is 18 characters, or 19 from row 100. A shorter value counts as a new row.
-                    if (((CellRange)xWS[xR, 0]).Value == null || ((CellRange)xWS[xR, 0]).Value.ToString().Length < 18)
+                    if (xWS[xR, 0].Value == null || xWS[xR, 0].Value.ToString().Length < 18)
                     {
                         LTSieveAnlysis xData = new();
                         // The row index is appended to the format string as literal digits. This
@@ -367,29 +367,29 @@ namespace DaldaDex
                         // If any of columns 1-4 is blank on a new row, the method returns before
                         // UpLoadLst runs, so none of the new rows are saved, including the
                         // complete ones.
-                        if (((CellRange)xWS[xR, 1]).Value == null || ((CellRange)xWS[xR, 1]).Value == "")
+                        if (xWS[xR, 1].Value == null || xWS[xR, 1].Value == "")
                         {
                             return;
                         }
-                        if (((CellRange)xWS[xR, 2]).Value == null || ((CellRange)xWS[xR, 2]).Value == "")
+                        if (xWS[xR, 2].Value == null || xWS[xR, 2].Value == "")
                         {
                             return;
                         }
-                        if (((CellRange)xWS[xR, 3]).Value == null || ((CellRange)xWS[xR, 3]).Value == "")
+                        if (xWS[xR, 3].Value == null || xWS[xR, 3].Value == "")
                         {
                             return;
                         }
-                        if (((CellRange)xWS[xR, 4]).Value == null || ((CellRange)xWS[xR, 4]).Value == "")
+                        if (xWS[xR, 4].Value == null || xWS[xR, 4].Value == "")
                         {
                             return;
                         }
                         // Column 1 must hold a real date value, which the DateEdit editor set in
                         // xPopWS supplies. It is stored as yyyyMMdd, so 7 Mar 2024 becomes
                         // 20240307.
-                        xData.xTestingDate = ((DateTime)((CellRange)xWS[xR, 1]).Value.ToObject()).ToString("yyyyMMdd");
-                        xData.xSourceMaterial = ((CellRange)xWS[xR, 2]).Value.ToString();
-                        xData.xLocation = ((CellRange)xWS[xR, 3]).Value.ToString();
-                        xData.xSamplingDate = ((CellRange)xWS[xR, 4]).Value.ToString();
+                        xData.xTestingDate = ((DateTime)xWS[xR, 1].Value.ToObject()).ToString("yyyyMMdd");
+                        xData.xSourceMaterial = xWS[xR, 2].Value.ToString();
+                        xData.xLocation = xWS[xR, 3].Value.ToString();
+                        xData.xSamplingDate = xWS[xR, 4].Value.ToString();
                         xData.xAggType = xAggType;
                         xLstAdd.Add(xData);
                     }
@@ -422,13 +422,13 @@ namespace DaldaDex
                     xData.xSieveAnalID = xID;
                     // Every used row must have a number in columns 1 and 3-6. A blank cell turns
                     // into "" and throws, so the whole save stops.
-                    xData.xSeqNo = Convert.ToInt32(((CellRange)xWS[xR, 1]).Value.ToString());
-                    xData.xSieveSize = ((CellRange)xWS[xR, 2]).Value.ToString();
-                    xData.xWtRet = Convert.ToDouble(((CellRange)xWS[xR, 3]).Value.ToString());
-                    xData.xCumWt = Convert.ToDouble(((CellRange)xWS[xR, 4]).Value.ToString());
-                    xData.xCumWtRet = Convert.ToDouble(((CellRange)xWS[xR, 5]).Value.ToString());
-                    xData.xCumPerPassing = Convert.ToDouble(((CellRange)xWS[xR, 6]).Value.ToString());
-                    xData.xSpecLimit = ((CellRange)xWS[xR, 7]).Value.ToString();
+                    xData.xSeqNo = Convert.ToInt32(xWS[xR, 1].Value.ToString());
+                    xData.xSieveSize = xWS[xR, 2].Value.ToString();
+                    xData.xWtRet = Convert.ToDouble(xWS[xR, 3].Value.ToString());
+                    xData.xCumWt = Convert.ToDouble(xWS[xR, 4].Value.ToString());
+                    xData.xCumWtRet = Convert.ToDouble(xWS[xR, 5].Value.ToString());
+                    xData.xCumPerPassing = Convert.ToDouble(xWS[xR, 6].Value.ToString());
+                    xData.xSpecLimit = xWS[xR, 7].Value.ToString();
                     xLstAdd.Add(xData);
                 }
                 // The delete runs after the grid is read, so a cell that fails to parse leaves the
@@ -483,30 +483,30 @@ namespace DaldaDex
                     LTSieveAnlysis xData = new();
                     // The scan stops at the first row, matching or not, that has a blank in
                     // columns 1-4. A matching row below such a row is never updated.
-                    if (((CellRange)xWS[xR, 1]).Value == null || ((CellRange)xWS[xR, 1]).Value == "")
+                    if (xWS[xR, 1].Value == null || xWS[xR, 1].Value == "")
                     {
                         return;
                     }
-                    if (((CellRange)xWS[xR, 2]).Value == null || ((CellRange)xWS[xR, 2]).Value == "")
+                    if (xWS[xR, 2].Value == null || xWS[xR, 2].Value == "")
                     {
                         return;
                     }
-                    if (((CellRange)xWS[xR, 3]).Value == null || ((CellRange)xWS[xR, 3]).Value == "")
+                    if (xWS[xR, 3].Value == null || xWS[xR, 3].Value == "")
                     {
                         return;
                     }
-                    if (((CellRange)xWS[xR, 4]).Value == null || ((CellRange)xWS[xR, 4]).Value == "")
+                    if (xWS[xR, 4].Value == null || xWS[xR, 4].Value == "")
                     {
                         return;
                     }
                     // Column 0 is the hidden ID column filled by xPopWS. Only the row whose ID
                     // equals xID is written.
-                    if (((CellRange)xWS[xR, 0]).Value.ToString() == xID)
+                    if (xWS[xR, 0].Value.ToString() == xID)
                     {
-                        xData.xTestingDate = ((CellRange)xWS[xR, 1]).Value.ToString();
-                        xData.xSourceMaterial = ((CellRange)xWS[xR, 2]).Value.ToString();
-                        xData.xLocation = ((CellRange)xWS[xR, 3]).Value.ToString();
-                        xData.xSamplingDate = ((CellRange)xWS[xR, 4]).Value.ToString();
+                        xData.xTestingDate = xWS[xR, 1].Value.ToString();
+                        xData.xSourceMaterial = xWS[xR, 2].Value.ToString();
+                        xData.xLocation = xWS[xR, 3].Value.ToString();
+                        xData.xSamplingDate = xWS[xR, 4].Value.ToString();
                         xData.xAggType = xAggType;
                         string xSQL = "UPDATE dbo.PTM_LabSieveAna "
                         + " SET xSourceMaterial = '" + xSqlStr(xData.xSourceMaterial) + "'"
@@ -790,12 +790,12 @@ namespace DaldaDex
                 for (int xR = xRange.TopRowIndex + 1; xR <= xRange.BottomRowIndex; xR++)
                 {
                     LTSieveAnlysis xData = new();
-                    if (((CellRange)xWS[xR, 0]).Value.ToString() == xID)
+                    if (xWS[xR, 0].Value.ToString() == xID)
                     {
-                        xData.xTestingDate = ((CellRange)xWS[xR, 1]).Value.ToString();
-                        xData.xSourceMaterial = ((CellRange)xWS[xR, 2]).Value.ToString();
-                        xData.xLocation = ((CellRange)xWS[xR, 3]).Value.ToString();
-                        xData.xSamplingDate = ((CellRange)xWS[xR, 4]).Value.ToString();
+                        xData.xTestingDate = xWS[xR, 1].Value.ToString();
+                        xData.xSourceMaterial = xWS[xR, 2].Value.ToString();
+                        xData.xLocation = xWS[xR, 3].Value.ToString();
+                        xData.xSamplingDate = xWS[xR, 4].Value.ToString();
                         xData.xAggType = xAggType;
                         CQPrint xPrint = new();
                         int l = 100;

@@ -39,18 +39,18 @@ namespace DaldaDex
                     {
                         string P = j.ToString();
                         SB.Append(",(@xID" + P + ",@xSeqNo" + P + ",@xColNo" + P + ",@xColSize" + P + ",@xType" + P + ",@xName" + P + ",@xSS" + P + ",@xShowSCAll" + P + ",@xIsReqD" + P + ",@xUserId,@xTimeStamp)");
-                        xParams.Add(new SqlParameter("@xID" + P, (object)(xLst[j].xID ?? "")));
-                        xParams.Add(new SqlParameter("@xSeqNo" + P, (object)xLst[j].xSeqNo));
-                        xParams.Add(new SqlParameter("@xColNo" + P, (object)xLst[j].xColNo));
-                        xParams.Add(new SqlParameter("@xColSize" + P, (object)xLst[j].xColSize));
-                        xParams.Add(new SqlParameter("@xType" + P, (object)(xLst[j].xType ?? "")));
-                        xParams.Add(new SqlParameter("@xName" + P, (object)(xLst[j].xName ?? "")));
-                        xParams.Add(new SqlParameter("@xSS" + P, (object)(xLst[j].xSS ?? "")));
-                        xParams.Add(new SqlParameter("@xShowSCAll" + P, (object)xLst[j].xShowSCAll));
-                        xParams.Add(new SqlParameter("@xIsReqD" + P, (object)xLst[j].xIsReqD));
+                        xParams.Add(new SqlParameter("@xID" + P, xLst[j].xID ?? ""));
+                        xParams.Add(new SqlParameter("@xSeqNo" + P, xLst[j].xSeqNo));
+                        xParams.Add(new SqlParameter("@xColNo" + P, xLst[j].xColNo));
+                        xParams.Add(new SqlParameter("@xColSize" + P, xLst[j].xColSize));
+                        xParams.Add(new SqlParameter("@xType" + P, xLst[j].xType ?? ""));
+                        xParams.Add(new SqlParameter("@xName" + P, xLst[j].xName ?? ""));
+                        xParams.Add(new SqlParameter("@xSS" + P, xLst[j].xSS ?? ""));
+                        xParams.Add(new SqlParameter("@xShowSCAll" + P, xLst[j].xShowSCAll));
+                        xParams.Add(new SqlParameter("@xIsReqD" + P, xLst[j].xIsReqD));
                     }
-                    xParams.Add(new SqlParameter("@xUserId", (object)Convert.ToString(GVar.ConnString.UserID)));
-                    xParams.Add(new SqlParameter("@xTimeStamp", (object)xTimeStamp));
+                    xParams.Add(new SqlParameter("@xUserId", Convert.ToString(GVar.ConnString.UserID)));
+                    xParams.Add(new SqlParameter("@xTimeStamp", xTimeStamp));
                     string xSQL = "INSERT INTO dbo.PTM_PrjLabTestDef (xID,xSeqNo,xColNo,xColSize,xType,xName,xSS,xShowSCAll,xIsReqD,xUserId,xTimeStamp) VALUES" + SB.ToString().Substring(1);
                     if (!CQSQL.ExeNonQuery(DBConn, xSQL, false, xParams.ToArray())) return false;
                 }

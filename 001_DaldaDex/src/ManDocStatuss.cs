@@ -488,14 +488,14 @@ namespace DaldaDex
                 // Reads column B, rows 1 to 8. xPopWS writes the labels into column A, so the user
                 // types each value beside its label.
                 Worksheet ws = xWB.Worksheets.ActiveWorksheet;
-                xNew.xV1 = ((CellRange)ws.Rows[0][1]).Value.ToString();
-                xNew.xV2 = ((CellRange)ws.Rows[1][1]).Value.ToString();
-                xNew.xV3 = ((CellRange)ws.Rows[2][1]).Value.ToString();
-                xNew.xV4 = ((CellRange)ws.Rows[3][1]).Value.ToString();
-                xNew.xV5 = ((CellRange)ws.Rows[4][1]).Value.ToString();
-                xNew.xV6 = ((CellRange)ws.Rows[5][1]).Value.ToString();
-                xNew.xV7 = ((CellRange)ws.Rows[6][1]).Value.ToString();
-                xNew.xV8 = ((CellRange)ws.Rows[7][1]).Value.ToString();
+                xNew.xV1 = ws.Rows[0][1].Value.ToString();
+                xNew.xV2 = ws.Rows[1][1].Value.ToString();
+                xNew.xV3 = ws.Rows[2][1].Value.ToString();
+                xNew.xV4 = ws.Rows[3][1].Value.ToString();
+                xNew.xV5 = ws.Rows[4][1].Value.ToString();
+                xNew.xV6 = ws.Rows[5][1].Value.ToString();
+                xNew.xV7 = ws.Rows[6][1].Value.ToString();
+                xNew.xV8 = ws.Rows[7][1].Value.ToString();
 
                 UpLoadSingle(dbConn, xNew);
             }
@@ -710,7 +710,7 @@ namespace DaldaDex
 
                 for (int i = 0; i < xPOs.Count; i++)
                 {
-                    ((CellRange)ws.Rows[i][0])
+                    ws.Rows[i][0]
                         .Value = (CellValue)xPOs[i].xValue;
                 }
 

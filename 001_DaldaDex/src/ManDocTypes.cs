@@ -2776,7 +2776,7 @@ namespace DaldaDex
         /// </summary>
         private static SqlParameter xParam(string xName, string xValue)
         {
-            return new SqlParameter(xName, (object)(xValue ?? ""));
+            return new SqlParameter(xName, xValue ?? "");
         }
 
         /// <summary>

@@ -331,13 +331,13 @@ namespace DaldaDex
 				xNew.GetUsedRange().Clear();
 				int r = 0;
 				Row xRow = xNew.Rows[r];
-				((DevExpress.Spreadsheet.CellRange)xRow[1]).Value = "WF / Items";
-				((DevExpress.Spreadsheet.CellRange)xRow[2]).Value = "Units";
-				((DevExpress.Spreadsheet.CellRange)xRow[3]).Value = "Week-1";
-				((DevExpress.Spreadsheet.CellRange)xRow[4]).Value = "Week-2";
-				((DevExpress.Spreadsheet.CellRange)xRow[5]).Value = "Week-3";
-				((DevExpress.Spreadsheet.CellRange)xRow[6]).Value = "Week-4";
-				((DevExpress.Spreadsheet.CellRange)xRow[7]).Value = "Week-5";
+				xRow[1].Value = "WF / Items";
+				xRow[2].Value = "Units";
+				xRow[3].Value = "Week-1";
+				xRow[4].Value = "Week-2";
+				xRow[5].Value = "Week-3";
+				xRow[6].Value = "Week-4";
+				xRow[7].Value = "Week-5";
 				xRow = xNew.Rows[r];
 				xNew.FreezeRows(0);
 				xNew.Columns[0].Visible = false;
@@ -352,31 +352,31 @@ namespace DaldaDex
 					if (xLstWFItem.Count == 0) continue;
 					r += 1;
 					xRow = xNew.Rows[r];
-					((DevExpress.Spreadsheet.CellRange)xRow[0]).Value = xLstWF[i];
-					((DevExpress.Spreadsheet.CellRange)xRow[1]).Value = WorkFronts.xGetNameByID(xLstWF[i]);
+					xRow[0].Value = xLstWF[i];
+					xRow[1].Value = WorkFronts.xGetNameByID(xLstWF[i]);
 					xRow.Font.Bold = true;
 					xNew.Range.FromLTRB(0, r, 7, r).FillColor = Color.LightGray;
 					for (int k = 0; k < xLstWFItem.Count; k++)
 					{
 						r += 1;
 						xRow = xNew.Rows[r];
-						((DevExpress.Spreadsheet.CellRange)xRow[0]).Value = xLstWF[i];
-						((DevExpress.Spreadsheet.CellRange)xRow[1]).Value = Resources.xGetNameFromID(xLstWFItem[k]);
+						xRow[0].Value = xLstWF[i];
+						xRow[1].Value = Resources.xGetNameFromID(xLstWFItem[k]);
 						var mD = mLst.Find(p => p.xMonth == xMonthExec && p.xPlanID == xPlanID && p.xWFID9 == xLstWF[i]
 																			&& p.xItemID == xLstWFItem[k]);
 						if (mD != null)
 						{
-							((DevExpress.Spreadsheet.CellRange)xRow[2]).Value = Units.xGetNameFromID(mD.xUnitID);
+							xRow[2].Value = Units.xGetNameFromID(mD.xUnitID);
 							// Zero or negative weeks are left blank instead of showing 0.
-							if (mD.xW1 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[3]).Value = mD.xW1;
-							if (mD.xW2 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[4]).Value = mD.xW2;
-							if (mD.xW3 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[5]).Value = mD.xW3;
-							if (mD.xW4 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[6]).Value = mD.xW4;
-							if (mD.xW5 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[7]).Value = mD.xW5;
+							if (mD.xW1 > 0) xRow[3].Value = mD.xW1;
+							if (mD.xW2 > 0) xRow[4].Value = mD.xW2;
+							if (mD.xW3 > 0) xRow[5].Value = mD.xW3;
+							if (mD.xW4 > 0) xRow[6].Value = mD.xW4;
+							if (mD.xW5 > 0) xRow[7].Value = mD.xW5;
 						}
 						else
 						{
-							((DevExpress.Spreadsheet.CellRange)xRow[2]).Value = Units.xGetNameFromItemID(xLstWFItem[k]); //units
+							xRow[2].Value = Units.xGetNameFromItemID(xLstWFItem[k]); //units
 						}
 					}
 				}
@@ -407,13 +407,13 @@ namespace DaldaDex
 				WS.Columns["I"].Clear();
 				int r = 0;
 				Row xRow = WS.Rows[r];
-				((DevExpress.Spreadsheet.CellRange)xRow[7]).Value = "Balance Qty";
-				((DevExpress.Spreadsheet.CellRange)xRow[8]).Value = "Month Qty";
-				((DevExpress.Spreadsheet.CellRange)xRow[9]).Value = "Week-1";
-				((DevExpress.Spreadsheet.CellRange)xRow[10]).Value = "Week-2";
-				((DevExpress.Spreadsheet.CellRange)xRow[11]).Value = "Week-3";
-				((DevExpress.Spreadsheet.CellRange)xRow[12]).Value = "Week-4";
-				((DevExpress.Spreadsheet.CellRange)xRow[13]).Value = "Week-5";
+				xRow[7].Value = "Balance Qty";
+				xRow[8].Value = "Month Qty";
+				xRow[9].Value = "Week-1";
+				xRow[10].Value = "Week-2";
+				xRow[11].Value = "Week-3";
+				xRow[12].Value = "Week-4";
+				xRow[13].Value = "Week-5";
 				xRow = WS.Rows[r];
 				WS.FreezeRows(0);
 				int eRow = WS.GetUsedRange().BottomRowIndex;
@@ -422,26 +422,26 @@ namespace DaldaDex
 					xRow = WS.Rows[i];
 					double xQty = 0;
 					// A blank or non-numeric quantity leaves xQty at 0.
-					double.TryParse((((DevExpress.Spreadsheet.CellRange)xRow[6]).Value).ToString(), out xQty);
-					string WFID9 = ((DevExpress.Spreadsheet.CellRange)xRow[0]).Value.ToString();
+					double.TryParse((xRow[6].Value).ToString(), out xQty);
+					string WFID9 = xRow[0].Value.ToString();
 					// Only rows with a 9-character ID in column 0 and at least 9 characters in
 					// column 1 are treated as item rows.
 					if (WFID9.Length != 9) continue;
-					string ItemId912 = ((DevExpress.Spreadsheet.CellRange)xRow[1]).Value.ToString();
+					string ItemId912 = xRow[1].Value.ToString();
 					if (ItemId912.Length < 9) continue;
 					MoPlanWeeklyDist mD = mLst.Find(p => p.xMonth == xMonthExec && p.xPlanID == xPlanID
 																	 && p.xWFID9 == WFID9 && p.xItemID == ItemId912);
 					double xMTotal = MoPlanWSs.xGetWFItemQty(ItemId912, WFID9, xPlanID, xMonthExec);
 					double xWTotal = MoPlanWSs.xGetWFItemWDQty(ItemId912, WFID9, xPlanID, xMonthExec);
-					((DevExpress.Spreadsheet.CellRange)xRow[7]).Value = Math.Round(xQty - xWTotal, 2);
-					((DevExpress.Spreadsheet.CellRange)xRow[8]).Value = Math.Round(xMTotal, 2);
+					xRow[7].Value = Math.Round(xQty - xWTotal, 2);
+					xRow[8].Value = Math.Round(xMTotal, 2);
 					if (mD != null)
 					{
-						if (mD.xW1 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[9]).Value = mD.xW1;
-						if (mD.xW2 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[10]).Value = mD.xW2;
-						if (mD.xW3 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[11]).Value = mD.xW3;
-						if (mD.xW4 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[12]).Value = mD.xW4;
-						if (mD.xW5 > 0) ((DevExpress.Spreadsheet.CellRange)xRow[13]).Value = mD.xW5;
+						if (mD.xW1 > 0) xRow[9].Value = mD.xW1;
+						if (mD.xW2 > 0) xRow[10].Value = mD.xW2;
+						if (mD.xW3 > 0) xRow[11].Value = mD.xW3;
+						if (mD.xW4 > 0) xRow[12].Value = mD.xW4;
+						if (mD.xW5 > 0) xRow[13].Value = mD.xW5;
 					}
 				}
 				return true;
@@ -470,13 +470,13 @@ namespace DaldaDex
 				for (int j = 0; j <= eRow; j++)
 				{
 					Row xRow = xNew.Rows[j];
-					if (((DevExpress.Spreadsheet.CellRange)xRow[0]).Value == null) continue;
-					if (((DevExpress.Spreadsheet.CellRange)xRow[0]).Value.ToString().Length != 9) continue;
-					if (((DevExpress.Spreadsheet.CellRange)xRow[1]).Value == null) continue;
-					if (((DevExpress.Spreadsheet.CellRange)xRow[1]).Value.ToString().Length < 9) continue;
-					string WFID9 = ((DevExpress.Spreadsheet.CellRange)xRow[0]).Value.ToString();
-					string ItemId912 = ((DevExpress.Spreadsheet.CellRange)xRow[1]).Value.ToString();
-					unitId = Units.xGetIDFromName(((DevExpress.Spreadsheet.CellRange)xRow[3]).Value.ToString());
+					if (xRow[0].Value == null) continue;
+					if (xRow[0].Value.ToString().Length != 9) continue;
+					if (xRow[1].Value == null) continue;
+					if (xRow[1].Value.ToString().Length < 9) continue;
+					string WFID9 = xRow[0].Value.ToString();
+					string ItemId912 = xRow[1].Value.ToString();
+					unitId = Units.xGetIDFromName(xRow[3].Value.ToString());
 					double xWk1, xWk2, xWk3, xWk4, xWk5;
 					xWk1 = xWk2 = xWk3 = xWk4 = xWk5 = 0d;
 					double.TryParse(((xRow[9]).Value).ToString(), out xWk1);

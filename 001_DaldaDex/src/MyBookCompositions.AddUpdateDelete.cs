@@ -316,9 +316,9 @@ namespace DaldaDex
             {
                 int xRowNo = SPSH.ActiveCell.RowIndex;
                 CellRange xCIRow = SPSH.ActiveWorksheet.Rows[xRowNo];
-                String xID = ((CellRange)xCIRow[0]).Value.ToString();
-                String xPResID = ((CellRange)xCIRow[1]).Value.ToString();
-                String xPComp = ((CellRange)xCIRow[2]).Value.ToString();
+                String xID = xCIRow[0].Value.ToString();
+                String xPResID = xCIRow[1].Value.ToString();
+                String xPComp = xCIRow[2].Value.ToString();
 
                 CQBClasses.Resource xRes = new CQBClasses.Resource();
                 // The delete stops quietly when the parent resource in the row is not found.
@@ -441,21 +441,21 @@ namespace DaldaDex
                 // delete path reads back from the active row.
                 xWS.FreezeRows(0);
 
-                ((CellRange)xHRow[0]).Value = "CompName";
-                ((CellRange)xHRow[1]).Value = "PResID";
-                ((CellRange)xHRow[2]).Value = "ResourceID";
-                ((CellRange)xHRow[3]).Value = "ResCode";
-                ((CellRange)xHRow[4]).Value = "Resource";
-                ((CellRange)xHRow[5]).Value = "CCompName";
-                ((CellRange)xHRow[6]).Value = "Quantity";
-                ((CellRange)xHRow[7]).Value = "Comp. By";
-                ((CellRange)xHRow[8]).Value = "Unit";
-                ((CellRange)xHRow[9]).Value = "Coeff";
-                ((CellRange)xHRow[10]).Value = "Wastage";
-                ((CellRange)xHRow[11]).Value = "Res.Rate";
-                ((CellRange)xHRow[12]).Value = "Res.Amount";
-                ((CellRange)xHRow[13]).Value = "xW";
-                ((CellRange)xHRow[14]).Value = "xD";
+                xHRow[0].Value = "CompName";
+                xHRow[1].Value = "PResID";
+                xHRow[2].Value = "ResourceID";
+                xHRow[3].Value = "ResCode";
+                xHRow[4].Value = "Resource";
+                xHRow[5].Value = "CCompName";
+                xHRow[6].Value = "Quantity";
+                xHRow[7].Value = "Comp. By";
+                xHRow[8].Value = "Unit";
+                xHRow[9].Value = "Coeff";
+                xHRow[10].Value = "Wastage";
+                xHRow[11].Value = "Res.Rate";
+                xHRow[12].Value = "Res.Amount";
+                xHRow[13].Value = "xW";
+                xHRow[14].Value = "xD";
 
                 xWS.Columns[0].Visible = false;
                 xWS.Columns[1].Visible = false;
@@ -515,40 +515,40 @@ namespace DaldaDex
 
                     xRowNo++;
                     Row xRRow = xWS.Rows[xRowNo];
-                    ((CellRange)xRRow[0]).Value = xLst[i].xPCompName;
-                    ((CellRange)xRRow[1]).Value = xLst[i].xPResID;
-                    ((CellRange)xRRow[2]).Value = xLst[i].xCResID;
-                    ((CellRange)xRRow[6]).Value = xLst[i].xQuantity;
+                    xRRow[0].Value = xLst[i].xPCompName;
+                    xRRow[1].Value = xLst[i].xPResID;
+                    xRRow[2].Value = xLst[i].xCResID;
+                    xRRow[6].Value = xLst[i].xQuantity;
                     Double xQty = 0;
 
                     Double xRate = 0;
                     xRate = xGetResRate(xVerID, xLst[i].xCResID, xLst[i].xCCompName, false, "B");
 
-                    ((CellRange)xRRow[7]).Value = "Quantity";
+                    xRRow[7].Value = "Quantity";
                     xQty = xRate * xLst[i].xQuantity;
 
-                    ((CellRange)xRRow[3]).Value = xRes.xCode;
-                    ((CellRange)xRRow[4]).Value = xRes.xName;
-                    ((CellRange)xRRow[5]).Value = xLst[i].xCCompName;
-                    ((CellRange)xRRow[8]).Value = MyBookUnits.xGetNameFromID(xRes.xUnitID);
-                    ((CellRange)xRRow[9]).Value = xLst[i].xMFCoeff;
+                    xRRow[3].Value = xRes.xCode;
+                    xRRow[4].Value = xRes.xName;
+                    xRRow[5].Value = xLst[i].xCCompName;
+                    xRRow[8].Value = MyBookUnits.xGetNameFromID(xRes.xUnitID);
+                    xRRow[9].Value = xLst[i].xMFCoeff;
 
                     // Wastage is stored as a multiplier, so it is turned back into a percentage
                     // for display. For example, a stored 1.05 shows as 5.
                     double w = 100 * (xLst[i].xMFWastage - 1);
-                    ((CellRange)xRRow[10]).Value = Math.Round(w, 3).ToString();
-                    ((CellRange)xRRow[11]).Value = xRate.ToString("##,##,##,##0.00");
+                    xRRow[10].Value = Math.Round(w, 3).ToString();
+                    xRRow[11].Value = xRate.ToString("##,##,##,##0.00");
 
                     // A rate shown in dark blue comes from a calculated rate rather than a fixed
                     // one.
                     if (xIsRateCalc(xVerID, xLst[i].xCResID))
-                        ((CellRange)xRRow[11]).Font.Color = System.Drawing.Color.DarkBlue;
+                        xRRow[11].Font.Color = System.Drawing.Color.DarkBlue;
 
                     // The amount is rate × quantity × coefficient × wastage factor. For example,
                     // rate 200, quantity 2, coefficient 1.5 and a stored factor of 1.05 give 200 ×
                     // 2 × 1.5 × 1.05 = 630, which is added to the item total.
                     xQty = xQty * xLst[i].xMFCoeff * xLst[i].xMFWastage;
-                    ((CellRange)xRRow[12]).Value = Math.Round(xQty, 2).ToString("##,##,##,##0.00");
+                    xRRow[12].Value = Math.Round(xQty, 2).ToString("##,##,##,##0.00");
                     xTotal += xQty;
                 }
 
@@ -578,13 +578,13 @@ namespace DaldaDex
                 xWS.GetUsedRange().Clear();
 
                 CellRange xCOLROW = xRWS.Rows[xRowIndex][5];
-                List<String> xLst = xGetDistComp(((CellRange)xRWS.Rows[xRowIndex][2]).Value.ToString());
+                List<String> xLst = xGetDistComp(xRWS.Rows[xRowIndex][2].Value.ToString());
                 // The source range is sized two rows longer than the list, so the combo box also
                 // offers blank entries.
                 CellRange xrWR = xWS.Range.FromLTRB(0, 0, 0, xLst.Count + 2);
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    ((CellRange)xrWR[i]).Value = xLst[i];
+                    xrWR[i].Value = xLst[i];
                 }
 
                 // The combo box is attached only to the composition cell (column 5) of the given
@@ -603,9 +603,9 @@ namespace DaldaDex
             {
                 xRowNo++;
                 Row xCRow = xWS.Rows[xRowNo];
-                ((CellRange)xCRow[8]).Value = MyBookUnits.xGetNameFromID(MyBookResS.xGetByID(xPResID, "-").xUnitID);
-                ((CellRange)xCRow[9]).Value = "Item Rate : ";
-                ((CellRange)xCRow[10]).Value = Math.Round(xTotal, 2).ToString("##,##,##,##0.00");
+                xCRow[8].Value = MyBookUnits.xGetNameFromID(MyBookResS.xGetByID(xPResID, "-").xUnitID);
+                xCRow[9].Value = "Item Rate : ";
+                xCRow[10].Value = Math.Round(xTotal, 2).ToString("##,##,##,##0.00");
             }
             catch
             {

@@ -431,30 +431,30 @@ namespace DaldaDex
                     //check the Code to be there
                     Row odr = wsData.Rows[i];
                     // Rows with an empty first cell are skipped.
-                    if (((CellRange)wsData[i, 0]).Value == null || ((CellRange)wsData[i, 0]).Value.ToString() == "") continue;
+                    if (wsData[i, 0].Value == null || wsData[i, 0].Value.ToString() == "") continue;
 
                     // The key is taken from the row's first cell. IDs restart for each parent and
                     // composition, so the row's parent (column 2, by name) and parent composition
                     // (column 4) pick the entry of this child resource (PResID) as well.
-                    string xxID = ((CellRange)odr[0]).Value.ToString().Trim();
+                    string xxID = odr[0].Value.ToString().Trim();
 
                     //get Variable from Grid
-                    if (((CellRange)odr[0]).Value.ToString().Trim() == "") continue;
+                    if (odr[0].Value.ToString().Trim() == "") continue;
 
                     double dQty = 0; double dMFCoeff = 0; double dMFWastage = 0;
                     // Columns 5, 6 and 7 hold quantity, coefficient and wastage. A cell that does
                     // not parse leaves its value at 0, so a blank quantity or coefficient zeroes
                     // that child's share of the rate.
-                    double.TryParse(((CellRange)wsData[i, 5]).Value.ToString(), out dQty);
-                    double.TryParse(((CellRange)wsData[i, 6]).Value.ToString(), out dMFCoeff);
-                    double.TryParse(((CellRange)wsData[i, 7]).Value.ToString(), out dMFWastage);
+                    double.TryParse(wsData[i, 5].Value.ToString(), out dQty);
+                    double.TryParse(wsData[i, 6].Value.ToString(), out dMFCoeff);
+                    double.TryParse(wsData[i, 7].Value.ToString(), out dMFWastage);
 
                     //Update Data INTO Top List
                     dMFWastage = 1 + (dMFWastage / 100);
 
                     //Get from List
-                    MyBookResS.xGetIDFromName(((CellRange)odr[2]).Value.ToString(), out string xPResID);
-                    ResComposition rMod = mLst.Find(p => p.xCResID == PResID && p.xPResID == xPResID && p.xPCompName == ((CellRange)odr[4]).Value.ToString() && p.xxID == xxID);
+                    MyBookResS.xGetIDFromName(odr[2].Value.ToString(), out string xPResID);
+                    ResComposition rMod = mLst.Find(p => p.xCResID == PResID && p.xPResID == xPResID && p.xPCompName == odr[4].Value.ToString() && p.xxID == xxID);
                     // Only the in-memory list changes here; nothing is written to the database.
                     if (rMod != null)
                     {

@@ -79,11 +79,11 @@ namespace DaldaDex
                     for (int j = i; j < Math.Min(i + 100, mLst.Count); j++)
                     {
                         SB.Append(",(@I" + j + ",@C" + j + ",@N" + j + ",@D" + j + ",@P" + j + ")");
-                        xParams.Add(new SqlParameter("@I" + j, (object)(mLst[j].xID ?? "")));
-                        xParams.Add(new SqlParameter("@C" + j, (object)(mLst[j].xCode ?? "-")));
-                        xParams.Add(new SqlParameter("@N" + j, (object)(mLst[j].xName ?? "")));
-                        xParams.Add(new SqlParameter("@D" + j, (object)(mLst[j].xDescription ?? "")));
-                        xParams.Add(new SqlParameter("@P" + j, (object)(mLst[j].xPrjID ?? "-")));
+                        xParams.Add(new SqlParameter("@I" + j, mLst[j].xID ?? ""));
+                        xParams.Add(new SqlParameter("@C" + j, mLst[j].xCode ?? "-"));
+                        xParams.Add(new SqlParameter("@N" + j, mLst[j].xName ?? ""));
+                        xParams.Add(new SqlParameter("@D" + j, mLst[j].xDescription ?? ""));
+                        xParams.Add(new SqlParameter("@P" + j, mLst[j].xPrjID ?? "-"));
                     }
                     CQSQL.ExeNonQuery(DBConn, "INSERT INTO dbo.PTM_MyBookProcessor (xID,xCode,xName,xDescription,xPrjID) VALUES" + SB.ToString().Substring(1), false, xParams.ToArray());
                 }

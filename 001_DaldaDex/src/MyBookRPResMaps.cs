@@ -58,8 +58,8 @@ namespace DaldaDex
                     for (int j = i; j < Math.Min(i + 100, mLst.Count); j++)
                     {
                         SB.Append(",(@P" + j + ",@R" + j + ")");
-                        xParams.Add(new SqlParameter("@P" + j, (object)(mLst[j].xRPID ?? "")));
-                        xParams.Add(new SqlParameter("@R" + j, (object)(mLst[j].xResID ?? "")));
+                        xParams.Add(new SqlParameter("@P" + j, mLst[j].xRPID ?? ""));
+                        xParams.Add(new SqlParameter("@R" + j, mLst[j].xResID ?? ""));
                     }
                     if (!CQSQL.ExeNonQuery(DBConn, "INSERT INTO dbo.PTM_MyBookRPResMap (xRPID,xResID) VALUES" + SB.ToString().Substring(1), false, xParams.ToArray())) return false;
                 }

@@ -33,7 +33,7 @@ namespace DaldaDex
                 // R is the last written row; 0 is the header, so record i lands on sheet row i + 1
                 // (e.g. the third record, i = 2, goes to row 3).
                 int R = 0;
-                ((IBatchUpdateable)(SPSCDataViewer.Document)).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 // Clearing the whole used range first keeps a shorter list from leaving stale rows
                 // from an earlier fill below the new data.
                 xWS.GetUsedRange().Clear();
@@ -83,7 +83,7 @@ namespace DaldaDex
                 return;
                 
                   }
-            finally { ((IBatchUpdateable)(SPSCDataViewer.Document)).EndUpdate(); }
+            finally { SPSCDataViewer.Document.EndUpdate(); }
         }
         /// <summary>
         /// Fills xWS with the default task links, one row per link, in the order that GetList
@@ -97,7 +97,7 @@ namespace DaldaDex
             {
                 STDefaultLinks.DownLoad(DBConn);
                 int R = 0;
-                ((IBatchUpdateable)(SPSCDataViewer.Document)).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 xWS.GetUsedRange().Clear();
                 xWS.FreezeRows(0);
                 Row TmpRow;
@@ -131,7 +131,7 @@ namespace DaldaDex
                 return;
 
             }
-            finally { ((IBatchUpdateable)(SPSCDataViewer.Document)).EndUpdate(); }
+            finally { SPSCDataViewer.Document.EndUpdate(); }
         }
         /// <summary>
         /// Fills xWS with the external task links, one row per link, under a header row.
@@ -144,7 +144,7 @@ namespace DaldaDex
             { 
                 ExtLinks.DownLoad(DBConn);
                 int R = 0;
-                ((IBatchUpdateable)(SPSCDataViewer.Document)).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 xWS.GetUsedRange().Clear();
                 xWS.FreezeRows(0);
                 Row TmpRow;
@@ -195,7 +195,7 @@ namespace DaldaDex
                 return;
 
             }
-            finally { ((IBatchUpdateable)(SPSCDataViewer.Document)).EndUpdate(); }
+            finally { SPSCDataViewer.Document.EndUpdate(); }
         }
         /// <summary>
         /// Fills xWS with the transaction form definitions and puts a looked-up name next to each
@@ -214,7 +214,7 @@ namespace DaldaDex
                 Processors.DownLoad(DBConn);
                 Resources.DownLoad(DBConn);
                 int R = 0;
-                ((IBatchUpdateable)(SPSCDataViewer.Document)).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 xWS.GetUsedRange().Clear();
                 xWS.FreezeRows(0);
                 // A CellRange is used here, so the cells are reached by index in the same way as
@@ -289,7 +289,7 @@ namespace DaldaDex
                 return;
 
             }
-            finally { ((IBatchUpdateable)(SPSCDataViewer.Document)).EndUpdate(); }
+            finally { SPSCDataViewer.Document.EndUpdate(); }
         }
         /// <summary>
         /// Fills xWS with the raw form definitions: every processor, item and resource ID is
@@ -304,7 +304,7 @@ namespace DaldaDex
                 RTFormDef912s.DownLoad(DBConn);
 
                 int R = 0;
-                ((IBatchUpdateable)(SPSCDataViewer.Document)).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 xWS.GetUsedRange().Clear();
                 xWS.FreezeRows(0);
                 Row TmpRow;
@@ -358,7 +358,7 @@ namespace DaldaDex
                 return;
 
             }
-            finally { ((IBatchUpdateable)(SPSCDataViewer.Document)).EndUpdate(); }
+            finally { SPSCDataViewer.Document.EndUpdate(); }
         }
         /// <summary>
         /// Fills xWS with the resource transaction forms, one row per form, in the order that
@@ -372,7 +372,7 @@ namespace DaldaDex
             { 
                 RTFormDef36s.DownLoad(DBConn);
                 int R = 0;
-                ((IBatchUpdateable)(SPSCDataViewer.Document)).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 xWS.GetUsedRange().Clear();
                 xWS.FreezeRows(0);
                 Row TmpRow;
@@ -409,7 +409,7 @@ namespace DaldaDex
                 return;
 
             }
-            finally { ((IBatchUpdateable)(SPSCDataViewer.Document)).EndUpdate(); }
+            finally { SPSCDataViewer.Document.EndUpdate(); }
         }
 
 

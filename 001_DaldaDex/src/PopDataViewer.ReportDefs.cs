@@ -70,7 +70,7 @@ namespace DaldaDex
 
                 // Now Print
                 int mRow = 0;
-                ((IBatchUpdateable)SpSh.Document).BeginUpdate();
+                SpSh.Document.BeginUpdate();
                 // Clearing the old used range first keeps a shorter result from leaving stale rows
                 // under the new ones.
                 DevExpress.Spreadsheet.RangeExtensions.Clear(mWS.GetUsedRange());
@@ -172,7 +172,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SpSh.Document).EndUpdate();
+                SpSh.Document.EndUpdate();
             }
         }
 
@@ -230,7 +230,7 @@ namespace DaldaDex
 
                 // Now Print
                 int mRow = 0;
-                ((IBatchUpdateable)SpSh.Document).BeginUpdate();
+                SpSh.Document.BeginUpdate();
                 // Clearing first keeps rows left from a longer earlier result from showing under
                 // the new ones.
                 DevExpress.Spreadsheet.RangeExtensions.Clear(mWS.GetUsedRange());
@@ -297,7 +297,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SpSh.Document).EndUpdate();
+                SpSh.Document.EndUpdate();
             }
         }
 
@@ -340,7 +340,7 @@ namespace DaldaDex
                 // Row 0 holds the header, so list item i lands in row i + 1. For example, three
                 // records fill rows 1 to 3.
                 int mRow = 0;
-                ((IBatchUpdateable)SpSh.Document).BeginUpdate();
+                SpSh.Document.BeginUpdate();
                 // Removes what an earlier load left in the used range before writing.
                 DevExpress.Spreadsheet.RangeExtensions.Clear(mWS.GetUsedRange());
 
@@ -376,7 +376,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SpSh.Document).EndUpdate();
+                SpSh.Document.EndUpdate();
             }
         }
 

@@ -44,23 +44,23 @@ namespace DaldaDex
                         // For SQL NULL the reader indexer returns DBNull.Value, never null, so
                         // the null checks on text columns always pass. DBNull's ToString gives an
                         // empty string, so a NULL text column is stored as "".
-                        if (DBReader["xID"] != null) { oItem.xID = (string)DBReader["xID"].ToString(); }
-                        if (DBReader["xPhaseID"] != null) { oItem.xPhaseID = (string)DBReader["xPhaseID"].ToString(); }
-                        if (DBReader["xWFID9"] != null) { oItem.xWFID9 = (string)DBReader["xWFID9"].ToString(); }
-                        if (DBReader["xItemID"] != null) { oItem.xItemID = (string)DBReader["xItemID"].ToString(); }
-                        if (DBReader["xDateFrom"] != null) { oItem.xDateFrom = (string)DBReader["xDateFrom"].ToString(); }
-                        if (DBReader["xDateTo"] != null) { oItem.xDateTo = (string)DBReader["xDateTo"].ToString(); }
+                        if (DBReader["xID"] != null) { oItem.xID = DBReader["xID"].ToString(); }
+                        if (DBReader["xPhaseID"] != null) { oItem.xPhaseID = DBReader["xPhaseID"].ToString(); }
+                        if (DBReader["xWFID9"] != null) { oItem.xWFID9 = DBReader["xWFID9"].ToString(); }
+                        if (DBReader["xItemID"] != null) { oItem.xItemID = DBReader["xItemID"].ToString(); }
+                        if (DBReader["xDateFrom"] != null) { oItem.xDateFrom = DBReader["xDateFrom"].ToString(); }
+                        if (DBReader["xDateTo"] != null) { oItem.xDateTo = DBReader["xDateTo"].ToString(); }
                         if (DBReader["xRDFrom"] != DBNull.Value) { oItem.xRDFrom = Convert.ToDouble(DBReader["xRDFrom"].ToString()); }
                         if (DBReader["xRDTo"] != DBNull.Value) { oItem.xRDTo = Convert.ToDouble(DBReader["xRDTo"].ToString()); }
 
-                        if (DBReader["xKMtrFrom"] != null) { oItem.xKMtrFrom = (string)DBReader["xKMtrFrom"].ToString(); }
-                        if (DBReader["xKMtrTo"] != null) { oItem.xKMtrTo = (string)DBReader["xKMtrTo"].ToString(); }
+                        if (DBReader["xKMtrFrom"] != null) { oItem.xKMtrFrom = DBReader["xKMtrFrom"].ToString(); }
+                        if (DBReader["xKMtrTo"] != null) { oItem.xKMtrTo = DBReader["xKMtrTo"].ToString(); }
                         if (DBReader["xQuantity"] != DBNull.Value) { oItem.xQuantity = Convert.ToDouble(DBReader["xQuantity"].ToString()); }
-                        if (DBReader["xCompositionName"] != null) { oItem.xCompositionName = (string)DBReader["xCompositionName"].ToString(); }
+                        if (DBReader["xCompositionName"] != null) { oItem.xCompositionName = DBReader["xCompositionName"].ToString(); }
                         if (DBReader["xDir"] != DBNull.Value) { oItem.xDir = Convert.ToInt32(DBReader["xDir"].ToString()); }
                         if (DBReader["xSeqNo"] != DBNull.Value) { oItem.xSeqNo = Convert.ToInt32(DBReader["xSeqNo"].ToString()); }
                         if (DBReader["xRateOfExec"] != DBNull.Value) { oItem.xRateOfExec = Convert.ToDouble(DBReader["xRateOfExec"].ToString()); }
-                        if (DBReader["xSTId"] != null) { oItem.xSTId = (string)DBReader["xSTId"].ToString(); }
+                        if (DBReader["xSTId"] != null) { oItem.xSTId = DBReader["xSTId"].ToString(); }
 
                         if (DBReader["xL"] != DBNull.Value) { oItem.xL = Convert.ToDouble(DBReader["xL"].ToString()); }
                         if (DBReader["xW"] != DBNull.Value) { oItem.xW =Convert.ToDouble(DBReader["xW"].ToString()); }
@@ -80,18 +80,18 @@ namespace DaldaDex
                         if (DBReader["xFixedDuration"] != DBNull.Value) { oItem.xFixedDuration = Convert.ToInt16(DBReader["xFixedDuration"].ToString()); }
                         if (DBReader["xIsComplete"] != DBNull.Value) { oItem.xIsComplete = Convert.ToBoolean(DBReader["xIsComplete"].ToString()); }
                         if (DBReader["xHasStarted"] != DBNull.Value) { oItem.xHasStarted = Convert.ToBoolean(DBReader["xHasStarted"].ToString()); }
-                        if (DBReader["xUserId"] != null) { oItem.xUserId = (string)DBReader["xUserId"].ToString(); }
-                        if (DBReader["xRemark"] != null) { oItem.xRemark = (string)DBReader["xRemark"].ToString(); }
+                        if (DBReader["xUserId"] != null) { oItem.xUserId = DBReader["xUserId"].ToString(); }
+                        if (DBReader["xRemark"] != null) { oItem.xRemark = DBReader["xRemark"].ToString(); }
 
-                        if (DBReader["V1"] != null) { oItem.V1 = (string)DBReader["V1"].ToString(); }
-                        if (DBReader["V2"] != null) { oItem.V2 = (string)DBReader["V2"].ToString(); }
-                        if (DBReader["V3"] != null) { oItem.V3 = (string)DBReader["V3"].ToString(); }
-                        if (DBReader["V4"] != null) { oItem.V4 = (string)DBReader["V4"].ToString(); }
-                        if (DBReader["V5"] != null) { oItem.V5 = (string)DBReader["V5"].ToString(); }
-                        if (DBReader["V6"] != null) { oItem.V6 = (string)DBReader["V6"].ToString(); }
-                        if (DBReader["V7"] != null) { oItem.V7 = (string)DBReader["V7"].ToString(); }
-                        if (DBReader["V8"] != null) { oItem.V8 = (string)DBReader["V8"].ToString(); }
-                        if (DBReader["V9"] != null) { oItem.V9 = (string)DBReader["V9"].ToString(); }
+                        if (DBReader["V1"] != null) { oItem.V1 = DBReader["V1"].ToString(); }
+                        if (DBReader["V2"] != null) { oItem.V2 = DBReader["V2"].ToString(); }
+                        if (DBReader["V3"] != null) { oItem.V3 = DBReader["V3"].ToString(); }
+                        if (DBReader["V4"] != null) { oItem.V4 = DBReader["V4"].ToString(); }
+                        if (DBReader["V5"] != null) { oItem.V5 = DBReader["V5"].ToString(); }
+                        if (DBReader["V6"] != null) { oItem.V6 = DBReader["V6"].ToString(); }
+                        if (DBReader["V7"] != null) { oItem.V7 = DBReader["V7"].ToString(); }
+                        if (DBReader["V8"] != null) { oItem.V8 = DBReader["V8"].ToString(); }
+                        if (DBReader["V9"] != null) { oItem.V9 = DBReader["V9"].ToString(); }
 
                         if (DBReader["xWDFrom"] != DBNull.Value) { oItem.xWDFrom = Convert.ToInt32(DBReader["xWDFrom"].ToString()); }
                         if (DBReader["xWDTo"] != DBNull.Value ) { oItem.xWDTo =Convert.ToInt32(DBReader["xWDTo"].ToString()); }

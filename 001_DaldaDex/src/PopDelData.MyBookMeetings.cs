@@ -18,7 +18,7 @@ namespace DaldaDex
         {
             // Row counter. It is raised before each write, so the first record lands in row 1
             // under the header, and the third in row 3.
-            int i = (int)0;
+            int i = 0;
             try
             {
                 // This must stay paired with the EndUpdate in finally. That finally runs on the
@@ -28,17 +28,17 @@ namespace DaldaDex
                 // The whole used range is cleared first. Without this, a shorter result would
                 // leave rows from a previously shown, longer result beneath the new ones.
                 mWS.GetUsedRange().Clear();
-                Row vR = mWS.Rows[(int)0];
-                vR[(int)0].Value = "xMeetID";
-                vR[(int)1].Value = "xDesc";
-                vR[(int)2].Value = "xParticipants";
-                vR[(int)3].Value = "MCName";
-                vR[(int)4].Value = "ServerName";
-                vR[(int)5].Value = "DelTimeStamp";
-                vR[(int)6].Value = "DelUserID";
+                Row vR = mWS.Rows[0];
+                vR[0].Value = "xMeetID";
+                vR[1].Value = "xDesc";
+                vR[2].Value = "xParticipants";
+                vR[3].Value = "MCName";
+                vR[4].Value = "ServerName";
+                vR[5].Value = "DelTimeStamp";
+                vR[6].Value = "DelUserID";
                 // Freezes the top of the sheet so the header row stays visible while the records
                 // scroll.
-                mWS.FreezeRows((int)0);
+                mWS.FreezeRows(0);
 
                 string xSQLStatement = "SELECT * FROM dbo.xDel_PTM_MyBookMeetingParticipants WHERE DelTimeStamp = @DelTimeStamp";
 
@@ -48,7 +48,7 @@ namespace DaldaDex
                 // extra text after them is ignored; a 30-character node text is cut to its first
                 // 23. A node text shorter than 23 characters makes Substring throw, and a missing
                 // selection throws too. Either way the sheet keeps only the header.
-                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring((int)0, (int)23));
+                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
                 // The reader is disposed by the using block on both the return and the exception
                 // path. The command and connection are left to the caller.
@@ -62,13 +62,13 @@ namespace DaldaDex
                         // matter. The header text above must match the cell index used here. A
                         // renamed column throws, which ends the fill after the rows already
                         // written. A database NULL becomes an empty cell through ToString.
-                        R[(int)0].Value = dR["xMeetID"].ToString();
-                        R[(int)1].Value = dR["xDesc"].ToString();
-                        R[(int)2].Value = dR["xParticipants"].ToString();
-                        R[(int)3].Value = dR["MCName"].ToString();
-                        R[(int)4].Value = dR["ServerName"].ToString();
-                        R[(int)5].Value = dR["DelTimeStamp"].ToString();
-                        R[(int)6].Value = dR["DelUserID"].ToString();
+                        R[0].Value = dR["xMeetID"].ToString();
+                        R[1].Value = dR["xDesc"].ToString();
+                        R[2].Value = dR["xParticipants"].ToString();
+                        R[3].Value = dR["MCName"].ToString();
+                        R[4].Value = dR["ServerName"].ToString();
+                        R[5].Value = dR["DelTimeStamp"].ToString();
+                        R[6].Value = dR["DelUserID"].ToString();
                     }
                     return;
                 }
@@ -88,20 +88,20 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingAttendees(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            int i = (int)0;
+            int i = 0;
             try
             {
                 SpSh.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
-                Row vR = mWS.Rows[(int)0];
-                vR[(int)0].Value = "xMeetID";
-                vR[(int)1].Value = "xDesc";
-                vR[(int)2].Value = "xAttendees";
-                vR[(int)3].Value = "MCName";
-                vR[(int)4].Value = "ServerName";
-                vR[(int)5].Value = "DelTimeStamp";
-                vR[(int)6].Value = "DelUserID";
-                mWS.FreezeRows((int)0);
+                Row vR = mWS.Rows[0];
+                vR[0].Value = "xMeetID";
+                vR[1].Value = "xDesc";
+                vR[2].Value = "xAttendees";
+                vR[3].Value = "MCName";
+                vR[4].Value = "ServerName";
+                vR[5].Value = "DelTimeStamp";
+                vR[6].Value = "DelUserID";
+                mWS.FreezeRows(0);
 
                 string xSQLStatement = "SELECT * FROM dbo.xDel_PTM_MyBookMeetingAttendees WHERE DelTimeStamp = @DelTimeStamp";
 
@@ -109,7 +109,7 @@ namespace DaldaDex
                 sqlSelectCmd.CommandType = System.Data.CommandType.Text;
                 // The same 23-character cut applies. A short or absent node text leaves only the
                 // header.
-                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring((int)0, (int)23));
+                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
                 using (SqlDataReader dR = sqlSelectCmd.ExecuteReader())
                 {
@@ -118,13 +118,13 @@ namespace DaldaDex
                         // Pre-incremented, so data starts at row 1.
                         i++;
                         Row R = mWS.Rows[i];
-                        R[(int)0].Value = dR["xMeetID"].ToString();
-                        R[(int)1].Value = dR["xDesc"].ToString();
-                        R[(int)2].Value = dR["xAttendees"].ToString();
-                        R[(int)3].Value = dR["MCName"].ToString();
-                        R[(int)4].Value = dR["ServerName"].ToString();
-                        R[(int)5].Value = dR["DelTimeStamp"].ToString();
-                        R[(int)6].Value = dR["DelUserID"].ToString();
+                        R[0].Value = dR["xMeetID"].ToString();
+                        R[1].Value = dR["xDesc"].ToString();
+                        R[2].Value = dR["xAttendees"].ToString();
+                        R[3].Value = dR["MCName"].ToString();
+                        R[4].Value = dR["ServerName"].ToString();
+                        R[5].Value = dR["DelTimeStamp"].ToString();
+                        R[6].Value = dR["DelUserID"].ToString();
                     }
                     return;
                 }
@@ -144,32 +144,32 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingSentMails(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            int i = (int)0;
+            int i = 0;
             try
             {
                 SpSh.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
-                Row vR = mWS.Rows[(int)0];
-                vR[(int)0].Value = "xID18";
-                vR[(int)1].Value = "xParticipants";
-                vR[(int)2].Value = "xSubject";
-                vR[(int)3].Value = "xEmailMessage";
-                vR[(int)4].Value = "xSMSMessage";
-                vR[(int)5].Value = "xWAppMessage";
-                vR[(int)6].Value = "xTimestamp";
-                vR[(int)7].Value = "xMailType";
-                vR[(int)8].Value = "MCName";
-                vR[(int)9].Value = "ServerName";
-                vR[(int)10].Value = "DelTimeStamp";
-                vR[(int)11].Value = "DelUserID";
-                mWS.FreezeRows((int)0);
+                Row vR = mWS.Rows[0];
+                vR[0].Value = "xID18";
+                vR[1].Value = "xParticipants";
+                vR[2].Value = "xSubject";
+                vR[3].Value = "xEmailMessage";
+                vR[4].Value = "xSMSMessage";
+                vR[5].Value = "xWAppMessage";
+                vR[6].Value = "xTimestamp";
+                vR[7].Value = "xMailType";
+                vR[8].Value = "MCName";
+                vR[9].Value = "ServerName";
+                vR[10].Value = "DelTimeStamp";
+                vR[11].Value = "DelUserID";
+                mWS.FreezeRows(0);
 
                 string xSQLStatement = "SELECT * FROM dbo.xDel_PTM_MyBookMeetingSentMails WHERE DelTimeStamp = @DelTimeStamp";
 
                 SqlCommand sqlSelectCmd = new SqlCommand(xSQLStatement, DBConn);
                 sqlSelectCmd.CommandType = System.Data.CommandType.Text;
                 // The same 23-character timestamp cut applies here.
-                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring((int)0, (int)23));
+                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
                 using (SqlDataReader dR = sqlSelectCmd.ExecuteReader())
                 {
@@ -178,18 +178,18 @@ namespace DaldaDex
                         // Pre-incremented, so data starts at row 1.
                         i++;
                         Row R = mWS.Rows[i];
-                        R[(int)0].Value = dR["xID18"].ToString();
-                        R[(int)1].Value = dR["xParticipants"].ToString();
-                        R[(int)2].Value = dR["xSubject"].ToString();
-                        R[(int)3].Value = dR["xEmailMessage"].ToString();
-                        R[(int)4].Value = dR["xSMSMessage"].ToString();
-                        R[(int)5].Value = dR["xWAppMessage"].ToString();
-                        R[(int)6].Value = dR["xTimestamp"].ToString();
-                        R[(int)7].Value = dR["xMailType"].ToString();
-                        R[(int)8].Value = dR["MCName"].ToString();
-                        R[(int)9].Value = dR["ServerName"].ToString();
-                        R[(int)10].Value = dR["DelTimeStamp"].ToString();
-                        R[(int)11].Value = dR["DelUserID"].ToString();
+                        R[0].Value = dR["xID18"].ToString();
+                        R[1].Value = dR["xParticipants"].ToString();
+                        R[2].Value = dR["xSubject"].ToString();
+                        R[3].Value = dR["xEmailMessage"].ToString();
+                        R[4].Value = dR["xSMSMessage"].ToString();
+                        R[5].Value = dR["xWAppMessage"].ToString();
+                        R[6].Value = dR["xTimestamp"].ToString();
+                        R[7].Value = dR["xMailType"].ToString();
+                        R[8].Value = dR["MCName"].ToString();
+                        R[9].Value = dR["ServerName"].ToString();
+                        R[10].Value = dR["DelTimeStamp"].ToString();
+                        R[11].Value = dR["DelUserID"].ToString();
                     }
                     return;
                 }
@@ -209,28 +209,28 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingAgenda(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            int i = (int)0;
+            int i = 0;
             try
             {
                 SpSh.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
-                Row vR = mWS.Rows[(int)0];
-                vR[(int)0].Value = "xNo";
-                vR[(int)1].Value = "xID15";
-                vR[(int)2].Value = "xText";
-                vR[(int)3].Value = "xSeqNo";
-                vR[(int)4].Value = "MCName";
-                vR[(int)5].Value = "ServerName";
-                vR[(int)6].Value = "DelTimeStamp";
-                vR[(int)7].Value = "DelUserID";
-                mWS.FreezeRows((int)0);
+                Row vR = mWS.Rows[0];
+                vR[0].Value = "xNo";
+                vR[1].Value = "xID15";
+                vR[2].Value = "xText";
+                vR[3].Value = "xSeqNo";
+                vR[4].Value = "MCName";
+                vR[5].Value = "ServerName";
+                vR[6].Value = "DelTimeStamp";
+                vR[7].Value = "DelUserID";
+                mWS.FreezeRows(0);
 
                 string xSQLStatement = "SELECT * FROM dbo.xDel_PTM_MyBookMeetingAgenda WHERE DelTimeStamp = @DelTimeStamp";
 
                 SqlCommand sqlSelectCmd = new SqlCommand(xSQLStatement, DBConn);
                 sqlSelectCmd.CommandType = System.Data.CommandType.Text;
                 // The same 23-character timestamp cut applies here.
-                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring((int)0, (int)23));
+                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
                 using (SqlDataReader dR = sqlSelectCmd.ExecuteReader())
                 {
@@ -239,14 +239,14 @@ namespace DaldaDex
                         // Pre-incremented, so data starts at row 1.
                         i++;
                         Row R = mWS.Rows[i];
-                        R[(int)0].Value = dR["xNo"].ToString();
-                        R[(int)1].Value = dR["xID15"].ToString();
-                        R[(int)2].Value = dR["xText"].ToString();
-                        R[(int)3].Value = dR["xSeqNo"].ToString();
-                        R[(int)4].Value = dR["MCName"].ToString();
-                        R[(int)5].Value = dR["ServerName"].ToString();
-                        R[(int)6].Value = dR["DelTimeStamp"].ToString();
-                        R[(int)7].Value = dR["DelUserID"].ToString();
+                        R[0].Value = dR["xNo"].ToString();
+                        R[1].Value = dR["xID15"].ToString();
+                        R[2].Value = dR["xText"].ToString();
+                        R[3].Value = dR["xSeqNo"].ToString();
+                        R[4].Value = dR["MCName"].ToString();
+                        R[5].Value = dR["ServerName"].ToString();
+                        R[6].Value = dR["DelTimeStamp"].ToString();
+                        R[7].Value = dR["DelUserID"].ToString();
                     }
                     return;
                 }
@@ -266,28 +266,28 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingMinutes(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            int i = (int)0;
+            int i = 0;
             try
             {
                 SpSh.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
-                Row vR = mWS.Rows[(int)0];
-                vR[(int)0].Value = "xNo";
-                vR[(int)1].Value = "xID15";
-                vR[(int)2].Value = "xText";
-                vR[(int)3].Value = "xSeqNo";
-                vR[(int)4].Value = "MCName";
-                vR[(int)5].Value = "ServerName";
-                vR[(int)6].Value = "DelTimeStamp";
-                vR[(int)7].Value = "DelUserID";
-                mWS.FreezeRows((int)0);
+                Row vR = mWS.Rows[0];
+                vR[0].Value = "xNo";
+                vR[1].Value = "xID15";
+                vR[2].Value = "xText";
+                vR[3].Value = "xSeqNo";
+                vR[4].Value = "MCName";
+                vR[5].Value = "ServerName";
+                vR[6].Value = "DelTimeStamp";
+                vR[7].Value = "DelUserID";
+                mWS.FreezeRows(0);
 
                 string xSQLStatement = "SELECT * FROM dbo.xDel_PTM_MyBookMeetingMinutes WHERE DelTimeStamp = @DelTimeStamp";
 
                 SqlCommand sqlSelectCmd = new SqlCommand(xSQLStatement, DBConn);
                 sqlSelectCmd.CommandType = System.Data.CommandType.Text;
                 // The same 23-character timestamp cut applies here.
-                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring((int)0, (int)23));
+                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
                 using (SqlDataReader dR = sqlSelectCmd.ExecuteReader())
                 {
@@ -296,14 +296,14 @@ namespace DaldaDex
                         // Pre-incremented, so data starts at row 1.
                         i++;
                         Row R = mWS.Rows[i];
-                        R[(int)0].Value = dR["xNo"].ToString();
-                        R[(int)1].Value = dR["xID15"].ToString();
-                        R[(int)2].Value = dR["xText"].ToString();
-                        R[(int)3].Value = dR["xSeqNo"].ToString();
-                        R[(int)4].Value = dR["MCName"].ToString();
-                        R[(int)5].Value = dR["ServerName"].ToString();
-                        R[(int)6].Value = dR["DelTimeStamp"].ToString();
-                        R[(int)7].Value = dR["DelUserID"].ToString();
+                        R[0].Value = dR["xNo"].ToString();
+                        R[1].Value = dR["xID15"].ToString();
+                        R[2].Value = dR["xText"].ToString();
+                        R[3].Value = dR["xSeqNo"].ToString();
+                        R[4].Value = dR["MCName"].ToString();
+                        R[5].Value = dR["ServerName"].ToString();
+                        R[6].Value = dR["DelTimeStamp"].ToString();
+                        R[7].Value = dR["DelUserID"].ToString();
                     }
                     return;
                 }
@@ -323,38 +323,38 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookAssignments(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
-            int i = (int)0;
+            int i = 0;
             try
             {
                 SpSh.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
-                Row vR = mWS.Rows[(int)0];
-                vR[(int)0].Value = "xTaskCode";
-                vR[(int)1].Value = "xID15";
-                vR[(int)2].Value = "xTypeID";
-                vR[(int)3].Value = "xDesc";
-                vR[(int)4].Value = "xTargetDate";
-                vR[(int)5].Value = "xAssignedBy";
-                vR[(int)6].Value = "xAssignedTo1";
-                vR[(int)7].Value = "xAssignedTo2";
-                vR[(int)8].Value = "xAssignedTo3";
-                vR[(int)9].Value = "xStatus";
-                vR[(int)10].Value = "xCompletionRemark";
-                vR[(int)11].Value = "xCompletionDate";
-                vR[(int)12].Value = "xSeqNo";
-                vR[(int)13].Value = "xTimestamp";
-                vR[(int)14].Value = "MCName";
-                vR[(int)15].Value = "ServerName";
-                vR[(int)16].Value = "DelTimeStamp";
-                vR[(int)17].Value = "DelUserID";
-                mWS.FreezeRows((int)0);
+                Row vR = mWS.Rows[0];
+                vR[0].Value = "xTaskCode";
+                vR[1].Value = "xID15";
+                vR[2].Value = "xTypeID";
+                vR[3].Value = "xDesc";
+                vR[4].Value = "xTargetDate";
+                vR[5].Value = "xAssignedBy";
+                vR[6].Value = "xAssignedTo1";
+                vR[7].Value = "xAssignedTo2";
+                vR[8].Value = "xAssignedTo3";
+                vR[9].Value = "xStatus";
+                vR[10].Value = "xCompletionRemark";
+                vR[11].Value = "xCompletionDate";
+                vR[12].Value = "xSeqNo";
+                vR[13].Value = "xTimestamp";
+                vR[14].Value = "MCName";
+                vR[15].Value = "ServerName";
+                vR[16].Value = "DelTimeStamp";
+                vR[17].Value = "DelUserID";
+                mWS.FreezeRows(0);
 
                 string xSQLStatement = "SELECT * FROM dbo.xDel_PTM_MyBookAssignments WHERE DelTimeStamp = @DelTimeStamp";
 
                 SqlCommand sqlSelectCmd = new SqlCommand(xSQLStatement, DBConn);
                 sqlSelectCmd.CommandType = System.Data.CommandType.Text;
                 // The same 23-character timestamp cut applies here.
-                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring((int)0, (int)23));
+                sqlSelectCmd.Parameters.AddWithValue("@DelTimeStamp", TV.SelectedNode.Text.Substring(0, 23));
 
                 using (SqlDataReader dR = sqlSelectCmd.ExecuteReader())
                 {
@@ -363,26 +363,26 @@ namespace DaldaDex
                         // Pre-incremented, so data starts at row 1.
                         i++;
                         Row R = mWS.Rows[i];
-                        R[(int)0].Value = dR["xTaskCode"].ToString();
-                        R[(int)1].Value = dR["xID15"].ToString();
-                        R[(int)2].Value = dR["xTypeID"].ToString();
-                        R[(int)3].Value = dR["xDesc"].ToString();
+                        R[0].Value = dR["xTaskCode"].ToString();
+                        R[1].Value = dR["xID15"].ToString();
+                        R[2].Value = dR["xTypeID"].ToString();
+                        R[3].Value = dR["xDesc"].ToString();
                         // Dates are written as text produced by ToString, not as spreadsheet date
                         // values, so they sort and format as strings.
-                        R[(int)4].Value = dR["xTargetDate"].ToString();
-                        R[(int)5].Value = dR["xAssignedBy"].ToString();
-                        R[(int)6].Value = dR["xAssignedTo1"].ToString();
-                        R[(int)7].Value = dR["xAssignedTo2"].ToString();
-                        R[(int)8].Value = dR["xAssignedTo3"].ToString();
-                        R[(int)9].Value = dR["xStatus"].ToString();
-                        R[(int)10].Value = dR["xCompletionRemark"].ToString();
-                        R[(int)11].Value = dR["xCompletionDate"].ToString();
-                        R[(int)12].Value = dR["xSeqNo"].ToString();
-                        R[(int)13].Value = dR["xTimestamp"].ToString();
-                        R[(int)14].Value = dR["MCName"].ToString();
-                        R[(int)15].Value = dR["ServerName"].ToString();
-                        R[(int)16].Value = dR["DelTimeStamp"].ToString();
-                        R[(int)17].Value = dR["DelUserID"].ToString();
+                        R[4].Value = dR["xTargetDate"].ToString();
+                        R[5].Value = dR["xAssignedBy"].ToString();
+                        R[6].Value = dR["xAssignedTo1"].ToString();
+                        R[7].Value = dR["xAssignedTo2"].ToString();
+                        R[8].Value = dR["xAssignedTo3"].ToString();
+                        R[9].Value = dR["xStatus"].ToString();
+                        R[10].Value = dR["xCompletionRemark"].ToString();
+                        R[11].Value = dR["xCompletionDate"].ToString();
+                        R[12].Value = dR["xSeqNo"].ToString();
+                        R[13].Value = dR["xTimestamp"].ToString();
+                        R[14].Value = dR["MCName"].ToString();
+                        R[15].Value = dR["ServerName"].ToString();
+                        R[16].Value = dR["DelTimeStamp"].ToString();
+                        R[17].Value = dR["DelUserID"].ToString();
                     }
                     return;
                 }

@@ -22,7 +22,7 @@ using DevExpress.XtraEditors;
   // The sheet is cleared first so that a shorter result does not leave rows from the previous
   // listing below the new ones.
   mWS.GetUsedRange().Clear();      
-        Row row01 = (Row)mWS.Rows[0];
+        Row row01 = mWS.Rows[0];
         row01[0].Value = "xID";
         row01[1].Value = "xRDFrom";
         row01[2].Value = "xRDTo";
@@ -51,7 +51,7 @@ using DevExpress.XtraEditors;
     // Row 0 holds the headers, so the first record goes to row 1. For example, three records fill
     // rows 1 to 3.
     aRow = aRow + 1;
-    Row row = (Row)mWS.Rows[aRow];
+    Row row = mWS.Rows[aRow];
 row[0].Value = dr["xID"].ToString();
 // The value is converted through its string form, which parses with the current culture. A NULL
 // column gives an empty string, which fails to parse and ends the listing.
@@ -83,7 +83,7 @@ row[11].Value = dr["DelUserID"].ToString();
         int aRow = 0;
   SpSh.Document.BeginUpdate();
   mWS.GetUsedRange().Clear();      
-        Row row01 = (Row)mWS.Rows[0];
+        Row row01 = mWS.Rows[0];
         row01[0].Value = "xID";
         row01[1].Value = "xCode";
         row01[2].Value = "xName";
@@ -111,7 +111,7 @@ row[11].Value = dr["DelUserID"].ToString();
      using(Microsoft.Data.SqlClient.SqlDataReader dr = myCommand.ExecuteReader()) {
      while(dr.Read()) {
     aRow = aRow + 1;
-    Row row = (Row)mWS.Rows[aRow];
+    Row row = mWS.Rows[aRow];
 row[0].Value = dr["xID"].ToString();
 row[1].Value = dr["xCode"].ToString();
 row[2].Value = dr["xName"].ToString();
@@ -153,7 +153,7 @@ row[19].Value = dr["DelUserID"].ToString();
         int aRow = 0;
   SpSh.Document.BeginUpdate();
   mWS.GetUsedRange().Clear();      
-        Row row01 = (Row)mWS.Rows[0];
+        Row row01 = mWS.Rows[0];
         row01[0].Value = "xID";
         row01[1].Value = "xPResID";
         row01[2].Value = "xPResName";
@@ -177,7 +177,7 @@ row[19].Value = dr["DelUserID"].ToString();
      using(Microsoft.Data.SqlClient.SqlDataReader dr = myCommand.ExecuteReader()) {
      while(dr.Read()) {
     aRow = aRow + 1;
-    Row row = (Row)mWS.Rows[aRow];
+    Row row = mWS.Rows[aRow];
 row[0].Value = dr["xxID"].ToString();
 row[1].Value = dr["xPResID"].ToString();
 row[2].Value = Resources.xGetNameFromID(dr["xPResID"].ToString());
@@ -211,7 +211,7 @@ row[15].Value = dr["DelUserID"].ToString();
         int aRow = 0;
   SpSh.Document.BeginUpdate();
   mWS.GetUsedRange().Clear();      
-        Row row01 = (Row)mWS.Rows[0];
+        Row row01 = mWS.Rows[0];
         row01[0].Value = "xCompName";
         row01[1].Value = "xItemID";
         row01[2].Value = "xItemName";
@@ -228,7 +228,7 @@ row[15].Value = dr["DelUserID"].ToString();
      using(Microsoft.Data.SqlClient.SqlDataReader dr = myCommand.ExecuteReader()) {
      while(dr.Read()) {
     aRow = aRow + 1;
-    Row row = (Row)mWS.Rows[aRow];
+    Row row = mWS.Rows[aRow];
 row[0].Value = dr["xCompName"].ToString();
 row[1].Value = dr["xItem"].ToString();
 row[2].Value = Resources.xGetNameFromID(dr["xItem"].ToString());
@@ -259,7 +259,7 @@ row[8].Value = dr["DelUserID"].ToString();
         int aRow = 0;
   SpSh.Document.BeginUpdate();
   mWS.GetUsedRange().Clear();      
-        Row row01 = (Row)mWS.Rows[0];
+        Row row01 = mWS.Rows[0];
         row01[0].Value = "xResID";
         row01[1].Value = "Res Name";
         row01[2].Value = "xRPID";
@@ -281,7 +281,7 @@ row[8].Value = dr["DelUserID"].ToString();
      using(Microsoft.Data.SqlClient.SqlDataReader dr = myCommand.ExecuteReader()) {
      while(dr.Read()) {
     aRow = aRow + 1;
-    Row row = (Row)mWS.Rows[aRow];
+    Row row = mWS.Rows[aRow];
 row[0].Value = dr["xResID"].ToString();
 row[1].Value = Resources.xGetNameFromID(dr["xResID"].ToString());
 row[2].Value = dr["xRPID"].ToString();

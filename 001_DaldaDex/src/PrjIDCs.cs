@@ -804,7 +804,7 @@ namespace DaldaDex
                     xWS.Columns[5].Width = 500;
                 }
                 var xFix = 6;
-                ((CellRange)xWS.Rows[0]).Style = xWB.Styles["BOLD"];
+                xWS.Rows[0].Style = xWB.Styles["BOLD"];
                 // Must run before the item loop, because the monthly amounts read row 1 written
                 // here.
                 if (xShowMoAmt) { xPopWS_ByType1(xWS, xPlanID, xFix); }
@@ -989,7 +989,7 @@ namespace DaldaDex
                 xWS.Clear(xWS.GetUsedRange());
                 DevExp.CheckWBStyle(xWB, new List<string> { "BOLD", "DARKBLUE", "DARKRED" });
 
-                ((CellRange)xWS.Rows[0]).Style = xWB.Styles["BOLD"];
+                xWS.Rows[0].Style = xWB.Styles["BOLD"];
                 xWS.Columns[0].Width = 300;
                 xWS.Columns[0].Width = 800;
                 xWS.Columns[0].Width = 800;
@@ -1117,7 +1117,7 @@ namespace DaldaDex
                 xWB.BeginUpdate();
                 xWS.Clear(xWS.GetUsedRange());
                 DevExp.CheckWBStyle(xWB, new List<string> { "BOLD", "DARKRED", "DARKBLUE" });
-                ((CellRange)xWS.Rows[0]).Style = xWB.Styles["BOLD"];
+                xWS.Rows[0].Style = xWB.Styles["BOLD"];
                 var xR = xWS.Rows[0];
                 xR[0].Value = "xID";
                 xR[1].Value = "Code";
@@ -1262,22 +1262,22 @@ namespace DaldaDex
                 var xWS = xWB.Worksheets.ActiveWorksheet;
                 xWS.GetUsedRange().Clear();
                 DevExp.CheckWBStyle(xWB, "BOLD");
-                ((CellRange)xWS.Rows[0]).Style = xWB.Styles["BOLD"];
+                xWS.Rows[0].Style = xWB.Styles["BOLD"];
                 Row xR = xWS.Rows[0];
-                ((CellRange)xR[0]).Value = "xID";
-                ((CellRange)xR[1]).Value = "Group";
-                ((CellRange)xR[2]).Value = "SubGroup";
-                ((CellRange)xR[3]).Value = "Name";
-                ((CellRange)xR[4]).Value = "Value";
+                xR[0].Value = "xID";
+                xR[1].Value = "Group";
+                xR[2].Value = "SubGroup";
+                xR[3].Value = "Name";
+                xR[4].Value = "Value";
                 var xMonthly = mLst.FindAll(p => p.xPlanID == xPlanID && p.xType == xType && p.xItemID.Length == 9);
                 for (int i = 0; i < xMonthly.Count; i++)
                 {
                     Row xRw = xWS.Rows[i + 1];
-                    ((CellRange)xRw[0]).Value = xMonthly[i].xItemID;
-                    ((CellRange)xRw[1]).Value = Resources.xGetNameFromID(xMonthly[i].xItemID.Substring(0, 3));
-                    ((CellRange)xRw[2]).Value = Resources.xGetNameFromID(xMonthly[i].xItemID.Substring(0, 6));
-                    ((CellRange)xRw[3]).Value = Resources.xGetNameFromID(xMonthly[i].xItemID);
-                    ((CellRange)xRw[4]).Value = xMonthly[i].xTypeValue;
+                    xRw[0].Value = xMonthly[i].xItemID;
+                    xRw[1].Value = Resources.xGetNameFromID(xMonthly[i].xItemID.Substring(0, 3));
+                    xRw[2].Value = Resources.xGetNameFromID(xMonthly[i].xItemID.Substring(0, 6));
+                    xRw[3].Value = Resources.xGetNameFromID(xMonthly[i].xItemID);
+                    xRw[4].Value = xMonthly[i].xTypeValue;
                 }
                 // The file is saved before it is opened, so the shell gets a complete file.
                 xSPSC.SaveDocument(xDFName);
@@ -1313,11 +1313,11 @@ namespace DaldaDex
                 for (int i = 1; i <= xCount; i++)
                 {
                     Row xRw = xSPSC.ActiveWorksheet.Rows[i];
-                    var xIDCID9 = ((CellRange)xRw[0]).Value.ToString().Trim();
+                    var xIDCID9 = xRw[0].Value.ToString().Trim();
                     if (Resources.IDExists(xIDCID9))
                     {
                         var xVal = 0.0;
-                        double.TryParse(((CellRange)xRw[4]).Value.ToString().Trim(), out xVal);
+                        double.TryParse(xRw[4].Value.ToString().Trim(), out xVal);
                         var xIndex = mLst.FindIndex(p => p.xPlanID == xPlanID && p.xType == "Percent" && p.xItemID == xIDCID9);
                         if (xIndex != -1)
                         {

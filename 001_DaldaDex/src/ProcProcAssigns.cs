@@ -582,7 +582,7 @@ namespace DaldaDex
 
                 // Sorting by the end-date string puts '99999999', the open rows, last, after the
                 // ended ones. Open rows are shown in red.
-                List<CQBClasses.ProcProcAssign> xLstPPA = ((List<CQBClasses.ProcProcAssign>)DL_Sup9(DBConn, xSupervisorID9)).OrderBy(p => p.xEndDate).ToList();
+                List<CQBClasses.ProcProcAssign> xLstPPA = DL_Sup9(DBConn, xSupervisorID9).OrderBy(p => p.xEndDate).ToList();
 
                 int xRowNo = 0;
                 for (int i = 0; i < xLstPPA.Count; i++)
@@ -630,7 +630,7 @@ namespace DaldaDex
                 xWS.Columns[0].Visible = false;
                 xWS.DefaultColumnWidth = 400;
 
-                List<CQBClasses.ProcProcAssign> xLstPPA = ((List<CQBClasses.ProcProcAssign>)DL_Mach9(DBConn, xMachID9)).OrderBy(p => p.xEndDate).ToList();
+                List<CQBClasses.ProcProcAssign> xLstPPA = DL_Mach9(DBConn, xMachID9).OrderBy(p => p.xEndDate).ToList();
 
                 int xRowNo = 0;
                 for (int i = 0; i < xLstPPA.Count; i++)
@@ -725,7 +725,7 @@ namespace DaldaDex
 
 
                 int xRowNo = 0;
-                List<CQBClasses.ProcProcAssign> xLst = ((List<CQBClasses.ProcProcAssign>)DL_Allocated(DBConn)).OrderBy(p => p.xMachID).ToList();
+                List<CQBClasses.ProcProcAssign> xLst = DL_Allocated(DBConn).OrderBy(p => p.xMachID).ToList();
                 for (int i = 0; i < xLst.Count; i++)
                 {
 
@@ -984,7 +984,7 @@ namespace DaldaDex
         {
             try
             {
-                List<string> xLstProc = ((List<CQBClasses.ProcProcAssign>)DL_Allocated(DBConn)).OrderBy(p => p.xMachID).Select(s => s.xMachID).ToList();
+                List<string> xLstProc = DL_Allocated(DBConn).OrderBy(p => p.xMachID).Select(s => s.xMachID).ToList();
 
                 SSs.xUpDateLstMembersToSubSet(DBConn, SSName, xLstProc, "Processor");
             }

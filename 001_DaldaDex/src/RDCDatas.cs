@@ -310,7 +310,7 @@ namespace DaldaDex
         {
             try
             {
-                return (List<CQBClasses.RDCData>)(mLst.ToList());
+                return mLst.ToList();
             }
             catch
             {
@@ -560,7 +560,7 @@ namespace DaldaDex
         {
             try
             {
-                return (List<CQBClasses.FieldBook>)(mLst.ToList());
+                return mLst.ToList();
             }
             catch
             {

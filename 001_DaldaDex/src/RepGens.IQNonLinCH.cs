@@ -54,8 +54,8 @@ namespace DaldaDex
                             // The direct cast needs GetBySTTypeID3 to return a List<Structure> at
                             // runtime. Any other IEnumerable makes it throw, and the method then
                             // returns false.
-                            List<Structure> lstStr = (List<Structure>)Structures.GetBySTTypeID3(lstSTType[iST], gCur.WFID3);
-                            List<string> lstWFID9 = (List<string>)STWFs.xGetListByLstStr(lstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
+                            List<Structure> lstStr = Structures.GetBySTTypeID3(lstSTType[iST], gCur.WFID3);
+                            List<string> lstWFID9 = STWFs.xGetListByLstStr(lstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
 
                             List<Task> lstASTTasks = lstATasks.FindAll(p => p.xSTId.Substring(0, 3) == lstSTType[iST]);
 
@@ -66,7 +66,7 @@ namespace DaldaDex
                             if (xGetSTRCHIncList(lstStr, out lstInc) && lstInc.Count > 0)
                             {
 
-                                List<string> lstItems = WFItems.xGetItemsForLstWF9((List<string>)lstWFID9).Select(p => p.xID).ToList();
+                                List<string> lstItems = WFItems.xGetItemsForLstWF9(lstWFID9).Select(p => p.xID).ToList();
 
                                 // Only items picked for the report stay, in the order WFItems
                                 // returns them.
@@ -82,7 +82,7 @@ namespace DaldaDex
 
                                 for (int iItem = 0; iItem < lstItems.Count; iItem++)
                                 {
-                                    var lstTasks = ((List<Task>)lstASTTasks.FindAll(p => p.xItemID == lstItems[iItem]))
+                                    var lstTasks = lstASTTasks.FindAll(p => p.xItemID == lstItems[iItem])
                                         .ToList(); //Operation under same wf here.
                                                    //(There could be more than one wf under a sub type and structures attatched with them)
 
@@ -211,8 +211,8 @@ namespace DaldaDex
                         for (int iST = 0; iST < lstSTType.Count; iST++)
                         {
 
-                            List<Structure> lstStr = (List<Structure>)Structures.GetBySTTypeID3(lstSTType[iST], gCur.WFID3);
-                            List<string> lstWFID9 = (List<string>)STWFs.xGetListByLstStr((List<string>)lstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
+                            List<Structure> lstStr = Structures.GetBySTTypeID3(lstSTType[iST], gCur.WFID3);
+                            List<string> lstWFID9 = STWFs.xGetListByLstStr(lstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
 
                             // Sub-work-fronts not selected for the report are removed before items
                             // are looked up, so items come only from selected fronts.
@@ -243,7 +243,7 @@ namespace DaldaDex
 
                                 for (int iItem = 0; iItem < lstItems.Count; iItem++)
                                 {
-                                    var lstTasks = ((List<Task>)lstASTTasks.FindAll(p => p.xItemID == lstItems[iItem])).ToList();
+                                    var lstTasks = lstASTTasks.FindAll(p => p.xItemID == lstItems[iItem]).ToList();
 
 
                                     List<string> lstCompName = lstTasks.Select(p => p.xCompositionName).Distinct().ToList();
@@ -357,8 +357,8 @@ namespace DaldaDex
                         for (int iST = 0; iST < lstSTType.Count; iST++)
                         {
 
-                            List<Structure> lstStr = (List<Structure>)Structures.GetBySTTypeID3(lstSTType[iST], gCur.WFID3);
-                            List<string> lstWFID9 = (List<string>)STWFs.xGetListByLstStr((List<string>)lstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
+                            List<Structure> lstStr = Structures.GetBySTTypeID3(lstSTType[iST], gCur.WFID3);
+                            List<string> lstWFID9 = STWFs.xGetListByLstStr(lstStr.Select(p => p.xId9).ToList()).Select(p => p.xWFID9).Distinct().ToList();
 
                             lstWFID9.RemoveAll(p => !mLstWF9.Contains(p));
                             List<RepIncSTR> lstInc = new List<RepIncSTR>();
@@ -380,7 +380,7 @@ namespace DaldaDex
                                     // Tasks are taken from all structure types of the work front,
                                     // not only the current type. Chainage matching against this
                                     // type's structures is what limits the cells.
-                                    var lstTasks = ((List<Task>)lstATasks.FindAll(p => p.xItemID == lstItems[iItem])).ToList();
+                                    var lstTasks = lstATasks.FindAll(p => p.xItemID == lstItems[iItem]).ToList();
 
 
                                     List<string> lstCompName = lstTasks.Select(p => p.xCompositionName).Distinct().ToList();

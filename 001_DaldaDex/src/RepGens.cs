@@ -219,7 +219,7 @@ namespace DaldaDex
                 {
                     mLst.Clear();
                 }
-                List<CQBClasses.Task> xList = MultiTasks.DL_Phase((SqlConnection)null, xPhaseID);
+                List<CQBClasses.Task> xList = MultiTasks.DL_Phase(null, xPhaseID);
                 for (int i = 0; i < xList.Count; i++)
                 {
                     mLst.Add(new CQBClasses.Task(xList[i], xPhaseID));
@@ -370,7 +370,7 @@ namespace DaldaDex
                 {
                     mLst.Clear();
                 }
-                List<CQBClasses.Task> xList = MultiTasks.DL_Phase((SqlConnection)null, xPhaseID);
+                List<CQBClasses.Task> xList = MultiTasks.DL_Phase(null, xPhaseID);
 
                 for (int i = 0; i < xList.Count; i++)
                 {

@@ -40,19 +40,19 @@ namespace DaldaDex
                         string P = j.ToString();
                         ResComposition r = xLst[j];
                         SB.Append(",(@I" + P + ",@P" + P + ",@PC" + P + ",@C" + P + ",@CC" + P + ",@Q" + P + ",@S" + P + ",@MC" + P + ",@MW" + P + ",@R" + P + ",@U,@T)");
-                        xParams.Add(new SqlParameter("@I" + P, (object)(r.xxID ?? "")));
-                        xParams.Add(new SqlParameter("@P" + P, (object)(r.xPResID ?? "")));
-                        xParams.Add(new SqlParameter("@PC" + P, (object)(r.xPCompName ?? "")));
-                        xParams.Add(new SqlParameter("@C" + P, (object)(r.xCResID ?? "")));
-                        xParams.Add(new SqlParameter("@CC" + P, (object)(r.xCCompName ?? "")));
-                        xParams.Add(new SqlParameter("@Q" + P, (object)r.xQuantity));
-                        xParams.Add(new SqlParameter("@S" + P, (object)r.xSeqNo));
-                        xParams.Add(new SqlParameter("@MC" + P, (object)r.xMFCoeff));
-                        xParams.Add(new SqlParameter("@MW" + P, (object)r.xMFWastage));
-                        xParams.Add(new SqlParameter("@R" + P, (object)(r.xRemark ?? "-")));
+                        xParams.Add(new SqlParameter("@I" + P, r.xxID ?? ""));
+                        xParams.Add(new SqlParameter("@P" + P, r.xPResID ?? ""));
+                        xParams.Add(new SqlParameter("@PC" + P, r.xPCompName ?? ""));
+                        xParams.Add(new SqlParameter("@C" + P, r.xCResID ?? ""));
+                        xParams.Add(new SqlParameter("@CC" + P, r.xCCompName ?? ""));
+                        xParams.Add(new SqlParameter("@Q" + P, r.xQuantity));
+                        xParams.Add(new SqlParameter("@S" + P, r.xSeqNo));
+                        xParams.Add(new SqlParameter("@MC" + P, r.xMFCoeff));
+                        xParams.Add(new SqlParameter("@MW" + P, r.xMFWastage));
+                        xParams.Add(new SqlParameter("@R" + P, r.xRemark ?? "-"));
                     }
-                    xParams.Add(new SqlParameter("@U", (object)Convert.ToString(GVar.ConnString.UserID)));
-                    xParams.Add(new SqlParameter("@T", (object)xTimeStamp));
+                    xParams.Add(new SqlParameter("@U", Convert.ToString(GVar.ConnString.UserID)));
+                    xParams.Add(new SqlParameter("@T", xTimeStamp));
                     string xSQL = "INSERT INTO dbo.PTM_PrjResComposition (xxID,xPResID,xPCompName,xCResID,xCCompName,xQuantity,xSeqNo,xMFCoeff,xMFWastage,xRemark,xUserId,xTimeStamp) VALUES" + SB.ToString().Substring(1);
                     if (!CQSQL.ExeNonQuery(DBConn, xSQL, false, xParams.ToArray())) return false;
                 }
@@ -120,7 +120,7 @@ namespace DaldaDex
             {
                 string xCMD = "INSERT INTO dbo.PTM_PrjResComposition (xxID,xPResID,xPCompName,xCResID,xCCompName,xQuantity,xSeqNo,xMFCoeff,xMFWastage,xRemark,xUserId,xTimeStamp) " +
                               "SELECT xxID,xPResID,xPCompName,xCResID,xCCompName,xQuantity,xSeqNo,xMFCoeff,xMFWastage,xRemark,xUserId,xTimeStamp FROM dbo.xDel_PTM_PrjResComposition WHERE DelTimeStamp = @DelTimeStamp";
-                return CQSQL.ExeNonQuery(DBConn, xCMD, false, new SqlParameter("@DelTimeStamp", (object)(xDelTimeStamp ?? "")));
+                return CQSQL.ExeNonQuery(DBConn, xCMD, false, new SqlParameter("@DelTimeStamp", xDelTimeStamp ?? ""));
             }
             catch
             {
@@ -154,7 +154,7 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResComposition WHERE xPResID = @ID OR xCResID = @ID", false, new SqlParameter("@ID", (object)(xID9 ?? "")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResComposition WHERE xPResID = @ID OR xCResID = @ID", false, new SqlParameter("@ID", xID9 ?? ""));
                 mLst.RemoveAll(p => p.xPResID == xID9 || p.xCResID == xID9);
             }
             catch
@@ -169,7 +169,7 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResComposition WHERE xPResID LIKE @ID OR xCResID LIKE @ID", false, new SqlParameter("@ID", (object)((xID6 ?? "") + "%")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResComposition WHERE xPResID LIKE @ID OR xCResID LIKE @ID", false, new SqlParameter("@ID", (xID6 ?? "") + "%"));
                 mLst.RemoveAll(p => p.xPResID.StartsWith(xID6) || p.xCResID.StartsWith(xID6));
             }
             catch

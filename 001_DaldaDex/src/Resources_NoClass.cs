@@ -385,7 +385,7 @@ namespace DaldaDex
                     xRes.xUnitID = xUnitID;
                     xRes.xRate = xRate;
                     xRes.xRoundOff = xRound;
-                    xRes.xMultiTask = (short)xMultiTask;
+                    xRes.xMultiTask = xMultiTask;
                     xRes.xCapacity = xCapacity;
                     xRes.xMTDist = xClubDist;
                     xRes.xAdvNoticeDays = xAdvNoticeDays;

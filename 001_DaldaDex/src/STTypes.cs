@@ -98,9 +98,9 @@ namespace DaldaDex
                             xParams.Add(new SqlParameter(xP + "Code", (object)xLst[iCount].xCode ?? ""));
                             xParams.Add(new SqlParameter(xP + "Name", (object)xLst[iCount].xName ?? ""));
                             xParams.Add(new SqlParameter(xP + "Desc", (object)xLst[iCount].xDesc ?? ""));
-                            xParams.Add(new SqlParameter(xP + "SeqNo", (object)xLst[iCount].xSeqNo));
-                            xParams.Add(new SqlParameter(xP + "User", (object)(Convert.ToString(GVar.ConnString.UserID) ?? "")));
-                            xParams.Add(new SqlParameter(xP + "TS", (object)xTimeStamp));
+                            xParams.Add(new SqlParameter(xP + "SeqNo", xLst[iCount].xSeqNo));
+                            xParams.Add(new SqlParameter(xP + "User", Convert.ToString(GVar.ConnString.UserID) ?? ""));
+                            xParams.Add(new SqlParameter(xP + "TS", xTimeStamp));
 
                             bFlag = true;
                         }

@@ -40,12 +40,12 @@ namespace DaldaDex
                     for (int j = i; j < Math.Min(i + 100, xLst.Count); j++)
                     {
                         SbInsert.Append(",(@S" + j + ",@W" + j + ",@N" + j + ",@U,@T)");
-                        xParams.Add(new SqlParameter("@S" + j, (object)(xLst[j].xSTID9 ?? "")));
-                        xParams.Add(new SqlParameter("@W" + j, (object)(xLst[j].xWFID9 ?? "")));
-                        xParams.Add(new SqlParameter("@N" + j, (object)xLst[j].xSeqNo));
+                        xParams.Add(new SqlParameter("@S" + j, xLst[j].xSTID9 ?? ""));
+                        xParams.Add(new SqlParameter("@W" + j, xLst[j].xWFID9 ?? ""));
+                        xParams.Add(new SqlParameter("@N" + j, xLst[j].xSeqNo));
                     }
-                    xParams.Add(new SqlParameter("@U", (object)("" + GVar.ConnString.UserID)));
-                    xParams.Add(new SqlParameter("@T", (object)TimeStamp));
+                    xParams.Add(new SqlParameter("@U", "" + GVar.ConnString.UserID));
+                    xParams.Add(new SqlParameter("@T", TimeStamp));
                     string sSQL = "INSERT INTO dbo.PTM_PrjStrWF1 (xSTID9,xWFID9,xSeqNo,xUserId,xTimeStamp) VALUES" + SbInsert.ToString().Substring(1);
                     if (!CQSQL.ExeNonQuery(DBConn, sSQL, false, xParams.ToArray())) return false;
                 }
@@ -122,7 +122,7 @@ namespace DaldaDex
             {
                 string xCMD = "INSERT INTO dbo.PTM_PrjStrWF1 (xSTID9,xWFID9,xSeqNo,xUserId,xTimeStamp) " +
                               "SELECT xSTID9,xWFID9,xSeqNo,xUserId,xTimeStamp FROM dbo.xDel_PTM_PrjStrWF1 WHERE DelTimeStamp = @DelTimeStamp";
-                return CQSQL.ExeNonQuery(DBConn, xCMD, false, new SqlParameter("@DelTimeStamp", (object)(xDelTimeStamp ?? "")));
+                return CQSQL.ExeNonQuery(DBConn, xCMD, false, new SqlParameter("@DelTimeStamp", xDelTimeStamp ?? ""));
             }
             catch
             {
@@ -365,7 +365,7 @@ namespace DaldaDex
             try
             {
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStrWF1 WHERE LEFT(xSTID9,3) = @ST AND LEFT(xWFID9,3) = @WF3", false,
-                    new SqlParameter("@ST", (object)(xSTTypeID3 ?? "")), new SqlParameter("@WF3", (object)(gCur.WFID3 ?? "")));
+                    new SqlParameter("@ST", xSTTypeID3 ?? ""), new SqlParameter("@WF3", gCur.WFID3 ?? ""));
                 mLst.RemoveAll(p => p.xSTID9.StartsWith(xSTTypeID3) && p.xWFID9.StartsWith(gCur.WFID3));
             }
             catch

@@ -44,15 +44,15 @@ namespace DaldaDex
                         int xV1 = 0;
                         int.TryParse(xLst[j].xV1, out xV1);
                         SbInsert.Append(",(@W" + j + ",@S" + j + ",@I" + j + ",@Q" + j + ",@A" + j + ",@B" + j + ",@U,@T)");
-                        xParams.Add(new SqlParameter("@W" + j, (object)(xLst[j].xWFID9 ?? "")));
-                        xParams.Add(new SqlParameter("@S" + j, (object)(xLst[j].xStId9 ?? "")));
-                        xParams.Add(new SqlParameter("@I" + j, (object)(xLst[j].xItemId9Or12 ?? "")));
-                        xParams.Add(new SqlParameter("@Q" + j, (object)xLst[j].xQuant));
-                        xParams.Add(new SqlParameter("@A" + j, (object)xV1));
-                        xParams.Add(new SqlParameter("@B" + j, (object)(xLst[j].xV2 ?? "-")));
+                        xParams.Add(new SqlParameter("@W" + j, xLst[j].xWFID9 ?? ""));
+                        xParams.Add(new SqlParameter("@S" + j, xLst[j].xStId9 ?? ""));
+                        xParams.Add(new SqlParameter("@I" + j, xLst[j].xItemId9Or12 ?? ""));
+                        xParams.Add(new SqlParameter("@Q" + j, xLst[j].xQuant));
+                        xParams.Add(new SqlParameter("@A" + j, xV1));
+                        xParams.Add(new SqlParameter("@B" + j, xLst[j].xV2 ?? "-"));
                     }
-                    xParams.Add(new SqlParameter("@U", (object)("" + GVar.ConnString.UserID)));
-                    xParams.Add(new SqlParameter("@T", (object)TimeStamp));
+                    xParams.Add(new SqlParameter("@U", "" + GVar.ConnString.UserID));
+                    xParams.Add(new SqlParameter("@T", TimeStamp));
                     string sSQL = "INSERT INTO dbo.PTM_PrjStQuant1 (xWFID9,xStId,xItemId,xQuant,xV1,xV2,xUserId,xTimeStamp) VALUES" + SbInsert.ToString().Substring(1);
                     if (!CQSQL.ExeNonQuery(DBConn, sSQL, false, xParams.ToArray())) return false;
                 }
@@ -99,7 +99,7 @@ namespace DaldaDex
                         xAdd(xLink.xWFID9, xLink.xSTID9, xItemID, xQuant);
                     }
                 }
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 LIKE @W", false, new SqlParameter("@W", (object)((xWFID9 ?? "") + "%")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 LIKE @W", false, new SqlParameter("@W", (xWFID9 ?? "") + "%"));
                 return ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xWFID9.StartsWith(xWFID9)));
             }
             catch
@@ -157,7 +157,7 @@ namespace DaldaDex
             {
                 string xCMD = "INSERT INTO dbo.PTM_PrjStQuant1 (xWFID9,xStId,xItemId,xQuant,xV1,xV2,xUserId,xTimeStamp) " +
                               "SELECT xWFID9,xStId,xItemId,xQuant,xV1,xV2,xUserId,xTimeStamp FROM dbo.xDel_PTM_PrjStQuant1 WHERE DelTimeStamp = @DelTimeStamp";
-                return CQSQL.ExeNonQuery(DBConn, xCMD, false, new SqlParameter("@DelTimeStamp", (object)(xDelTimeStamp ?? "")));
+                return CQSQL.ExeNonQuery(DBConn, xCMD, false, new SqlParameter("@DelTimeStamp", xDelTimeStamp ?? ""));
             }
             catch
             {
@@ -200,7 +200,7 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 LIKE @W", false, new SqlParameter("@W", (object)((xWFID ?? "") + "%")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 LIKE @W", false, new SqlParameter("@W", (xWFID ?? "") + "%"));
                 mLst.RemoveAll(p => p.xWFID9.StartsWith(xWFID));
             }
             catch
@@ -212,7 +212,7 @@ namespace DaldaDex
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xStId = @S", false, new SqlParameter("@S", (object)(xStId9 ?? "")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xStId = @S", false, new SqlParameter("@S", xStId9 ?? ""));
                 mLst.RemoveAll(p => p.xStId9 == xStId9);
             }
             catch
@@ -385,7 +385,7 @@ namespace DaldaDex
                         else mLst.RemoveAll(p => p.xWFID9 == xWFID9 && p.xStId9 == xStId9 && p.xItemId9Or12 == xItemID);
                     }
                 }
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 = @W", false, new SqlParameter("@W", (object)(xWFID9 ?? "")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 = @W", false, new SqlParameter("@W", xWFID9 ?? ""));
                 return ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xWFID9 == xWFID9));
             }
             catch
@@ -489,7 +489,7 @@ namespace DaldaDex
                 if (!xReadForWFID9(xWFID9, xFileName, out xLst)) return false;
                 mLst.RemoveAll(p => p.xWFID9 == xWFID9);
                 mLst.AddRange(xLst);
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 = @W", false, new SqlParameter("@W", (object)(xWFID9 ?? "")));
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjStQuant1 WHERE xWFID9 = @W", false, new SqlParameter("@W", xWFID9 ?? ""));
                 return ActualDBUpLoad(DBConn, xLst);
             }
             catch

@@ -815,7 +815,7 @@ namespace DaldaDex
                     }
                     else if (mShowByType == "All")
                     {
-                        xLst = MultiTasks.DL_Phase((SqlConnection)null, gCur.PhID);
+                        xLst = MultiTasks.DL_Phase(null, gCur.PhID);
                     }
                 }
                 return xLst;

@@ -132,9 +132,9 @@ namespace DaldaDex
                                 // lag read from the item mapping and link ID 101, the first ID
                                 // each task's parent list uses.
                                 if (pEndWD > pStartWD)
-                                    pLstLinks.Add(new LinkTask(101, pNewID.ToString(), xTask1.xID, "End-End", (int)xLstMinor[k].xLayerLag, 'R'));
+                                    pLstLinks.Add(new LinkTask(101, pNewID.ToString(), xTask1.xID, "End-End", xLstMinor[k].xLayerLag, 'R'));
                                 else
-                                    pLstLinks.Add(new LinkTask(101, pNewID.ToString(), xTask1.xID, "Start-Start", (int)xLstMinor[k].xLayerLag, 'R'));
+                                    pLstLinks.Add(new LinkTask(101, pNewID.ToString(), xTask1.xID, "Start-Start", xLstMinor[k].xLayerLag, 'R'));
                                 var xTa2 = xCreateSingle(pNewID, xPhID, xWFID3, xItem.xID, pStartDate, xDateTo,
                                 1, xDateWD1, xKM1, xKM2, xRD1, xRD2, xQuantity, xRateOfExec, "-9999", xItem.xFixedDuration, 0,0, pLstLinks);
                                 xTa2.xMajor = false;
@@ -2673,7 +2673,7 @@ namespace DaldaDex
         private static List<CQBClasses.Task> xGetSelTasks(IWorkbook xWB, Label lblItemName)
         {
             List<CQBClasses.Task> xLst = new List<CQBClasses.Task>();
-            Worksheet xWS = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+            Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
             foreach (CellRange xCR in xWS.GetSelectedRanges())
                 for (int r = xCR.TopRowIndex; r <= xCR.BottomRowIndex; r++)
                 {
@@ -3671,7 +3671,7 @@ namespace DaldaDex
             try
             {
                 xWB.BeginUpdate();
-                Worksheet xWS = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+                Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 xWS.Clear(xWS.GetUsedRange());
                 DevExp.CheckWBStyle(xWB, "BOLD");
                 xWS.FreezeRows(0);
@@ -3816,7 +3816,7 @@ namespace DaldaDex
             WB.BeginUpdate();
             try
             {
-                Worksheet xWS1 = (Worksheet)WB.Worksheets.ActiveWorksheet;
+                Worksheet xWS1 = WB.Worksheets.ActiveWorksheet;
                 CellRange UR = xWS1.GetUsedRange();
                 CellRange xR = xWS1.Rows[0];
                 xR[0].Value = "TaskID";
@@ -4117,7 +4117,7 @@ namespace DaldaDex
             try
             {
                 xWB.BeginUpdate();
-                Worksheet xWS = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+                Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 xWS.Clear(xWS.GetUsedRange());
                 DevExp.CheckWBStyle(xWB, "BOLD");
                 xWS.FreezeRows(0);

@@ -553,7 +553,7 @@ namespace DaldaDex
             xT = new MBUser();
             try
             {
-                xT = (MBUser)mLst.Find(p => p.xID == xID);
+                xT = mLst.Find(p => p.xID == xID);
                 if (xT == null)
                 {
                     return false;
@@ -572,7 +572,7 @@ namespace DaldaDex
             xUser = new MBUser();
             try
             {
-                xUser = (MBUser)mLst.Find(p => p.xName == xName);
+                xUser = mLst.Find(p => p.xName == xName);
                 if (xUser == null)
                 {
                     return false;

@@ -1087,9 +1087,9 @@ namespace DaldaDex
                 {
                     var xTmpRow = WS.Rows[i];
 
-                    string KMFrom = ((CellValue)xTmpRow[0].Value).ToString();
-                    string KMTo = ((CellValue)xTmpRow[1].Value).ToString();
-                    string xTCSId = ((CellValue)xTmpRow[3].Value).ToString();
+                    string KMFrom = xTmpRow[0].Value.ToString();
+                    string KMTo = xTmpRow[1].Value.ToString();
+                    string xTCSId = xTmpRow[3].Value.ToString();
 
                     if (xTCSId == "") xTCSId = "-";
 

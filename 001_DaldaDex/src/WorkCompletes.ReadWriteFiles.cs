@@ -574,7 +574,7 @@ namespace DaldaDex
                 // records, the same split that WritetoFileLin uses.
                 List<string> xLstItemId = xLstAllWC.FindAll(p => p.xItemID.Substring(0, 1) == "1").Select(p => p.xItemID).Distinct().ToList();
                 List<string> xLstWFId = xLstAllWC.Select(p => p.xWFID9).Distinct().ToList();
-                List<Task> xAllTasks=MultiTasks.DL_Phase((Microsoft.Data.SqlClient.SqlConnection)null, xPhaseID);
+                List<Task> xAllTasks=MultiTasks.DL_Phase(null, xPhaseID);
                 for (int i = 0; i < xLstItemId.Count; i++)
                 {
                     List<string> xLstLowerItems = new List<string>();

@@ -476,32 +476,32 @@ namespace DaldaDex
                     var xRow = SPSC.ActiveWorksheet.Rows[j];
                     WorkFront xWorkFront = new WorkFront();
                     // Blank work front cells are skipped rather than rejected.
-                    if (((CellRange)xRow[0]).Value.ToString().Trim() == "")  { continue; }
-                    if (WorkFronts.xGetByName(((CellRange)xRow[0]).Value.ToString().Trim(), out xWorkFront) == false)
+                    if (xRow[0].Value.ToString().Trim() == "")  { continue; }
+                    if (WorkFronts.xGetByName(xRow[0].Value.ToString().Trim(), out xWorkFront) == false)
                     {
                         // Messages report j + 1 as the line number because spreadsheet rows are
                         // shown one-based.
-                        MessageBox.Show("Invalid WF : " + ((CellRange)xRow[0]).Value.ToString().Trim() + " : LineNo : " + (j + 1).ToString());
+                        MessageBox.Show("Invalid WF : " + xRow[0].Value.ToString().Trim() + " : LineNo : " + (j + 1).ToString());
                         return false;
                     }
 
                     Resource xResource = new Resource();
-                    if (Resources.xGetByName(((CellRange)xRow[1]).Value.ToString().Trim(), out xResource) == false)
+                    if (Resources.xGetByName(xRow[1].Value.ToString().Trim(), out xResource) == false)
                     {
-                        MessageBox.Show("Invalid Resource : " + ((CellRange)xRow[1]).Value.ToString().Trim() + " : LineNo : " + (j + 1).ToString());
+                        MessageBox.Show("Invalid Resource : " + xRow[1].Value.ToString().Trim() + " : LineNo : " + (j + 1).ToString());
                         return false;
                     }
 
                     Structure xStructure = new Structure();
-                    if (Structures.GetByName(xWorkFront.xID.Substring(0,3), ((CellRange)xRow[2]).Value.ToString().Trim(), out xStructure) == false)
+                    if (Structures.GetByName(xWorkFront.xID.Substring(0,3), xRow[2].Value.ToString().Trim(), out xStructure) == false)
                     {
-                        MessageBox.Show("Invalid Structure : " + ((CellRange)xRow[2]).Value.ToString().Trim() + " : LineNo : " + (j + 1).ToString());
+                        MessageBox.Show("Invalid Structure : " + xRow[2].Value.ToString().Trim() + " : LineNo : " + (j + 1).ToString());
                         return false;
                     }
 
                     double xPCCompele = 0;
                     // A percentage that does not parse stays 0.
-                    double.TryParse(((CellRange)xRow[3]).Value.ToString().Trim(), out xPCCompele);
+                    double.TryParse(xRow[3].Value.ToString().Trim(), out xPCCompele);
 
                     // The structure, work front and item must be a registered combination; any
                     // failing row stops the whole import before anything is uploaded.

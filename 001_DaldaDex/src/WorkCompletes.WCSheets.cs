@@ -328,8 +328,8 @@ namespace DaldaDex
                             xRoww[2].Value = xItemT.xName;
                             xRoww[3].Value = xLst[i].xKMtrFrom;
                             xRoww[4].Value = xLst[i].xKMtrTo;
-                            ((CellRange)xRoww[5]).Value = xLst[i].xRDFrom;
-                            ((CellRange)xRoww[6]).Value = xLst[i].xRDTo;
+                            xRoww[5].Value = xLst[i].xRDFrom;
+                            xRoww[6].Value = xLst[i].xRDTo;
                             // Written as text, unlike the numeric length columns elsewhere.
                             xRoww[7].Value = (xLst[i].xRDTo - xLst[i].xRDFrom).ToString();
                             double xQty = 0;

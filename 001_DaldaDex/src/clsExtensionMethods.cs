@@ -19,7 +19,7 @@ namespace DaldaDex
                 yield return node as TreeNode;
 
                 foreach (var child in (node as TreeNode).Nodes.Descendants())
-                    yield return child as TreeNode;
+                    yield return child;
             }
         }
     }

@@ -219,7 +219,7 @@ namespace DaldaDex
             CmbSelBULocalDrive.SelectedIndexChanged += CmbDrive_SelectedIndexChanged;
             lblSelBULocalDrive.AutoSize = true;
             lblSelBULocalDrive.BackColor = System.Drawing.Color.Transparent;
-            lblSelBULocalDrive.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblSelBULocalDrive.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblSelBULocalDrive.Location = new System.Drawing.Point(334, 15);
             lblSelBULocalDrive.Name = "lblSelBULocalDrive";
             lblSelBULocalDrive.Size = new System.Drawing.Size(67, 13);
@@ -467,7 +467,7 @@ namespace DaldaDex
             btnSerBURestore.Click += btnRestore_Click;
             lblSerBUServerDrive.AutoSize = true;
             lblSerBUServerDrive.BackColor = System.Drawing.Color.Transparent;
-            lblSerBUServerDrive.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblSerBUServerDrive.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblSerBUServerDrive.Location = new System.Drawing.Point(16, 12);
             lblSerBUServerDrive.Name = "lblSerBUServerDrive";
             lblSerBUServerDrive.Size = new System.Drawing.Size(72, 13);

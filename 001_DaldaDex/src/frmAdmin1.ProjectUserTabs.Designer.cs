@@ -200,7 +200,7 @@ namespace DaldaDex
             // 
             // btnPrjAddDef
             // 
-            this.btnPrjAddDef.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjAddDef.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjAddDef.Location = new System.Drawing.Point(15, 96);
             this.btnPrjAddDef.Name = "btnPrjAddDef";
             this.btnPrjAddDef.Size = new System.Drawing.Size(132, 25);
@@ -211,7 +211,7 @@ namespace DaldaDex
             // 
             // btnPrjDeleteVer
             // 
-            this.btnPrjDeleteVer.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjDeleteVer.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjDeleteVer.Location = new System.Drawing.Point(153, 65);
             this.btnPrjDeleteVer.Name = "btnPrjDeleteVer";
             this.btnPrjDeleteVer.Size = new System.Drawing.Size(132, 25);
@@ -222,7 +222,7 @@ namespace DaldaDex
             // 
             // btnPrjAddVer
             // 
-            this.btnPrjAddVer.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjAddVer.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjAddVer.Location = new System.Drawing.Point(15, 65);
             this.btnPrjAddVer.Name = "btnPrjAddVer";
             this.btnPrjAddVer.Size = new System.Drawing.Size(132, 25);
@@ -250,7 +250,7 @@ namespace DaldaDex
             // 
             // btnPrjWrite
             // 
-            this.btnPrjWrite.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjWrite.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjWrite.Location = new System.Drawing.Point(15, 302);
             this.btnPrjWrite.Name = "btnPrjWrite";
             this.btnPrjWrite.Size = new System.Drawing.Size(132, 25);
@@ -261,7 +261,7 @@ namespace DaldaDex
             // 
             // btnMoveDown
             // 
-            this.btnMoveDown.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnMoveDown.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnMoveDown.Location = new System.Drawing.Point(153, 333);
             this.btnMoveDown.Name = "btnMoveDown";
             this.btnMoveDown.Size = new System.Drawing.Size(132, 25);
@@ -272,7 +272,7 @@ namespace DaldaDex
             // 
             // btnMoveUp
             // 
-            this.btnMoveUp.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnMoveUp.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnMoveUp.Location = new System.Drawing.Point(15, 333);
             this.btnMoveUp.Name = "btnMoveUp";
             this.btnMoveUp.Size = new System.Drawing.Size(132, 25);
@@ -283,7 +283,7 @@ namespace DaldaDex
             // 
             // btnPrjUpdate
             // 
-            this.btnPrjUpdate.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjUpdate.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjUpdate.Location = new System.Drawing.Point(153, 271);
             this.btnPrjUpdate.Name = "btnPrjUpdate";
             this.btnPrjUpdate.Size = new System.Drawing.Size(132, 25);
@@ -303,7 +303,7 @@ namespace DaldaDex
             // btnPrjExit
             // 
             this.btnPrjExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnPrjExit.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjExit.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjExit.Location = new System.Drawing.Point(153, 364);
             this.btnPrjExit.Name = "btnPrjExit";
             this.btnPrjExit.Size = new System.Drawing.Size(132, 25);
@@ -322,7 +322,7 @@ namespace DaldaDex
             // 
             // btnPrjAdd
             // 
-            this.btnPrjAdd.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjAdd.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjAdd.Location = new System.Drawing.Point(15, 271);
             this.btnPrjAdd.Name = "btnPrjAdd";
             this.btnPrjAdd.Size = new System.Drawing.Size(132, 25);
@@ -342,7 +342,7 @@ namespace DaldaDex
             // 
             // btnPrjDelete
             // 
-            this.btnPrjDelete.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrjDelete.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnPrjDelete.Location = new System.Drawing.Point(153, 302);
             this.btnPrjDelete.Name = "btnPrjDelete";
             this.btnPrjDelete.Size = new System.Drawing.Size(132, 25);
@@ -891,7 +891,7 @@ namespace DaldaDex
             // 
             // cmbPrjUserGrade
             // 
-            this.cmbPrjUserGrade.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPrjUserGrade.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbPrjUserGrade.FormattingEnabled = true;
             this.cmbPrjUserGrade.Location = new System.Drawing.Point(17, 30);
             this.cmbPrjUserGrade.Name = "cmbPrjUserGrade";

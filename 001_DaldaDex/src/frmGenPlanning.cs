@@ -1257,7 +1257,7 @@ namespace DaldaDex
             // 
             // btnLoadDefault
             // 
-            this.btnLoadDefault.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLoadDefault.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLoadDefault.Location = new System.Drawing.Point(390, 16);
             this.btnLoadDefault.Name = "btnLoadDefault";
             this.btnLoadDefault.Size = new System.Drawing.Size(187, 25);
@@ -1268,7 +1268,7 @@ namespace DaldaDex
             // 
             // btnSaveFile
             // 
-            this.btnSaveFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSaveFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSaveFile.Location = new System.Drawing.Point(4, 16);
             this.btnSaveFile.Name = "btnSaveFile";
             this.btnSaveFile.Size = new System.Drawing.Size(187, 25);
@@ -1279,7 +1279,7 @@ namespace DaldaDex
             // 
             // btnOpenFile
             // 
-            this.btnOpenFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnOpenFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnOpenFile.Location = new System.Drawing.Point(197, 16);
             this.btnOpenFile.Name = "btnOpenFile";
             this.btnOpenFile.Size = new System.Drawing.Size(187, 25);
@@ -1333,7 +1333,7 @@ namespace DaldaDex
             // 
             // button1
             // 
-            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.button1.Location = new System.Drawing.Point(582, 13);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(187, 25);
@@ -1344,7 +1344,7 @@ namespace DaldaDex
             // 
             // btnShow
             // 
-            this.btnShow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnShow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnShow.Location = new System.Drawing.Point(389, 13);
             this.btnShow.Name = "btnShow";
             this.btnShow.Size = new System.Drawing.Size(187, 25);
@@ -1355,7 +1355,7 @@ namespace DaldaDex
             // 
             // btnExportToXML
             // 
-            this.btnExportToXML.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnExportToXML.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnExportToXML.Location = new System.Drawing.Point(196, 13);
             this.btnExportToXML.Name = "btnExportToXML";
             this.btnExportToXML.Size = new System.Drawing.Size(187, 25);
@@ -1366,7 +1366,7 @@ namespace DaldaDex
             // 
             // btnGenChart
             // 
-            this.btnGenChart.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGenChart.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGenChart.Location = new System.Drawing.Point(3, 13);
             this.btnGenChart.Name = "btnGenChart";
             this.btnGenChart.Size = new System.Drawing.Size(187, 25);

@@ -458,7 +458,7 @@ namespace DaldaDex
                             // Each element of xParents is cast to LinkTask. An element of another
                             // type throws, the catch below shows the message, and the rest of this
                             // list is not added.
-                            LinkTask xLnk = (LinkTask)xTask.xParents[j];
+                            LinkTask xLnk = xTask.xParents[j];
                             DXDependency xLnk1 = new DXDependency();
                             // Only these four styles become links. A link with any other style is
                             // skipped, but its task still appears.
@@ -497,7 +497,7 @@ namespace DaldaDex
                         CreateTask(Convert.ToInt32(xTask.xID), xPID, xName, xStartDate, xEndDate);
                         for (int j = 0; j < xTask.xParents.Count; j++)
                         {
-                            LinkTask xLnk = (LinkTask)xTask.xParents[j];
+                            LinkTask xLnk = xTask.xParents[j];
                             DXDependency xLnk1 = new DXDependency();
                             if (xLnk.xLinkStyle == "End-End") { xLnk1.DependencyType = DevExpress.XtraGantt.DependencyType.FinishToFinish; }
                             else if (xLnk.xLinkStyle == "End-Start") { xLnk1.DependencyType = DevExpress.XtraGantt.DependencyType.FinishToStart; }
@@ -1178,7 +1178,7 @@ namespace DaldaDex
             // 
             // btnGenChartByStr
             // 
-            this.btnGenChartByStr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGenChartByStr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGenChartByStr.Location = new System.Drawing.Point(826, 16);
             this.btnGenChartByStr.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnGenChartByStr.Name = "btnGenChartByStr";
@@ -1220,7 +1220,7 @@ namespace DaldaDex
             // 
             // btnGenChartByItem
             // 
-            this.btnGenChartByItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGenChartByItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGenChartByItem.Location = new System.Drawing.Point(553, 16);
             this.btnGenChartByItem.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnGenChartByItem.Name = "btnGenChartByItem";
@@ -1232,7 +1232,7 @@ namespace DaldaDex
             // 
             // btnShow
             // 
-            this.btnShow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnShow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnShow.Location = new System.Drawing.Point(1099, 54);
             this.btnShow.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnShow.Name = "btnShow";
@@ -1244,7 +1244,7 @@ namespace DaldaDex
             // 
             // btnExportToXML
             // 
-            this.btnExportToXML.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnExportToXML.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnExportToXML.Location = new System.Drawing.Point(1099, 16);
             this.btnExportToXML.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnExportToXML.Name = "btnExportToXML";
@@ -1256,7 +1256,7 @@ namespace DaldaDex
             // 
             // btnGenChartByWF
             // 
-            this.btnGenChartByWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGenChartByWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGenChartByWF.Location = new System.Drawing.Point(280, 16);
             this.btnGenChartByWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnGenChartByWF.Name = "btnGenChartByWF";

@@ -228,7 +228,7 @@ namespace DaldaDex
             this.TC.Controls.Add(this.tabItems);
             this.TC.Controls.Add(this.tabWFItem);
             this.TC.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TC.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TC.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TC.Location = new System.Drawing.Point(0, 0);
             this.TC.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.TC.Name = "TC";
@@ -284,7 +284,7 @@ namespace DaldaDex
             // 
             // btnItemDelAll
             // 
-            this.btnItemDelAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemDelAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemDelAll.Location = new System.Drawing.Point(391, 15);
             this.btnItemDelAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemDelAll.Name = "btnItemDelAll";
@@ -296,7 +296,7 @@ namespace DaldaDex
             // 
             // btnItemAddGrp
             // 
-            this.btnItemAddGrp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemAddGrp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemAddGrp.Location = new System.Drawing.Point(20, 15);
             this.btnItemAddGrp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemAddGrp.Name = "btnItemAddGrp";
@@ -308,7 +308,7 @@ namespace DaldaDex
             // 
             // btnItemWrite
             // 
-            this.btnItemWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemWrite.Location = new System.Drawing.Point(1016, 15);
             this.btnItemWrite.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemWrite.Name = "btnItemWrite";
@@ -320,7 +320,7 @@ namespace DaldaDex
             // 
             // btnItemAdd
             // 
-            this.btnItemAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemAdd.Location = new System.Drawing.Point(144, 15);
             this.btnItemAdd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemAdd.Name = "btnItemAdd";
@@ -332,7 +332,7 @@ namespace DaldaDex
             // 
             // btnItemRead
             // 
-            this.btnItemRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemRead.Location = new System.Drawing.Point(892, 15);
             this.btnItemRead.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemRead.Name = "btnItemRead";
@@ -344,7 +344,7 @@ namespace DaldaDex
             // 
             // btnItemUpdate
             // 
-            this.btnItemUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemUpdate.Location = new System.Drawing.Point(267, 15);
             this.btnItemUpdate.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemUpdate.Name = "btnItemUpdate";
@@ -356,7 +356,7 @@ namespace DaldaDex
             // 
             // btnItemDelete
             // 
-            this.btnItemDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemDelete.Location = new System.Drawing.Point(514, 15);
             this.btnItemDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemDelete.Name = "btnItemDelete";
@@ -368,7 +368,7 @@ namespace DaldaDex
             // 
             // btnItemExit
             // 
-            this.btnItemExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemExit.Location = new System.Drawing.Point(1140, 15);
             this.btnItemExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemExit.Name = "btnItemExit";
@@ -380,7 +380,7 @@ namespace DaldaDex
             // 
             // btnItemMoveUp
             // 
-            this.btnItemMoveUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemMoveUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemMoveUp.Location = new System.Drawing.Point(638, 15);
             this.btnItemMoveUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemMoveUp.Name = "btnItemMoveUp";
@@ -392,7 +392,7 @@ namespace DaldaDex
             // 
             // btnItemMoveDown
             // 
-            this.btnItemMoveDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnItemMoveDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnItemMoveDown.Location = new System.Drawing.Point(704, 15);
             this.btnItemMoveDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnItemMoveDown.Name = "btnItemMoveDown";
@@ -442,7 +442,7 @@ namespace DaldaDex
             // 
             this.label19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label19.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label19.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label19.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label19.Location = new System.Drawing.Point(0, 0);
             this.label19.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label19.Name = "label19";
@@ -477,7 +477,7 @@ namespace DaldaDex
             // 
             this.TVItemUnit.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVItemUnit.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVItemUnit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVItemUnit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVItemUnit.FullRowSelect = true;
             this.TVItemUnit.HideSelection = false;
             this.TVItemUnit.Location = new System.Drawing.Point(0, 32);
@@ -491,7 +491,7 @@ namespace DaldaDex
             // 
             this.label25.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label25.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label25.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label25.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label25.Location = new System.Drawing.Point(0, 0);
             this.label25.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label25.Name = "label25";
@@ -530,7 +530,7 @@ namespace DaldaDex
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label22.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label22.Location = new System.Drawing.Point(55, 15);
             this.label22.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label22.Name = "label22";
@@ -565,7 +565,7 @@ namespace DaldaDex
             // 
             // txtItemCode
             // 
-            this.txtItemCode.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtItemCode.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtItemCode.Location = new System.Drawing.Point(19, 54);
             this.txtItemCode.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtItemCode.MaxLength = 20;
@@ -575,7 +575,7 @@ namespace DaldaDex
             // 
             // txtItemShortName
             // 
-            this.txtItemShortName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtItemShortName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtItemShortName.Location = new System.Drawing.Point(19, 120);
             this.txtItemShortName.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtItemShortName.MaxLength = 500;
@@ -586,7 +586,7 @@ namespace DaldaDex
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label20.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label20.Location = new System.Drawing.Point(22, 99);
             this.label20.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label20.Name = "label20";
@@ -598,7 +598,7 @@ namespace DaldaDex
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label21.Location = new System.Drawing.Point(22, 156);
             this.label21.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label21.Name = "label21";
@@ -609,7 +609,7 @@ namespace DaldaDex
             // 
             // txtItemDescription
             // 
-            this.txtItemDescription.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtItemDescription.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtItemDescription.Location = new System.Drawing.Point(19, 177);
             this.txtItemDescription.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtItemDescription.MaxLength = 700;
@@ -744,7 +744,7 @@ namespace DaldaDex
             // 
             this.label18.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label18.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label18.Location = new System.Drawing.Point(0, 0);
             this.label18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label18.Name = "label18";
@@ -792,7 +792,7 @@ namespace DaldaDex
             // 
             this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label2.Location = new System.Drawing.Point(0, 0);
             this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label2.Name = "label2";
@@ -831,7 +831,7 @@ namespace DaldaDex
             // 
             // btnWFItemAdd
             // 
-            this.btnWFItemAdd.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemAdd.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemAdd.Location = new System.Drawing.Point(18, 57);
             this.btnWFItemAdd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemAdd.Name = "btnWFItemAdd";
@@ -843,7 +843,7 @@ namespace DaldaDex
             // 
             // btnWFItemDown
             // 
-            this.btnWFItemDown.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemDown.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemDown.Location = new System.Drawing.Point(18, 197);
             this.btnWFItemDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemDown.Name = "btnWFItemDown";
@@ -855,7 +855,7 @@ namespace DaldaDex
             // 
             // btnWFItemAddGrp
             // 
-            this.btnWFItemAddGrp.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemAddGrp.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemAddGrp.Location = new System.Drawing.Point(18, 92);
             this.btnWFItemAddGrp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemAddGrp.Name = "btnWFItemAddGrp";
@@ -867,7 +867,7 @@ namespace DaldaDex
             // 
             // btnWFItemRemove
             // 
-            this.btnWFItemRemove.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemRemove.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemRemove.Location = new System.Drawing.Point(18, 127);
             this.btnWFItemRemove.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemRemove.Name = "btnWFItemRemove";
@@ -879,7 +879,7 @@ namespace DaldaDex
             // 
             // btnWFItemRemoveAll
             // 
-            this.btnWFItemRemoveAll.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemRemoveAll.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemRemoveAll.Location = new System.Drawing.Point(18, 233);
             this.btnWFItemRemoveAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemRemoveAll.Name = "btnWFItemRemoveAll";
@@ -891,7 +891,7 @@ namespace DaldaDex
             // 
             // btnWFItemUp
             // 
-            this.btnWFItemUp.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemUp.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemUp.Location = new System.Drawing.Point(18, 164);
             this.btnWFItemUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemUp.Name = "btnWFItemUp";
@@ -905,7 +905,7 @@ namespace DaldaDex
             // 
             this.TVWFItemsSelItems.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVWFItemsSelItems.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVWFItemsSelItems.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWFItemsSelItems.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWFItemsSelItems.HideSelection = false;
             this.TVWFItemsSelItems.Location = new System.Drawing.Point(0, 32);
             this.TVWFItemsSelItems.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -919,7 +919,7 @@ namespace DaldaDex
             // 
             this.label8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label8.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label8.Location = new System.Drawing.Point(0, 0);
             this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label8.Name = "label8";
@@ -1182,7 +1182,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                string CsvFile = (string)mOpenFile.FileName;
+                string CsvFile = mOpenFile.FileName;
                 this.Cursor = Cursors.WaitCursor;
                 if (!System.IO.File.Exists(CsvFile))
                 {
@@ -1598,7 +1598,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                string CsvFile = (string)mOpenFile.FileName;
+                string CsvFile = mOpenFile.FileName;
                 this.Cursor = Cursors.WaitCursor;
                 if (!System.IO.File.Exists(CsvFile))
                 {

@@ -287,7 +287,7 @@ namespace DaldaDex
             this.TC.Controls.Add(this.tabLTConDelivery);
             this.TC.Controls.Add(this.tabLTSoundnessofcement);
             this.TC.Controls.Add(this.TabLTClientDetails);
-            this.TC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TC.Location = new System.Drawing.Point(8, 2);
             this.TC.Margin = new System.Windows.Forms.Padding(2);
             this.TC.Multiline = true;

@@ -17,7 +17,7 @@ namespace DaldaDex
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMyBookRes));
             TVSSSS.Dock = System.Windows.Forms.DockStyle.Fill;
             TVSSSS.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVSSSS.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVSSSS.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVSSSS.HideSelection = false;
             TVSSSS.Location = new System.Drawing.Point(0, 28);
             TVSSSS.Name = "TVSSSS";
@@ -29,7 +29,7 @@ namespace DaldaDex
             // 
             label15.BorderStyle = BorderStyle.FixedSingle;
             label15.Dock = System.Windows.Forms.DockStyle.Top;
-            label15.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            label15.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             label15.Location = new System.Drawing.Point(0, 0);
             label15.Name = "label15";
             label15.Padding = new System.Windows.Forms.Padding(5);
@@ -173,7 +173,7 @@ namespace DaldaDex
             // 
             // btnDelDataDelete
             // 
-            btnDelDataDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            btnDelDataDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             btnDelDataDelete.Location = new System.Drawing.Point(510, 20);
             btnDelDataDelete.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             btnDelDataDelete.Name = "btnDelDataDelete";
@@ -209,7 +209,7 @@ namespace DaldaDex
             // 
             // btnDataViewerView
             // 
-            btnDataViewerView.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            btnDataViewerView.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             btnDataViewerView.Location = new System.Drawing.Point(404, 20);
             btnDataViewerView.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             btnDataViewerView.Name = "btnDataViewerView";
@@ -338,7 +338,7 @@ namespace DaldaDex
             // 
             TVMergeRes.Dock = System.Windows.Forms.DockStyle.Fill;
             TVMergeRes.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVMergeRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVMergeRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVMergeRes.HideSelection = false;
             TVMergeRes.Location = new System.Drawing.Point(0, 28);
             TVMergeRes.Name = "TVMergeRes";
@@ -384,7 +384,7 @@ namespace DaldaDex
             TVMergeDupRes.CheckBoxes = true;
             TVMergeDupRes.Dock = System.Windows.Forms.DockStyle.Fill;
             TVMergeDupRes.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVMergeDupRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVMergeDupRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVMergeDupRes.HideSelection = false;
             TVMergeDupRes.Location = new System.Drawing.Point(0, 28);
             TVMergeDupRes.Name = "TVMergeDupRes";
@@ -407,7 +407,7 @@ namespace DaldaDex
             // 
             TVMerged.Dock = System.Windows.Forms.DockStyle.Fill;
             TVMerged.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVMerged.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVMerged.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVMerged.HideSelection = false;
             TVMerged.Location = new System.Drawing.Point(0, 0);
             TVMerged.Name = "TVMerged";
@@ -493,7 +493,7 @@ namespace DaldaDex
             // 
             TVCompModify.Dock = System.Windows.Forms.DockStyle.Fill;
             TVCompModify.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVCompModify.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVCompModify.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVCompModify.HideSelection = false;
             TVCompModify.Location = new System.Drawing.Point(0, 28);
             TVCompModify.Name = "TVCompModify";
@@ -506,7 +506,7 @@ namespace DaldaDex
             // 
             label23.BorderStyle = BorderStyle.FixedSingle;
             label23.Dock = System.Windows.Forms.DockStyle.Top;
-            label23.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            label23.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             label23.Location = new System.Drawing.Point(0, 0);
             label23.Name = "label23";
             label23.Padding = new System.Windows.Forms.Padding(5);

@@ -20,7 +20,7 @@ namespace DaldaDex
             // including the early returns.
             try
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 // Earlier results from any of the other tables are wiped first, so columns from a
                 // wider layout cannot linger beside a narrower one.
                 mWS.GetUsedRange().Clear();
@@ -96,7 +96,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).EndUpdate();
+                SPSCDataViewer.Document.EndUpdate();
             }
         }
 
@@ -109,7 +109,7 @@ namespace DaldaDex
 
             try
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
                 CellRange myColNames = mWS.Range.FromLTRB(0, 0, 15, 0);
 
@@ -173,7 +173,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).EndUpdate();
+                SPSCDataViewer.Document.EndUpdate();
             }
         }
 
@@ -186,7 +186,7 @@ namespace DaldaDex
 
             try
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
                 CellRange myColNames = mWS.Range.FromLTRB(0, 0, 9, 0);
 
@@ -238,7 +238,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).EndUpdate();
+                SPSCDataViewer.Document.EndUpdate();
             }
         }
 
@@ -251,7 +251,7 @@ namespace DaldaDex
 
             try
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
                 CellRange myColNames = mWS.Range.FromLTRB(0, 0, 19, 0);
 
@@ -324,7 +324,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).EndUpdate();
+                SPSCDataViewer.Document.EndUpdate();
             }
         }
 
@@ -337,7 +337,7 @@ namespace DaldaDex
 
             try
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).BeginUpdate();
+                SPSCDataViewer.Document.BeginUpdate();
                 mWS.GetUsedRange().Clear();
                 CellRange myColNames = mWS.Range.FromLTRB(0, 0, 9, 0);
 
@@ -389,7 +389,7 @@ namespace DaldaDex
             }
             finally
             {
-                ((IBatchUpdateable)SPSCDataViewer.Document).EndUpdate();
+                SPSCDataViewer.Document.EndUpdate();
             }
         }
     }

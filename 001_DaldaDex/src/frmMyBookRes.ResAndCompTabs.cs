@@ -447,7 +447,7 @@ namespace DaldaDex
 
                 // Column 0 of the active row holds the composition row ID that the update targets.
                 DevExpress.Spreadsheet.CellRange xrow = SpScComp.ActiveWorksheet.Rows[SpScComp.ActiveCell.RowIndex];
-                string xResID = ((CellValue)xrow[0].Value).ToString();
+                string xResID = xrow[0].Value.ToString();
 
                 xConn.Open();
                 if (!MyBookCompositions.xUpDateClick(xConn, xResID, mVerID, TVCompPRes, TVCompCRes, txtCompQty, txtCompCoeff, txtCompWastage, txtCompRemark))
@@ -501,17 +501,17 @@ namespace DaldaDex
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange xrow = SpScComp.ActiveWorksheet.Rows[xCell.RowIndex];
-                string zResID = ((CellValue)xrow[0].Value).ToString();
+                string zResID = xrow[0].Value.ToString();
                 // Rows with no ID in column 0, such as headers or blank lines, are ignored.
                 if (zResID == "")
                 {
                     return;
                 }
-                string zresid = ((CellValue)xrow[0].Value).ToString();
-                string xResID = ((CellValue)xrow[1].Value).ToString();
-                string xParent = ((CellValue)xrow[2].Value).ToString();
-                string xDesc = ((CellValue)xrow[3].Value).ToString();
-                string xUnit = ((CellValue)xrow[6].Value).ToString();
+                string zresid = xrow[0].Value.ToString();
+                string xResID = xrow[1].Value.ToString();
+                string xParent = xrow[2].Value.ToString();
+                string xDesc = xrow[3].Value.ToString();
+                string xUnit = xrow[6].Value.ToString();
 
                 CQBClasses.ResComposition xComp = new CQBClasses.ResComposition();
                 if (!MyBookCompositions.xGetByID(mVerID, xResID, xParent, zresid, out xComp))
@@ -560,21 +560,21 @@ namespace DaldaDex
                 else
                 {
                     txtCompResRate.Text = xr.xRate.ToString();
-                    txtCompQty.Text = ((CellValue)xrow[7].Value).ToString();
-                    string xType = ((CellValue)xrow[8].Value).ToString();
+                    txtCompQty.Text = xrow[7].Value.ToString();
+                    string xType = xrow[8].Value.ToString();
                     // The type in column 8 decides which inputs apply. Quantity uses wastage,
                     // Length adds W and D from columns 14 and 15, and Percent uses none.
                     if (xType == "Quantity")
                     {
                         rbtCompByQuantity.Checked = true;
-                        txtCompWastage.Text = ((CellValue)xrow[11].Value).ToString();
+                        txtCompWastage.Text = xrow[11].Value.ToString();
                     }
                     else if (xType == "Length")
                     {
                         rbtCompByLen.Checked = true;
-                        txtCompW.Text = ((CellValue)xrow[14].Value).ToString();
-                        txtCompD.Text = ((CellValue)xrow[15].Value).ToString();
-                        txtCompWastage.Text = ((CellValue)xrow[11].Value).ToString();
+                        txtCompW.Text = xrow[14].Value.ToString();
+                        txtCompD.Text = xrow[15].Value.ToString();
+                        txtCompWastage.Text = xrow[11].Value.ToString();
                     }
                     else if (xType == "Percent")
                     {
@@ -586,8 +586,8 @@ namespace DaldaDex
                         TVCompCRes.SelectedNode = TVCompCRes.Nodes[xResID.Substring(0, 3)].Nodes[xResID.Substring(0, 6)].Nodes[xResID];
                         return;
                     }
-                    txtCompCoeff.Text = ((CellValue)xrow[10].Value).ToString();
-                    txtCompRemark.Text = ((CellValue)xrow[16].Value).ToString();
+                    txtCompCoeff.Text = xrow[10].Value.ToString();
+                    txtCompRemark.Text = xrow[16].Value.ToString();
                     string xM = xDesc.Substring(0, 3);
                     string xG = xDesc.Substring(0, 6);
                     string xC = xDesc;
@@ -651,7 +651,7 @@ namespace DaldaDex
             {
                 xConn.Open();
                 DevExpress.Spreadsheet.CellRange xrow = SpScComp.ActiveWorksheet.Rows[SpScComp.ActiveCell.RowIndex];
-                string xResID = ((CellValue)xrow[0].Value).ToString();
+                string xResID = xrow[0].Value.ToString();
 
                 // Replaces the component on the active row with the one selected in the component
                 // tree. The sheet is only redrawn when the update reports success.
@@ -700,7 +700,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                string xResID = ((CellValue)xrow[3].Value).ToString();
+                string xResID = xrow[3].Value.ToString();
 
                 double xRate = 0;
                 if (!double.TryParse(txtCompResRate.Text.Trim(), out xRate))
@@ -876,9 +876,9 @@ namespace DaldaDex
                 // true asks xUpOrDown to move the row up.
                 int xRow = SpScComp.ActiveCell.RowIndex;
                 Row xrow = SpScComp.ActiveWorksheet.Rows[xRow];
-                string xResID = ((CellValue)xrow[0].Value).ToString();
-                string xParent = ((CellValue)xrow[1].Value).ToString();
-                string xDesc = ((CellValue)xrow[2].Value).ToString();
+                string xResID = xrow[0].Value.ToString();
+                string xParent = xrow[1].Value.ToString();
+                string xDesc = xrow[2].Value.ToString();
 
                 xConn.Open();
                 // The sheet is only redrawn when xUpOrDown reports that a row moved. The first row

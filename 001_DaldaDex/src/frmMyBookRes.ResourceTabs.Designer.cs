@@ -455,7 +455,7 @@ namespace DaldaDex
             // 
             this.label19.AutoSize = true;
             this.label19.BackColor = System.Drawing.Color.Transparent;
-            this.label19.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.label19.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label19.Location = new System.Drawing.Point(11, 19);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(67, 13);
@@ -504,7 +504,7 @@ namespace DaldaDex
             // 
             this.TVVer.Dock = DockStyle.Fill;
             this.TVVer.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.TVVer.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.TVVer.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TVVer.FullRowSelect = true;
             this.TVVer.HideSelection = false;
             this.TVVer.Location = new System.Drawing.Point(0, 28);
@@ -520,7 +520,7 @@ namespace DaldaDex
             this.label17.BackColor = System.Drawing.Color.Transparent;
             this.label17.BorderStyle = BorderStyle.FixedSingle;
             this.label17.Dock = DockStyle.Top;
-            this.label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label17.Location = new System.Drawing.Point(0, 0);
             this.label17.Name = "label17";
             this.label17.Padding = new System.Windows.Forms.Padding(5);
@@ -652,7 +652,7 @@ namespace DaldaDex
             // 
             this.TvResGrp.Dock = DockStyle.Fill;
             this.TvResGrp.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.TvResGrp.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.TvResGrp.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TvResGrp.FullRowSelect = true;
             this.TvResGrp.HideSelection = false;
             this.TvResGrp.Location = new System.Drawing.Point(0, 28);
@@ -668,7 +668,7 @@ namespace DaldaDex
             this.label18.BackColor = System.Drawing.Color.Transparent;
             this.label18.BorderStyle = BorderStyle.FixedSingle;
             this.label18.Dock = DockStyle.Top;
-            this.label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label18.Location = new System.Drawing.Point(0, 0);
             this.label18.Name = "label18";
             this.label18.Padding = new System.Windows.Forms.Padding(5);
@@ -690,7 +690,7 @@ namespace DaldaDex
             // 
             this.treeView1.Dock = DockStyle.Fill;
             this.treeView1.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.treeView1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.treeView1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.treeView1.HideSelection = false;
             this.treeView1.Location = new System.Drawing.Point(0, 0);
             this.treeView1.Name = "treeView1";
@@ -755,7 +755,7 @@ namespace DaldaDex
             // 
             this.TVCompPRes.Dock = DockStyle.Fill;
             this.TVCompPRes.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.TVCompPRes.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.TVCompPRes.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TVCompPRes.HideSelection = false;
             this.TVCompPRes.Location = new System.Drawing.Point(0, 28);
             this.TVCompPRes.Name = "TVCompPRes";
@@ -768,7 +768,7 @@ namespace DaldaDex
             // 
             this.label1.BorderStyle = BorderStyle.FixedSingle;
             this.label1.Dock = DockStyle.Top;
-            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Name = "label1";
             this.label1.Padding = new System.Windows.Forms.Padding(5);
@@ -823,7 +823,7 @@ namespace DaldaDex
             // 
             this.label36.BorderStyle = BorderStyle.FixedSingle;
             this.label36.Dock = DockStyle.Top;
-            this.label36.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.label36.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label36.Location = new System.Drawing.Point(0, 0);
             this.label36.Name = "label36";
             this.label36.Padding = new System.Windows.Forms.Padding(5);
@@ -846,7 +846,7 @@ namespace DaldaDex
             // 
             this.TVCompCRes.Dock = DockStyle.Fill;
             this.TVCompCRes.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.TVCompCRes.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.TVCompCRes.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TVCompCRes.HideSelection = false;
             this.TVCompCRes.Location = new System.Drawing.Point(0, 28);
             this.TVCompCRes.Name = "TVCompCRes";
@@ -860,7 +860,7 @@ namespace DaldaDex
             // 
             this.label38.BorderStyle = BorderStyle.FixedSingle;
             this.label38.Dock = DockStyle.Top;
-            this.label38.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.label38.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label38.Location = new System.Drawing.Point(0, 0);
             this.label38.Name = "label38";
             this.label38.Padding = new System.Windows.Forms.Padding(5);

@@ -22,9 +22,9 @@ namespace DaldaDex
                 // pass as text to the move call.
                 var r = SpScComp.ActiveCell.RowIndex;
                 var row = SpScComp.ActiveWorksheet.Rows[r];
-                var code = ((CellRange)row[0]).Value.ToString();
-                var rid9 = ((CellRange)row[1]).Value.ToString();
-                var cid = ((CellRange)row[2]).Value.ToString();
+                var code = row[0].Value.ToString();
+                var rid9 = row[1].Value.ToString();
+                var cid = row[2].Value.ToString();
 
                 conn.Open();
 

@@ -401,7 +401,7 @@ namespace DaldaDex
             tabDeclare.Text = "Declare";
             tabDeclare.UseVisualStyleBackColor = true;
 
-            label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             label5.Location = new System.Drawing.Point(241, 20);
             label5.Name = "label5";
             label5.Size = new System.Drawing.Size(74, 17);
@@ -409,7 +409,7 @@ namespace DaldaDex
             label5.Text = "Name";
             label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
-            label6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            label6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             label6.Location = new System.Drawing.Point(8, 20);
             label6.Name = "label6";
             label6.Size = new System.Drawing.Size(74, 17);
@@ -429,7 +429,7 @@ namespace DaldaDex
             panel1.Size = new System.Drawing.Size(230, 122);
             panel1.TabIndex = 209;
 
-            cmdAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cmdAdd.Location = new System.Drawing.Point(7, 3);
             cmdAdd.Name = "cmdAdd";
             cmdAdd.Size = new System.Drawing.Size(100, 25);
@@ -439,7 +439,7 @@ namespace DaldaDex
             cmdAdd.Click += new System.EventHandler(cmdAdd_Click);
 
             cmdExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            cmdExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cmdExit.Location = new System.Drawing.Point(117, 66);
             cmdExit.Name = "cmdExit";
             cmdExit.Size = new System.Drawing.Size(100, 25);
@@ -447,7 +447,7 @@ namespace DaldaDex
             cmdExit.Text = "Exit";
             cmdExit.UseVisualStyleBackColor = true;
 
-            cmdMoveUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdMoveUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cmdMoveUp.Location = new System.Drawing.Point(7, 34);
             cmdMoveUp.Name = "cmdMoveUp";
             cmdMoveUp.Size = new System.Drawing.Size(100, 25);
@@ -456,7 +456,7 @@ namespace DaldaDex
             cmdMoveUp.UseVisualStyleBackColor = true;
             cmdMoveUp.Click += new System.EventHandler(cmdMoveUp_Click);
 
-            cmdDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cmdDelete.Location = new System.Drawing.Point(7, 66);
             cmdDelete.Name = "cmdDelete";
             cmdDelete.Size = new System.Drawing.Size(100, 25);
@@ -465,7 +465,7 @@ namespace DaldaDex
             cmdDelete.UseVisualStyleBackColor = true;
             cmdDelete.Click += new System.EventHandler(cmdDelete_Click);
 
-            cmdMoveDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdMoveDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cmdMoveDown.Location = new System.Drawing.Point(117, 34);
             cmdMoveDown.Name = "cmdMoveDown";
             cmdMoveDown.Size = new System.Drawing.Size(100, 25);
@@ -474,7 +474,7 @@ namespace DaldaDex
             cmdMoveDown.UseVisualStyleBackColor = true;
             cmdMoveDown.Click += new System.EventHandler(cmdMoveDown_Click);
 
-            cmdUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cmdUpdate.Location = new System.Drawing.Point(117, 3);
             cmdUpdate.Name = "cmdUpdate";
             cmdUpdate.Size = new System.Drawing.Size(100, 25);
@@ -484,7 +484,7 @@ namespace DaldaDex
             cmdUpdate.Click += new System.EventHandler(cmdUpdate_Click);
 
             TVDeclare.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVDeclare.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVDeclare.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVDeclare.FullRowSelect = true;
             TVDeclare.HideSelection = false;
             TVDeclare.Location = new System.Drawing.Point(5, 40);
@@ -494,7 +494,7 @@ namespace DaldaDex
             TVDeclare.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TVParcel_DrawNode);
             TVDeclare.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(TVDeclare_AfterSelect);
 
-            txtName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             txtName.Location = new System.Drawing.Point(236, 40);
             txtName.Name = "txtName";
             txtName.Size = new System.Drawing.Size(189, 22);
@@ -523,7 +523,7 @@ namespace DaldaDex
             VDFC.TabIndex = 210;
 
             TVData.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            TVData.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            TVData.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             TVData.FullRowSelect = true;
             TVData.HideSelection = false;
             TVData.Location = new System.Drawing.Point(5, 6);

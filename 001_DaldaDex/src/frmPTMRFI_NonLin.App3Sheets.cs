@@ -262,16 +262,16 @@ public partial class frmPTMRFI_NonLin : Form
 			int num = 0;
 
 			Worksheet activeWorksheet = document.Worksheets.ActiveWorksheet;
-			((Worksheet)activeWorksheet).GetUsedRange().Clear();
+			activeWorksheet.GetUsedRange().Clear();
 			xPopDPRColsApp31(activeWorksheet, xShowLatLong, xShowApproval);
-			Row row = ((Worksheet)activeWorksheet).Rows[0];
+			Row row = activeWorksheet.Rows[0];
 
 			// Every task takes a row, even one with approval "6" that is skipped below, so skipped
 			// tasks leave blank rows and keep the rest at row i + 1. Row 0 holds the headers.
 			for (int i = 0; i < list.Count; i++)
 			{
 				num++;
-				row = ((Worksheet)activeWorksheet).Rows[num];
+				row = activeWorksheet.Rows[num];
 				if (!(list[i].xApproval == "6"))
 				{
 					xPopDPRRowApp31(row, list[i]);
@@ -293,30 +293,30 @@ public partial class frmPTMRFI_NonLin : Form
 	{
 		try
 		{
-			((Worksheet)xWS).GetUsedRange().Clear();
-			Row row = ((Worksheet)xWS).Rows[0];
-			((Worksheet)xWS).Rows[0].Font.Bold = true;
-			((Worksheet)xWS).FreezeRows(0);
+			xWS.GetUsedRange().Clear();
+			Row row = xWS.Rows[0];
+			xWS.Rows[0].Font.Bold = true;
+			xWS.FreezeRows(0);
 			row[0].Value = "xID";
 			row[1].Value = "WorkFront";
 			row[2].Value = "Item";
 			row[3].Value = "Activity";
 			row[4].Value = "Item Composition";
-			((CellRange)((Worksheet)xWS).Columns[1]).FillColor =
+			xWS.Columns[1].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[1].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[1].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((CellRange)((Worksheet)xWS).Columns[2]).FillColor =
+			xWS.Columns[2].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[2].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[2].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((CellRange)((Worksheet)xWS).Columns[3]).FillColor =
+			xWS.Columns[3].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[3].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[3].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((CellRange)((Worksheet)xWS).Columns[4]).FillColor =
+			xWS.Columns[4].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[4].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[4].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
 			row[5].Value = "CH From";
 			row[6].Value = "CH To";
@@ -326,19 +326,19 @@ public partial class frmPTMRFI_NonLin : Form
 			row[10].Value = "Depth";
 			row[11].Value = "No";
 			row[12].Value = "Remark";
-			((CellRange)((Worksheet)xWS).Columns[12]).FillColor =
+			xWS.Columns[12].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[12].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[12].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((Worksheet)xWS).Columns[0].Visible = false;
-			((Worksheet)xWS).Columns[2].Width = 300.0;
-			((Worksheet)xWS).Columns[3].Width = 300.0;
-			((Worksheet)xWS).Columns[7].Width = 300.0;
-			((Worksheet)xWS).DefaultColumnWidth = 500.0f;
-			((Worksheet)xWS).Columns[8].Width = 200.0;
-			((Worksheet)xWS).Columns[9].Width = 200.0;
-			((Worksheet)xWS).Columns[10].Width = 200.0;
-			((Worksheet)xWS).Columns[11].Width = 200.0;
+			xWS.Columns[0].Visible = false;
+			xWS.Columns[2].Width = 300.0;
+			xWS.Columns[3].Width = 300.0;
+			xWS.Columns[7].Width = 300.0;
+			xWS.DefaultColumnWidth = 500.0f;
+			xWS.Columns[8].Width = 200.0;
+			xWS.Columns[9].Width = 200.0;
+			xWS.Columns[10].Width = 200.0;
+			xWS.Columns[11].Width = 200.0;
 			Phases.xGetNameFromID(gCur.PhID2);
 			// Sorting by xColName fixes the column order of the phase details. The row fill relies
 			// on the same order, so both must use this list after sorting.
@@ -372,19 +372,19 @@ public partial class frmPTMRFI_NonLin : Form
 			// column 23 and "LatLong - Chainage" is 24.
 			row[19 + count + 1].Value = "LatLong";
 			row[19 + count + 2].Value = "LatLong - Chainage";
-			((Worksheet)xWS).Columns[13 + count].Visible =
+			xWS.Columns[13 + count].Visible =
 				xShowApproval;
-			((Worksheet)xWS).Columns[14 + count].Visible =
+			xWS.Columns[14 + count].Visible =
 				xShowApproval;
-			((Worksheet)xWS).Columns[15 + count].Visible =
+			xWS.Columns[15 + count].Visible =
 				xShowApproval;
-			((Worksheet)xWS).Columns[16 + count].Visible =
+			xWS.Columns[16 + count].Visible =
 				xShowApproval;
-			((Worksheet)xWS).Columns[17 + count].Visible =
+			xWS.Columns[17 + count].Visible =
 				xShowApproval;
-			((Worksheet)xWS).Columns[19 + count + 1].Visible =
+			xWS.Columns[19 + count + 1].Visible =
 				xShowLatLong;
-			((Worksheet)xWS).Columns[19 + count + 2].Visible =
+			xWS.Columns[19 + count + 2].Visible =
 				xShowLatLong;
 		}
 		catch
@@ -404,7 +404,7 @@ public partial class frmPTMRFI_NonLin : Form
 			if (xT.xItemID.Length == 9)
 			{
 				xRow[2].Value = Resources.xGetNameFromID(xT.xItemID);
-				xRow[3].Value = ((object)xRow[2].Value).ToString();
+				xRow[3].Value = xRow[2].Value.ToString();
 			}
 
 			if (xT.xItemID.Length == 12)
@@ -466,21 +466,21 @@ public partial class frmPTMRFI_NonLin : Form
 		IWorkbook document = SpShApp32.Document;
 		try
 		{
-			((DevExpress.Utils.IBatchUpdateable)document).BeginUpdate();
+			document.BeginUpdate();
 			// The second sheet lists entries whose reference ID is xRefDPRID, starting from row 1
 			// under the headers.
 			List<CQBClasses.Task> list = DL_A_Tasks.ByLstRefID(DBConn, xRefDPRID);
 			int num = 0;
 
 			Worksheet activeWorksheet = document.Worksheets.ActiveWorksheet;
-			((Worksheet)activeWorksheet).GetUsedRange().Clear();
+			activeWorksheet.GetUsedRange().Clear();
 			xPopDPRColsApp32(activeWorksheet);
-			Row row = ((Worksheet)activeWorksheet).Rows[0];
+			Row row = activeWorksheet.Rows[0];
 
 			for (int i = 0; i < list.Count; i++)
 			{
 				num++;
-				row = ((Worksheet)activeWorksheet).Rows[num];
+				row = activeWorksheet.Rows[num];
 				xPopDPRRowApp32(row, list[i]);
 			}
 		}
@@ -490,7 +490,7 @@ public partial class frmPTMRFI_NonLin : Form
 
 		finally
 		{
-			((DevExpress.Utils.IBatchUpdateable)document).EndUpdate();
+			document.EndUpdate();
 		}
 	}
 
@@ -498,10 +498,10 @@ public partial class frmPTMRFI_NonLin : Form
 	{
 		try
 		{
-			((Worksheet)xWS).GetUsedRange().Clear();
-			Row row = ((Worksheet)xWS).Rows[0];
-			((Worksheet)xWS).Rows[0].Font.Bold = true;
-			((Worksheet)xWS).FreezeRows(0);
+			xWS.GetUsedRange().Clear();
+			Row row = xWS.Rows[0];
+			xWS.Rows[0].Font.Bold = true;
+			xWS.FreezeRows(0);
 			// Column 0 has no header. It holds the hidden xID.
 			row[1].Value = "Date";
 			row[2].Value = "Phase";
@@ -509,21 +509,21 @@ public partial class frmPTMRFI_NonLin : Form
 			row[4].Value = "Item";
 			row[5].Value = "Activity";
 			row[6].Value = "Item Composition";
-			((CellRange)((Worksheet)xWS).Columns[3]).FillColor =
+			xWS.Columns[3].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[3].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[3].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((CellRange)((Worksheet)xWS).Columns[4]).FillColor =
+			xWS.Columns[4].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[4].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[4].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((CellRange)((Worksheet)xWS).Columns[5]).FillColor =
+			xWS.Columns[5].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[5].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[5].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((CellRange)((Worksheet)xWS).Columns[6]).FillColor =
+			xWS.Columns[6].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[6].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[6].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
 			row[7].Value = "CH From";
 			row[8].Value = "CH To";
@@ -533,22 +533,22 @@ public partial class frmPTMRFI_NonLin : Form
 			row[12].Value = "Depth";
 			row[13].Value = "No";
 			row[14].Value = "Remark";
-			((CellRange)((Worksheet)xWS).Columns[14]).FillColor =
+			xWS.Columns[14].FillColor =
 				System.Drawing.Color.FromArgb(240, 240, 240);
-			((Worksheet)xWS).Columns[14].Borders.SetAllBorders(System.Drawing.Color.LightGray,
+			xWS.Columns[14].Borders.SetAllBorders(System.Drawing.Color.LightGray,
 				BorderLineStyle.Thin);
-			((Worksheet)xWS).DefaultColumnWidth = 500.0f;
-			((Worksheet)xWS).Columns[1].Width = 300.0;
-			((Worksheet)xWS).Columns[2].Width = 300.0;
-			((Worksheet)xWS).Columns[3].Width = 300.0;
-			((Worksheet)xWS).Columns[4].Width = 300.0;
-			((Worksheet)xWS).Columns[5].Width = 300.0;
-			((Worksheet)xWS).Columns[9].Width = 300.0;
-			((Worksheet)xWS).Columns[10].Width = 200.0;
-			((Worksheet)xWS).Columns[11].Width = 200.0;
-			((Worksheet)xWS).Columns[12].Width = 200.0;
-			((Worksheet)xWS).Columns[13].Width = 200.0;
-			((Worksheet)xWS).Columns[0].Visible = false;
+			xWS.DefaultColumnWidth = 500.0f;
+			xWS.Columns[1].Width = 300.0;
+			xWS.Columns[2].Width = 300.0;
+			xWS.Columns[3].Width = 300.0;
+			xWS.Columns[4].Width = 300.0;
+			xWS.Columns[5].Width = 300.0;
+			xWS.Columns[9].Width = 300.0;
+			xWS.Columns[10].Width = 200.0;
+			xWS.Columns[11].Width = 200.0;
+			xWS.Columns[12].Width = 200.0;
+			xWS.Columns[13].Width = 200.0;
+			xWS.Columns[0].Visible = false;
 		}
 		catch
 		{
@@ -566,7 +566,7 @@ public partial class frmPTMRFI_NonLin : Form
 			if (xT.xItemID.Length == 9)
 			{
 				xRow[4].Value = Resources.xGetNameFromID(xT.xItemID);
-				xRow[5].Value = ((object)xRow[4].Value).ToString();
+				xRow[5].Value = xRow[4].Value.ToString();
 			}
 
 			if (xT.xItemID.Length == 12)

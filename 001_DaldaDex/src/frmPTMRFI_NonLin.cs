@@ -64,11 +64,11 @@ namespace DaldaDex
         this.xLoadPhDtlV1V2Etc();
         this.txtDPRDate.Text = this.mDate1.ToString("dd.MM.yyyy");
         this.mShowByTime = "Day";
-        this.mMonth = Application.UserAppDataRegistry.GetValue("DPRMonth", (object) "").ToString();
+        this.mMonth = Application.UserAppDataRegistry.GetValue("DPRMonth", "").ToString();
         // The saved tab index is read back from the user registry. A value that cannot be parsed,
         // or that is outside the tab range, throws here and is swallowed by the catch, which skips
         // every later step of the load.
-        int index = (int) Convert.ToInt16(Application.UserAppDataRegistry.GetValue("TCNonLin", (object) "0").ToString());
+        int index = Convert.ToInt16(Application.UserAppDataRegistry.GetValue("TCNonLin", "0").ToString());
         this.TC.SelectedIndex = index;
         Tasks.Refresh_Phase(con, gCur.PhID2);
         // The day sheet is filled while the shared connection is still open. It must stay before
@@ -80,9 +80,9 @@ namespace DaldaDex
         // The combo is selected with a new KeyValuePair. Because KeyValuePair is a struct compared
         // by value, this matches an existing entry only when both the ID and the name are equal.
         KeyValuePair<string, string> keyValuePair = new KeyValuePair<string, string>(gCur.WFID3, WorkFronts.xGetNameFromID(gCur.WFID3));
-        object obj = (object) keyValuePair;
+        object obj = keyValuePair;
         cmbAln.SelectedItem = obj;
-        this.chkImagesSaveToLocal.Checked = Convert.ToBoolean(Application.UserAppDataRegistry.GetValue("RTImageSave", (object) "false"));
+        this.chkImagesSaveToLocal.Checked = Convert.ToBoolean(Application.UserAppDataRegistry.GetValue("RTImageSave", "false"));
         this.LoadBarManager();
         this.WindowState = FormWindowState.Maximized;
       }
@@ -102,13 +102,13 @@ namespace DaldaDex
       try
       {
         // Each spreadsheet gets its own status bar, hosted on the tab page that contains it.
-        this.SpShDPR.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabDPR;
-        this.SPSCWC.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabWorkComplete;
-        this.SpShReConn.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabReCon;
-        this.SPSCInValid.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabInValData;
-        this.SPSCRep.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabFilterRep;
-        this.SpShUserData.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabUserData;
-        this.SpShImages.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = (Control) this.tabImages;
+        this.SpShDPR.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabDPR;
+        this.SPSCWC.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabWorkComplete;
+        this.SpShReConn.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabReCon;
+        this.SPSCInValid.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabInValData;
+        this.SPSCRep.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabFilterRep;
+        this.SpShUserData.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabUserData;
+        this.SpShImages.CreateStatusBarManager(SpreadsheetStatusBarItems.All).Form = this.tabImages;
       }
       catch
       {
@@ -257,8 +257,8 @@ namespace DaldaDex
               short result;
               // Only column names of the form V1..V30 are accepted. "V0", "V31", "V" alone, or a
               // suffix that is not a number are skipped without any error.
-              if (short.TryParse(s, out result) && result >= (short) 1 && result <= (short) 30)
-                this.mLstV130[(int) result] = Processors.xGetByLstID(SSs.GetLst6PId(phaseDetail.xValue));
+              if (short.TryParse(s, out result) && result >= 1 && result <= 30)
+                this.mLstV130[result] = Processors.xGetByLstID(SSs.GetLst6PId(phaseDetail.xValue));
             }
           }
         }
@@ -321,7 +321,7 @@ namespace DaldaDex
           this.xPopComboForRFI(xWB, rowIndex, columnIndex, displayText4);
         else if (columnIndex > 12)
         {
-          PhaseDetail phaseDetail = this.mLstPhDtl.Find((Predicate<PhaseDetail>) (p => p.xName == xColName));
+          PhaseDetail phaseDetail = this.mLstPhDtl.Find(p => p.xName == xColName);
           if (phaseDetail == null)
             return;
           if (phaseDetail.xType == "RPro SS")
@@ -335,7 +335,7 @@ namespace DaldaDex
             if (!(phaseDetail.xType == "Date"))
               return;
             cell.NumberFormat = "dd-MMM-yyyy";
-            CellRange cellRange = (CellRange) cell;
+            CellRange cellRange = cell;
             worksheet.CustomCellInplaceEditors.Add(cellRange, CustomCellInplaceEditorType.DateEdit);
           }
         }
@@ -387,7 +387,7 @@ namespace DaldaDex
               xSource[index].Value = (CellValue) list[index].xName;
             // The final true argument hooks the combo to the cell range of the helper sheet rather
             // than copying the values, so clearing that sheet later also changes this list.
-            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange((DevExpress.Spreadsheet.CellRange) xSource), true);
+            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(xSource), true);
             break;
         }
       }
@@ -429,7 +429,7 @@ namespace DaldaDex
             xSource = worksheet1.Range.FromLTRB(0, 0, 0, bySttypeId3.Count + 2);
             for (int index = 0; index < bySttypeId3.Count; ++index)
               xSource[index].Value = (CellValue) bySttypeId3[index].xName;
-            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange((DevExpress.Spreadsheet.CellRange) xSource), true);
+            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(xSource), true);
             break;
         }
       }
@@ -448,7 +448,7 @@ namespace DaldaDex
           return;
         // Work front IDs are collected from the structure's STWF links and then resolved to work
         // front names.
-        List<string> list = STWFs.xGetListByStID9(gCur.WFID3, xID3).Select<STWF, string>((Func<STWF, string>) (p => p.xWFID9)).ToList<string>();
+        List<string> list = STWFs.xGetListByStID9(gCur.WFID3, xID3).Select<STWF, string>(p => p.xWFID9).ToList<string>();
         List<WorkFront> lstFromIdLst = WorkFronts.xGetLstFromIDLst(list);
         switch (lstFromIdLst.Count)
         {
@@ -472,7 +472,7 @@ namespace DaldaDex
             xSource = worksheet1.Range.FromLTRB(0, 0, 0, lstFromIdLst.Count + 2);
             for (int index = 0; index < lstFromIdLst.Count; ++index)
               xSource[index].Value = (CellValue) lstFromIdLst[index].xName;
-            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange((DevExpress.Spreadsheet.CellRange) xSource), true);
+            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(xSource), true);
             break;
         }
       }
@@ -496,14 +496,14 @@ namespace DaldaDex
         // depend only on the work front name in xWF6.
         if (!Structures.xGetIDFromName(gCur.WFID3, xStrLoc, out xID3))
           return;
-        List<string> list1 = STWFs.xGetListByStID9(gCur.WFID3, xID3).Select<STWF, string>((Func<STWF, string>) (p => p.xWFID9)).ToList<string>();
+        List<string> list1 = STWFs.xGetListByStID9(gCur.WFID3, xID3).Select<STWF, string>(p => p.xWFID9).ToList<string>();
         WorkFront worksheetDetail3 = new WorkFront();
         WorkFronts.xGetByName(xWF6, out worksheetDetail3);
         if (worksheetDetail3 == null)
           return;
         // Item IDs are de-duplicated before being converted to resource names, so an item linked
         // more than once shows up only once in the list.
-        List<string> list2 = WFItems.GetListByWFID9(worksheetDetail3.xID).Select<WFItem, string>((Func<WFItem, string>) (p => p.ItemId)).Distinct<string>().ToList<string>();
+        List<string> list2 = WFItems.GetListByWFID9(worksheetDetail3.xID).Select<WFItem, string>(p => p.ItemId).Distinct<string>().ToList<string>();
         switch (list2.Count)
         {
           case 0:
@@ -526,7 +526,7 @@ namespace DaldaDex
             xSource = worksheet1.Range.FromLTRB(0, 0, 0, list2.Count + 2);
             for (int index = 0; index < list2.Count; ++index)
               xSource[index].Value = (CellValue) Resources.xGetNameFromID(list2[index]);
-            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange((DevExpress.Spreadsheet.CellRange) xSource), true);
+            worksheet.CustomCellInplaceEditors.Add(cell, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(xSource), true);
             break;
         }
       }

@@ -422,7 +422,7 @@ namespace DaldaDex
                 DevExpress.Spreadsheet.CellRange wRange = wSS.Range.FromLTRB(0, 0, 0, xLstID.Count + 2);
                 for (int i = 0; i < xLstID.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)wRange[i]).Value = xLstID[i];
+                    wRange[i].Value = xLstID[i];
                 }
 
                 wSA.CustomCellInplaceEditors.Add(wR,

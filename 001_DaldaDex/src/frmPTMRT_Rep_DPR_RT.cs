@@ -868,7 +868,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // 
         this.label1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.label1.Dock = System.Windows.Forms.DockStyle.Top;
-        this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.label1.Location = new System.Drawing.Point(0, 0);
         this.label1.Name = "label1";
         this.label1.Padding = new System.Windows.Forms.Padding(5);
@@ -906,7 +906,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // 
         this.label5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.label5.Dock = System.Windows.Forms.DockStyle.Top;
-        this.label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.label5.Location = new System.Drawing.Point(0, 0);
         this.label5.Name = "label5";
         this.label5.Padding = new System.Windows.Forms.Padding(5);
@@ -939,7 +939,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // 
         this.label3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.label3.Dock = System.Windows.Forms.DockStyle.Top;
-        this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.label3.Location = new System.Drawing.Point(0, 0);
         this.label3.Name = "label3";
         this.label3.Padding = new System.Windows.Forms.Padding(5);
@@ -1017,7 +1017,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // 
         this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.label2.Dock = System.Windows.Forms.DockStyle.Top;
-        this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.label2.Location = new System.Drawing.Point(0, 0);
         this.label2.Name = "label2";
         this.label2.Padding = new System.Windows.Forms.Padding(5);
@@ -1065,7 +1065,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // label6
         // 
         this.label6.AutoSize = true;
-        this.label6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.label6.Location = new System.Drawing.Point(566, 9);
         this.label6.Name = "label6";
         this.label6.Size = new System.Drawing.Size(35, 16);
@@ -1135,7 +1135,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // 
         this.label4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.label4.Dock = System.Windows.Forms.DockStyle.Top;
-        this.label4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.label4.Location = new System.Drawing.Point(0, 0);
         this.label4.Name = "label4";
         this.label4.Padding = new System.Windows.Forms.Padding(5);
@@ -1145,7 +1145,7 @@ public class frmPTMRT_Rep_DPR_RT : System.Windows.Forms.Form
         // 
         // CalGen
         // 
-        this.CalGen.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.CalGen.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.CalGen.Location = new System.Drawing.Point(231, 9);
         this.CalGen.Name = "CalGen";
         this.CalGen.TabIndex = 277;

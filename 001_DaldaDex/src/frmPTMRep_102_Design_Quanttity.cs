@@ -158,7 +158,7 @@ namespace DaldaDex
                     MessageBox.Show("InValid Report or No Report Selected.");
                     return;
                 }
-                if ((object)mRepDef == null) { return; }
+                if (mRepDef == null) { return; }
                 RepGens.SaveSettings(mRepDef, lblRptName, new Label(), lblWF, lblItem, new Label(), new Label());
                 // An xID shorter than three characters throws here, and the empty catch then
                 // leaves the sheet unchanged.
@@ -191,9 +191,9 @@ namespace DaldaDex
             try
             {
                 xRepDef = ReportDefs.xGetByID(mRepTypeID);
-                if ((object)xRepDef == null){ return false; }
+                if (xRepDef == null){ return false; }
                 string iName = xRepDef.xName;
-                if ((object)xRepDef == null) { return false; }
+                if (xRepDef == null) { return false; }
                 string mIType = "Q";
                 // The "-" arguments fill fields this report does not use; rbtStructure.Checked
                 // carries the Linear/Non-Linear choice.

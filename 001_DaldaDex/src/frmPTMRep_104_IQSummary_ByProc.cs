@@ -131,20 +131,20 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 	{
 		try
 		{
-			((ToolStripDropDownItem)mnuItemQ).DropDownItems.Clear();
+			mnuItemQ.DropDownItems.Clear();
 			ReportDefs.xGetList3();
 			List<CQBClasses.ReportDef> list = ReportDefs.xGetList6("104");
 			for (int i = 0; i < list.Count; i++)
 			{
 				ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
-				((ToolStripItem)toolStripMenuItem).Text = list[i].xName;
-				((ToolStripItem)toolStripMenuItem).Click += new EventHandler(mnuMyRpt_Click);
-				((ToolStripDropDownItem)mnuItemQ).DropDownItems.Add((ToolStripItem)(object)toolStripMenuItem);
+				toolStripMenuItem.Text = list[i].xName;
+				toolStripMenuItem.Click += new EventHandler(mnuMyRpt_Click);
+				mnuItemQ.DropDownItems.Add((ToolStripItem)(object)toolStripMenuItem);
 				// Only the first listed report becomes the default, and only while no default was
 				// loaded.
 				if (mDefaultReport == "-")
 				{
-					mDefaultReport = ((ToolStripItem)toolStripMenuItem).Text;
+					mDefaultReport = toolStripMenuItem.Text;
 				}
 			}
 			Refresh();
@@ -177,7 +177,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 	{
 		try
 		{
-			string xPhaseID = Phases.xGetIDFromName(((Control)lblPhase).Text);
+			string xPhaseID = Phases.xGetIDFromName(lblPhase.Text);
 			cmbFieldName.Items.Clear();
 			// Only "RPro SS" fields are offered. If there are none, the combo stays empty and
 			// later generation does nothing.
@@ -189,9 +189,9 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 			}
 			for (int i = 0; i < list.Count; i++)
 			{
-				cmbFieldName.Items.Add((object)list[i].xName);
+				cmbFieldName.Items.Add(list[i].xName);
 			}
-			((Control)cmbFieldName).Text = list[0].xName;
+			cmbFieldName.Text = list[0].xName;
 		}
 		catch
 		{
@@ -218,7 +218,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 			{
 				return;
 			}
-			((DbConnection)sqlConnection).Open();
+			sqlConnection.Open();
 			xRepDef.xName = inputName;
 			ReportDefs.xSave(sqlConnection, mRepTypeID, xRepDef);
 			xPopReportMenu();
@@ -229,7 +229,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		}
 		finally
 		{
-			((DbConnection)sqlConnection).Close();
+			sqlConnection.Close();
 			base.Cursor = Cursors.Default;
 		}
 	}
@@ -238,11 +238,11 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 	{
 		try
 		{
-			new frmRepLstPhase(mRepTypeID, ((Control)lblPhase).Text).ShowDialog();
+			new frmRepLstPhase(mRepTypeID, lblPhase.Text).ShowDialog();
 			// "-9999" means the picker closed without a choice, so the label keeps its value.
 			if (!(CQBClasses.GVar.PTM.Sel.Item == "-9999"))
 			{
-				((Control)lblPhase).Text = CQBClasses.GVar.PTM.Sel.Item;
+				lblPhase.Text = CQBClasses.GVar.PTM.Sel.Item;
 				// The field list depends on the phase, so it is rebuilt after each phase change.
 				PopFields();
 			}
@@ -256,10 +256,10 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 	{
 		try
 		{
-			new frmRepLstWF(((Control)lblWF).Text).ShowDialog();
+			new frmRepLstWF(lblWF.Text).ShowDialog();
 			if (!(CQBClasses.GVar.PTM.Sel.Item == "-9999"))
 			{
-				((Control)lblWF).Text = CQBClasses.GVar.PTM.Sel.Item;
+				lblWF.Text = CQBClasses.GVar.PTM.Sel.Item;
 			}
 		}
 		catch
@@ -271,10 +271,10 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 	{
 		try
 		{
-			new frmRepLstItem(((Control)lblItem).Text).ShowDialog();
+			new frmRepLstItem(lblItem.Text).ShowDialog();
 			if (!(CQBClasses.GVar.PTM.Sel.Item == "-9999"))
 			{
-				((Control)lblItem).Text = CQBClasses.GVar.PTM.Sel.Item;
+				lblItem.Text = CQBClasses.GVar.PTM.Sel.Item;
 			}
 		}
 		catch
@@ -313,14 +313,14 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 				return;
 			}
 			// Falls back to the first field when none is selected.
-			if (((ListControl)cmbFieldName).SelectedIndex == -1)
+			if (cmbFieldName.SelectedIndex == -1)
 			{
-				((ListControl)cmbFieldName).SelectedIndex = 0;
+				cmbFieldName.SelectedIndex = 0;
 			}
-			string xFieldName = ((Control)cmbFieldName).Text;
+			string xFieldName = cmbFieldName.Text;
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-			((DbConnection)sqlConnection).Open();
-			((SpreadsheetControl)SPSH).BeginUpdate();
+			sqlConnection.Open();
+			SPSH.BeginUpdate();
 			RepGens.Pro_IQ_Summary(sqlConnection, SPSH.ActiveWorksheet, xRepDef, xFieldName, xMonth);
 		}
 		catch
@@ -329,8 +329,8 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		finally
 		{
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
-			((SpreadsheetControl)SPSH).EndUpdate();
-			((DbConnection)sqlConnection).Close();
+			SPSH.EndUpdate();
+			sqlConnection.Close();
 		}
 	}
 
@@ -354,7 +354,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 				return false;
 			}
 			string xType = "Q";
-			if (!Phases.xGetByName(((Control)lblPhase).Text, out var xPhase))
+			if (!Phases.xGetByName(lblPhase.Text, out var xPhase))
 			{
 				return false;
 			}
@@ -364,7 +364,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 			{
 				xPaginate = true;
 			}
-			xRepDef = ReportDefs.xAddRptNameTemp(xRepDef.xID.Substring(0, 3), xName, ((Control)lblPhase).Text, ((Control)lblWF).Text, ((Control)lblItem).Text, "-", "-", false, "-", xPaginate, false, false, xType, "", "");
+			xRepDef = ReportDefs.xAddRptNameTemp(xRepDef.xID.Substring(0, 3), xName, lblPhase.Text, lblWF.Text, lblItem.Text, "-", "-", false, "-", xPaginate, false, false, xType, "", "");
 			return true;
 		}
 		catch
@@ -418,10 +418,10 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 				if (Processors.xGetIDFromName(xProcName, out xProcID))
 				{
 					CQBClasses.Phase xPhase = new CQBClasses.Phase();
-					if (Phases.xGetByName(((Control)lblPhase).Text.Trim(), out xPhase))
+					if (Phases.xGetByName(lblPhase.Text.Trim(), out xPhase))
 					{
 						CQBClasses.PhaseDetail xPhaseDetail = new CQBClasses.PhaseDetail();
-						if (PhaseDetails.xGetByName(xPhase.xID, ((Control)cmbFieldName).Text, out xPhaseDetail))
+						if (PhaseDetails.xGetByName(xPhase.xID, cmbFieldName.Text, out xPhaseDetail))
 						{
 							// Only "RPro SS" fields have a drill-down.
 							if (!(xPhaseDetail.xType != "RPro SS"))
@@ -526,12 +526,12 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		((Control)(object)SPSH).Size = new Size(1300, 502);
 		((Control)(object)SPSH).TabIndex = 0;
 		((Control)(object)SPSH).Text = "spreadsheetControl1";
-		((SpreadsheetControl)SPSH).PopupMenuShowing += new PopupMenuShowingEventHandler(SPSH_PopupMenuShowing);
+		SPSH.PopupMenuShowing += new PopupMenuShowingEventHandler(SPSH_PopupMenuShowing);
 		((Control)(object)SPSH).Click += new EventHandler(SPSH_Click);
 		((Control)(object)menuStripRpt).Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		menuStripRpt.ImageScalingSize = new Size(20, 20);
-		((ToolStrip)menuStripRpt).Items.AddRange(new ToolStripItem[2] { (ToolStripItem)mnuFile, (ToolStripItem)mnuItemQ });
-		((ToolStrip)menuStripRpt).LayoutStyle = ToolStripLayoutStyle.Flow;
+		menuStripRpt.Items.AddRange(new ToolStripItem[2] { mnuFile, mnuItemQ });
+		menuStripRpt.LayoutStyle = ToolStripLayoutStyle.Flow;
 		((Control)(object)menuStripRpt).Location = new Point(0, 0);
 		((Control)(object)menuStripRpt).Name = "menuStripRpt";
 		((ToolStrip)menuStripRpt).ShowItemToolTips = true;
@@ -540,42 +540,42 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		((Control)(object)menuStripRpt).Text = "menuStrip1";
 		mnuFile.DropDownItems.AddRange(new ToolStripItem[7]
 		{
-			(ToolStripItem)mnuFileRepDef,
-			(ToolStripItem)mnuFileUpDateCurRepDef,
-			(ToolStripItem)mnuFileSave,
-			(ToolStripItem)toolStripSeparator2,
-			(ToolStripItem)mnuFileMail,
-			(ToolStripItem)toolStripSeparator1,
-			(ToolStripItem)mnuFileExit
+			mnuFileRepDef,
+			mnuFileUpDateCurRepDef,
+			mnuFileSave,
+			toolStripSeparator2,
+			mnuFileMail,
+			toolStripSeparator1,
+			mnuFileExit
 		});
-		((ToolStripItem)mnuFile).Name = "mnuFile";
-		((ToolStripItem)mnuFile).Size = new Size(40, 20);
-		((ToolStripItem)mnuFile).Text = "File";
-		((ToolStripItem)mnuFile).TextAlign = ContentAlignment.MiddleLeft;
-		((ToolStripItem)mnuFileRepDef).Name = "mnuFileRepDef";
-		((ToolStripItem)mnuFileRepDef).Size = new Size(186, 22);
-		((ToolStripItem)mnuFileRepDef).Text = "Define Report";
-		((ToolStripItem)mnuFileUpDateCurRepDef).Name = "mnuFileUpDateCurRepDef";
-		((ToolStripItem)mnuFileUpDateCurRepDef).Size = new Size(186, 22);
-		((ToolStripItem)mnuFileUpDateCurRepDef).Text = "UpDate Current Def";
-		((ToolStripItem)mnuFileSave).Name = "mnuFileSave";
-		((ToolStripItem)mnuFileSave).Size = new Size(186, 22);
-		((ToolStripItem)mnuFileSave).Text = "Save As New Def";
-		((ToolStripItem)mnuFileSave).Click += new EventHandler(mnuFileSave_Click);
-		((ToolStripItem)toolStripSeparator2).Name = "toolStripSeparator2";
-		((ToolStripItem)toolStripSeparator2).Size = new Size(183, 6);
-		((ToolStripItem)mnuFileMail).Name = "mnuFileMail";
-		((ToolStripItem)mnuFileMail).Size = new Size(186, 22);
-		((ToolStripItem)mnuFileMail).Text = "Mail";
-		((ToolStripItem)toolStripSeparator1).Name = "toolStripSeparator1";
-		((ToolStripItem)toolStripSeparator1).Size = new Size(183, 6);
-		((ToolStripItem)mnuFileExit).Name = "mnuFileExit";
-		((ToolStripItem)mnuFileExit).Size = new Size(186, 22);
-		((ToolStripItem)mnuFileExit).Text = "Exit";
-		((ToolStripItem)mnuItemQ).Name = "mnuItemQ";
-		((ToolStripItem)mnuItemQ).Size = new Size(69, 20);
-		((ToolStripItem)mnuItemQ).Text = "Item Qty";
-		((ToolStripItem)mnuItemQ).TextAlign = ContentAlignment.MiddleLeft;
+		mnuFile.Name = "mnuFile";
+		mnuFile.Size = new Size(40, 20);
+		mnuFile.Text = "File";
+		mnuFile.TextAlign = ContentAlignment.MiddleLeft;
+		mnuFileRepDef.Name = "mnuFileRepDef";
+		mnuFileRepDef.Size = new Size(186, 22);
+		mnuFileRepDef.Text = "Define Report";
+		mnuFileUpDateCurRepDef.Name = "mnuFileUpDateCurRepDef";
+		mnuFileUpDateCurRepDef.Size = new Size(186, 22);
+		mnuFileUpDateCurRepDef.Text = "UpDate Current Def";
+		mnuFileSave.Name = "mnuFileSave";
+		mnuFileSave.Size = new Size(186, 22);
+		mnuFileSave.Text = "Save As New Def";
+		mnuFileSave.Click += new EventHandler(mnuFileSave_Click);
+		toolStripSeparator2.Name = "toolStripSeparator2";
+		toolStripSeparator2.Size = new Size(183, 6);
+		mnuFileMail.Name = "mnuFileMail";
+		mnuFileMail.Size = new Size(186, 22);
+		mnuFileMail.Text = "Mail";
+		toolStripSeparator1.Name = "toolStripSeparator1";
+		toolStripSeparator1.Size = new Size(183, 6);
+		mnuFileExit.Name = "mnuFileExit";
+		mnuFileExit.Size = new Size(186, 22);
+		mnuFileExit.Text = "Exit";
+		mnuItemQ.Name = "mnuItemQ";
+		mnuItemQ.Size = new Size(69, 20);
+		mnuItemQ.Text = "Item Qty";
+		mnuItemQ.TextAlign = ContentAlignment.MiddleLeft;
 		splitContainer1.BorderStyle = BorderStyle.FixedSingle;
 		splitContainer1.Dock = DockStyle.Fill;
 		splitContainer1.FixedPanel = FixedPanel.Panel1;
@@ -626,7 +626,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		label1.TextAlign = ContentAlignment.BottomLeft;
 		cmbMonths.DropDownStyle = ComboBoxStyle.DropDownList;
 		((Control)(object)cmbMonths).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((ListControl)cmbMonths).FormattingEnabled = true;
+		cmbMonths.FormattingEnabled = true;
 		((Control)(object)cmbMonths).Location = new Point(881, 29);
 		((Control)(object)cmbMonths).Name = "cmbMonths";
 		((Control)(object)cmbMonths).Size = new Size(167, 23);
@@ -638,11 +638,11 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		((Control)(object)btnDetails).Size = new Size(101, 25);
 		((Control)(object)btnDetails).TabIndex = 112;
 		((Control)(object)btnDetails).Text = "Details";
-		((ButtonBase)btnDetails).UseVisualStyleBackColor = true;
+		btnDetails.UseVisualStyleBackColor = true;
 		((Control)(object)btnDetails).Click += new EventHandler(btnDetails_Click);
 		cmbFieldName.DropDownStyle = ComboBoxStyle.DropDownList;
 		((Control)(object)cmbFieldName).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((ListControl)cmbFieldName).FormattingEnabled = true;
+		cmbFieldName.FormattingEnabled = true;
 		((Control)(object)cmbFieldName).Location = new Point(708, 29);
 		((Control)(object)cmbFieldName).Name = "cmbFieldName";
 		((Control)(object)cmbFieldName).Size = new Size(167, 23);
@@ -705,7 +705,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		((Control)(object)btnGenerate).Size = new Size(101, 25);
 		((Control)(object)btnGenerate).TabIndex = 86;
 		((Control)(object)btnGenerate).Text = "Gen. Report";
-		((ButtonBase)btnGenerate).UseVisualStyleBackColor = true;
+		btnGenerate.UseVisualStyleBackColor = true;
 		((Control)(object)btnGenerate).Click += new EventHandler(btnGenerate_Click);
 		((Control)(object)lblWF).BackColor = Color.White;
 		lblWF.BorderStyle = BorderStyle.FixedSingle;
@@ -731,7 +731,7 @@ public class frmPTMRep_104_IQSummary_ByProc : Form
 		((Control)(object)lblItem).Click += new EventHandler(lblItem_Click);
 		((ContainerControl)(object)this).AutoScaleDimensions = new SizeF(6f, 13f);
 		((ContainerControl)(object)this).AutoScaleMode = AutoScaleMode.Font;
-		((Control)this).BackColor = Color.White;
+		this.BackColor = Color.White;
 		((Form)(object)this).ClientSize = new Size(1302, 602);
 		((Control)(object)this).Controls.Add((Control)(object)splitContainer1);
 		((Control)(object)this).Controls.Add((Control)(object)menuStripRpt);

@@ -233,8 +233,8 @@ public partial class frmPTM_DPR_Bld : Form
                 // Update; rows with no floor name in column 2 are treated as blank and skipped.
                 // Row 0 is the header, so the scan starts at 1.
                 if (
-                    ((CellRange)xRow[0]).Value.ToString().Trim() != ""
-                    || ((CellRange)xRow[2]).Value.ToString().Trim() == ""
+                    xRow[0].Value.ToString().Trim() != ""
+                    || xRow[2].Value.ToString().Trim() == ""
                 )
                 {
                     continue;
@@ -300,18 +300,18 @@ public partial class frmPTM_DPR_Bld : Form
                 _ = MessageBox.Show("Select Building");
             }
 
-            if (!Floors.xGetIDFromName(((CellRange)xRow[2]).Value.ToString(), out string TaskSTID))
+            if (!Floors.xGetIDFromName(xRow[2].Value.ToString(), out string TaskSTID))
             {
-                ((CellRange)xRow[2]).Font.Color = Color.Red;
+                xRow[2].Font.Color = Color.Red;
                 xRetVal = false;
             }
 
             WorkFront xWF9 = new();
             if (
-                !WorkFronts.xGetByName(((CellRange)xRow[3]).Value.ToString(), out xWF9)
+                !WorkFronts.xGetByName(xRow[3].Value.ToString(), out xWF9)
             )
             {
-                ((CellRange)xRow[3]).Font.Color = Color.Red;
+                xRow[3].Font.Color = Color.Red;
                 xRetVal = false;
             }
 
@@ -321,15 +321,15 @@ public partial class frmPTM_DPR_Bld : Form
             FloorWF xF9WF = FloorWFs.xGetListByFloorID9(TaskSTID).Find((p) => p.xWFID9 == xWF9.xID);
             if ((xF9WF == null) || (!FloorWFs.xCheckForFloorId9AndWFID9(TaskSTID, xF9WF.xWFID9)))
             {
-                ((CellRange)xRow[3]).Font.Color = Color.Red;
+                xRow[3].Font.Color = Color.Red;
                 xRetVal = false;
             }
             xT.xWFID9 = xWF9.xID;
 
             Resource TaskItem = new();
-            if (!Resources.xGetByName(((CellRange)xRow[4]).Value.ToString(), out TaskItem))
+            if (!Resources.xGetByName(xRow[4].Value.ToString(), out TaskItem))
             {
-                ((CellRange)xRow[4]).Font.Color = Color.Red;
+                xRow[4].Font.Color = Color.Red;
                 xRetVal = false;
             }
 
@@ -339,15 +339,15 @@ public partial class frmPTM_DPR_Bld : Form
                 !WFItems.xExists(xF9WF.xWFID9, TaskItem.xID)
             )
             {
-                ((CellRange)xRow[4]).Font.Color = Color.Red;
+                xRow[4].Font.Color = Color.Red;
                 xRetVal = false;
             }
 
             // TaskItem is overwritten here, so the item in column 5 becomes xItemID, while column
             // 4 is only checked against the work front.
-            if (!Resources.xGetByName(((CellRange)xRow[5]).Value.ToString(), out TaskItem))
+            if (!Resources.xGetByName(xRow[5].Value.ToString(), out TaskItem))
             {
-                ((CellRange)xRow[5]).Font.Color = Color.Red;
+                xRow[5].Font.Color = Color.Red;
                 xRetVal = false;
             }
 
@@ -358,23 +358,23 @@ public partial class frmPTM_DPR_Bld : Form
             if (
                 ResCompositions.xCompExists(
                     xT.xItemID,
-                    ((CellRange)xRow[6]).Value.ToString(),
+                    xRow[6].Value.ToString(),
                     false
-                ) || ((CellRange)xRow[6]).Value.ToString() == "Direct"
+                ) || xRow[6].Value.ToString() == "Direct"
             )
             {
-                xT.xCompositionName = ((CellRange)xRow[6]).Value.ToString();
+                xT.xCompositionName = xRow[6].Value.ToString();
             }
             else
             {
-                ((CellRange)xRow[6]).Font.Color = Color.Red;
+                xRow[6].Font.Color = Color.Red;
                 xRetVal = false;
             }
 
             double TaskQty = 0;
-            if (!double.TryParse(((CellRange)xRow[7]).Value.ToString(), out TaskQty))
+            if (!double.TryParse(xRow[7].Value.ToString(), out TaskQty))
             {
-                ((CellRange)xRow[7]).Font.Color = Color.Red;
+                xRow[7].Font.Color = Color.Red;
                 xRetVal = false;
             }
             // Negative entries are stored as their absolute value. For example, -12.5 in the grid
@@ -382,27 +382,27 @@ public partial class frmPTM_DPR_Bld : Form
             // defaults.
             xT.xQuantity = Math.Abs(TaskQty);
 
-            if (double.TryParse(((CellRange)xRow[8]).Value.ToString(), out double LWD))
+            if (double.TryParse(xRow[8].Value.ToString(), out double LWD))
             {
                 xT.xL = Math.Abs(LWD);
             }
 
-            if (double.TryParse(((CellRange)xRow[9]).Value.ToString(), out LWD))
+            if (double.TryParse(xRow[9].Value.ToString(), out LWD))
             {
                 xT.xW = Math.Abs(LWD);
             }
 
-            if (double.TryParse(((CellRange)xRow[10]).Value.ToString(), out LWD))
+            if (double.TryParse(xRow[10].Value.ToString(), out LWD))
             {
                 xT.xD = Math.Abs(LWD);
             }
 
-            if (double.TryParse(((CellRange)xRow[11]).Value.ToString(), out LWD))
+            if (double.TryParse(xRow[11].Value.ToString(), out LWD))
             {
                 xT.xNo = Math.Abs(LWD);
             }
 
-            xT.xRemark = ((CellRange)xRow[12]).Value.ToString();
+            xT.xRemark = xRow[12].Value.ToString();
 
             // A failure in the phase detail columns returns false straight away, without the
             // red-cell pass used above.
@@ -441,7 +441,7 @@ public partial class frmPTM_DPR_Bld : Form
 
             int iR2 = SpShDPR.ActiveCell.RowIndex;
 
-            string TaskID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[iR2][0]).Value.ToString();
+            string TaskID = SpShDPR.ActiveWorksheet.Rows[iR2][0].Value.ToString();
             if (TaskID == "")
             {
                 return;
@@ -563,7 +563,7 @@ public partial class frmPTM_DPR_Bld : Form
         try
         {
             int RowIndx = SpShDPR.ActiveCell.RowIndex;
-            string TaskID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[RowIndx][0]).Value.ToString();
+            string TaskID = SpShDPR.ActiveWorksheet.Rows[RowIndx][0].Value.ToString();
             if (TaskID == "")
             {
                 return;
@@ -612,7 +612,7 @@ public partial class frmPTM_DPR_Bld : Form
                     // added twice.
                     if (
                         int.TryParse(
-                            ((CellRange)((CellRange)xRow)[0]).Value.ToString(),
+                            ((CellRange)xRow)[0].Value.ToString(),
                             out int tempInt
                         )
                     )

@@ -473,7 +473,7 @@ namespace DaldaDex
             // 
             // xDPRCalender
             // 
-            this.xDPRCalender.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.xDPRCalender.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.xDPRCalender.Location = new System.Drawing.Point(37, 0);
             this.xDPRCalender.Margin = new System.Windows.Forms.Padding(10);
             this.xDPRCalender.Name = "xDPRCalender";
@@ -545,7 +545,7 @@ namespace DaldaDex
             // 
             // monthCalendar1
             // 
-            this.monthCalendar1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.monthCalendar1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.monthCalendar1.Location = new System.Drawing.Point(926, 152);
             this.monthCalendar1.Margin = new System.Windows.Forms.Padding(10);
             this.monthCalendar1.Name = "monthCalendar1";
@@ -757,7 +757,7 @@ namespace DaldaDex
             // 
             this.TVWCWF.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVWCWF.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVWCWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWCWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWCWF.FullRowSelect = true;
             this.TVWCWF.HideSelection = false;
             this.TVWCWF.Location = new System.Drawing.Point(0, 32);
@@ -923,7 +923,7 @@ namespace DaldaDex
             // 
             this.TVReConnItem.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVReConnItem.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVReConnItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVReConnItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVReConnItem.FullRowSelect = true;
             this.TVReConnItem.HideSelection = false;
             this.TVReConnItem.Location = new System.Drawing.Point(0, 32);
@@ -1032,7 +1032,7 @@ namespace DaldaDex
             // lblInValidMonth
             // 
             this.lblInValidMonth.AutoSize = true;
-            this.lblInValidMonth.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblInValidMonth.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblInValidMonth.Location = new System.Drawing.Point(9, 20);
             this.lblInValidMonth.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblInValidMonth.Name = "lblInValidMonth";
@@ -1044,7 +1044,7 @@ namespace DaldaDex
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label18.Location = new System.Drawing.Point(454, 2);
             this.label18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label18.Name = "label18";
@@ -1056,7 +1056,7 @@ namespace DaldaDex
             // lblInValidDPR
             // 
             this.lblInValidDPR.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblInValidDPR.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblInValidDPR.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblInValidDPR.Location = new System.Drawing.Point(450, 23);
             this.lblInValidDPR.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblInValidDPR.Name = "lblInValidDPR";
@@ -1339,7 +1339,7 @@ namespace DaldaDex
             // 
             // xUserDataCalender
             // 
-            this.xUserDataCalender.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.xUserDataCalender.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.xUserDataCalender.Location = new System.Drawing.Point(24, 43);
             this.xUserDataCalender.Margin = new System.Windows.Forms.Padding(10);
             this.xUserDataCalender.Name = "xUserDataCalender";
@@ -1351,7 +1351,7 @@ namespace DaldaDex
             // 
             this.TVUserData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVUserData.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVUserData.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVUserData.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVUserData.FullRowSelect = true;
             this.TVUserData.HideSelection = false;
             this.TVUserData.Location = new System.Drawing.Point(0, 32);
@@ -1597,7 +1597,7 @@ namespace DaldaDex
             // 
             // xCalImages
             // 
-            this.xCalImages.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.xCalImages.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.xCalImages.Location = new System.Drawing.Point(40, 72);
             this.xCalImages.Margin = new System.Windows.Forms.Padding(10);
             this.xCalImages.Name = "xCalImages";
@@ -1609,7 +1609,7 @@ namespace DaldaDex
             // 
             this.TVImagesSelection.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVImagesSelection.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVImagesSelection.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVImagesSelection.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVImagesSelection.FullRowSelect = true;
             this.TVImagesSelection.HideSelection = false;
             this.TVImagesSelection.Location = new System.Drawing.Point(0, 32);
@@ -1730,7 +1730,7 @@ namespace DaldaDex
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label8.Location = new System.Drawing.Point(894, 9);
             this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label8.Name = "label8";
@@ -1860,7 +1860,7 @@ namespace DaldaDex
             // 
             // xCalApprovalDate
             // 
-            this.xCalApprovalDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.xCalApprovalDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.xCalApprovalDate.Location = new System.Drawing.Point(37, 0);
             this.xCalApprovalDate.Margin = new System.Windows.Forms.Padding(10);
             this.xCalApprovalDate.Name = "xCalApprovalDate";
@@ -2068,7 +2068,7 @@ namespace DaldaDex
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label23.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label23.Location = new System.Drawing.Point(957, 2);
             this.label23.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label23.Name = "label23";
@@ -2089,7 +2089,7 @@ namespace DaldaDex
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label21.Location = new System.Drawing.Point(897, 2);
             this.label21.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label21.Name = "label21";
@@ -2110,7 +2110,7 @@ namespace DaldaDex
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label20.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label20.Location = new System.Drawing.Point(838, 2);
             this.label20.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label20.Name = "label20";
@@ -2131,7 +2131,7 @@ namespace DaldaDex
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label19.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label19.Location = new System.Drawing.Point(778, 2);
             this.label19.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label19.Name = "label19";
@@ -2152,7 +2152,7 @@ namespace DaldaDex
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label12.Location = new System.Drawing.Point(719, 3);
             this.label12.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label12.Name = "label12";
@@ -2174,7 +2174,7 @@ namespace DaldaDex
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label10.Location = new System.Drawing.Point(233, 6);
             this.label10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label10.Name = "label10";
@@ -2238,7 +2238,7 @@ namespace DaldaDex
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label7.Location = new System.Drawing.Point(1016, 2);
             this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label7.Name = "label7";
@@ -2258,7 +2258,7 @@ namespace DaldaDex
             // 
             // xCalApp3Date
             // 
-            this.xCalApp3Date.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.xCalApp3Date.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.xCalApp3Date.Location = new System.Drawing.Point(37, 0);
             this.xCalApp3Date.Margin = new System.Windows.Forms.Padding(10);
             this.xCalApp3Date.Name = "xCalApp3Date";

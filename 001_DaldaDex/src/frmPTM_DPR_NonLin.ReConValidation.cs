@@ -387,14 +387,14 @@ namespace DaldaDex
                 STWF xSTWF = STWFs.xGetListByStID9(gCur.WFID3, xSTID).Find(p => p.xWFID9.Substring(0, 3) == xReadTask.xWFID9.Substring(0, 3));
                 // The work-front cell is greyed only when the column exists, meaning its index is
                 // not -1.
-                if (xSTWF == null) { if (WFColNo > -1) { ((CellRange)xRow[WFColNo]).Style = xStyles["BG_GRAY"]; } }
+                if (xSTWF == null) { if (WFColNo > -1) { xRow[WFColNo].Style = xStyles["BG_GRAY"]; } }
                 else
                 {
                     List<WFItem> lstWFItem = WFItems.GetListByWFID9(xSTWF.xWFID9);
                     List<string> lstItems = lstWFItem.Select(p => p.ItemId).ToList();
                     // The item cell is greyed only when the work front is found but does not list
                     // the task's item.
-                    if (!lstItems.Contains(xReadTask.xItemID) && ItemColNo > -1) { ((CellRange)xRow[ItemColNo]).Style = xStyles["BG_GRAY"]; }
+                    if (!lstItems.Contains(xReadTask.xItemID) && ItemColNo > -1) { xRow[ItemColNo].Style = xStyles["BG_GRAY"]; }
                 }
             }
             catch { }
@@ -716,7 +716,7 @@ namespace DaldaDex
                     int xID = 0;
                     // Only rows whose first cell parses as an integer are collected. Header and
                     // blank rows are skipped.
-                    if (int.TryParse(((CellRange)xRow[0]).Value.ToString(), out xID)) { lstID.Add(xID.ToString()); }
+                    if (int.TryParse(xRow[0].Value.ToString(), out xID)) { lstID.Add(xID.ToString()); }
                 }
 
                 string xCon = "Invalid Data Will Be Deleted , Do You Wish To Delete"; string xConf = "DeleteInValidDPR";

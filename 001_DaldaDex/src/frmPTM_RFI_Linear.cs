@@ -190,7 +190,7 @@ namespace DaldaDex
             try
             {
                 string nType = sender.ToString();
-                MultiTasks.DL_Phase((SqlConnection)null, gCur.PhID);
+                MultiTasks.DL_Phase(null, gCur.PhID);
             }
             catch
             {

@@ -34,7 +34,7 @@ namespace DaldaDex
                 {
                     // The sheet name comes from the definition's index, so definition 0 fills
                     // "Sheet0" and definition 2 fills "Sheet2".
-                    string mWSName = ("Sheet" + (string?)i.ToString());
+                    string mWSName = ("Sheet" + i.ToString());
 
 
                     // A sheet is added only when that name is missing, so reopening reuses the

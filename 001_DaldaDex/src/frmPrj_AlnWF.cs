@@ -1464,7 +1464,7 @@ namespace DaldaDex
             this.TC.Controls.Add(this.tabBaseCH);
             this.TC.Controls.Add(this.tabWorkFront);
             this.TC.Dock = System.Windows.Forms.DockStyle.Top;
-            this.TC.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TC.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TC.ItemSize = new System.Drawing.Size(100, 18);
             this.TC.Location = new System.Drawing.Point(0, 0);
             this.TC.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -1519,7 +1519,7 @@ namespace DaldaDex
             // btnAlnExit
             // 
             this.btnAlnExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnAlnExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAlnExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAlnExit.Location = new System.Drawing.Point(1201, 21);
             this.btnAlnExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnAlnExit.Name = "btnAlnExit";
@@ -1530,7 +1530,7 @@ namespace DaldaDex
             // 
             // btnAlndd
             // 
-            this.btnAlndd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAlndd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAlndd.Location = new System.Drawing.Point(16, 21);
             this.btnAlndd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnAlndd.Name = "btnAlndd";
@@ -1542,7 +1542,7 @@ namespace DaldaDex
             // 
             // btnAlnUpdata
             // 
-            this.btnAlnUpdata.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAlnUpdata.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAlnUpdata.Location = new System.Drawing.Point(141, 21);
             this.btnAlnUpdata.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnAlnUpdata.Name = "btnAlnUpdata";
@@ -1554,7 +1554,7 @@ namespace DaldaDex
             // 
             // btnAlnDelete
             // 
-            this.btnAlnDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAlnDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAlnDelete.Location = new System.Drawing.Point(264, 21);
             this.btnAlnDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnAlnDelete.Name = "btnAlnDelete";
@@ -1566,7 +1566,7 @@ namespace DaldaDex
             // 
             // btnAlnUp
             // 
-            this.btnAlnUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAlnUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAlnUp.Location = new System.Drawing.Point(388, 21);
             this.btnAlnUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnAlnUp.Name = "btnAlnUp";
@@ -1578,7 +1578,7 @@ namespace DaldaDex
             // 
             // btnAlnDown
             // 
-            this.btnAlnDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAlnDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAlnDown.Location = new System.Drawing.Point(444, 21);
             this.btnAlnDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnAlnDown.Name = "btnAlnDown";
@@ -1613,7 +1613,7 @@ namespace DaldaDex
             // 
             this.TVAln.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVAln.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVAln.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVAln.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVAln.FullRowSelect = true;
             this.TVAln.HideSelection = false;
             this.TVAln.Location = new System.Drawing.Point(0, 32);
@@ -1629,7 +1629,7 @@ namespace DaldaDex
             // 
             this.label17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label17.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label17.Location = new System.Drawing.Point(0, 0);
             this.label17.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label17.Name = "label17";
@@ -1661,7 +1661,7 @@ namespace DaldaDex
             // 
             // txtAlnName
             // 
-            this.txtAlnName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAlnName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtAlnName.Location = new System.Drawing.Point(20, 48);
             this.txtAlnName.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtAlnName.Name = "txtAlnName";
@@ -1671,7 +1671,7 @@ namespace DaldaDex
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label27.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label27.Location = new System.Drawing.Point(23, 95);
             this.label27.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label27.Name = "label27";
@@ -1683,7 +1683,7 @@ namespace DaldaDex
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label28.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label28.Location = new System.Drawing.Point(23, 28);
             this.label28.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label28.Name = "label28";
@@ -1694,7 +1694,7 @@ namespace DaldaDex
             // 
             // txtAlnDesc
             // 
-            this.txtAlnDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAlnDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtAlnDesc.Location = new System.Drawing.Point(20, 115);
             this.txtAlnDesc.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtAlnDesc.Multiline = true;
@@ -1752,7 +1752,7 @@ namespace DaldaDex
             // 
             // btnKMSave
             // 
-            this.btnKMSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnKMSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnKMSave.Location = new System.Drawing.Point(16, 21);
             this.btnKMSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnKMSave.Name = "btnKMSave";
@@ -1764,7 +1764,7 @@ namespace DaldaDex
             // 
             // btnKMRead
             // 
-            this.btnKMRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnKMRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnKMRead.Location = new System.Drawing.Point(264, 21);
             this.btnKMRead.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnKMRead.Name = "btnKMRead";
@@ -1776,7 +1776,7 @@ namespace DaldaDex
             // 
             // btnKMWrite
             // 
-            this.btnKMWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnKMWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnKMWrite.Location = new System.Drawing.Point(141, 21);
             this.btnKMWrite.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnKMWrite.Name = "btnKMWrite";
@@ -1813,7 +1813,7 @@ namespace DaldaDex
             // 
             this.TVKM.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVKM.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVKM.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVKM.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVKM.FullRowSelect = true;
             this.TVKM.HideSelection = false;
             this.TVKM.Location = new System.Drawing.Point(0, 32);
@@ -1828,7 +1828,7 @@ namespace DaldaDex
             // 
             this.label11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label11.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label11.Location = new System.Drawing.Point(0, 0);
             this.label11.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label11.Name = "label11";
@@ -1911,7 +1911,7 @@ namespace DaldaDex
             // 
             // label8
             // 
-            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label8.Location = new System.Drawing.Point(15, 5);
             this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label8.Name = "label8";
@@ -1922,7 +1922,7 @@ namespace DaldaDex
             // 
             // btnCHAddSingle
             // 
-            this.btnCHAddSingle.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCHAddSingle.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCHAddSingle.Location = new System.Drawing.Point(234, 21);
             this.btnCHAddSingle.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnCHAddSingle.Name = "btnCHAddSingle";
@@ -1934,7 +1934,7 @@ namespace DaldaDex
             // 
             // btnCHSingleDelete
             // 
-            this.btnCHSingleDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCHSingleDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCHSingleDelete.Location = new System.Drawing.Point(110, 21);
             this.btnCHSingleDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnCHSingleDelete.Name = "btnCHSingleDelete";
@@ -1946,7 +1946,7 @@ namespace DaldaDex
             // 
             // txtCHMTR
             // 
-            this.txtCHMTR.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCHMTR.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtCHMTR.Location = new System.Drawing.Point(12, 27);
             this.txtCHMTR.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtCHMTR.Name = "txtCHMTR";
@@ -1986,7 +1986,7 @@ namespace DaldaDex
             // 
             // btnCHDelete
             // 
-            this.btnCHDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCHDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCHDelete.Location = new System.Drawing.Point(421, 21);
             this.btnCHDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnCHDelete.Name = "btnCHDelete";
@@ -1998,7 +1998,7 @@ namespace DaldaDex
             // 
             // btnCHAddRange
             // 
-            this.btnCHAddRange.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCHAddRange.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCHAddRange.Location = new System.Drawing.Point(298, 21);
             this.btnCHAddRange.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnCHAddRange.Name = "btnCHAddRange";
@@ -2010,7 +2010,7 @@ namespace DaldaDex
             // 
             // txtCHInterval
             // 
-            this.txtCHInterval.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCHInterval.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtCHInterval.Location = new System.Drawing.Point(200, 27);
             this.txtCHInterval.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtCHInterval.Name = "txtCHInterval";
@@ -2019,7 +2019,7 @@ namespace DaldaDex
             // 
             // lblInterval
             // 
-            this.lblInterval.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblInterval.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblInterval.Location = new System.Drawing.Point(202, 5);
             this.lblInterval.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblInterval.Name = "lblInterval";
@@ -2030,7 +2030,7 @@ namespace DaldaDex
             // 
             // txtCHMTRFrom
             // 
-            this.txtCHMTRFrom.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCHMTRFrom.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtCHMTRFrom.Location = new System.Drawing.Point(4, 27);
             this.txtCHMTRFrom.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtCHMTRFrom.Name = "txtCHMTRFrom";
@@ -2039,7 +2039,7 @@ namespace DaldaDex
             // 
             // txtCHMTRTo
             // 
-            this.txtCHMTRTo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCHMTRTo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtCHMTRTo.Location = new System.Drawing.Point(102, 27);
             this.txtCHMTRTo.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtCHMTRTo.Name = "txtCHMTRTo";
@@ -2048,7 +2048,7 @@ namespace DaldaDex
             // 
             // lblCHTo
             // 
-            this.lblCHTo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCHTo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCHTo.Location = new System.Drawing.Point(103, 5);
             this.lblCHTo.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblCHTo.Name = "lblCHTo";
@@ -2059,7 +2059,7 @@ namespace DaldaDex
             // 
             // lblCHFrom
             // 
-            this.lblCHFrom.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCHFrom.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCHFrom.Location = new System.Drawing.Point(7, 6);
             this.lblCHFrom.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblCHFrom.Name = "lblCHFrom";
@@ -2070,7 +2070,7 @@ namespace DaldaDex
             // 
             // btnBaseCHST
             // 
-            this.btnBaseCHST.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnBaseCHST.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnBaseCHST.Location = new System.Drawing.Point(251, 21);
             this.btnBaseCHST.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnBaseCHST.Name = "btnBaseCHST";
@@ -2082,7 +2082,7 @@ namespace DaldaDex
             // 
             // btnCHRead
             // 
-            this.btnCHRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCHRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCHRead.Location = new System.Drawing.Point(4, 21);
             this.btnCHRead.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnCHRead.Name = "btnCHRead";
@@ -2094,7 +2094,7 @@ namespace DaldaDex
             // 
             // btnCHWrite
             // 
-            this.btnCHWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCHWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCHWrite.Location = new System.Drawing.Point(127, 21);
             this.btnCHWrite.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnCHWrite.Name = "btnCHWrite";
@@ -2131,7 +2131,7 @@ namespace DaldaDex
             // 
             this.TVBaseCHWF.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVBaseCHWF.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVBaseCHWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVBaseCHWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVBaseCHWF.FullRowSelect = true;
             this.TVBaseCHWF.HideSelection = false;
             this.TVBaseCHWF.Location = new System.Drawing.Point(0, 32);
@@ -2146,7 +2146,7 @@ namespace DaldaDex
             // 
             this.label13.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label13.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label13.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label13.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label13.Location = new System.Drawing.Point(0, 0);
             this.label13.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label13.Name = "label13";
@@ -2180,7 +2180,7 @@ namespace DaldaDex
             // 
             this.TVBCHKMNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVBCHKMNo.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVBCHKMNo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVBCHKMNo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVBCHKMNo.FullRowSelect = true;
             this.TVBCHKMNo.HideSelection = false;
             this.TVBCHKMNo.Location = new System.Drawing.Point(0, 32);
@@ -2195,7 +2195,7 @@ namespace DaldaDex
             // 
             this.label12.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label12.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label12.Location = new System.Drawing.Point(0, 0);
             this.label12.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label12.Name = "label12";
@@ -2262,7 +2262,7 @@ namespace DaldaDex
             // 
             // btnWFAddSubGroup
             // 
-            this.btnWFAddSubGroup.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFAddSubGroup.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFAddSubGroup.Location = new System.Drawing.Point(16, 21);
             this.btnWFAddSubGroup.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFAddSubGroup.Name = "btnWFAddSubGroup";
@@ -2274,7 +2274,7 @@ namespace DaldaDex
             // 
             // btnWFWriteFile
             // 
-            this.btnWFWriteFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFWriteFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFWriteFile.Location = new System.Drawing.Point(1086, 21);
             this.btnWFWriteFile.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFWriteFile.Name = "btnWFWriteFile";
@@ -2287,7 +2287,7 @@ namespace DaldaDex
             // btnWFExit
             // 
             this.btnWFExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnWFExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFExit.Location = new System.Drawing.Point(1205, 21);
             this.btnWFExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFExit.Name = "btnWFExit";
@@ -2299,7 +2299,7 @@ namespace DaldaDex
             // 
             // btnWFReadFile
             // 
-            this.btnWFReadFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFReadFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFReadFile.Location = new System.Drawing.Point(962, 21);
             this.btnWFReadFile.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFReadFile.Name = "btnWFReadFile";
@@ -2311,7 +2311,7 @@ namespace DaldaDex
             // 
             // btnWFAdd
             // 
-            this.btnWFAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFAdd.Location = new System.Drawing.Point(169, 21);
             this.btnWFAdd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFAdd.Name = "btnWFAdd";
@@ -2323,7 +2323,7 @@ namespace DaldaDex
             // 
             // btnWFUpDate
             // 
-            this.btnWFUpDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFUpDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFUpDate.Location = new System.Drawing.Point(292, 21);
             this.btnWFUpDate.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFUpDate.Name = "btnWFUpDate";
@@ -2335,7 +2335,7 @@ namespace DaldaDex
             // 
             // btnWFDelete
             // 
-            this.btnWFDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFDelete.Location = new System.Drawing.Point(414, 21);
             this.btnWFDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFDelete.Name = "btnWFDelete";
@@ -2347,7 +2347,7 @@ namespace DaldaDex
             // 
             // btnWFUp
             // 
-            this.btnWFUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFUp.Location = new System.Drawing.Point(538, 21);
             this.btnWFUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFUp.Name = "btnWFUp";
@@ -2359,7 +2359,7 @@ namespace DaldaDex
             // 
             // btnWFDown
             // 
-            this.btnWFDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFDown.Location = new System.Drawing.Point(594, 21);
             this.btnWFDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFDown.Name = "btnWFDown";
@@ -2394,7 +2394,7 @@ namespace DaldaDex
             // 
             this.TVWF.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVWF.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWF.FullRowSelect = true;
             this.TVWF.HideSelection = false;
             this.TVWF.Location = new System.Drawing.Point(0, 32);
@@ -2410,7 +2410,7 @@ namespace DaldaDex
             // 
             this.label1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label1.Name = "label1";
@@ -2491,7 +2491,7 @@ namespace DaldaDex
             // 
             // txtWFName
             // 
-            this.txtWFName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtWFName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtWFName.Location = new System.Drawing.Point(20, 48);
             this.txtWFName.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtWFName.Name = "txtWFName";
@@ -2501,7 +2501,7 @@ namespace DaldaDex
             // lblWorkFronntDesc
             // 
             this.lblWorkFronntDesc.AutoSize = true;
-            this.lblWorkFronntDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWorkFronntDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblWorkFronntDesc.Location = new System.Drawing.Point(23, 95);
             this.lblWorkFronntDesc.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblWorkFronntDesc.Name = "lblWorkFronntDesc";
@@ -2513,7 +2513,7 @@ namespace DaldaDex
             // lblWorkFront
             // 
             this.lblWorkFront.AutoSize = true;
-            this.lblWorkFront.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWorkFront.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblWorkFront.Location = new System.Drawing.Point(23, 28);
             this.lblWorkFront.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblWorkFront.Name = "lblWorkFront";
@@ -2524,7 +2524,7 @@ namespace DaldaDex
             // 
             // txtWFDesc
             // 
-            this.txtWFDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtWFDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtWFDesc.Location = new System.Drawing.Point(20, 115);
             this.txtWFDesc.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtWFDesc.Multiline = true;

@@ -1276,7 +1276,7 @@ namespace DaldaDex
             // ChkProcAssignShowMinor
             // 
             this.ChkProcAssignShowMinor.AutoSize = true;
-            this.ChkProcAssignShowMinor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ChkProcAssignShowMinor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ChkProcAssignShowMinor.Location = new System.Drawing.Point(511, 22);
             this.ChkProcAssignShowMinor.Name = "ChkProcAssignShowMinor";
             this.ChkProcAssignShowMinor.Size = new System.Drawing.Size(92, 19);
@@ -1460,7 +1460,7 @@ namespace DaldaDex
             // 
             this.TVProcAssignRes.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVProcAssignRes.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVProcAssignRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVProcAssignRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVProcAssignRes.FullRowSelect = true;
             this.TVProcAssignRes.HideSelection = false;
             this.TVProcAssignRes.Location = new System.Drawing.Point(0, 28);
@@ -1474,7 +1474,7 @@ namespace DaldaDex
             // 
             this.label14.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label14.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label14.Location = new System.Drawing.Point(0, 0);
             this.label14.Name = "label14";
             this.label14.Padding = new System.Windows.Forms.Padding(5);
@@ -1593,7 +1593,7 @@ namespace DaldaDex
             // 
             this.TVProcCalProcessor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVProcCalProcessor.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVProcCalProcessor.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVProcCalProcessor.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVProcCalProcessor.FullRowSelect = true;
             this.TVProcCalProcessor.HideSelection = false;
             this.TVProcCalProcessor.Location = new System.Drawing.Point(0, 28);
@@ -1607,7 +1607,7 @@ namespace DaldaDex
             // 
             this.label17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label17.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label17.Location = new System.Drawing.Point(0, 0);
             this.label17.Name = "label17";
             this.label17.Padding = new System.Windows.Forms.Padding(5);
@@ -1722,7 +1722,7 @@ namespace DaldaDex
             // 
             this.TVProcBudProcessors.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVProcBudProcessors.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVProcBudProcessors.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVProcBudProcessors.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVProcBudProcessors.FullRowSelect = true;
             this.TVProcBudProcessors.HideSelection = false;
             this.TVProcBudProcessors.Location = new System.Drawing.Point(0, 28);
@@ -1736,7 +1736,7 @@ namespace DaldaDex
             // 
             this.label20.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label20.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label20.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label20.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label20.Location = new System.Drawing.Point(0, 0);
             this.label20.Name = "label20";
             this.label20.Padding = new System.Windows.Forms.Padding(5);
@@ -1792,7 +1792,7 @@ namespace DaldaDex
             // 
             this.rbtProPerTL.AutoSize = true;
             this.rbtProPerTL.Checked = true;
-            this.rbtProPerTL.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rbtProPerTL.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.rbtProPerTL.Location = new System.Drawing.Point(639, 20);
             this.rbtProPerTL.Name = "rbtProPerTL";
             this.rbtProPerTL.Size = new System.Drawing.Size(69, 19);
@@ -1805,7 +1805,7 @@ namespace DaldaDex
             // rbtProPerSpSh
             // 
             this.rbtProPerSpSh.AutoSize = true;
-            this.rbtProPerSpSh.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rbtProPerSpSh.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.rbtProPerSpSh.Location = new System.Drawing.Point(530, 20);
             this.rbtProPerSpSh.Name = "rbtProPerSpSh";
             this.rbtProPerSpSh.Size = new System.Drawing.Size(100, 19);
@@ -1885,7 +1885,7 @@ namespace DaldaDex
             // 
             this.TVProPerProcessors.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVProPerProcessors.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVProPerProcessors.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVProPerProcessors.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVProPerProcessors.FullRowSelect = true;
             this.TVProPerProcessors.HideSelection = false;
             this.TVProPerProcessors.Location = new System.Drawing.Point(0, 28);
@@ -1899,7 +1899,7 @@ namespace DaldaDex
             // 
             this.label22.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label22.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label22.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label22.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label22.Location = new System.Drawing.Point(0, 0);
             this.label22.Name = "label22";
             this.label22.Padding = new System.Windows.Forms.Padding(5);

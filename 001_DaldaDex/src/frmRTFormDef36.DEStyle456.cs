@@ -57,7 +57,7 @@ namespace DaldaDex
             {
                 xRowIndex = SpShDEStyle456.ActiveCell.RowIndex;
                 // Column 0 of each grid row holds the ID of the stored style row.
-                string xID12 = ((CellRange)SpShDEStyle456.ActiveWorksheet.Rows[xRowIndex][0]).Value.ToString();
+                string xID12 = SpShDEStyle456.ActiveWorksheet.Rows[xRowIndex][0].Value.ToString();
                 CQBClasses.RTFormDef912 xRTForm12 = new CQBClasses.RTFormDef912();
                 cn.Open();
                 bool x = RTFormDef912s.DownLoad(cn, xID12, out xRTForm12);

@@ -299,7 +299,7 @@ namespace DaldaDex
             // 
             this.lblDEStyle123FormName.AutoSize = true;
             this.lblDEStyle123FormName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblDEStyle123FormName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDEStyle123FormName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDEStyle123FormName.Location = new System.Drawing.Point(18, 15);
             this.lblDEStyle123FormName.Name = "lblDEStyle123FormName";
             this.lblDEStyle123FormName.Size = new System.Drawing.Size(53, 22);
@@ -308,7 +308,7 @@ namespace DaldaDex
             // 
             // btnDEStyleDelete123
             // 
-            this.btnDEStyleDelete123.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDEStyleDelete123.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDEStyleDelete123.Location = new System.Drawing.Point(1084, 14);
             this.btnDEStyleDelete123.Name = "btnDEStyleDelete123";
             this.btnDEStyleDelete123.Size = new System.Drawing.Size(100, 25);
@@ -326,7 +326,7 @@ namespace DaldaDex
             // 
             // btnDEStyleAdd123
             // 
-            this.btnDEStyleAdd123.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDEStyleAdd123.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDEStyleAdd123.Location = new System.Drawing.Point(864, 14);
             this.btnDEStyleAdd123.Name = "btnDEStyleAdd123";
             this.btnDEStyleAdd123.Size = new System.Drawing.Size(100, 25);
@@ -337,7 +337,7 @@ namespace DaldaDex
             // 
             // btnDEStyleDeleteAll123
             // 
-            this.btnDEStyleDeleteAll123.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDEStyleDeleteAll123.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDEStyleDeleteAll123.Location = new System.Drawing.Point(974, 14);
             this.btnDEStyleDeleteAll123.Name = "btnDEStyleDeleteAll123";
             this.btnDEStyleDeleteAll123.Size = new System.Drawing.Size(100, 25);
@@ -761,7 +761,7 @@ namespace DaldaDex
             // 
             this.lblDPRFormName.AutoSize = true;
             this.lblDPRFormName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblDPRFormName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDPRFormName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDPRFormName.Location = new System.Drawing.Point(17, 12);
             this.lblDPRFormName.Name = "lblDPRFormName";
             this.lblDPRFormName.Size = new System.Drawing.Size(53, 22);
@@ -770,7 +770,7 @@ namespace DaldaDex
             // 
             // btnDPRUpDate
             // 
-            this.btnDPRUpDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDPRUpDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDPRUpDate.Location = new System.Drawing.Point(974, 14);
             this.btnDPRUpDate.Name = "btnDPRUpDate";
             this.btnDPRUpDate.Size = new System.Drawing.Size(100, 25);
@@ -781,7 +781,7 @@ namespace DaldaDex
             //
             // btnDPRAdd
             //
-            this.btnDPRAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDPRAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDPRAdd.Location = new System.Drawing.Point(864, 14);
             this.btnDPRAdd.Name = "btnDPRAdd";
             this.btnDPRAdd.Size = new System.Drawing.Size(100, 25);
@@ -799,7 +799,7 @@ namespace DaldaDex
             // 
             // btnDPRDelete
             // 
-            this.btnDPRDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDPRDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDPRDelete.Location = new System.Drawing.Point(1084, 14);
             this.btnDPRDelete.Name = "btnDPRDelete";
             this.btnDPRDelete.Size = new System.Drawing.Size(100, 25);

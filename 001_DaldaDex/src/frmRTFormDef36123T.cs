@@ -360,7 +360,7 @@ namespace DaldaDex
             try
             {
                 xRowIndex = SpShDEStyle123.ActiveCell.RowIndex;
-                string xID12 = ((CellRange)SpShDEStyle123.ActiveWorksheet.Rows[xRowIndex][0]).Value.ToString();
+                string xID12 = SpShDEStyle123.ActiveWorksheet.Rows[xRowIndex][0].Value.ToString();
                 CQBClasses.RTFormDef912 xRTForm12 = new CQBClasses.RTFormDef912();
                 cn.Open();
                 bool x = RTFormDef912s.DownLoad(cn, xID12, out xRTForm12);

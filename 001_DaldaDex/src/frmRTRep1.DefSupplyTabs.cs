@@ -784,7 +784,7 @@ namespace DaldaDex
                 CheckWSExists(SpShSupV.Document, dstSheet);
                 SpShSupV.Document.Worksheets.ActiveWorksheet = SpShSupV.Document.Worksheets[dstSheet];
                 Conn.Open();
-                ((IBatchUpdateable)SpShSupV.Document).BeginUpdate();
+                SpShSupV.Document.BeginUpdate();
                 DevExpress.Spreadsheet.Worksheet dest = SpShSupV.Document.Worksheets[dstSheet];
                 Styles = SpShSupV.Document.Styles;
 
@@ -801,7 +801,7 @@ namespace DaldaDex
             {
                 Conn.Close();
                 Cursor = System.Windows.Forms.Cursors.Default;
-                ((IBatchUpdateable)SpShSupV.Document).EndUpdate();
+                SpShSupV.Document.EndUpdate();
             }
         }
         private void lblSupVDate_DoubleClick(object sender, EventArgs e)
@@ -916,7 +916,7 @@ namespace DaldaDex
                 CheckWSExists(SpShSupRes.Document, dstSheet);
                 SpShSupRes.Document.Worksheets.ActiveWorksheet = SpShSupRes.Document.Worksheets[dstSheet];
                 Conn.Open();
-                ((IBatchUpdateable)SpShSupRes.Document).BeginUpdate();
+                SpShSupRes.Document.BeginUpdate();
                 DevExpress.Spreadsheet.Worksheet dest = SpShSupRes.Document.Worksheets[dstSheet];
 
                 DevExpress.Spreadsheet.StyleCollection Styles;
@@ -932,7 +932,7 @@ namespace DaldaDex
             {
                 Conn.Close();
                 Cursor = System.Windows.Forms.Cursors.Default;
-                ((IBatchUpdateable)SpShSupRes.Document).EndUpdate();
+                SpShSupRes.Document.EndUpdate();
             }
         }
     }

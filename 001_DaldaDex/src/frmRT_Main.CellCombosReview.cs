@@ -24,7 +24,7 @@ namespace DaldaDex
         {
             try
             {
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
 
                 List<WorkFront> xLstWF;
                 List<string> xLstWFID9;
@@ -39,13 +39,13 @@ namespace DaldaDex
                 }
                 // The cell is taken before the count checks, but it is only used once there are
                 // two or more choices.
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 // A single choice needs no editor, so the value is set and the method returns
                 // before the list sheet is touched.
                 if (xLstWF.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLstWF[0].xName;
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLstWF[0].xName;
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -68,7 +68,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLstWF.Count + 2);
                 for (int i = 0; i < xLstWF.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLstWF[i].xName;
+                    cellRange[i].Value = xLstWF[i].xName;
                 }
                 // The editor reads its choices from the list sheet range, so that sheet has to
                 // stay in the workbook for the combo to keep working.
@@ -91,8 +91,8 @@ namespace DaldaDex
         {
             try
             {
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 List<Structure> xLstST;
                 List<string> xLstST9;
@@ -107,7 +107,7 @@ namespace DaldaDex
                 }
                 if (xLstST.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLstST[0].xName;
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLstST[0].xName;
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -122,7 +122,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLstST.Count + 2);
                 for (int i = 0; i < xLstST.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLstST[i].xName;
+                    cellRange[i].Value = xLstST[i].xName;
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -143,8 +143,8 @@ namespace DaldaDex
             {
                 List<string> xLst;
                 xLst = Processors.xGetLstNameFromLstID(SSs.xGetLstSSMemberID_BySSID(xProcSSID));
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 if (xLst.Count == 0)
                 {
@@ -152,7 +152,7 @@ namespace DaldaDex
                 }
                 if (xLst.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLst[0];
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLst[0];
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -167,7 +167,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLst.Count + 2);
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLst[i];
+                    cellRange[i].Value = xLst[i];
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -210,8 +210,8 @@ namespace DaldaDex
                     return;
                 }
 
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 // The filter may remove every resource, so the empty check comes after filtering.
                 if (xLst.Count == 0)
@@ -220,7 +220,7 @@ namespace DaldaDex
                 }
                 if (xLst.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLst[0].xName;
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLst[0].xName;
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -235,7 +235,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLst.Count + 2);
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLst[i].xName;
+                    cellRange[i].Value = xLst[i].xName;
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -258,8 +258,8 @@ namespace DaldaDex
                 // "Direct" is removed before counting, so a list that held only "Direct" counts as
                 // empty and nothing is offered.
                 xLst.RemoveAll(p => p == "Direct");
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 if (xLst.Count == 0)
                 {
@@ -267,7 +267,7 @@ namespace DaldaDex
                 }
                 if (xLst.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLst[0];
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLst[0];
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -282,7 +282,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLst.Count + 2);
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLst[i];
+                    cellRange[i].Value = xLst[i];
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -305,8 +305,8 @@ namespace DaldaDex
                 xItemID = xItemID.Substring(0, 9);
                 List<ResComposition> xResComp = ResCompositions.xGetCompForItem(xItemID, xComp);
 
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 if (xResComp.Count == 0)
                 {
@@ -314,7 +314,7 @@ namespace DaldaDex
                 }
                 if (xResComp.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = Resources.xGetNameFromID(xResComp[0].xCResID);
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = Resources.xGetNameFromID(xResComp[0].xCResID);
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -329,7 +329,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xResComp.Count + 2);
                 for (int i = 0; i < xResComp.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = Resources.xGetNameFromID(xResComp[i].xCResID);
+                    cellRange[i].Value = Resources.xGetNameFromID(xResComp[i].xCResID);
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -350,8 +350,8 @@ namespace DaldaDex
                 List<string> xLst;
                 xLst = Resources.xGetLstByLstID(SSs.xGetLstSSMemberID_BySSID(xResSSID)).Select(p => p.xName).ToList();
 
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
 
                 if (xLst.Count == 0)
                 {
@@ -359,7 +359,7 @@ namespace DaldaDex
                 }
                 if (xLst.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLst[0];
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLst[0];
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
@@ -374,7 +374,7 @@ namespace DaldaDex
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLst.Count + 2);
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLst[i];
+                    cellRange[i].Value = xLst[i];
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -395,7 +395,7 @@ namespace DaldaDex
                 // Only composition rows whose component resource equals xResID are kept.
                 List<ResComposition> xResComp = ResCompositions.xGetCompForItem(xItemID, xItemComp).FindAll(p => p.xCResID == xResID);
 
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
 
                 DevExpress.Spreadsheet.CellRange cellRange;
                 if (!xWB.Worksheets.Contains("ComboLst"))
@@ -409,20 +409,20 @@ namespace DaldaDex
                 // so even an empty or single result wipes the previous list.
                 xListWS.GetUsedRange().Clear();
 
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
                 if (xResComp.Count == 0)
                 {
                     return;
                 }
                 if (xResComp.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xResComp[0].xCCompName;
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xResComp[0].xCCompName;
                     return;
                 }
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xResComp.Count + 2);
                 for (int i = 0; i < xResComp.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xResComp[i].xCCompName;
+                    cellRange[i].Value = xResComp[i].xCCompName;
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -448,7 +448,7 @@ namespace DaldaDex
                     // straight into the cell.
                     xLstComp.Add("Direct");
                 }
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
                 if (!xWB.Worksheets.Contains("ComboLst"))
                 {
                     string mOldWS = xactiveWorksheet.Name;
@@ -458,21 +458,21 @@ namespace DaldaDex
                 Worksheet xListWS = xWB.Worksheets["ComboLst"];
                 xListWS.GetUsedRange().Clear();
 
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
                 if (xLstComp.Count == 0)
                 {
                     return;
                 }
                 if (xLstComp.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLstComp[0];
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLstComp[0];
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLstComp.Count + 2);
                 for (int i = 0; i < xLstComp.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLstComp[i];
+                    cellRange[i].Value = xLstComp[i];
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;
@@ -496,7 +496,7 @@ namespace DaldaDex
                 {
                     return;
                 }
-                Worksheet xactiveWorksheet = (Worksheet)xWB.Worksheets.ActiveWorksheet;
+                Worksheet xactiveWorksheet = xWB.Worksheets.ActiveWorksheet;
                 if (!xWB.Worksheets.Contains("ComboLst"))
                 {
                     string mOldWS = xactiveWorksheet.Name;
@@ -506,17 +506,17 @@ namespace DaldaDex
                 Worksheet xListWS = xWB.Worksheets["ComboLst"];
                 xListWS.GetUsedRange().Clear();
 
-                DevExpress.Spreadsheet.CellRange cellLink = (DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex];
+                DevExpress.Spreadsheet.CellRange cellLink = xactiveWorksheet.Rows[xRowIndex][xColIndex];
                 if (xLstTanrRes.Count == 1)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)xactiveWorksheet.Rows[xRowIndex][xColIndex]).Value = xLstTanrRes[0].xName;
+                    xactiveWorksheet.Rows[xRowIndex][xColIndex].Value = xLstTanrRes[0].xName;
                     return;
                 }
                 DevExpress.Spreadsheet.CellRange cellRange;
                 cellRange = xListWS.Range.FromLTRB(0, 0, 0, xLstTanrRes.Count + 2);
                 for (int i = 0; i < xLstTanrRes.Count; i++)
                 {
-                    ((DevExpress.Spreadsheet.CellRange)cellRange[i]).Value = xLstTanrRes[i].xName;
+                    cellRange[i].Value = xLstTanrRes[i].xName;
                 }
                 xactiveWorksheet.CustomCellInplaceEditors.Add(cellLink, CustomCellInplaceEditorType.ComboBox, ValueObject.FromRange(cellRange), true);
                 return;

@@ -24,14 +24,14 @@ namespace DaldaDex
         {
             try
             {
-                ((CellRange)xRow[0]).Value = xT.xID;
-                ((CellRange)xRow[1]).Value = xT.xKMtrFrom;
-                ((CellRange)xRow[2]).Value = xT.xKMtrTo;
-                ((CellRange)xRow[3]).Value = WorkFronts.xGetNameFromID(xT.xWFID9);
+                xRow[0].Value = xT.xID;
+                xRow[1].Value = xT.xKMtrFrom;
+                xRow[2].Value = xT.xKMtrTo;
+                xRow[3].Value = WorkFronts.xGetNameFromID(xT.xWFID9);
                 if (xT.xItemID.Length == 9)
                 {
-                    ((CellRange)xRow[4]).Value = Resources.xGetNameFromID(xT.xItemID);
-                    ((CellRange)xRow[5]).Value = ((CellRange)xRow[4]).Value.ToString();
+                    xRow[4].Value = Resources.xGetNameFromID(xT.xItemID);
+                    xRow[5].Value = xRow[4].Value.ToString();
                 }
                 // A 12-character item ID is a sub-item. Its first 9 characters are the parent item
                 // ID, so column 4 shows the parent name and column 5 the sub-item name. A
@@ -39,23 +39,23 @@ namespace DaldaDex
                 // both columns unset.
                 if (xT.xItemID.Length == 12)
                 {
-                    ((CellRange)xRow[4]).Value = Resources.xGetNameFromID(xT.xItemID.Substring(0, 9));
-                    ((CellRange)xRow[5]).Value = Resources.xGetNameFromID(xT.xItemID);
+                    xRow[4].Value = Resources.xGetNameFromID(xT.xItemID.Substring(0, 9));
+                    xRow[5].Value = Resources.xGetNameFromID(xT.xItemID);
                 }
-                ((CellRange)xRow[6]).Value = xT.xCompositionName;
-                ((CellRange)xRow[7]).Value = xT.xQuantity;
-                ((CellRange)xRow[8]).Value = xT.xL;
-                ((CellRange)xRow[9]).Value = xT.xW;
-                ((CellRange)xRow[10]).Value = xT.xD;
-                ((CellRange)xRow[11]).Value = xT.xNo;
-                ((CellRange)xRow[12]).Value = xT.xRemark;
+                xRow[6].Value = xT.xCompositionName;
+                xRow[7].Value = xT.xQuantity;
+                xRow[8].Value = xT.xL;
+                xRow[9].Value = xT.xW;
+                xRow[10].Value = xT.xD;
+                xRow[11].Value = xT.xNo;
+                xRow[12].Value = xT.xRemark;
                 // The phase detail columns begin at column 13 and take one column per entry in
                 // mLstPhDtl. The two approval columns therefore shift right by that count. For
                 // example, with 3 phase details the approvals go to columns 16 and 17.
                 DPRFunctions.xPopPhDtlsValues(xRow, xT, mLstPhDtl, 13);
                 int k = mLstPhDtl.Count;
-                ((CellRange)xRow[13 + k]).Value = MyBookUsers.xGetNameFromID(xT.xApproval1);
-                ((CellRange)xRow[14 + k]).Value = MyBookUsers.xGetNameFromID(xT.xApproval2);
+                xRow[13 + k].Value = MyBookUsers.xGetNameFromID(xT.xApproval1);
+                xRow[14 + k].Value = MyBookUsers.xGetNameFromID(xT.xApproval2);
             }
             catch
             {
@@ -133,7 +133,7 @@ namespace DaldaDex
                 // report-entry sheet. The transfer sheet therefore follows whichever entry row is
                 // active.
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string mDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string mDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
 
                 // Loads only the transfers for the selected style, the current day and this one
                 // report entry. The day is passed as yyyyMMdd.
@@ -190,7 +190,7 @@ namespace DaldaDex
             try
             {
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string mDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string mDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
 
                 var xT = mLstDPRDay.Find(p => p.xID == mDPRID);
                 if (xT == null) return;
@@ -216,7 +216,7 @@ namespace DaldaDex
                 SpShDPRRT.CloseCellEditor(CellEditorEnterValueMode.Default);
 
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string xDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string xDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
                 var xDPRTask = mLstDPRDay.Find(p => p.xID == xDPRID);
                 if (xDPRTask == null) return;
 
@@ -322,7 +322,7 @@ namespace DaldaDex
             try
             {
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string mDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string mDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
 
                 var xT = mLstDPRDay.Find(p => p.xID == mDPRID);
                 if (xT == null) return;
@@ -340,7 +340,7 @@ namespace DaldaDex
             try
             {
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string xDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string xDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
 
                 var xT = mLstDPRDay.Find(p => p.xID == xDPRID);
                 if (xT == null) return;
@@ -356,7 +356,7 @@ namespace DaldaDex
                     {
                         Row xR = SpShDPRRT.ActiveWorksheet.Rows[i];
                         int xI = 0;
-                        if (int.TryParse(((CellRange)xR[0]).Value.ToString(), out xI))
+                        if (int.TryParse(xR[0].Value.ToString(), out xI))
                         {
                             xListID.Add(xI.ToString());
                         }
@@ -394,7 +394,7 @@ namespace DaldaDex
                 SpShDPRRT.CloseCellEditor(CellEditorEnterValueMode.Default);
 
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string xDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string xDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
 
 
                 var xDPRTask = mLstDPRDay.Find(p => p.xID == xDPRID);
@@ -410,11 +410,11 @@ namespace DaldaDex
 
                 // Only the single active row of the transfer sheet is updated, and it must already
                 // have an ID. A row with an empty first cell has never been saved and is ignored.
-                if (((CellRange)SpShDPRRT.ActiveWorksheet.Rows[curRow1][0]).Value == null || ((CellRange)SpShDPRRT.ActiveWorksheet.Rows[curRow1][0]).Value.ToString() == "") return;
+                if (SpShDPRRT.ActiveWorksheet.Rows[curRow1][0].Value == null || SpShDPRRT.ActiveWorksheet.Rows[curRow1][0].Value.ToString() == "") return;
 
                 if (!RTSpSh.xValidateItemWFChCombinationRow(mForm36, curRow1)) return;
 
-                if (!RTSpSh.GetRowDataById(((CellRange)SpShDPRRT.ActiveWorksheet.Rows[curRow1][0]).Value.ToString(),
+                if (!RTSpSh.GetRowDataById(SpShDPRRT.ActiveWorksheet.Rows[curRow1][0].Value.ToString(),
                     mForm36, CQBClasses.GVar.ConnString.UserID, mUpdateID, out xRT)) return;
                 xRT.xStyleID = xStyleID;
 
@@ -588,7 +588,7 @@ namespace DaldaDex
                 SpShDPRRT.CloseCellEditor(CellEditorEnterValueMode.Default);
 
                 int curRow = SpShDPR.ActiveCell.RowIndex;
-                string xDPRID = ((CellRange)SpShDPR.ActiveWorksheet.Rows[curRow][0]).Value.ToString();
+                string xDPRID = SpShDPR.ActiveWorksheet.Rows[curRow][0].Value.ToString();
                 var xDPRTask = mLstDPRDay.Find(p => p.xID == xDPRID);
                 if (xDPRTask == null) return;
 

@@ -350,7 +350,7 @@ namespace DaldaDex
                        // Column 0 holds the record ID. Rows whose first cell is not an integer,
                        // such as headers and blank rows, are skipped. A row covered by two
                        // overlapping selections is added twice.
-                       string txt = ((DevExpress.Spreadsheet.CellRange)xRow[0]).Value.ToString();
+                       string txt = xRow[0].Value.ToString();
                         int x;
                         if (int.TryParse(txt, out x))
                         {

@@ -514,7 +514,7 @@ namespace DaldaDex
             // chkClubWFs
             // 
             this.chkClubWFs.AutoSize = true;
-            this.chkClubWFs.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkClubWFs.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkClubWFs.Location = new System.Drawing.Point(16, 67);
             this.chkClubWFs.Name = "chkClubWFs";
             this.chkClubWFs.Size = new System.Drawing.Size(77, 20);
@@ -526,7 +526,7 @@ namespace DaldaDex
             // 
             this.lblRptName.BackColor = System.Drawing.Color.White;
             this.lblRptName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblRptName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRptName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblRptName.Location = new System.Drawing.Point(16, 29);
             this.lblRptName.Name = "lblRptName";
             this.lblRptName.Size = new System.Drawing.Size(167, 25);
@@ -536,7 +536,7 @@ namespace DaldaDex
             // lblRow
             // 
             this.lblRow.AutoSize = true;
-            this.lblRow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblRow.Location = new System.Drawing.Point(192, 11);
             this.lblRow.Name = "lblRow";
             this.lblRow.Size = new System.Drawing.Size(56, 16);
@@ -548,7 +548,7 @@ namespace DaldaDex
             // 
             this.lblDateRange.BackColor = System.Drawing.Color.White;
             this.lblDateRange.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblDateRange.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDateRange.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDateRange.ForeColor = System.Drawing.Color.Black;
             this.lblDateRange.Location = new System.Drawing.Point(881, 29);
             this.lblDateRange.Name = "lblDateRange";
@@ -561,7 +561,7 @@ namespace DaldaDex
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label11.Location = new System.Drawing.Point(884, 11);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(75, 16);
@@ -571,7 +571,7 @@ namespace DaldaDex
             // 
             // btnGenerate
             // 
-            this.btnGenerate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGenerate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGenerate.Location = new System.Drawing.Point(1054, 62);
             this.btnGenerate.Name = "btnGenerate";
             this.btnGenerate.Size = new System.Drawing.Size(167, 25);
@@ -583,7 +583,7 @@ namespace DaldaDex
             // cmbInc
             // 
             this.cmbInc.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbInc.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbInc.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbInc.FormattingEnabled = true;
             this.cmbInc.Location = new System.Drawing.Point(1054, 28);
             this.cmbInc.Name = "cmbInc";
@@ -686,7 +686,7 @@ namespace DaldaDex
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label2.Location = new System.Drawing.Point(365, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(75, 16);
@@ -697,7 +697,7 @@ namespace DaldaDex
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label5.Location = new System.Drawing.Point(19, 11);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(41, 16);
@@ -708,7 +708,7 @@ namespace DaldaDex
             // lblItem1
             // 
             this.lblItem1.AutoSize = true;
-            this.lblItem1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblItem1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblItem1.Location = new System.Drawing.Point(538, 11);
             this.lblItem1.Name = "lblItem1";
             this.lblItem1.Size = new System.Drawing.Size(44, 16);
@@ -720,7 +720,7 @@ namespace DaldaDex
             // 
             this.lblPhase.BackColor = System.Drawing.Color.White;
             this.lblPhase.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblPhase.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPhase.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPhase.ForeColor = System.Drawing.Color.Black;
             this.lblPhase.Location = new System.Drawing.Point(189, 29);
             this.lblPhase.Name = "lblPhase";
@@ -734,7 +734,7 @@ namespace DaldaDex
             // 
             this.lblWF.BackColor = System.Drawing.Color.White;
             this.lblWF.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblWF.ForeColor = System.Drawing.Color.Black;
             this.lblWF.Location = new System.Drawing.Point(362, 29);
             this.lblWF.Name = "lblWF";
@@ -748,7 +748,7 @@ namespace DaldaDex
             // 
             this.lblItem.BackColor = System.Drawing.Color.White;
             this.lblItem.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblItem.ForeColor = System.Drawing.Color.Black;
             this.lblItem.Location = new System.Drawing.Point(535, 29);
             this.lblItem.Name = "lblItem";
@@ -762,7 +762,7 @@ namespace DaldaDex
             // 
             this.lblRes.BackColor = System.Drawing.Color.White;
             this.lblRes.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblRes.Location = new System.Drawing.Point(708, 29);
             this.lblRes.Name = "lblRes";
             this.lblRes.Size = new System.Drawing.Size(167, 25);
@@ -773,7 +773,7 @@ namespace DaldaDex
             // lblResCap
             // 
             this.lblResCap.AutoSize = true;
-            this.lblResCap.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblResCap.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblResCap.Location = new System.Drawing.Point(711, 11);
             this.lblResCap.Name = "lblResCap";
             this.lblResCap.Size = new System.Drawing.Size(62, 16);
@@ -784,7 +784,7 @@ namespace DaldaDex
             // ChkItemRes
             // 
             this.ChkItemRes.AutoSize = true;
-            this.ChkItemRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ChkItemRes.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ChkItemRes.Location = new System.Drawing.Point(780, 10);
             this.ChkItemRes.Name = "ChkItemRes";
             this.ChkItemRes.Size = new System.Drawing.Size(78, 20);
@@ -825,7 +825,7 @@ namespace DaldaDex
             // 
             // menuStripRpt
             // 
-            this.menuStripRpt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.menuStripRpt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.menuStripRpt.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.menuStripRpt.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuFile,

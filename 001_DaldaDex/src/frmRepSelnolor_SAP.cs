@@ -461,7 +461,7 @@ namespace DaldaDex
                     xWB.Worksheets.ActiveWorksheet = xWB.Worksheets[mWSName];
                 }
                 Worksheet mWS1 = xWB.Worksheets["SSLst"];
-                ((Worksheet)mWS1).GetUsedRange().Clear();
+                mWS1.GetUsedRange().Clear();
                 Cell mCel = mWS.Rows[xRowIndex][xColIndex];
                 List<string> mLst = PhaseDetails.xGetList().Select(p => p.xName).Distinct().ToList();
                 // The range spans mLst.Count + 3 rows; the rows past the list stay empty after the
@@ -723,7 +723,7 @@ namespace DaldaDex
             // lblPhaseA
             // 
             this.lblPhaseA.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblPhaseA.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPhaseA.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPhaseA.Location = new System.Drawing.Point(282, 15);
             this.lblPhaseA.Name = "lblPhaseA";
             this.lblPhaseA.Size = new System.Drawing.Size(197, 24);
@@ -800,7 +800,7 @@ namespace DaldaDex
             // 
             // label22
             // 
-            this.label22.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label22.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label22.Location = new System.Drawing.Point(51, 6);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(35, 15);
@@ -810,7 +810,7 @@ namespace DaldaDex
             // 
             // Cal
             // 
-            this.Cal.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Cal.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Cal.Location = new System.Drawing.Point(38, 24);
             this.Cal.Name = "Cal";
             this.Cal.TabIndex = 252;

@@ -566,7 +566,7 @@ namespace DaldaDex
             try
             {
                 var mMenuItem = new DevExpress.XtraSpreadsheet.Menu.SpreadsheetMenuItem("Save File", SpShDPR_ClickHandler);
-                ((DevExpress.Utils.Menu.DXSubMenuItem)e.Menu).Items.Add(mMenuItem);
+                e.Menu.Items.Add(mMenuItem);
             }
             catch
             {

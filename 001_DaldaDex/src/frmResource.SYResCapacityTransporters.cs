@@ -274,7 +274,7 @@ namespace DaldaDex {
                     CellRange VarRows = VSheet.Rows[VarRowCount];
                     // Column 0 holds the resource code. Column 3 holds capacity, and column 4
                     // holds distance.
-                    string VarResCode = ((CellRange)VarRows[0]).Value.ToString();
+                    string VarResCode = VarRows[0].Value.ToString();
 
                     Resource VarOldResources = new Resource();
                     // Rows whose code does not match a known resource are skipped without a
@@ -286,8 +286,8 @@ namespace DaldaDex {
                     double VarDist = 0;
                     // A cell that fails to parse leaves the value at 0, because TryParse sets its
                     // out argument to 0 on failure.
-                    double.TryParse(((CellRange)VarRows[3]).Value.ToString(), out VarCapacity);
-                    double.TryParse(((CellRange)VarRows[4]).Value.ToString(), out VarDist);
+                    double.TryParse(VarRows[3].Value.ToString(), out VarCapacity);
+                    double.TryParse(VarRows[4].Value.ToString(), out VarDist);
                     // Negative entries are clamped to 0 rather than rejected.
                     if (VarCapacity < 0) { VarCapacity = 0; }
                     if (VarDist < 0) { VarDist = 0; }

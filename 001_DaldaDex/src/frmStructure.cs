@@ -152,13 +152,13 @@ public class frmStructure : Form
             // The pair built here matches a combo entry only when both the key and the display
             // name equal an existing item. When it matches, SelectedIndexChanged fires and
             // refreshes gCur.WFID3 and the registry.
-            this.cmbAln.SelectedItem = (object)new KeyValuePair<string, string>(gCur.WFID3, WorkFronts.xGetNameFromID(gCur.WFID3));
+            this.cmbAln.SelectedItem = new KeyValuePair<string, string>(gCur.WFID3, WorkFronts.xGetNameFromID(gCur.WFID3));
             // The last tab used is restored from the registry, with "0" as the default. A stored
             // value that is not a valid tab index throws here, and the catch then skips every step
             // below, including the status bar and hiding btnCalcSTQuant. Place steps that must
             // always run above this line.
             short num = Convert.ToInt16(Application.UserAppDataRegistry.GetValue("Structure", "0").ToString());
-            this.TC.SelectedIndex = (int)num;
+            this.TC.SelectedIndex = num;
             this.LoadBarManager();
             this.btnCalcSTQuant.Visible = false;
         }
@@ -171,7 +171,7 @@ public class frmStructure : Form
         {
             // The status bar is attached to the quantities tab page rather than the form.
             var statusBarManager = this.SPSHQty.CreateStatusBarManager((SpreadsheetStatusBarItems)1023);
-            statusBarManager.Form = (Control)this.tabItemQuan;
+            statusBarManager.Form = this.tabItemQuan;
         }
         catch { }
     }
@@ -2034,7 +2034,7 @@ public class frmStructure : Form
             // 
             // btnTypeDeleteAll
             // 
-            this.btnTypeDeleteAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeDeleteAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeDeleteAll.Location = new System.Drawing.Point(883, 21);
             this.btnTypeDeleteAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeDeleteAll.Name = "btnTypeDeleteAll";
@@ -2046,7 +2046,7 @@ public class frmStructure : Form
             // 
             // btnTypeAdd
             // 
-            this.btnTypeAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeAdd.Location = new System.Drawing.Point(18, 21);
             this.btnTypeAdd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeAdd.Name = "btnTypeAdd";
@@ -2058,7 +2058,7 @@ public class frmStructure : Form
             // 
             // btnTypeUpdate
             // 
-            this.btnTypeUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeUpdate.Location = new System.Drawing.Point(141, 21);
             this.btnTypeUpdate.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeUpdate.Name = "btnTypeUpdate";
@@ -2070,7 +2070,7 @@ public class frmStructure : Form
             // 
             // btnTypeMoveUp
             // 
-            this.btnTypeMoveUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeMoveUp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeMoveUp.Location = new System.Drawing.Point(265, 21);
             this.btnTypeMoveUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeMoveUp.Name = "btnTypeMoveUp";
@@ -2083,7 +2083,7 @@ public class frmStructure : Form
             // btnTypeExit
             // 
             this.btnTypeExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnTypeExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeExit.Location = new System.Drawing.Point(1069, 21);
             this.btnTypeExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeExit.Name = "btnTypeExit";
@@ -2095,7 +2095,7 @@ public class frmStructure : Form
             // 
             // btnTypeMoveDown
             // 
-            this.btnTypeMoveDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeMoveDown.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeMoveDown.Location = new System.Drawing.Point(388, 21);
             this.btnTypeMoveDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeMoveDown.Name = "btnTypeMoveDown";
@@ -2107,7 +2107,7 @@ public class frmStructure : Form
             // 
             // btnTypeWriteFile
             // 
-            this.btnTypeWriteFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeWriteFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeWriteFile.Location = new System.Drawing.Point(512, 21);
             this.btnTypeWriteFile.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeWriteFile.Name = "btnTypeWriteFile";
@@ -2119,7 +2119,7 @@ public class frmStructure : Form
             // 
             // btnTypeReadFile
             // 
-            this.btnTypeReadFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeReadFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeReadFile.Location = new System.Drawing.Point(636, 21);
             this.btnTypeReadFile.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeReadFile.Name = "btnTypeReadFile";
@@ -2131,7 +2131,7 @@ public class frmStructure : Form
             // 
             // btnTypeDelete
             // 
-            this.btnTypeDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnTypeDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnTypeDelete.Location = new System.Drawing.Point(760, 21);
             this.btnTypeDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnTypeDelete.Name = "btnTypeDelete";
@@ -2168,7 +2168,7 @@ public class frmStructure : Form
             // 
             this.TVType.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll;
             this.TVType.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TVType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVType.FullRowSelect = true;
             this.TVType.HideSelection = false;
             this.TVType.Location = new System.Drawing.Point(0, 32);
@@ -2183,7 +2183,7 @@ public class frmStructure : Form
             // 
             this.label8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label8.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label8.Location = new System.Drawing.Point(0, 0);
             this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label8.Name = "label8";
@@ -2219,7 +2219,7 @@ public class frmStructure : Form
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label19.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label19.Location = new System.Drawing.Point(22, 14);
             this.label19.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label19.Name = "label19";
@@ -2230,7 +2230,7 @@ public class frmStructure : Form
             // 
             // txtTypeCode
             // 
-            this.txtTypeCode.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTypeCode.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTypeCode.Location = new System.Drawing.Point(19, 35);
             this.txtTypeCode.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtTypeCode.MaxLength = 20;
@@ -2241,7 +2241,7 @@ public class frmStructure : Form
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label30.Location = new System.Drawing.Point(22, 70);
             this.label30.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label30.Name = "label30";
@@ -2252,7 +2252,7 @@ public class frmStructure : Form
             // 
             // txtTypeName
             // 
-            this.txtTypeName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTypeName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTypeName.Location = new System.Drawing.Point(19, 91);
             this.txtTypeName.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtTypeName.MaxLength = 500;
@@ -2263,7 +2263,7 @@ public class frmStructure : Form
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label10.Location = new System.Drawing.Point(22, 121);
             this.label10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label10.Name = "label10";
@@ -2274,7 +2274,7 @@ public class frmStructure : Form
             // 
             // txtTypeDesc
             // 
-            this.txtTypeDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTypeDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtTypeDesc.Location = new System.Drawing.Point(19, 142);
             this.txtTypeDesc.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.txtTypeDesc.MaxLength = 500;
@@ -2337,7 +2337,7 @@ public class frmStructure : Form
             // 
             // btnLocReadAll
             // 
-            this.btnLocReadAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLocReadAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLocReadAll.Location = new System.Drawing.Point(822, 21);
             this.btnLocReadAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLocReadAll.Name = "btnLocReadAll";
@@ -2349,7 +2349,7 @@ public class frmStructure : Form
             // 
             // btnLocDeleteByType
             // 
-            this.btnLocDeleteByType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLocDeleteByType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLocDeleteByType.Location = new System.Drawing.Point(660, 21);
             this.btnLocDeleteByType.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLocDeleteByType.Name = "btnLocDeleteByType";
@@ -2362,7 +2362,7 @@ public class frmStructure : Form
             // btnLocExit
             // 
             this.btnLocExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnLocExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLocExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLocExit.Location = new System.Drawing.Point(1072, 21);
             this.btnLocExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLocExit.Name = "btnLocExit";
@@ -2374,7 +2374,7 @@ public class frmStructure : Form
             // 
             // btnLocWriteAll
             // 
-            this.btnLocWriteAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLocWriteAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLocWriteAll.Location = new System.Drawing.Point(946, 21);
             this.btnLocWriteAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLocWriteAll.Name = "btnLocWriteAll";
@@ -2386,7 +2386,7 @@ public class frmStructure : Form
             // 
             // btnLocSaveRow
             // 
-            this.btnLocSaveRow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLocSaveRow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLocSaveRow.Location = new System.Drawing.Point(413, 21);
             this.btnLocSaveRow.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLocSaveRow.Name = "btnLocSaveRow";
@@ -2398,7 +2398,7 @@ public class frmStructure : Form
             // 
             // btnLocDeleteRow
             // 
-            this.btnLocDeleteRow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLocDeleteRow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLocDeleteRow.Location = new System.Drawing.Point(537, 21);
             this.btnLocDeleteRow.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLocDeleteRow.Name = "btnLocDeleteRow";
@@ -2435,7 +2435,7 @@ public class frmStructure : Form
             // 
             this.TVLoc.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll;
             this.TVLoc.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TVLoc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVLoc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVLoc.FullRowSelect = true;
             this.TVLoc.HideSelection = false;
             this.TVLoc.Location = new System.Drawing.Point(0, 32);
@@ -2450,7 +2450,7 @@ public class frmStructure : Form
             // 
             this.label7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label7.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label7.Location = new System.Drawing.Point(0, 0);
             this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label7.Name = "label7";
@@ -2514,7 +2514,7 @@ public class frmStructure : Form
             // 
             // btnStWFDelAll
             // 
-            this.btnStWFDelAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnStWFDelAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnStWFDelAll.Location = new System.Drawing.Point(883, 21);
             this.btnStWFDelAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnStWFDelAll.Name = "btnStWFDelAll";
@@ -2526,7 +2526,7 @@ public class frmStructure : Form
             // 
             // btnStWFDelByType
             // 
-            this.btnStWFDelByType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnStWFDelByType.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnStWFDelByType.Location = new System.Drawing.Point(760, 21);
             this.btnStWFDelByType.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnStWFDelByType.Name = "btnStWFDelByType";
@@ -2538,7 +2538,7 @@ public class frmStructure : Form
             // 
             // btnSTWFReadAll
             // 
-            this.btnSTWFReadAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSTWFReadAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSTWFReadAll.Location = new System.Drawing.Point(636, 21);
             this.btnSTWFReadAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnSTWFReadAll.Name = "btnSTWFReadAll";
@@ -2550,7 +2550,7 @@ public class frmStructure : Form
             // 
             // btnSTWFWriteAll
             // 
-            this.btnSTWFWriteAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSTWFWriteAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSTWFWriteAll.Location = new System.Drawing.Point(512, 21);
             this.btnSTWFWriteAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnSTWFWriteAll.Name = "btnSTWFWriteAll";
@@ -2562,7 +2562,7 @@ public class frmStructure : Form
             // 
             // btnStrWFSave
             // 
-            this.btnStrWFSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnStrWFSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnStrWFSave.Location = new System.Drawing.Point(18, 21);
             this.btnStrWFSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnStrWFSave.Name = "btnStrWFSave";
@@ -2574,7 +2574,7 @@ public class frmStructure : Form
             // 
             // btnStrWFDeleteSel
             // 
-            this.btnStrWFDeleteSel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnStrWFDeleteSel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnStrWFDeleteSel.Location = new System.Drawing.Point(141, 21);
             this.btnStrWFDeleteSel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnStrWFDeleteSel.Name = "btnStrWFDeleteSel";
@@ -2611,7 +2611,7 @@ public class frmStructure : Form
             // 
             this.TVStrWF.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll;
             this.TVStrWF.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TVStrWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVStrWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVStrWF.FullRowSelect = true;
             this.TVStrWF.HideSelection = false;
             this.TVStrWF.Location = new System.Drawing.Point(0, 32);
@@ -2626,7 +2626,7 @@ public class frmStructure : Form
             // 
             this.label1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label1.Name = "label1";
@@ -2691,7 +2691,7 @@ public class frmStructure : Form
             // 
             // btnWFItemDelAll
             // 
-            this.btnWFItemDelAll.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemDelAll.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemDelAll.Location = new System.Drawing.Point(388, 21);
             this.btnWFItemDelAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemDelAll.Name = "btnWFItemDelAll";
@@ -2703,7 +2703,7 @@ public class frmStructure : Form
             // 
             // btnWFItemsWrite
             // 
-            this.btnWFItemsWrite.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemsWrite.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemsWrite.Location = new System.Drawing.Point(18, 21);
             this.btnWFItemsWrite.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemsWrite.Name = "btnWFItemsWrite";
@@ -2715,7 +2715,7 @@ public class frmStructure : Form
             // 
             // btnWFItemsRead
             // 
-            this.btnWFItemsRead.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemsRead.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemsRead.Location = new System.Drawing.Point(141, 21);
             this.btnWFItemsRead.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemsRead.Name = "btnWFItemsRead";
@@ -2727,7 +2727,7 @@ public class frmStructure : Form
             // 
             // btnWFItemDelByWF
             // 
-            this.btnWFItemDelByWF.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemDelByWF.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemDelByWF.Location = new System.Drawing.Point(265, 21);
             this.btnWFItemDelByWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemDelByWF.Name = "btnWFItemDelByWF";
@@ -2777,7 +2777,7 @@ public class frmStructure : Form
             // 
             this.label18.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label18.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label18.Location = new System.Drawing.Point(0, 0);
             this.label18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label18.Name = "label18";
@@ -2828,7 +2828,7 @@ public class frmStructure : Form
             // 
             this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label2.Location = new System.Drawing.Point(0, 0);
             this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label2.Name = "label2";
@@ -2879,7 +2879,7 @@ public class frmStructure : Form
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label17.Location = new System.Drawing.Point(29, 270);
             this.label17.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label17.Name = "label17";
@@ -2890,7 +2890,7 @@ public class frmStructure : Form
             // 
             // btnWFItemAdd
             // 
-            this.btnWFItemAdd.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemAdd.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemAdd.Location = new System.Drawing.Point(24, 43);
             this.btnWFItemAdd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemAdd.Name = "btnWFItemAdd";
@@ -2903,7 +2903,7 @@ public class frmStructure : Form
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label24.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label24.Location = new System.Drawing.Point(28, 215);
             this.label24.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label24.Name = "label24";
@@ -2914,7 +2914,7 @@ public class frmStructure : Form
             // 
             // btnWFItemDown
             // 
-            this.btnWFItemDown.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemDown.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemDown.Location = new System.Drawing.Point(24, 180);
             this.btnWFItemDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemDown.Name = "btnWFItemDown";
@@ -2926,7 +2926,7 @@ public class frmStructure : Form
             // 
             // btnWFItemAddGrp
             // 
-            this.btnWFItemAddGrp.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemAddGrp.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemAddGrp.Location = new System.Drawing.Point(24, 75);
             this.btnWFItemAddGrp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemAddGrp.Name = "btnWFItemAddGrp";
@@ -2938,7 +2938,7 @@ public class frmStructure : Form
             // 
             // btnWFItemUpDate
             // 
-            this.btnWFItemUpDate.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemUpDate.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemUpDate.Location = new System.Drawing.Point(24, 490);
             this.btnWFItemUpDate.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemUpDate.Name = "btnWFItemUpDate";
@@ -2950,7 +2950,7 @@ public class frmStructure : Form
             // 
             // btnWFItemRemove
             // 
-            this.btnWFItemRemove.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemRemove.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemRemove.Location = new System.Drawing.Point(24, 110);
             this.btnWFItemRemove.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemRemove.Name = "btnWFItemRemove";
@@ -2962,7 +2962,7 @@ public class frmStructure : Form
             // 
             // btnWFItemRemoveAll
             // 
-            this.btnWFItemRemoveAll.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemRemoveAll.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemRemoveAll.Location = new System.Drawing.Point(24, 455);
             this.btnWFItemRemoveAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemRemoveAll.Name = "btnWFItemRemoveAll";
@@ -2983,7 +2983,7 @@ public class frmStructure : Form
             // 
             // btnWFItemUp
             // 
-            this.btnWFItemUp.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemUp.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemUp.Location = new System.Drawing.Point(24, 147);
             this.btnWFItemUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemUp.Name = "btnWFItemUp";
@@ -3004,7 +3004,7 @@ public class frmStructure : Form
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label12.Location = new System.Drawing.Point(28, 318);
             this.label12.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label12.Name = "label12";
@@ -3016,7 +3016,7 @@ public class frmStructure : Form
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label13.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label13.Location = new System.Drawing.Point(28, 233);
             this.label13.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label13.Name = "label13";
@@ -3045,7 +3045,7 @@ public class frmStructure : Form
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label14.Location = new System.Drawing.Point(28, 370);
             this.label14.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label14.Name = "label14";
@@ -3058,7 +3058,7 @@ public class frmStructure : Form
             // 
             this.TVWFItemsSelItems.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll;
             this.TVWFItemsSelItems.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TVWFItemsSelItems.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWFItemsSelItems.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWFItemsSelItems.HideSelection = false;
             this.TVWFItemsSelItems.Location = new System.Drawing.Point(0, 32);
             this.TVWFItemsSelItems.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -3072,7 +3072,7 @@ public class frmStructure : Form
             // 
             this.label3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label3.Location = new System.Drawing.Point(0, 0);
             this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label3.Name = "label3";
@@ -3125,7 +3125,7 @@ public class frmStructure : Form
             // 
             // btnQtySave
             // 
-            this.btnQtySave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnQtySave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnQtySave.Location = new System.Drawing.Point(388, 21);
             this.btnQtySave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnQtySave.Name = "btnQtySave";
@@ -3138,7 +3138,7 @@ public class frmStructure : Form
             // btnQtyExit
             // 
             this.btnQtyExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnQtyExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnQtyExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnQtyExit.Location = new System.Drawing.Point(1382, 21);
             this.btnQtyExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnQtyExit.Name = "btnQtyExit";
@@ -3150,7 +3150,7 @@ public class frmStructure : Form
             // 
             // btnQtyDelByWF
             // 
-            this.btnQtyDelByWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnQtyDelByWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnQtyDelByWF.Location = new System.Drawing.Point(512, 21);
             this.btnQtyDelByWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnQtyDelByWF.Name = "btnQtyDelByWF";
@@ -3174,7 +3174,7 @@ public class frmStructure : Form
             // 
             // btnQtyReadH
             // 
-            this.btnQtyReadH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnQtyReadH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnQtyReadH.Location = new System.Drawing.Point(636, 21);
             this.btnQtyReadH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnQtyReadH.Name = "btnQtyReadH";
@@ -3186,7 +3186,7 @@ public class frmStructure : Form
             // 
             // btnQtyWriteH
             // 
-            this.btnQtyWriteH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnQtyWriteH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnQtyWriteH.Location = new System.Drawing.Point(760, 21);
             this.btnQtyWriteH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnQtyWriteH.Name = "btnQtyWriteH";
@@ -3223,7 +3223,7 @@ public class frmStructure : Form
             // 
             this.TVItemQty.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll;
             this.TVItemQty.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TVItemQty.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVItemQty.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVItemQty.FullRowSelect = true;
             this.TVItemQty.HideSelection = false;
             this.TVItemQty.Location = new System.Drawing.Point(0, 32);
@@ -3238,7 +3238,7 @@ public class frmStructure : Form
             // 
             this.label16.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label16.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label16.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label16.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label16.Location = new System.Drawing.Point(0, 0);
             this.label16.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label16.Name = "label16";

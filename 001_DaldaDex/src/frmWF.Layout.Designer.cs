@@ -341,7 +341,7 @@ namespace DaldaDex
             this.TC.Controls.Add(this.tabRangeItems);
             this.TC.Controls.Add(this.tabStripChart);
             this.TC.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TC.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TC.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TC.Location = new System.Drawing.Point(0, 24);
             this.TC.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.TC.Name = "TC";
@@ -399,7 +399,7 @@ namespace DaldaDex
             // 
             // btnRangeWFMerge
             // 
-            this.btnRangeWFMerge.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRangeWFMerge.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnRangeWFMerge.Location = new System.Drawing.Point(849, 23);
             this.btnRangeWFMerge.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnRangeWFMerge.Name = "btnRangeWFMerge";
@@ -411,7 +411,7 @@ namespace DaldaDex
             // 
             // btnWFCHReadAll
             // 
-            this.btnWFCHReadAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFCHReadAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFCHReadAll.Location = new System.Drawing.Point(478, 23);
             this.btnWFCHReadAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFCHReadAll.Name = "btnWFCHReadAll";
@@ -423,7 +423,7 @@ namespace DaldaDex
             // 
             // btnWFRangeExit
             // 
-            this.btnWFRangeExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFRangeExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFRangeExit.Location = new System.Drawing.Point(1214, 23);
             this.btnWFRangeExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFRangeExit.Name = "btnWFRangeExit";
@@ -435,7 +435,7 @@ namespace DaldaDex
             // 
             // btnWFCHShowAll
             // 
-            this.btnWFCHShowAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFCHShowAll.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFCHShowAll.Location = new System.Drawing.Point(726, 23);
             this.btnWFCHShowAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFCHShowAll.Name = "btnWFCHShowAll";
@@ -447,7 +447,7 @@ namespace DaldaDex
             // 
             // btnWriteFile
             // 
-            this.btnWriteFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWriteFile.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWriteFile.Location = new System.Drawing.Point(602, 23);
             this.btnWriteFile.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWriteFile.Name = "btnWriteFile";
@@ -459,7 +459,7 @@ namespace DaldaDex
             // 
             // btnWFCHSave
             // 
-            this.btnWFCHSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFCHSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFCHSave.Location = new System.Drawing.Point(231, 23);
             this.btnWFCHSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFCHSave.Name = "btnWFCHSave";
@@ -471,7 +471,7 @@ namespace DaldaDex
             // 
             // button3
             // 
-            this.button3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.button3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.button3.Location = new System.Drawing.Point(355, 23);
             this.button3.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.button3.Name = "button3";
@@ -502,7 +502,7 @@ namespace DaldaDex
             // 
             this.TVWFCH.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVWFCH.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVWFCH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWFCH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWFCH.FullRowSelect = true;
             this.TVWFCH.HideSelection = false;
             this.TVWFCH.Location = new System.Drawing.Point(0, 32);
@@ -517,7 +517,7 @@ namespace DaldaDex
             // 
             this.label5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label5.Location = new System.Drawing.Point(0, 0);
             this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label5.Name = "label5";
@@ -653,7 +653,7 @@ namespace DaldaDex
             // 
             this.label18.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label18.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label18.Location = new System.Drawing.Point(0, 0);
             this.label18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label18.Name = "label18";
@@ -697,7 +697,7 @@ namespace DaldaDex
             // 
             this.label3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label3.Location = new System.Drawing.Point(0, 0);
             this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label3.Name = "label3";
@@ -740,7 +740,7 @@ namespace DaldaDex
             // 
             // btnWFItemAddGrp
             // 
-            this.btnWFItemAddGrp.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemAddGrp.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemAddGrp.Location = new System.Drawing.Point(9, 82);
             this.btnWFItemAddGrp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemAddGrp.Name = "btnWFItemAddGrp";
@@ -753,7 +753,7 @@ namespace DaldaDex
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label4.Location = new System.Drawing.Point(13, 291);
             this.label4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label4.Name = "label4";
@@ -765,7 +765,7 @@ namespace DaldaDex
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label2.Location = new System.Drawing.Point(12, 239);
             this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label2.Name = "label2";
@@ -776,7 +776,7 @@ namespace DaldaDex
             // 
             // btnWFItemAdd
             // 
-            this.btnWFItemAdd.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemAdd.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemAdd.Location = new System.Drawing.Point(9, 46);
             this.btnWFItemAdd.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemAdd.Name = "btnWFItemAdd";
@@ -788,7 +788,7 @@ namespace DaldaDex
             // 
             // btnWFItemUp
             // 
-            this.btnWFItemUp.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemUp.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemUp.Location = new System.Drawing.Point(9, 152);
             this.btnWFItemUp.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemUp.Name = "btnWFItemUp";
@@ -801,7 +801,7 @@ namespace DaldaDex
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label23.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label23.Location = new System.Drawing.Point(13, 406);
             this.label23.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label23.Name = "label23";
@@ -812,7 +812,7 @@ namespace DaldaDex
             // 
             // btnWFItemRemove
             // 
-            this.btnWFItemRemove.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemRemove.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemRemove.Location = new System.Drawing.Point(9, 117);
             this.btnWFItemRemove.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemRemove.Name = "btnWFItemRemove";
@@ -845,7 +845,7 @@ namespace DaldaDex
             // 
             // btnWFItemRemoveAll
             // 
-            this.btnWFItemRemoveAll.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemRemoveAll.Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemRemoveAll.Location = new System.Drawing.Point(9, 485);
             this.btnWFItemRemoveAll.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemRemoveAll.Name = "btnWFItemRemoveAll";
@@ -857,7 +857,7 @@ namespace DaldaDex
             // 
             // btnWFItemDown
             // 
-            this.btnWFItemDown.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnWFItemDown.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnWFItemDown.Location = new System.Drawing.Point(9, 188);
             this.btnWFItemDown.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnWFItemDown.Name = "btnWFItemDown";
@@ -886,7 +886,7 @@ namespace DaldaDex
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label14.Location = new System.Drawing.Point(13, 347);
             this.label14.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label14.Name = "label14";
@@ -898,7 +898,7 @@ namespace DaldaDex
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label15.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label15.Location = new System.Drawing.Point(18, 258);
             this.label15.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label15.Name = "label15";
@@ -920,7 +920,7 @@ namespace DaldaDex
             // 
             this.TVWFItemsSelItems.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVWFItemsSelItems.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVWFItemsSelItems.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWFItemsSelItems.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWFItemsSelItems.HideSelection = false;
             this.TVWFItemsSelItems.Location = new System.Drawing.Point(0, 32);
             this.TVWFItemsSelItems.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -934,7 +934,7 @@ namespace DaldaDex
             // 
             this.label9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label9.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label9.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label9.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label9.Location = new System.Drawing.Point(0, 0);
             this.label9.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label9.Name = "label9";
@@ -983,7 +983,7 @@ namespace DaldaDex
             // 
             // btnIQChAddZero
             // 
-            this.btnIQChAddZero.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChAddZero.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChAddZero.Location = new System.Drawing.Point(889, 19);
             this.btnIQChAddZero.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChAddZero.Name = "btnIQChAddZero";
@@ -995,7 +995,7 @@ namespace DaldaDex
             // 
             // btnIQChSave
             // 
-            this.btnIQChSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChSave.Location = new System.Drawing.Point(765, 19);
             this.btnIQChSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChSave.Name = "btnIQChSave";
@@ -1007,7 +1007,7 @@ namespace DaldaDex
             // 
             // btnIQChDelSWF
             // 
-            this.btnIQChDelSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChDelSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChDelSWF.Location = new System.Drawing.Point(518, 18);
             this.btnIQChDelSWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChDelSWF.Name = "btnIQChDelSWF";
@@ -1019,7 +1019,7 @@ namespace DaldaDex
             // 
             // btnIQChDelSWFSI
             // 
-            this.btnIQChDelSWFSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChDelSWFSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChDelSWFSI.Location = new System.Drawing.Point(641, 19);
             this.btnIQChDelSWFSI.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChDelSWFSI.Name = "btnIQChDelSWFSI";
@@ -1031,7 +1031,7 @@ namespace DaldaDex
             // 
             // btnIQChWriteSWFSI
             // 
-            this.btnIQChWriteSWFSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChWriteSWFSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChWriteSWFSI.Location = new System.Drawing.Point(394, 19);
             this.btnIQChWriteSWFSI.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChWriteSWFSI.Name = "btnIQChWriteSWFSI";
@@ -1043,7 +1043,7 @@ namespace DaldaDex
             // 
             // btnIQChReadSWFSI
             // 
-            this.btnIQChReadSWFSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChReadSWFSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChReadSWFSI.Location = new System.Drawing.Point(270, 19);
             this.btnIQChReadSWFSI.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChReadSWFSI.Name = "btnIQChReadSWFSI";
@@ -1055,7 +1055,7 @@ namespace DaldaDex
             // 
             // btnIQChWriteSWF
             // 
-            this.btnIQChWriteSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChWriteSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChWriteSWF.Location = new System.Drawing.Point(147, 19);
             this.btnIQChWriteSWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChWriteSWF.Name = "btnIQChWriteSWF";
@@ -1067,7 +1067,7 @@ namespace DaldaDex
             // 
             // btnIQChReadSWF
             // 
-            this.btnIQChReadSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQChReadSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQChReadSWF.Location = new System.Drawing.Point(23, 19);
             this.btnIQChReadSWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQChReadSWF.Name = "btnIQChReadSWF";
@@ -1079,7 +1079,7 @@ namespace DaldaDex
             // 
             // btnIQCHStripChart
             // 
-            this.btnIQCHStripChart.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQCHStripChart.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQCHStripChart.Location = new System.Drawing.Point(1012, 19);
             this.btnIQCHStripChart.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQCHStripChart.Name = "btnIQCHStripChart";
@@ -1109,7 +1109,7 @@ namespace DaldaDex
             // 
             this.TVWFbyCH.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVWFbyCH.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVWFbyCH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVWFbyCH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVWFbyCH.FullRowSelect = true;
             this.TVWFbyCH.HideSelection = false;
             this.TVWFbyCH.Location = new System.Drawing.Point(0, 0);
@@ -1169,7 +1169,7 @@ namespace DaldaDex
             // 
             // btnIQLBDDelSI
             // 
-            this.btnIQLBDDelSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQLBDDelSI.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQLBDDelSI.Location = new System.Drawing.Point(623, 27);
             this.btnIQLBDDelSI.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQLBDDelSI.Name = "btnIQLBDDelSI";
@@ -1181,7 +1181,7 @@ namespace DaldaDex
             // 
             // btnIQLBDDelSWF
             // 
-            this.btnIQLBDDelSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQLBDDelSWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQLBDDelSWF.Location = new System.Drawing.Point(747, 27);
             this.btnIQLBDDelSWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQLBDDelSWF.Name = "btnIQLBDDelSWF";
@@ -1193,7 +1193,7 @@ namespace DaldaDex
             // 
             // btnIQLBDWrite
             // 
-            this.btnIQLBDWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQLBDWrite.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQLBDWrite.Location = new System.Drawing.Point(376, 28);
             this.btnIQLBDWrite.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQLBDWrite.Name = "btnIQLBDWrite";
@@ -1205,7 +1205,7 @@ namespace DaldaDex
             // 
             // btnIQLBDRead
             // 
-            this.btnIQLBDRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQLBDRead.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQLBDRead.Location = new System.Drawing.Point(499, 28);
             this.btnIQLBDRead.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQLBDRead.Name = "btnIQLBDRead";
@@ -1217,7 +1217,7 @@ namespace DaldaDex
             // 
             // btnIQLBDSave
             // 
-            this.btnIQLBDSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIQLBDSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnIQLBDSave.Location = new System.Drawing.Point(252, 28);
             this.btnIQLBDSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnIQLBDSave.Name = "btnIQLBDSave";
@@ -1230,7 +1230,7 @@ namespace DaldaDex
             // cmdExit
             // 
             this.cmdExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cmdExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmdExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmdExit.Location = new System.Drawing.Point(870, 27);
             this.cmdExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.cmdExit.Name = "cmdExit";
@@ -1260,7 +1260,7 @@ namespace DaldaDex
             // 
             this.TVLBDWF.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVLBDWF.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVLBDWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVLBDWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVLBDWF.FullRowSelect = true;
             this.TVLBDWF.HideSelection = false;
             this.TVLBDWF.Location = new System.Drawing.Point(0, 0);
@@ -1346,7 +1346,7 @@ namespace DaldaDex
             // 
             this.TVRangeWFSS.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TVRangeWFSS.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.TVRangeWFSS.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TVRangeWFSS.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.TVRangeWFSS.FullRowSelect = true;
             this.TVRangeWFSS.HideSelection = false;
             this.TVRangeWFSS.Location = new System.Drawing.Point(0, 32);
@@ -1361,7 +1361,7 @@ namespace DaldaDex
             // 
             this.label7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label7.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label7.Location = new System.Drawing.Point(0, 0);
             this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label7.Name = "label7";
@@ -1428,7 +1428,7 @@ namespace DaldaDex
             // 
             this.label8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label8.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label8.Location = new System.Drawing.Point(0, 0);
             this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label8.Name = "label8";
@@ -1484,7 +1484,7 @@ namespace DaldaDex
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label10.Location = new System.Drawing.Point(768, 2);
             this.label10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label10.Name = "label10";
@@ -1495,7 +1495,7 @@ namespace DaldaDex
             // 
             // btnSCItem
             // 
-            this.btnSCItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSCItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSCItem.Location = new System.Drawing.Point(642, 22);
             this.btnSCItem.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnSCItem.Name = "btnSCItem";
@@ -1508,7 +1508,7 @@ namespace DaldaDex
             // lblItem
             // 
             this.lblItem.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblItem.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblItem.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblItem.Location = new System.Drawing.Point(765, 23);
             this.lblItem.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblItem.Name = "lblItem";
@@ -1519,7 +1519,7 @@ namespace DaldaDex
             // 
             // btnSCWF
             // 
-            this.btnSCWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSCWF.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSCWF.Location = new System.Drawing.Point(27, 22);
             this.btnSCWF.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnSCWF.Name = "btnSCWF";

@@ -467,10 +467,10 @@ namespace DaldaDex
                             {
                                 xNo = "501",
                                 xName = "KX-General",
-                                Size = (double) 0.2,
-                                Oritentation = (double) 0,
-                                dX = (double) 0,
-                                dY = (double) 0,
+                                Size = 0.2,
+                                Oritentation = 0,
+                                dX = 0,
+                                dY = 0,
                                 Precision = "0.0",
                                 HorAln = "Left",
                                 VerAln = "Bot",
@@ -486,70 +486,70 @@ namespace DaldaDex
                 if (!CheckFontName("KX-Linear"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "502", xName = "KX-Linear", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-"}
+                        new gPTMFont { xNo = "502", xName = "KX-Linear", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-"}
                         );
                 }
 
                 if (!CheckFontName("KX-Hor Width"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "503", xName = "KX-Hor Width", Size = (double) 0.2, Oritentation = (double) 0, dX = (double)0, dY = (double)0, Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "503", xName = "KX-Hor Width", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-% Slope"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "511", xName = "KX-% Slope", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "511", xName = "KX-% Slope", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-Side-Slope"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "512", xName = "KX-Side-Slope", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0", HorAln = "Left", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "512", xName = "KX-Side-Slope", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0", HorAln = "Left", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-Slope"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "513", xName = "KX-Slope", Size = (double)0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0", HorAln = "Left", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "513", xName = "KX-Slope", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0", HorAln = "Left", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-Leader"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "521", xName = "KX-Leader", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Left", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "521", xName = "KX-Leader", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Left", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-BTR"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "522", xName = "KX-BTR", Size = (double) 0.2, Oritentation = (double) 90, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Left", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "522", xName = "KX-BTR", Size = 0.2, Oritentation = 90, dX = 0, dY = 0, Precision = "0.00", HorAln = "Left", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-Data Block Area"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "531", xName = "KX-Data Block Area", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.000", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "531", xName = "KX-Data Block Area", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0.000", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-Data Block CH"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "532", xName = "KX-Data Block CH", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "CH : ", Suffix = " Mt", Seprator = "-" }
+                        new gPTMFont { xNo = "532", xName = "KX-Data Block CH", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, Precision = "0.", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "CH : ", Suffix = " Mt", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("KX-Data Block Title"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "533", xName = "KX-Data Block Title", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, 
+                        new gPTMFont { xNo = "533", xName = "KX-Data Block Title", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, 
                             Precision = "0", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
@@ -557,7 +557,7 @@ namespace DaldaDex
                 if (!CheckFontName("KX-Verticals"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "541", xName = "KX-Verticals", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, 
+                        new gPTMFont { xNo = "541", xName = "KX-Verticals", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, 
                             Precision = "0", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
@@ -565,14 +565,14 @@ namespace DaldaDex
                 if (!CheckFontName("KX-Variable"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "542", xName = "KX-Variable", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, 
+                        new gPTMFont { xNo = "542", xName = "KX-Variable", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, 
                             Precision = "0.0", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
                 if (!CheckFontName("KX-ASD"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "551", xName = "KX-ASD", Size = (double)0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, 
+                        new gPTMFont { xNo = "551", xName = "KX-ASD", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, 
                             Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
@@ -580,7 +580,7 @@ namespace DaldaDex
                 if (!CheckFontName("KX-RL Chart"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "552", xName = "KX-RL Chart", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, 
+                        new gPTMFont { xNo = "552", xName = "KX-RL Chart", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, 
                             Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
@@ -588,7 +588,7 @@ namespace DaldaDex
                 if (!CheckFontName("KX-ASDLoops"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "553", xName = "KX-ASDLoops", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0,
+                        new gPTMFont { xNo = "553", xName = "KX-ASDLoops", Size = 0.2, Oritentation = 0, dX = 0, dY = 0,
                             Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
@@ -596,7 +596,7 @@ namespace DaldaDex
                 if (!CheckFontName("KX-TTR"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "554", xName = "KX-TTR", Size = (double)0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, 
+                        new gPTMFont { xNo = "554", xName = "KX-TTR", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, 
                             Precision = "0.00", HorAln = "Center", VerAln = "Bot", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
@@ -608,10 +608,10 @@ namespace DaldaDex
                         {
                             xNo = "100",
                             xName = "LDT-Pt Group",
-                            Size = (double) 1,
-                            Oritentation = (double) 0,
-                            dX = (double) 0,
-                            dY = (double) 0,
+                            Size = 1,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "Center",
                             VerAln = "Center",
@@ -624,20 +624,20 @@ namespace DaldaDex
                 if (!CheckFontName("LDT-Aln Name"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "200", xName = "LDT-Aln Name", Size = (double) 1, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "200", xName = "LDT-Aln Name", Size = 1, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LDT-String"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "300", xName = "LDT-String", Size = (double) 1, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "300", xName = "LDT-String", Size = 1, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
                 if (!CheckFontName("LDT-L Sec1"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "210", xName = "LDT-L Sec1", Size = (double) 1, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "210", xName = "LDT-L Sec1", Size = 1, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "Center", VerAln = "Center", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
@@ -648,10 +648,10 @@ namespace DaldaDex
                         {
                             xNo = "220",
                             xName = "LDT-L Sec2",
-                            Size = (double)1,
-                            Oritentation = (double)0,
-                            dX = (double)0,
-                            dY = (double)0,
+                            Size = 1,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "Center",
                             VerAln = "Center",
@@ -670,10 +670,10 @@ namespace DaldaDex
                         {
                             xNo = "305",
                             xName = "LDT-Plan",
-                            Size = (double)1,
-                            Oritentation = (double)0,
-                            dX = (double)0,
-                            dY = (double)0,
+                            Size = 1,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "Center",
                             VerAln = "Center",
@@ -693,10 +693,10 @@ namespace DaldaDex
                         {
                             xNo = "307",
                             xName = "LDT-HIP CH",
-                            Size = (double)1,
-                            Oritentation = (double)0,
-                            dX = (double)0,
-                            dY = (double)0,
+                            Size = 1,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "Center",
                             VerAln = "Center",
@@ -716,10 +716,10 @@ namespace DaldaDex
                         {
                             xNo = "306",
                             xName = "LDT-HIP St",
-                            Size = (double)1,
-                            Oritentation = (double)0,
-                            dX = (double)0,
-                            dY = (double)0,
+                            Size = 1,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "Center",
                             VerAln = "Center",
@@ -740,10 +740,10 @@ namespace DaldaDex
                         {
                             xNo = "101",
                             xName = "LDT-Pts Text",
-                            Size = (double) 1,
-                            Oritentation = (double) 0,
-                            dX = (double) 0,
-                            dY = (double) 0,
+                            Size = 1,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "Center",
                             VerAln = "Center",
@@ -762,10 +762,10 @@ namespace DaldaDex
                     {
                         xNo = "310",
                         xName = "LDT-Grid-Vol-AvgRL-Ini",
-                        Size = (double)1,
-                        Oritentation = (double)0.785,
-                        dX = (double)0,
-                        dY = (double)0,
+                        Size = 1,
+                        Oritentation = 0.785,
+                        dX = 0,
+                        dY = 0,
                         Precision = "0.00",
                         HorAln = "0",
                         VerAln = "Center",
@@ -782,10 +782,10 @@ namespace DaldaDex
                     {
                         xNo = "311",
                         xName = "LDT-Grid-Vol-AvgRL-Fin",
-                        Size = (double)1,
-                        Oritentation = (double)5.495,
-                        dX = (double)0,
-                        dY = (double)0,
+                        Size = 1,
+                        Oritentation = 5.495,
+                        dX = 0,
+                        dY = 0,
                         Precision = "0.00",
                         HorAln = "0",
                         VerAln = "Center",
@@ -802,10 +802,10 @@ namespace DaldaDex
                         {
                             xNo = "702",
                             xName = "LS-Datum",
-                            Size = (double) 0.2,
-                            Oritentation = (double) 0,
-                            dX = (double) 0,
-                            dY = (double) 0,
+                            Size = 0.2,
+                            Oritentation = 0,
+                            dX = 0,
+                            dY = 0,
                             Precision = "0.00",
                             HorAln = "0",
                             VerAln = "Solid",
@@ -818,70 +818,70 @@ namespace DaldaDex
                 if (!CheckFontName("LS-Title"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "703", xName = "LS-Title", Size = (double) 0.5, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "703", xName = "LS-Title", Size = 0.5, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 6, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-Leader"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "704", xName = "LS-Leader", Size = (double) 0.2, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 3, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "704", xName = "LS-Leader", Size = 0.2, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 3, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-FRL"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "705", xName = "LS-BTR-FRL", Size = (double) 0.2, Oritentation = (double) 90, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 0, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "705", xName = "LS-BTR-FRL", Size = 0.2, Oritentation = 90, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 0, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-OGL"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "706", xName = "LS-BTR-OGL", Size = (double) 0.2, Oritentation = (double) 90, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 2, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "706", xName = "LS-BTR-OGL", Size = 0.2, Oritentation = 90, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 2, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-HorC"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "707", xName = "LS-BTR-HorC", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 1, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "707", xName = "LS-BTR-HorC", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 1, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-VerC"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "708", xName = "LS-BTR-VerC", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 4, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "708", xName = "LS-BTR-VerC", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 4, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-SE-L"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "709", xName = "LS-BTR-SE-L", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 4, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "709", xName = "LS-BTR-SE-L", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 4, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-SE-R"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "710", xName = "LS-BTR-SE-R", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 1, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "710", xName = "LS-BTR-SE-R", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 1, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-SE"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "711", xName = "LS-BTR-SE", Size = (double) 0.3, Oritentation = (double) 0, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 2, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "711", xName = "LS-BTR-SE", Size = 0.3, Oritentation = 0, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 2, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
 
                 if (!CheckFontName("LS-BTR-CH"))
                 {
                     mLst.Add(
-                        new gPTMFont { xNo = "712", xName = "LS-BTR-CH", Size = (double) 0.2, Oritentation = (double) 90, dX = (double) 0, dY = (double) 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 5, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
+                        new gPTMFont { xNo = "712", xName = "LS-BTR-CH", Size = 0.2, Oritentation = 90, dX = 0, dY = 0, Precision = "0.00", HorAln = "0", VerAln = "Solid", Color = 5, Layer = "0", Prefix = "-", Suffix = "-", Seprator = "-" }
                         );
                 }
             }
