@@ -128,8 +128,7 @@ namespace DaldaDex
 
                     // Convert accepts float, int or decimal results; a NULL result
                     // ends up returning 0.
-                    double xRes = Convert.ToDouble(DBComm.ExecuteScalar());
-                    return xRes;
+                    return Convert.ToDouble(DBComm.ExecuteScalar());
                 }
             }
             catch (Exception Ex)

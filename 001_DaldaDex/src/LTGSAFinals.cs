@@ -757,8 +757,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.LTGSAFinal> xLst = new List<LTGSAFinal>();
-                return xLst;
+                return new List<LTGSAFinal>();
             }
         }
 
@@ -771,8 +770,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.LTGSAFinalDetail> xLst = new List<LTGSAFinalDetail>();
-                return xLst;
+                return new List<LTGSAFinalDetail>();
             }
         }
 

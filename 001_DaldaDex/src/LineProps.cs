@@ -692,8 +692,7 @@ namespace DaldaDex
         {
             try
             {
-                List<LineProp> xLst = mLst.FindAll(p => p.xTypeID == xTypeId);
-                return xLst;
+                return mLst.FindAll(p => p.xTypeID == xTypeId);
             }
             catch
             {

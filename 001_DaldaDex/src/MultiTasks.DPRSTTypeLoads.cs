@@ -46,8 +46,7 @@ namespace DaldaDex
             {
                 // An empty list is returned instead of null, so callers can enumerate the result
                 // without a check.
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -70,8 +69,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -92,8 +90,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -114,8 +111,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -136,8 +132,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
 
@@ -159,8 +154,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
 
@@ -182,8 +176,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -205,8 +198,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -227,8 +219,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -249,8 +240,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -271,8 +261,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -293,8 +282,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -315,8 +303,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         /// <summary>
@@ -337,8 +324,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
 
@@ -360,8 +346,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
 
@@ -383,8 +368,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -409,8 +393,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -435,8 +418,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -460,8 +442,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -488,8 +469,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -514,8 +494,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -539,8 +518,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -567,8 +545,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -592,8 +569,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion
@@ -618,8 +594,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<CQBClasses.Task> xdummylist = new List<CQBClasses.Task>();
-                return xdummylist;
+                return new List<CQBClasses.Task>();
             }
         }
         #endregion

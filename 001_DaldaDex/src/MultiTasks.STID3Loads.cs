@@ -36,8 +36,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<Task> lst = new();
-                return lst;
+                return new();
             }
         }
         /// <summary>
@@ -62,8 +61,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<Task> lst = new();
-                return lst;
+                return new();
             }
         }
         /// <summary>
@@ -84,8 +82,7 @@ namespace DaldaDex
             }
             catch
             {
-                List<Task> lst = new();
-                return lst;
+                return new();
             }
         }
         /// <summary>

@@ -129,8 +129,7 @@ namespace DaldaDex
             try
             {
                 // There are no client entries, so callers always get an empty list, never null.
-                List<Processor> L_P = new List<Processor>();
-                return L_P;
+                return new List<Processor>();
             }
             catch
             {

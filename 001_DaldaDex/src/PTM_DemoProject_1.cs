@@ -425,8 +425,7 @@ new CQBClasses.Unit("103107","M3","M3",59)
       {
         // An exception from any reader above discards rows already gathered, so an empty return
         // can mean either no data or a failure part-way.
-        List<CQBClasses.ItemQuantity> QtsL = new List<CQBClasses.ItemQuantity>();
-        return QtsL;
+        return new List<CQBClasses.ItemQuantity>();
       }
     }
     #endregion

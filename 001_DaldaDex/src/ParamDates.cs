@@ -213,8 +213,7 @@ namespace DaldaDex
         {
             try
             {
-                ParamDate xp = mLst.Find(p => p.xName == xName);
-                return xp;
+                return mLst.Find(p => p.xName == xName);
             }
             catch
             {

@@ -406,8 +406,7 @@ namespace DaldaDex
             {
                 // A shallow copy is returned: the list is new, but the MBProject objects are
                 // shared with the cache.
-                List<MBProject> xLst = mLst.ToList();
-                return xLst;
+                return mLst.ToList();
             }
             catch
             {
@@ -418,8 +417,7 @@ namespace DaldaDex
         {
             try
             {
-                List<MBProject> xLst = mLst.FindAll(p => p.xID.Length == 3).ToList();
-                return xLst;
+                return mLst.FindAll(p => p.xID.Length == 3).ToList();
             }
             catch
             {
@@ -430,8 +428,7 @@ namespace DaldaDex
         {
             try
             {
-                List<MBProject> xLst = mLst.FindAll(p=>p.xID.Length==6 && p.xID.Substring(0,3)== xID3).ToList();
-                return xLst;
+                return mLst.FindAll(p=>p.xID.Length==6 && p.xID.Substring(0,3)== xID3).ToList();
             }
             catch
             {
@@ -443,8 +440,7 @@ namespace DaldaDex
         {
             try
             {
-                List<MBProject> xLst = mLst.FindAll(p => p.xID.Length == 6).ToList();
-                return xLst;
+                return mLst.FindAll(p => p.xID.Length == 6).ToList();
             }
             catch
             {

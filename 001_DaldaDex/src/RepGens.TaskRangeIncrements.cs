@@ -407,8 +407,7 @@ namespace DaldaDex
         static double xIntQtyCH(double xCHFrom, double xCHTo, double xNCHFrom, double xNCHTo, double xQty)
         {
             // quantity is spread evenly over the chainage, so take the share of the new span
-            double newQty = xQty * (xNCHTo - xNCHFrom) / (xCHTo - xCHFrom);
-            return newQty;
+            return xQty * (xNCHTo - xNCHFrom) / (xCHTo - xCHFrom);
         }
 
         internal static bool xGetQtyAndLenInDateRange(List<Task> xLstTask, string xCompName, double xDBDateStart, double xDBDateTo, out double xQuantity, out double xLength)

@@ -632,8 +632,7 @@ namespace DaldaDex
         {
             try
             {
-                List<ResComposition> xLst = (from p in mLst.FindAll(p => p.xPResID == xPResID) orderby p.xSeqNo select p).ToList();
-                return xLst;
+                return (from p in mLst.FindAll(p => p.xPResID == xPResID) orderby p.xSeqNo select p).ToList();
             }
             catch
             {

@@ -164,8 +164,7 @@ namespace DaldaDex
         {
             try
             {
-                var p = mLst.ToList();
-                return p;
+                return mLst.ToList();
             }
             catch { return new List<ResRate>(); }
         }

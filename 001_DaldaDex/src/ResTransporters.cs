@@ -493,8 +493,7 @@ namespace DaldaDex
             try
             {
                 // Returns the matching items themselves, not copies.
-                var xTemp = mLst.FindAll(p => p.xResTransID == xTransporterID);
-                return xTemp;
+                return mLst.FindAll(p => p.xResTransID == xTransporterID);
             }
             catch { return new List<ResTransporter> { }; }
         }

@@ -369,8 +369,7 @@
             {
                 try
                 {
-                    List<string> xLst = (from p in mLst.FindAll(p => p.xID.Length == 9 && (p.xID.Substring(0, 6) == xGroupID6)) select p.xID).ToList();
-                    return xLst;
+                    return (from p in mLst.FindAll(p => p.xID.Length == 9 && (p.xID.Substring(0, 6) == xGroupID6)) select p.xID).ToList();
                 }
                 catch { return new List<string>(); }
             }
@@ -425,8 +424,7 @@
                 {
                     // Unlike xGetByID, this returns null when the ID is absent. It returns an
                     // empty Resource only when an exception occurs.
-                    Resource xRes = mLst.Find(p => p.xID == xID);
-                    return xRes;
+                    return mLst.Find(p => p.xID == xID);
                 }
                 catch { return new Resource(); }
             }
@@ -493,8 +491,7 @@
                     // Only the argument is trimmed here, not the stored name. A stored name with
                     // surrounding spaces never matches in this overload or in
                     // xGetIDFromName(string).
-                    Resource? xRes = mLst.Find(p => p.xName.ToLower() == xName.ToLower().Trim());
-                    return xRes;
+                    return mLst.Find(p => p.xName.ToLower() == xName.ToLower().Trim());
                 }
                 catch { return null; }
             }
@@ -547,8 +544,7 @@
                 {
                     // Names come back in catalogue order, not in the order of xLstID, and IDs not
                     // found are skipped, so positions do not line up with the input.
-                    List<string> xLst = (from p in mLst.FindAll(p => xLstID.Contains(p.xID) == true) select p.xName).ToList();
-                    return xLst;
+                    return (from p in mLst.FindAll(p => xLstID.Contains(p.xID) == true) select p.xName).ToList();
                 }
                 catch { return new List<string>(); }
             }
@@ -718,8 +714,7 @@
                     {
                         return "-";
                     }
-                    string xUnit = Units.xGetNameFromID(yRes.xUnitID);
-                    return xUnit;
+                    return Units.xGetNameFromID(yRes.xUnitID);
                 }
                 catch { return ""; }
             }
@@ -729,8 +724,7 @@
                 {
                     // Unlike the other lookups, a failure here shows a message box to the user
                     // rather than failing silently.
-                    List<string> xlst = (from p in mLst.FindAll(p => p.xID.Length == 9 && (p.xID.Substring(0, 6) == xID6)) select p.xID).ToList();
-                    return xlst;
+                    return (from p in mLst.FindAll(p => p.xID.Length == 9 && (p.xID.Substring(0, 6) == xID6)) select p.xID).ToList();
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); return new List<string>(); }
             }

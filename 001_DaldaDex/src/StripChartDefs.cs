@@ -289,8 +289,7 @@ namespace DaldaDex
         {
             try
             {
-                var xLst = (from p in mLst orderby p.xID select p).ToList();
-                return xLst;
+                return (from p in mLst orderby p.xID select p).ToList();
             }
             catch { return new List<StripChartDef>(); }
         }

@@ -345,8 +345,7 @@ namespace DaldaDex
         {
             try
             {
-                var tmp = mLst.ToList();
-                return tmp;
+                return mLst.ToList();
             }
             catch (Exception)
             {
