@@ -45,7 +45,7 @@ namespace DaldaDex
                     Create(DBServerConnMaster, lstCQUsers[i], NodeCreateLogIn, xSendEMail);
 
                 }
-                MBUser xGuest = new MBUser("100", "CQGUEST", "-", "-", "-", "-", "-", "<GUEST_PASSWORD>");
+                MBUser xGuest = new MBUser("100", "CQGUEST", "-", "-", "-", "-", "-", System.Configuration.ConfigurationManager.AppSettings["GuestLoginPassword"]);
                 Create(DBServerConnMaster, xGuest, NodeCreateLogIn, xSendEMail);
 
                 Users.xUpdateAllPassword(DBCQMasterConn);
