@@ -23,7 +23,8 @@ namespace DaldaDex
         /// <summary>
         /// Drops every "cq_" login except the current user's own, then recreates one login per user
         /// plus the guest login with fresh passwords. Passwords are stored through
-        /// xUpdateAllPassword only after every login has been created.
+        /// xUpdateAllPassword only after every login has been created; a user whose login could
+        /// not be created keeps its old password.
         /// </summary>
         public static bool CreateAll(SqlConnection DBServerConnMaster, SqlConnection DBCQMasterConn, TreeNode xNodeLog, bool xSendEMail)
         {
@@ -40,9 +41,11 @@ namespace DaldaDex
                 for (int i = 0; i < lstCQUsers.Count; i++)
                 {
                     // The new password is set on the user object before Create, so both the login
-                    // and the later bulk update use the same value.
+                    // and the later bulk update use the same value; a user whose login is not
+                    // created keeps its old password.
+                    string xOldPW = lstCQUsers[i].xPassword;
                     lstCQUsers[i].xPassword = Users.xCreatePW();
-                    Create(DBServerConnMaster, lstCQUsers[i], NodeCreateLogIn, xSendEMail);
+                    if (!Create(DBServerConnMaster, lstCQUsers[i], NodeCreateLogIn, xSendEMail)) lstCQUsers[i].xPassword = xOldPW;
 
                 }
                 MBUser xGuest = new MBUser("100", "CQGUEST", "-", "-", "-", "-", "-", System.Configuration.ConfigurationManager.AppSettings["GuestLoginPassword"]);
