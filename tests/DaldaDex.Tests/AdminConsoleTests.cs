@@ -148,6 +148,28 @@ namespace DaldaDex.Tests
             finally { xServer.Stop(); }
         }
 
+        // Re-Create Logins (LogIns.CreateAll) keeps the connected user's own login; its stored password still logs in.
+        [Fact]
+        public void RecreateLoginsKeepsTheStoredPasswordOfTheKeptLogin()
+        {
+            Admin();
+            MBUser xU = AddUser(new frmAdmin1(), "-");
+            string xPW = xU.xPassword;
+            using (SqlConnection xSer = new SqlConnection(GVar.ConnString.ServerMaster))
+            using (SqlConnection xCQM = new SqlConnection(GVar.ConnString.CQMaster))
+            {
+                xSer.Open();
+                xCQM.Open();
+                GVar.ConnString.mUserName = xU.xName;
+                Answer(() => LogIns.CreateAll(xSer, xCQM, new TreeNode(), false));
+                GVar.ConnString.mUserName = "sa";
+                Users.DownLoad(xCQM);
+            }
+            Users.xGetByID(xU.xID, out xU);
+            Assert.Equal(xPW, xU.xPassword);
+            Assert.True(LogsIn(xU.xName, xU.xPassword));
+        }
+
         // Users > Delete drops the user's login and its MyBook user; Users > Write Group writes the group's file into
         // the project folder the settings name (GVar.Path.Drive as the program starts).
         [Fact]
