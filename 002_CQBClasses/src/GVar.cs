@@ -772,8 +772,8 @@ namespace CQBClasses
                 {
                     DB_IPAddress = "203.0.113.10";
                     DBName = "CQ_KXPRJ";
-                    mUserName = "KX_EndUser";
-                    Password = "<password>";
+                    mUserName = System.Configuration.ConfigurationManager.AppSettings["KXEndUserName"];
+                    Password = System.Configuration.ConfigurationManager.AppSettings["KXEndUserPassword"];
                     return "Data Source=" + DB_IPAddress + " ;Network Library=DBMSSOCN;Initial Catalog=" +
                           DBName + "; User ID=" + mUserName + "; Password = " + Password + ";Connection Timeout=30;";
                 }
@@ -789,8 +789,8 @@ namespace CQBClasses
                 get
                 {
                     DBName = "CQ_KXPRJ";
-                    mUserName = "KX_EndUser";
-                    Password = "<password>";
+                    mUserName = System.Configuration.ConfigurationManager.AppSettings["KXEndUserName"];
+                    Password = System.Configuration.ConfigurationManager.AppSettings["KXEndUserPassword"];
                     return "Server=tcp:dbserver.example,1433;Initial Catalog=" + DBName +
                         ";Persist Security Info=False;User ID=" + mUserName + ";Password=" + Password + ";MultipleActiveResultSets=False;Encrypt=True;TrustServerCertificate=False;Connection Timeout=30;";
                 }
@@ -806,8 +806,8 @@ namespace CQBClasses
                 {
                     DB_IPAddress = "203.0.113.11";
                     DBName = "CQ_KXPRJ";
-                    mUserName = "KX_EndUser";
-                    Password = "<password>";
+                    mUserName = System.Configuration.ConfigurationManager.AppSettings["KXEndUserName"];
+                    Password = System.Configuration.ConfigurationManager.AppSettings["KXEndUserPassword"];
                     return "Data Source=" + DB_IPAddress + " ;Network Library=DBMSSOCN;Initial Catalog=" +
                           DBName + "; User ID=" + mUserName + "; Password = " + Password + ";Connection Timeout=30;";
                 }
