@@ -916,7 +916,7 @@ namespace CQBClasses
             /// The sender is created once, when GVar.Admin is first accessed. It is set up for SMTP
             /// port 587 with a 30 second timeout, and the final flag is passed as true.
             /// </summary>
-            public static EmailSender CQEmailSender = new EmailSender("sender@mail.example", "<app-password>", 587, "smtp.gmail.com", 30, true);
+            public static EmailSender CQEmailSender = new EmailSender(System.Configuration.ConfigurationManager.AppSettings["MailSender"], System.Configuration.ConfigurationManager.AppSettings["MailSenderPassword"], 587, "smtp.gmail.com", 30, true);
         }
     }
 
