@@ -521,8 +521,8 @@ namespace DaldaDex
                     if (xStr != null)
                     {
                         string[] Rec = xStr.Split(',');
-                        // For a "'-0" line xKM is not parsed and keeps the value from the line
-                        // before, so the duplicate check below compares against that kilometre.
+                        // A "'-0" line is not parsed; a stretch-before-zero line takes kilometre -1,
+                        // the kilometre the duplicate check below compares against.
                         if (Rec[0] != "'-0")
                             if (!double.TryParse(Rec[0], out xKM))
                             {
@@ -534,6 +534,8 @@ namespace DaldaDex
                             MessageBox.Show("InValid Mtr");
                             return false;
                         }
+                        if (Rec[0] == "-0" || Rec[0] == "'-0")
+                            xKM = -1;
 
                         // Repeated kilometres keep their first line.
                         if (!mLst.Exists(p => p.xWFID3 == WFID3 && p.xKMNo == xKM))
@@ -633,6 +635,8 @@ namespace DaldaDex
                                 MessageBox.Show("InValid Mtr");
                                 return false;
                             }
+                            if (Rec[1] == "-0" || Rec[1] == "'-0")
+                                xKM = -1;
 
                             if (!xLstKM.Exists(p => p.xWFID3 == WF.xID && p.xKMNo == xKM))
                             {
