@@ -169,6 +169,22 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmPrj_AlnWF: KM Nos > Read File of a KM file whose stretch before zero ('-0) comes after the
+        // other KMs, as Write File leaves it: the stretch is read with the KMs.
+        [Fact]
+        public void KMFileWithTheStretchBeforeZeroLastIsReadWhole()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                string xFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "206_KM_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+                System.IO.File.WriteAllText(xFile, "KMNo,Length\n0,1000\n1,1000\n'-0,250\n");
+                Assert.True(KMs.xReadFile(xConn, "307", xFile));
+                KMs.DownLoadAll(xConn);
+                Assert.Equal(new[] { -1.0, 0, 1 }, KMs.xGetListForAln("307").Select(p => p.xKMNo));
+                Assert.Equal(-250, KMs.xGetListForAln("307")[0].xStartMtr);
+            }
+        }
+
         // frmWF: WF Chainages > Save; WF-Items > Add (two items on the work front); Quantity by
         // Chainage > Save of one item's sheet (its total row); Quantity by LBD > Save of the other's
         // widths and depths, whose quantity over the stretch is L x B x D.
