@@ -318,7 +318,7 @@ namespace DaldaDex
         {
             try
             {
-                var DBComm1 = "SELECT SUM(" + xColName + ") FROM dbo." + TBName;
+                var DBComm1 = "SELECT SUM([" + xColName.Replace("]", "]]") + "]) FROM dbo.[" + TBName.Replace("]", "]]") + "]";
                 if (xDateFrom != "")
                 {
                     var xDateF = Convert.ToDouble(xDateFrom);

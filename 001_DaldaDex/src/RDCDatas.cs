@@ -324,7 +324,7 @@ namespace DaldaDex
             {
                 List<CQBClasses.RDCData> xLst = new List<CQBClasses.RDCData>();
 
-                string xSQL = "SELECT SUM(" + xColName + ") FROM dbo." + TBName;
+                string xSQL = "SELECT SUM([" + xColName.Replace("]", "]]") + "]) FROM dbo.[" + TBName.Replace("]", "]]") + "]";
                 if (xDateFrom != "")
                 {
                     double xFr = Convert.ToDouble(xDateFrom);
