@@ -401,9 +401,9 @@ public class LTAggPyconometers
 
                     // The row index is added to the format string, and its digits are copied into
                     // the result unchanged. Example: row 5 gives "yyMMddhhmmssffff05", which is 16
-                    // date/time characters plus "05", 18 in total. That length is what marks the
+                    // date/time characters plus "05", 18 in total. That length or more marks the
                     // row as saved on the next pass. From row 100 on the ID grows to 19
-                    // characters.
+                    // characters, which the check above also takes as saved.
                     xX.xID = System.DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
                     // A new row with any blank cell in columns 1 to 10 is skipped; the other new
                     // rows are still uploaded.

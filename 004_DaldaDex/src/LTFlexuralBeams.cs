@@ -361,17 +361,17 @@ namespace DaldaDex
 
                 for (int i = xCellUsedRange.TopRowIndex + 1; i <= xCellUsedRange.BottomRowIndex; i++)
                 {
-                    // An 18-character ID marks a row that came from the database. Any other value,
-                    // or no value, marks a new row.
-                    if (xCellUsedRange[i, 0].Value == null || xCellUsedRange[i, 0].Value.ToString().Length != 18)
+                    // An ID of 18 or more characters marks a row that came from the database. A
+                    // shorter value, or no value, marks a new row.
+                    if (xCellUsedRange[i, 0].Value == null || xCellUsedRange[i, 0].Value.ToString().Length < 18)
                     {
                         LTFlexuralBeam _LTFlexuralBeam = new LTFlexuralBeam();
                         // The row index is appended to the format string. Digits are not format
                         // specifiers, so they pass through as literal text. yy MM dd hh mm ss
                         // gives 12 characters, ffff gives 4, and the index gives 2, for 18 in
                         // total. For example, row 5 adds "05". Row 100 and above adds three digits
-                        // and gives 19 characters, which the length check above would not
-                        // recognise as saved.
+                        // and gives 19 characters, which the length check above also takes as
+                        // saved.
                         _LTFlexuralBeam.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
 
                         // If any of columns 1-8 is empty on a new row, the method returns at once.
