@@ -88,6 +88,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // A lab-test column defined with a space in its name is totalled like any other column.
+        [Fact]
+        public void LabTestColumnTotalTakesANameWithASpace()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                LabTestDefs.AddRange(xConn, new List<LabTestDef> {
+                    new LabTestDef("101", 1, 0, 0, "-", "Concrete", "-", 0, false),
+                    new LabTestDef("101101", 1, 0, 0, "-", "CubeTest", "-", 0, false),
+                    new LabTestDef("101101101", 1, 1, 100, "102", "Load KN", "-", 1, true) }, true);
+                LabTestDefs.DownLoad(xConn);
+                LabTests.CheckTbCols(xConn, new TreeNode());
+                Assert.True(LabTestDatas.UpLoadDBActual(xConn, "CubeTest", "'u1','20260101000000','-','-'", new List<string> { "Load KN" }, new List<string> { "20260101;450", "20260101;50" }));
+
+                Assert.Equal(500, LabTestDatas.xGetColTotal(xConn, "PTM_LabTest_CubeTest", "Load KN", "", ""), 6);
+            }
+        }
+
         // frmItem, RFI Items > Read: a description written with a comma in it is read back and
         // saved whole (RFIItems.xReadFile, on the file layout xWriteToFile writes).
         [Fact]
