@@ -478,9 +478,9 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces all detail rows of test xID with the sheet's rows below the header. The old
-        /// rows are deleted before the new ones are parsed. If a cell is empty or not numeric, the
-        /// old rows are already gone and the new ones are never uploaded. The method returns true
-        /// in every case.
+        /// rows are deleted after the new ones are parsed. If a cell is empty or not numeric, the
+        /// old rows stay and the new ones are never uploaded. The method returns true in every
+        /// case.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -489,7 +489,6 @@ namespace DaldaDex
                 Worksheet worksheet = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange xRange = worksheet.GetUsedRange();
                 List<CQBClasses.LTAIVFinalDetail> xLst = new List<CQBClasses.LTAIVFinalDetail>();
-                DeleteDetails(DBConn, xID);
                 for (int i = xRange.TopRowIndex + 1; i <= xRange.BottomRowIndex; i++)
                 {
                     CQBClasses.LTAIVFinalDetail xRow = new CQBClasses.LTAIVFinalDetail();
@@ -503,6 +502,7 @@ namespace DaldaDex
 
                     xLst.Add(xRow);
                 }
+                DeleteDetails(DBConn, xID);
                 UpLoadDetails(DBConn, xLst);
 
             }

@@ -441,9 +441,9 @@ public class LTAggPyconometers
     }
 
     /// <summary>
-    /// Replaces every detail row of xID with the sheet contents. The old rows are deleted before
-    /// any cell is parsed. A bad or blank cell therefore leaves the record with no detail rows, and
-    /// the method still returns true.
+    /// Replaces every detail row of xID with the sheet contents. The old rows are deleted after
+    /// every cell is parsed. A bad or blank cell therefore leaves the stored detail rows as they
+    /// were, and the method still returns true.
     /// </summary>
     public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
     {
@@ -454,7 +454,6 @@ public class LTAggPyconometers
 
             List<CQBClasses.LTAggPyconometerDetail> xLst = new List<CQBClasses.LTAggPyconometerDetail>();
 
-            DeleteDetails(DBConn, xID);
             for (int i = xCellRange.TopRowIndex + 1; i <= xCellRange.BottomRowIndex; i++)
             {
                 CQBClasses.LTAggPyconometerDetail? xX = new CQBClasses.LTAggPyconometerDetail();
@@ -472,6 +471,7 @@ public class LTAggPyconometers
                 // object already holds.
                 xLst.Add(xX);
             }
+            DeleteDetails(DBConn, xID);
             UpLoadDetails(DBConn, xLst);
 
             return true;

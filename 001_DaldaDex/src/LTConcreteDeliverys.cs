@@ -408,8 +408,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces every detail row for xID with the grid contents. The existing rows are deleted
-        /// before parsing, so a bad cell leaves xID with no detail rows at all. It always returns
-        /// true, and errors are shown in a message box.
+        /// only after every row has parsed, so a bad cell leaves xID's stored rows as they were. It
+        /// always returns true, and errors are shown in a message box.
         /// </summary>
         public static bool xSaveDetails(IWorkbook  xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -418,9 +418,6 @@ namespace DaldaDex
                 Worksheet xWS = xWBDetail.Worksheets[xWBDetail.Worksheets.ActiveWorksheet.Name];
                 CellRange xCell = xWS.GetUsedRange();
                 List<LTConcreteDeliveryDetail> xLstDay = new List<LTConcreteDeliveryDetail>();
-                // Runs before the loop. Any parse exception after this point means the old rows
-                // are already gone.
-                DeleteDetails(DBConn, xID);
                 for (int i = xCell.TopRowIndex + 1; i <= xCell.BottomRowIndex; i++)
                 {
                     LTConcreteDeliveryDetail item = new();
@@ -441,6 +438,8 @@ namespace DaldaDex
                     item.xRemarks = xWS[i, 12].Value.ToString();
                     xLstDay.Add(item);
                 }
+                // Runs after the loop, so a parse exception leaves the old rows in place.
+                DeleteDetails(DBConn, xID);
                 // The result of UpLoadDetails is ignored, so a failed insert still ends with true.
                 UpLoadDetails(DBConn, xLstDay);
             }

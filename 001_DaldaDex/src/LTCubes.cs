@@ -386,8 +386,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces all stored readings for one test with the grid rows. Old readings are deleted
-        /// before the new ones are read, so a bad cell that throws part way leaves the test with no
-        /// stored readings. Always returns true.
+        /// after the new ones are read, so a bad cell that throws part way leaves the test's stored
+        /// readings as they were. Always returns true.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -396,7 +396,6 @@ namespace DaldaDex
                 Worksheet workSheets = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange usedRange = workSheets.GetUsedRange();
                 List<LTCubeDetail> xLst = new List<LTCubeDetail>();
-                DeleteDetails(DBConn, xID);
                 for (int i = usedRange.TopRowIndex + 1; i <= usedRange.BottomRowIndex; i++)
                 {
                     LTCubeDetail xCube = new LTCubeDetail();
@@ -413,6 +412,7 @@ namespace DaldaDex
                     xLst.Add(xCube);
                 }
 
+                DeleteDetails(DBConn, xID);
                 UpLoadDetails(DBConn, xLst);
             }
             catch (Exception e)

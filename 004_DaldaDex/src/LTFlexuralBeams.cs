@@ -432,9 +432,9 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces all measurement rows of beam xID with the rows on the active sheet. The old
-        /// rows are deleted before any cell is parsed. An empty or non-numeric cell in columns 1-5
-        /// then throws and leaves the beam with none of its rows written. The method returns true
-        /// in every case.
+        /// rows are deleted after every cell is parsed. An empty or non-numeric cell in columns 1-5
+        /// then throws and leaves the beam's stored rows as they were. The method returns true in
+        /// every case.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -444,7 +444,6 @@ namespace DaldaDex
                 CellRange xCellUsedRange = xWSDetail.GetUsedRange();
                 List<LTFlexuralBeamDetail> xLst = new List<LTFlexuralBeamDetail>();
 
-                DeleteDetails(DBConn, xID);
                 // Every used row under the header is taken, with no check for blanks. The used
                 // range must therefore end at the last filled measurement row.
                 for (int i = xCellUsedRange.TopRowIndex + 1; i <= xCellUsedRange.BottomRowIndex; i++)
@@ -458,6 +457,7 @@ namespace DaldaDex
                     _LTFlexuralBeamDetail.xFlexuralStrength = Convert.ToDouble(xWSDetail[i, 5].Value.ToString());
                     xLst.Add(_LTFlexuralBeamDetail);
                 }
+                DeleteDetails(DBConn, xID);
                 LTFlexuralBeams.UpLoadDetails(DBConn, xLst);
             }
             catch (Exception ex)
