@@ -620,8 +620,8 @@ namespace DaldaDex
 
         #region Spread Sheet Delete Button
         /// <summary>
-        /// Deletes the header and then its trials, then redraws the sheet from the mLstDay already
-        /// in memory. Nothing is reloaded from the database here.
+        /// Deletes the header and then its trials, removes the header from mLstDay, then redraws the
+        /// sheet from mLstDay. Nothing is reloaded from the database here.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -630,6 +630,7 @@ namespace DaldaDex
                 Worksheet worksheet = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
 
             }

@@ -584,8 +584,8 @@ public class LTAggPyconometers
     }
 
     /// <summary>
-    /// Removes the header row and its detail rows, then redraws the sheet from mLstDay. mLstDay
-    /// itself is not changed, so the deleted record is still drawn until the list is reloaded.
+    /// Removes the header row and its detail rows, removes the record from mLstDay, then redraws
+    /// the sheet from mLstDay.
     /// </summary>
     public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
     {
@@ -594,6 +594,7 @@ public class LTAggPyconometers
             _ = xWB.Worksheets.ActiveWorksheet;
             Delete(DBConn, xID);
             DeleteDetails(DBConn, xID);
+            mLstDay.RemoveAll(p => p.xID == xID);
             xPopWS(xWB);
         }
         catch

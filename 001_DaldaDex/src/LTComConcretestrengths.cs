@@ -648,8 +648,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// The grid is rebuilt from the in-memory list, which this method does not change. The
-        /// deleted record stays visible until the list is reloaded.
+        /// The deleted record is removed from the in-memory list, and the grid is rebuilt from that
+        /// list.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -661,6 +661,7 @@ namespace DaldaDex
 
                 DeleteDetails(DBConn, xID);
 
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch

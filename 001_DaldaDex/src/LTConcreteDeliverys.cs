@@ -519,8 +519,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Removes the header and its detail rows, then redraws the grid from mLstDay. The cache is
-        /// not changed, so the deleted row is still shown until the data is loaded again.
+        /// Removes the header and its detail rows, removes the header from mLstDay, then redraws the
+        /// grid from mLstDay.
         /// </summary>
         public static void xDelete(SqlConnection DBConn,  IWorkbook xWB, string xID)
         {
@@ -529,6 +529,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets[xWB.Worksheets.ActiveWorksheet.Name];
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch { }

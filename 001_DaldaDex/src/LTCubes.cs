@@ -499,9 +499,9 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the entry and its readings, then redraws the grid from the cache, which this
-        /// method does not change. The two deletes swallow their own errors, so true is returned
-        /// even if they failed.
+        /// Deletes the entry and its readings, removes the entry from the cache, then redraws the
+        /// grid from the cache. The two deletes swallow their own errors, so true is returned even
+        /// if they failed.
         /// </summary>
         public static bool xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -510,6 +510,7 @@ namespace DaldaDex
                 Worksheet workSheets = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
                 return true;
             }

@@ -662,9 +662,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Removes the test and then its readings. The grid is redrawn from the cached mLstDay,
-        /// which is not reloaded here, so the caller must refresh the cache for the deleted row to
-        /// disappear.
+        /// Removes the test and then its readings, and takes the test out of the cached mLstDay.
+        /// The grid is redrawn from mLstDay, which is not reloaded here.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -672,6 +671,7 @@ namespace DaldaDex
             {
                 LTFDTs.Delete(DBConn, xID);
                 LTFDTs.DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 LTFDTs.xPopWS(xWB);
             }
             catch { }

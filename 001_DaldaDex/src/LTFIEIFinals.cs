@@ -712,9 +712,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the record and its sieve rows, then redraws the sheet from mLstDay. The cached
-        /// list is not reloaded here, so the deleted record stays on screen until the caller
-        /// reloads it.
+        /// Deletes the record and its sieve rows, removes the record from mLstDay, then redraws the
+        /// sheet from mLstDay. The cached list is not reloaded here.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -723,6 +722,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch

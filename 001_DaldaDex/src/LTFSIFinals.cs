@@ -572,8 +572,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// The record is deleted before its readings. The grid is then redrawn from mLstDay, which
-        /// this method does not reload.
+        /// The record is deleted before its readings and removed from mLstDay. The grid is then
+        /// redrawn from mLstDay, which this method does not reload.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -582,6 +582,7 @@ namespace DaldaDex
                 Worksheet rWS = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch (Exception ex) { }

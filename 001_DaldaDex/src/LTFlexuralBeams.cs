@@ -505,8 +505,8 @@ public class LTFlexuralBeams
     }
 
     /// <summary>
-    /// Removes the test row and its detail rows, then redraws the sheet from the cache. The cache
-    /// is not changed here, so the deleted test still shows until the cache is reloaded.
+    /// Removes the test row and its detail rows, removes the test from the cache, then redraws
+    /// the sheet from the cache.
     /// </summary>
     public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
     {
@@ -515,6 +515,7 @@ public class LTFlexuralBeams
             Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
             Delete(DBConn, xID);
             DeleteDetails(DBConn, xID);
+            mLstDay.RemoveAll(p => p.xID == xID);
             xPopWS(xWB);
         }
         catch { }

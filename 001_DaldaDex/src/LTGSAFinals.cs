@@ -575,8 +575,8 @@ namespace DaldaDex
                 // so a failure can leave the details without a header.
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
-                // This only redraws the grid from mLstDay, which still holds the deleted row
-                // unless the caller reloads it first.
+                // The deleted row is taken out of mLstDay, and the grid is redrawn from it.
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch

@@ -435,6 +435,7 @@ public class LTLLCFinals
             Worksheet mWB = xWB.Worksheets.ActiveWorksheet;
             Delete(DBConn, xID);
             DeleteDetails(DBConn, xID);
+            mLstDay.RemoveAll(p => p.xID == xID);
             xPopWS(xWB);
         }
         catch { }

@@ -650,9 +650,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Removes header xID and its detail rows, then redraws the sheet from the in-memory list.
-        /// That list is not reloaded here, so the deleted record still shows until a DownLoad
-        /// method runs again.
+        /// Removes header xID and its detail rows, removes it from the in-memory list, then redraws
+        /// the sheet from that list. The list is not reloaded here.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -661,6 +660,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
 
             }

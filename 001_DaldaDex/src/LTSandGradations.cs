@@ -592,8 +592,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the header and its details, then redraws the grid from mLstDay. The cache is not
-        /// reloaded here, so the deleted row still shows until it is reloaded.
+        /// Deletes the header and its details, removes the header from mLstDay, then redraws the
+        /// grid from mLstDay. The cache is not reloaded here.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, DevExpress.Spreadsheet.IWorkbook xWB, string xID)
         {
@@ -602,6 +602,7 @@ namespace DaldaDex
                 Worksheet WS = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
 
             }

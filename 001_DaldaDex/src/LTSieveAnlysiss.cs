@@ -525,8 +525,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the head and then its details, then redraws the grid from mLstDay. mLstDay is
-        /// not reloaded here, so the deleted row still shows until the caller downloads again.
+        /// Deletes the head and then its details, removes the head from mLstDay, then redraws the
+        /// grid from mLstDay. mLstDay is not reloaded here.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -535,6 +535,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 LTSieveAnlysiss.Delete(DBConn, xID);
                 LTSieveAnlysiss.DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 LTSieveAnlysiss.xPopWS(xWB);
 
             }

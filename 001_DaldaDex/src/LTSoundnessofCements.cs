@@ -527,11 +527,11 @@ namespace DaldaDex
             try
             {
                 DevExpress.Spreadsheet.Worksheet t1 = xWB.Worksheets.ActiveWorksheet;
-                // The test row is deleted before its readings, and then the grid is redrawn from
-                // mLstDay. The cache is not refreshed here, so a caller must reload it for the
-                // deleted row to disappear.
+                // The test row is deleted before its readings and taken out of mLstDay, and then
+                // the grid is redrawn from mLstDay. The cache is not refreshed here.
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
             }
             catch { }

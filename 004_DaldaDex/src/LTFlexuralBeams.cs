@@ -481,9 +481,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Deletes the record and its details, then redraws the first sheet from the record cache.
-        /// The cache is not changed here, so the deleted record still appears until the cache is
-        /// reloaded.
+        /// Deletes the record and its details, removes the record from the cache, then redraws the
+        /// first sheet from the record cache.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -492,6 +491,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 LTFlexuralBeams.xPopWS(xWB);
             }
             catch
