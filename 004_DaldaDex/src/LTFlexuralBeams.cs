@@ -75,8 +75,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Empties the whole record table, then writes every cached record back one row at a time.
-        /// The xID column is not part of this insert. Any row that fails is skipped silently, and
-        /// the rows after it are still attempted.
+        /// xID is written back with each row, so detail rows keep their link to the record. Any row
+        /// that fails is skipped silently, and the rows after it are still attempted.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
@@ -85,8 +85,8 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeam", false);
                 foreach (LTFlexuralBeam xLTFlexuralBeam in mLstDay)
                 {
-                    string vxAllVal = "'" + xSqlStr(xLTFlexuralBeam.xDocNo) + "','" + xSqlStr(xLTFlexuralBeam.xConcreteGrade) + "','" + xSqlStr(xLTFlexuralBeam.xCementBrand) + "','" + xSqlStr(xLTFlexuralBeam.xLocation) + "','" + xSqlStr(xLTFlexuralBeam.xCastingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestedBy) + "','" + xSqlStr(xLTFlexuralBeam.xTestingAge) + "'";
-                    string vxCom = "INSERT INTO dbo.PTM_LabFlexuralBeam (xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + vxAllVal + ")";
+                    string vxAllVal = "'" + xSqlStr(xLTFlexuralBeam.xID) + "','" + xSqlStr(xLTFlexuralBeam.xDocNo) + "','" + xSqlStr(xLTFlexuralBeam.xConcreteGrade) + "','" + xSqlStr(xLTFlexuralBeam.xCementBrand) + "','" + xSqlStr(xLTFlexuralBeam.xLocation) + "','" + xSqlStr(xLTFlexuralBeam.xCastingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestedBy) + "','" + xSqlStr(xLTFlexuralBeam.xTestingAge) + "'";
+                    string vxCom = "INSERT INTO dbo.PTM_LabFlexuralBeam (xID,xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + vxAllVal + ")";
                     CQSQL.ExeNonQuery(DBConn, vxCom, false);
 
                 }
