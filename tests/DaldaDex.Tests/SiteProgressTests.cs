@@ -215,6 +215,23 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Lab Tests > Cement Cube, Delete: the deleted entry no longer shows on the redrawn grid.
+        [Fact]
+        public void CementCubeDeletedEntryLeavesTheGrid()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                Assert.True(LTCubes.UpLoadLst(xConn, new List<LTCube> { new LTCube { xID = "250304101010123499", xBatchNo = "B-900" } }));
+                LTCubes.DownLoadAll(xConn);
+                Workbook xWB = new Workbook();
+                Func<IEnumerable<string>> xIDs = () => Enumerable.Range(1, 5).Select(r => xWB.Worksheets[0].Rows[r][0].DisplayText);
+                LTCubes.xPopWS(xWB);
+                Assert.Contains("250304101010123499", xIDs());
+                Assert.True(LTCubes.xDelete(xConn, xWB, "250304101010123499"));
+                Assert.DoesNotContain("250304101010123499", xIDs());
+            }
+        }
+
         // Lab Tests > Client Details: saving new names over saved ones shows the new names, and the
         // register keeps one row.
         [Fact]
@@ -256,6 +273,26 @@ namespace DaldaDex.Tests
                 LTComConcretestrengths.DownLoadDetails(xConn, xID);
                 Assert.Equal(8.1, LTComConcretestrengths.xGetListDetailsByID(xID).Single().xCubeWt);
                 Assert.False(xSaved);
+            }
+        }
+
+        // Lab Tests > Concrete Pour Card, Save Details: a truck row with a blank cell is not saved, the
+        // error is shown and the truck details stored before stay.
+        [Fact]
+        public void PourCardDetailsWithABlankCellKeepTheStoredDetails()
+        {
+            using (SqlConnection xConn = ProjectDB())
+            {
+                string xID = "250304101010123406";
+                Assert.True(LTConcreteDeliverys.UpLoadDetails(xConn, new List<LTConcreteDeliveryDetail> {
+                    new LTConcreteDeliveryDetail { xConcreteID = xID, xSrNo = 1, xTMNo = 7, xQuantity = 6, xRemarks = "-" } }));
+                Workbook xWB = new Workbook();
+                Worksheet xWS = xWB.Worksheets[0];
+                object[] xCells = { 1, 8, 9.1, 9.4, 100, 95, 9.5, 9.9, null, 12, 2, "ok" };
+                for (int i = 0; i < xCells.Length; i++) { xWS.Rows[0][i + 1].Value = "H" + i; xWS.Rows[1][i + 1].Value = CellValue.FromObject(xCells[i]); }
+                Assert.NotEmpty(Play(() => LTConcreteDeliverys.xSaveDetails(xWB, xID, xConn)));
+                LTConcreteDeliverys.DownLoadDetails(xConn, xID);
+                Assert.Equal(7, LTConcreteDeliverys.xGetListDetailsByID(xID).Single().xTMNo);
             }
         }
 
