@@ -54,11 +54,15 @@ namespace DaldaDex
         {
             try
             {
-                // The table is emptied before the rows are re-inserted, so the table always ends
-                // up matching mLst. If the insert fails after this point, the rows stay deleted.
+                // The table is emptied before the rows are re-inserted, so the table ends up
+                // matching mLst. The delete and the inserts run in one transaction, so a failed
+                // insert keeps the stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo." + mTBName, false);
 
-                return ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch { return false; }
         }
@@ -110,7 +114,7 @@ namespace DaldaDex
                         // first one. An empty list builds no text and never reaches this INSERT.
                         string SQLst1 = "INSERT INTO dbo." + mTBName + " (xId3,xCode,xName,xDesc,xSeqNo,xUserId,xTimeStamp) VALUES" + (Val1.ToString().Substring(1));
 
-                        CQSQL.ExeNonQuery(DBConn, SQLst1, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, SQLst1, false)) { return false; }
                     }
                 }
                 while (qty < xLst.Count);
