@@ -101,9 +101,8 @@ namespace DaldaDex
                         string SQL = "INSERT INTO dbo.PTM_PrjPhaseDetail (xID,xSeqNo,xName,xType,xValue,xColName,xDesc,xUserId,xTimeStamp) VALUES" +
                                TSB.ToString().Substring(1);
 
-                        // The result of this call is ignored, so a batch that fails does not stop
-                        // the next batch and the method still returns true.
-                        xExeNonQuery(DBConn, SQL, xParams);
+                        // A batch that fails stops the upload, and the method returns false.
+                        if (!xExeNonQuery(DBConn, SQL, xParams)) { return false; }
                     }
                 }
                 while (i1 < xLst.Count);
@@ -145,17 +144,19 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with the cache. The delete and the inserts are not in one
-        /// transaction, so if the inserts fail the table can be left empty.
+        /// Replaces the whole table with the cache. The delete and the inserts run in one
+        /// transaction, so if the inserts fail the stored rows are kept.
         /// </summary>
         public static bool UpLoad(SqlConnection DBConn)
         {
             try
             {
-
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjPhaseDetail");
 
-                return ActualDBUpLoad (DBConn, mLst);
+                bool xDone = ActualDBUpLoad (DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
  
             }
             catch
