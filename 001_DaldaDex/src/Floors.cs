@@ -169,9 +169,9 @@ namespace DaldaDex
             try
             {
                 // Copies back the rows saved under the given deletion timestamp in
-                // dbo.xDel_PTM_PrjFloor.
-                string qry = "INSERT INTO dbo." + mTBName + " (xId,xWFID3,xName,xRD0From,xRD0To,xKMtr,xDesc,xUserId,xTimeStamp)" +
-                    "SELECT xId,xWFID3,xName,xRD0From,xRD0To,xKMtr,xDesc,xUserId,xTimeStamp FROM dbo.xDel_PTM_PrjFloor WHERE DelTimeStamp = '" + SqlText(xDelTimeStamp) + "'";
+                // dbo.xDel_PTM_PrjBldFloors.
+                string qry = "INSERT INTO dbo." + mTBName + " (xId9,xName,xDesc,SeqNo,xUserId,xTimeStamp)" +
+                    "SELECT xId9,xName,xDesc,SeqNo,xUserId,xTimeStamp FROM dbo.xDel_" + mTBName + " WHERE DelTimeStamp = '" + SqlText(xDelTimeStamp) + "'";
                 return CQSQL.ExeNonQuery(DBConn, qry);
             }
             catch

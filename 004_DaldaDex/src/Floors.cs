@@ -239,7 +239,7 @@ namespace DaldaDex
 
         #endregion 
         /// <summary>
-        /// Copies back the rows from xDel_PTM_PrjFloor that have the given deletion timestamp. It
+        /// Copies back the rows from xDel_PTM_PrjBldFloors that have the given deletion timestamp. It
         /// returns the result of ExeNonQuery, and false on an exception.
         /// </summary>
         public static  bool Recover(SqlConnection DBConn, string  xDelTimeStamp)
@@ -248,10 +248,10 @@ namespace DaldaDex
             try
             {
                 myExecStr = "INSERT INTO dbo.PTM_PrjBldFloors" +
-                             " (xId,xWFID3,xName,xRD0From,xRD0To,xKMtr,xDesc,xUserId,xTimeStamp)" +
+                             " (xId9,xName,xDesc,SeqNo,xUserId,xTimeStamp)" +
                              "SELECT " +
-                               "xId,xWFID3,xName,xRD0From,xRD0To,xKMtr,xDesc,xUserId,xTimeStamp" +
-                               " FROM dbo.xDel_PTM_PrjFloor" +
+                               "xId9,xName,xDesc,SeqNo,xUserId,xTimeStamp" +
+                               " FROM dbo.xDel_PTM_PrjBldFloors" +
                              " WHERE DelTimeStamp = '" + SqlStr(xDelTimeStamp)  + "'";
                     
                 
