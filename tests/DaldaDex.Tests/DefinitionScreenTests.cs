@@ -137,6 +137,26 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Phase details' whole-table upload (Read All, restore) whose insert the database refuses, here a
+        // unique phase-column index meeting two details of one column: the stored details stay.
+        [Fact]
+        public void PhaseDetailsStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                PhaseDetails.DownLoad(xConn);
+                PhaseDetails.UpLoadSingle(xConn, new PhaseDetail("109101", 1, "Grade", "Text", "-", "V1"));
+                new SqlCommand("CREATE UNIQUE INDEX IX_PhDtlCol ON dbo.PTM_PrjPhaseDetail (xID, xColName)", xConn).ExecuteNonQuery();
+                try
+                {
+                    PhaseDetails.AddRange(xConn, PhaseDetails.xGetList().Concat(new[] { new PhaseDetail("109102", 1, "Pour", "Text", "-", "V1"), new PhaseDetail("109102", 2, "Cure", "Text", "-", "V1") }).ToList());
+                }
+                finally { new SqlCommand("DROP INDEX IX_PhDtlCol ON dbo.PTM_PrjPhaseDetail", xConn).ExecuteNonQuery(); }
+                PhaseDetails.DownLoad(xConn);
+                Assert.Equal("Grade", PhaseDetails.xGetList("109101").Single().xName);
+            }
+        }
+
         // Batch Read's Delete Duplicate (frmPTMPrj_BatchRead) keeps one row per processor ID, with the
         // processor's reference codes and access key.
         [Fact]

@@ -410,6 +410,41 @@ namespace DaldaDex.Tests
             finally { GVar.Path.DataFile = xDataFile; }
         }
 
+        // Buildings' whole-table upload (Read File, Move Up/Down, restore) whose insert the database
+        // refuses, here a unique code index meeting two buildings of one code: the stored buildings stay.
+        [Fact]
+        public void BuildingsStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                Buildings.DownLoadAll(xConn);
+                Buildings.xAddClick(xConn, new TreeView(), ProjectDB.T("B7"), ProjectDB.T("Block G"), ProjectDB.T(""));
+                new SqlCommand("CREATE UNIQUE INDEX IX_BldCode ON dbo.PTM_PrjBuilding (xCode)", xConn).ExecuteNonQuery();
+                try
+                {
+                    Buildings.AddRange(xConn, Buildings.xGetList().Concat(new[] { new Building("771", "B8", "Block H", "-", 51), new Building("772", "B8", "Block J", "-", 52) }).ToList());
+                }
+                finally { new SqlCommand("DROP INDEX IX_BldCode ON dbo.PTM_PrjBuilding", xConn).ExecuteNonQuery(); }
+                Buildings.DownLoadAll(xConn);
+                Assert.Contains(Buildings.xGetList(), p => p.xCode == "B7");
+            }
+        }
+
+        // Floors: a floor deleted from its building is recovered by its deletion time.
+        [Fact]
+        public void DeletedFloorIsRecoveredByItsDeletionTime()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                new SqlCommand("INSERT INTO dbo.PTM_PrjBldFloors (SeqNo,xId9,xName,xDesc,xUserId,xTimeStamp) VALUES (1,'781101101','GF','Ground','-','-')", xConn).ExecuteNonQuery();
+                Floors.xDeleteById9(xConn, "781101101");
+                string xDel = new SqlCommand("SELECT DelTimeStamp FROM dbo.xDel_PTM_PrjBldFloors WHERE xId9 = '781101101'", xConn).ExecuteScalar().ToString();
+                Assert.True(Floors.Recover(xConn, xDel));
+                Floors.DownLoadAll(xConn);
+                Assert.Equal("GF", Floors.GetByID("781101101").xName);
+            }
+        }
+
         // frmResource: Units > Add; Resource > Add (a sub-group under Construction Material, a
         // resource in it); Rates > Save of the rate sheet; Alt Units > Add; Capacity > Save. Read
         // back, the alternate unit's rate is the resource's rate / its factor.
