@@ -457,8 +457,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Writes one style per loaded resource. Every fill colour comes from the vdColor built on
-        /// each pass, and the LineProps lookup result is not used.
+        /// Writes one style per loaded resource. Every fill colour comes from the resource's
+        /// LineProps colour.
         /// </summary>
         private static void LoadStylesForItems()
         {
@@ -466,9 +466,8 @@ namespace DaldaDex
             {
                 mSB.Append("<Style ss:ID=\"I" + mLstItems[i].xID + "\" > <Alignment ss:Vertical=\"Bottom\"  ss:Horizontal=\"Center\" />");
                 mSB.Append("<Font ss:FontName=\"Calibri\" x:Family=\"Swiss\" ss:Size=\"11\" ss:Color=\"#000000\" />");
-                LineProp dLP = new LineProp();
-                LineProps.xGetByItemID(mLstItems[i].xID);
-                vdColor dColor = new vdColor(System.Drawing.Color.Red);
+                LineProp dLP = LineProps.xGetByItemID(mLstItems[i].xID);
+                vdColor dColor = new vdColor(System.Drawing.Color.FromArgb(dLP.xColor));
                 // The colour is written as #RRGGBB, for example red gives #FF0000.
                 string xColor = "#" + dColor.SystemColor.R.ToString("X2") + dColor.SystemColor.G.ToString("X2") + dColor.SystemColor.B.ToString("X2");
 
@@ -501,9 +500,8 @@ namespace DaldaDex
             {
                 mSB.Append("<Style ss:ID=\"P" + mLstPhases[i].xID + "\" > <Alignment ss:Vertical=\"Bottom\"  ss:Horizontal=\"Center\" />");
                 mSB.Append("<Font ss:FontName=\"Calibri\" x:Family=\"Swiss\" ss:Size=\"11\" ss:Color=\"#000000\" />");
-                LineProp dLP = new LineProp();
-                LineProps.xGetByPhaseID(mLstPhases[i].xID);
-                vdColor dColor = new vdColor(System.Drawing.Color.Red);
+                LineProp dLP = LineProps.xGetByPhaseID(mLstPhases[i].xID);
+                vdColor dColor = new vdColor(System.Drawing.Color.FromArgb(dLP.xColor));
                 string xColor = "#" + dColor.SystemColor.R.ToString("X2") + dColor.SystemColor.G.ToString("X2") + dColor.SystemColor.B.ToString("X2");
 
                 if (mPhaseHP == "Solid")
