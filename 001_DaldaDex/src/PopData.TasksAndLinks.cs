@@ -119,70 +119,70 @@ namespace DaldaDex
                     {
                         xR += 1;
                         row = xWS.Rows[xR];
-                        row[0].Value = xTasks[j].xRemark;
+                        row[54].Value = xTasks[j].xRemark;
                         // The cast to int drops any fractional part of xFixedDuration, for example
                         // 2.7 is written as 2.
-                        row[1].Value = (int)xTasks[j].xFixedDuration;
-                        row[2].Value = xTasks[j].xActive;
-                        row[3].Value = xTasks[j].xTReady;
-                        row[4].Value = xTasks[j].xADateFrom;
-                        row[5].Value = xTasks[j].xADateTo;
-                        row[6].Value = xTasks[j].xAQuantity;
-                        row[7].Value = xTasks[j].xALength;
-                        row[8].Value = xTasks[j].xIsComplete;
-                        row[9].Value = xTasks[j].xHasStarted;
-                        row[10].Value = xTasks[j].xID;
-                        // Column 11 holds the phase being looped, and column 13 holds the task's
+                        row[53].Value = (int)xTasks[j].xFixedDuration;
+                        row[0].Value = xTasks[j].xActive;
+                        row[1].Value = xTasks[j].xTReady;
+                        row[2].Value = xTasks[j].xADateFrom;
+                        row[3].Value = xTasks[j].xADateTo;
+                        row[4].Value = xTasks[j].xAQuantity;
+                        row[5].Value = xTasks[j].xALength;
+                        row[6].Value = xTasks[j].xIsComplete;
+                        row[7].Value = xTasks[j].xHasStarted;
+                        row[8].Value = xTasks[j].xID;
+                        // Column 9 holds the phase being looped, and column 11 holds the task's
                         // own xPhaseID, so the two can be compared side by side.
-                        row[11].Value = xPhaseIDs[i];
-                        row[12].Value = Phases.xGetNameFromID(xPhaseIDs[i]);
-                        row[13].Value = xTasks[j].xPhaseID;
-                        row[14].Value = Phases.xGetNameFromID(xTasks[j].xPhaseID);
-                        row[15].Value = xTasks[j].xWFID9;
-                        row[16].Value = WorkFronts.xGetNameFromID(xTasks[j].xWFID9);
-                        row[17].Value = xTasks[j].xItemID;
-                        row[18].Value = Resources.xGetNameFromID(xTasks[j].xItemID);
-                        row[19].Value = xTasks[j].xDateFrom;
-                        row[20].Value = xTasks[j].xDateTo;
+                        row[9].Value = xPhaseIDs[i];
+                        row[10].Value = Phases.xGetNameFromID(xPhaseIDs[i]);
+                        row[11].Value = xTasks[j].xPhaseID;
+                        row[12].Value = Phases.xGetNameFromID(xTasks[j].xPhaseID);
+                        row[13].Value = xTasks[j].xWFID9;
+                        row[14].Value = WorkFronts.xGetNameFromID(xTasks[j].xWFID9);
+                        row[15].Value = xTasks[j].xItemID;
+                        row[16].Value = Resources.xGetNameFromID(xTasks[j].xItemID);
+                        row[17].Value = xTasks[j].xDateFrom;
+                        row[18].Value = xTasks[j].xDateTo;
                         // This writes only the number of parent links; PopLinkTask lists the links
                         // themselves.
-                        row[21].Value = xTasks[j].xParents.Count;
-                        row[22].Value = xTasks[j].xWDFrom;
-                        row[23].Value = xTasks[j].xWDTo;
-                        row[24].Value = xTasks[j].xRDFrom;
-                        row[25].Value = xTasks[j].xRDTo;
-                        row[26].Value = xTasks[j].xKMtrFrom;
-                        row[27].Value = xTasks[j].xKMtrTo;
-                        row[28].Value = xTasks[j].xQuantity;
-                        row[29].Value = xTasks[j].xCompositionName;
-                        row[30].Value = xTasks[j].xDir;
-                        row[31].Value = xTasks[j].xSeqNo;
-                        row[32].Value = xTasks[j].xRateOfExec;
+                        row[19].Value = xTasks[j].xParents.Count;
+                        row[20].Value = xTasks[j].xWDFrom;
+                        row[21].Value = xTasks[j].xWDTo;
+                        row[22].Value = xTasks[j].xRDFrom;
+                        row[23].Value = xTasks[j].xRDTo;
+                        row[24].Value = xTasks[j].xKMtrFrom;
+                        row[25].Value = xTasks[j].xKMtrTo;
+                        row[26].Value = xTasks[j].xQuantity;
+                        row[27].Value = xTasks[j].xCompositionName;
+                        row[28].Value = xTasks[j].xDir;
+                        row[29].Value = xTasks[j].xSeqNo;
+                        row[30].Value = xTasks[j].xRateOfExec;
                         // Both structure cells stay blank when a task has no structure, and
                         // GetNameByID is never called with null.
                         if (xTasks[j].xSTId != null)
                         {
-                            row[34].Value = xTasks[j].xSTId;
-                            row[35].Value = Structures.GetNameByID(xTasks[j].xSTId);
+                            row[32].Value = xTasks[j].xSTId;
+                            row[33].Value = Structures.GetNameByID(xTasks[j].xSTId);
                         }
-                        row[36].Value = xTasks[j].V1;
-                        row[37].Value = xTasks[j].V2;
-                        row[38].Value = xTasks[j].V3;
-                        row[39].Value = xTasks[j].V4;
-                        row[40].Value = xTasks[j].V5;
-                        row[41].Value = xTasks[j].V6;
-                        row[42].Value = xTasks[j].V7;
-                        row[43].Value = xTasks[j].V8;
-                        row[44].Value = xTasks[j].V9;
-                        row[45].Value = xTasks[j].xL;
-                        row[46].Value = xTasks[j].xW;
-                        row[47].Value = xTasks[j].xD;
-                        row[48].Value = xTasks[j].xNo;
-                        row[49].Value = xTasks[j].xxX1;
-                        row[50].Value = xTasks[j].xxY1;
-                        row[51].Value = xTasks[j].xxX2;
-                        row[52].Value = xTasks[j].xxY2;
-                        row[53].Value = xTasks[j].xxValidXY;
+                        row[34].Value = xTasks[j].V1;
+                        row[35].Value = xTasks[j].V2;
+                        row[36].Value = xTasks[j].V3;
+                        row[37].Value = xTasks[j].V4;
+                        row[38].Value = xTasks[j].V5;
+                        row[39].Value = xTasks[j].V6;
+                        row[40].Value = xTasks[j].V7;
+                        row[41].Value = xTasks[j].V8;
+                        row[42].Value = xTasks[j].V9;
+                        row[43].Value = xTasks[j].xL;
+                        row[44].Value = xTasks[j].xW;
+                        row[45].Value = xTasks[j].xD;
+                        row[46].Value = xTasks[j].xNo;
+                        row[47].Value = xTasks[j].xxX1;
+                        row[48].Value = xTasks[j].xxY1;
+                        row[49].Value = xTasks[j].xxX2;
+                        row[50].Value = xTasks[j].xxY2;
+                        row[51].Value = xTasks[j].xxValidXY;
                     }
                 }
                 return;
