@@ -37,9 +37,9 @@ namespace DaldaDex
                             {
                                 var withBlock1 = rdx;
                                 // An indexer on a column that exists returns DBNull rather than
-                                // null for SQL NULL, so these checks pass for every existing
+                                // null for SQL NULL, so the null checks pass for every existing
                                 // column. A NULL text column becomes an empty string through
-                                // ToString.
+                                // ToString, and a NULL number leaves its field at 0.
                                 if (withBlock1["xID"] != null)
                                 {
                                     ND.xID = withBlock1["xID"].ToString();
@@ -68,11 +68,11 @@ namespace DaldaDex
                                 {
                                     ND.xUnit = withBlock1["xUnit"].ToString();
                                 }
-                                if (withBlock1["xRate"] != null)
+                                if (withBlock1["xRate"] != DBNull.Value)
                                 {
                                     ND.xRate = Convert.ToDouble(withBlock1["xRate"]);
                                 }
-                                if (withBlock1["xQty"] != null)
+                                if (withBlock1["xQty"] != DBNull.Value)
                                 {
                                     ND.xQty = Convert.ToDouble(withBlock1["xQty"]);
                                 }
@@ -92,7 +92,7 @@ namespace DaldaDex
                                 {
                                     ND.xCreditPurchase = withBlock1["xCreditPurchase"].ToString();
                                 }
-                                if (withBlock1["xAmount"] != null)
+                                if (withBlock1["xAmount"] != DBNull.Value)
                                 {
                                     ND.xAmount = Convert.ToDouble(withBlock1["xAmount"]);
                                 }
@@ -356,11 +356,11 @@ namespace DaldaDex
                                 {
                                     ND.xUnit = withBlock1["xUnit"].ToString();
                                 }
-                                if (withBlock1["xRate"] != null)
+                                if (withBlock1["xRate"] != DBNull.Value)
                                 {
                                     ND.xRate = Convert.ToDouble(withBlock1["xRate"].ToString());
                                 }
-                                if (withBlock1["xQty"] != null)
+                                if (withBlock1["xQty"] != DBNull.Value)
                                 {
                                     ND.xQty = Convert.ToDouble(withBlock1["xQty"].ToString());
                                 }

@@ -92,17 +92,16 @@ namespace DaldaDex
                         RwItem[6].Value = reader["xRes"].ToString();
                         RwItem[7].Value = reader["xUnit"].ToString();
                         // Rate, quantity and amount are stored as numbers here, so the sheet can
-                        // sum them. A DBNull in any of these throws, and reading stops at that
-                        // record.
-                        RwItem[8].Value = Convert.ToDouble(reader["xRate"]);
-                        RwItem[9].Value = Convert.ToDouble(reader["xQty"]);
+                        // sum them. A DBNull in any of these leaves its cell empty.
+                        if (reader["xRate"] != DBNull.Value) RwItem[8].Value = Convert.ToDouble(reader["xRate"]);
+                        if (reader["xQty"] != DBNull.Value) RwItem[9].Value = Convert.ToDouble(reader["xQty"]);
                         RwItem[10].Value = reader["xPOHO"].ToString();
                         RwItem[11].Value = reader["xPOSite"].ToString();
                         RwItem[12].Value = reader["xCashPurchase"].ToString();
                         RwItem[13].Value = reader["xCreditPurchase"].ToString();
                         RwItem[14].Value = Processors.xGetNameFromID(reader["xCashPurchase"].ToString());
                         RwItem[15].Value = Processors.xGetNameFromID(reader["xCreditPurchase"].ToString());
-                        RwItem[16].Value = Convert.ToDouble(reader["xAmount"]);
+                        if (reader["xAmount"] != DBNull.Value) RwItem[16].Value = Convert.ToDouble(reader["xAmount"]);
                         RwItem[17].Value = reader["xRemark"].ToString();
                         RwItem[18].Value = reader["xUserId"].ToString();
                         // This column always gets a fixed dash. No user name is looked up.
