@@ -367,7 +367,7 @@ namespace DaldaDex
                 }
                 else if (xSQLSql == "PTM_MyBookPrjReCon")
                 {
-                    PopMyBookSS(dbMBCon, TV, SPSC, xWS);
+                    PopMyBookPrjReCon(dbMBCon, TV, SPSC, xWS);
                 }
             }
             catch

@@ -292,7 +292,7 @@ namespace DaldaDex
                 }
                 else if (xPTBName == "PTM_MyBookPrjReCon")
                 {
-                    PopMyBookSS(dbMBCon, TV, SPSC, xWS);
+                    PopMyBookPrjReCon(dbMBCon, TV, SPSC, xWS);
                 }
             }
             catch (Exception ex)
