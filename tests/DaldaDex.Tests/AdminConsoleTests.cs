@@ -420,6 +420,73 @@ namespace DaldaDex.Tests
             }
         }
 
+        // DataViewer1 > View of the consumption and internal transfer tables: a record whose rate, quantity or amount
+        // is empty (NULL) is shown with its other values.
+        [Fact]
+        public void ViewShowsConsumptionAndTransferRecordsWithAnEmptyRate()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                TBStrs.CreateTable(xConn, "", "PTM_MRNCon", new TreeNode());
+                TBStrs.CreateTable(xConn, "", "PTM_InternalTransfer", new TreeNode());
+                new SqlCommand("INSERT INTO dbo.PTM_MRNCon (xID, xRes, xRate, xQty, xAmount, xRemark) VALUES (71, 'R1', NULL, 3, NULL, 'No rate')", xConn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO dbo.PTM_InternalTransfer (xID, xRes, xRate, xQty) VALUES (72, 'R1', 5, NULL)", xConn).ExecuteNonQuery();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                var xWS = xSS.ActiveWorksheet;
+                View(xConn, xSS, "PTM_MRNCon");
+                Assert.Equal("3", xWS.Rows[1][10].Value.ToString());
+                Assert.Equal("No rate", xWS.Rows[1][18].Value.ToString());
+                View(xConn, xSS, "PTM_InternalTransfer");
+                Assert.Equal("72", xWS.Rows[1][0].Value.ToString());
+            }
+        }
+
+        // DataViewer1 > View of MyBook's PTM_MyBookPrjReCon shows that table's rows; the deleted data viewer shows a
+        // deletion batch of it under that table's headers.
+        [Fact]
+        public void ViewShowsTheMyBookReconciliationTable()
+        {
+            Admin();
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                new SqlCommand("INSERT INTO dbo.PTM_MyBookPrjReCon (xType, xDate, xSeqNo, xV1) VALUES ('Stock', '20240301', 1, 'Cement')", xMB).ExecuteNonQuery();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                TreeView TV = new TreeView();
+                TV.SelectedNode = TV.Nodes.Add("PTM_MyBookPrjReCon", "PTM_MyBookPrjReCon");
+                PopDataViewer.xLoadMB(xMB, TV, xSS, xSS.ActiveWorksheet);
+                Assert.Equal("xType", xSS.ActiveWorksheet.Rows[0][0].Value.ToString());
+                Assert.Equal("Cement", xSS.ActiveWorksheet.Rows[1][4].Value.ToString());
+                TreeView TVDel = new TreeView();
+                TVDel.SelectedNode = TVDel.Nodes.Add("PTM_MyBookPrjReCon", "PTM_MyBookPrjReCon").Nodes.Add("T", "2024-03-01 10:00:00.000 : u1");
+                PopDelData.xLoadMB(xMB, TVDel, xSS, xSS.ActiveWorksheet);
+                Assert.Equal("xType", xSS.ActiveWorksheet.Rows[0][0].Value.ToString());
+                Assert.Equal("DelTimeStamp", xSS.ActiveWorksheet.Rows[0][17].Value.ToString());
+            }
+        }
+
+        // D Viewer's task sheet (PopData.PopTaskAll) puts each value of a task under its own header.
+        [Fact]
+        public void TaskSheetValuesSitUnderTheirHeaders()
+        {
+            using (SqlConnection xConn = new ProjectDB().Open())
+            {
+                Phases.AddRange(xConn, new List<Phase> { new Phase("101", "Plan", 101, "0"), new Phase("101101", "Road", 101, "1") });
+                Assert.True(MultiTasks.UL_Single(xConn, "101101", new CQBClasses.Task("101101", "u1") { xID = "1", xDateFrom = "20240301", xDateTo = "20240331", xWFID9 = "101101101",
+                    xItemID = "111101101", xKMtrFrom = "0+000", xKMtrTo = "0+400", xRDTo = 400, xSTId = "-", xCompositionName = "Default", xRemark = "Kerb left", xFixedDuration = 4 }));
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                var xWS = xSS.ActiveWorksheet;
+                PopData.PopTaskAll(xConn, xSS, xWS);
+                Func<string, string> Under = h => xWS.Rows[1][Enumerable.Range(0, 60).Single(c => xWS.Rows[0][c].Value.ToString() == h)].Value.ToString();
+                Assert.Equal("1", Under("xID"));
+                Assert.Equal("Kerb left", Under("xRemark"));
+                Assert.Equal("4", Under("xFixedDuration"));
+            }
+        }
+
         // Selective Backup of a project table listed under its own name (PTM_PrjKM1): backed up and restored.
         [Fact]
         public void SelectiveBackupTakesAndRestoresATableOfTheProjectList()
