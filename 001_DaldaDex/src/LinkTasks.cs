@@ -180,8 +180,9 @@ namespace DaldaDex
 
         /// <summary>
         /// Imports links from the file for the scope named by xFlag. The existing links for that
-        /// scope are deleted first, so an unreadable file or an empty filtered list leaves those
-        /// links removed. The recalculation is not run in those cases.
+        /// scope are deleted once the file has given lines for it, so an unreadable file or an
+        /// empty filtered list leaves those links as they were. The recalculation is not run in
+        /// those cases.
         /// </summary>
         public static void xReadFromFile(string xFileName, string xFlag = "All")
         {
@@ -190,8 +191,6 @@ namespace DaldaDex
             try
             {
                 DBConn.Open();
-                // Links for the flag's scope are removed before the file has been validated.
-                TasksP.DelLinks(DBConn,xFlag,false);
 
                 List<CQBClasses.Task> xLst1 = new List<CQBClasses.Task>();
 
@@ -226,6 +225,8 @@ namespace DaldaDex
                 {
                     return;
                 }
+                // Links for the flag's scope are removed only once the file has given lines for it.
+                TasksP.DelLinks(DBConn,xFlag,false);
 
                 for (int i=0; i < xLst1.Count; i++ )
                 {
