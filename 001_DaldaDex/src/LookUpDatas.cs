@@ -110,11 +110,11 @@ namespace DaldaDex
         {
             if (xStyle == "Higher")
             {
-                return V1;
+                return V2;
             }
             else if (xStyle == "Lower")
             {
-                return V2;
+                return V1;
             }
             else if (xStyle == "Nearest")
             {
