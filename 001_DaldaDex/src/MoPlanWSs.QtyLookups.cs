@@ -615,15 +615,19 @@ namespace DaldaDex
         {
             try
             {
-                // Resources and the calendar must be loaded before the plans, because both lists
-                // are used as the filter below.
+                // Resources, the calendar and the compositions must be loaded before the plans,
+                // because these lists are used as the filter below; the plans are built from the
+                // work front and item map.
                 Resources.DownLoad(dbConn);
                 CalenderDays.DownLoad(dbConn);
+                ResCompositions.DownLoad(dbConn);
+                MoPlanWFItems.DownLoadAll(dbConn);
                 List<string> xLstItem9 = Resources.xGetList9().Select(p => p.xID).ToList();
                 DownLoad(dbConn);
                 List<string> xLstCalMonths = CalenderDays.xGetMonths();
-                // Plans whose ID is not a calendar month key are dropped whole.
-                mLst.RemoveAll(p => (xLstCalMonths.Contains(p.xPlanID) == false ));
+                // Plans are keyed by their phase ID; a plan whose phase's plan month is not a
+                // calendar month is dropped whole.
+                mLst.RemoveAll(p => (xLstCalMonths.Contains(Phases.xGetByID(p.xPlanID)?.xPlanMonth) == false ));
                 foreach (MoPlanWS xPlan in mLst)
                 {
                     // Rows whose item is no longer a 9-character resource are dropped before the
