@@ -131,28 +131,28 @@ namespace DaldaDex
                         if (!MyBookUnits.xIsUnitNameExits(xText[4]))
                         {
                             MessageBox.Show("Invalid Unit : " + xText[4] + " : LineNo : "+ LineNo.ToString());
-                            return false;
+                            quit = true; break;
                         }
                         if (mLst.Exists(p => p.xID == xText[0]))
                         {
                             MessageBox.Show("ID Already Exists : " + xText[0]);
-                            return false;
+                            quit = true; break;
                         }
                         int xLen = xText[0].Trim().Length;
                         if (xLen != 6 && xLen != 9 && xLen != 12  )
                         {
                             MessageBox.Show("Invalid ID Length : " + xText[0]);
-                            return false;
+                            quit = true; break;
                         }
                         if (mLst.Exists(p => p.xCode == xText[1]))
                         {
                             MessageBox.Show("Code Already Exists : " + xText[1]);
-                            return false;
+                            quit = true; break;
                         }
                         if (mLst.Exists(p => p.xName == xText[2]))
                         {
                             MessageBox.Show("Name Already Exists : " + xText[2]);
-                            return false;
+                            quit = true; break;
                         }
 
                         xAdd(xText[0], xText[1], xText[2], xText[3], xText[4], xText[5], xID6SeqNo++);
@@ -161,6 +161,8 @@ namespace DaldaDex
                 sr.Close();
                 if (quit)
                 {
+                    // A bad row puts the group back as stored, since nothing was written.
+                    DownLoadGrp(DBConn, xID3, false);
                     return false;
                 }
                 // Every entry must have an ID of at least 3 characters, or Substring throws and

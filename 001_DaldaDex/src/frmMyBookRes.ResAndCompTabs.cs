@@ -225,9 +225,8 @@ namespace DaldaDex
                         string xFileName = mOpenFile.FileName;
                         int xLineNo = 0;
                         this.Cursor = Cursors.WaitCursor;                    
-                        // On failure xLineNo holds the line where reading stopped. Rows before
-                        // that line may already be saved, and the tree below is reloaded either
-                        // way.
+                        // On failure xLineNo holds the line where reading stopped. No row of the
+                        // file is kept then, and the tree below is reloaded either way.
                         if (!MyBookResS.xReadFromFile(xConn, xFileName, mResId3, out xLineNo))
                         {
                             MessageBox.Show("Error Reading File, Line No : " + xLineNo);
