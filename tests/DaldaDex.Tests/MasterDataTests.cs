@@ -106,6 +106,16 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Lab lookup tables, between two rows of a table rising with the measured value: Higher
+        // takes the upper row's value and Lower the lower row's.
+        [Fact]
+        public void LabLookUpHigherTakesTheUpperRowAndLowerTheLowerRow()
+        {
+            LookUpDatas xLookUp = new LookUpDatas();
+            Assert.Equal(18, xLookUp.xGetChValue("Tb2", "d", 35, "Higher"));
+            Assert.Equal(13, xLookUp.xGetChValue("Tb2", "d", 35, "Lower"));
+        }
+
         // frmItem, RFI Items > Read: a description written with a comma in it is read back and
         // saved whole (RFIItems.xReadFile, on the file layout xWriteToFile writes).
         [Fact]

@@ -121,6 +121,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmMyBookRes > Read (a group's file) with a row of an unknown unit: the file is refused and
+        // the group keeps its entries.
+        [Fact]
+        public void GroupReadFromAFileWithABadRowKeepsItsEntries()
+        {
+            using (SqlConnection xMB = mDB.OpenMB())
+            {
+                MyBookResS.AddRange(xMB, new List<Resource> { Res("101", "Materials", "-", 0), Res("101101", "Binders", "-", 0), Res("101101101", "Cement", "-", 7000) });
+                string xFile = System.IO.Path.GetTempFileName();
+                System.IO.File.WriteAllText(xFile, "xID,Code,Name,Desc,Unit,Rate\n101101102,Lime,Lime,-,NoSuchUnit,900\n");
+                ProjectDB.Answer(ProjectDB.IsMessageBox);
+                int xLineNo;
+                Assert.False(MyBookResS.xReadFromFile(xMB, xFile, "101", out xLineNo));
+                Assert.Equal(2, xLineNo);
+                Assert.Equal("Cement", MyBookResS.xGetByID("101101101", "-").xName);
+            }
+        }
+
         // frmMyBookRes > Save (rates typed in the sheet's Rate column), on a machine whose decimal
         // separator is a comma: a fractional rate is stored and shown again.
         [Fact]

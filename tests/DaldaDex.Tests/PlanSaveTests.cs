@@ -138,6 +138,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Link Tasks > Read All from a file none of whose lines gives a link: the plan keeps its
+        // links.
+        [Fact]
+        public void ReadingLinksFromAFileWithNoLinkKeepsThePlansLinks()
+        {
+            using (SqlConnection c = Open())
+            {
+                CQBClasses.Task xB = T("1");
+                xB.xParents.Add(new LinkTask(101, "1", "0", "End-Start", 0, 'R'));
+                MultiTasks.UL_Phase(c, "101101", new List<CQBClasses.Task> { T("0"), xB });
+                TasksP.RefreshAll(c);
+                string xFile = GVar.Path.DataFile + "NoLinks.csv";
+                File.WriteAllText(xFile, "Workfront,Item,CH From,CH To,Link Style,Delay,Parent Workfront,Parent Item,Parent CH From,Parent CH To\n");
+                LinkTasks.xReadFromFile(xFile, "All");
+                Assert.Equal("0", TasksP.GetList("101101").Single(p => p.xID == "1").xParents.Single().xParentTaskID);
+            }
+        }
+
         // Link Tasks > Add and Update: the link and its new lead/lag are saved with the plan, so the
         // plan read back from the database has them.
         [Fact]

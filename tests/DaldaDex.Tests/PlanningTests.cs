@@ -403,6 +403,36 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > Monthly Planning > Work Dist > Del Garbage: a plan cell in a month after the
+        // project's calendar is removed, and the plan's other cells stay.
+        [Fact]
+        public void DelGarbageRemovesACellOutsideTheCalendarAndKeepsThePlan()
+        {
+            using (SqlConnection c = Open())
+            {
+                try
+                {
+                    CalenderDays.CalCalenderDays(c, "20220815", "20231231");
+                    Func<string, long> Count = w => Convert.ToInt64(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjMonthlyPlanning1 WHERE " + w, c).ExecuteScalar());
+                    // the plan's cells of the road's items (the test's resources) that hold a quantity
+                    string xKept = "xPlanID = '101102' AND xItemID LIKE '111%' AND xPlanQty <> 0 AND xMonthExec < '203001'";
+                    long xBefore = Count(xKept);
+                    new SqlCommand("INSERT INTO dbo.PTM_PrjMonthlyPlanning1 (xMonthExec,xPlanID,xWFID9,xItemID,xWDQty,xPlanQty,xCompName,xUserId,xTimeStamp)"
+                        + " SELECT '203001',xPlanID,xWFID9,xItemID,xWDQty,xPlanQty,xCompName,xUserId,xTimeStamp FROM dbo.PTM_PrjMonthlyPlanning1 WHERE xPlanID = '101102' AND xMonthExec = '202208'", c).ExecuteNonQuery();
+                    Assert.True(Count("xMonthExec = '203001'") > 0);
+                    MoPlanWSs.xDelGarbage(c);
+                    Assert.Equal(0, Count("xMonthExec = '203001'"));
+                    Assert.Equal(xBefore, Count(xKept));
+                    Assert.Empty(mMsgs);
+                }
+                finally
+                {
+                    new SqlCommand("DELETE FROM dbo.PTM_PrjCalenderDay", c).ExecuteNonQuery();
+                    PTM_DemoProject_1.UpLoadMoPlan(c, PTM_DemoProject_1.Read_MoPlanPercent());
+                }
+            }
+        }
+
         // Planning > Processor Assign: the month picked lists its resources, and a resource's
         // quantities by month come from the plan's resource calculation.
         [Fact]
