@@ -24,7 +24,7 @@ namespace DaldaDex
                 string xSQL1 = "xUserId,xTimeStamp,xIFileName,xLatLong,xDate";
                 for (int k = 0; k < xLstColName.Count; k++)
                 {
-                    xSQL1 = xSQL1 + ",[" + xLstColName[k] + "]";
+                    xSQL1 = xSQL1 + ",[" + xLstColName[k].Replace("]", "]]") + "]";
                 }
 
                 do
@@ -54,7 +54,7 @@ namespace DaldaDex
                     xLoop++;
                     if (xRet)
                     {
-                        string xSQLx = "INSERT INTO dbo." + xTBName + "  (" + xSQL1 + ") VALUES" + xSQL.ToString().Substring(1);
+                        string xSQLx = "INSERT INTO dbo.[" + xTBName.Replace("]", "]]") + "]  (" + xSQL1 + ") VALUES" + xSQL.ToString().Substring(1);
                         CQSQL.ExeNonQuery(DBConn, xSQLx, true);
                     }
 
@@ -115,7 +115,7 @@ namespace DaldaDex
             try
             {
                 TBName = "PTM_RDC_" + TBName;
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo." + TBName + "  WHERE xID IN (" + xStrIDs + ")");
+                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.[" + TBName.Replace("]", "]]") + "]  WHERE xID IN (" + xStrIDs + ")");
                 mLst.RemoveAll(p => p.xID == xStrIDs);
             }
             catch
@@ -149,7 +149,7 @@ namespace DaldaDex
                 xTBName = "PTM_RDC_" + xTBName;
                 List<CQBClasses.RDCData> xLst = new List<CQBClasses.RDCData>();
 
-                string xSQL = "SELECT * FROM dbo." + xTBName + "  WHERE xDate=@xDate ";
+                string xSQL = "SELECT * FROM dbo.[" + xTBName.Replace("]", "]]") + "]  WHERE xDate=@xDate ";
                 SqlCommand oCom = new SqlCommand(xSQL, DBConn);
                 oCom.CommandType = System.Data.CommandType.Text;
                 oCom.Parameters.AddWithValue("@xDate", xDate ?? "");
@@ -173,7 +173,7 @@ namespace DaldaDex
             {
                 xTBName = "PTM_RDC_" + xTBName;
                 List<CQBClasses.RDCData> xLst = new List<CQBClasses.RDCData>();
-                string xSQL = "SELECT * FROM dbo." + xTBName + "   WHERE LEFT(xDate,6) =@xMonth";
+                string xSQL = "SELECT * FROM dbo.[" + xTBName.Replace("]", "]]") + "]   WHERE LEFT(xDate,6) =@xMonth";
 
                 SqlCommand oCom = new SqlCommand(xSQL, DBConn);
                 oCom.CommandType = System.Data.CommandType.Text;
@@ -197,7 +197,7 @@ namespace DaldaDex
                 xTBName = "PTM_RDC_" + xTBName;
                 List<CQBClasses.RDCData> xLst = new List<CQBClasses.RDCData>();
 
-                string xSQL = "SELECT * FROM dbo." + xTBName;
+                string xSQL = "SELECT * FROM dbo.[" + xTBName.Replace("]", "]]") + "]";
 
                 SqlCommand oCom = new SqlCommand(xSQL, DBConn);
                 oCom.CommandType = System.Data.CommandType.Text;
