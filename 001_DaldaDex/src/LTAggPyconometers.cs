@@ -401,9 +401,9 @@ public class LTAggPyconometers
 
                     // The row index is added to the format string, and its digits are copied into
                     // the result unchanged. Example: row 5 gives "yyMMddhhmmssffff05", which is 16
-                    // date/time characters plus "05", 18 in total. That length is what marks the
+                    // date/time characters plus "05", 18 in total. That length or more marks the
                     // row as saved on the next pass. From row 100 on the ID grows to 19
-                    // characters.
+                    // characters, which the check above also takes as saved.
                     xX.xID = System.DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
                     // A new row with any blank cell in columns 1 to 10 is skipped; the other new
                     // rows are still uploaded.
@@ -441,9 +441,9 @@ public class LTAggPyconometers
     }
 
     /// <summary>
-    /// Replaces every detail row of xID with the sheet contents. The old rows are deleted before
-    /// any cell is parsed. A bad or blank cell therefore leaves the record with no detail rows, and
-    /// the method still returns true.
+    /// Replaces every detail row of xID with the sheet contents. The old rows are deleted after
+    /// every cell is parsed. A bad or blank cell therefore leaves the stored detail rows as they
+    /// were, and the method still returns true.
     /// </summary>
     public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
     {
@@ -454,7 +454,6 @@ public class LTAggPyconometers
 
             List<CQBClasses.LTAggPyconometerDetail> xLst = new List<CQBClasses.LTAggPyconometerDetail>();
 
-            DeleteDetails(DBConn, xID);
             for (int i = xCellRange.TopRowIndex + 1; i <= xCellRange.BottomRowIndex; i++)
             {
                 CQBClasses.LTAggPyconometerDetail? xX = new CQBClasses.LTAggPyconometerDetail();
@@ -472,6 +471,7 @@ public class LTAggPyconometers
                 // object already holds.
                 xLst.Add(xX);
             }
+            DeleteDetails(DBConn, xID);
             UpLoadDetails(DBConn, xLst);
 
             return true;
@@ -584,8 +584,8 @@ public class LTAggPyconometers
     }
 
     /// <summary>
-    /// Removes the header row and its detail rows, then redraws the sheet from mLstDay. mLstDay
-    /// itself is not changed, so the deleted record is still drawn until the list is reloaded.
+    /// Removes the header row and its detail rows, removes the record from mLstDay, then redraws
+    /// the sheet from mLstDay.
     /// </summary>
     public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
     {
@@ -594,6 +594,7 @@ public class LTAggPyconometers
             _ = xWB.Worksheets.ActiveWorksheet;
             Delete(DBConn, xID);
             DeleteDetails(DBConn, xID);
+            mLstDay.RemoveAll(p => p.xID == xID);
             xPopWS(xWB);
         }
         catch

@@ -386,8 +386,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces all stored readings for one test with the grid rows. Old readings are deleted
-        /// before the new ones are read, so a bad cell that throws part way leaves the test with no
-        /// stored readings. Always returns true.
+        /// after the new ones are read, so a bad cell that throws part way leaves the test's stored
+        /// readings as they were. Always returns true.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -396,7 +396,6 @@ namespace DaldaDex
                 Worksheet workSheets = xWBDetail.Worksheets.ActiveWorksheet;
                 CellRange usedRange = workSheets.GetUsedRange();
                 List<LTCubeDetail> xLst = new List<LTCubeDetail>();
-                DeleteDetails(DBConn, xID);
                 for (int i = usedRange.TopRowIndex + 1; i <= usedRange.BottomRowIndex; i++)
                 {
                     LTCubeDetail xCube = new LTCubeDetail();
@@ -413,6 +412,7 @@ namespace DaldaDex
                     xLst.Add(xCube);
                 }
 
+                DeleteDetails(DBConn, xID);
                 UpLoadDetails(DBConn, xLst);
             }
             catch (Exception e)
@@ -499,9 +499,9 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes the entry and its readings, then redraws the grid from the cache, which this
-        /// method does not change. The two deletes swallow their own errors, so true is returned
-        /// even if they failed.
+        /// Deletes the entry and its readings, removes the entry from the cache, then redraws the
+        /// grid from the cache. The two deletes swallow their own errors, so true is returned even
+        /// if they failed.
         /// </summary>
         public static bool xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -510,6 +510,7 @@ namespace DaldaDex
                 Worksheet workSheets = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 xPopWS(xWB);
                 return true;
             }

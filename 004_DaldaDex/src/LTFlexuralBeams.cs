@@ -75,8 +75,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Empties the whole record table, then writes every cached record back one row at a time.
-        /// The xID column is not part of this insert. Any row that fails is skipped silently, and
-        /// the rows after it are still attempted.
+        /// xID is written back with each row, so detail rows keep their link to the record. Any row
+        /// that fails is skipped silently, and the rows after it are still attempted.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
@@ -85,8 +85,8 @@ namespace DaldaDex
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeam", false);
                 foreach (LTFlexuralBeam xLTFlexuralBeam in mLstDay)
                 {
-                    string vxAllVal = "'" + xSqlStr(xLTFlexuralBeam.xDocNo) + "','" + xSqlStr(xLTFlexuralBeam.xConcreteGrade) + "','" + xSqlStr(xLTFlexuralBeam.xCementBrand) + "','" + xSqlStr(xLTFlexuralBeam.xLocation) + "','" + xSqlStr(xLTFlexuralBeam.xCastingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestedBy) + "','" + xSqlStr(xLTFlexuralBeam.xTestingAge) + "'";
-                    string vxCom = "INSERT INTO dbo.PTM_LabFlexuralBeam (xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + vxAllVal + ")";
+                    string vxAllVal = "'" + xSqlStr(xLTFlexuralBeam.xID) + "','" + xSqlStr(xLTFlexuralBeam.xDocNo) + "','" + xSqlStr(xLTFlexuralBeam.xConcreteGrade) + "','" + xSqlStr(xLTFlexuralBeam.xCementBrand) + "','" + xSqlStr(xLTFlexuralBeam.xLocation) + "','" + xSqlStr(xLTFlexuralBeam.xCastingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestedBy) + "','" + xSqlStr(xLTFlexuralBeam.xTestingAge) + "'";
+                    string vxCom = "INSERT INTO dbo.PTM_LabFlexuralBeam (xID,xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + vxAllVal + ")";
                     CQSQL.ExeNonQuery(DBConn, vxCom, false);
 
                 }
@@ -361,17 +361,17 @@ namespace DaldaDex
 
                 for (int i = xCellUsedRange.TopRowIndex + 1; i <= xCellUsedRange.BottomRowIndex; i++)
                 {
-                    // An 18-character ID marks a row that came from the database. Any other value,
-                    // or no value, marks a new row.
-                    if (xCellUsedRange[i, 0].Value == null || xCellUsedRange[i, 0].Value.ToString().Length != 18)
+                    // An ID of 18 or more characters marks a row that came from the database. A
+                    // shorter value, or no value, marks a new row.
+                    if (xCellUsedRange[i, 0].Value == null || xCellUsedRange[i, 0].Value.ToString().Length < 18)
                     {
                         LTFlexuralBeam _LTFlexuralBeam = new LTFlexuralBeam();
                         // The row index is appended to the format string. Digits are not format
                         // specifiers, so they pass through as literal text. yy MM dd hh mm ss
                         // gives 12 characters, ffff gives 4, and the index gives 2, for 18 in
                         // total. For example, row 5 adds "05". Row 100 and above adds three digits
-                        // and gives 19 characters, which the length check above would not
-                        // recognise as saved.
+                        // and gives 19 characters, which the length check above also takes as
+                        // saved.
                         _LTFlexuralBeam.xID = DateTime.Now.ToString("yyMMddhhmmssffff" + i.ToString("00"));
 
                         // If any of columns 1-8 is empty on a new row, the method returns at once.
@@ -432,9 +432,9 @@ namespace DaldaDex
         }
         /// <summary>
         /// Replaces all measurement rows of beam xID with the rows on the active sheet. The old
-        /// rows are deleted before any cell is parsed. An empty or non-numeric cell in columns 1-5
-        /// then throws and leaves the beam with none of its rows written. The method returns true
-        /// in every case.
+        /// rows are deleted after every cell is parsed. An empty or non-numeric cell in columns 1-5
+        /// then throws and leaves the beam's stored rows as they were. The method returns true in
+        /// every case.
         /// </summary>
         public static bool xSaveDetails(IWorkbook xWBDetail, string xID, SqlConnection DBConn)
         {
@@ -444,7 +444,6 @@ namespace DaldaDex
                 CellRange xCellUsedRange = xWSDetail.GetUsedRange();
                 List<LTFlexuralBeamDetail> xLst = new List<LTFlexuralBeamDetail>();
 
-                DeleteDetails(DBConn, xID);
                 // Every used row under the header is taken, with no check for blanks. The used
                 // range must therefore end at the last filled measurement row.
                 for (int i = xCellUsedRange.TopRowIndex + 1; i <= xCellUsedRange.BottomRowIndex; i++)
@@ -458,6 +457,7 @@ namespace DaldaDex
                     _LTFlexuralBeamDetail.xFlexuralStrength = Convert.ToDouble(xWSDetail[i, 5].Value.ToString());
                     xLst.Add(_LTFlexuralBeamDetail);
                 }
+                DeleteDetails(DBConn, xID);
                 LTFlexuralBeams.UpLoadDetails(DBConn, xLst);
             }
             catch (Exception ex)
@@ -481,9 +481,8 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Deletes the record and its details, then redraws the first sheet from the record cache.
-        /// The cache is not changed here, so the deleted record still appears until the cache is
-        /// reloaded.
+        /// Deletes the record and its details, removes the record from the cache, then redraws the
+        /// first sheet from the record cache.
         /// </summary>
         public static void xDelete(SqlConnection DBConn, IWorkbook xWB, string xID)
         {
@@ -492,6 +491,7 @@ namespace DaldaDex
                 Worksheet xWS = xWB.Worksheets.ActiveWorksheet;
                 Delete(DBConn, xID);
                 DeleteDetails(DBConn, xID);
+                mLstDay.RemoveAll(p => p.xID == xID);
                 LTFlexuralBeams.xPopWS(xWB);
             }
             catch

@@ -148,6 +148,28 @@ namespace DaldaDex.Tests
             finally { xServer.Stop(); }
         }
 
+        // Re-Create Logins (LogIns.CreateAll) keeps the connected user's own login; its stored password still logs in.
+        [Fact]
+        public void RecreateLoginsKeepsTheStoredPasswordOfTheKeptLogin()
+        {
+            Admin();
+            MBUser xU = AddUser(new frmAdmin1(), "-");
+            string xPW = xU.xPassword;
+            using (SqlConnection xSer = new SqlConnection(GVar.ConnString.ServerMaster))
+            using (SqlConnection xCQM = new SqlConnection(GVar.ConnString.CQMaster))
+            {
+                xSer.Open();
+                xCQM.Open();
+                GVar.ConnString.mUserName = xU.xName;
+                Answer(() => LogIns.CreateAll(xSer, xCQM, new TreeNode(), false));
+                GVar.ConnString.mUserName = "sa";
+                Users.DownLoad(xCQM);
+            }
+            Users.xGetByID(xU.xID, out xU);
+            Assert.Equal(xPW, xU.xPassword);
+            Assert.True(LogsIn(xU.xName, xU.xPassword));
+        }
+
         // Users > Delete drops the user's login and its MyBook user; Users > Write Group writes the group's file into
         // the project folder the settings name (GVar.Path.Drive as the program starts).
         [Fact]
@@ -395,6 +417,73 @@ namespace DaldaDex.Tests
                 View(xConn, xSS, "PTM_PrjSS");
                 Assert.Equal("xSeqNo", xWS.Rows[0][2].Value.ToString());
                 Assert.True(xWS.Rows[0][3].Value.IsEmpty);
+            }
+        }
+
+        // DataViewer1 > View of the consumption and internal transfer tables: a record whose rate, quantity or amount
+        // is empty (NULL) is shown with its other values.
+        [Fact]
+        public void ViewShowsConsumptionAndTransferRecordsWithAnEmptyRate()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                TBStrs.CreateTable(xConn, "", "PTM_MRNCon", new TreeNode());
+                TBStrs.CreateTable(xConn, "", "PTM_InternalTransfer", new TreeNode());
+                new SqlCommand("INSERT INTO dbo.PTM_MRNCon (xID, xRes, xRate, xQty, xAmount, xRemark) VALUES (71, 'R1', NULL, 3, NULL, 'No rate')", xConn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO dbo.PTM_InternalTransfer (xID, xRes, xRate, xQty) VALUES (72, 'R1', 5, NULL)", xConn).ExecuteNonQuery();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                var xWS = xSS.ActiveWorksheet;
+                View(xConn, xSS, "PTM_MRNCon");
+                Assert.Equal("3", xWS.Rows[1][10].Value.ToString());
+                Assert.Equal("No rate", xWS.Rows[1][18].Value.ToString());
+                View(xConn, xSS, "PTM_InternalTransfer");
+                Assert.Equal("72", xWS.Rows[1][0].Value.ToString());
+            }
+        }
+
+        // DataViewer1 > View of MyBook's PTM_MyBookPrjReCon shows that table's rows; the deleted data viewer shows a
+        // deletion batch of it under that table's headers.
+        [Fact]
+        public void ViewShowsTheMyBookReconciliationTable()
+        {
+            Admin();
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                new SqlCommand("INSERT INTO dbo.PTM_MyBookPrjReCon (xType, xDate, xSeqNo, xV1) VALUES ('Stock', '20240301', 1, 'Cement')", xMB).ExecuteNonQuery();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                TreeView TV = new TreeView();
+                TV.SelectedNode = TV.Nodes.Add("PTM_MyBookPrjReCon", "PTM_MyBookPrjReCon");
+                PopDataViewer.xLoadMB(xMB, TV, xSS, xSS.ActiveWorksheet);
+                Assert.Equal("xType", xSS.ActiveWorksheet.Rows[0][0].Value.ToString());
+                Assert.Equal("Cement", xSS.ActiveWorksheet.Rows[1][4].Value.ToString());
+                TreeView TVDel = new TreeView();
+                TVDel.SelectedNode = TVDel.Nodes.Add("PTM_MyBookPrjReCon", "PTM_MyBookPrjReCon").Nodes.Add("T", "2024-03-01 10:00:00.000 : u1");
+                PopDelData.xLoadMB(xMB, TVDel, xSS, xSS.ActiveWorksheet);
+                Assert.Equal("xType", xSS.ActiveWorksheet.Rows[0][0].Value.ToString());
+                Assert.Equal("DelTimeStamp", xSS.ActiveWorksheet.Rows[0][17].Value.ToString());
+            }
+        }
+
+        // D Viewer's task sheet (PopData.PopTaskAll) puts each value of a task under its own header.
+        [Fact]
+        public void TaskSheetValuesSitUnderTheirHeaders()
+        {
+            using (SqlConnection xConn = new ProjectDB().Open())
+            {
+                Phases.AddRange(xConn, new List<Phase> { new Phase("101", "Plan", 101, "0"), new Phase("101101", "Road", 101, "1") });
+                Assert.True(MultiTasks.UL_Single(xConn, "101101", new CQBClasses.Task("101101", "u1") { xID = "1", xDateFrom = "20240301", xDateTo = "20240331", xWFID9 = "101101101",
+                    xItemID = "111101101", xKMtrFrom = "0+000", xKMtrTo = "0+400", xRDTo = 400, xSTId = "-", xCompositionName = "Default", xRemark = "Kerb left", xFixedDuration = 4 }));
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                var xWS = xSS.ActiveWorksheet;
+                PopData.PopTaskAll(xConn, xSS, xWS);
+                Func<string, string> Under = h => xWS.Rows[1][Enumerable.Range(0, 60).Single(c => xWS.Rows[0][c].Value.ToString() == h)].Value.ToString();
+                Assert.Equal("1", Under("xID"));
+                Assert.Equal("Kerb left", Under("xRemark"));
+                Assert.Equal("4", Under("xFixedDuration"));
             }
         }
 

@@ -169,6 +169,22 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmPrj_AlnWF: KM Nos > Read File of a KM file whose stretch before zero ('-0) comes after the
+        // other KMs, as Write File leaves it: the stretch is read with the KMs.
+        [Fact]
+        public void KMFileWithTheStretchBeforeZeroLastIsReadWhole()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                string xFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "206_KM_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+                System.IO.File.WriteAllText(xFile, "KMNo,Length\n0,1000\n1,1000\n'-0,250\n");
+                Assert.True(KMs.xReadFile(xConn, "307", xFile));
+                KMs.DownLoadAll(xConn);
+                Assert.Equal(new[] { -1.0, 0, 1 }, KMs.xGetListForAln("307").Select(p => p.xKMNo));
+                Assert.Equal(-250, KMs.xGetListForAln("307")[0].xStartMtr);
+            }
+        }
+
         // frmWF: WF Chainages > Save; WF-Items > Add (two items on the work front); Quantity by
         // Chainage > Save of one item's sheet (its total row); Quantity by LBD > Save of the other's
         // widths and depths, whose quantity over the stretch is L x B x D.
@@ -392,6 +408,41 @@ namespace DaldaDex.Tests
                 Assert.Equal(new[] { "Block C, North", "Tower 2, East wing" }, new[] { xT.xName, xT.xDesc });
             }
             finally { GVar.Path.DataFile = xDataFile; }
+        }
+
+        // Buildings' whole-table upload (Read File, Move Up/Down, restore) whose insert the database
+        // refuses, here a unique code index meeting two buildings of one code: the stored buildings stay.
+        [Fact]
+        public void BuildingsStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                Buildings.DownLoadAll(xConn);
+                Buildings.xAddClick(xConn, new TreeView(), ProjectDB.T("B7"), ProjectDB.T("Block G"), ProjectDB.T(""));
+                new SqlCommand("CREATE UNIQUE INDEX IX_BldCode ON dbo.PTM_PrjBuilding (xCode)", xConn).ExecuteNonQuery();
+                try
+                {
+                    Buildings.AddRange(xConn, Buildings.xGetList().Concat(new[] { new Building("771", "B8", "Block H", "-", 51), new Building("772", "B8", "Block J", "-", 52) }).ToList());
+                }
+                finally { new SqlCommand("DROP INDEX IX_BldCode ON dbo.PTM_PrjBuilding", xConn).ExecuteNonQuery(); }
+                Buildings.DownLoadAll(xConn);
+                Assert.Contains(Buildings.xGetList(), p => p.xCode == "B7");
+            }
+        }
+
+        // Floors: a floor deleted from its building is recovered by its deletion time.
+        [Fact]
+        public void DeletedFloorIsRecoveredByItsDeletionTime()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                new SqlCommand("INSERT INTO dbo.PTM_PrjBldFloors (SeqNo,xId9,xName,xDesc,xUserId,xTimeStamp) VALUES (1,'781101101','GF','Ground','-','-')", xConn).ExecuteNonQuery();
+                Floors.xDeleteById9(xConn, "781101101");
+                string xDel = new SqlCommand("SELECT DelTimeStamp FROM dbo.xDel_PTM_PrjBldFloors WHERE xId9 = '781101101'", xConn).ExecuteScalar().ToString();
+                Assert.True(Floors.Recover(xConn, xDel));
+                Floors.DownLoadAll(xConn);
+                Assert.Equal("GF", Floors.GetByID("781101101").xName);
+            }
         }
 
         // frmResource: Units > Add; Resource > Add (a sub-group under Construction Material, a
