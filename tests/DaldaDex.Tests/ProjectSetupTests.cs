@@ -26,6 +26,8 @@ namespace DaldaDex.Tests
             {
                 xMaster.Open();
                 new SqlCommand("CREATE DATABASE " + Name, xMaster).ExecuteNonQuery();
+                // frmRT_Main's load reads MyBook's users, whichever test class runs first.
+                if (!TBStrs.CheckDBExists(xMaster, GVar.mDBName_MyBook)) new SqlCommand("CREATE DATABASE " + GVar.mDBName_MyBook, xMaster).ExecuteNonQuery();
             }
             using (SqlConnection xConn = Open())
                 TBStrs.CheckAndCreateTables_Prj(xConn, new TreeNode());

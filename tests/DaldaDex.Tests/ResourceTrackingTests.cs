@@ -37,6 +37,8 @@ namespace DaldaDex.Tests
                 {
                     xMaster.Open();
                     new SqlCommand("CREATE DATABASE " + mDBName, xMaster).ExecuteNonQuery();
+                    // frmRT_Main's load reads MyBook's users, whichever test class runs first.
+                    if (!TBStrs.CheckDBExists(xMaster, GVar.mDBName_MyBook)) new SqlCommand("CREATE DATABASE " + GVar.mDBName_MyBook, xMaster).ExecuteNonQuery();
                 }
             }
             GVar.ConnString.DBName = mDBName;
