@@ -29,6 +29,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookAssignments(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<MBAssignment> objfinalList = new List<MBAssignment>();
@@ -69,6 +70,7 @@ namespace DaldaDex
                 // Batches the sheet edits below into one refresh. The finally block ends the batch
                 // even when a write fails partway.
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 // Clears old content first, so a shorter result leaves no stale rows. If an error
                 // is raised after this point, the sheet is left partly written.
@@ -119,7 +121,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -128,6 +130,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookAssignRemarks(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<MBAssignRemark> objfinalList = new List<MBAssignRemark>();
@@ -151,6 +154,7 @@ namespace DaldaDex
                 }
                 int RowNo = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
                 Row hRow = mWS.Rows[RowNo];
@@ -180,7 +184,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -188,6 +192,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookRelDate(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<MBRelDate> objfinalList = new List<MBRelDate>();
@@ -210,6 +215,7 @@ namespace DaldaDex
                 }
                 int RowNo = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
                 Row hRow = mWS.Rows[RowNo];
@@ -237,7 +243,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -246,6 +252,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMoAppPrjUser(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {            
+            bool updating = false;
             try
             {
                 List<MBMoAppPrjUser> objfinalList = new List<MBMoAppPrjUser>();
@@ -263,6 +270,7 @@ namespace DaldaDex
                 }
                 int RowNo = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
                 Row hRow = mWS.Rows[RowNo];
@@ -284,7 +292,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -292,6 +300,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookProject(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<MBProject> objfinalList = new List<MBProject>();
@@ -314,6 +323,7 @@ namespace DaldaDex
                 }
                 int RowNo = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
                 Row hRow = mWS.Rows[RowNo];
@@ -341,7 +351,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -350,6 +360,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookUser(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<MBUser> objfinalList = new List<MBUser>();
@@ -378,6 +389,7 @@ namespace DaldaDex
                 }
                 int RowNo = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
                 Row hRow = mWS.Rows[RowNo];
@@ -417,7 +429,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
     }
