@@ -1441,7 +1441,7 @@ namespace DaldaDex
                 }
                 else if (TVItem.SelectedNode.Level == 1)
                 {
-                    Resources.xDelete3(CompConn, TVItem, "9");
+                    Resources.xDelete6(CompConn, TVItem, "9");
                 }
                 else if (TVItem.SelectedNode.Level == 2)
                 {
