@@ -468,6 +468,28 @@ namespace DaldaDex.Tests
             }
         }
 
+        // DataViewer1 > View of a MyBook table whose read fails (here on a database without it) leaves the sheet's update
+        // batch as it was: an update the caller holds is not ended by the failed load.
+        [Fact]
+        public void ViewOfAMyBookTableThatCannotBeReadLeavesTheUpdateBatchAsItWas()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                xSS.BeginUpdate();
+                foreach (string xTB in new[] { "PTM_MyBookAssignments", "PTM_MyBookAssignRemarks", "PTM_MyBookRelDate", "PTM_MyBookMoAppPrjUser", "PTM_MyBookProject", "PTM_MyBookUser" })
+                {
+                    TreeView TV = new TreeView();
+                    TV.SelectedNode = TV.Nodes.Add(xTB, xTB);
+                    PopDataViewer.xLoadMB(xConn, TV, xSS, xSS.ActiveWorksheet);
+                    Assert.True(xSS.Document.IsUpdateLocked, xTB);
+                }
+            }
+        }
+
         // D Viewer's task sheet (PopData.PopTaskAll) puts each value of a task under its own header.
         [Fact]
         public void TaskSheetValuesSitUnderTheirHeaders()
