@@ -297,6 +297,33 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > InDirect Costs, Items tab: Delete on a selected sub-group (answered Yes) deletes that sub-group and
+        // keeps its group.
+        [Fact]
+        public void IndirectCostSubGroupIsDeleted()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            using (frmIDC xF = new frmIDC())
+            {
+                xF.Show();
+                Tab(xF, "tabItems");
+                TreeView TVItem = Ctl<TreeView>(xF, "TVItem");
+                Type(xF, "txtItemCode", "IDC2", "txtItemShortName", "Camp", "txtItemDescription", "Camp");
+                Click(xF, "btnItemAddGrp");
+                TVItem.SelectedNode = TVItem.Nodes.Cast<TreeNode>().Single(n => n.Text == "Camp");
+                Type(xF, "txtItemCode", "IDC21", "txtItemShortName", "Camp Upkeep", "txtItemDescription", "Camp Upkeep");
+                Click(xF, "btnItemAdd");
+                TVItem.SelectedNode = TVItem.Nodes.Cast<TreeNode>().Single(n => n.Text == "Camp").Nodes[0];
+                Timer xTm = new Timer { Interval = 100 };
+                xTm.Tick += (s, e) => { foreach (Form xBox in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList()) xBox.DialogResult = DialogResult.Yes; };
+                xTm.Start();
+                Click(xF, "btnItemDelete");
+                xTm.Stop();
+                Assert.Empty(TVItem.Nodes.Cast<TreeNode>().Single(n => n.Text == "Camp").Nodes);
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjResource WHERE xName = 'Camp Upkeep'", cnn).ExecuteScalar()));
+            }
+        }
+
         // Planning > Project Property, CHNE page: "Read All" asks for the file to read and "Exit"
         // closes the screen.
         [Fact]
