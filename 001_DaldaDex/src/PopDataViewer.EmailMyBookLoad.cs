@@ -18,6 +18,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopEmail(SqlConnection DBConn, System.Windows.Forms.TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 // All rows are read into this list before the sheet is touched, so the reader is
@@ -54,6 +55,7 @@ namespace DaldaDex
                 // Batches the cell writes so the control does not redraw per cell; it is paired
                 // with the EndUpdate call in finally.
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 // Only the used range is cleared, so rows left over from a larger earlier table do
                 // not remain under a shorter one.
                 mWS.GetUsedRange().Clear();
@@ -87,7 +89,7 @@ namespace DaldaDex
             finally
             {
                 // Runs on every exit path, including the return in catch.
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
 
@@ -97,6 +99,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopComposeMail(SqlConnection DBConn, System.Windows.Forms.TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<CQBClasses.ComposeMail> rateList_ = new List<CQBClasses.ComposeMail>();
@@ -131,6 +134,7 @@ namespace DaldaDex
 
                 int xR = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
 
                 Row r0 = mWS.Rows[0];
@@ -156,7 +160,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -165,6 +169,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopManDocTypeDtls(SqlConnection DBConn, System.Windows.Forms.TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<CQBClasses.ManDocTypeDtl> rateList_ = new List<CQBClasses.ManDocTypeDtl>();
@@ -203,6 +208,7 @@ namespace DaldaDex
 
                 int xR = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
 
                 Row r0 = mWS.Rows[0];
@@ -230,7 +236,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
 
@@ -382,6 +388,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookComposition(SqlConnection DBConn, System.Windows.Forms.TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 // Called before the query runs, so anything it throws ends the load through the
@@ -436,6 +443,7 @@ namespace DaldaDex
 
                 int xR = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
 
                 Row r0 = mWS.Rows[0];
@@ -498,7 +506,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
 
@@ -508,6 +516,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookIDC(SqlConnection DBConn, System.Windows.Forms.TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<DrareRel.MBIDC> rateList_ = new List<DrareRel.MBIDC>();
@@ -600,6 +609,7 @@ namespace DaldaDex
 
                 int xR = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
 
                 Row r0 = mWS.Rows[0];
@@ -653,7 +663,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
     }

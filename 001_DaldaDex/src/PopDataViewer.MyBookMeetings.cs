@@ -17,6 +17,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookRPResMap(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 // Both downloads run before the reader opens and before the row loop that calls
@@ -47,6 +48,7 @@ namespace DaldaDex
                 // BeginUpdate batches the cell writes so the control repaints once, at EndUpdate
                 // in the finally block.
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 // Clearing the used range removes rows left from a longer table shown earlier on
                 // the same sheet. Without it, stale rows would remain below the new data.
                 mWS.GetUsedRange().Clear();
@@ -89,7 +91,7 @@ namespace DaldaDex
             {
                 // EndUpdate runs even after an exception, so the control is redrawn with whatever
                 // was written.
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
 
@@ -99,6 +101,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeeting(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<DrareRel.MBMeeting> RPRMList = new List<DrareRel.MBMeeting>();
@@ -123,6 +126,7 @@ namespace DaldaDex
 
                 int iRow = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row SpShRow = mWS.Rows[0];
                 SpShRow[0].Value = "xName";
@@ -149,7 +153,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -158,6 +162,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingParticipants(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<DrareRel.MBMeetingParticipant> RPRMList = new List<DrareRel.MBMeetingParticipant>();
@@ -178,6 +183,7 @@ namespace DaldaDex
 
                 int iRow = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row SpShRow = mWS.Rows[0];
                 SpShRow[0].Value = "xMeetID";
@@ -200,7 +206,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -209,6 +215,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingAttendees(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 string sSQL = "SELECT * FROM dbo.PTM_MyBookMeetingAttendees";
@@ -230,6 +237,7 @@ namespace DaldaDex
 
                 int iRow = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row SpShRow = mWS.Rows[0];
                 SpShRow[0].Value = "xMeetID";
@@ -252,7 +260,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -261,6 +269,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingSentMails(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<DrareRel.MBMeetingSentMail> RPRMList = new List<DrareRel.MBMeetingSentMail>();
@@ -288,6 +297,7 @@ namespace DaldaDex
 
                 int iRow = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row SpShRow = mWS.Rows[0];
                 SpShRow[0].Value = "xID18";
@@ -320,7 +330,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -329,6 +339,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingAgenda(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<DrareRel.MBMeetingAgenda> RPRMList = new List<DrareRel.MBMeetingAgenda>();
@@ -353,6 +364,7 @@ namespace DaldaDex
 
                 int iRow = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row SpShRow = mWS.Rows[0];
                 SpShRow[0].Value = "xNo";
@@ -379,7 +391,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -387,6 +399,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookMeetingMinutes(SqlConnection DBConn, TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<DrareRel.MBMeetingMinute> RPRMList = new List<DrareRel.MBMeetingMinute>();
@@ -410,6 +423,7 @@ namespace DaldaDex
 
                 int iRow = 0;
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row SpShRow = mWS.Rows[0];
                 SpShRow[0].Value = "xNo";
@@ -435,7 +449,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
     }

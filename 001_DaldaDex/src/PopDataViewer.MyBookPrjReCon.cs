@@ -25,6 +25,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookPrjUser(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 // Both lookup caches are refreshed before reading, because the name columns below
@@ -54,10 +55,10 @@ namespace DaldaDex
                 }
                 int _rowIndex = 0;
 
-                // BeginUpdate comes after the query, so a failed read never reaches EndUpdate with
-                // no matching BeginUpdate on this path; the finally block still calls EndUpdate in
-                // that case.
+                // BeginUpdate comes after the query; the finally block ends the batch only once it
+                // has begun, so a failed read leaves the sheet's update state as it was.
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
 
                 // Clearing the used range first keeps rows from an earlier, longer result from
@@ -112,7 +113,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -121,6 +122,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookSS(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<CQBClasses.SS> Datas = new List<CQBClasses.SS>();
@@ -148,6 +150,7 @@ namespace DaldaDex
                 int _rowIndex = 0;
 
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
 
@@ -170,7 +173,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>
@@ -179,6 +182,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookPrjReCon(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<CQBClasses.PrjReCon> Datas = new List<CQBClasses.PrjReCon>();
@@ -225,6 +229,7 @@ namespace DaldaDex
                 int _rowIndex = 0;
 
                 SpSh.Document.BeginUpdate();
+                updating = true;
 
                 mWS.GetUsedRange().Clear();
 
@@ -270,7 +275,7 @@ namespace DaldaDex
             }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             }
         }
         /// <summary>

@@ -25,7 +25,9 @@ namespace DaldaDex
         public static void PopMyBookProcessor(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
             // Any exception, whether from the query or from writing cells, is swallowed. The sheet
-            // is left as far as the fill got, and EndUpdate in finally still runs.
+            // is left as far as the fill got, and EndUpdate in finally still runs once the batch
+            // has begun.
+            bool updating = false;
             try
             {
                 List<CQBClasses.Processor> xProcessors = new List<CQBClasses.Processor>();
@@ -54,6 +56,7 @@ namespace DaldaDex
                 // Batches the cell writes so the control does not redraw per cell. It must be
                 // balanced by the EndUpdate in finally.
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 // Clears the previous contents first; otherwise a shorter result would leave stale
                 // rows from an earlier, longer fill below the new data.
                 mWS.GetUsedRange().Clear();
@@ -82,7 +85,7 @@ namespace DaldaDex
             catch { }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             } //try catch finally
         }
 
@@ -92,6 +95,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookUnit(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<CQBClasses.Unit> xLst = new List<CQBClasses.Unit>();
@@ -115,6 +119,7 @@ namespace DaldaDex
                 Int32 xRidx = 0;
 
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row xRow = mWS.Rows[0];
                 xRow[0].Value = "xID";
@@ -136,7 +141,7 @@ namespace DaldaDex
             catch { }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             } //try catch finally
         }
 
@@ -146,6 +151,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopSAPResMap(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 List<CQBClasses.SAPResMap> xLst = new List<CQBClasses.SAPResMap>();
@@ -166,6 +172,7 @@ namespace DaldaDex
                 Int32 xRidx = 0;
 
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row xRow = mWS.Rows[0];
                 xRow[0].Value = "xCQID9";
@@ -185,7 +192,7 @@ namespace DaldaDex
             catch { }
             finally
             {
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             } //try catch finally
         }
 
@@ -195,6 +202,7 @@ namespace DaldaDex
         /// </summary>
         public static void PopMyBookResource(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, DevExpress.Spreadsheet.Worksheet mWS)
         {
+            bool updating = false;
             try
             {
                 // Loads the unit table first so that Units.xGetNameFromID can resolve the
@@ -237,6 +245,7 @@ namespace DaldaDex
                 // The header is written after all records are read. A read failure therefore
                 // leaves the previous sheet contents untouched.
                 SpSh.Document.BeginUpdate();
+                updating = true;
                 mWS.GetUsedRange().Clear();
                 Row xRow = mWS.Rows[0];
                 xRow[0].Value = "xID";
@@ -366,7 +375,7 @@ namespace DaldaDex
             {
                 // Runs even when an exception ended the fill early, so the control always resumes
                 // redrawing.
-                SpSh.Document.EndUpdate();
+                if (updating) { SpSh.Document.EndUpdate(); }
             } //try catch finally
         }
     }
