@@ -480,11 +480,14 @@ namespace DaldaDex.Tests
                 xConn.Open();
                 DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
                 xSS.BeginUpdate();
-                foreach (string xTB in new[] { "PTM_MyBookAssignments", "PTM_MyBookAssignRemarks", "PTM_MyBookRelDate", "PTM_MyBookMoAppPrjUser", "PTM_MyBookProject", "PTM_MyBookUser" })
+                foreach (string xTB in new[] { "PTM_MyBookComposition", "PTM_MyBookIDC", "PTM_MyBookProcessor", "PTM_MyBookUnit", "PTM_SAPResMap", "PTM_MyBookResource",
+                    "PTM_MyBookRPResMap", "PTM_MyBookMeeting", "PTM_MyBookMeetingParticipants", "PTM_MyBookMeetingAttendees", "PTM_MyBookMeetingSentMails",
+                    "PTM_MyBookMeetingAgenda", "PTM_MyBookMeetingMinutes", "PTM_MyBookAssignments", "PTM_MyBookAssignRemarks", "PTM_MyBookRelDate",
+                    "PTM_MyBookMoAppPrjUser", "PTM_MyBookProject", "PTM_MyBookUser", "PTM_MyBookPrjUser", "PTM_MyBookSS", "PTM_MyBookPrjReCon" })
                 {
                     TreeView TV = new TreeView();
                     TV.SelectedNode = TV.Nodes.Add(xTB, xTB);
-                    PopDataViewer.xLoadMB(xConn, TV, xSS, xSS.ActiveWorksheet);
+                    Answer(() => PopDataViewer.xLoadMB(xConn, TV, xSS, xSS.ActiveWorksheet));
                     Assert.True(xSS.Document.IsUpdateLocked, xTB);
                 }
             }
