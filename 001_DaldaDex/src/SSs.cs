@@ -47,16 +47,15 @@ namespace DaldaDex
                 int k;
                 int c;
                 bool xOK = true;
-                // This edits the caller's list. When UpLoad passes mLst, the type rows disappear
-                // from the cache as well as from the table. Rows with a three-character ID are
-                // never inserted by this method, and every call also deletes all type rows from
-                // the table.
-                xLst.RemoveAll(p => p.xID.Length == 3);
+                // Rows with a three-character ID are never inserted by this method, and every call
+                // also deletes all type rows from the table. The rows are left out of a copy, so
+                // when UpLoad passes mLst the type rows stay in the cache.
+                xLst = xLst.FindAll(p => p.xID.Length != 3);
                 string strSQL = "DELETE FROM dbo.PTM_PrjSS WHERE LEN(xID) = 3";
                 CQSQL.ExeNonQuery(DBConn, strSQL); 
 
                 // Temp subsets live only in memory or in the serialized files. They are removed
-                // from the table and from the list before inserting, so a Temp row never reaches
+                // from the table and from the copy before inserting, so a Temp row never reaches
                 // the database from here.
                 strSQL = "DELETE FROM dbo.PTM_PrjSS WHERE LOWER(xName) = 'temp'";
                 CQSQL.ExeNonQuery(DBConn, strSQL);
