@@ -18,9 +18,13 @@ namespace DaldaDex
             try
             {
                 // The whole table is emptied before inserting, so afterwards it holds only the
-                // rows of xLst.
+                // rows of xLst. The delete and the inserts run in one transaction, so a failed
+                // insert keeps the stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjWFItemQty ", false);
-                return WFItemQtys.ActualDBUpLoad(DBConn, xLst);
+                bool xDone = WFItemQtys.ActualDBUpLoad(DBConn, xLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
