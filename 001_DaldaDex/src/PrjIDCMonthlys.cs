@@ -1157,7 +1157,9 @@ namespace DaldaDex
                     return false;
                 }
 
-                var xMoPlanPrev = new Phase();
+                // The previous plan is the one just before this plan in the plans' order, as the
+                // plan lists show them. The first plan has none, and nothing is copied.
+                var xMoPlanPrev = Phases.xGetList6("101").TakeWhile(p => p.xID != xPlanID).LastOrDefault() ?? new Phase();
 
                 // Months are compared as numbers, so yyyyMM IDs order correctly. For example,
                 // 202401 <= 202403.
