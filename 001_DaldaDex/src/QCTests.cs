@@ -133,8 +133,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Returns the next test ID under a group: the parent ID plus 101 for the first child,
-        /// otherwise the last matching child in list order plus one. For example, 101101101 is
-        /// followed by 101101102.
+        /// otherwise the largest matching child plus one. For example, 101101101 is followed by
+        /// 101101102.
         /// </summary>
         public static string xGetNewID9(string xID6)
         {
@@ -143,8 +143,9 @@ namespace DaldaDex
             {
                 return xID6 + "101";
             }
-            // This takes the last match in list order, not the largest ID. After a reorder moves
-            // rows around, the result can equal an ID that already exists.
+            // Sorted as numbers, so the last element is the largest ID, whatever order a reorder
+            // left the list in.
+            xMasterList = xMasterList.OrderBy(p => Convert.ToInt32(p.xID)).ToList();
             return Convert.ToString(Convert.ToInt32(xMasterList[xMasterList.Count - 1].xID) + 1);
         }
 
@@ -547,8 +548,7 @@ namespace DaldaDex
                     }
                 }
 
-                // The group's tests are moved to the end of mLst. xGetNewID9 later depends on this
-                // list order.
+                // The group's tests are moved to the end of mLst.
                 mLst.RemoveAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID.Substring(0, 6));
                 mLst.AddRange(xLst);
 
