@@ -548,9 +548,10 @@ namespace DaldaDex
                     }
                 }
 
-                // The group's tests are moved to the end of mLst.
+                // The group's tests are moved to the end of mLst, in their new order, which is the
+                // order the tree shows them in.
                 mLst.RemoveAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID.Substring(0, 6));
-                mLst.AddRange(xLst);
+                mLst.AddRange(xLst.OrderBy(p => p.xSeqNo));
 
                 xPopTV(TV);
 
