@@ -432,6 +432,26 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Work front item quantities' whole-table upload whose insert the database refuses, here a
+        // unique item-step index meeting two quantities of one item and step: the stored quantities stay.
+        [Fact]
+        public void WorkFrontItemQuantitiesStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                WFItemQtys.UpLoad(xConn, new List<WFItemQty> { new WFItemQty { xItemId9 = "111101101", xWFID9 = "101101", xQty = 40 } });
+                new SqlCommand("CREATE UNIQUE INDEX IX_WFItemQty ON dbo.PTM_PrjWFItemQty (xItemId, xWFID9)", xConn).ExecuteNonQuery();
+                try
+                {
+                    WFItemQty xQ = new WFItemQty { xItemId9 = "111101102", xWFID9 = "101101", xQty = 60 };
+                    Assert.False(WFItemQtys.UpLoad(xConn, new List<WFItemQty> { xQ, xQ }));
+                }
+                finally { new SqlCommand("DROP INDEX IX_WFItemQty ON dbo.PTM_PrjWFItemQty", xConn).ExecuteNonQuery(); }
+                WFItemQtys.DownLoad(xConn);
+                Assert.Equal(40, WFItemQtys.xGetQty("101101", "111101101"));
+            }
+        }
+
         // Floors: a floor deleted from its building is recovered by its deletion time.
         [Fact]
         public void DeletedFloorIsRecoveredByItsDeletionTime()
@@ -511,6 +531,21 @@ namespace DaldaDex.Tests
                 TreeNode xAU = TVResAU.Nodes.Find(xID9, true)[0].Nodes[0];
                 Assert.Equal("OPC 53 Grade : Bag (50 kg)", xAU.Text);
                 Assert.Equal(350, ResRates.xGetRateByResID(xAU.Name, "Direct"), 6);
+            }
+        }
+
+        // Subsets' whole-table upload (a restore, Load Demo Project 1) keeps the subset types, so a
+        // subset can be added after it.
+        [Fact]
+        public void SubsetCanBeAddedAfterAWholeTableUpload()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                SSs.DownLoad(xConn);
+                SSs.AddRange(xConn, SSs.xGetListAll());
+                SSs.xAddSSNameClick(xConn, new TreeView(), "Night Works", "Phase");
+                SSs.DownLoad(xConn);
+                Assert.True(SSs.xSSExist("Night Works", "Phase"));
             }
         }
 
