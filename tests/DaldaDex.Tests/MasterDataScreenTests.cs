@@ -262,6 +262,40 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Quality Control, Tests tab: a test moved down is shown below its neighbour, and a test added
+        // to its group after that gets an ID of its own.
+        [Fact]
+        public void QualityControlTestAddedAfterAMoveGetsItsOwnID()
+        {
+            TreeView TV = new TreeView();
+            Func<string, TextBox> T = x => new TextBox { Text = x };
+            QCTests.xAddClick6(TV, T("Soil"), T("Soil tests"));
+            string xGrp = TV.Nodes.Cast<TreeNode>().Single(n => n.Text == "Soil").Name;
+            foreach (string xName in new[] { "Moisture", "Density", "CBR", "Plasticity" })
+            {
+                TV.SelectedNode = TV.Nodes[xGrp];
+                QCTests.xAddClick9(TV, T(xName), T(xName));
+                if (xName == "CBR") { TV.SelectedNode = TV.Nodes[xGrp].Nodes[1]; QCTests.xUpOrDown(TV, false); }
+            }
+            Assert.Equal(new[] { "Moisture", "CBR", "Density", "Plasticity" }, TV.Nodes[xGrp].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(4, TV.Nodes[xGrp].Nodes.Cast<TreeNode>().Select(n => n.Name).Distinct().Count());
+        }
+
+        // Monthly InDirect Costs' Load IDC Items (PrjIDCMonthlys.xAddPrevPlanDataForNewPlan) on a plan
+        // copies the amounts of the plan before it.
+        [Fact]
+        public void LoadIDCItemsCopiesThePreviousPlansAmounts()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                PrjIDCMonthlys.AddRange(new List<PrjIDCMonthly> { new PrjIDCMonthly("101101", "911101101", "202403", 5000) });
+                PrjIDCMonthlys.UpLoadByPlanMonth(cnn, "101101");
+                PrjIDCMonthlys.xAddPrevPlanDataForNewPlan(cnn, "101102");
+                PrjIDCMonthlys.DownLoadAll(cnn);
+                Assert.Equal(5000, PrjIDCMonthlys.xGetAmountID9("101102", "911101101", "202403"));
+            }
+        }
+
         // Planning > InDirect Costs adds an item as "Monthly" (frmIDC.btnItemAdd_Click), and Monthly
         // InDirect Costs' Load IDC Items lists it with that type.
         [Fact]
