@@ -87,8 +87,8 @@ namespace DaldaDex
                             "xProc1 = '" + RTGenRepDefs.xQ(xProcID) + "' " +
                             " AND xResID = '" + RTGenRepDefs.xQ(xResID) + "' " +
                             " AND LEFT(xStyleID,6) IN(" + xQList(xLstFrm6) + ")";
-                // The date range is always taken from gCur here. xApplyDateRange is not passed on.
-                return RTCalc.GetQty_SQL(DBConn, xS, gCur.DateFrom, gCur.DateTo);
+                // With xApplyDateRange false both bounds are "-", which leaves the range open.
+                return RTCalc.GetQty_SQL(DBConn, xS, xApplyDateRange ? gCur.DateFrom : "-", xApplyDateRange ? gCur.DateTo : "-");
             }
             catch
             {
@@ -105,7 +105,7 @@ namespace DaldaDex
                             "xProc2 = '" + RTGenRepDefs.xQ(xProcID) + "' " +
                             " AND xResID = '" + RTGenRepDefs.xQ(xResID) + "' " +
                             " AND LEFT(xStyleID,6) IN(" + xQList(xLstFrm6) + ")";
-                return RTCalc.GetQty_SQL(DBConn, xS, gCur.DateFrom, gCur.DateTo);
+                return RTCalc.GetQty_SQL(DBConn, xS, xApplyDateRange ? gCur.DateFrom : "-", xApplyDateRange ? gCur.DateTo : "-");
             }
             catch
             {
@@ -122,7 +122,7 @@ namespace DaldaDex
                             "xProc3 = '" + RTGenRepDefs.xQ(xProcID) + "' " +
                             " AND xTranResID = '" + RTGenRepDefs.xQ(xResID) + "' " +
                             " AND LEFT(xStyleID,6) IN(" + xQList(xLstFrm6) + ")";
-                return RTCalc.GetQty_SQL(DBConn, xS, gCur.DateFrom, gCur.DateTo);
+                return RTCalc.GetQty_SQL(DBConn, xS, xApplyDateRange ? gCur.DateFrom : "-", xApplyDateRange ? gCur.DateTo : "-");
             }
             catch
             {
