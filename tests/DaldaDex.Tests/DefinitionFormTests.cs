@@ -273,7 +273,7 @@ namespace DaldaDex.Tests
         // frmRTGenRepDefs: a report named with a processor subset, a resource subset and the RT
         // forms ticked, then renamed, is read back once and sums those forms' quantities per
         // processor and resource in the main window's Generate > RT General Report
-        // (RTGenRepGenerate.xGenRep).
+        // (RTGenRepGenerate.xGenRep), within the date range or, without it, over all dates.
         [Fact]
         public void RTGeneralReportDefinedSumsTheFormsTicked()
         {
@@ -312,6 +312,9 @@ namespace DaldaDex.Tests
                 gCur.DateTo = "20250131";
                 DevExpress.Spreadsheet.Workbook xWB = new DevExpress.Spreadsheet.Workbook();
                 Assert.True(RTGenRepGenerate.xGenRep(xDef, xConn, xWB.Worksheets[0], xWB.Styles, true));
+                Assert.Equal(100d, xWB.Worksheets[0].Rows[1][4].Value.NumericValue);
+                gCur.DateFrom = "20250106";
+                Assert.True(RTGenRepGenerate.xGenRep(xDef, xConn, xWB.Worksheets[0], xWB.Styles, false));
                 Assert.Equal(100d, xWB.Worksheets[0].Rows[1][4].Value.NumericValue);
             }
         }
