@@ -139,8 +139,6 @@ namespace DaldaDex
             try
             {
                 double xmRD = 0;
-                // Only the start chainage of each stretch is converted. Its end distance is left
-                // as loaded.
                 List<ActiveStretch> mLst = ActiveStretchs.xGetList();
                 for (int i = 0; i < mLst.Count; i++)
                 {
@@ -151,6 +149,12 @@ namespace DaldaDex
                         return false;
                     }
                     mLst[i].xRDFrom = xmRD;
+                    if (KMs.xGetRD(WFID3, mLst[i].xKMtrTo, out xmRD) == false)
+                    {
+                        MessageBox.Show("ActiveStretch Error.." + mLst[i].xKMtrTo);
+                        return false;
+                    }
+                    mLst[i].xRDTo = xmRD;
                 }
                 return ActiveStretchs.AddRange(DBConn, mLst);
             }

@@ -187,10 +187,6 @@ namespace DaldaDex
                 return false;
             }
         }
-        /// <summary>
-        /// Only the start chainage is converted here. xRDFrom is the only distance field this step
-        /// sets.
-        /// </summary>
         public static bool UpDateActiveStretch(SqlConnection DBConn, string WFID3)
         {
             try
@@ -206,6 +202,12 @@ namespace DaldaDex
                         return false;
                     }
                     aLst[i].xRDFrom = rdValue;
+                    if (!KMs.xGetRD(WFID3, aLst[i].xKMtrTo, out rdValue))
+                    {
+                        System.Windows.Forms.MessageBox.Show("ActiveStretch Error.." + aLst[i].xKMtrTo);
+                        return false;
+                    }
+                    aLst[i].xRDTo = rdValue;
                 }
 
                 return ActiveStretchs.AddRange(DBConn, aLst);
