@@ -756,7 +756,7 @@ namespace DaldaDex
                 // date order. Appending "00" to the yyyyMM month key gives a value below every
                 // real day of that month, so this sum covers only earlier months.
                 Double mQtyTotAch = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xMonthPlan + "00")).Sum(p => p.xQuantity);
-                Double xQty = 0;
+                Double xQty = ItemQuantitys.xGetQtyAllAln(xItem);
                 // The earlier-months value is capped at the design quantity. The Total column adds
                 // the month-to-day figure to the capped value.
                 Double mQtyBal = mQtyTotAch;
