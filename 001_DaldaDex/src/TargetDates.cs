@@ -259,7 +259,7 @@ namespace DaldaDex
         static List<DrareRel.TargetDate> mLst = new List<DrareRel.TargetDate>();
         /// <summary>
         /// Day counts per plan month are written from column sLastColumn + month index, so the
-        /// first plan month falls in column 8, the End Date column.
+        /// first plan month falls in column 8 of the MoPlan sheet, its first month column.
         /// </summary>
         private const int sLastColumn = 8;
 
