@@ -131,7 +131,7 @@ namespace DaldaDex.Tests
         }
 
         // Generate > Update RD Of Alignment (UpDateRD): after KM 0 is made 20 m longer on the KM Nos
-        // sheet, the DPR entries keep their chainages and take the new RDs.
+        // sheet, the DPR entries and the active stretches keep their chainages and take the new RDs.
         [Fact]
         public void UpdateRDGivesTheDataTheRDsOfTheirChainages()
         {
@@ -139,6 +139,7 @@ namespace DaldaDex.Tests
             {
                 MultiTasks.Del_All(xConn);
                 DayRows(xConn, "20240310", DPRApprovalTests.Row("20240310", "1+100", 1100, "1+300", 1300, 25));
+                ActiveStretchs.AddRange(xConn, new List<ActiveStretch> { new ActiveStretch("101101101001", 1100, 1300, "1+100", "1+300", "-", "-", "20240310") });
                 IWorkbook xKM = new SpreadsheetControl().Document;
                 KMs.PopSpSh("101", xKM);
                 xKM.Worksheets.ActiveWorksheet.Rows[1][1].Value = 1020;
@@ -146,6 +147,10 @@ namespace DaldaDex.Tests
                 Assert.True(UpDateRD.UpDate(xConn, "101"));
                 Task xTask = Assert.Single(DL_A_Tasks.AI_AWF_Day_CHAll(xConn, DPR, "20240310", ""));
                 Assert.Equal(new object[] { "1+100", 1120.0, 1320.0 }, new object[] { xTask.xKMtrFrom, xTask.xRDFrom, xTask.xRDTo });
+                ActiveStretchs.DownLoad(xConn);
+                ActiveStretch xStretch = Assert.Single(ActiveStretchs.xGetList());
+                Assert.Equal(new[] { 1120.0, 1320.0 }, new[] { xStretch.xRDFrom, xStretch.xRDTo });
+                ActiveStretchs.AddRange(xConn, new List<ActiveStretch>());
                 KMs.PopSpSh("101", xKM);
                 xKM.Worksheets.ActiveWorksheet.Rows[1][1].Value = 1000;
                 KMs.xSave(xConn, "101", xKM);
