@@ -29,8 +29,8 @@ namespace DaldaDex.Tests
             }
         }
 
-        // Review Work Done, by quantity (Club WF off): the item's row on its work front takes the design
-        // quantity of the item there (500 CUM over 0+000 - 1+000) and the work done as its share.
+        // Review Work Done, by quantity (Club WF off, then on): the item's row takes the design quantity
+        // of the item (500 CUM over 0+000 - 1+000) and the work done as its share.
         [Fact]
         public void ReviewWorkDoneByQuantityShowsTheDesignQuantity()
         {
@@ -38,6 +38,8 @@ namespace DaldaDex.Tests
             {
                 WFCHs.AddRange(xConn, new List<WFCH> { new WFCH("0+000", "1+000", 0, 1000, "-", WF9, "1") });
                 ItemQuantitys.AddRange(xConn, new List<ItemQuantity> { new ItemQuantity(Item, WF9, "0+000", "1+000", 0, 1000, 500, 1000) }, true);
+                if (WorkFronts.xGetByID("101") == null)
+                    WorkFronts.AddRange(xConn, new List<WorkFront> { new WorkFront("101", "Main Road", "-", 1, true, 0) }, false);
                 Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, "20240310", new List<Task> { DPRApprovalTests.Row("20240310", "0+200", 200, "0+300", 300, 25) }, false));
             }
             using (frmPTMPlan_ReviewWD xF = new frmPTMPlan_ReviewWD())
@@ -59,6 +61,11 @@ namespace DaldaDex.Tests
                 ProjectDB.Click(xF, "btnRevWDLinQty_Click");
                 xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
                 Assert.Equal(new[] { Item, "25", "25", "25", "5" }, new[] { 0, 7, 8, 9, 10 }.Select(c => xRow[c].DisplayText));
+                // With Club WF the item's row takes its design quantity over all work fronts too.
+                ProjectDB.Ctl<CheckBox>(xF, "chkRevWDClubWF").Checked = true;
+                ProjectDB.Click(xF, "btnRevWDLinQty_Click");
+                xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
+                Assert.Equal(new[] { Item, "500", "25", "5" }, new[] { 0, 5, 10, 11 }.Select(c => xRow[c].DisplayText));
             }
         }
 
