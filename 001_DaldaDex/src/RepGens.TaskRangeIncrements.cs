@@ -299,6 +299,7 @@ namespace DaldaDex
                 // Negative quantities are dropped before summing, so they never reduce a chainage
                 // total.
                 xLstTaskTemp.RemoveAll(p => p.xQuantity < 0);
+                xLstTaskTemp.RemoveAll(p => p.xCompositionName != xCompName);
                 for (int i = 0; i < xLstTaskTemp.Count; i++)
                 {
                     xQuantity = 0;
