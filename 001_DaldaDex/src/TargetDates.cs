@@ -363,6 +363,7 @@ namespace DaldaDex
                         q66.Add(new DrareRel.TargetDate(xPlan.xID, xWFID9, xItemID, xComp, StartDate.ToString("yyyyMMdd"), EndDate.ToString("yyyyMMdd"), 0));
                     }
                 }
+                q66.AddRange(mLst.FindAll(p => p.xPlanID == xPlan.xID));
                 if (!UpLoadByPlan(DBConn, xPlan.xID, q66)) return false;
                 xPopWS(xWB, xPlan, ShowMinors);
                 return true;
