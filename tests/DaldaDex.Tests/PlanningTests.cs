@@ -387,6 +387,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Target Save with minor items hidden keeps the targets of the minor items it does not show.
+        [Fact]
+        public void TargetSaveWithMinorsHiddenKeepsTheirTargets()
+        {
+            using (SqlConnection c = Open())
+            {
+                CalenderDays.CalCalenderDays(null, "20220815", "20231231");
+                Assert.True(Phases.xGetByID("101102", out Phase xPlan));
+                MoPlanWFItem xMinor = MoPlanWFItems.xGetLstByID(xPlan.xID).First(p => !p.xItemMajor);
+                Assert.True(TargetDates.UpLoadByPlan(c, xPlan.xID, new List<TargetDate> { new TargetDate(xPlan.xID, xMinor.xWFID9, xMinor.xItemID, xMinor.xCompName, "20220901", "20220930", 0) }));
+                IWorkbook xWB = new DevExpress.XtraSpreadsheet.SpreadsheetControl().Document;
+                TargetDates.xPopWS(xWB, xPlan, false);
+                Assert.True(TargetDates.xSaveWS(c, xWB, xPlan, false));
+                Assert.True(TargetDates.GetTargetDate(xPlan.xID, xMinor.xWFID9, xMinor.xItemID, out string xEnd));
+                Assert.Equal("20220930", xEnd);
+            }
+        }
+
         // Load Demo Project 1 > Monthly Plan > Percent: a row that cannot be written leaves the
         // plan table as it was, not cleared and part filled.
         [Fact]
