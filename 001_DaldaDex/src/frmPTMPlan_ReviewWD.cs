@@ -771,7 +771,7 @@ namespace DaldaDex
                 r[0].Value = xItem.xID;
                 r[1].Value = xItem.xCode; r[2].Value = xItem.xName;
                 r[3].Value = Units.xGetNameFromID(xItem.xUnitID); r[4].Value = Math.Round(ItemRates.xGetDefaultRate(xItem.xID), 2); r[5].Value = Math.Round(xQty, 2);
-                Double rate = xQty-mQtyBal;
+                Double rate = xQty-mQtyMonthBal;
                 r[6].Value = Math.Round(mQtyBal, 2);
                 r[8].Value = Math.Round(mQtyFTD, 2);
                 r[9].Value = Math.Round(mQtyFTM, 2);
