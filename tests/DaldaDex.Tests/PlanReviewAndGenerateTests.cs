@@ -65,7 +65,7 @@ namespace DaldaDex.Tests
                 ProjectDB.Ctl<CheckBox>(xF, "chkRevWDClubWF").Checked = true;
                 ProjectDB.Click(xF, "btnRevWDLinQty_Click");
                 xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
-                Assert.Equal(new[] { Item, "500", "25", "5" }, new[] { 0, 5, 10, 11 }.Select(c => xRow[c].DisplayText));
+                Assert.Equal(new[] { Item, "500", "25", "5", "475" }, new[] { 0, 5, 10, 11, 12 }.Select(c => xRow[c].DisplayText));
             }
         }
 
