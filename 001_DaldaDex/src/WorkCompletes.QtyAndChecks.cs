@@ -774,15 +774,15 @@ namespace DaldaDex
                         }
                     }
                     xTL.Reverse();
-                    if (xTL[0].xRDTo < WCRDTo)
+                    if (WCRDFrom < WCRDTo)
                     {
-                        //last task ends before the completion ends
+                        //the tasks end before the completion ends
                         //so add the remaining part
                         double xQty = 0;
 
                         xLstMTasks.Add(new Task("-", "-", xWF9.xID, xItem.xID, "-", "",
-                                                KMs.xGetKMtrFromRD(xWF3,xTL[0].xRDTo), KMs.xGetKMtrFromRD(xWF3,WCRDTo),
-                                                xTL[0].xRDTo, WCRDTo, xQty, "-"));
+                                                KMs.xGetKMtrFromRD(xWF3,WCRDFrom), KMs.xGetKMtrFromRD(xWF3,WCRDTo),
+                                                WCRDFrom, WCRDTo, xQty, "-"));
                     }
 
                 }
