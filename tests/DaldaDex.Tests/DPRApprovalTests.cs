@@ -201,6 +201,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Missing length of a month's completion 0+000 - 0+500 with DPR rows 0+000 - 0+400 and
+        // 0+100 - 0+200: only 0+400 - 0+500 is missing, the row inside the first adds no gap.
+        [Fact]
+        public void MissingLengthIsWhatNoDPRRowCovers()
+        {
+            using (SqlConnection xConn = mDB.OpenPrj())
+            {
+                MultiTasks.Del_All(xConn);
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, "20240305", new List<Task> { Row("20240305", "0+000", 0, "0+400", 400, 80),
+                    Row("20240305", "0+100", 100, "0+200", 200, 20) }, false));
+                MultiTasks.DL_Phase(xConn, DPR);
+                WorkCompletes.UpLoad_Month_WF_Item(xConn, WF9, Item, "202403", new List<WorkComplete> { new WorkComplete("1", WF9, Item,
+                    "0+000", "0+500", 0, 500, "-", "-", 1, "202403") });
+            }
+            Assert.True(WorkCompletes.GetMissingLength(DPR, "202403", WorkFronts.xGetByID(WF9), Resources.xGetByID(Item), out List<Task> xMiss));
+            Assert.Equal(new[] { "400-500" }, xMiss.Select(p => p.xRDFrom + "-" + p.xRDTo));
+        }
+
         // DPR / RFI > RFI Linear (frmPTMRFI_Linear): a saved row's approval status and location sit
         // under the DPR sheet's Status and LatLong headers.
         [Fact]
