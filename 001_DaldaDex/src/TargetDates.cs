@@ -259,7 +259,7 @@ namespace DaldaDex
         static List<DrareRel.TargetDate> mLst = new List<DrareRel.TargetDate>();
         /// <summary>
         /// Day counts per plan month are written from column sLastColumn + month index, so the
-        /// first plan month falls in column 8, the End Date column.
+        /// first plan month falls in column 8 of the MoPlan sheet, its first month column.
         /// </summary>
         private const int sLastColumn = 8;
 
@@ -363,6 +363,7 @@ namespace DaldaDex
                         q66.Add(new DrareRel.TargetDate(xPlan.xID, xWFID9, xItemID, xComp, StartDate.ToString("yyyyMMdd"), EndDate.ToString("yyyyMMdd"), 0));
                     }
                 }
+                q66.AddRange(mLst.FindAll(p => p.xPlanID == xPlan.xID));
                 if (!UpLoadByPlan(DBConn, xPlan.xID, q66)) return false;
                 xPopWS(xWB, xPlan, ShowMinors);
                 return true;

@@ -262,6 +262,40 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Quality Control, Tests tab: a test moved down is shown below its neighbour, and a test added
+        // to its group after that gets an ID of its own.
+        [Fact]
+        public void QualityControlTestAddedAfterAMoveGetsItsOwnID()
+        {
+            TreeView TV = new TreeView();
+            Func<string, TextBox> T = x => new TextBox { Text = x };
+            QCTests.xAddClick6(TV, T("Soil"), T("Soil tests"));
+            string xGrp = TV.Nodes.Cast<TreeNode>().Single(n => n.Text == "Soil").Name;
+            foreach (string xName in new[] { "Moisture", "Density", "CBR", "Plasticity" })
+            {
+                TV.SelectedNode = TV.Nodes[xGrp];
+                QCTests.xAddClick9(TV, T(xName), T(xName));
+                if (xName == "CBR") { TV.SelectedNode = TV.Nodes[xGrp].Nodes[1]; QCTests.xUpOrDown(TV, false); }
+            }
+            Assert.Equal(new[] { "Moisture", "CBR", "Density", "Plasticity" }, TV.Nodes[xGrp].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(4, TV.Nodes[xGrp].Nodes.Cast<TreeNode>().Select(n => n.Name).Distinct().Count());
+        }
+
+        // Monthly InDirect Costs' Load IDC Items (PrjIDCMonthlys.xAddPrevPlanDataForNewPlan) on a plan
+        // copies the amounts of the plan before it.
+        [Fact]
+        public void LoadIDCItemsCopiesThePreviousPlansAmounts()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                PrjIDCMonthlys.AddRange(new List<PrjIDCMonthly> { new PrjIDCMonthly("101101", "911101101", "202403", 5000) });
+                PrjIDCMonthlys.UpLoadByPlanMonth(cnn, "101101");
+                PrjIDCMonthlys.xAddPrevPlanDataForNewPlan(cnn, "101102");
+                PrjIDCMonthlys.DownLoadAll(cnn);
+                Assert.Equal(5000, PrjIDCMonthlys.xGetAmountID9("101102", "911101101", "202403"));
+            }
+        }
+
         // Planning > InDirect Costs adds an item as "Monthly" (frmIDC.btnItemAdd_Click), and Monthly
         // InDirect Costs' Load IDC Items lists it with that type.
         [Fact]
@@ -294,6 +328,33 @@ namespace DaldaDex.Tests
                 Assert.Equal("Monthly", xWS.Rows[r][5].DisplayText);
                 Assert.Equal(new[] { "IDC11", "IDC111", "", "IDC12", "IDC121", "" }, Enumerable.Range(1, 6).Select(i => xWS.Rows[i][1].DisplayText));
                 Assert.Equal(2, Enumerable.Range(1, 20).Count(i => xWS.Rows[i][5].DisplayText == "Total"));
+            }
+        }
+
+        // Planning > InDirect Costs, Items tab: Delete on a selected sub-group (answered Yes) deletes that sub-group and
+        // keeps its group.
+        [Fact]
+        public void IndirectCostSubGroupIsDeleted()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            using (frmIDC xF = new frmIDC())
+            {
+                xF.Show();
+                Tab(xF, "tabItems");
+                TreeView TVItem = Ctl<TreeView>(xF, "TVItem");
+                Type(xF, "txtItemCode", "IDC2", "txtItemShortName", "Camp", "txtItemDescription", "Camp");
+                Click(xF, "btnItemAddGrp");
+                TVItem.SelectedNode = TVItem.Nodes.Cast<TreeNode>().Single(n => n.Text == "Camp");
+                Type(xF, "txtItemCode", "IDC21", "txtItemShortName", "Camp Upkeep", "txtItemDescription", "Camp Upkeep");
+                Click(xF, "btnItemAdd");
+                TVItem.SelectedNode = TVItem.Nodes.Cast<TreeNode>().Single(n => n.Text == "Camp").Nodes[0];
+                Timer xTm = new Timer { Interval = 100 };
+                xTm.Tick += (s, e) => { foreach (Form xBox in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList()) xBox.DialogResult = DialogResult.Yes; };
+                xTm.Start();
+                Click(xF, "btnItemDelete");
+                xTm.Stop();
+                Assert.Empty(TVItem.Nodes.Cast<TreeNode>().Single(n => n.Text == "Camp").Nodes);
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjResource WHERE xName = 'Camp Upkeep'", cnn).ExecuteScalar()));
             }
         }
 
