@@ -516,8 +516,8 @@ namespace DaldaDex
 
                 List<string> x1 = new List<string>();
 
-                // Processor filters are matched on node text, while Item, WF and St are matched on
-                // node name.
+                // Every filter is matched on node text, as xPopTVFilterBy adds the nodes by text
+                // alone.
                 if (TVShiftFilterBy.SelectedNode.Text == "Proc1")
                 {
                     x1 = ResTransfers.DL_All_Distinct_ProcID(Cnn, xID6, "xProc1");
@@ -533,17 +533,38 @@ namespace DaldaDex
                     x1 = ResTransfers.DL_All_Distinct_ProcID(Cnn, xID6, "xProc3");
                     Processors.xPopTVbyLst9(TVShiftFilterValue, x1);
                 }
-                if (TVShiftFilterBy.SelectedNode.Name == "Item")
+                // The values are listed at the depth GetFilterValue reads: an item under its 3- and
+                // 6-character groups, a work front under its 6-character group, a structure under
+                // its work front and its type.
+                if (TVShiftFilterBy.SelectedNode.Text == "Item")
                 {
                     x1 = ResTransfers.DL_All_Distinct_Item(Cnn, xID6);
+                    foreach (string x9 in x1)
+                    {
+                        TreeNode xNode3 = TVShiftFilterValue.Nodes[x9.Substring(0, 3)] ?? TVShiftFilterValue.Nodes.Add(x9.Substring(0, 3), Resources.xGetNameFromID(x9.Substring(0, 3)));
+                        TreeNode xNode6 = xNode3.Nodes[x9.Substring(0, 6)] ?? xNode3.Nodes.Add(x9.Substring(0, 6), Resources.xGetNameFromID(x9.Substring(0, 6)));
+                        xNode6.Nodes.Add(x9, Resources.xGetNameFromID(x9));
+                    }
                 }
-                if (TVShiftFilterBy.SelectedNode.Name == "WF")
+                if (TVShiftFilterBy.SelectedNode.Text == "WF")
                 {
                     x1 = ResTransfers.DL_All_Distinct_WF(Cnn, xID6);
+                    foreach (string x9 in x1)
+                    {
+                        TreeNode xNode6 = TVShiftFilterValue.Nodes[x9.Substring(0, 6)] ?? TVShiftFilterValue.Nodes.Add(x9.Substring(0, 6), WorkFronts.xGetNameFromID(x9.Substring(0, 6)));
+                        xNode6.Nodes.Add(x9, WorkFronts.xGetNameFromID(x9));
+                    }
                 }
-                if (TVShiftFilterBy.SelectedNode.Name == "St")
+                if (TVShiftFilterBy.SelectedNode.Text == "St")
                 {
                     x1 = ResTransfers.DL_All_Distinct_ST(Cnn, xID6);
+                    foreach (string x9 in x1)
+                    {
+                        string xWFID3 = Structures.GetByID(x9).xWFID3;
+                        TreeNode xNodeWF = TVShiftFilterValue.Nodes[xWFID3] ?? TVShiftFilterValue.Nodes.Add(xWFID3, WorkFronts.xGetNameFromID(xWFID3));
+                        TreeNode xNodeType = xNodeWF.Nodes[x9.Substring(0, 3)] ?? xNodeWF.Nodes.Add(x9.Substring(0, 3), STTypes.xGetNameFromID(x9.Substring(0, 3)));
+                        xNodeType.Nodes.Add(x9, Structures.GetNameByID(x9));
+                    }
                 }
 
 
