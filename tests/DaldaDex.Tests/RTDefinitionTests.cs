@@ -39,7 +39,8 @@ namespace DaldaDex.Tests
 
         // frmRTFormDef36: Forms > Add two forms in the Supply_Issued_Road group; General Style > Add
         // a style to each (processor and item subsets picked); Shift Data moves the first style's
-        // rows of a vendor to the second style, and only that vendor's.
+        // rows of a vendor to the second style, and only that vendor's; then, filtered by Item, the
+        // rest of the item's rows.
         [Fact]
         public void RTFormsTakeStylesAndShiftDataMovesAVendorsRows()
         {
@@ -80,20 +81,26 @@ namespace DaldaDex.Tests
 
                 using (SqlConnection xConn = mDB.OpenPrj())
                     Assert.True(ResTransfers.UL_LstNew(xConn, new List<ResTransfer> {
-                        new ResTransfer { xStyleID = xStyles[0], xDate = "20240310", xProc1 = "104101101", xProc2 = "-", xResID = "101101101", xQuantity = 40 },
-                        new ResTransfer { xStyleID = xStyles[0], xDate = "20240311", xProc1 = "104101102", xProc2 = "-", xResID = "101101101", xQuantity = 25 } }));
+                        new ResTransfer { xStyleID = xStyles[0], xDate = "20240310", xProc1 = "104101101", xProc2 = "-", xResID = "101101101", xItemID = "101101101", xQuantity = 40 },
+                        new ResTransfer { xStyleID = xStyles[0], xDate = "20240311", xProc1 = "104101102", xProc2 = "-", xResID = "101101101", xItemID = "101101101", xQuantity = 25 } }));
                 Select(TVFrom, xStyles[0]);
                 TreeView TVTo = ProjectDB.Ctl<TreeView>(xForm, "TVShiftTo"), TVBy = ProjectDB.Ctl<TreeView>(xForm, "TVShiftFilterBy");
                 Select(TVTo, xStyles[1]);
                 TVBy.SelectedNode = TVBy.Nodes.Cast<TreeNode>().Single(n => n.Text == "Proc1");
                 ProjectDB.Ctl<TreeView>(xForm, "TVShiftFilterValue").Nodes.Find("104101101", true)[0].Checked = true;
                 ProjectDB.Click(xForm, "btnShift_Click");
+                using (SqlConnection xConn = mDB.OpenPrj())
+                {
+                    Assert.Equal(new[] { "104101102" }, ResTransfers.DL_All_Distinct_ProcID(xConn, xStyles[0], "xProc1"));
+                    Assert.Equal(new[] { "104101101" }, ResTransfers.DL_All_Distinct_ProcID(xConn, xStyles[1], "xProc1"));
+                }
+
+                TVBy.SelectedNode = TVBy.Nodes.Cast<TreeNode>().Single(n => n.Text == "Item");
+                ProjectDB.Ctl<TreeView>(xForm, "TVShiftFilterValue").Nodes.Find("101101101", true)[0].Checked = true;
+                ProjectDB.Click(xForm, "btnShift_Click");
             }
             using (SqlConnection xConn = mDB.OpenPrj())
-            {
-                Assert.Equal(new[] { "104101102" }, ResTransfers.DL_All_Distinct_ProcID(xConn, xStyles[0], "xProc1"));
-                Assert.Equal(new[] { "104101101" }, ResTransfers.DL_All_Distinct_ProcID(xConn, xStyles[1], "xProc1"));
-            }
+                Assert.Equal(new[] { "104101101", "104101102" }, ResTransfers.DL_All_Distinct_ProcID(xConn, xStyles[1], "xProc1").OrderBy(x => x));
         }
 
         // frmPTMRT_ProcAssign: Allocate two checked machines to a supervisor; Tracking lists them
