@@ -235,7 +235,7 @@ namespace DaldaDex
             WB.BeginUpdate();
             try
             {
-                DownLoadByDPRID(DBConn, DPRID);
+                List<CQBClasses.DPRResTransfer> xLst = DownLoadByDPRID(DBConn, DPRID);
                 Worksheet wrksht = WB.Worksheets.ActiveWorksheet;
                 // Clears whatever the active sheet held before the headers are written.
                 wrksht.GetUsedRange().Clear();
@@ -258,6 +258,26 @@ namespace DaldaDex
                 Hdrs[j++].Value = "Supervisor";
                 Hdrs[j++].Value = "Sub Contractor";
                 Hdrs[j++].Value = "Misc Proc";
+                // One row per record under the headers, in the same column order.
+                for (int i = 0; i < xLst.Count; i++)
+                {
+                    Row xRow = wrksht.Rows[i + 1];
+                    j = 0;
+                    xRow[j++].Value = xLst[i].xID;
+                    xRow[j++].Value = xLst[i].DPRID;
+                    xRow[j++].Value = xLst[i].xProc1;
+                    xRow[j++].Value = xLst[i].xResID;
+                    xRow[j++].Value = xLst[i].xResComp;
+                    xRow[j++].Value = xLst[i].xQuantity;
+                    xRow[j++].Value = xLst[i].xL;
+                    xRow[j++].Value = xLst[i].xB;
+                    xRow[j++].Value = xLst[i].xD;
+                    xRow[j++].Value = xLst[i].xNo;
+                    xRow[j++].Value = xLst[i].xRemark1;
+                    xRow[j++].Value = xLst[i].xProc11;
+                    xRow[j++].Value = xLst[i].xProc12;
+                    xRow[j++].Value = xLst[i].xProc13;
+                }
             }
             catch
             {
