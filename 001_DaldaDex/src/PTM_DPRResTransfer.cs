@@ -26,8 +26,8 @@ namespace DaldaDex
         /// <summary>
         /// Inserts the list in batches of up to 100 rows, one multi-row INSERT per batch. For 250
         /// rows that is three statements of 100, 100 and 50 rows. An empty list runs one pass,
-        /// sends nothing and returns true. Any exception returns false, and batches already sent
-        /// stay in the table.
+        /// sends nothing and returns true. A batch the database refuses, or any exception, returns
+        /// false, and batches already sent stay in the table.
         /// </summary>
         public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.DPRResTransfer> xLst)
         {
@@ -78,7 +78,7 @@ namespace DaldaDex
                         // guarantees at least one tuple exists. The column list must stay in the
                         // same order as the values built above.
                         xSQL = "INSERT INTO dbo.PTM_DPRResTransfer (xID,DPRID,xProc1,xProc3,xProc11,xProc12,xProc13,xResID,xResComp,xQuantity,xRate,xVehicleNo,xL,xB,xD,xNo,xRemark1,xRemark2,xTimeFrom,xTimeTo,V1,V2,V3,V4,V5,V6,V7,V8,xFlag,xUserId,xStyleID,xTimeStamp,xIFileName,xLatLong,xApproval1,xApproval2) VALUES" + xValues.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSQL, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSQL, false)) { return false; }
                     }
                 } while (ii < xLst.Count);
                 return true;
@@ -91,16 +91,19 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces the whole table with the cached list: every row is deleted first, then mLst is
-        /// inserted. If the delete reports failure, nothing is inserted.
+        /// inserted. If the delete reports failure, nothing is inserted. The delete and the inserts
+        /// run in one transaction, so a refused insert keeps the stored rows and returns false.
         /// </summary>
         public static bool UpLoad(SqlConnection DBConn)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_DPRResTransfer", false))
-                { return false; };
-                ActualDBUpLoad(DBConn, mLst);
-                return true;
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; };
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
