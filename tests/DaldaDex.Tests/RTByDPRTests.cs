@@ -141,5 +141,39 @@ namespace DaldaDex.Tests
                 Assert.Equal(new[] { xForm.xId6, "222" }, new[] { xSaved.xStyleID, xSaved.xQuantity.ToString() });
             }
         }
+
+        // A DPR's resource transfers on a sheet (PTM_DPRResTransfer.PopWS): the record's rows stand
+        // under the headers.
+        [Fact]
+        public void DPRResourceTransferSheetShowsTheRecordsRows()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                new SqlCommand("DELETE FROM dbo.PTM_DPRResTransfer", xConn).ExecuteNonQuery();
+                Assert.True(PTM_DPRResTransfer.ActualDBUpLoad(xConn, new List<CQBClasses.DPRResTransfer> {
+                    new CQBClasses.DPRResTransfer { xID = "7", DPRID = "D-0412", xProc1 = V, xResID = R, xQuantity = 12 } }));
+                IWorkbook xWB = new SpreadsheetControl().Document;
+                PTM_DPRResTransfer.PopWS(xConn, "D-0412", xWB);
+                Row xRow = xWB.Worksheets.ActiveWorksheet.Rows[1];
+                Assert.Equal(new[] { "D-0412", V, R, "12" }, new[] { xRow[1].Value.ToString(), xRow[2].Value.ToString(), xRow[3].Value.ToString(), xRow[5].Value.ToString() });
+            }
+        }
+
+        // The DPR resource transfers' whole-table upload whose insert the database refuses (a record
+        // entered twice, one key): it says so, and the stored rows stay.
+        [Fact]
+        public void DPRResourceTransfersStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                new SqlCommand("DELETE FROM dbo.PTM_DPRResTransfer", xConn).ExecuteNonQuery();
+                CQBClasses.DPRResTransfer xT = new CQBClasses.DPRResTransfer { xID = "7", DPRID = "D-0412", xResID = R, xQuantity = 12 };
+                PTM_DPRResTransfer.ActualDBUpLoad(xConn, new List<CQBClasses.DPRResTransfer> { xT });
+                PTM_DPRResTransfer.DownLoad(xConn);
+                ((List<CQBClasses.DPRResTransfer>)typeof(PTM_DPRResTransfer).GetField("mLst", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Add(xT);
+                Assert.False(PTM_DPRResTransfer.UpLoad(xConn));
+                Assert.Single(PTM_DPRResTransfer.DownLoadByDPRID(xConn, "D-0412"));
+            }
+        }
     }
 }
