@@ -348,7 +348,7 @@ namespace DaldaDex
         static List<CQBClasses.FieldBook> mLst = new List<CQBClasses.FieldBook>();
 
 
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.FieldBook> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.FieldBook> xLst)
         {
             try
             {
@@ -374,15 +374,16 @@ namespace DaldaDex
                     if (xRet)
                     {
                         string xSQLx = "INSERT INTO dbo.PTM_PrjFieldBook (xFBName,xFBFile,xUserID,xTimeStamp) VALUES" + xSQL.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSQLx);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSQLx)) { return false; }
                     }
                 } while (xPos < xLst.Count);
 
-
+                return true;
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                return false;
             }
 
         }
@@ -543,8 +544,12 @@ namespace DaldaDex
         {
             try
             {
+                // The delete and the inserts run in one transaction, so a failed insert keeps the
+                // stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjFieldBook");
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch (Exception e)
             {

@@ -23,7 +23,7 @@ namespace DaldaDex
             return (xValue ?? "").Replace("'", "''");
         }
 
-        public static  void ActualDBUpLoad(SqlConnection DBConn, List<FieldBook> xLst)
+        public static  bool ActualDBUpLoad(SqlConnection DBConn, List<FieldBook> xLst)
         {
             try
             {
@@ -47,15 +47,17 @@ namespace DaldaDex
                     if (xsFlag)
                     {
                         string xSqlStr = "INSERT INTO dbo.PTM_PrjFieldBook (xFBName,xFBFile,xUserID,xTimeStamp) VALUES" + xStrBuilder.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xSqlStr,false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xSqlStr,false)) { return false; }
                     }
 
                 }
                 while (mRowCounter < xLst.Count);
+                return true;
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                return false;
             }
         }
 
@@ -217,11 +219,14 @@ namespace DaldaDex
         {
             try
             {
-
+                // The delete and the inserts run in one transaction, so a failed insert keeps the
+                // stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjFieldBook",false);
 
 
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch (System.Exception ex)
             {
