@@ -78,9 +78,12 @@ namespace DaldaDex
             try
             {
                 // The whole table is emptied before the cache is written back, so the table ends
-                // up holding exactly the cached rows, or none if the insert step throws.
+                // up holding exactly the cached rows. The delete and the inserts run in one
+                // transaction, so a failed insert keeps the stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjProcLBD");
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -133,9 +136,8 @@ namespace DaldaDex
                             // Substring(1) drops the leading comma that every row fragment starts
                             // with.
                             command.CommandText = "INSERT INTO dbo.PTM_PrjProcLBD (xRPID,xL,xB,xD,xUserId,xTimeStamp) VALUES" + xLBDSB.ToString().Substring(1);
-                            // A failed block is not reported; the remaining blocks are still sent
-                            // and the method still returns true.
-                            xExeCommand(command);
+                            // A failed block stops the upload, and the method returns false.
+                            if (!xExeCommand(command)) { return false; }
                         }
                     }
                 } while (i < xLst.Count);

@@ -71,9 +71,12 @@ namespace DaldaDex
             try
             {
                 // This is a full replace: every row in the table is deleted first, then mLst is
-                // written back. Anything that is in the table but not in mLst is lost.
+                // written back. Anything that is in the table but not in mLst is lost. The delete
+                // and the inserts run in one transaction, so a failed insert keeps the stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjProcLBD", false);
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -112,7 +115,7 @@ namespace DaldaDex
                         // example, 250 entries go in three statements of 100, 100 and 50.
                         // Substring(1) drops the comma that leads the first tuple.
                         string str = "INSERT INTO dbo.PTM_PrjProcLBD (xRPID,xL,xB,xD,xUserId,xTimeStamp) VALUES" + SB.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, str, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, str, false)) { return false; }
                     }
                 }
                 while (NOR < xLst.Count);
