@@ -306,20 +306,25 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Plan variant for several items and one workflow.
+        /// Plan variant for several items and one workflow. The delete and the write run in one
+        /// transaction, so a failed write keeps the old plan rows.
         /// </summary>
         private static bool DBUL_Plan_STID3_MI_SWF(SqlConnection DBConn, string xPhaseID, List<string> xLstItemId69, string xWFID36, List<Task> xLstNew, string xSTID3)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 bool xResult = DBDel_Plan_STID3_MI_SWF(DBConn, xPhaseID, xLstItemId69, xWFID36, xSTID3);
 
                 if (xResult == true)
                 {
-                    return DBULActual_Plan(DBConn, xPhaseID, xLstNew);
+                    bool xDone = DBULActual_Plan(DBConn, xPhaseID, xLstNew);
+                    CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                    return xDone;
                 }
                 else
                 {
+                    CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                     return false;
                 }
             }

@@ -27,17 +27,20 @@ namespace DaldaDex
             try
             {
                 // The delete must run before the insert. Otherwise new rows would sit next to the
-                // old ones they replace, or be removed with them. This method opens no transaction
-                // of its own, so a false after a successful delete can leave the old rows gone and
-                // the new ones absent.
+                // old ones they replace, or be removed with them. The delete and the store run in
+                // one transaction, so a false after a successful delete keeps the old rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (MultiTasks.DBDel_Plan_STID3_MI_SWF(DBConn, xPhaseID, xLstItemId69, xWFID36, xSTID3))
                 {
                     /*///Deletion is success*/
-                    return MultiTasks.DBULActual_Plan(DBConn, xPhaseID, xLstNew);
+                    bool xDone = MultiTasks.DBULActual_Plan(DBConn, xPhaseID, xLstNew);
+                    CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                    return xDone;
                 }
                 else
                 {
                     /*///Deletion is failed*/
+                    CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                     return false;
                 }
 
