@@ -75,21 +75,23 @@ namespace DaldaDex
         }
         /// <summary>
         /// Empties the whole record table, then writes every cached record back one row at a time.
-        /// xID is written back with each row, so detail rows keep their link to the record. Any row
-        /// that fails is skipped silently, and the rows after it are still attempted.
+        /// xID is written back with each row, so detail rows keep their link to the record. The
+        /// delete and the inserts run in one transaction, so a row that fails keeps the stored records.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeam", false);
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xDone = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeam", false);
                 foreach (LTFlexuralBeam xLTFlexuralBeam in mLstDay)
                 {
                     string vxAllVal = "'" + xSqlStr(xLTFlexuralBeam.xID) + "','" + xSqlStr(xLTFlexuralBeam.xDocNo) + "','" + xSqlStr(xLTFlexuralBeam.xConcreteGrade) + "','" + xSqlStr(xLTFlexuralBeam.xCementBrand) + "','" + xSqlStr(xLTFlexuralBeam.xLocation) + "','" + xSqlStr(xLTFlexuralBeam.xCastingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestingDate) + "','" + xSqlStr(xLTFlexuralBeam.xTestedBy) + "','" + xSqlStr(xLTFlexuralBeam.xTestingAge) + "'";
                     string vxCom = "INSERT INTO dbo.PTM_LabFlexuralBeam (xID,xDocNo,xConcreteGrade,xCementBrand,xLocation,xCastingDate,xTestingDate,xTestedBy,xTestingAge) VALUES (" + vxAllVal + ")";
-                    CQSQL.ExeNonQuery(DBConn, vxCom, false);
+                    xDone = xDone && CQSQL.ExeNonQuery(DBConn, vxCom, false);
 
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -134,20 +136,22 @@ namespace DaldaDex
 
         /// <summary>
         /// Empties the whole detail table, then reinserts every cached detail row one statement at
-        /// a time. Errors are swallowed, so a partial reload is possible.
+        /// a time, in one transaction, so a row that fails keeps the stored detail rows.
         /// </summary>
         public static void UpLoadDetailsAll(SqlConnection DBConn)
         {
             try
             {
-                CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeamDetail", false);
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                bool xDone = CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_LabFlexuralBeamDetail", false);
                 foreach (LTFlexuralBeamDetail xLTFlexuralBeamDetail in mLstDetails)
                 {
                     string vxAllVal = "'" + xSqlStr(xLTFlexuralBeamDetail.xFlexuralBeamID) + "','" + xLTFlexuralBeamDetail.xSlNo.ToString() + "','" + xLTFlexuralBeamDetail.xBeamSize.ToString() + "','" + xLTFlexuralBeamDetail.xMaxLoad.ToString() + "','" + xLTFlexuralBeamDetail.xFractionPositon.ToString() + "','" + xLTFlexuralBeamDetail.xFlexuralStrength.ToString() + "'";
                     string vxCom = "INSERT INTO dbo.PTM_LabFlexuralBeamDetail (xFlexuralBeamID,xSlNo,xBeamSize,xMaxLoad,xFractionPositon,xFlexuralStrength) VALUES (" + vxAllVal + ")";
-                    CQSQL.ExeNonQuery(DBConn, vxCom, false);
+                    xDone = xDone && CQSQL.ExeNonQuery(DBConn, vxCom, false);
 
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
