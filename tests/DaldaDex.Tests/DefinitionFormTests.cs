@@ -169,6 +169,22 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Processor sizes' whole-table upload (restore, Read File, Delete Garbage) whose insert the
+        // database refuses, here a unique processor index meeting two sizes of one processor: the
+        // stored sizes stay.
+        [Fact]
+        public void ProcessorSizesStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                ProcLBDs.AddRange(xConn, new System.Collections.Generic.List<ProcLBD> { new ProcLBD("101101101", 12, 6, 2) });
+                new SqlCommand("CREATE UNIQUE INDEX IX_ProcLBD ON dbo.PTM_PrjProcLBD (xRPID)", xConn).ExecuteNonQuery();
+                ProcLBDs.AddRange(xConn, new System.Collections.Generic.List<ProcLBD> { new ProcLBD("101101102", 8, 4, 1), new ProcLBD("101101102", 9, 4, 1) });
+                ProcLBDs.DownLoad(xConn);
+                Assert.Equal(12d, ProcLBDs.xGetByRP("101101101").xL);
+            }
+        }
+
         // frmSelectionSets: a set, its sub-set and the alignment picked for it are shown again
         // when the screen is opened anew on the presets read back.
         [Fact]

@@ -270,6 +270,29 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Field books' whole-table upload (selective restore) whose insert the database refuses, here a
+        // unique name index meeting two field books of one name: the stored field book stays.
+        [Fact]
+        public void FieldBooksStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xPrj = mDB.OpenPrj())
+            {
+                new SqlCommand("INSERT INTO dbo.PTM_PrjFieldBook (xFBName,xFBFile,xUserID,xTimeStamp) VALUES ('Levels KM 5','CH,RL','u1','20240312093000')", xPrj).ExecuteNonQuery();
+                FieldBooks.DownLoad(xPrj);
+                new SqlCommand("CREATE UNIQUE INDEX IX_FBName ON dbo.PTM_PrjFieldBook (xFBName)", xPrj).ExecuteNonQuery();
+                try
+                {
+                    FieldBook xFB = new FieldBook { xFBName = "Levels KM 6", xFBFile = "CH,RL", xUserID = "u1", xTimeStamp = "20240313093000" };
+                    FieldBooks.AddRange(new List<FieldBook> { xFB, xFB }, false);
+                    FieldBooks.UpLoadAll(xPrj);
+                }
+                finally { new SqlCommand("DROP INDEX IX_FBName ON dbo.PTM_PrjFieldBook", xPrj).ExecuteNonQuery(); }
+                FieldBooks.DownLoad(xPrj);
+                new SqlCommand("DELETE FROM dbo.PTM_PrjFieldBook WHERE xFBName IN ('Levels KM 5','Levels KM 6')", xPrj).ExecuteNonQuery();
+                Assert.Contains(FieldBooks.xGetList(), p => p.xFBName == "Levels KM 5");
+            }
+        }
+
         // frmDocManager: document groups (Add Group, Add Sub Group) and status types (Add) made on
         // the screen are listed when it is opened again.
         [Fact]

@@ -69,6 +69,27 @@ namespace DaldaDex.Tests
             }
         }
 
+        // The plan upload for several items of one work front and sub-task, whose insert the database
+        // refuses, here a unique task-ID index meeting two new tasks of one ID: the old plan row stays.
+        [Fact]
+        public void PlanRowsOfItemsOfAWorkFrontStayWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection c = Open())
+            {
+                CQBClasses.Task xOld = T("0");
+                xOld.xSTId = "101101";
+                MultiTasks.UL_Phase(c, "101101", new List<CQBClasses.Task> { xOld });
+                new SqlCommand("CREATE UNIQUE INDEX IX_PlanID ON dbo.PTM_PrjTaskPlanning (xID)", c).ExecuteNonQuery();
+                try
+                {
+                    typeof(MultiTasks).GetMethod("DBUL_Plan_STID3_MI_SWF", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { c, "101101", new List<string> { "111101101" }, "101107101", new List<CQBClasses.Task> { T("5"), T("5") }, "101" });
+                }
+                finally { new SqlCommand("DROP INDEX IX_PlanID ON dbo.PTM_PrjTaskPlanning", c).ExecuteNonQuery(); }
+                Assert.Equal(new[] { "0" }, MultiTasks.DL_Phase(c, "101101").Select(p => p.xID));
+            }
+        }
+
         // Planned Tasks > De-Merge: each chainage segment's task takes its share of the item's
         // quantity on the work front.
         [Fact]
