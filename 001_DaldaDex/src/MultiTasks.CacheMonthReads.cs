@@ -32,7 +32,7 @@ namespace DaldaDex
         /// same format as the stored dates.
         /// </summary>
         static List<Task> MTDL_Day_AllI_AllWF(string xPhaseID, string xDate) { try { MultiTask x = mLst.Find(p => p.xPhaseID == xPhaseID); if (x == null) { x = new MultiTask(xPhaseID); mLst.Add(x); } return x.xLstTask.FindAll(p => p.xDateFrom == xDate).ToList(); } catch { return new List<Task>(); } } 
-        static List<Task> MTDL_Day_LinOrNonLin(string xPhaseID, string xDate, string xLinOrNonLin) { try { MultiTask x = mLst.Find(p => p.xPhaseID == xPhaseID); if (x == null) { x = new MultiTask(xPhaseID); mLst.Add(x); } return x.xLstTask.FindAll(p => p.xDateFrom == xDate).ToList(); } catch { return new List<Task>(); } }
+        static List<Task> MTDL_Day_LinOrNonLin(string xPhaseID, string xDate, string xLinOrNonLin) { try { MultiTask x = mLst.Find(p => p.xPhaseID == xPhaseID); if (x == null) { x = new MultiTask(xPhaseID); mLst.Add(x); } return x.xLstTask.FindAll(p => p.xDateFrom == xDate && p.xItemID.Substring(0, 1) == xLinOrNonLin).ToList(); } catch { return new List<Task>(); } }
         static List<Task> MTDL_Day_Phase(string xPhaseID, string xDate) { try { MultiTask x = mLst.Find(p => p.xPhaseID == xPhaseID); if (x == null) { x = new MultiTask(xPhaseID); mLst.Add(x); } return x.xLstTask.FindAll(p => p.xDateFrom == xDate).ToList(); } catch { return new List<Task>(); } }
         /// <summary>
         /// Unlike the per-phase lookups, this one never adds a phase to the cache. It skips every
@@ -65,7 +65,7 @@ namespace DaldaDex
         /// characters, the exception happens before any empty phase is added, so the cache is left
         /// unchanged.
         /// </summary>
-        static List<Task> MTDL_Month_LinOrNonLin(string xPhaseID, string xDate, string xLinOrNonLin) { try { string xMonth = xDate.Substring(0, 6); MultiTask x = mLst.Find(p => p.xPhaseID == xPhaseID); if (x == null) { x = new MultiTask(xPhaseID); mLst.Add(x); } return x.xLstTask.FindAll(p => p.xDateFrom.Substring(0, 6) == xMonth).ToList(); } catch { return new List<Task>(); } }
+        static List<Task> MTDL_Month_LinOrNonLin(string xPhaseID, string xDate, string xLinOrNonLin) { try { string xMonth = xDate.Substring(0, 6); MultiTask x = mLst.Find(p => p.xPhaseID == xPhaseID); if (x == null) { x = new MultiTask(xPhaseID); mLst.Add(x); } return x.xLstTask.FindAll(p => p.xDateFrom.Substring(0, 6) == xMonth && p.xItemID.Substring(0, 1) == xLinOrNonLin).ToList(); } catch { return new List<Task>(); } }
         /// <summary>
         /// This takes a full date rather than a month, and its first six characters are used as the
         /// month.

@@ -69,7 +69,7 @@ namespace DaldaDex
                     xx = new MultiTask(xPhaseID);
                     mLst.Add(xx);
                 }
-                return xx.xLstTask.FindAll(p => p.xDateFrom == xDate).ToList();
+                return xx.xLstTask.FindAll(p => p.xDateFrom == xDate && p.xItemID.Substring(0, 1) == xLinOrNonLin).ToList();
             }
             catch
             {
@@ -308,7 +308,7 @@ namespace DaldaDex
                     xx = new MultiTask(xPhaseID);
                     mLst.Add(xx);
                 }
-                return xx.xLstTask.FindAll(p => p.xDateFrom.Substring(0, 6) == xMonth).ToList();
+                return xx.xLstTask.FindAll(p => p.xDateFrom.Substring(0, 6) == xMonth && p.xItemID.Substring(0, 1) == xLinOrNonLin).ToList();
             }
             catch
             {
