@@ -627,7 +627,7 @@ namespace CQBClasses
             }
 
             /// <summary>
-            /// Copy constructor. xPCComplete is not assigned, so the copy has 0.
+            /// Copy constructor, the completion figure included.
             /// </summary>
             public WorkComplete(ResComposition.WorkComplete xT)
             {
@@ -638,6 +638,7 @@ namespace CQBClasses
                 xRDTo = xT.xRDTo;
                 xKMtrFrom = xT.xKMtrFrom;
                 xKMtrTo = xT.xKMtrTo;
+                xPCComplete = xT.xPCComplete;
                 xSTId = xT.xSTId;
                 xV1 = xT.xV1;
                 xV2 = xT.xV2;
@@ -649,7 +650,7 @@ namespace CQBClasses
             }
 
             /// <summary>
-            /// Copies the entry for another item. xPCComplete again starts at 0.
+            /// Copies the entry for another item. xPCComplete starts at 0.
             /// </summary>
             public WorkComplete(ResComposition.WorkComplete xT, String xxItemID)
             {

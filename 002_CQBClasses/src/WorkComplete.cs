@@ -43,7 +43,7 @@ namespace CQBClasses
         }
 
         /// <summary>
-        /// Copy constructor. xPCComplete is not copied, so it starts at 0.
+        /// Copy constructor, the completion figure included.
         /// </summary>
         public WorkComplete(WorkComplete xT)
         {
@@ -54,6 +54,7 @@ namespace CQBClasses
             xRDTo = xT.xRDTo;
             xKMtrFrom = xT.xKMtrFrom;
             xKMtrTo = xT.xKMtrTo;
+            xPCComplete = xT.xPCComplete;
             xSTId = xT.xSTId;
             xV1 = xT.xV1;
             xV2 = xT.xV2;
