@@ -98,8 +98,8 @@ namespace DaldaDex
         }
         // For a name "Run1" the file is C:\CQ_Projects\CQAdminLog\Run1.csv, and an existing file
         // is overwritten.
-        mFileName = xPath+mFileName+ ".csv";
-        StreamWriter xWriter = new StreamWriter(mFileName);
+        string xFileName = xPath+mFileName+ ".csv";
+        StreamWriter xWriter = new StreamWriter(xFileName);
         xWriter.Write(mSB);
         xWriter.Close();
         xWriter.Dispose();
