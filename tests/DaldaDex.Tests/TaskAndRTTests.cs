@@ -91,6 +91,22 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Tasks.Refresh_Day_LinOrNonLin / Refresh_Month_LinOrNonLin: the day's and the month's DPR rows of
+        // one kind (item ID starting 1 = linear, 2 = non-linear) come back without the other kind.
+        [Fact]
+        public void DayAndMonthDPRByLinearOrNonLinearGiveOnlyThatKind()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                string xPh = "102101", xDay = "20240305";
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, xPh, xDay, new List<Task> {
+                    NewDPRTask(xPh, "101101101", "111103103", xDay, 1000, 1400, 80),
+                    NewDPRTask(xPh, "101101101", "211103103", xDay, 0, 0, 3) }, false));
+                Assert.Equal("111103103", Assert.Single(MultiTasks.DL_Day_LinOrNonLin(xConn, xPh, xDay, "1")).xItemID);
+                Assert.Equal("211103103", Assert.Single(MultiTasks.DL_Month_LinOrNonLin(xConn, xPh, "202403", "2")).xItemID);
+            }
+        }
+
         // frmRT_Main: Save (ResTransfers.UL_LstNew) of a supply into a store, an issue from the store to
         // a machine and a consumption -> frmRTRep1's store-stock sheet (RTRep61s) and machine
         // consumption sheet (RTRep31s), each for a subset holding the processor.
