@@ -170,6 +170,21 @@ namespace DaldaDex.Tests
             Assert.True(LogsIn(xU.xName, xU.xPassword));
         }
 
+        // The admin console's log (CQLog), written again without a new start, goes to the same file with the lines
+        // added since. Under Mono the folder C:\CQ_Projects\CQAdminLog\ is opened as C:/CQ_Projects/CQAdminLog.
+        [Fact]
+        public void AdminLogWrittenAgainKeepsItsFile()
+        {
+            Directory.CreateDirectory(Path.Combine("C:", "CQ_Projects", "CQAdminLog"));
+            string xName = "Log_" + Guid.NewGuid().ToString("N");
+            CQLog.xStartNew(xName);
+            CQLog.xAddLine("first");
+            CQLog.xWriteToFile();
+            CQLog.xAddLine("second");
+            CQLog.xWriteToFile();
+            Assert.Contains("second", File.ReadAllText("C:\\CQ_Projects\\CQAdminLog\\" + xName + ".csv"));
+        }
+
         // Users > Delete drops the user's login and its MyBook user; Users > Write Group writes the group's file into
         // the project folder the settings name (GVar.Path.Drive as the program starts).
         [Fact]
