@@ -39,8 +39,11 @@ namespace DaldaDex
             try
             {
                 // Clears the entire table first, so the table ends up mirroring the in-memory
-                // list; if an insert fails later, earlier rows stay and the rest are lost.
+                // list. The delete and the inserts run in one transaction, so a failed insert
+                // keeps the stored rows.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDef1", false);
+                bool xDone = true;
 
                 foreach (BarChartDef xa in mLst)
                 {
@@ -55,8 +58,9 @@ namespace DaldaDex
 
                     string xInsStr = "INSERT INTO dbo.PTM_PrjBarChartDef1 (xName,xWFID9,xItemID,xSide,xSeqNo) VALUES (" + xValCD + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, xInsStr, false);
+                    if (!CQSQL.ExeNonQuery(DBConn, xInsStr, false)) { xDone = false; break; }
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch { }
         }
