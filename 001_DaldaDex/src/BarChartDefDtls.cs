@@ -25,14 +25,16 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Deletes every detail row and reinserts the cache, so the table mirrors memory; a failure
-        /// part way leaves it partial and is swallowed.
+        /// Deletes every detail row and reinserts the cache, so the table mirrors memory; the
+        /// delete and the inserts run in one transaction, so a failed insert keeps the stored rows.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjBarChartDefDtl", false);
+                bool xDone = true;
 
                 foreach (BarChartDefDtl xa in mLst)
                 {
@@ -41,8 +43,9 @@ namespace DaldaDex
 
                     string xInsStr = "INSERT INTO dbo.PTM_PrjBarChartDefDtl (xName,xPhaseID,xCHInt,xSegLen) VALUES (" + xValCD + ")";
 
-                    CQSQL.ExeNonQuery(DBConn, xInsStr, false);
+                    if (!CQSQL.ExeNonQuery(DBConn, xInsStr, false)) { xDone = false; break; }
                 }
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch { }
         }
