@@ -498,9 +498,9 @@ namespace DaldaDex
                 lstData.Add(new ResCompositionT("15", "110116141", "Default", "105101101", "Default", 5.0000));
                 lstData.Add(new ResCompositionT("16", "110116141", "Default", "101102119", "Default", 1.0000));
                 lstData.Add(new ResCompositionT("17", "110116141", "Default", "104101506", "EX 200- 50", 0.0200));
-                // Rows 18 to 24 are three tanker variants of 104103101. All their children join
-                // the one 104103101 composition, so diesel appears three times (6, 4 and 6.67 L)
-                // alongside the three rents.
+                // Rows 18 to 24 are three tanker variants of 104103101. Only the first variant
+                // listed, WT-2516, makes the 104103101 composition, so its diesel (6 L) and rent
+                // are taken once.
                 lstData.Add(new ResCompositionT("18", "104103101", "WT-2516", "101121101", "Direct", 6.0000));
                 lstData.Add(new ResCompositionT("19", "104103101", "WT-2516", "107102135", "Direct", 1.0000));
                 // A zero quantity still adds a ResQty entry for this child.
@@ -926,8 +926,8 @@ namespace DaldaDex
                 lstData.Add(new ResCompositionT("512", "104104202", "PTR-PT220", "107102139", "Direct", 1.000));
                 lstData.Add(new ResCompositionT("513", "104104202", "PTR-GRW15", "101121101", "Direct", 10.000));
                 lstData.Add(new ResCompositionT("514", "104104202", "PTR-GRW15", "107102138", "Direct", 1.000));
-                // Site clearance uses the "Dozer 140HP" variant, but every dozer row sits under
-                // the same 104117112 parent, so both dozer variants' children are added.
+                // Site clearance uses the "Dozer 140HP" variant, the first dozer variant listed,
+                // whose children alone make the 104117112 composition.
                 lstData.Add(new ResCompositionT("517", "110101101", "Default", "104117112", "Dozer 140HP", 0.00200));
                 lstData.Add(new ResCompositionT("518", "110101101", "Default", "104102911", "Default", 0.00090));
                 lstData.Add(new ResCompositionT("519", "110104101", "Default", "103101101", "Direct", 0.00250));
@@ -1017,10 +1017,13 @@ namespace DaldaDex
                 List<string> xLstPRes = lstData.Select(p => p.xPResID).Distinct().ToList();
                 for (int i = 0; i < xLstPRes.Count; i++)
                 {
-                    // FindAll keeps list order, so child index j is each row's position within its
-                    // parent. The sequence number is never used here, so the repeated "216" has no
-                    // effect.
-                    List<ResCompositionT> xLstCRes = lstData.FindAll(p => p.xPResID == xLstPRes[i]).
+                    // The store holds one composition per parent, so a parent with several
+                    // variants (tankers, graders, generators) takes the rows of its first variant
+                    // listed only. FindAll keeps list order, so child index j is each row's
+                    // position within its parent. The sequence number is never used here, so the
+                    // repeated "216" has no effect.
+                    string xPComp = lstData.First(p => p.xPResID == xLstPRes[i]).xPComp;
+                    List<ResCompositionT> xLstCRes = lstData.FindAll(p => p.xPResID == xLstPRes[i] && p.xPComp == xPComp).
                                                      ToList();
                     CQBClasses.ResComposition xComp = new CQBClasses.ResComposition(i, xLstPRes[i]);
                     for (int j = 0; j < xLstCRes.Count; j++)
@@ -1139,6 +1142,7 @@ namespace DaldaDex
         {
             public int xSeqNo;
             public string xPResID;
+            public string xPComp;
             public string xCResID;
             public double xQty;
 
@@ -1151,12 +1155,13 @@ namespace DaldaDex
             }
 
             /// <summary>
-            /// PComposition and CComposition are accepted but never stored. For example, the
-            /// "WT-2516", "WT-2518" and "WT-2523" rows of 104103101 all end up in one composition.
+            /// PComposition, the parent's variant, is kept so that ReadResComp builds a parent's
+            /// composition from one variant, e.g. "WT-2516" of 104103101; CComposition is not stored.
             /// </summary>
             public ResCompositionT(string xxSeqNo, string xxPresID, string PComposition, string xxCResID, string CComposition, double Coeff)
             {
                 xPResID = xxPresID;
+                xPComp = PComposition;
                 xCResID = xxCResID;
                 // A sequence string that is not a whole number throws here. ReadResComp's empty
                 // catch then swallows it, and because ResCompositions.AddRange only runs after the
