@@ -611,5 +611,39 @@ namespace DaldaDex.Tests
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = xCulture; }
             Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjMoIPC WHERE xUnitRate = 4.5 AND xIPCAmt = 56.25"));
         }
+
+        // Selective Backup's restore of the bar chart definitions and their details, whose insert the database
+        // refuses (here a unique name index meeting two rows of one name): the stored rows stay.
+        [Fact]
+        public void SelectiveBackupRestoreRefusedKeepsTheStoredBarCharts()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                BarChartDefs.AddRange(new List<BarChartDef> { new BarChartDef("Kerb", "101101101", "111101101", "L", 1) }, xConn);
+                BarChartDefDtls.AddRange(new List<BarChartDefDtl> { new BarChartDefDtl { xName = "Kerb", xPhaseID = "101101", xCHInt = 10, xSegLen = 250 } }, xConn);
+                new SqlCommand("CREATE UNIQUE INDEX IX_BCDef ON dbo.PTM_PrjBarChartDef1 (xName)", xConn).ExecuteNonQuery();
+                new SqlCommand("CREATE UNIQUE INDEX IX_BCDefDtl ON dbo.PTM_PrjBarChartDefDtl (xName)", xConn).ExecuteNonQuery();
+                try
+                {
+                    BackUpData xBU = new BackUpData();
+                    BarChartDef xD = new BarChartDef("Wall", "101101101", "111101102", "R", 2);
+                    BarChartDefDtl xDD = new BarChartDefDtl { xName = "Wall", xPhaseID = "101101", xCHInt = 20, xSegLen = 500 };
+                    xBU.xLstBarChartDef = new List<BarChartDef> { xD, xD };
+                    xBU.xLstBarChartDefDtl = new List<BarChartDefDtl> { xDD, xDD };
+                    Answer(() => DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjBarChartDef1"));
+                    Answer(() => DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjBarChartDefDtl"));
+                }
+                finally
+                {
+                    new SqlCommand("DROP INDEX IX_BCDef ON dbo.PTM_PrjBarChartDef1", xConn).ExecuteNonQuery();
+                    new SqlCommand("DROP INDEX IX_BCDefDtl ON dbo.PTM_PrjBarChartDefDtl", xConn).ExecuteNonQuery();
+                }
+            }
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjBarChartDef1 WHERE xName = 'Kerb'"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjBarChartDefDtl WHERE xName = 'Kerb'"));
+        }
     }
 }
