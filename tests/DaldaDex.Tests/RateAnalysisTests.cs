@@ -40,11 +40,13 @@ namespace DaldaDex.Tests
             Assert.Equal(30, xLst.Single(p => p.xCResID == xSand).xCQuantity);
         }
 
-        // File > Load Demo Data: the HMP material shifting tipper takes its rent and diesel once.
+        // File > Load Demo Data: the HMP material shifting tipper takes its rent and diesel once, and the
+        // water tanker, listed in three variants, those of its first variant (WT-2516) alone.
         [Fact]
         public void DemoTipperTakesItsRentAndDieselOnce()
         {
             Assert.Equal(new[] { "107102103", "101121101" }, ResCompositions.xGetDemoCompositions().Single(p => p.xPResID == "104102910").xLstResQty.Select(p => p.xResID));
+            Assert.Equal(new[] { "101121101", "107102135", "101119137" }, ResCompositions.xGetDemoCompositions().Single(p => p.xPResID == "104103101").xLstResQty.Select(p => p.xResID));
         }
     }
 }
