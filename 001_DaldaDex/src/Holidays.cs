@@ -32,8 +32,8 @@ namespace DaldaDex
             // The single row is deleted first and then reinserted from the in-memory list, so the
             // table mirrors mLst for that date only.
             CQSQL.ExeNonQuery(DBConn, @"DELETE FROM dbo.PTM_PrjHoliday WHERE xDate = '" + xSqlText(xDate) + "' ", false);
-            // If no holiday with this date is in mLst, H is null and the failure is swallowed by
-            // the empty catch after the delete has already run.
+            // If no holiday with this date is in mLst, H is null and ActualDBUpLoad returns false,
+            // which is not checked, after the delete has already run.
             DrareRel.Holiday H = mLst.Find(p => p.xDate == xDate);
             ActualDBUpLoad(DBConn, [H]);
          }
@@ -47,16 +47,19 @@ namespace DaldaDex
          try
          {
             // A full upload replaces the whole table with mLst; any row written by another user
-            // since the last download is lost.
+            // since the last download is lost. The delete and the inserts run in one transaction,
+            // so a refused insert keeps the stored rows.
+            CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
             CQSQL.ExeNonQuery(DBConn, @"DELETE FROM dbo.PTM_PrjHoliday", false);
-            ActualDBUpLoad(DBConn, mLst);
+            bool xDone = ActualDBUpLoad(DBConn, mLst);
+            CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
          }
          catch
          {
          }
       }
 
-      public static void ActualDBUpLoad(SqlConnection DBConn, List<DrareRel.Holiday> xLst)
+      public static bool ActualDBUpLoad(SqlConnection DBConn, List<DrareRel.Holiday> xLst)
       {
          try
          {
@@ -94,14 +97,17 @@ namespace DaldaDex
                      // The leading comma of the first row is cut off with [1..], which is only
                      // reached when RowsInserted is true, so sb is never empty here.
                      string xInsert = @"INSERT INTO dbo.PTM_PrjHoliday (xDate,xShrtDesc,xLngDesc,xUserId,xTimeStamp) VALUES " + sb.ToString()[1..];
-                     CQSQL.ExeNonQuery(DBConn, xInsert, false);
+                     // A refused batch stops the upload, and the method returns false.
+                     if (!CQSQL.ExeNonQuery(DBConn, xInsert, false)) return false;
                   }
 
                } while (xIndex < xLst.Count);
             }
+            return true;
          }
          catch
          {
+            return false;
          }
       }
 
