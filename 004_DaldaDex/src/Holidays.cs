@@ -46,22 +46,24 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Replaces the whole table with mLst. It deletes every row before inserting, so a failure
-        /// part way leaves the table holding only the batches already written.
+        /// Replaces the whole table with mLst. The delete and the inserts run in one transaction,
+        /// so a failure part way keeps the stored rows.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", bMessageDisplay: false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjHoliday", bMessageDisplay: false);
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", bMessageDisplay: false);
             }
             catch (Exception)
             {
             }
         }
 
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.Holiday> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<CQBClasses.Holiday> xLst)
         {
             try
             {
@@ -72,8 +74,7 @@ namespace DaldaDex
                 string xTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
 
                 // The loop runs at least once, so an empty list makes one pass that adds no rows
-                // and skips the INSERT. A failed batch is swallowed and the later batches still
-                // run.
+                // and skips the INSERT. A failed batch stops the upload and returns false.
                 do
                 {
                     bool bBoolean = false;
@@ -121,14 +122,17 @@ namespace DaldaDex
                             }
                             catch (Exception)
                             {
+                                return false;
                             }
                         }
                     }
 
                 } while (xRecNo < xLst.Count);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 
