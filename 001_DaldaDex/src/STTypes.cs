@@ -25,11 +25,14 @@ namespace DaldaDex
         {
             try
             {
-                // Clears the whole table before reinserting mLst; if the insert then fails, the
-                // table is left empty while mLst still holds the data.
+                // Clears the whole table before reinserting mLst. The delete and the inserts run in
+                // one transaction, so if an insert fails the stored rows are kept.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo." + mTBName, false);
 
-                return ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
@@ -111,9 +114,11 @@ namespace DaldaDex
                     {
                         // Substring(1) drops the leading comma that each row fragment starts with.
                         string strQry = "INSERT INTO dbo." + mTBName + " (xID,xCode,xName,xDesc,xSeqNo,xUserId,xTimeStamp) VALUES" + sb.ToString().Substring(1);
-                        // The result of each batch insert is ignored, so a failed batch still lets
-                        // the method return true.
-                        ExeParamNonQuery(DBConn, strQry, xParams.ToArray());
+                        // A failed batch stops the upload, and the method returns false.
+                        if (!ExeParamNonQuery(DBConn, strQry, xParams.ToArray()))
+                        {
+                            return false;
+                        }
                     }
                 } while (iCount < xLst.Count);
 
