@@ -27,14 +27,16 @@ public class SendEMailReqs
 
     /// <summary>
     /// Replaces the whole table with the list: every row is deleted, then one INSERT runs per
-    /// entry. Any exception is swallowed, so the rows inserted before the failure stay and the rest
-    /// are lost.
+    /// entry. The delete and the inserts run in one transaction, so a failed insert keeps the
+    /// stored rows.
     /// </summary>
     public static void UpLoad(SqlConnection DBConn)
     {
         try
         {
+            CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
             CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_SendEMailReq", false);
+            bool xDone = true;
 
             // xDongleNo, xAttachFile and xStatus are not escaped. Their ToString output (a number,
             // or True/False) holds no quote.
@@ -54,8 +56,9 @@ public class SendEMailReqs
                 string Str = "INSERT INTO dbo.PTM_SendEMailReq"
                     + " (xDongleNo,xId,xSubject,xNote,xEMailId,xMobileNo,xAttachFile,xDate,xStatus)"
                     + " VALUES (" + FldStr + ")";
-                CQSQL.ExeNonQuery(DBConn, Str, false);
+                if (!CQSQL.ExeNonQuery(DBConn, Str, false)) { xDone = false; break; }
             }
+            CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
         }
         catch
         {
