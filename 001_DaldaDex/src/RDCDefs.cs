@@ -198,14 +198,18 @@ namespace DaldaDex
         /// <summary>
         /// Replaces the whole table with the in-memory list: everything is deleted, then all of
         /// mLst is inserted in batches. Every row gets the current user and the same new timestamp.
+        /// The delete and the inserts run in one transaction, so a failed insert keeps the stored
+        /// rows.
         /// </summary>
         public static void UpLoadAll(SqlConnection DBConn)
         {
             // 1. Upload to Database
             try
             {
+                    CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                     CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjDCDef2", false);
-                UpLoadDBActual(DBConn, mLst);
+                bool xDone = UpLoadDBActual(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
