@@ -134,12 +134,14 @@ namespace DaldaDex
         /// <summary>
         /// Rewrites every form column (9-character ID) under one form. It renumbers their xSeqNo to
         /// 1..n in their current order, so gaps and duplicates left by adds or moves are closed.
-        /// The rows for the group and the form themselves are not touched.
+        /// The rows for the group and the form themselves are not touched. The delete and the
+        /// inserts run in one transaction, so a failed insert keeps the stored columns.
         /// </summary>
         public static void UpLoadBy6(SqlConnection DBConn, string xID6)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 xExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjDCDef2 WHERE LEN (xID) = 9 AND LEFT(xID,6) =@xID6", new List<SqlParameter> { xStrParam("@xID6", xID6) });
                 List<RDCDef> xLst = mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6).OrderBy(p => p.xSeqNo).ToList();
                 for (int Ctr = 0; Ctr < xLst.Count; Ctr++)
@@ -148,7 +150,8 @@ namespace DaldaDex
                     // same instances, so memory and table stay in step.
                     xLst[Ctr].xSeqNo = Ctr + 1;
                 }
-                UpLoadDBActual(DBConn, xLst);
+                bool xDone = UpLoadDBActual(DBConn, xLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
