@@ -645,5 +645,44 @@ namespace DaldaDex.Tests
             Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjBarChartDef1 WHERE xName = 'Kerb'"));
             Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjBarChartDefDtl WHERE xName = 'Kerb'"));
         }
+
+        // Selective Backup's restore of holidays, structure types and mail requests, whose insert the
+        // database refuses (here a unique index meeting two rows of one key): the stored rows stay,
+        // and the structure types' upload says it failed.
+        [Fact]
+        public void SelectiveBackupRestoreRefusedKeepsTheStoredHolidaysStructureTypesAndMailRequests()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            string[] xIndexes = { "IX_Hol ON dbo.PTM_PrjHoliday (xShrtDesc)", "IX_STType ON dbo.PTM_PrjSTType (xCode)", "IX_EMailReq ON dbo.PTM_SendEMailReq (xId)" };
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                Holidays.AddRange(xConn, new List<Holiday> { new Holiday("20250126", "RDay", "Republic Day") });
+                STTypes.AddRange(xConn, new List<STType> { new STType("201", "CUL01", "CULVERT", "-", 1) });
+                SendEMailReqs.AddRange(xConn, new List<SendEMailReq> { new SendEMailReq { xId = "M1", xSubject = "DPR", xDate = "20250126" } });
+                foreach (string xIX in xIndexes) new SqlCommand("CREATE UNIQUE INDEX " + xIX, xConn).ExecuteNonQuery();
+                try
+                {
+                    BackUpData xBU = new BackUpData();
+                    Holiday xH = new Holiday("20250815", "IDay", "Independence Day");
+                    STType xT = new STType("202", "BRG01", "BRIDGE", "-", 2);
+                    SendEMailReq xM = new SendEMailReq { xId = "M2", xSubject = "RFI", xDate = "20250815" };
+                    xBU.xLstHoliday = new List<Holiday> { xH, xH };
+                    xBU.xLstSTType = new List<STType> { xT, xT };
+                    xBU.xLstSendEMailReq = new List<SendEMailReq> { xM, xM };
+                    foreach (string xTB in new[] { "PTM_PrjHoliday", "PTM_PrjSTType", "PTM_SendEMailReq" })
+                        Answer(() => DB_BUSel.SelBURestorePrj(xConn, xBU, xTB));
+                    Assert.False(STTypes.UpLoadAll(xConn));
+                }
+                finally
+                {
+                    foreach (string xIX in xIndexes) new SqlCommand("DROP INDEX " + xIX.Substring(0, xIX.IndexOf(" (")), xConn).ExecuteNonQuery();
+                }
+            }
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjHoliday WHERE xShrtDesc = 'RDay'"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjSTType WHERE xCode = 'CUL01'"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_SendEMailReq WHERE xId = 'M1'"));
+        }
     }
 }

@@ -106,6 +106,28 @@ namespace DaldaDex.Tests
             }
         }
 
+        // frmLabTestDef, data-collection forms: the rewrite of a form's columns (column add or move)
+        // and the whole-table upload (group move, Read File, workbook save), whose insert the
+        // database refuses, here a unique name index meeting two rows of one name: the stored
+        // definitions stay.
+        [Fact]
+        public void DataCollectionFormDefinitionsStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                RDCDefs.AddRange(xConn, new List<RDCDef> { new RDCDef("101", 1, 0, 0, "-", "Soil", "-", 0, false), new RDCDef("101101", 1, 0, 0, "-", "Density", "-", 0, false),
+                    new RDCDef("101101101", 1, 1, 100, "102", "Depth", "-", 0, true), new RDCDef("101101102", 2, 2, 100, "102", "Width", "-", 0, true) }, true);
+                new SqlCommand("CREATE UNIQUE INDEX IX_DCDef2 ON dbo.PTM_PrjDCDef2 (xName)", xConn).ExecuteNonQuery();
+                RDCDefs.xGetList().Find(p => p.xName == "Width").xName = "Depth";
+                RDCDefs.UpLoadBy6(xConn, "101101");
+                RDCDefs.AddRange(xConn, new List<RDCDef> { new RDCDef("102", 2, 0, 0, "-", "Water", "-", 0, false), new RDCDef("103", 3, 0, 0, "-", "Water", "-", 0, false) }, true);
+                RDCDefs.DownLoad(xConn);
+                List<string> xStored = RDCDefs.xGetList().ConvertAll(p => p.xID + " " + p.xName);
+                xStored.Sort(StringComparer.Ordinal);
+                Assert.Equal(new List<string> { "101 Soil", "101101 Density", "101101101 Depth", "101101102 Width" }, xStored);
+            }
+        }
+
         // Lab lookup tables, between two rows of a table rising with the measured value: Higher
         // takes the upper row's value and Lower the lower row's.
         [Fact]
