@@ -766,7 +766,7 @@ namespace DaldaDex
                     }
                 }
                 // Only the rows for this plan month are replaced. Other months keep their data.
-                UpLoad_Month(DBConn, xMonthPlan, xLst);
+                if (!UpLoad_Month(DBConn, xMonthPlan, xLst)) { return false; }
                 ProcProcAssigns.DownLoad(DBConn);
                 return true;
             }
@@ -777,20 +777,23 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Deletes the rows of one plan month, then inserts the list. Any failure is passed to the
-        /// caller, and can leave the month deleted but not refilled. A null month is bound as an empty
-        /// string.
+        /// Deletes the rows of one plan month, then inserts the list. The delete and the inserts run
+        /// in one transaction: a refused insert keeps the month's stored rows and returns false, and
+        /// any other failure is passed to the caller. A null month is bound as an empty string.
         /// </summary>
-        public static void UpLoad_Month(SqlConnection DBConn, String xMonthPlan, List<ResProcMap> xLst)
+        public static bool UpLoad_Month(SqlConnection DBConn, String xMonthPlan, List<ResProcMap> xLst)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 SqlCommand xCmd = new SqlCommand("DELETE FROM dbo.PTM_PrjResProcessor WHERE xMonthPlan = @xMonthPlan", DBConn);
                 xCmd.Parameters.AddWithValue("@xMonthPlan", (Object)xMonthPlan ?? "");
                 xCmd.ExecuteNonQuery();
-                ResProcessors.ActualDBUpLoad(DBConn, xLst);
+                bool xDone = ResProcessors.ActualDBUpLoad(DBConn, xLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
-            catch { throw; }
+            catch { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); throw; }
         }
 
         #endregion

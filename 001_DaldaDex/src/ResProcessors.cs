@@ -24,9 +24,10 @@ namespace DaldaDex
         /// Writes the rows as multi-row INSERT statements of at most 100 rows each. Example with
         /// 250 rows: batches cover indexes 0-99, 100-199 and 200-249. After the third batch xIdx is
         /// 299, which is not below 250, so the loop ends. An empty list runs one pass, appends
-        /// nothing, sends no statement and exits because xIdx is 99.
+        /// nothing, sends no statement and exits because xIdx is 99. A batch the database refuses,
+        /// or any exception, returns false.
         /// </summary>
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<ResProcMap> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<ResProcMap> xLst)
         {
             try
             {
@@ -69,26 +70,30 @@ namespace DaldaDex
                         // Substring(1) drops the leading comma that every appended row carries.
                         string xStrSql = "INSERT INTO dbo.PTM_PrjResProcessor (xID,xMonthPlan,xMonthExec,xProcessorID,xResID,xComp,xQty,xRemark,xUserId,xTimeStamp) VALUES" +
 xSBuilder.ToString().Substring(1);
-                        CQSQL.ExeNonQuery(DBConn, xStrSql, false);
+                        if (!CQSQL.ExeNonQuery(DBConn, xStrSql, false)) { return false; }
                     }
                 } while (xIdx < xLst.Count);
+                return true;
             }
             catch
             {
-
+                return false;
             }
         }
 
         /// <summary>
         /// Replaces the whole table with the in-memory list. The DELETE runs first and has no
-        /// filter, so an upload that fails afterwards leaves the table short of rows.
+        /// filter; the DELETE and the inserts run in one transaction, so an upload that fails
+        /// afterwards keeps the stored rows.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResProcessor", false);
-                ActualDBUpLoad(DBConn, ResProcessors.mLst);
+                bool xDone = ActualDBUpLoad(DBConn, ResProcessors.mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -100,36 +105,43 @@ xSBuilder.ToString().Substring(1);
 
         /// <summary>
         /// Replaces only the rows of one planning month, in the database, with the rows of that
-        /// month held in mLst.
+        /// month held in mLst. The DELETE and the inserts run in one transaction, so a refused
+        /// insert keeps the month's stored rows and returns false.
         /// </summary>
-        public static void UpLoad_Month(SqlConnection DBConn, string xMonthPlan)
+        public static bool UpLoad_Month(SqlConnection DBConn, string xMonthPlan)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 // The same quote doubling is applied to the month used in the DELETE filter.
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResProcessor WHERE xMonthPlan = '" + xSqlStr(xMonthPlan) + "'", false);
                 List<ResProcMap> xxLst = mLst.FindAll(p => p.xMonthPlan == xMonthPlan);
-                ActualDBUpLoad(DBConn, xxLst);
+                bool xDone = ActualDBUpLoad(DBConn, xxLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
-
+                return false;
             }
         }
 
         /// <summary>
         /// Replaces the single row with this xID. If the DELETE reports failure, nothing is
-        /// inserted.
+        /// inserted. The DELETE and the insert run in one transaction, so a refused insert keeps
+        /// the stored row.
         /// </summary>
         public static void UpLoadSingle(SqlConnection DBConn, string xID)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResProcessor WHERE xID = '" + xSqlStr(xID) + "' ", false))
-                    return;
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return; }
                 // Only the first cached entry with this xID is written back.
                 ResProcMap xRes = mLst.Find(p => p.xID == xID);
-                ActualDBUpLoad(DBConn, new List<ResProcMap> { xRes });
+                bool xDone = ActualDBUpLoad(DBConn, new List<ResProcMap> { xRes });
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -140,22 +152,27 @@ xSBuilder.ToString().Substring(1);
 
         /// <summary>
         /// Replaces every row of one planning month, resource and composition. Used after editing
-        /// that slice in the sheet, with mLst already updated by the caller.
+        /// that slice in the sheet, with mLst already updated by the caller. The DELETE and the
+        /// inserts run in one transaction, so a refused insert keeps the stored slice and returns
+        /// false.
         /// </summary>
-        public static void UpLoad_MoRes_Comp(SqlConnection DBConn, string xMonthPlan, string xResID9, string xComp)
+        public static bool UpLoad_MoRes_Comp(SqlConnection DBConn, string xMonthPlan, string xResID9, string xComp)
         {
             try
             {
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 // If the DELETE reports failure, the method returns before inserting, so the table
                 // is not given duplicates of the slice.
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResProcessor WHERE xMonthPlan ='" + xSqlStr(xMonthPlan) + "' AND xResID = '" + xSqlStr(xResID9) + "' AND xComp = '" + xSqlStr(xComp) + "' ", false))
-                    return;
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
                 List<ResProcMap> xxLst = mLst.FindAll(p => p.xMonthPlan == xMonthPlan && p.xResID == xResID9 && p.xComp == xComp);
-                ActualDBUpLoad(DBConn, xxLst);
+                bool xDone = ActualDBUpLoad(DBConn, xxLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
-
+                return false;
             }
 
 
@@ -1476,8 +1493,7 @@ xSBuilder.ToString().Substring(1);
                 // from mLst.
                 mLst.RemoveAll(p => p.xMonthPlan == xMonthPlan);
                 mLst.AddRange(xLst);
-                UpLoad_Month(DBConn, xMonthPlan);
-                return true;
+                return UpLoad_Month(DBConn, xMonthPlan);
             }
             catch (Exception e)
             {
@@ -1573,9 +1589,7 @@ xSBuilder.ToString().Substring(1);
                 }
                 // Writes the rebuilt slice to the database, using the same plan month, resource
                 // and composition keys as the removal above.
-                UpLoad_MoRes_Comp(DBConn, xMonthPlan, xResID9, xComp);
-
-                return true;
+                return UpLoad_MoRes_Comp(DBConn, xMonthPlan, xResID9, xComp);
             }
             catch
             {
