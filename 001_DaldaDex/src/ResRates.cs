@@ -89,14 +89,19 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces the whole table with the in-memory list: every row is deleted, then all of them
-        /// are inserted again. If the delete fails, nothing is inserted and false is returned.
+        /// are inserted again. If the delete fails, nothing is inserted and false is returned. The
+        /// delete and the inserts run in one transaction, so a refused insert keeps the stored rows
+        /// and returns false.
         /// </summary>
         public static bool UpLoad(Microsoft.Data.SqlClient.SqlConnection DBConn)
         {
             try
             {
-                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResRate")) { return false; }
-                return UpLoadDBActual(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
+                if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResRate")) { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
+                bool xDone = UpLoadDBActual(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch { return false; }
         }
