@@ -14,13 +14,14 @@ namespace DaldaDex
             try
             {
                 char sBondType = 'Q';
-                int xItemCountForCalc = 0;
+                short xItemCountForCalc = 0;
                 // Bond type is 'L' when measuring by length and 'Q' otherwise. It is passed to the
                 // save along with the radio button itself.
                 if (rbtByLength.Checked == true) sBondType = 'L';
-                // A non-numeric fixed duration becomes 0. It is written back to the box so the
-                // user sees the value that was actually saved.
-                int.TryParse(txtFixedDuration.Text, out xItemCountForCalc);
+                // A fixed duration that is not a whole number the item holds (-32768 to 32767)
+                // becomes 0. It is written back to the box so the user sees the value that was
+                // actually saved.
+                short.TryParse(txtFixedDuration.Text, out xItemCountForCalc);
                 txtFixedDuration.Text = xItemCountForCalc.ToString();
                 conPlan.Open();
                 Resources.IAdd9Click
@@ -46,9 +47,9 @@ namespace DaldaDex
             try
             {
                 char sBondType = 'Q';
-                int xItemCountForCalc = 0;
+                short xItemCountForCalc = 0;
                 if (rbtByLength.Checked == true) sBondType = 'L';
-                int.TryParse(txtFixedDuration.Text, out xItemCountForCalc);
+                short.TryParse(txtFixedDuration.Text, out xItemCountForCalc);
                 txtFixedDuration.Text = xItemCountForCalc.ToString();
 
                 conPlan.Open();
