@@ -429,18 +429,21 @@ namespace DaldaDex
             {
                 // Clears only item rows of one category, chosen by the first character of xID.
                 // Non-item resources and other categories stay untouched.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 SqlCommand DBCommand = new SqlCommand("DELETE FROM dbo.PTM_PrjResource WHERE xIsItem = 'true' AND LEFT(xID,1) = @LinOrNonLinear", DBConn);
                 DBCommand.CommandType = CommandType.Text;
                 DBCommand.Parameters.AddWithValue("@LinOrNonLinear", LinOrNonLinear ?? "");
                 DBCommand.ExecuteNonQuery();
 
-                // The delete and the insert are separate calls with no transaction. If the insert
-                // fails, the category is left empty and the method returns false.
-                Resources.ActualDBUpLoad(DBConn, xLst);
-                return true;
+                // The delete and the insert run in one transaction. If the insert fails, the
+                // category keeps its stored items and the method returns false.
+                bool xDone = Resources.ActualDBUpLoad(DBConn, xLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
+                CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                 return false;
             }
         }

@@ -105,16 +105,20 @@
                 {
                     // Clears all top-level rows, meaning those with a 3-character xID, before
                     // writing them again. If the delete fails, nothing is uploaded and the method
-                    // returns false.
+                    // returns false. The delete and the inserts run in one transaction, so a
+                    // refused insert keeps the stored rows and returns false.
+                    CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                     if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE LEN(xID) =  3", false))
                     {
+                        CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                         return false;
                     }
                     // xID.Length is read on every resource, so a resource with a null xID throws
                     // here and the method returns false.
                     List<Resource> xLst = mLst.FindAll(p => p.xID.Length == 3);
-                    ActualDBUpLoad(DBConn, xLst);
-                    return true;
+                    bool xDone = ActualDBUpLoad(DBConn, xLst);
+                    CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                    return xDone;
                 }
                 catch { return false; }
             }
@@ -124,11 +128,14 @@
                 {
                     // Replaces every descendant of one top-level group, meaning rows whose xID is
                     // longer than 3 and starts with xID3. The group row itself is left alone. The
-                    // upload still runs even if the delete reports failure.
+                    // upload still runs even if the delete reports failure. The delete and the
+                    // inserts run in one transaction, so a refused insert keeps the stored rows.
+                    CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                     string xQry = "DELETE FROM dbo.PTM_PrjResource WHERE LEN(xID) > 3 AND LEFT(xID,3) = '" + xSqlText(xID3) + "' ";
                     CQSQL.ExeNonQuery(DBConn, xQry, false);
                     List<Resource> xLst = mLst.FindAll(p => p.xID.Length > 3 && p.xID.Substring(0,3) == xID3);
-                    ActualDBUpLoad(DBConn, xLst);
+                    bool xDone = ActualDBUpLoad(DBConn, xLst);
+                    CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
                 }
                 catch { }
             }
@@ -137,10 +144,14 @@
                 try
                 {
                     // Removes every row in the table, then writes the whole in-memory list back.
-                    // After this the table mirrors mLst exactly.
+                    // After this the table mirrors mLst exactly. The delete and the inserts run in
+                    // one transaction, so a refused insert keeps the stored rows and returns false.
+                    CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                     string xQry = "DELETE FROM dbo.PTM_PrjResource ";
                     CQSQL.ExeNonQuery(DBConn, xQry, false);
-                    return ActualDBUpLoad(DBConn, mLst);
+                    bool xDone = ActualDBUpLoad(DBConn, mLst);
+                    CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                    return xDone;
                 }
                 catch { return false; }
             }
@@ -148,18 +159,21 @@
             {
                 try
                 {
-                    // Delete and reinsert one row by xID. If no in-memory resource has this xID, a
-                    // null ends up in the list and ActualDBUpLoad throws inside its own catch. The
-                    // row is then left deleted.
+                    // Delete and reinsert one row by xID, in one transaction. If no in-memory
+                    // resource has this xID, a null ends up in the list and ActualDBUpLoad throws
+                    // inside its own catch. The delete is then rolled back and the row kept.
+                    CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                     string xQry = "DELETE FROM dbo.PTM_PrjResource WHERE xID = '" + xSqlText(xID) + "' ";
                     bool xRslt = CQSQL.ExeNonQuery(DBConn, xQry, false);
                     if (!xRslt)
                     {
+                        CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false);
                         return;
                     }
                     Resource xRes = mLst.Find(p => p.xID == xID);
                     List<Resource> xLst = new List<Resource> {xRes};
-                    ActualDBUpLoad(DBConn, xLst);
+                    bool xDone = ActualDBUpLoad(DBConn, xLst);
+                    CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
                 }
                 catch { }
             }

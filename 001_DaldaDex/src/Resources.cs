@@ -56,14 +56,17 @@ namespace DaldaDex
             {
                 // Deletes every item row before writing the item rows held in mLst, so any item
                 // that exists only in the table and not in mLst is lost; group rows (xIsItem
-                // false) are left alone.
+                // false) are left alone. The delete and the inserts run in one transaction, so a
+                // refused insert keeps the stored rows and returns false.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE xIsItem = 'true' ", false))
-                { return false; }
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
 
                 // Runs only when the delete succeeded, so a failed delete never leaves duplicate
                 // item rows beside the old ones.
-                ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xIsItem));
-                return true;
+                bool xDone = ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xIsItem));
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
@@ -77,14 +80,17 @@ namespace DaldaDex
             try
             {
                 // The first character of xID marks the branch that is being replaced; only items
-                // under that prefix are deleted and then rewritten from mLst.
+                // under that prefix are deleted and then rewritten from mLst, in one transaction,
+                // so a refused insert keeps the stored rows and returns false.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE xIsItem = 'true' AND LEFT(xID,1) = '" + SqlLiteral(LinOrNonLinear) + "'", false))
-                { return false; }
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
 
                 // Substring(0, 1) throws on an empty xID; the catch turns that into false after
                 // the delete has already run.
-                ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Substring(0, 1) == LinOrNonLinear && p.xIsItem));
-                return true;
+                bool xDone = ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Substring(0, 1) == LinOrNonLinear && p.xIsItem));
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
@@ -99,14 +105,17 @@ namespace DaldaDex
             {
                 // IDs grow in steps of three characters: a 3-character group, a 6-character
                 // sub-group, a 9-character item, and a 12-character level below that. This
-                // replaces only the 6-character children of one 3-character parent.
+                // replaces only the 6-character children of one 3-character parent, in one
+                // transaction, so a refused insert keeps the stored rows and returns false.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE  LEN(xID) = 6 AND LEFT (xID,3)= '" + SqlLiteral(xID3) + "'", false))
-                { return false; }
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
 
                 // The filter must match the SQL WHERE clause exactly, otherwise rows are deleted
                 // and never written back, or written twice.
-                ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3));
-                return true;
+                bool xDone = ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Length == 6 && p.xID.Substring(0, 3) == xID3));
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
@@ -120,11 +129,13 @@ namespace DaldaDex
             {
                 // Same replace pattern one level down: the 9-character rows whose first six
                 // characters are xID6.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE LEN(xID) = 9 AND LEFT (xID,6)= '" + SqlLiteral(xID6) + "'", false))
-                { return false; }
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
 
-                ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6));
-                return true;
+                bool xDone = ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Length == 9 && p.xID.Substring(0, 6) == xID6));
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
@@ -137,11 +148,13 @@ namespace DaldaDex
             try
             {
                 // Same replace pattern for 12-character rows under one 9-character parent.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 if (!CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE  LEN(xID) = 12 AND LEFT (xID,9)= '" + SqlLiteral(xID9) + "'", false))
-                { return false; }
+                { CQSQL.ExeNonQuery(DBConn, "ROLLBACK TRANSACTION", false); return false; }
 
-                ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9));
-                return true;
+                bool xDone = ActualDBUpLoad(DBConn, mLst.FindAll(p => p.xID.Length == 12 && p.xID.Substring(0, 9) == xID9));
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
@@ -154,10 +167,14 @@ namespace DaldaDex
             try
             {
                 // The result of the delete is ignored on purpose so that a new ID with no row yet
-                // still gets inserted; the delete-then-insert pair acts as an upsert keyed on xID.
+                // still gets inserted; the delete-then-insert pair acts as an upsert keyed on xID,
+                // in one transaction, so a refused insert keeps the stored row.
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, "DELETE FROM dbo.PTM_PrjResource WHERE xID = '" + SqlLiteral(xNew.xID) + "'", false);
                 List<CQBClasses.Resource> Lst = new List<Resource>() { xNew };
-                return ActualDBUpLoad(DBConn, Lst);
+                bool xDone = ActualDBUpLoad(DBConn, Lst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
+                return xDone;
             }
             catch
             {
