@@ -185,6 +185,27 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Processor assignments' whole-table upload (restore) and a plan month's upload (Read of the
+        // assignment file) whose insert the database refuses, here a unique ID index meeting two
+        // assignments of one ID: the stored assignment stays and the month's upload reports false.
+        [Fact]
+        public void ProcessorAssignmentsStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                ResProcessors.AddRange(xConn, new System.Collections.Generic.List<ResProcMap> { new ResProcMap("1", "202401", "202402", "101101101", "103101101", "Direct", 5, "-") });
+                new SqlCommand("CREATE UNIQUE INDEX IX_ResProc ON dbo.PTM_PrjResProcessor (xID)", xConn).ExecuteNonQuery();
+                ResProcMap xTwin = new ResProcMap("2", "202401", "202403", "101101102", "103101101", "Direct", 7, "-");
+                ResProcessors.AddRange(xConn, new System.Collections.Generic.List<ResProcMap> { xTwin, xTwin });
+                ResProcessors.DownLoad(xConn);
+                Assert.Equal(new[] { 5d }, ResProcessors.xGetList().Select(p => p.xQty));
+                ResProcessors.AddRange(null, new System.Collections.Generic.List<ResProcMap> { xTwin, xTwin });
+                Assert.False(ResProcessors.UpLoad_Month(xConn, "202401"));
+                ResProcessors.DownLoad(xConn);
+                Assert.Equal(new[] { 5d }, ResProcessors.xGetList().Select(p => p.xQty));
+            }
+        }
+
         // frmSelectionSets: a set, its sub-set and the alignment picked for it are shown again
         // when the screen is opened anew on the presets read back.
         [Fact]

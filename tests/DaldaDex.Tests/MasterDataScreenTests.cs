@@ -121,6 +121,30 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Resources' whole-table upload (restore, Delete Garbage, Re-Order, resource Save) and the
+        // groups' upload (Move Up / Move Down) whose insert the database refuses, here a unique ID
+        // index meeting two resources of one ID: the stored resources stay and both report false.
+        [Fact]
+        public void ResourcesStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Resources.IAddRange(cnn, new List<Resource> { new Resource("182", "RKG", "Kept Group", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 182, true) }, false);
+                new SqlCommand("CREATE UNIQUE INDEX IX_ResID ON dbo.PTM_PrjResource (xID)", cnn).ExecuteNonQuery();
+                try
+                {
+                    Resource xTwin = new Resource("183", "RTG", "Twin Group", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 183, true);
+                    Resources.IAddRange(null, new List<Resource> { xTwin, xTwin }, false);
+                    Assert.False(Resources.RIUpLoadAll(cnn));
+                    Assert.False(Resources.UpLoad3(cnn));
+                }
+                finally { new SqlCommand("DROP INDEX IX_ResID ON dbo.PTM_PrjResource", cnn).ExecuteNonQuery(); }
+                Resources.DownLoad(cnn);
+                Assert.True(Resources.xExistID("182"));
+                Assert.False(Resources.xExistID("183"));
+            }
+        }
+
         // Items > RFI Heads > RFIRead: the CSV file picked in the open-file dialog, the typed code
         // confirmed; the file's RFI heads of an item are stored in the project.
         [Fact]

@@ -90,6 +90,28 @@ namespace DaldaDex.Tests
             finally { GVar.PTM.Prj.ID = xPrjID; }
         }
 
+        // Resource rates' whole-table upload (a rate's Add, restore, Delete Garbage) whose insert the
+        // database refuses, here a unique resource-date index meeting two rates of one resource and
+        // date: the stored rate stays and the upload reports false.
+        [Fact]
+        public void ResourceRatesStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                ResRates.AddRange(xConn, new List<ResRate> { new ResRate("701", "103101102", "Date", "-", "-", 1800, "20240501", "Direct") });
+                new SqlCommand("CREATE UNIQUE INDEX IX_ResRate ON dbo.PTM_PrjResRate (xResID, xDate)", xConn).ExecuteNonQuery();
+                try
+                {
+                    ResRate xTwin = new ResRate("701", "103101103", "Date", "-", "-", 900, "20240601", "Direct");
+                    ResRates.AddRange(null, new List<ResRate> { xTwin, xTwin });
+                    Assert.False(ResRates.UpLoad(xConn));
+                }
+                finally { new SqlCommand("DROP INDEX IX_ResRate ON dbo.PTM_PrjResRate", xConn).ExecuteNonQuery(); }
+                ResRates.DownLoad(xConn);
+                Assert.Equal(new[] { 1800d }, ResRates.xGetList().Select(p => p.xRate));
+            }
+        }
+
         // frmProjectProperty > CHNE > Read All: the CSV file picked in the open-file dialog, the typed
         // code confirmed; the file's base chainages replace all the alignment's base chainages.
         [Fact]
