@@ -121,6 +121,35 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > Items > Update of an item whose fixed duration is typed beyond what the item
+        // holds (40000): the box takes 0, as it does for text, and the item's new name is stored.
+        [Fact]
+        public void ItemUpdatedWithAnOutOfRangeFixedDurationIsStored()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Units.AddRange(cnn, new List<Unit> { new Unit("181", "FD Units", "-", 181), new Unit("181101", "Rmt", "Running metre", 1) }, false);
+                Resources.IAddRange(cnn, new List<Resource> { new Resource("181", "FD", "Fixed Works", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 181, true),
+                    new Resource("181101", "FDS", "Fixed Works Sub", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 182, true),
+                    new Resource("181101101", "FDI", "Kerb Stone", "-", 10, "181101", 5, 50, 5, 'Q', 0, 0, 3, 0, 100, false, 1, "-", "-", 183, true) }, false);
+                using (frmItem xF = new frmItem())
+                {
+                    xF.Show();
+                    Tab(xF, "tabItems");
+                    TreeView xItems = Ctl<TreeView>(xF, "TVBOQItem");
+                    xItems.SelectedNode = xItems.Nodes["181"].Nodes["181101"].Nodes["181101101"];
+                    TreeView xUnits = Ctl<TreeView>(xF, "TVItemUnit");
+                    xUnits.SelectedNode = xUnits.Nodes["181"].Nodes["181101"];
+                    Type(xF, "txtItemCode", "FDI", "txtShortName", "Kerb Edging", "txtDescription", "Kerb edging", "txtQuantity", "10", "txtRate", "5", "txtRateExec", "5",
+                        "txtItemPercent", "100", "txtItemCount", "1", "txtLayerLag", "0", "txtFixedDuration", "40000");
+                    Click(xF, "cmdUpdate");
+                    Assert.Equal("0", Ctl<TextBox>(xF, "txtFixedDuration").Text);
+                }
+                Resources.DownLoad(cnn);
+                Assert.Equal("Kerb Edging", Resources.xGetByID("181101101").xName);
+            }
+        }
+
         // Resources' whole-table upload (restore, Delete Garbage, Re-Order, resource Save) and the
         // groups' upload (Move Up / Move Down) whose insert the database refuses, here a unique ID
         // index meeting two resources of one ID: the stored resources stay and both report false.
