@@ -147,8 +147,10 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Any row that fails to convert (xOL not "True"/"False", or xSeqNo not an integer) makes
-        /// the whole result empty. DownLoad then treats the table as empty and adds the defaults.
+        /// A NULL xOL, as rows stored before the column was added hold, keeps the phase's default
+        /// (true). Any row that fails to convert (xOL not "True"/"False", or xSeqNo not an integer)
+        /// makes the whole result empty. DownLoad then treats the table as empty and adds the
+        /// defaults.
         /// </summary>
         public static List<Phase> ActualDBDownLoad(SqlDataReader oReader)
         {
@@ -160,7 +162,8 @@ namespace DaldaDex
                     Phase xPh = new Phase ();
                     xPh.xID = oReader["xID"].ToString().Trim();
                     xPh.xName = oReader["xName"].ToString().Trim();
-                    xPh.xOL = Convert.ToBoolean(oReader["xOL"].ToString());
+                    if (oReader["xOL"] != DBNull.Value)
+                        xPh.xOL = Convert.ToBoolean(oReader["xOL"].ToString());
                     xPh.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString());
                     xPh.xType = oReader["xType"].ToString().Trim();
                     xPh.xPlanMonth = oReader["xPlanMonth"].ToString().Trim();
