@@ -189,9 +189,9 @@ namespace DaldaDex
                     {
                         ProcLBD p = new ProcLBD();
                         p.xRPID = reader["xRPID"].ToString().Trim();
-                        p.xL = Convert.ToDouble(reader["xL"].ToString());
-                        p.xB = Convert.ToDouble(reader["xB"].ToString());
-                        p.xD = Convert.ToDouble(reader["xD"].ToString());
+                        if (reader["xL"] != DBNull.Value) p.xL = Convert.ToDouble(reader["xL"].ToString());
+                        if (reader["xB"] != DBNull.Value) p.xB = Convert.ToDouble(reader["xB"].ToString());
+                        if (reader["xD"] != DBNull.Value) p.xD = Convert.ToDouble(reader["xD"].ToString());
                         mLst.Add(p);
                     }
                 }

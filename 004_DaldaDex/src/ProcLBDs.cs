@@ -161,9 +161,9 @@ namespace DaldaDex
                     {
                         ProcLBD xLBD = new ProcLBD();
                         xLBD.xRPID = oReader["xRPID"].ToString().Trim();
-                        xLBD.xL= Convert.ToDouble(oReader["xL"].ToString());
-                        xLBD.xB= Convert.ToDouble(oReader["xB"].ToString());
-                        xLBD.xD= Convert.ToDouble(oReader["xD"].ToString());
+                        if (oReader["xL"] != DBNull.Value) xLBD.xL= Convert.ToDouble(oReader["xL"].ToString());
+                        if (oReader["xB"] != DBNull.Value) xLBD.xB= Convert.ToDouble(oReader["xB"].ToString());
+                        if (oReader["xD"] != DBNull.Value) xLBD.xD= Convert.ToDouble(oReader["xD"].ToString());
                         mLst.Add(xLBD);
                     }
                 }
