@@ -182,7 +182,10 @@ namespace DaldaDex
                         xItem.xItemIDMajor = oReader["xItemIDMajor"].ToString().Trim();
                         xItem.xItemIDMinor = oReader["xItemIDMinor"].ToString().Trim();
                         xItem.xRemark = oReader["xRemark"].ToString().Trim();
-                        xItem.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString().Trim());
+                        if (oReader["xSeqNo"] != DBNull.Value)
+                        {
+                            xItem.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString().Trim());
+                        }
                         xItem.xWFSSName = oReader["xWFSSName"].ToString().Trim();
                         mLst.Add(xItem);
                     }
