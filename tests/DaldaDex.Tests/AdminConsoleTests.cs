@@ -549,6 +549,27 @@ namespace DaldaDex.Tests
             Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjKM1"));
         }
 
+        // Selective Backup of the stage-wise major / minor item mappings, one stored with no sequence number:
+        // every mapping is backed up and restored.
+        [Fact]
+        public void SelectiveBackupTakesAnItemMappingWithNoSeqNo()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                SGItemMajors.AddRange(xConn, new List<SGItemMajor> { new SGItemMajor("101", "111101101", "111101102", "-", 1, "Stage 1") });
+                new SqlCommand("INSERT INTO dbo.PTM_PrjSGItemMinor (xID,xItemIDMajor,xItemIDMinor,xRemark,xWFSSName) VALUES ('102','111101101','111101103','-','Stage 1')", xConn).ExecuteNonQuery();
+                BackUpData xBU = new BackUpData();
+                TreeView TVLog = new TreeView();
+                Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, "PTM_PrjSGItemMinor", TVLog)));
+                Assert.Equal("PTM_PrjSGItemMinor : 2", TVLog.Nodes[0].Text);
+                DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjSGItemMinor");
+            }
+            Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjSGItemMinor"));
+        }
+
         // Selective Backup of the lab-test registers: restored, each test keeps the ID that its detail rows
         // and the ID lookups use.
         [Fact]

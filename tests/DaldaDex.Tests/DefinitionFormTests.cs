@@ -206,6 +206,24 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Delete Garbage of processor sizes (ProcLBDs.xDelGarbage) on a size stored with no length: the
+        // sizes of the processors that exist stay stored.
+        [Fact]
+        public void ProcessorSizesStayStoredAfterDeleteGarbageMeetsASizeWithNoLength()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Processors.AddRange(xConn, new System.Collections.Generic.List<Processor> { new Processor("101", "Plants"), new Processor("101101", "Batching"),
+                    new Processor("101101101", "BP-1"), new Processor("101101102", "BP-2") });
+                new SqlCommand("INSERT INTO dbo.PTM_PrjProcLBD (xRPID,xB,xD) VALUES ('101101101',6,2)", xConn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO dbo.PTM_PrjProcLBD (xRPID,xL,xB,xD) VALUES ('101101102',8,4,1)", xConn).ExecuteNonQuery();
+                ProcLBDs.xDelGarbage(new DevExpress.XtraSpreadsheet.SpreadsheetControl().ActiveWorksheet, xConn);
+                Assert.Equal(2L, Convert.ToInt64(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjProcLBD", xConn).ExecuteScalar()));
+                ProcLBDs.DownLoad(xConn);
+                Assert.Equal(8d, ProcLBDs.xGetByRP("101101102").xL);
+            }
+        }
+
         // frmSelectionSets: a set, its sub-set and the alignment picked for it are shown again
         // when the screen is opened anew on the presets read back.
         [Fact]

@@ -82,6 +82,21 @@ namespace DaldaDex.Tests
             }
         }
 
+        // A phase stored before the overlap flag existed (xOL NULL) is read back on reload with the default
+        // flag, and the stored phases stay in place of the default list.
+        [Fact]
+        public void PhaseStoredWithoutAnOverlapFlagIsKeptOnReload()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Phases.DownLoad(xConn);
+                new SqlCommand("INSERT INTO dbo.PTM_PrjPhase (xID,xName,xSeqNo,xType,xPlanMonth) VALUES ('104109','WD Old Survey',150,'1','000000')", xConn).ExecuteNonQuery();
+                Phases.DownLoad(xConn);
+                Assert.True(Phases.xGetByName("WD Old Survey").xOL);
+                Assert.Equal(1L, Convert.ToInt64(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjPhase WHERE xID = '104109'", xConn).ExecuteScalar()));
+            }
+        }
+
         // frmProcessors: a sub-group under Vendors and a processor in it, read back from the database as
         // the processor trees of the subset and RT definition screens show them.
         [Fact]
