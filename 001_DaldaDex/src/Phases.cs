@@ -56,16 +56,18 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Replaces the whole table with the in-memory list. The delete runs before the insert, so
-        /// a failed insert leaves the table empty while the list still holds the rows.
+        /// Replaces the whole table with the in-memory list. The delete and the inserts run in one
+        /// transaction, so a failed insert keeps the stored rows.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
             try
             {
                 string query = "DELETE FROM dbo.PTM_PrjPhase";
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, query, false);
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -92,7 +94,7 @@ namespace DaldaDex
             }
 
         }
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<Phase> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<Phase> xLst)
         {
             try
             {
@@ -140,10 +142,11 @@ namespace DaldaDex
                         }
                     }
                 } while (k < xLst.Count);
+                return true;
             }
             catch
             {
-
+                return false;
             }
         }
         /// <summary>
