@@ -97,6 +97,26 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Phases' whole-table upload (Add, Update, restore) whose insert the database refuses, here a unique ID
+        // index meeting two phases of one ID: the stored phases stay.
+        [Fact]
+        public void PhasesStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection xConn = NewProjectDB())
+            {
+                Func<long> Count = () => Convert.ToInt64(new SqlCommand("SELECT COUNT(*) FROM dbo.PTM_PrjPhase", xConn).ExecuteScalar());
+                Phases.DownLoad(xConn);
+                long xBefore = Count();
+                new SqlCommand("CREATE UNIQUE INDEX IX_PhaseID ON dbo.PTM_PrjPhase (xID)", xConn).ExecuteNonQuery();
+                try
+                {
+                    Phases.AddRange(xConn, Phases.xGetListAll().Concat(new[] { new Phase("107109", "Survey", 160, "1"), new Phase("107109", "Survey 2", 161, "1") }).ToList());
+                }
+                finally { new SqlCommand("DROP INDEX IX_PhaseID ON dbo.PTM_PrjPhase", xConn).ExecuteNonQuery(); }
+                Assert.Equal(xBefore, Count());
+            }
+        }
+
         // frmProcessors: a sub-group under Vendors and a processor in it, read back from the database as
         // the processor trees of the subset and RT definition screens show them.
         [Fact]
