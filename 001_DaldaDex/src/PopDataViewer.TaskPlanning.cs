@@ -16,8 +16,8 @@ namespace DaldaDex
         public static void PopTaskPlanning(SqlConnection DBConn, TreeView TV, SpreadsheetControl SpSh, Worksheet mWS)
         {
 
-            // Any exception from loading or filling returns silently with no message. The finally
-            // block still ends the spreadsheet update.
+            // Any exception from loading or filling is shown in a message box and ends the fill. The
+            // finally block still ends the spreadsheet update.
             try
             {
                 #region Prepare Data
@@ -280,8 +280,9 @@ namespace DaldaDex
                 #endregion
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
