@@ -16,9 +16,8 @@ namespace DaldaDex
         #region Item Rate
         public static void PopItemRate(SqlConnection DBConn, System.Windows.Forms.TreeView TV, DevExpress.XtraSpreadsheet.SpreadsheetControl SpSh, Worksheet mWS)
         {
-            // Any failure while downloading, reading or filling ends the method quietly through
-            // the catch below. The sheet keeps whatever was written up to that point, and the
-            // caller is not told.
+            // Any failure while downloading, reading or filling ends the method through the catch
+            // below, which shows the error. The sheet keeps whatever was written up to that point.
             try
             {
                 // These caches must be filled before the row loop, because the xGetByID lookups
@@ -140,6 +139,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
