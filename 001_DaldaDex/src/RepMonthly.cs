@@ -224,7 +224,7 @@ namespace DaldaDex
                     Resources.xGetByID(mLstItem[i], out xRes);
                     // Tasks are fetched for the first phase in the list only, so when several
                     // phases are selected, the others never affect the quantities; an empty phase
-                    // list throws and the empty catch ends the report.
+                    // list throws and the catch shows the error and ends the report.
                     List<CQBClasses.Task> xItemTasks = MultiTasks.DL_SI_AllWF(null, mLstPhase[0], xRes.xID);
                     CR[0].Value = xRes.xName; CR[1].Value = Units.xGetNameFromID(xRes.xUnitID); CR[2].Value = xRes.xRate;
                     // For any mode other than "Q" or "L" the total column is left empty while the
@@ -249,9 +249,9 @@ namespace DaldaDex
                 WS.GetUsedRange().Borders.SetAllBorders(Color.Gray, DevExpress.Spreadsheet.BorderLineStyle.Thin);
                 WS.Columns.AutoFit(0, 8);
             }
-            catch
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
         #endregion
