@@ -241,8 +241,8 @@ namespace DaldaDex
                 mMonth = Application.UserAppDataRegistry.GetValue("DPRMonth", "").ToString();
                 
                 // The saved tab index is parsed as a short. A non-numeric registry value throws
-                // here, and the catch then skips every remaining load step, including filling the
-                // report sheet.
+                // here, and the catch then shows the error and skips every remaining load step,
+                // including filling the report sheet.
                 short rIndex = System.Convert.ToInt16(Application.UserAppDataRegistry.GetValue("TCNonLin", "0").ToString());
                 TC.SelectedIndex = rIndex;                
                 Tasks.Refresh_Phase(null, gCur.PhID3);
@@ -264,6 +264,7 @@ namespace DaldaDex
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
