@@ -203,13 +203,17 @@ namespace DaldaDex
                 // including the early returns.
                 Cursor = Cursors.WaitCursor;
                 sqlConnection.Open();
-                SSs.xReadFileByType(sqlConnection, fileName, "WFItem");
+                if (!SSs.xReadFileByType(sqlConnection, fileName, "WFItem"))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The subset tree is rebuilt after the file is read so that it shows the imported
                 // subsets.
                 SSs.xPopTV(TVWFItemSS, "WFItem");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
