@@ -99,14 +99,22 @@ namespace DaldaDex
 
                 // The same file is read twice with two different types, Item first and then
                 // BreakCH. Keep this order if either call changes.
-                SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.Item);
-                SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.BreakCH);
+                if (!SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.Item))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (!SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.BreakCH))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The tree is rebuilt from the newly imported data, because its old nodes may
                 // point to subsets the import has replaced.
                 SSs.xPopTV(TVBCHSS, GVar.PTM.SSType.BreakCH);
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             finally
             {
@@ -304,10 +312,16 @@ namespace DaldaDex
                 lConn.Open();
                 // Unlike the other imports, this one does not rebuild TVRTDefSS afterwards, so the
                 // tree shows the old subsets until it is refreshed.
-                SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.RTForms);
+                if (!SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.RTForms))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 lConn.Close();
@@ -497,13 +511,19 @@ namespace DaldaDex
                 if (lConfirmAns != GVar.PTM.Sel.Confirmation) return;
 
                 lConn.Open();
-                SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.Structure);
+                if (!SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.Structure))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The tree is rebuilt after the import so it reflects the newly read structure
                 // subsets.
                 SSs.xPopTV(TVStrSS, GVar.PTM.SSType.Structure);
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 lConn.Close();
@@ -819,11 +839,17 @@ namespace DaldaDex
                 lConn.Open();
                 // The import replaces the stored subsets of this type. The tree is rebuilt right
                 // after so it matches.
-                SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.SubSet);
+                if (!SSs.xReadFileByType(lConn, lFileName, GVar.PTM.SSType.SubSet))
+                    MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.",
+                        CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SSs.xPopTV(TVSSSS, GVar.PTM.SSType.SubSet);
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Import failed. Existing subsets may be deleted or only partly loaded.\n" + ex.Message,
+                    CQBClasses.GVar.PTM.Prj.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 lConn.Close();
