@@ -508,6 +508,25 @@ namespace DaldaDex.Tests
             }
         }
 
+        // DataViewer1 > View of the task planning or item rate table whose read fails (here on a database without
+        // it) tells the user so.
+        [Fact]
+        public void ViewOfATaskPlanningOrItemRateTableThatCannotBeReadShowsTheError()
+        {
+            Admin();
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                foreach (string xTB in new[] { "PTM_PrjTaskPlanning", "PTM_PrjItemRate" })
+                {
+                    TreeView TV = new TreeView();
+                    TV.SelectedNode = TV.Nodes.Add(xTB, xTB);
+                    Assert.Contains(Answer(() => PopDataViewer.xLoad(xMB, TV, xSS, xSS.ActiveWorksheet)), m => m.Contains(xTB));
+                }
+            }
+        }
+
         // D Viewer's task sheet (PopData.PopTaskAll) puts each value of a task under its own header.
         [Fact]
         public void TaskSheetValuesSitUnderTheirHeaders()
