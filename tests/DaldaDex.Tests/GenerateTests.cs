@@ -130,6 +130,26 @@ namespace DaldaDex.Tests
             Assert.Equal(new[] { "Embankment", "40", "50", "6000", "7500" }, new[] { 0, 4, 5, 6, 7 }.Select(c => xRow[c].DisplayText));
         }
 
+        // Generate > Monthly Report for a phase subset that has no members yet: the report cannot be made, and the
+        // user is told so.
+        [Fact]
+        public void MonthlyReportOfAPhaseSubsetWithoutMembersShowsTheError()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                SSs.DownLoad(xConn);
+                SSs.xAddSSNameClick(xConn, new TreeView(), "Night Works", "Phase");
+            }
+            string xSS = SSs.xGetListAll().Single(p => p.xName == "Night Works" && p.xID.Length == 6).xID;
+            IWorkbook xWB = new SpreadsheetControl().Document;
+            DevExp.CheckWBStyle(xWB, "BOLD");
+            ReportDef xDef = new ReportDef("101101", "Night works progress", 1, false) { xPhase = "SS" + xSS, xWF = "All", xItem = "SI" + Item, xRes = "All", xLorQorAmt = "Q" };
+            bool xShown = false;
+            ProjectDB.Answer(ProjectDB.IsMessageBox, f => { xShown = true; f.DialogResult = DialogResult.OK; });
+            RepMonthly.xGenReport(xWB.Worksheets.ActiveWorksheet, xWB.Styles, xDef, "202403");
+            Assert.True(xShown);
+        }
+
         // Generate > Update RD Of Alignment (UpDateRD): after KM 0 is made 20 m longer on the KM Nos
         // sheet, the DPR entries and the active stretches keep their chainages and take the new RDs.
         [Fact]
