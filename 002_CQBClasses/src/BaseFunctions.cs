@@ -31,10 +31,13 @@ namespace CQBClasses
 
         public static bool xXmlSerialize(object xObject, string xFileNameWithPath)
         {
-            // Any failure, including a null object or a bad path, returns false, and a failure
-            // after the delete leaves no file at all.
+            // Any failure, including a null object or a bad path, returns false. The object is
+            // serialized before the old file is touched, so a failed serialization keeps it.
             try
             {
+                MemoryStream xMS = new MemoryStream();
+                XmlSerializer x = new XmlSerializer(xObject.GetType());
+                x.Serialize(xMS, xObject);
                 // The old file is deleted first because FileMode.CreateNew throws if the file
                 // already exists.
                 if (File.Exists(xFileNameWithPath))
@@ -43,8 +46,7 @@ namespace CQBClasses
                 }
                 using (FileStream writer = new FileStream(xFileNameWithPath, FileMode.CreateNew, FileAccess.Write))
                 {
-                    XmlSerializer x = new XmlSerializer(xObject.GetType());
-                    x.Serialize(writer, xObject);
+                    xMS.WriteTo(writer);
                 }
                 return true;
             }
