@@ -747,7 +747,8 @@ namespace DaldaDex
 
         /// <summary>
         /// mMSPID restarts at 0 so every export numbers tasks from 1. GenPlanning.xml in the data
-        /// folder is overwritten on each export, and exceptions are dropped without a message.
+        /// folder is overwritten on each export; a failed write is shown by xExportToXML, and other
+        /// exceptions are dropped without a message.
         /// </summary>
         private void btnExportToXML_Click(object sender, EventArgs e)
         {

@@ -603,7 +603,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Any failure ends the export silently, with no message.
+        /// A failed write of the file is shown by xExportToXML; any other failure ends the export
+        /// silently, with no message.
         /// </summary>
         private void btnExportToXML_Click(object sender, EventArgs e)
         {

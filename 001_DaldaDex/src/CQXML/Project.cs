@@ -231,8 +231,7 @@ namespace CQXML
         }
     
         /// <summary>
-        /// Errors are swallowed, so a failed save leaves no file or a partial one without telling
-        /// the caller.
+        /// A failed save is shown to the user; it can leave no file or a partial one.
         /// </summary>
         private void xXMLSerialize(string xFileName)
         { 
@@ -256,9 +255,9 @@ namespace CQXML
                 fileStream.Flush();
                 fileStream.Dispose();
             }
-            catch
+            catch (System.Exception ex)
             { 
-            
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
     }
