@@ -227,7 +227,7 @@ namespace DaldaDex
 
                 else if (xTBName == "PTM_ProcProcAssign") { ProcProcAssigns.DownLoad(dbConn); xBUData.xLstProcProcAssign = ProcProcAssigns.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstProcProcAssign.Count.ToString()); }
 
-                else if (xTBName == "PTM_PrjDCDef2") { RDCDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstDCDef2.Count.ToString()); LabTestDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + "2 : " + xBUData.xLstDCDef2.Count.ToString()); }
+                else if (xTBName == "PTM_PrjDCDef2") { RDCDefs.DownLoad(dbConn); xBUData.xLstDCDef2 = RDCDefs.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstDCDef2.Count.ToString()); LabTestDefs.DownLoad(dbConn); xBUData.xLstLabTestDef = LabTestDefs.xGetList(); TVLog.Nodes.Add(xTBName + "2 : " + xBUData.xLstLabTestDef.Count.ToString()); }
                 else if (xTBName == "PTM_PrjDCData1") { }
 
                 else if (xTBName == "PTM_LabAIVFinal") { LTAIVFinals.DownLoadAll(dbConn); xBUData.xLstLabAIVFinal = LTAIVFinals.xGetList(); TVLog.Nodes.Add(xTBName + " : " + xBUData.xLstLabAIVFinal.Count.ToString()); }

@@ -169,6 +169,11 @@ namespace DaldaDex
             }
         }
 
+        public static List<LabTestDef> xGetList()
+        {
+            return mLst.ToList();
+        }
+
         private static List<LabTestDef> GetList3()
         {
             return mLst.FindAll(p => p.xID.Length == 3).OrderBy(p => p.xSeqNo).ToList();

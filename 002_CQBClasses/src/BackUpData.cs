@@ -140,6 +140,7 @@ namespace CQBClasses
         public List<ResStock> xLstResStock = new List<ResStock>();
         public List<ProcProcAssign> xLstProcProcAssign = new List<ProcProcAssign>();
         public List<RDCDef> xLstDCDef2 = new List<RDCDef>();
+        public List<LabTestDef> xLstLabTestDef = new List<LabTestDef>();
         public List<RDCData> xLstDCData2 = new List<RDCData>();
         public List<ResStockFormDef> xLstResStockFormDef = new List<ResStockFormDef>();
         /// <summary>
