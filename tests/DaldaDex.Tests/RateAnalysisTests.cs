@@ -40,6 +40,20 @@ namespace DaldaDex.Tests
             Assert.Equal(30, xLst.Single(p => p.xCResID == xSand).xCQuantity);
         }
 
+        // A resource whose name holds half of a character pair (as a cut-off paste leaves it) cannot be
+        // written: the file keeps the resources saved before it, and a restart reads them back.
+        [Fact]
+        public void ResourceThatCannotBeWrittenKeepsTheSavedFile()
+        {
+            Resources.xDeserialize();
+            string xGroup = Resources.xAdd6("BRK", "RA Bricks", "101", "Bricks", "-", 0);
+            string xBrick = Resources.xAdd9("B1", "RA Fly Ash Brick", xGroup, "Brick", "-", 8);
+            Resources.xAdd9("B2", "RA Red Brick \uD83E", xGroup, "Brick", "-", 9);
+
+            Resources.xDeserialize();
+            Assert.True(Resources.xGetByID(xBrick, out Resource xRes) && xRes.xName == "RA Fly Ash Brick");
+        }
+
         // File > Load Demo Data: the HMP material shifting tipper takes its rent and diesel once, and the
         // water tanker, listed in three variants, those of its first variant (WT-2516) alone.
         [Fact]
