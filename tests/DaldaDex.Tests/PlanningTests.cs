@@ -300,7 +300,8 @@ namespace DaldaDex.Tests
         }
 
         // Planning > General Planning By Subsets: Generate Chart By WF on the plan and a work-front
-        // subset, then Export As XML Project with the project's dates.
+        // subset, then Export As XML Project with the project's dates; an export that cannot be
+        // written is shown.
         [Fact]
         public void GeneralPlanningBySubsetsChartsThePlanAndExportsIt()
         {
@@ -321,6 +322,13 @@ namespace DaldaDex.Tests
                 string xXml = File.ReadAllText(GVar.Path.DataFile + "GenPlanning.xml");
                 Assert.Contains("<StartDate>2022-08-15T08:00:00</StartDate>", xXml);
                 Assert.Empty(mMsgs);
+
+                // The project's data folder moved away meanwhile: the export tells the user it was not written.
+                string xData = GVar.Path.DataFile;
+                GVar.Path.DataFile = xData + "moved/";
+                try { Click(xF, "btnExportToXML"); }
+                finally { GVar.Path.DataFile = xData; }
+                Assert.Single(mMsgs);
             }
         }
 
