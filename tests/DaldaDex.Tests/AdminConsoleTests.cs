@@ -589,6 +589,28 @@ namespace DaldaDex.Tests
             Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjSGItemMinor"));
         }
 
+        // Selective Backup of the data-collection definitions (PTM_PrjDCDef2): the backup file takes the lab
+        // test definitions beside the RDC ones, and the log counts each.
+        [Fact]
+        public void SelectiveBackupOfDataCollectionDefinitionsTakesTheLabTestDefinitions()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                RDCDefs.AddRange(xConn, new List<RDCDef> { new RDCDef("101", 1, 0, 10, "-", "Site Forms", "-", 0, false) }, true);
+                LabTestDefs.AddRange(xConn, new List<LabTestDef> { new LabTestDef("101", 1, 0, 10, "-", "Soil Tests", "-", 0, false), new LabTestDef("101101", 1, 0, 10, "-", "Moisture Content", "-", 0, false) }, true);
+                BackUpData xBU = new BackUpData();
+                TreeView TVLog = new TreeView();
+                Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, "PTM_PrjDCDef2", TVLog)));
+                Assert.Equal(new[] { "PTM_PrjDCDef2 : 1", "PTM_PrjDCDef22 : 2" }, TVLog.Nodes.Cast<TreeNode>().Select(p => p.Text));
+                string xFile = Path.GetTempFileName();
+                frmAdmin1.xBinSerializeWithPath(xBU, xFile);
+                Assert.Contains("Moisture Content", File.ReadAllText(xFile));
+            }
+        }
+
         // Selective Backup of the lab-test registers: restored, each test keeps the ID that its detail rows
         // and the ID lookups use.
         [Fact]
