@@ -125,6 +125,32 @@ namespace DaldaDex.Tests
             Assert.False(LogsIn(xU.xName, xU.xPassword));
         }
 
+        // FrmLogIn > Document Manager as a server login that has no MyBook user (sa): the window closes, with
+        // no error and no project picker.
+        [Fact]
+        public void DocumentManagerForALoginWithoutAUserClosesTheLogIn()
+        {
+            Admin();
+            List<string> xSeen = new List<string>();
+            using (FrmLogIn xF = new FrmLogIn())
+            using (Timer xT = new Timer { Interval = 50 })
+            {
+                xF.Show();
+                Set(xF, "txtUserName", "sa");
+                Set(xF, "txtIPAddress", "127.0.0.1");
+                Set(xF, "txtPort", "");
+                Set(xF, "txtPW", "admin");
+                xT.Tick += (s, e) =>
+                {
+                    foreach (Form xD in Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList()) { xSeen.Add(xD.GetType().Name); xD.DialogResult = DialogResult.Cancel; }
+                };
+                xT.Start();
+                typeof(Control).GetMethod("OnClick", Any).Invoke(C<Control>(xF, "btnDocManager"), new object[] { EventArgs.Empty });
+                Assert.Empty(xSeen);
+                Assert.False(xF.Visible);
+            }
+        }
+
         // Users > Reset Password: the new password logs in and goes by SMS (the gateway stand-in) to both mobiles.
         [Fact]
         public void ResetPasswordLogsInAndIsSentBySms()
