@@ -158,12 +158,12 @@ namespace DaldaDex
                 // Dates are compared as numbers, which relies on the yyyyMMdd form. In that form
                 // the first 6 characters are the month, e.g. 20240315 gives month 202403. "Today"
                 // means an exact match. FTM runs from the 1st of the month up to and including
-                // xDate. PM covers months before this one. Total counts tasks strictly before
+                // xDate. PM covers months before this one. Total counts tasks up to and including
                 // xDate.
                 List<Task> xLstTDTasks = xLstTasks.FindAll(p => p.xDateFrom == xDate);
                 List<Task> xLstTasksFTM = xLstTasks.FindAll(p => p.xDateFrom.Substring(0,6) == xDate.Substring(0, 6) && Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 List<Task > xLstTasksPM = xLstTasks.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) < Convert.ToDouble(xDate.Substring(0, 6)));
-                List<Task> xLstTasksTotal = xLstTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xDate));
+                List<Task> xLstTasksTotal = xLstTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
 
                 List<WorkFront> xLst9 = WorkFronts.xGetList9By6(xWFID9);             
                 for (int k = 0; k < xLst9.Count; k++)
@@ -258,7 +258,7 @@ namespace DaldaDex
                 List<Task> xLstTDTasks = xLstAllTasks.FindAll(p => p.xDateFrom == xDate);
                 List<Task> xLstTasksFTM = xLstAllTasks.FindAll(p => p.xDateFrom.Substring(0, 6) == xDate.Substring(0, 6) && Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 List<Task> xLstTasksPM = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) < Convert.ToDouble(xDate.Substring(0, 6)));
-                List<Task> xLstTasksTotal = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xDate));
+                List<Task> xLstTasksTotal = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
 
                 List<WorkFront> xLst9 = WorkFronts.xGetList9By6(xWFID9);
                 for (int k = 0; k < xLst9.Count; k++)
