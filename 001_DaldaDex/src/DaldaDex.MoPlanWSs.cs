@@ -148,7 +148,7 @@ namespace DaldaDex
                     return;
                 }
                 double xQtyL = WFCHs.xGetLengthWFID6AndItem(xWF.xID, xItem9or12.xID.Substring(0, 9));
-                List<Task> xLstTasks = MultiTasks.DL_SI_SWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), xWF.xID);
+                List<Task> xLstTasks = MultiTasks.DL_SI_MWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), WorkFronts.xGetList9By6(xWF.xID).Select(p => p.xID).ToList());
                 xLstTasks = xLstTasks.FindAll(p => p.xItemID == xItem9or12.xID);
                 double xQtyTD = 0;
                 double xQtyTM = 0;
@@ -249,7 +249,7 @@ namespace DaldaDex
                 double xQtyL = 0;
                 // The task list is not narrowed to the exact item ID here, unlike the length-based
                 // version.
-                List<Task> xLstAllTasks = MultiTasks.DL_SI_SWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), xWF.xID);
+                List<Task> xLstAllTasks = MultiTasks.DL_SI_MWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), WorkFronts.xGetList9By6(xWF.xID).Select(p => p.xID).ToList());
 
                 double xQtyTD = 0;
                 double xQtyTM = 0;

@@ -604,7 +604,7 @@ namespace DaldaDex
                 // The query is keyed by the 9-character prefix. The exact-ID filter then keeps
                 // only tasks booked to this ID, so a 12-character item does not pick up tasks of
                 // other items that share its prefix.
-                List<Task> xLstAllTasks = MultiTasks.DL_SI_SWF(null,  xPhAID, xItem9or12.xID.Substring(0, 9), xWF.xID).FindAll(p => p.xItemID == xItem9or12.xID);
+                List<Task> xLstAllTasks = MultiTasks.DL_SI_MWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), WorkFronts.xGetList9By6(xWF.xID).Select(p => p.xID).ToList()).FindAll(p => p.xItemID == xItem9or12.xID);
                 
                 // Four task buckets are set against the chosen day. Bucket 0 holds tasks on the
                 // day, bucket 1 tasks in the same month up to and including the day, bucket 2
