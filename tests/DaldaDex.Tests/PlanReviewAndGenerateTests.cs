@@ -29,8 +29,8 @@ namespace DaldaDex.Tests
             }
         }
 
-        // Review Work Done, by quantity (Club WF off, then on): the item's row takes the design quantity
-        // of the item (500 CUM over 0+000 - 1+000) and the work done as its share.
+        // Review Work Done, by quantity (Club WF off, then on) and by length (Lin KM): the item's row takes the
+        // design quantity of the item (500 CUM over 0+000 - 1+000) and the work done as its share.
         [Fact]
         public void ReviewWorkDoneByQuantityShowsTheDesignQuantity()
         {
@@ -61,12 +61,37 @@ namespace DaldaDex.Tests
                 ProjectDB.Click(xF, "btnRevWDLinQty_Click");
                 xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
                 Assert.Equal(new[] { Item, "25", "25", "25", "5" }, new[] { 0, 7, 8, 9, 10 }.Select(c => xRow[c].DisplayText));
+                // Lin KM: the day's 100 m on CW-LHS count on the row of its work front.
+                ProjectDB.Click(xF, "btnRevWDLinKm_Click");
+                xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[1];
+                Assert.Equal(new[] { Item, "1000", "100", "100", "100", "10", "900" }, new[] { 0, 5, 7, 8, 9, 10, 11 }.Select(c => xRow[c].DisplayText));
                 // With Club WF the item's row takes its design quantity over all work fronts too.
                 ProjectDB.Ctl<CheckBox>(xF, "chkRevWDClubWF").Checked = true;
                 ProjectDB.Click(xF, "btnRevWDLinQty_Click");
                 xRow = ProjectDB.Ctl<SpreadsheetControl>(xF, "SpShReviewWD").Document.Worksheets.ActiveWorksheet.Rows[2];
                 Assert.Equal(new[] { Item, "500", "25", "5", "475" }, new[] { 0, 5, 10, 11, 12 }.Select(c => xRow[c].DisplayText));
             }
+        }
+
+        // The work-done rows of MoPlanWSs, by length over the KMs and by quantity on the work front: on the very
+        // day of the work, WD Total, WD % and Bal L take that day's work, as WD FTD and WD FTM do.
+        [Fact]
+        public void WorkDoneRowsOnTheDayCountItInWDTotal()
+        {
+            using (SqlConnection xConn = mDB.Open())
+            {
+                WFCHs.AddRange(xConn, new List<WFCH> { new WFCH("0+000", "1+000", 0, 1000, "-", WF9, "1") });
+                Assert.True(MultiTasks.UL_Day_Phase(xConn, DPR, "20240310", new List<Task> { DPRApprovalTests.Row("20240310", "0+200", 200, "0+300", 300, 25) }, false));
+                MultiTasks.DL_Month_Phase(xConn, DPR, "202403");
+            }
+            Resource xItem;
+            Assert.True(Resources.xGetByID(Item, out xItem));
+            DevExpress.Spreadsheet.Worksheet xWS = new DevExpress.Spreadsheet.Workbook().Worksheets[0];
+            int xRNo = 0;
+            MoPlanWSs.xPopWBWDByKMReview1(xWS, DPR, "20240310", ref xRNo, xItem, "101101", false, false);
+            Assert.Equal(new[] { "100", "100", "100", "10", "900" }, new[] { 7, 8, 9, 10, 11 }.Select(c => xWS.Rows[1][c].DisplayText));
+            MoPlanWSs.xPopWBWDByReviewByWF1(xWS, "101101", DPR, "20240310", ref xRNo, xItem, "101101", false, false);
+            Assert.Equal(new[] { "25", "25", "25" }, new[] { 7, 8, 9 }.Select(c => xWS.Rows[2][c].DisplayText));
         }
 
         // Update Actual Dates Of Ref Plan From DPR (Ref Plan Base Plan, DPR phase DPR-Road picked): the plan
