@@ -488,21 +488,26 @@ namespace DaldaDex.Tests
             }
         }
 
-        // A workbook written through clsXLS fills each resource's style with that resource's own colour.
+        // A workbook written through clsXLS fills each resource's style with that resource's own colour, and
+        // each phase's style with that phase's own colour.
         [Fact]
         public void WorkbookResourceStyleTakesTheResourceColour()
         {
             using (SqlConnection cnn = NewProjectDB())
             {
                 LineProps.UpLoadSingle(cnn, new LineProp(101, "912101101", "SOLID", "LW_50", 1.0, -16776961, 1));
+                LineProps.UpLoadSingle(cnn, new LineProp(103, "912101", "SOLID", "LW_50", 1.0, -16711936, 1));
                 LineProps.DownLoad(cnn);
             }
             string xFile = Path.Combine(Path.GetTempPath(), "wb-" + Guid.NewGuid().ToString("N") + ".xml");
             clsXLS.OpenWB();
             clsXLS.LoadItems(new List<Resource> { new Resource("912101101", "Kerb") }, "Solid");
+            clsXLS.LoadPhases(new List<Phase> { new Phase("912101", "Road", 101, "1") }, "Solid");
             clsXLS.CloseWB(xFile, false);
             Assert.Contains("<Style ss:ID=\"I912101101\" >", File.ReadAllText(xFile));
             Assert.Contains("<Interior ss:Color=\"#0000FF\" ss:Pattern=\"Solid\"/>", File.ReadAllText(xFile));
+            Assert.Contains("<Style ss:ID=\"P912101\" >", File.ReadAllText(xFile));
+            Assert.Contains("<Interior ss:Color=\"#00FF00\" ss:Pattern=\"Solid\"/>", File.ReadAllText(xFile));
         }
 
         // Planning > Drawing Setup > Item: an item picked and saved with only a new text size keeps
