@@ -172,7 +172,8 @@ namespace DaldaDex.Tests
         }
 
         // frmPrj_AlnWF: KM Nos > Read File of a KM file whose stretch before zero ('-0) comes after the
-        // other KMs, as Write File leaves it: the stretch is read with the KMs.
+        // other KMs, as Write File leaves it: the stretch is read with the KMs. So too for the file of all
+        // alignments that Read / Write Project Data reads.
         [Fact]
         public void KMFileWithTheStretchBeforeZeroLastIsReadWhole()
         {
@@ -184,6 +185,13 @@ namespace DaldaDex.Tests
                 KMs.DownLoadAll(xConn);
                 Assert.Equal(new[] { -1.0, 0, 1 }, KMs.xGetListForAln("307").Select(p => p.xKMNo));
                 Assert.Equal(-250, KMs.xGetListForAln("307")[0].xStartMtr);
+
+                NewWorkFront(xConn, "308");
+                System.IO.File.WriteAllText(xFile, "Aln,KMNo,Length\nAln308,0,1000\nAln308,1,1000\nAln308,'-0,250\n");
+                Assert.True(KMs.xReadAllFromFile(xConn, xFile));
+                KMs.DownLoadAll(xConn);
+                Assert.Equal(new[] { -1.0, 0, 1 }, KMs.xGetListForAln("308").Select(p => p.xKMNo));
+                Assert.Equal(-250, KMs.xGetListForAln("308")[0].xStartMtr);
             }
         }
 
