@@ -148,7 +148,7 @@ namespace DaldaDex
                     return;
                 }
                 double xQtyL = WFCHs.xGetLengthWFID6AndItem(xWF.xID, xItem9or12.xID.Substring(0, 9));
-                List<Task> xLstTasks = MultiTasks.DL_SI_SWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), xWF.xID);
+                List<Task> xLstTasks = MultiTasks.DL_SI_MWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), WorkFronts.xGetList9By6(xWF.xID).Select(p => p.xID).ToList());
                 xLstTasks = xLstTasks.FindAll(p => p.xItemID == xItem9or12.xID);
                 double xQtyTD = 0;
                 double xQtyTM = 0;
@@ -158,12 +158,12 @@ namespace DaldaDex
                 // Dates are compared as numbers, which relies on the yyyyMMdd form. In that form
                 // the first 6 characters are the month, e.g. 20240315 gives month 202403. "Today"
                 // means an exact match. FTM runs from the 1st of the month up to and including
-                // xDate. PM covers months before this one. Total counts tasks strictly before
+                // xDate. PM covers months before this one. Total counts tasks up to and including
                 // xDate.
                 List<Task> xLstTDTasks = xLstTasks.FindAll(p => p.xDateFrom == xDate);
                 List<Task> xLstTasksFTM = xLstTasks.FindAll(p => p.xDateFrom.Substring(0,6) == xDate.Substring(0, 6) && Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 List<Task > xLstTasksPM = xLstTasks.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) < Convert.ToDouble(xDate.Substring(0, 6)));
-                List<Task> xLstTasksTotal = xLstTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xDate));
+                List<Task> xLstTasksTotal = xLstTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
 
                 List<WorkFront> xLst9 = WorkFronts.xGetList9By6(xWFID9);             
                 for (int k = 0; k < xLst9.Count; k++)
@@ -249,7 +249,7 @@ namespace DaldaDex
                 double xQtyL = 0;
                 // The task list is not narrowed to the exact item ID here, unlike the length-based
                 // version.
-                List<Task> xLstAllTasks = MultiTasks.DL_SI_SWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), xWF.xID);
+                List<Task> xLstAllTasks = MultiTasks.DL_SI_MWF(null, xPhAID, xItem9or12.xID.Substring(0, 9), WorkFronts.xGetList9By6(xWF.xID).Select(p => p.xID).ToList());
 
                 double xQtyTD = 0;
                 double xQtyTM = 0;
@@ -258,7 +258,7 @@ namespace DaldaDex
                 List<Task> xLstTDTasks = xLstAllTasks.FindAll(p => p.xDateFrom == xDate);
                 List<Task> xLstTasksFTM = xLstAllTasks.FindAll(p => p.xDateFrom.Substring(0, 6) == xDate.Substring(0, 6) && Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
                 List<Task> xLstTasksPM = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom.Substring(0, 6)) < Convert.ToDouble(xDate.Substring(0, 6)));
-                List<Task> xLstTasksTotal = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) < Convert.ToDouble(xDate));
+                List<Task> xLstTasksTotal = xLstAllTasks.FindAll(p => Convert.ToDouble(p.xDateFrom) <= Convert.ToDouble(xDate));
 
                 List<WorkFront> xLst9 = WorkFronts.xGetList9By6(xWFID9);
                 for (int k = 0; k < xLst9.Count; k++)

@@ -56,16 +56,18 @@ namespace DaldaDex
             }
         }
         /// <summary>
-        /// Replaces the whole table with the in-memory list. The delete runs before the insert, so
-        /// a failed insert leaves the table empty while the list still holds the rows.
+        /// Replaces the whole table with the in-memory list. The delete and the inserts run in one
+        /// transaction, so a failed insert keeps the stored rows.
         /// </summary>
         public static void UpLoad(SqlConnection DBConn)
         {
             try
             {
                 string query = "DELETE FROM dbo.PTM_PrjPhase";
+                CQSQL.ExeNonQuery(DBConn, "BEGIN TRANSACTION", false);
                 CQSQL.ExeNonQuery(DBConn, query, false);
-                ActualDBUpLoad(DBConn, mLst);
+                bool xDone = ActualDBUpLoad(DBConn, mLst);
+                CQSQL.ExeNonQuery(DBConn, xDone ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", false);
             }
             catch
             {
@@ -92,7 +94,7 @@ namespace DaldaDex
             }
 
         }
-        public static void ActualDBUpLoad(SqlConnection DBConn, List<Phase> xLst)
+        public static bool ActualDBUpLoad(SqlConnection DBConn, List<Phase> xLst)
         {
             try
             {
@@ -140,15 +142,18 @@ namespace DaldaDex
                         }
                     }
                 } while (k < xLst.Count);
+                return true;
             }
             catch
             {
-
+                return false;
             }
         }
         /// <summary>
-        /// Any row that fails to convert (xOL not "True"/"False", or xSeqNo not an integer) makes
-        /// the whole result empty. DownLoad then treats the table as empty and adds the defaults.
+        /// A NULL xOL, as rows stored before the column was added hold, keeps the phase's default
+        /// (true). Any row that fails to convert (xOL not "True"/"False", or xSeqNo not an integer)
+        /// makes the whole result empty. DownLoad then treats the table as empty and adds the
+        /// defaults.
         /// </summary>
         public static List<Phase> ActualDBDownLoad(SqlDataReader oReader)
         {
@@ -160,7 +165,8 @@ namespace DaldaDex
                     Phase xPh = new Phase ();
                     xPh.xID = oReader["xID"].ToString().Trim();
                     xPh.xName = oReader["xName"].ToString().Trim();
-                    xPh.xOL = Convert.ToBoolean(oReader["xOL"].ToString());
+                    if (oReader["xOL"] != DBNull.Value)
+                        xPh.xOL = Convert.ToBoolean(oReader["xOL"].ToString());
                     xPh.xSeqNo = Convert.ToInt32(oReader["xSeqNo"].ToString());
                     xPh.xType = oReader["xType"].ToString().Trim();
                     xPh.xPlanMonth = oReader["xPlanMonth"].ToString().Trim();

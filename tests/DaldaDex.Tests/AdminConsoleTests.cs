@@ -125,6 +125,32 @@ namespace DaldaDex.Tests
             Assert.False(LogsIn(xU.xName, xU.xPassword));
         }
 
+        // FrmLogIn > Document Manager as a server login that has no MyBook user (sa): the window closes, with
+        // no error and no project picker.
+        [Fact]
+        public void DocumentManagerForALoginWithoutAUserClosesTheLogIn()
+        {
+            Admin();
+            List<string> xSeen = new List<string>();
+            using (FrmLogIn xF = new FrmLogIn())
+            using (Timer xT = new Timer { Interval = 50 })
+            {
+                xF.Show();
+                Set(xF, "txtUserName", "sa");
+                Set(xF, "txtIPAddress", "127.0.0.1");
+                Set(xF, "txtPort", "");
+                Set(xF, "txtPW", "admin");
+                xT.Tick += (s, e) =>
+                {
+                    foreach (Form xD in Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList()) { xSeen.Add(xD.GetType().Name); xD.DialogResult = DialogResult.Cancel; }
+                };
+                xT.Start();
+                typeof(Control).GetMethod("OnClick", Any).Invoke(C<Control>(xF, "btnDocManager"), new object[] { EventArgs.Empty });
+                Assert.Empty(xSeen);
+                Assert.False(xF.Visible);
+            }
+        }
+
         // Users > Reset Password: the new password logs in and goes by SMS (the gateway stand-in) to both mobiles.
         [Fact]
         public void ResetPasswordLogsInAndIsSentBySms()
@@ -508,6 +534,25 @@ namespace DaldaDex.Tests
             }
         }
 
+        // DataViewer1 > View of the task planning or item rate table whose read fails (here on a database without
+        // it) tells the user so.
+        [Fact]
+        public void ViewOfATaskPlanningOrItemRateTableThatCannotBeReadShowsTheError()
+        {
+            Admin();
+            using (SqlConnection xMB = new SqlConnection(GVar.ConnString.MB))
+            {
+                xMB.Open();
+                DevExpress.XtraSpreadsheet.SpreadsheetControl xSS = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+                foreach (string xTB in new[] { "PTM_PrjTaskPlanning", "PTM_PrjItemRate" })
+                {
+                    TreeView TV = new TreeView();
+                    TV.SelectedNode = TV.Nodes.Add(xTB, xTB);
+                    Assert.Contains(Answer(() => PopDataViewer.xLoad(xMB, TV, xSS, xSS.ActiveWorksheet)), m => m.Contains(xTB));
+                }
+            }
+        }
+
         // D Viewer's task sheet (PopData.PopTaskAll) puts each value of a task under its own header.
         [Fact]
         public void TaskSheetValuesSitUnderTheirHeaders()
@@ -547,6 +592,49 @@ namespace DaldaDex.Tests
                 DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjKM1");
             }
             Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjKM1"));
+        }
+
+        // Selective Backup of the stage-wise major / minor item mappings, one stored with no sequence number:
+        // every mapping is backed up and restored.
+        [Fact]
+        public void SelectiveBackupTakesAnItemMappingWithNoSeqNo()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                SGItemMajors.AddRange(xConn, new List<SGItemMajor> { new SGItemMajor("101", "111101101", "111101102", "-", 1, "Stage 1") });
+                new SqlCommand("INSERT INTO dbo.PTM_PrjSGItemMinor (xID,xItemIDMajor,xItemIDMinor,xRemark,xWFSSName) VALUES ('102','111101101','111101103','-','Stage 1')", xConn).ExecuteNonQuery();
+                BackUpData xBU = new BackUpData();
+                TreeView TVLog = new TreeView();
+                Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, "PTM_PrjSGItemMinor", TVLog)));
+                Assert.Equal("PTM_PrjSGItemMinor : 2", TVLog.Nodes[0].Text);
+                DB_BUSel.SelBURestorePrj(xConn, xBU, "PTM_PrjSGItemMinor");
+            }
+            Assert.Equal(2, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjSGItemMinor"));
+        }
+
+        // Selective Backup of the data-collection definitions (PTM_PrjDCDef2): the backup file takes the lab
+        // test definitions beside the RDC ones, and the log counts each.
+        [Fact]
+        public void SelectiveBackupOfDataCollectionDefinitionsTakesTheLabTestDefinitions()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                RDCDefs.AddRange(xConn, new List<RDCDef> { new RDCDef("101", 1, 0, 10, "-", "Site Forms", "-", 0, false) }, true);
+                LabTestDefs.AddRange(xConn, new List<LabTestDef> { new LabTestDef("101", 1, 0, 10, "-", "Soil Tests", "-", 0, false), new LabTestDef("101101", 1, 0, 10, "-", "Moisture Content", "-", 0, false) }, true);
+                BackUpData xBU = new BackUpData();
+                TreeView TVLog = new TreeView();
+                Assert.Empty(Answer(() => DB_BUSel.DLTBPrjData(xConn, ref xBU, "PTM_PrjDCDef2", TVLog)));
+                Assert.Equal(new[] { "PTM_PrjDCDef2 : 1", "PTM_PrjDCDef22 : 2" }, TVLog.Nodes.Cast<TreeNode>().Select(p => p.Text));
+                string xFile = Path.GetTempFileName();
+                frmAdmin1.xBinSerializeWithPath(xBU, xFile);
+                Assert.Contains("Moisture Content", File.ReadAllText(xFile));
+            }
         }
 
         // Selective Backup of the lab-test registers: restored, each test keeps the ID that its detail rows
@@ -644,6 +732,45 @@ namespace DaldaDex.Tests
             }
             Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjBarChartDef1 WHERE xName = 'Kerb'"));
             Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjBarChartDefDtl WHERE xName = 'Kerb'"));
+        }
+
+        // Selective Backup's restore of holidays, structure types and mail requests, whose insert the
+        // database refuses (here a unique index meeting two rows of one key): the stored rows stay,
+        // and the structure types' upload says it failed.
+        [Fact]
+        public void SelectiveBackupRestoreRefusedKeepsTheStoredHolidaysStructureTypesAndMailRequests()
+        {
+            MBProject xPrj = Admin();
+            GVar.ConnString.DBName = xPrj.xName;
+            string[] xIndexes = { "IX_Hol ON dbo.PTM_PrjHoliday (xShrtDesc)", "IX_STType ON dbo.PTM_PrjSTType (xCode)", "IX_EMailReq ON dbo.PTM_SendEMailReq (xId)" };
+            using (SqlConnection xConn = new SqlConnection(GVar.ConnString.CQPrj))
+            {
+                xConn.Open();
+                Holidays.AddRange(xConn, new List<Holiday> { new Holiday("20250126", "RDay", "Republic Day") });
+                STTypes.AddRange(xConn, new List<STType> { new STType("201", "CUL01", "CULVERT", "-", 1) });
+                SendEMailReqs.AddRange(xConn, new List<SendEMailReq> { new SendEMailReq { xId = "M1", xSubject = "DPR", xDate = "20250126" } });
+                foreach (string xIX in xIndexes) new SqlCommand("CREATE UNIQUE INDEX " + xIX, xConn).ExecuteNonQuery();
+                try
+                {
+                    BackUpData xBU = new BackUpData();
+                    Holiday xH = new Holiday("20250815", "IDay", "Independence Day");
+                    STType xT = new STType("202", "BRG01", "BRIDGE", "-", 2);
+                    SendEMailReq xM = new SendEMailReq { xId = "M2", xSubject = "RFI", xDate = "20250815" };
+                    xBU.xLstHoliday = new List<Holiday> { xH, xH };
+                    xBU.xLstSTType = new List<STType> { xT, xT };
+                    xBU.xLstSendEMailReq = new List<SendEMailReq> { xM, xM };
+                    foreach (string xTB in new[] { "PTM_PrjHoliday", "PTM_PrjSTType", "PTM_SendEMailReq" })
+                        Answer(() => DB_BUSel.SelBURestorePrj(xConn, xBU, xTB));
+                    Assert.False(STTypes.UpLoadAll(xConn));
+                }
+                finally
+                {
+                    foreach (string xIX in xIndexes) new SqlCommand("DROP INDEX " + xIX.Substring(0, xIX.IndexOf(" (")), xConn).ExecuteNonQuery();
+                }
+            }
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjHoliday WHERE xShrtDesc = 'RDay'"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_PrjSTType WHERE xCode = 'CUL01'"));
+            Assert.Equal(1, Count(GVar.ConnString.CQPrj, "SELECT COUNT(*) FROM dbo.PTM_SendEMailReq WHERE xId = 'M1'"));
         }
     }
 }

@@ -121,6 +121,59 @@ namespace DaldaDex.Tests
             }
         }
 
+        // Planning > Items > Update of an item whose fixed duration is typed beyond what the item
+        // holds (40000): the box takes 0, as it does for text, and the item's new name is stored.
+        [Fact]
+        public void ItemUpdatedWithAnOutOfRangeFixedDurationIsStored()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Units.AddRange(cnn, new List<Unit> { new Unit("181", "FD Units", "-", 181), new Unit("181101", "Rmt", "Running metre", 1) }, false);
+                Resources.IAddRange(cnn, new List<Resource> { new Resource("181", "FD", "Fixed Works", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 181, true),
+                    new Resource("181101", "FDS", "Fixed Works Sub", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 182, true),
+                    new Resource("181101101", "FDI", "Kerb Stone", "-", 10, "181101", 5, 50, 5, 'Q', 0, 0, 3, 0, 100, false, 1, "-", "-", 183, true) }, false);
+                using (frmItem xF = new frmItem())
+                {
+                    xF.Show();
+                    Tab(xF, "tabItems");
+                    TreeView xItems = Ctl<TreeView>(xF, "TVBOQItem");
+                    xItems.SelectedNode = xItems.Nodes["181"].Nodes["181101"].Nodes["181101101"];
+                    TreeView xUnits = Ctl<TreeView>(xF, "TVItemUnit");
+                    xUnits.SelectedNode = xUnits.Nodes["181"].Nodes["181101"];
+                    Type(xF, "txtItemCode", "FDI", "txtShortName", "Kerb Edging", "txtDescription", "Kerb edging", "txtQuantity", "10", "txtRate", "5", "txtRateExec", "5",
+                        "txtItemPercent", "100", "txtItemCount", "1", "txtLayerLag", "0", "txtFixedDuration", "40000");
+                    Click(xF, "cmdUpdate");
+                    Assert.Equal("0", Ctl<TextBox>(xF, "txtFixedDuration").Text);
+                }
+                Resources.DownLoad(cnn);
+                Assert.Equal("Kerb Edging", Resources.xGetByID("181101101").xName);
+            }
+        }
+
+        // Resources' whole-table upload (restore, Delete Garbage, Re-Order, resource Save) and the
+        // groups' upload (Move Up / Move Down) whose insert the database refuses, here a unique ID
+        // index meeting two resources of one ID: the stored resources stay and both report false.
+        [Fact]
+        public void ResourcesStayStoredWhenTheirUploadIsRefused()
+        {
+            using (SqlConnection cnn = NewProjectDB())
+            {
+                Resources.IAddRange(cnn, new List<Resource> { new Resource("182", "RKG", "Kept Group", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 182, true) }, false);
+                new SqlCommand("CREATE UNIQUE INDEX IX_ResID ON dbo.PTM_PrjResource (xID)", cnn).ExecuteNonQuery();
+                try
+                {
+                    Resource xTwin = new Resource("183", "RTG", "Twin Group", "-", 0, "-9999", 0, 0, 0, 'Q', 0, 0, 0, 0, 0, false, 0, "-", "-", 183, true);
+                    Resources.IAddRange(null, new List<Resource> { xTwin, xTwin }, false);
+                    Assert.False(Resources.RIUpLoadAll(cnn));
+                    Assert.False(Resources.UpLoad3(cnn));
+                }
+                finally { new SqlCommand("DROP INDEX IX_ResID ON dbo.PTM_PrjResource", cnn).ExecuteNonQuery(); }
+                Resources.DownLoad(cnn);
+                Assert.True(Resources.xExistID("182"));
+                Assert.False(Resources.xExistID("183"));
+            }
+        }
+
         // Items > RFI Heads > RFIRead: the CSV file picked in the open-file dialog, the typed code
         // confirmed; the file's RFI heads of an item are stored in the project.
         [Fact]
@@ -435,21 +488,26 @@ namespace DaldaDex.Tests
             }
         }
 
-        // A workbook written through clsXLS fills each resource's style with that resource's own colour.
+        // A workbook written through clsXLS fills each resource's style with that resource's own colour, and
+        // each phase's style with that phase's own colour.
         [Fact]
         public void WorkbookResourceStyleTakesTheResourceColour()
         {
             using (SqlConnection cnn = NewProjectDB())
             {
                 LineProps.UpLoadSingle(cnn, new LineProp(101, "912101101", "SOLID", "LW_50", 1.0, -16776961, 1));
+                LineProps.UpLoadSingle(cnn, new LineProp(103, "912101", "SOLID", "LW_50", 1.0, -16711936, 1));
                 LineProps.DownLoad(cnn);
             }
             string xFile = Path.Combine(Path.GetTempPath(), "wb-" + Guid.NewGuid().ToString("N") + ".xml");
             clsXLS.OpenWB();
             clsXLS.LoadItems(new List<Resource> { new Resource("912101101", "Kerb") }, "Solid");
+            clsXLS.LoadPhases(new List<Phase> { new Phase("912101", "Road", 101, "1") }, "Solid");
             clsXLS.CloseWB(xFile, false);
             Assert.Contains("<Style ss:ID=\"I912101101\" >", File.ReadAllText(xFile));
             Assert.Contains("<Interior ss:Color=\"#0000FF\" ss:Pattern=\"Solid\"/>", File.ReadAllText(xFile));
+            Assert.Contains("<Style ss:ID=\"P912101\" >", File.ReadAllText(xFile));
+            Assert.Contains("<Interior ss:Color=\"#00FF00\" ss:Pattern=\"Solid\"/>", File.ReadAllText(xFile));
         }
 
         // Planning > Drawing Setup > Item: an item picked and saved with only a new text size keeps
